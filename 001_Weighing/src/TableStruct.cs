@@ -1,0 +1,32 @@
+using System;
+
+namespace Weighing
+{
+    /// <summary>
+    /// 数据表结构
+    /// </summary>
+    public class TableStruct : ColumnInfo
+    {
+        /// <summary>
+        /// 构造方法
+        /// </summary>
+        public TableStruct()
+        {
+        }
+
+        /// <summary>
+        /// 系统配置
+        /// </summary>
+        public bool IsConfig { get; set; }
+
+        /// <summary>
+        /// 数据表名称
+        /// </summary>
+        public string TableName { get; set; }
+
+        /// <summary>
+        /// 版本
+        /// </summary>
+        public DateTime VerDate { get; set; }
+    }
+}

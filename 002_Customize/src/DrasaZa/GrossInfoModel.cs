@@ -1,0 +1,9 @@
+namespace Customize.DrasaZa
+{
+    /// <summary>
+    /// Adds nothing to WeightModel.
+    /// </summary>
+    public class GrossInfoModel : WeightModel
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+using Quartz;
+using Weighing;
+
+//用于定时检测报警信息
+public sealed class AlarmJob : IJob {
+    private static readonly Object obj = new Object();
+    public void Execute(IJobExecutionContext context) {
+        lock (obj) {
+            DownloadData.Instance.AlarmRecord();
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+
+public sealed partial class DeviceSettingsForm : Form {
+    private readonly WeighingMainForm deviceController;
+    /// <summary>
+    /// Reconfigures and reopens the main form's NinthSerialPort through the main form's own port
+    /// logic.
+    /// </summary>
+    private void ApplyFirstCommand() {
+        deviceController.ConfigureAndOpenPort(deviceController.NinthSerialPort);
+    }
+    private void ApplySecondCommand() {
+        deviceController.ConfigureAndOpenPort(deviceController.GatePort);
+    }
+}

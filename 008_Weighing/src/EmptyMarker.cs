@@ -1,0 +1,6 @@
+/// <summary>
+/// Type with no members.
+/// </summary>
+internal sealed class EmptyMarker
+{
+}

@@ -1,0 +1,9 @@
+public sealed class FlagBox
+{
+	public bool Flag;
+
+	public FlagBox(bool flag)
+	{
+		this.Flag = flag;
+	}
+}

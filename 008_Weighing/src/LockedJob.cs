@@ -1,0 +1,20 @@
+using Quartz;
+using Weighing;
+
+/// <summary>
+/// Runs are serialized through one static lock, so overlapping triggers wait instead of publishing
+/// device statuses at the same time.
+/// </summary>
+[AopAttribute]
+public sealed class LockedJob : IJob
+{
+    private static readonly object syncRoot = new object();
+
+    public void Execute(IJobExecutionContext context)
+    {
+        lock (syncRoot)
+        {
+            DeviceStatusReporter.GetInstance().PublishDeviceStatuses();
+        }
+    }
+}

@@ -1,0 +1,5 @@
+using System;
+
+public sealed class MarkerAttribute2 : Attribute
+{
+}

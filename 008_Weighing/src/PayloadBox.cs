@@ -1,0 +1,9 @@
+public sealed class PayloadBox
+{
+	public object Payload;
+
+	public PayloadBox(object payload)
+	{
+		this.Payload = payload;
+	}
+}

@@ -1,0 +1,4 @@
+internal sealed class ScaleDriver : ByteSource
+{
+    private string driverName;
+}

@@ -1,0 +1,9 @@
+public sealed class StateWrapper
+{
+    public Library State;
+
+    public StateWrapper(Library state)
+    {
+        State = state;
+    }
+}

@@ -1,0 +1,753 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using SydaDor.BLL;
+using SydaDor.Common;
+using SydaDor.Controls;
+using SydaDor.Entity;
+using SydaDor.PrintUtility;
+using Newtonsoft.Json;
+using Weighing.Properties;
+using Weighing.UserControls;
+
+
+namespace Weighing
+{
+    /// <summary>
+    /// 第5步：回单
+    /// </summary>
+    public class First_Step5 : BaseForm
+    {
+        private IContainer components = null;
+
+        private HeaderControl header;
+        private StepControl step;
+        private FooterControl footer;
+
+        private ucViewer viewer;
+        private Label lblTitle;
+        private PrevHomeControl prevHome;
+        
+        /// <summary>
+        /// Runs once per finished print job. The count is raised in the database with a relative
+        /// update, times_of_prints + 1, keyed by the serial number in row 0 of the printed data.
+        /// </summary>
+        private void Instance_PrintFinished(object sender, MessageArgs e)
+        {
+            var data = e.Object as DataSet;
+            var no = data.Tables[0].Rows[0]["serial_number"].ToString();
+            LogHelper.Trace($"回单打印完成，序列号={no}");
+            // The in-memory count is set from the count that came with the printed data plus one,
+            // not re-read from the database. The two stay equal only if nothing else prints this
+            // serial in between.
+            var times = Utils.ObjToInt(data.Tables[0].Rows[0]["times_of_prints"]);
+            weight_informationBLL.Instance.Update.Set(m => m.times_of_prints, m => m.times_of_prints + 1).Set(m => m.update_time, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")).Where(m => m.serial_number == no).ExecuteAffrows();
+            if (ClientData.WeightInfo != null)
+            {
+                ClientData.WeightInfo.times_of_prints = times + 1;
+            }
+        }
+
+
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        public First_Step5()
+        {
+            InitializeComponent();
+            // The handler is added on the shared PrintHelper instance and is not removed in
+            // Dispose. Each constructed form therefore stays subscribed to later print jobs.
+            PrintHelper.Instance.PrintFinished += Instance_PrintFinished;
+        }
+        /// <summary>
+        /// 初始化窗体
+        /// </summary>
+        protected override void InitForm()
+        {
+            base.InitForm();
+
+            step.SetStepImage = Resources.step05;
+            viewer.ShowData(ClientData.WeightMessage);
+            prevHome.HomeClick += PrevHome_HomeClick;
+            prevHome.PrevClick += PrevHome_PrevClick;
+
+            InitData();
+            // ClientData.WeightInfo is dereferenced here without the null check InitData makes. A
+            // null record throws at this point.
+            LogHelper.Debug($@"当前打印次数为:{ClientData.WeightInfo.times_of_prints}", ClientData.WeightInfo.times_of_prints);
+
+            // A record printed at least once before shows only the reprint button and does not
+            // print automatically. Coming back to this step therefore never prints a second slip
+            // on its own.
+            if (ClientData.WeightInfo.times_of_prints > 0)
+            {
+                picPrint.Visible = false;
+                picRePrint.Visible = true;
+            }
+            else
+            {
+                picPrint.Visible = true;
+                picRePrint.Visible = false;
+                Print();
+            }
+        }
+
+        /// <summary>
+        /// 初始化数据
+        /// </summary>
+        public void InitData()
+        {
+            if (ClientData.WeightInfo != null)
+            {
+                lblCarNumber.Text = ClientData.WeightInfo.car_number;
+                lblVariety.Text = ClientData.WeightInfo.variety;
+                lblSpecification.Text = ClientData.WeightInfo.specification;
+                lblRemark.Text = ClientData.WeightInfo.remarks;
+                lblConsignee.Text = ClientData.WeightInfo.consignee;
+                lblConsigner.Text = ClientData.WeightInfo.consigner;
+                // The signer field is always blank on the kiosk preview.
+                lblSign.Text = string.Empty; //签收人
+                lblCode.Text = ClientData.WeightInfo.serial_number;
+                lblPrintDate.Text = ClientData.WeightInfo.update_time;
+                lblStationName.Text = ClientData.WeightInfo.stationname;
+                DateTime gross;
+                // The gross and tare columns are filled only when their time string is present and
+                // parses. Otherwise the designer placeholder text stays on the preview.
+                if (!string.IsNullOrWhiteSpace(ClientData.WeightInfo.gross_weight_time) && DateTime.TryParse(ClientData.WeightInfo.gross_weight_time, out gross))
+                {
+                    lblWeightDate1.Text = gross.ToString("yyyy-MM-dd");
+                    lblWeightTime1.Text = gross.ToString("HH:mm:ss");
+                    lblWeightName1.Text = ClientData.WeightInfo.stationname;
+                    lblWeightType1.Text = ClientData.WeightInfo.weighing_type;
+                }
+
+                DateTime tare;
+                if (!string.IsNullOrWhiteSpace(ClientData.WeightInfo.tare_weight_time) && DateTime.TryParse(ClientData.WeightInfo.tare_weight_time, out tare))
+                {
+                    lblWeightDate2.Text = tare.ToString("yyyy-MM-dd");
+                    lblWeightTime2.Text = tare.ToString("HH:mm:ss");
+                    lblWeightName2.Text = ClientData.WeightInfo.stationname;
+                    lblWeightType2.Text = ClientData.WeightInfo.weighing_type;
+                }
+                lblWeightFee.Text = ClientData.WeightInfo.money.ToString();
+                lblPayType.Text = ClientData.WeightInfo.memo11;
+                lblPayOrderNo.Text = ClientData.WeightInfo.memo12;
+
+                viewer.LablePaint(ClientData.WeightInfo.gross_weight.ToString());
+            }
+
+        }
+
+        /// <summary>
+        /// 点击主页按钮
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void PrevHome_HomeClick(object sender, EventArgs e)
+        {
+            this.OpenForm(FormHelper.FirstStep1);
+        }
+
+        /// <summary>
+        /// 点击上一页按钮
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void PrevHome_PrevClick(object sender, EventArgs e)
+        {
+            this.OpenForm(new First_Step4_Pay());
+        }
+
+        private void picRePrint_Click(object sender, EventArgs e)
+        {
+            // The reprint button hides itself before printing so it cannot be pressed twice. The
+            // catch block shows it again if printing fails.
+            picRePrint.Visible = false;
+            LogHelper.Debug("再次打印！");
+            Print();
+        }
+
+        private void picPrint_Click(object sender, EventArgs e)
+        {
+            // The reprint button is shown before printing, so it stays available if this attempt
+            // returns early.
+            picRePrint.Visible = true;
+            LogHelper.Debug("去完成打印！");
+            Print();
+        }
+
+        /// <summary>
+        /// 打印小票
+        /// </summary>
+        private void Print()
+        {
+
+            try
+            {
+                lblTitle.Text = "打印中，请稍等……";
+
+                // The slip is filled from the v_weighing view, looked up by serial number, rather
+                // than from the in-memory WeightInfo. If no row matches, the method logs and
+                // returns, and the title keeps reading "printing".
+                var printdata = weight_informationBLL.Instance.Select.WithSql("SELECT * FROM v_weighing WHERE serial_number=@serial_number", new { serial_number = ClientData.WeightInfo.serial_number }).ToDataTable("table");
+                if (printdata.Rows.Count == 0)
+                {
+                    LogHelper.Error($"回单打印查无此数据！");
+                    return;
+                }
+                // Template choice depends on the weighing mode: a tare-only weighing uses the
+                // second template and a gross-only weighing uses the first. Auto mode and the
+                // chooser branch are decided from the record itself.
+                if (ClientData.WeighingMode == WeighingModeEnum.只出皮重)
+                {
+                    PrintHelper.Instance.Print(printdata, string.Empty, opt.SecondPrintTemplet);
+                }
+                else if (ClientData.WeighingMode == WeighingModeEnum.只出毛重)
+                {
+                    PrintHelper.Instance.Print(printdata, string.Empty, opt.FirstPrintTemplet);
+                }
+                else if (ClientData.WeighingMode == WeighingModeEnum.自动识别)
+                {
+                    // In auto mode, an InputWeight that converts to 0 takes the first template and
+                    // any other value takes the second. So a weighing with no entered weight is
+                    // printed like gross-only.
+                    if (ClientData.WeightInfo.InputWeight.ToInt() == 0)
+                    {
+                        PrintHelper.Instance.Print(printdata, string.Empty, opt.FirstPrintTemplet);
+                    }
+                    else
+                    {
+                        PrintHelper.Instance.Print(printdata, string.Empty, opt.SecondPrintTemplet);
+                    }
+                }
+                else
+                {
+                    // When slip-type choice is on, only records whose data_status is one of the
+                    // two statuses named here get a slip. Any other status stops without printing
+                    // and without moving on to the closing screen.
+                    if (opt.EnableChooseSlipType)
+                    {
+                        //选择出单时
+                        var status = ClientData.WeightInfo.data_status;
+                        if (status == DataStatusEnum.出毛皮重.ToString()
+                            || status == DataStatusEnum.出皮重.ToString())
+                        {
+                            PrintHelper.Instance.Print(printdata, string.Empty, opt.FirstPrintTemplet);
+                        }
+                        else
+                        {
+                            lblTitle.Text = "打印失败！";
+                            return;
+                        }
+                    }
+                    else
+                    {
+                        PrintHelper.Instance.Print(printdata, string.Empty, opt.FirstPrintTemplet);
+                    }
+                }
+                // This line is reached only when a Print call returned without throwing. The next
+                // screen opens right after.
+                lblTitle.Text = "打印成功，3秒后将返回首页录入。";
+                this.OpenForm(new First_Step6());
+            }
+            catch (Exception ex)
+            {
+                // On an exception the screen stays put and only the reprint button is shown. That
+                // way the user can retry without counting another first print.
+                lblTitle.Text = "打印失败，请重试！";
+                picRePrint.Visible = true;
+                picPrint.Visible = false;
+                LogHelper.Error($"打印出现异常:{ex}");
+            }
+        }
+
+        #region 销毁
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(First_Step5));
+            this.lblTitle = new System.Windows.Forms.Label();
+            this.prevHome = new SydaDor.Controls.PrevHomeControl();
+            this.viewer = new Weighing.UserControls.ucViewer();
+            this.footer = new SydaDor.Controls.FooterControl();
+            this.step = new Weighing.UserControls.StepControl();
+            this.picPrint = new System.Windows.Forms.PictureBox();
+            this.picRePrint = new System.Windows.Forms.PictureBox();
+            this.picLeft = new System.Windows.Forms.PictureBox();
+            this.header = new SydaDor.Controls.HeaderControl();
+            this.panelPrint = new System.Windows.Forms.Panel();
+            this.lblConsigner = new System.Windows.Forms.Label();
+            this.lblWeightType1 = new System.Windows.Forms.Label();
+            this.lblWeightName1 = new System.Windows.Forms.Label();
+            this.lblWeightTime1 = new System.Windows.Forms.Label();
+            this.lblWeightType2 = new System.Windows.Forms.Label();
+            this.lblWeightName2 = new System.Windows.Forms.Label();
+            this.lblWeightTime2 = new System.Windows.Forms.Label();
+            this.lblWeightDate2 = new System.Windows.Forms.Label();
+            this.lblWeightDate1 = new System.Windows.Forms.Label();
+            this.lblRemark1 = new System.Windows.Forms.Label();
+            this.lblRemark = new System.Windows.Forms.Label();
+            this.lblSign = new System.Windows.Forms.Label();
+            this.lblSpecification = new System.Windows.Forms.Label();
+            this.lblVariety = new System.Windows.Forms.Label();
+            this.lblPayOrderNo = new System.Windows.Forms.Label();
+            this.lblPayType = new System.Windows.Forms.Label();
+            this.lblWeightFee = new System.Windows.Forms.Label();
+            this.lblConsignee = new System.Windows.Forms.Label();
+            this.lblCarNumber = new System.Windows.Forms.Label();
+            this.lblPrintDate = new System.Windows.Forms.Label();
+            this.lblStationName = new System.Windows.Forms.Label();
+            this.lblCode = new System.Windows.Forms.Label();
+            this.picQRCode = new System.Windows.Forms.PictureBox();
+            ((System.ComponentModel.ISupportInitialize)(this.picPrint)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picRePrint)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picLeft)).BeginInit();
+            this.panelPrint.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.picQRCode)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // lblTitle
+            // 
+            this.lblTitle.AutoSize = true;
+            this.lblTitle.Font = new System.Drawing.Font("微软雅黑", 27.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lblTitle.ForeColor = System.Drawing.Color.Aqua;
+            this.lblTitle.Location = new System.Drawing.Point(707, 365);
+            this.lblTitle.Name = "lblTitle";
+            this.lblTitle.Size = new System.Drawing.Size(131, 37);
+            this.lblTitle.TabIndex = 4;
+            this.lblTitle.Text = "打印中，请稍等……";
+            // 
+            // prevHome
+            // 
+            this.prevHome.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(9)))), ((int)(((byte)(40)))));
+            this.prevHome.Location = new System.Drawing.Point(20, 920);
+            this.prevHome.Name = "prevHome";
+            this.prevHome.Size = new System.Drawing.Size(220, 60);
+            this.prevHome.TabIndex = 6;
+            // 
+            // viewer
+            // 
+            this.viewer.Location = new System.Drawing.Point(260, 120);
+            this.viewer.Name = "viewer";
+            this.viewer.Size = new System.Drawing.Size(1000, 190);
+            this.viewer.TabIndex = 3;
+            // 
+            // footer
+            // 
+            this.footer.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(5)))), ((int)(((byte)(31)))), ((int)(((byte)(76)))));
+            this.footer.Location = new System.Drawing.Point(0, 999);
+            this.footer.Margin = new System.Windows.Forms.Padding(0);
+            this.footer.Name = "footer";
+            this.footer.Size = new System.Drawing.Size(1280, 25);
+            this.footer.TabIndex = 2;
+            // 
+            // step
+            // 
+            this.step.Location = new System.Drawing.Point(20, 120);
+            this.step.Margin = new System.Windows.Forms.Padding(0);
+            this.step.Name = "step";
+            this.step.Size = new System.Drawing.Size(220, 780);
+            this.step.TabIndex = 1;
+            // 
+            // picPrint
+            // 
+            this.picPrint.Image = global::Weighing.Properties.Resources.Button_Print;
+            this.picPrint.Location = new System.Drawing.Point(900, 914);
+            this.picPrint.Margin = new System.Windows.Forms.Padding(0);
+            this.picPrint.Name = "picPrint";
+            this.picPrint.Size = new System.Drawing.Size(270, 60);
+            this.picPrint.TabIndex = 9;
+            this.picPrint.TabStop = false;
+            this.picPrint.Click += new System.EventHandler(this.picPrint_Click);
+            // 
+            // picRePrint
+            // 
+            this.picRePrint.Image = global::Weighing.Properties.Resources.Button_Print_bg;
+            this.picRePrint.Location = new System.Drawing.Point(900, 835);
+            this.picRePrint.Margin = new System.Windows.Forms.Padding(0);
+            this.picRePrint.Name = "picRePrint";
+            this.picRePrint.Size = new System.Drawing.Size(270, 60);
+            this.picRePrint.TabIndex = 9;
+            this.picRePrint.TabStop = false;
+            this.picRePrint.Click += new System.EventHandler(this.picRePrint_Click);
+            // 
+            // picLeft
+            // 
+            this.picLeft.Image = global::Weighing.Properties.Resources.jiantou;
+            this.picLeft.Location = new System.Drawing.Point(272, 365);
+            this.picLeft.Name = "picLeft";
+            this.picLeft.Size = new System.Drawing.Size(226, 551);
+            this.picLeft.TabIndex = 7;
+            this.picLeft.TabStop = false;
+            // 
+            // header
+            // 
+            this.header.BackgroundImage = global::Weighing.Properties.Resources.header;
+            this.header.Location = new System.Drawing.Point(0, 0);
+            this.header.Margin = new System.Windows.Forms.Padding(0);
+            this.header.Name = "header";
+            this.header.Size = new System.Drawing.Size(1280, 100);
+            this.header.TabIndex = 0;
+            // 
+            // panelPrint
+            // 
+            this.panelPrint.BackgroundImage = global::Weighing.Properties.Resources.bg_pint;
+            this.panelPrint.Controls.Add(this.lblConsigner);
+            this.panelPrint.Controls.Add(this.lblWeightType1);
+            this.panelPrint.Controls.Add(this.lblWeightName1);
+            this.panelPrint.Controls.Add(this.lblWeightTime1);
+            this.panelPrint.Controls.Add(this.lblWeightType2);
+            this.panelPrint.Controls.Add(this.lblWeightName2);
+            this.panelPrint.Controls.Add(this.lblWeightTime2);
+            this.panelPrint.Controls.Add(this.lblWeightDate2);
+            this.panelPrint.Controls.Add(this.lblWeightDate1);
+            this.panelPrint.Controls.Add(this.lblRemark1);
+            this.panelPrint.Controls.Add(this.lblRemark);
+            this.panelPrint.Controls.Add(this.lblSign);
+            this.panelPrint.Controls.Add(this.lblSpecification);
+            this.panelPrint.Controls.Add(this.lblVariety);
+            this.panelPrint.Controls.Add(this.lblPayOrderNo);
+            this.panelPrint.Controls.Add(this.lblPayType);
+            this.panelPrint.Controls.Add(this.lblWeightFee);
+            this.panelPrint.Controls.Add(this.lblConsignee);
+            this.panelPrint.Controls.Add(this.lblCarNumber);
+            this.panelPrint.Controls.Add(this.lblPrintDate);
+            this.panelPrint.Controls.Add(this.lblStationName);
+            this.panelPrint.Controls.Add(this.lblCode);
+            this.panelPrint.Controls.Add(this.picQRCode);
+            this.panelPrint.Location = new System.Drawing.Point(527, 444);
+            this.panelPrint.Margin = new System.Windows.Forms.Padding(0);
+            this.panelPrint.Name = "panelPrint";
+            this.panelPrint.Size = new System.Drawing.Size(720, 350);
+            this.panelPrint.TabIndex = 11;
+            // 
+            // lblConsigner
+            // 
+            this.lblConsigner.BackColor = System.Drawing.Color.Transparent;
+            this.lblConsigner.Font = new System.Drawing.Font("微软雅黑", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.lblConsigner.Location = new System.Drawing.Point(373, 125);
+            this.lblConsigner.Margin = new System.Windows.Forms.Padding(0);
+            this.lblConsigner.Name = "lblConsigner";
+            this.lblConsigner.Size = new System.Drawing.Size(133, 20);
+            this.lblConsigner.TabIndex = 27;
+            this.lblConsigner.Text = "示例公司";
+            // 
+            // lblWeightType1
+            // 
+            this.lblWeightType1.BackColor = System.Drawing.Color.Transparent;
+            this.lblWeightType1.Font = new System.Drawing.Font("微软雅黑", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.lblWeightType1.Location = new System.Drawing.Point(80, 309);
+            this.lblWeightType1.Margin = new System.Windows.Forms.Padding(0);
+            this.lblWeightType1.Name = "lblWeightType1";
+            this.lblWeightType1.Size = new System.Drawing.Size(115, 20);
+            this.lblWeightType1.TabIndex = 25;
+            this.lblWeightType1.Text = "02(出门)";
+            // 
+            // lblWeightName1
+            // 
+            this.lblWeightName1.BackColor = System.Drawing.Color.Transparent;
+            this.lblWeightName1.Font = new System.Drawing.Font("微软雅黑", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.lblWeightName1.Location = new System.Drawing.Point(80, 285);
+            this.lblWeightName1.Margin = new System.Windows.Forms.Padding(0);
+            this.lblWeightName1.Name = "lblWeightName1";
+            this.lblWeightName1.Size = new System.Drawing.Size(115, 20);
+            this.lblWeightName1.TabIndex = 24;
+            this.lblWeightName1.Text = "示例站点";
+            // 
+            // lblWeightTime1
+            // 
+            this.lblWeightTime1.BackColor = System.Drawing.Color.Transparent;
+            this.lblWeightTime1.Font = new System.Drawing.Font("微软雅黑", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.lblWeightTime1.Location = new System.Drawing.Point(80, 259);
+            this.lblWeightTime1.Margin = new System.Windows.Forms.Padding(0);
+            this.lblWeightTime1.Name = "lblWeightTime1";
+            this.lblWeightTime1.Size = new System.Drawing.Size(115, 20);
+            this.lblWeightTime1.TabIndex = 23;
+            this.lblWeightTime1.Text = "17:46:44";
+            // 
+            // lblWeightType2
+            // 
+            this.lblWeightType2.BackColor = System.Drawing.Color.Transparent;
+            this.lblWeightType2.Font = new System.Drawing.Font("微软雅黑", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.lblWeightType2.Location = new System.Drawing.Point(331, 309);
+            this.lblWeightType2.Margin = new System.Windows.Forms.Padding(0);
+            this.lblWeightType2.Name = "lblWeightType2";
+            this.lblWeightType2.Size = new System.Drawing.Size(114, 20);
+            this.lblWeightType2.TabIndex = 22;
+            this.lblWeightType2.Text = "02(入门)";
+            // 
+            // lblWeightName2
+            // 
+            this.lblWeightName2.BackColor = System.Drawing.Color.Transparent;
+            this.lblWeightName2.Font = new System.Drawing.Font("微软雅黑", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.lblWeightName2.Location = new System.Drawing.Point(331, 285);
+            this.lblWeightName2.Margin = new System.Windows.Forms.Padding(0);
+            this.lblWeightName2.Name = "lblWeightName2";
+            this.lblWeightName2.Size = new System.Drawing.Size(114, 20);
+            this.lblWeightName2.TabIndex = 21;
+            this.lblWeightName2.Text = "示例站点";
+            // 
+            // lblWeightTime2
+            // 
+            this.lblWeightTime2.BackColor = System.Drawing.Color.Transparent;
+            this.lblWeightTime2.Font = new System.Drawing.Font("微软雅黑", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.lblWeightTime2.Location = new System.Drawing.Point(331, 259);
+            this.lblWeightTime2.Margin = new System.Windows.Forms.Padding(0);
+            this.lblWeightTime2.Name = "lblWeightTime2";
+            this.lblWeightTime2.Size = new System.Drawing.Size(114, 20);
+            this.lblWeightTime2.TabIndex = 20;
+            this.lblWeightTime2.Text = "18:04:04";
+            // 
+            // lblWeightDate2
+            // 
+            this.lblWeightDate2.BackColor = System.Drawing.Color.Transparent;
+            this.lblWeightDate2.Font = new System.Drawing.Font("微软雅黑", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.lblWeightDate2.Location = new System.Drawing.Point(331, 234);
+            this.lblWeightDate2.Margin = new System.Windows.Forms.Padding(0);
+            this.lblWeightDate2.Name = "lblWeightDate2";
+            this.lblWeightDate2.Size = new System.Drawing.Size(114, 20);
+            this.lblWeightDate2.TabIndex = 19;
+            this.lblWeightDate2.Text = "2019年08月17日";
+            // 
+            // lblWeightDate1
+            // 
+            this.lblWeightDate1.BackColor = System.Drawing.Color.Transparent;
+            this.lblWeightDate1.Font = new System.Drawing.Font("微软雅黑", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.lblWeightDate1.Location = new System.Drawing.Point(80, 234);
+            this.lblWeightDate1.Margin = new System.Windows.Forms.Padding(0);
+            this.lblWeightDate1.Name = "lblWeightDate1";
+            this.lblWeightDate1.Size = new System.Drawing.Size(115, 20);
+            this.lblWeightDate1.TabIndex = 18;
+            this.lblWeightDate1.Text = "2019年08月17日";
+            // 
+            // lblRemark1
+            // 
+            this.lblRemark1.BackColor = System.Drawing.Color.Transparent;
+            this.lblRemark1.Font = new System.Drawing.Font("微软雅黑", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.lblRemark1.Location = new System.Drawing.Point(373, 150);
+            this.lblRemark1.Margin = new System.Windows.Forms.Padding(0);
+            this.lblRemark1.Name = "lblRemark1";
+            this.lblRemark1.Size = new System.Drawing.Size(133, 20);
+            this.lblRemark1.TabIndex = 17;
+            this.lblRemark1.Text = "备注";
+            // 
+            // lblRemark
+            // 
+            this.lblRemark.BackColor = System.Drawing.Color.Transparent;
+            this.lblRemark.Font = new System.Drawing.Font("微软雅黑", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.lblRemark.Location = new System.Drawing.Point(125, 176);
+            this.lblRemark.Margin = new System.Windows.Forms.Padding(0);
+            this.lblRemark.Name = "lblRemark";
+            this.lblRemark.Size = new System.Drawing.Size(114, 20);
+            this.lblRemark.TabIndex = 17;
+            this.lblRemark.Text = "备注内容";
+            // 
+            // lblSign
+            // 
+            this.lblSign.BackColor = System.Drawing.Color.Transparent;
+            this.lblSign.Font = new System.Drawing.Font("微软雅黑", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.lblSign.Location = new System.Drawing.Point(373, 176);
+            this.lblSign.Margin = new System.Windows.Forms.Padding(0);
+            this.lblSign.Name = "lblSign";
+            this.lblSign.Size = new System.Drawing.Size(133, 20);
+            this.lblSign.TabIndex = 16;
+            this.lblSign.Text = "签收人";
+            // 
+            // lblSpecification
+            // 
+            this.lblSpecification.BackColor = System.Drawing.Color.Transparent;
+            this.lblSpecification.Font = new System.Drawing.Font("微软雅黑", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.lblSpecification.Location = new System.Drawing.Point(125, 150);
+            this.lblSpecification.Margin = new System.Windows.Forms.Padding(0);
+            this.lblSpecification.Name = "lblSpecification";
+            this.lblSpecification.Size = new System.Drawing.Size(114, 20);
+            this.lblSpecification.TabIndex = 15;
+            this.lblSpecification.Text = "规格";
+            // 
+            // lblVariety
+            // 
+            this.lblVariety.BackColor = System.Drawing.Color.Transparent;
+            this.lblVariety.Font = new System.Drawing.Font("微软雅黑", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.lblVariety.Location = new System.Drawing.Point(124, 126);
+            this.lblVariety.Margin = new System.Windows.Forms.Padding(0);
+            this.lblVariety.Name = "lblVariety";
+            this.lblVariety.Size = new System.Drawing.Size(114, 20);
+            this.lblVariety.TabIndex = 14;
+            this.lblVariety.Text = "京A 12345";
+            // 
+            // lblPayOrderNo
+            // 
+            this.lblPayOrderNo.BackColor = System.Drawing.Color.Transparent;
+            this.lblPayOrderNo.Font = new System.Drawing.Font("微软雅黑", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.lblPayOrderNo.Location = new System.Drawing.Point(522, 177);
+            this.lblPayOrderNo.Margin = new System.Windows.Forms.Padding(0);
+            this.lblPayOrderNo.Name = "lblPayOrderNo";
+            this.lblPayOrderNo.Size = new System.Drawing.Size(121, 20);
+            this.lblPayOrderNo.TabIndex = 13;
+            this.lblPayOrderNo.Text = "支付单号";
+            // 
+            // lblPayType
+            // 
+            this.lblPayType.BackColor = System.Drawing.Color.Transparent;
+            this.lblPayType.Font = new System.Drawing.Font("微软雅黑", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.lblPayType.Location = new System.Drawing.Point(601, 125);
+            this.lblPayType.Margin = new System.Windows.Forms.Padding(0);
+            this.lblPayType.Name = "lblPayType";
+            this.lblPayType.Size = new System.Drawing.Size(80, 20);
+            this.lblPayType.TabIndex = 12;
+            this.lblPayType.Text = "微信支付";
+            // 
+            // lblWeightFee
+            // 
+            this.lblWeightFee.BackColor = System.Drawing.Color.Transparent;
+            this.lblWeightFee.Font = new System.Drawing.Font("微软雅黑", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.lblWeightFee.Location = new System.Drawing.Point(587, 99);
+            this.lblWeightFee.Margin = new System.Windows.Forms.Padding(0);
+            this.lblWeightFee.Name = "lblWeightFee";
+            this.lblWeightFee.Size = new System.Drawing.Size(57, 20);
+            this.lblWeightFee.TabIndex = 11;
+            this.lblWeightFee.Text = "费用";
+            // 
+            // lblConsignee
+            // 
+            this.lblConsignee.BackColor = System.Drawing.Color.Transparent;
+            this.lblConsignee.Font = new System.Drawing.Font("微软雅黑", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.lblConsignee.Location = new System.Drawing.Point(373, 101);
+            this.lblConsignee.Margin = new System.Windows.Forms.Padding(0);
+            this.lblConsignee.Name = "lblConsignee";
+            this.lblConsignee.Size = new System.Drawing.Size(133, 20);
+            this.lblConsignee.TabIndex = 10;
+            this.lblConsignee.Text = "李四";
+            // 
+            // lblCarNumber
+            // 
+            this.lblCarNumber.BackColor = System.Drawing.Color.Transparent;
+            this.lblCarNumber.Font = new System.Drawing.Font("微软雅黑", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.lblCarNumber.Location = new System.Drawing.Point(124, 100);
+            this.lblCarNumber.Margin = new System.Windows.Forms.Padding(0);
+            this.lblCarNumber.Name = "lblCarNumber";
+            this.lblCarNumber.Size = new System.Drawing.Size(114, 20);
+            this.lblCarNumber.TabIndex = 9;
+            this.lblCarNumber.Text = "京A 12345";
+            // 
+            // lblPrintDate
+            // 
+            this.lblPrintDate.BackColor = System.Drawing.Color.Transparent;
+            this.lblPrintDate.Font = new System.Drawing.Font("微软雅黑", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.lblPrintDate.Location = new System.Drawing.Point(92, 72);
+            this.lblPrintDate.Name = "lblPrintDate";
+            this.lblPrintDate.Size = new System.Drawing.Size(158, 20);
+            this.lblPrintDate.TabIndex = 8;
+            this.lblPrintDate.Text = "2019年08月17日 17:25";
+            // 
+            // lblStationName
+            // 
+            this.lblStationName.BackColor = System.Drawing.Color.Transparent;
+            this.lblStationName.Font = new System.Drawing.Font("微软雅黑", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.lblStationName.Location = new System.Drawing.Point(335, 73);
+            this.lblStationName.Name = "lblStationName";
+            this.lblStationName.Size = new System.Drawing.Size(178, 20);
+            this.lblStationName.TabIndex = 7;
+            this.lblStationName.Text = "示例站点";
+            // 
+            // lblCode
+            // 
+            this.lblCode.BackColor = System.Drawing.Color.Transparent;
+            this.lblCode.Font = new System.Drawing.Font("微软雅黑", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.lblCode.Location = new System.Drawing.Point(335, 31);
+            this.lblCode.Margin = new System.Windows.Forms.Padding(0);
+            this.lblCode.Name = "lblCode";
+            this.lblCode.Size = new System.Drawing.Size(125, 20);
+            this.lblCode.TabIndex = 6;
+            this.lblCode.Text = "SN201908.17.0000001";
+            // 
+            // picQRCode
+            // 
+            this.picQRCode.Image = global::Weighing.Properties.Resources.ewm;
+            this.picQRCode.Location = new System.Drawing.Point(650, 15);
+            this.picQRCode.Margin = new System.Windows.Forms.Padding(0);
+            this.picQRCode.Name = "picQRCode";
+            this.picQRCode.Size = new System.Drawing.Size(46, 46);
+            this.picQRCode.TabIndex = 3;
+            this.picQRCode.TabStop = false;
+            // 
+            // First_Step5
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(9)))), ((int)(((byte)(40)))));
+            this.ClientSize = new System.Drawing.Size(1280, 1024);
+            this.Controls.Add(this.panelPrint);
+            this.Controls.Add(this.picPrint);
+            this.Controls.Add(this.picRePrint);
+            this.Controls.Add(this.picLeft);
+            this.Controls.Add(this.prevHome);
+            this.Controls.Add(this.lblTitle);
+            this.Controls.Add(this.viewer);
+            this.Controls.Add(this.footer);
+            this.Controls.Add(this.step);
+            this.Controls.Add(this.header);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Name = "First_Step5";
+            this.Text = "Step5";
+            ((System.ComponentModel.ISupportInitialize)(this.picPrint)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picRePrint)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picLeft)).EndInit();
+            this.panelPrint.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.picQRCode)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+        private PictureBox picLeft;
+        private PictureBox picRePrint;
+        private PictureBox picPrint;
+        private Panel panelPrint;
+
+
+        private Label lblConsigner;
+        private Label lblWeightType1;
+        private Label lblWeightName1;
+        private Label lblWeightTime1;
+        private Label lblWeightType2;
+        private Label lblWeightName2;
+        private Label lblWeightTime2;
+        private Label lblWeightDate2;
+        private Label lblWeightDate1;
+        private Label lblRemark1;
+        private Label lblRemark;
+        private Label lblSign;
+        private Label lblSpecification;
+        private Label lblVariety;
+        private Label lblPayOrderNo;
+        private Label lblPayType;
+        private Label lblWeightFee;
+        private Label lblConsignee;
+        private Label lblCarNumber;
+        private Label lblStationName;
+        private Label lblCode;
+        private PictureBox picQRCode;
+        private Label lblPrintDate;
+    }
+}

@@ -1,0 +1,719 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using NLog;
+using Weighing;
+using Weighing.BLL;
+using Weighing.BLL.Process;
+using Weighing.Comm;
+using Weighing.Entity;
+
+public sealed partial class WeighingMainForm : Form, IProcessMessage
+{
+    /// <summary>
+    /// Only the first row is read. Each column's cell text is searched for the five tags, and each
+    /// hit extends the matching slot of filters, so filters needs at least five elements.
+    /// </summary>
+    public void LoadColumnSettings(string settingId, Dictionary<string, bool> columnFlags, ref string[] filters)
+    {
+        // The setting id is concatenated straight into the query text.
+        string text = "select * from *** where ***=" + settingId;
+        DataTable dataTable = SystemSettingsBLL.Instance.GetDataTable(text, new object[0]);
+        // On an empty result the error is logged and RecordTable, columnFlags and filters keep
+        // their previous values.
+        bool flag = dataTable.Rows.Count < 1;
+        if (flag)
+        {
+            LogHelper.Error("Read failed: " + text);
+        }
+        else
+        {
+            this.RecordTable = dataTable;
+            for (int i = 0; i < this.RecordTable.Columns.Count; i++)
+            {
+                // Every column gets a flag entry, and flags that already exist keep their value.
+                bool flag2 = !columnFlags.ContainsKey(this.RecordTable.Columns[i].ColumnName);
+                if (flag2)
+                {
+                    columnFlags.Add(this.RecordTable.Columns[i].ColumnName, false);
+                }
+                int num = this.RecordTable.Rows[0][i].ToString().IndexOf("ITEM1");
+                bool flag3 = num > -1;
+                if (flag3)
+                {
+                    string text2 = this.RecordTable.Rows[0][i].ToString().Substring(num, 3);
+                    filters[0] = this.BuildColumnFilter(text2, ref filters[0]);
+                }
+                num = this.RecordTable.Rows[0][i].ToString().IndexOf("ITEM2");
+                bool flag4 = num > -1;
+                if (flag4)
+                {
+                    string text3 = this.RecordTable.Rows[0][i].ToString().Substring(num, 3);
+                    filters[1] = this.BuildColumnFilter(text3, ref filters[1]);
+                }
+                num = this.RecordTable.Rows[0][i].ToString().IndexOf("ITEM3");
+                bool flag5 = num > -1;
+                if (flag5)
+                {
+                    string text4 = this.RecordTable.Rows[0][i].ToString().Substring(num, 3);
+                    filters[2] = this.BuildColumnFilter(text4, ref filters[2]);
+                }
+                num = this.RecordTable.Rows[0][i].ToString().IndexOf("ITEM4");
+                bool flag6 = num > -1;
+                if (flag6)
+                {
+                    string text5 = this.RecordTable.Rows[0][i].ToString().Substring(num, 3);
+                    filters[3] = this.BuildColumnFilter(text5, ref filters[3]);
+                }
+                num = this.RecordTable.Rows[0][i].ToString().IndexOf("ITEM5");
+                bool flag7 = num > -1;
+                if (flag7)
+                {
+                    string text6 = this.RecordTable.Rows[0][i].ToString().Substring(num, 3);
+                    filters[4] = this.BuildColumnFilter(text6, ref filters[4]);
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// This appends the columns whose first-row cell contains tag, joined with OR. For example,
+    /// with columns A and B and an empty filter the result is "WHERE A='1' OR B='1'". With filter
+    /// "WHERE X='1'" it becomes "WHERE X='1' AND A='1' OR B='1'". filter must not be null.
+    /// </summary>
+    public string BuildColumnFilter(string tag, ref string filter)
+    {
+        List<string> list = new List<string>();
+        for (int i = 0; i < this.RecordTable.Columns.Count; i++)
+        {
+            bool flag = this.RecordTable.Rows[0][i].ToString().IndexOf(tag) > -1;
+            if (flag)
+            {
+                // The scan stops at the first matching column already named in filter, and columns
+                // collected before it are still appended.
+                bool flag2 = filter.IndexOf(this.RecordTable.Columns[i].ColumnName) > -1;
+                if (flag2)
+                {
+                    break;
+                }
+                list.Add(this.RecordTable.Columns[i].ColumnName);
+            }
+        }
+        bool flag3 = list.Count > 0;
+        if (flag3)
+        {
+            bool flag4 = filter == string.Empty;
+            if (flag4)
+            {
+                filter = "WHERE ";
+            }
+            else
+            {
+                filter += " AND ";
+            }
+            for (int j = 0; j < list.Count; j++)
+            {
+                bool flag5 = j == 0;
+                if (flag5)
+                {
+                    filter += list[j];
+                }
+                else
+                {
+                    filter = filter + "='1' OR " + list[j];
+                }
+            }
+            filter += "='1'";
+        }
+        // Any "AND WHERE" pair in the text is collapsed to a single "WHERE".
+        bool flag6 = filter.Contains("AND WHERE");
+        if (flag6)
+        {
+            filter = filter.Replace("AND WHERE", "WHERE");
+        }
+        return filter;
+    }
+
+    public void ResetWeighingState(int slaveId, WeighingSession session, ref Queue<string[]> inQueue, ref Queue<string[]> outQueue, ref Stack<List<byte[]>> frameStack, ref int stepIndex, ref int cursor, Dictionary<string, bool> flags)
+    {
+        this.ResetCustomizer();
+        // The plate camera IP is read here because the session's car info is set to null further
+        // down. The plate reset near the end of the method depends on this copy.
+        string ipAddressNoPort = string.Empty;
+        bool flag = session != null && session.ffw() != null;
+        if (flag)
+        {
+            ipAddressNoPort = session.ffw().Ip;
+        }
+        Logger logger = LogManager.GetLogger("ExitProcessQuery");
+        logger.Trace("Start");
+        this.DefaultPlate = DateTime.Now.ToString("yyyy年MM月dd日 HH:mm:ss");
+        this.lastResetTime = DateTime.MinValue;
+        bool flag2 = this.RawFrames != null && this.RawFrames.Count > 0;
+        if (flag2)
+        {
+            this.RawFrames.Clear();
+        }
+        bool flag3 = frameStack.Count > 0;
+        if (flag3)
+        {
+            // The top frame list is discarded. If more than one list remains after that, only the
+            // next one is kept, so the stack ends with at most one entry. For example, 4 entries
+            // become 3 after the pop and then 1.
+            frameStack.Pop();
+            bool flag4 = frameStack.Count > 1;
+            if (flag4)
+            {
+                Stack<List<byte[]>> stack = new Stack<List<byte[]>>();
+                stack.Push(frameStack.Pop());
+                frameStack.Clear();
+                frameStack.Push(stack.Pop());
+            }
+        }
+        logger.Trace("ExitProcessQuery-->检查重量是否归零");
+        // Bridge 1, or a left channel of the parser type, zeroes the right channel and syncs the
+        // left one. Bridge 2 does the mirror. Any other value touches neither channel.
+        bool flag5 = this.activeBridge == 1 || this.LeftAxleChannel is ScaleProtocolParser;
+        if (flag5)
+        {
+            // ResetStates runs only when either stored weight is above zero, while the sync on the
+            // other channel always runs.
+            bool flag6 = this.RightAxleChannel.targetState.hla > 0U || this.RightAxleChannel.currentState.hla > 0U;
+            if (flag6)
+            {
+                logger.Trace("ExitProcessQuery-->地磅对象1重量归零_Weighbridge1.ZeroNoCommit1--data1:" + this.RightAxleChannel.targetState.hla.ToString() + "--data2:" + this.RightAxleChannel.currentState.hla.ToString());
+                this.RightAxleChannel.ResetStates();
+            }
+            this.LeftAxleChannel.SyncPendingState();
+        }
+        else
+        {
+            bool flag7 = this.activeBridge == 2;
+            if (flag7)
+            {
+                bool flag8 = this.LeftAxleChannel.targetState.hla > 0U || this.LeftAxleChannel.currentState.hla > 0U;
+                if (flag8)
+                {
+                    logger.Trace("ExitProcessQuery-->地磅对象1重量归零_Weighbridge1.ZeroNoCommit1--data1:" + this.LeftAxleChannel.targetState.hla.ToString() + "--data2:" + this.LeftAxleChannel.currentState.hla.ToString());
+                    this.LeftAxleChannel.ResetStates();
+                }
+                this.RightAxleChannel.SyncPendingState();
+            }
+        }
+        this.ChannelIndexes.Clear();
+        this.ChannelValues.Clear();
+        this.ChannelCodes.Clear();
+        this.ItemFactors.Clear();
+        this.weighParams.sendResult = true;
+        this.weighParams.SingleSensorWeight = new float[4];
+        logger.Trace("ExitProcessQuery-->开始更新Parameter参数");
+        bool flag9 = session != null;
+        if (flag9)
+        {
+            // The car number is handed back to the session before the car info is cleared, but
+            // only when mgi() is false. Otherwise it is lost with the car info.
+            bool flag10 = !session.mgi() && session.ffw() != null;
+            if (flag10)
+            {
+                session.ffv(session.ffw().CarNumber);
+            }
+            session.ffw(null);
+        }
+        // A cursor of -1 with step 0 marks that no step is in progress for the next vehicle.
+        cursor = -1;
+        stepIndex = 0;
+        logger.Trace("ExitProcessQuery-->开始生成数据包");
+        // MaxRetries selects which output path is reset here. Values outside 0 to 4 skip output
+        // reset entirely.
+        switch (this.MaxRetries)
+        {
+            case 0:
+            {
+                IOmodule.IOmodule ioModule = new IOmodule.IOmodule();
+                // The coil write is only queued here and is sent elsewhere.
+                this.PendingCoilCommands.Enqueue(ioModule.WriteMultipleCoils(slaveId, 1281, 8, 0, "0X0F"));
+                break;
+            }
+            case 1:
+            {
+                if (this.sysOptions.CloseGateWhenResetting)
+                {
+                    this.ApplyFlagsAsync(flags, "ITeM8", "0X0F");
+                    this.ApplyFlagsAsync(flags, "ITEM16", "0X0F");
+                }
+                string text = this.ChannelOneTags[4];
+                bool flag11 = text.IndexOf("ITEM14") > -1;
+                if (flag11)
+                {
+                    this.ApplyFlagsAsync(flags, "ITEM14", "0X05");
+                }
+                bool flag12 = text.IndexOf("ITEM9") > -1;
+                if (flag12)
+                {
+                    this.ApplyFlagsAsync(flags, "ITEM9", "0X05");
+                }
+                this.ApplyFlagsAsync(flags, "ITEM4", "0X01");
+                this.ApplyFlagsAsync(flags, "ITEM6", "0X03");
+                this.IsAlarm = true;
+                this.IsUnderload = true;
+                break;
+            }
+            case 2:
+            case 3:
+            {
+                bool closeGateWhenResetting = this.sysOptions.CloseGateWhenResetting;
+                if (closeGateWhenResetting)
+                {
+                    this.IsManualMode = true;
+                    this.IsLocked = true;
+                }
+                this.IsAlarm = true;
+                this.IsUnderload = true;
+                break;
+            }
+            case 4:
+                this.IsAlarm = true;
+                this.IsUnderload = true;
+                break;
+        }
+        // The busy flag is set under the shared lock so other threads that take the same lock read
+        // it consistently.
+        object obj = this.syncLock;
+        lock (obj)
+        {
+            this.isBusy2 = true;
+        }
+        // LED boards get the cleared fault and ready flags only while the port is open. When it is
+        // closed, an alarm is uploaded only if both the equipment alarm and message options are
+        // on.
+        bool flag13 = this.EighthSerialPort.IsOpen;
+        if (flag13)
+        {
+            logger.Trace("ExitProcessQuery-->准备数据准备发送_ComPort.IsOpen");
+            this.IsAxleFault = false;
+            this.IsAxleReady = false;
+            // Models other than the three listed get no status frame.
+            foreach (Device_LedEntity device_LedEntity in this.ledDevices)
+            {
+                string f_Model = device_LedEntity.F_Model;
+                bool flag14 = f_Model == "LED6050";
+                if (flag14)
+                {
+                    byte[] u = LedDll.UpdateIOStatus(this.IsAxleReady, this.IsAxleFault);
+                    this.EighthSerialPort.Write(u, 0, u.Length);
+                }
+                else
+                {
+                    bool flag15 = f_Model == "LED6060";
+                    if (flag15)
+                    {
+                        byte[] i = LedDll.SSUpdateIOStatus(this.IsAxleReady, this.IsAxleFault);
+                        this.EighthSerialPort.Write(i, 0, i.Length);
+                    }
+                    else
+                    {
+                        bool flag16 = f_Model == "LED60120";
+                        if (flag16)
+                        {
+                            byte[] i = LedDll.XKUpdateIOStatus(this.IsAxleReady, this.IsAxleFault);
+                            this.EighthSerialPort.Write(i, 0, i.Length);
+                        }
+                    }
+                }
+            }
+        }
+        else
+        {
+            bool flag17 = this.sysOptions.IsEquipmentAbnormalAlarm && this.sysOptions.WeiXinMessage;
+            if (flag17)
+            {
+                this.downloadData.AlarmMessageUpload(AlarmTypeEnum.DevExceptionAlarm, "串口通信异常");
+            }
+        }
+        logger.Trace("ExitProcessQuery-->memSetParameter");
+        this.ClearAutoClearCombos();
+        this.isQuantityEditable = false;
+        this.isAlarmRaised = false;
+        // The keys are copied first because assigning through the indexer while enumerating the
+        // live key collection throws.
+        foreach (string text2 in new List<string>(flags.Keys))
+        {
+            flags[text2] = false;
+        }
+        // Each bridge block runs when the session is that bridge's car context or when that bridge
+        // was clicked, so a null session can still reset the clicked bridge. A session matching
+        // several contexts resets each of them.
+        bool flag18 = (session != null && session.Equals(this.CarContextOne)) || this.weighParams.Weighbridge_Clicked == 1;
+        if (flag18)
+        {
+            logger.Trace("ExitProcessQuery-->A_1.Equals(EntryCarInfo)设置Parameter1.Message1");
+            this.weighParams.Message1 = MultiLanguage.Translate("MSG1032", string.Empty);
+            this.weighbridgeOne.InstrumentSignal[0] = "0X02";
+            this.weighbridgeOne.InstrumentSignal[2] = this.weighParams.Message1;
+            this.weighParams.StableValue1.Clear();
+            this.AxleFlags[0] = false;
+        }
+        bool flag19 = (session != null && session.Equals(this.CarContextTwo)) || this.weighParams.Weighbridge_Clicked == 2;
+        if (flag19)
+        {
+            logger.Trace("ExitProcessQuery-->A_1.Equals(EntryCarInfo2)设置Parameter1.Message2");
+            this.weighParams.Message2 = MultiLanguage.Translate("MSG1032", string.Empty);
+            this.weighbridgeTwo.InstrumentSignal[0] = "0X02";
+            this.weighbridgeTwo.InstrumentSignal[2] = this.weighParams.Message2;
+            this.weighParams.StableValue2.Clear();
+            this.AxleFlags[1] = false;
+        }
+        bool flag20 = (session != null && session.Equals(this.CarContextThree)) || this.weighParams.Weighbridge_Clicked == 3;
+        if (flag20)
+        {
+            logger.Trace("ExitProcessQuery-->A_1.Equals(EntryCarInfo3)设置Parameter1.Message3");
+            this.weighParams.Message3 = MultiLanguage.Translate("MSG1032", string.Empty);
+            this.weighbridgeThree.InstrumentSignal[0] = "0X02";
+            this.weighbridgeThree.InstrumentSignal[2] = this.weighParams.Message3;
+            this.weighParams.StableValue3.Clear();
+            this.AxleFlags[2] = false;
+        }
+        bool flag21 = (session != null && session.Equals(this.CarContextFour)) || this.weighParams.Weighbridge_Clicked == 4;
+        if (flag21)
+        {
+            logger.Trace("ExitProcessQuery-->A_1.Equals(EntryCarInfo4)设置Parameter1.Message4");
+            this.weighParams.Message4 = MultiLanguage.Translate("MSG1032", string.Empty);
+            this.weighbridgeFour.InstrumentSignal[0] = "0X02";
+            this.weighbridgeFour.InstrumentSignal[2] = this.weighParams.Message4;
+            this.weighParams.StableValue4.Clear();
+            this.AxleFlags[3] = false;
+        }
+        this.hasPendingSave = false;
+        this.isHoldingWeight = false;
+        this.autoPrint = false;
+        this.isCalibrating = false;
+        this.GateLocked = true;
+        this.SetControlProperty(this.leftActionButton, "TextVisible", "False");
+        this.SetControlProperty(this.ConfirmButton, "TextVisible", "False");
+        // The plate is reset only when the option is on and the session had car info carrying an
+        // IP.
+        bool flag22 = this.sysOptions.IsReSetPlate && !string.IsNullOrEmpty(ipAddressNoPort);
+        if (flag22)
+        {
+            PlateUtils.PlateCarNumber(ipAddressNoPort);
+        }
+        WeighingBuffer.GetInstance().ClearSamples();
+        bool paymentEnabled = this.sysOptions.PaymentEnabled;
+        // The payment process is reset only when payment is enabled, while the goods selector and
+        // message queue are always cleared.
+        if (paymentEnabled)
+        {
+            this.paymentProcess.Reset();
+        }
+        this.goodsSelector.Reset(false);
+        this.messageQueue.Clear();
+        this.currentPlateNumber = string.Empty;
+        logger.Trace("ExitProcessQuery-->Reset_SystemSign方法调用Finish");
+    }
+
+    /// <summary>
+    /// This returns true only when the signal check passes, an enabled input 7 or 8 is active, no
+    /// auto confirm is pending and lane is 1. In every other case it logs and returns false.
+    /// </summary>
+    public bool CheckInfraredAlarm(Weighbridge.Weighbridge bridge, ref SyncStatus status, int lane, string ledKey)
+    {
+        bool signalReady = WeighbridgeSignalGate.CheckWeighbridgeSignal(ref status, bridge, 300);
+        if (signalReady)
+        {
+            // Inputs 7 and 8 are indices 6 and 7, and each one counts only when the matching
+            // configuration entry is enabled.
+            bool flag = (bridge.DeviceConfiguration[6] && bridge.PlcSignal[6]) || (bridge.DeviceConfiguration[7] && bridge.PlcSignal[7]);
+            if (flag)
+            {
+                bool flag2 = !this.isAutoConfirmPending && lane == 1;
+                if (flag2)
+                {
+                    DateTime now = DateTime.Now;
+                    // The voice and LED alarm repeats at most once every 5 seconds, but the method
+                    // still returns true inside that window.
+                    bool flag3 = now.AddSeconds(-5.0) > this.lastAlarmTime;
+                    if (flag3)
+                    {
+                        bool irAlarmVoice = this.sysOptions.IRAlarmVoice;
+                        if (irAlarmVoice)
+                        {
+                            string text = MultiLanguage.Translate("MSG1134", "MSG1129");
+                            this.messageQueue.Enqueue(this.FillTemplate(text));
+                            this.LedSpeak(text);
+                            this.LedDisplay(ledKey, text, string.Empty, string.Empty);
+                        }
+                        this.lastAlarmTime = now;
+                    }
+                    LogHelper.Trace(string.Concat(new string[]
+                    {
+                        "外设压过IO开关: Input7=",
+                        bridge.PlcSignal[6].ToString(),
+                        ",Input8=",
+                        bridge.PlcSignal[7].ToString()
+                    }));
+                    return true;
+                }
+            }
+            LogHelper.Trace("IsEnableExternalSignalCheck()配置不匹配");
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// This only acts when the card option is checked and saving by external signal is enabled.
+    /// Otherwise it returns false with isFirstSave set to true.
+    /// </summary>
+    public bool HandleExternalSave(out bool isFirstSave)
+    {
+        bool result = false;
+        isFirstSave = true;
+        bool @checked = this.cardRadio.Checked;
+        if (@checked)
+        {
+            bool isSaveByExternalSignal = this.sysOptions.IsSaveByExternalSignal;
+            if (isSaveByExternalSignal)
+            {
+                LogHelper.Trace("进入到外设保存流程 ");
+                string text = string.Empty;
+                // With no first weight taken, only the first-save signal allows a save. After the
+                // first weight, only the second-save signal allows it, and that case alone sets
+                // isFirstSave to false.
+                bool flag = this.weighParams.IsFirstWeight && !this.weighParams.SaveFirstButtonSignal;
+                if (flag)
+                {
+                    text = "未计重不允许保存";
+                    result = false;
+                }
+                else
+                {
+                    bool flag2 = this.weighParams.IsFirstWeight && this.weighParams.SaveFirstButtonSignal;
+                    if (flag2)
+                    {
+                        text = "未计重允许保存";
+                        result = true;
+                        isFirstSave = true;
+                    }
+                    else
+                    {
+                        bool flag3 = this.weighParams.IsFirstWeight && this.weighParams.SaveSecondButtonSignal;
+                        if (flag3)
+                        {
+                            text = "未计重允许毛计重";
+                            result = false;
+                        }
+                        else
+                        {
+                            bool flag4 = !this.weighParams.IsFirstWeight && !this.weighParams.SaveSecondButtonSignal;
+                            if (flag4)
+                            {
+                                text = "已计重禁止计重";
+                                result = false;
+                            }
+                            else
+                            {
+                                bool flag5 = !this.weighParams.IsFirstWeight && this.weighParams.SaveSecondButtonSignal;
+                                if (flag5)
+                                {
+                                    text = "已计重允许保存";
+                                    result = true;
+                                    isFirstSave = false;
+                                }
+                            }
+                        }
+                    }
+                }
+                DateTime now = DateTime.Now;
+                // The message is throttled to once every 10 seconds. The timestamp is shared with
+                // the infrared alarm, so either one can hold back the other.
+                bool flag6 = now.AddSeconds(-10.0) > this.lastAlarmTime;
+                if (flag6)
+                {
+                    this.messageQueue.Enqueue(this.FillTemplate(text));
+                    this.lastAlarmTime = now;
+                    LogHelper.Trace(text);
+                    this.ShowMsg(text);
+                }
+            }
+        }
+        return result;
+    }
+
+    private void OnSocketDataReceived(object sender, AsyncSocketEventArgs e)
+    {
+        // Data from ControllerServer is tagged 1, and data from any other server is tagged 2.
+        int num = (sender as AsyncSocketTCPServer).Equals(this.ControllerServer) ? 1 : 2;
+        this.ProcessReceivedData(e._state.RecvDataBuffer, e.Recv, num);
+    }
+
+    /// <summary>
+    /// Only the first row is used. An empty array does nothing, and an ISENABLE value that is not a
+    /// boolean makes bool.Parse throw.
+    /// </summary>
+    public void ApplySocketConfig(DataRow[] rows)
+    {
+        bool flag = rows.Length < 1;
+        if (!flag)
+        {
+            bool flag2 = !bool.Parse(rows[0]["ISENABLE"].ToString());
+            if (!flag2)
+            {
+                bool flag3 = rows[0]["SERVERTYPE"].ToString() == "TCP--WeightServer";
+                if (flag3)
+                {
+                    // The existing socket is closed before the protocol is checked, so an unknown
+                    // protocol leaves it closed and returns.
+                    bool flag4 = this.DeviceSocket != null;
+                    if (flag4)
+                    {
+                        this.DeviceSocket.Close();
+                    }
+                    string text = rows[0]["PROTOCOL"].ToString();
+                    // The TCP_SERVER value connects outward and returns. The TCP_CLIENT value
+                    // falls through to start a listening server.
+                    bool flag5 = !(text == "TCP_SERVER");
+                    if (flag5)
+                    {
+                        bool flag6 = !(text == "TCP_CLIENT");
+                        if (flag6)
+                        {
+                            return;
+                        }
+                    }
+                    else
+                    {
+                        try
+                        {
+                            this.DeviceSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                            EndPoint endPoint = new IPEndPoint(IPAddress.Parse(rows[0]["IPADRESSS"].ToString()), Convert.ToInt32(rows[0]["PORT"]));
+                            this.DeviceSocket.ReceiveTimeout = 5000;
+                            this.DeviceSocket.Connect(endPoint);
+                            return;
+                        }
+                        catch
+                        {
+                            return;
+                        }
+                        finally
+                        {
+                            // The finally block starts the counter thread whether Connect
+                            // succeeded or threw.
+                            Thread thread = new Thread(new ThreadStart(this.ResetCounterA));
+                            thread.Start();
+                        }
+                    }
+                    // Failures in starting the listener are swallowed, so ControllerServer may
+                    // stay unset.
+                    try
+                    {
+                        IPEndPoint iPEndPoint = new IPEndPoint(IPAddress.Parse(rows[0]["IPADRESSS"].ToString()), Convert.ToInt32(rows[0]["PORT"]));
+                        this.ControllerServer = new AsyncSocketTCPServer(iPEndPoint);
+                        this.ControllerServer.DataReceived += this.OnSocketDataReceived;
+                        this.ControllerServer.Start(2);
+                    }
+                    catch
+                    {
+                    }
+                }
+                else
+                {
+                    bool flag7 = this.PlcSocket != null;
+                    if (flag7)
+                    {
+                        this.PlcSocket.Close();
+                    }
+                    string text = rows[0]["PROTOCOL"].ToString();
+                    bool flag8 = !(text == "TCP_SERVER");
+                    if (flag8)
+                    {
+                        bool flag9 = !(text == "TCP_CLIENT");
+                        if (flag9)
+                        {
+                            return;
+                        }
+                    }
+                    else
+                    {
+                        try
+                        {
+                            // With no ping reply, no socket is created, yet the method still
+                            // returns and the counter thread still starts.
+                            bool flag10 = LicenseManage.IsPing(rows[0]["IPADRESSS"].ToString());
+                            if (flag10)
+                            {
+                                this.PlcSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                                EndPoint endPoint = new IPEndPoint(IPAddress.Parse(rows[0]["IPADRESSS"].ToString()), Convert.ToInt32(rows[0]["PORT"]));
+                                this.PlcSocket.ReceiveTimeout = 5000;
+                                this.PlcSocket.Connect(endPoint);
+                            }
+                            return;
+                        }
+                        catch
+                        {
+                            return;
+                        }
+                        finally
+                        {
+                            Thread thread2 = new Thread(new ThreadStart(this.ResetCounterB));
+                            thread2.Start();
+                        }
+                    }
+                    try
+                    {
+                        IPEndPoint iPEndPoint2 = new IPEndPoint(IPAddress.Parse(rows[0]["IPADRESSS"].ToString()), Convert.ToInt32(rows[0]["PORT"]));
+                        this.DisplayServer = new AsyncSocketTCPServer(iPEndPoint2);
+                        this.DisplayServer.DataReceived += this.OnSocketDataReceived;
+                        this.DisplayServer.Start(2);
+                    }
+                    catch
+                    {
+                    }
+                }
+            }
+        }
+    }
+
+    private bool LoadWeighingRecord(string query)
+    {
+        // The display prefix is stripped, and the remainder is used as the number looked up.
+        string vehicleNumber = query.Replace("WeightInfoDisplayUserControlQuery：", string.Empty);
+        weight_informationEntity byNo = weight_informationBLL.Instance.GetModelByNo(vehicleNumber);
+        bool flag = byNo != null;
+        bool result;
+        if (flag)
+        {
+            string text = "CarNumber";
+            string carNumber = byNo.car_number;
+            // Slot one gets a fresh CarInfo, marked by this Ip value, when no slot is active or
+            // slot one has none.
+            bool flag2 = this.ActiveCarSlot <= 0 || this.CarContextOne.ffw() == null;
+            if (flag2)
+            {
+                this.CarContextOne.ffw(new CarInfo());
+                this.CarContextOne.ffw().Ip = "WeightInfoDisplayUserControlQuery";
+            }
+            // The lookup does not search nested controls. The gate opens only when the car number
+            // control is found, yet true is returned whenever the record exists.
+            bool flag3 = this.contentPanel2.Controls.Find("WeightInfoDisplayUserControl" + text, false).Length > 0;
+            if (flag3)
+            {
+                bool flag4 = text == "CarNumber" && !string.IsNullOrEmpty(carNumber);
+                if (flag4)
+                {
+                    this.CarContextOne.ffw().CarNumber = carNumber;
+                }
+                this.SetControlProperty(this.contentPanel2.Controls.Find("WeightInfoDisplayUserControl" + text, false)[0], "Text", carNumber);
+                this.RequestGateOpen();
+            }
+            result = true;
+        }
+        else
+        {
+            result = false;
+        }
+        return result;
+    }
+}

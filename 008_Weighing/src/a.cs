@@ -1,0 +1,580 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using NLog;
+using Weighing;
+
+public sealed class WeighRecord
+{
+    public WeighRecord()
+    {
+    }
+
+    private CaptureMode device;
+
+    public CaptureMode Device2()
+    {
+        return this.device;
+    }
+
+    public void Device2(CaptureMode value)
+    {
+        this.device = value;
+    }
+    private uint sequence;
+
+    public uint Sequence2()
+    {
+        return this.sequence;
+    }
+
+    public void Sequence2(uint value)
+    {
+        this.sequence = value;
+    }
+    private string code;
+
+    public string Code2()
+    {
+        return this.code;
+    }
+
+    public void Code2(string value)
+    {
+        this.code = value;
+    }
+    private string name;
+
+    public string Name2()
+    {
+        return this.name;
+    }
+
+    public void Name2(string value)
+    {
+        this.name = value;
+    }
+    private string unit;
+
+    public string Unit2()
+    {
+        return this.unit;
+    }
+
+    public void Unit2(string value)
+    {
+        this.unit = value;
+    }
+    private string remark;
+
+    public string Remark2()
+    {
+        return this.remark;
+    }
+
+    public void Remark2(string value)
+    {
+        this.remark = value;
+    }
+    private string operatorName;
+
+    public string Operator2()
+    {
+        return this.operatorName;
+    }
+
+    public void Operator2(string value)
+    {
+        this.operatorName = value;
+    }
+    private string batch;
+
+    public string Batch2()
+    {
+        return this.batch;
+    }
+
+    public void Batch2(string value)
+    {
+        this.batch = value;
+    }
+    private string barcode;
+
+    public string Barcode2()
+    {
+        return this.barcode;
+    }
+
+    public void Barcode2(string value)
+    {
+        this.barcode = value;
+    }
+    private DateTime timestamp;
+
+    public DateTime Timestamp2()
+    {
+        return this.timestamp;
+    }
+
+    public void Timestamp2(DateTime value)
+    {
+        this.timestamp = value;
+    }
+    private string note;
+
+    public string Note2()
+    {
+        return this.note;
+    }
+
+    public void Note2(string value)
+    {
+        this.note = value;
+    }
+}
+
+public sealed class CameraLicenseHelper
+{
+    public CameraLicenseHelper()
+    {
+    }
+
+    public static bool TryOpenAndCheckLicense(string path)
+    {
+        IntPtr handle = IntPtr.Zero;
+        int loop = 0;
+
+        while (loop < 3)
+        {
+            handle = ipcsdk.ICE_IPCSDK_OpenDevice(path);
+            if (handle != IntPtr.Zero)
+                break;
+            else
+                Thread.Sleep(100);
+
+            loop += 1;
+            LogHelper.Trace($"{path} OpenDevice SDK 重试{loop}次");
+        }
+
+        byte[] key2 = Encoding.Default.GetBytes(StringResources.Get(1031565334));
+        uint reault = ipcsdk.ICE_IPCSDK_CheckLicense(handle, key2);
+        if (reault != 0)
+            return true;
+
+        return false;
+    }
+
+    public static bool ApplyLicense(string path)
+    {
+        IntPtr handle = IntPtr.Zero;
+        int loop = 0;
+
+        while (loop < 3)
+        {
+            handle = ipcsdk.ICE_IPCSDK_OpenDevice(path);
+            if (handle != IntPtr.Zero)
+                break;
+            else
+                Thread.Sleep(100);
+
+            loop += 1;
+            LogHelper.Trace($"{path} OpenDevice SDK 重试{loop}次");
+        }
+
+        ICE_CameraInfo cam = new ICE_CameraInfo();
+        ipcsdk.ICE_IPCSDK_GetCameraInfo(handle, ref cam);
+        LogHelper.Trace(path + ":" + Json.ToJson(cam));
+
+        byte[] key1 = Encoding.Default.GetBytes(StringResources.Get(1031565319));
+        byte[] key2 = Encoding.Default.GetBytes(StringResources.Get(1031565334));
+        uint reault = ipcsdk.ICE_IPCSDK_SetLicense(handle, key1, key2);
+        if (reault != 0)
+            return true;
+
+        return false;
+    }
+}
+
+internal sealed class HandleValue : ValueNode
+{
+
+    public HandleValue() : base(ValueKind.Err)
+    {
+    }
+
+    private UIntPtr handle;
+
+    public UIntPtr Handle()
+    {
+        return this.handle;
+    }
+
+    public void Handle(UIntPtr value)
+    {
+        this.handle = value;
+    }
+
+    public override ValueNode Copy()
+    {
+        HandleValue lv = new HandleValue();
+        lv.Handle(this.handle);
+        lv.SetClrType(GetClrType());
+        return lv;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public override object GetValue5()
+    {
+        return Handle();
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public override void SetValue2(object value)
+    {
+        Handle((UIntPtr)value);
+    }
+    public override ValueNode Merge(ValueNode other)
+    {
+        SetClrType(other.GetClrType());
+        switch (other.GetTypeCode())
+        {
+            case ValueKind.Err:
+                {
+                    Handle(((HandleValue)other).Handle());
+                    break;
+                }
+            case ValueKind.Ulong:
+                {
+                    uint v1 = (uint)((ByteValue)other).GetValue3();
+                    Handle((UIntPtr)v1);
+                    break;
+                }
+            case ValueKind.Uint:
+                {
+                    ulong v1 = (ulong)((IntVariant)other).Value();
+                    Handle((UIntPtr)v1);
+                    break;
+                }
+            case ValueKind.Ushort:
+                {
+                    uint v1 = ((DateVariant)other).GetValue();
+                    Handle((UIntPtr)v1);
+                    break;
+                }
+            case ValueKind.Uchar:
+                {
+                    ulong v1 = ((UIntValue)other).GetValue4();
+                    Handle((UIntPtr)v1);
+                    break;
+                }
+            case ValueKind.Ullong:
+                {
+                    ulong v1 = (ulong)((LongVariant)other).GetValue();
+                    Handle((UIntPtr)v1);
+                    break;
+                }
+            case ValueKind.Float:
+                {
+                    uint v1 = ((BinaryValueNode)other).GetValue();
+                    Handle((UIntPtr)v1);
+                    break;
+                }
+            case ValueKind.Double:
+                {
+                    UIntPtr v1 = (UIntPtr)((CloneableValueNode)other).GetValue();
+                    Handle(v1);
+                    break;
+                }
+            case ValueKind.Uintptr:
+                {
+                    ulong v1 = (ulong)((FloatValue)other).GetValue2();
+                    Handle((UIntPtr)v1);
+                    break;
+                }
+            case ValueKind.Void:
+                {
+                    ulong v1 = Convert.ToUInt64(((EnumHolder)other).GetValue());
+                    Handle(new UIntPtr(v1));
+                    break;
+                }
+            case ValueKind.Guid:
+                {
+                    ulong v1 = (ulong)((DoubleVariant)other).Amount();
+                    Handle((UIntPtr)v1);
+                    break;
+                }
+            default:
+                throw new ArgumentOutOfRangeException();
+        }
+        return this;
+    }
+}
+
+public sealed class TimeLogger : TimedTask
+{
+    public TimeLogger()
+    {
+    }
+
+    public override void LogCurrentTime()
+    {
+        LogHelper.Trace(string.Format(StringResources.Get(1031724693), DateTime.Now));
+    }
+
+}
+
+public sealed class ScaleProtocolParser : ScaleDevice
+{
+    public List<int> Channels = new List<int>();
+
+    public int Version;
+
+    public int Revision;
+    public UInt16 Interval;
+
+    public Byte Mode;
+    public UInt16 Range;
+
+    public ScaleProtocolParser(DataRow row)
+        : base(row)
+    {
+    }
+
+    public override void OnFrameReceived(byte[] buffer)
+    {
+        Logger logger = LogManager.GetLogger(StringResources.Get(1031702616));
+        List<byte> list = buffer.ToList<byte>();
+        while (list.Count > 0)
+        {
+            int index = list.IndexOf(255);
+            if (index < 0)
+            {
+                list.Clear();
+                return;
+            }
+            list.RemoveRange(0, index);
+            if (list.Count < 3 || list.Count < (int)list[2])
+                list.RemoveAt(0);
+            else
+            {
+                int num2 = (int)list[2];
+                if ((int)list[1] == 1)
+                    ++num2;
+                byte[] array = list.Take<byte>(num2).ToArray<byte>();
+                short num3 = this.ComputeCrc(array, array.Length - 2);
+                if ((short)(((int)array[array.Length - 2] << 8) | (int)array[array.Length - 1]) != num3)
+                {
+                    logger.Trace(StringResources.Get(1031785293));
+                    list.RemoveAt(0);
+                }
+                else
+                {
+                    switch (array[1])
+                    {
+                        case 1:
+                            this.Version = ((int)array[3] << 8) | (int)array[4];
+                            for (int index1 = 0; index1 < (int)array[5]; ++index1)
+                            {
+                                currentState.Apply(new byte[2]
+                                {
+                            array[7 + 2 * index1],
+                            array[8 + 2 * index1]
+                                });
+                                currentState.Values.Add(((int)array[7 + 2 * index1] << 8) | (int)array[8 + 2 * index1]);
+                            }
+                            this.ProcessStateChange();
+                            this.Channels.Clear();
+                            for (int index1 = 0; index1 < (int)array[6]; ++index1)
+                                this.Channels.Add((int)array[7 + 2 * (int)array[5] + index1]);
+                            break;
+                        case 2:
+                            this.Range = (ushort)(((int)array[3] << 8) | (int)array[4]);
+                            break;
+                        case 6:
+                            this.Mode = array[4];
+                            break;
+                        case 7:
+                            this.Interval = (ushort)(((int)array[3] << 8) | (int)array[4]);
+                            break;
+                        case 0:
+                            break;
+                    }
+                    list.RemoveRange(0, num2);
+                }
+            }
+        }
+    }
+
+    public override void ProcessStateChange()
+    {
+        Logger logger = LogManager.GetLogger(StringResources.Get(1031702616));
+        if (currentState.Status < 1U)
+        {
+            logger.Trace(StringResources.Get(1031705841));
+            currentState.Apply(targetState.Data);
+        }
+        else
+        {
+            targetState.Status = currentState.Status == 1U ? 2U : currentState.Status;
+            targetState.Option = currentState.Option;
+            targetState.Values = currentState.Values;
+            targetState.Data = currentState.Data;
+            logger.Trace(StringResources.Get(1031705806) + (object)targetState.Status);
+            currentState.Apply(targetState.Data);
+        }
+    }
+
+    private short ComputeCrc(byte[] data, int length)
+    {
+        short num1;
+        short num2 = 0;
+        short num3 = 0;
+        int index1 = 0;
+        while (index1 != length)
+        {
+            for (num1 = 128; num1 != (short)0; num1 >>= 1)
+            {
+                if (((int)num3 & 32768) != 0)
+                {
+                    num3 <<= 1;
+                    num3 ^= (short)4129;
+                }
+                else
+                    num3 <<= 1;
+                if (((int)data[index1] & (int)num1) != 0)
+                    num3 ^= (short)4129;
+            }
+            ++index1;
+        }
+        return num3;
+    }
+
+    public void SendReset()
+    {
+        byte[] dataBytes = new byte[7]{byte.MaxValue,
+        (byte) 6,
+        (byte) 7,
+        (byte) 0,
+        (byte) 0,
+        (byte) 248,
+        (byte) 166};
+        this.Send(dataBytes);
+    }
+
+    public void SendDeviceId(UInt16 deviceId)
+    {
+        byte[] data = new byte[7]{byte.MaxValue,
+        (byte) 7,
+        (byte) 7,
+        (byte) 0,
+        (byte) 0,
+        (byte) 0,
+        (byte) 0};
+        data[3] = (byte)(((int)deviceId & 65280) >> 8);
+        data[4] = (byte)deviceId;
+        short num = this.ComputeCrc(data, data.Length - 2);
+        data[5] = (byte)(((int)num & 65280) >> 8);
+        data[6] = (byte)num;
+        this.Send(data);
+    }
+
+    public void SendQuery()
+    {
+        byte[] dataBytes = new byte[7]{byte.MaxValue,
+        (byte) 7,
+        (byte) 7,
+        (byte) 0,
+        (byte) 0,
+        (byte) 142,
+        (byte) 18};
+        this.Send(dataBytes);
+    }
+
+    public void SendMode(byte color)
+    {
+        byte[] data = new byte[7]{byte.MaxValue,
+        (byte) 6,
+        (byte) 7,
+        (byte) 2,
+        (byte) 0,
+        (byte) 0,
+        (byte) 0};
+        data[4] = color;
+        short num = this.ComputeCrc(data, data.Length - 2);
+        data[5] = (byte)(((int)num & 65280) >> 8);
+        data[6] = (byte)num;
+        this.Send(data);
+    }
+
+    public void SendCalibrate()
+    {
+        byte[] dataBytes = new byte[7]{byte.MaxValue,
+        (byte) 6,
+        (byte) 7,
+        (byte) 1,
+        (byte) 0,
+        (byte) 203,
+        (byte) 151};
+        this.Send(dataBytes);
+    }
+
+    public void SendSelection(string type)
+    {
+        byte[] dataBytes;
+        if (type == StringResources.Get(1031669467))
+            dataBytes = new byte[7]{byte.MaxValue,
+        (byte) 6,
+        (byte) 7,
+        (byte) 3,
+        (byte) 1,
+        (byte) 189,
+        (byte) 212};
+        else
+            dataBytes = new byte[7]{byte.MaxValue,
+        (byte) 6,
+        (byte) 7,
+        (byte) 3,
+        (byte) 0,
+        (byte) 173,
+        (byte) 245};
+        this.Send(dataBytes);
+    }
+
+    public void Send(byte[] buffer)
+    {
+        if (!(connectionType == StringResources.Get(1031706071)))
+        {
+            if (!(connectionType == StringResources.Get(1031705974)))
+                return;
+        }
+        else
+        {
+            if (!serialPort.IsOpen)
+                return;
+            serialPort.Write(buffer, 0, buffer.Length);
+            return;
+        }
+
+        var form1 = Application.OpenForms[StringResources.Get(1031706480)] as WeighingMainForm;
+        int index1 = Array.IndexOf<IntPtr>(form1.deviceHandles, contextHandle);
+        if (index1 == -1)
+            return;
+        string str1 = string.Empty;
+        string str2 = isAutoMode ? StringResources.Get(1031785266) : StringResources.Get(1031785255);
+        if (form1.ChannelSettings[index1][StringResources.Get(1031675274)] == str2)
+            str1 = StringResources.Get(1031669467);
+        if (form1.ChannelSettings[index1][StringResources.Get(1031674990)] == str2)
+            str1 = StringResources.Get(1031669461);
+        if (str1 == string.Empty)
+            return;
+        if (str1 == StringResources.Get(1031669461))
+            ipcsdk.ICE_IPCSDK_TransSerialPort_RS232(contextHandle, buffer, (uint)buffer.Length);
+        else
+            ipcsdk.ICE_IPCSDK_TransSerialPort(contextHandle, buffer, (uint)buffer.Length);
+    }
+
+}

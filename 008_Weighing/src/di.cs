@@ -1,0 +1,32 @@
+using System.Security.Cryptography;
+
+/// <summary>
+/// One overload takes no arguments, the other works on caller buffers from given offsets with a
+/// random number source.
+/// </summary>
+internal interface IHashTransform
+{
+    int Transform();
+    int GetOutputSize();
+    int Transform(byte[] input, int inputOffset, int inputCount, byte[] output, int outputOffset, RandomNumberGenerator random);
+}
+
+internal interface IStateProvider
+{
+    IStateSource CreateState();
+}
+
+internal interface IResettable
+{
+    void Reset();
+}
+
+/// <summary>
+/// Advance moves to the next value, CurrentValue reads it, and Release ends use of the source.
+/// </summary>
+internal interface IStateSource
+{
+    bool Advance();
+    object CurrentValue();
+    void Release();
+}

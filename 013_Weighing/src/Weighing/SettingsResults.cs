@@ -1,0 +1,9 @@
+namespace Weighing
+{
+    /// <summary>
+    /// Empty holder; JSON fields mapped onto it are dropped.
+    /// </summary>
+    public class SettingsResults
+    {
+    }
+}

@@ -1,0 +1,98 @@
+namespace Weighing
+{
+    /// <summary>
+    /// Parameters block of a user message: the user list and channel and client identifiers.
+    /// </summary>
+    public class UserParams
+    {
+        private User[] _users;
+
+        private string _channelId;
+
+        private string _ip;
+
+        private string _cmpId;
+
+        private string _clientId;
+
+        private int _level;
+
+        /// <summary>
+        /// Users may be null or empty; nothing here checks either case.
+        /// </summary>
+        public User[] users
+        {
+            get
+            {
+                return this._users;
+            }
+            set
+            {
+                this._users = value;
+            }
+        }
+
+        public string channelId
+        {
+            get
+            {
+                return this._channelId;
+            }
+            set
+            {
+                this._channelId = value;
+            }
+        }
+
+        public string ip
+        {
+            get
+            {
+                return this._ip;
+            }
+            set
+            {
+                this._ip = value;
+            }
+        }
+
+        public string cmpId
+        {
+            get
+            {
+                return this._cmpId;
+            }
+            set
+            {
+                this._cmpId = value;
+            }
+        }
+
+        public string clientId
+        {
+            get
+            {
+                return this._clientId;
+            }
+            set
+            {
+                this._clientId = value;
+            }
+        }
+
+        /// <summary>
+        /// Level is the only numeric field and defaults to 0 when absent.
+        /// </summary>
+        public int level
+        {
+            get
+            {
+                return this._level;
+            }
+            set
+            {
+                this._level = value;
+            }
+        }
+    }
+}

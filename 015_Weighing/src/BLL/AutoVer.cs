@@ -1,0 +1,9 @@
+namespace Weighing.BLL
+{
+    /// <summary>
+    /// 自动版本
+    /// </summary>
+    public class AutoVer:StandardVer
+    {
+    }
+}

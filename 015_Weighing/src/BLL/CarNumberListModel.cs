@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace Weighing.BLL
+{
+    public class CarNumberListModel
+    {
+        public IEnumerable<CarNumberModel> list { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Weighing.BLL
+{
+    /// <summary>
+    /// Specification record exchanged with the cloud service and tied to a station by stationId.
+    /// </summary>
+    public class CloudSpecModel
+    {
+		public string id { get; set; }
+		public string stationId { get; set; }
+		public string updateTime { get; set; }
+		public string specification { get; set; }
+		public int isDelete { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace Weighing.BLL
+{
+    public class ConsignerPriceListModel
+    {
+		public IEnumerable<ConsignerPriceModel> list { get; set; }
+    }
+}

@@ -1,0 +1,265 @@
+using Aliyun.OSS;
+using Newtonsoft.Json;
+using SqlSugar;
+using System.Collections.Generic;
+using System.Net.Http;
+using Weighing.BLL;
+using Weighing.Common;
+using Weighing.Entity;
+
+namespace Weighing
+{
+    public partial class DownloadData : SyraLixBase
+    {
+        /// <summary>
+        /// Runs once per type, before first use; both fields are static, so every DownloadData
+        /// instance shares the same djq and djr.
+        /// </summary>
+        static DownloadData()
+        {
+            djq = null;
+            // djr gets one object instance that lives for the process and is never reassigned
+            // here.
+            djr = new object();
+        }
+
+        /// <summary>
+        /// 异常信息发送接口
+        /// </summary>
+        /// <param name="type"></param>
+        /// <returns></returns>
+        public bool AlarmMessageUpload(AlarmTypeEnum type, string details, List<AlarmFileModel> files = null)
+        {
+            // When files is omitted it is passed on as null, so the alarm is sent with details
+            // only.
+            return dkc(type, details, files);
+        }
+
+        /// <summary>
+        /// 异常信息发送接口
+        /// </summary>
+        /// <param name="type"></param>
+        public void AlarmMessageUpload(AlarmTypeEnum type, string details)
+        {
+            // This overload has no return value, so the caller cannot tell whether the alarm was
+            // sent; use the three-argument overload to get the bool.
+            dkc(type, details);
+        }
+
+        private void dky()
+        {
+            dny();
+        }
+
+        private void dkz()
+        {
+            dnx();
+        }
+
+        private void dkc(my b)
+        {
+            dkd(b);
+        }
+
+        private void dla()
+        {
+            dno();
+        }
+
+        /// <summary>
+        /// 下载客户指定商品单价数据（仅在客户商品单价属性开启后生效）
+        /// </summary>
+        public void DownloadCustGoodsPricesData()
+        {
+            // Per its summary, this only has an effect once the customer goods price setting is
+            // turned on.
+            dnm();
+        }
+
+        private void dki(string b)
+        {
+            dkm(b);
+        }
+
+        private void dlb()
+        {
+            dnn();
+        }
+
+        private void dlc()
+        {
+            dnl();
+        }
+
+        private void dld()
+        {
+            dnk();
+        }
+
+        private void dle()
+        {
+            dnj();
+        }
+
+        private void dlf()
+        {
+            dni();
+        }
+
+        private void dlg()
+        {
+            dof();
+        }
+
+        /// <summary>
+        /// 汇总出磅记录数据上传
+        /// </summary>
+        public void UploadOrderSummaryData()
+        {
+            doe();
+        }
+
+        private OrderSummaryDto dkc(string b, int e, IEnumerable<WeightSummaryData> k)
+        {
+            return dkd(b, e, k);
+        }
+
+        private void dkc(OrderSummaryDto b)
+        {
+            dkd(b);
+        }
+
+        /// <summary>
+        /// 出磅记录查询
+        /// </summary>
+        public void QueryWeighInfo()
+        {
+            dnz();
+        }
+
+        /// <summary>
+        /// 获取出磅记录
+        /// </summary>
+        /// <param name="serialNumber"></param>
+        /// <returns></returns>
+        public CloudWeighInfo GetWeighInfo(string serialNumber)
+        {
+            // Returns htu's result unchanged, including null if htu returns null.
+            return htu(serialNumber);
+        }
+
+        /// <summary>
+        /// 车辆安检审核
+        /// </summary>
+        /// <param name="cloudWeigh"></param>
+        public void UpdateCheckStatus(CloudWeighInfo cloudWeigh)
+        {
+            dkc(cloudWeigh);
+        }
+
+        /// <summary>
+        /// 车辆装卸货审核
+        /// </summary>
+        /// <param name="cloudWeigh"></param>
+        public void UpdateLoadingStatus(CloudWeighInfo cloudWeigh)
+        {
+            dkd(cloudWeigh);
+        }
+
+        /// <summary>
+        /// 自定义数据可上传云服务器
+        /// </summary>
+        /// <returns>true上传成功,false上传失败</returns>
+        public bool UploadData(Dictionary<string, object> dic)
+        {
+            // Returns true only if dkc reports success; the dictionary is passed through
+            // unchanged.
+            return dkc(dic);
+        }
+
+        private void dlh()
+        {
+            dke();
+        }
+
+        private void dli()
+        {
+            dkh();
+        }
+
+        private void dlj()
+        {
+            dkj();
+        }
+
+        private void dlk()
+        {
+            CarPlanDownLoadTest();
+        }
+
+        private void dll()
+        {
+            dkm();
+        }
+
+        private void dlm()
+        {
+            dko();
+        }
+
+        private void dln()
+        {
+            dkq();
+        }
+
+        private void dlo()
+        {
+            dks();
+        }
+
+        private void dlp()
+        {
+            DownLoadGoods();
+        }
+
+        private void dlq()
+        {
+            dkv();
+        }
+
+        private void dlr()
+        {
+            dkx();
+        }
+
+        private void dls()
+        {
+            // Two hops: dls calls dkz, which in turn calls dnx.
+            dkz();
+        }
+
+        private void dlt()
+        {
+            // Gives the job runner a private entry that does the same work as the public
+            // DownloadCustGoodsPricesData.
+            DownloadCustGoodsPricesData();
+        }
+
+        private void dlu()
+        {
+            dld();
+        }
+
+        private void dlv()
+        {
+            dlf();
+        }
+
+        private void dlw()
+        {
+            // Private entry for the upload job; it does exactly what the public
+            // UploadOrderSummaryData does.
+            UploadOrderSummaryData();
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+
+namespace Weighing.Entity
+{
+    /// <summary>
+    /// Adds the dropdown items and a refresh flag to the mapped definition for use on screen; these
+    /// two members carry no column attribute.
+    /// </summary>
+    public class FieldDefinitionModel : FieldDefinitionEntity
+    {
+        public List<DropDownListModel> DropDownList { get; set; }
+        /// <summary>
+        /// 是否刷新集合
+        /// </summary>
+        public bool IsRefresh { get; set; }
+    }
+}

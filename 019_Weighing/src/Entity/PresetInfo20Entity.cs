@@ -1,0 +1,13 @@
+using Weighing.Comm;
+
+namespace Weighing.Entity
+{
+    /// <summary>
+    /// 预设工程磅检
+    /// </summary>
+    [Table("PresetInfo20")]
+    [PrimaryKey("ID", AutoIncrement = true)]
+    public class PresetInfo20Entity : PresetInfoEntity
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using Weighing.Comm;
+
+
+namespace Weighing.Entity
+{
+    /// <summary>
+    /// 预设工程磅检
+    /// </summary>
+    [Table("PresetInfo6")]
+    [PrimaryKey("ID", AutoIncrement = true)]
+    public class PresetInfo6Entity : PresetInfoEntity
+    {
+    }
+}

@@ -1,0 +1,17 @@
+namespace Weighing
+{
+    /// <summary>
+    /// Members carry implicit values from 0, so inserting a member shifts every later stored value.
+    /// </summary>
+    public enum PoundTypes
+    {
+        /// <summary>
+        /// Default takes 0 here, so Purchase is 1, unlike Purchase 0 in WeighingBill.
+        /// </summary>
+        Default,
+        Purchase,
+        Sales,
+        Turnover,
+        Other
+    }
+}

@@ -1,0 +1,31 @@
+namespace Weighing
+{
+    /// <summary>
+    /// VPresetInfo1 is 0, so PresetInfo n has value n; inserting a member shifts every later value.
+    /// </summary>
+    public enum PresetType
+    {
+        VPresetInfo1,
+        PresetInfo1,
+        PresetInfo2,
+        PresetInfo3,
+        PresetInfo4,
+        PresetInfo5,
+        PresetInfo6,
+        PresetInfo7,
+        PresetInfo8,
+        PresetInfo9,
+        PresetInfo10,
+        PresetInfo11,
+        PresetInfo12,
+        PresetInfo13,
+        PresetInfo14,
+        PresetInfo15,
+        PresetInfo16,
+        PresetInfo17,
+        PresetInfo18,
+        PresetInfo19,
+        PresetInfo20,
+        PresetInfo21
+    }
+}
