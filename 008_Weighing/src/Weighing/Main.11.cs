@@ -12,10 +12,7 @@ namespace Weighing
 {
     public partial class Main : Form
     {
-        public delegate int commbdelegate(ComboBox cmb);
 
-        public delegate string ReadControlHandle(Control control, string Attributes);
-        public delegate void WriteControlHandle(Control control, string Attributes, string value);
         public delegate void UpdatePlateInfo(string strIP, string strNum, string strColor, uint nVehicleColor, uint nAlarmType, short nVehiclType, uint nVehicleDir, uint nCapTime, int index, string strLogName, ICE_RECT_S stVlprInfo);
 
         /// <summary>

@@ -45,10 +45,10 @@ namespace Weighing
                     // enums and cast directly.
                     sp.Parity = (Parity)Convert.ToInt32(DataRow[0]["ComParity"].ToString());
                     sp.StopBits = (StopBits)Convert.ToInt32(DataRow[0]["ComStopbits"].ToString());
-                    // The six settings go to the analysis routine in this fixed order: frame,
-                    // start, end, decimal, Model, dataorder; dataprocessing reads them by
-                    // position.
-                    sp1_DataParam = new string[] { DataRow[0]["frame"].ToString(), DataRow[0]["start"].ToString(), DataRow[0]["end"].ToString(), DataRow[0]["decimal"].ToString(), DataRow[0]["Model"].ToString(), DataRow[0]["dataorder"].ToString() };
+                    // The eight settings go to the analysis routine in this fixed order: frame,
+                    // start, end, decimal, Model, dataorder, datastart, datalength;
+                    // dataprocessing reads them by position.
+                    sp1_DataParam = new string[] { DataRow[0]["frame"].ToString(), DataRow[0]["start"].ToString(), DataRow[0]["end"].ToString(), DataRow[0]["decimal"].ToString(), DataRow[0]["Model"].ToString(), DataRow[0]["dataorder"].ToString(), DataRow[0]["datastart"].ToString(), DataRow[0]["datalength"].ToString() };
                     logger.Trace("仪表1串口打开");
                 }
                 if (sp.Equals(sp2))
@@ -61,7 +61,7 @@ namespace Weighing
                     sp.DataBits = Convert.ToInt32(DataRow[0]["ComDatabits"].ToString());
                     sp.Parity = (Parity)Convert.ToInt32(DataRow[0]["ComParity"].ToString());
                     sp.StopBits = (StopBits)Convert.ToInt32(DataRow[0]["ComStopbits"].ToString());
-                    sp2_DataParam = new string[] { DataRow[0]["frame"].ToString(), DataRow[0]["start"].ToString(), DataRow[0]["end"].ToString(), DataRow[0]["decimal"].ToString(), DataRow[0]["Model"].ToString(), DataRow[0]["dataorder"].ToString() };
+                    sp2_DataParam = new string[] { DataRow[0]["frame"].ToString(), DataRow[0]["start"].ToString(), DataRow[0]["end"].ToString(), DataRow[0]["decimal"].ToString(), DataRow[0]["Model"].ToString(), DataRow[0]["dataorder"].ToString(), DataRow[0]["datastart"].ToString(), DataRow[0]["datalength"].ToString() };
                     logger.Trace("仪表2串口打开");
                 }
                 if (sp.Equals(sp3))
@@ -74,7 +74,7 @@ namespace Weighing
                     sp.DataBits = Convert.ToInt32(DataRow[0]["ComDatabits"].ToString());
                     sp.Parity = (Parity)Convert.ToInt32(DataRow[0]["ComParity"].ToString());
                     sp.StopBits = (StopBits)Convert.ToInt32(DataRow[0]["ComStopbits"].ToString());
-                    sp3_DataParam = new string[] { DataRow[0]["frame"].ToString(), DataRow[0]["start"].ToString(), DataRow[0]["end"].ToString(), DataRow[0]["decimal"].ToString(), DataRow[0]["Model"].ToString(), DataRow[0]["dataorder"].ToString() };
+                    sp3_DataParam = new string[] { DataRow[0]["frame"].ToString(), DataRow[0]["start"].ToString(), DataRow[0]["end"].ToString(), DataRow[0]["decimal"].ToString(), DataRow[0]["Model"].ToString(), DataRow[0]["dataorder"].ToString(), DataRow[0]["datastart"].ToString(), DataRow[0]["datalength"].ToString() };
                     logger.Trace("仪表3串口打开");
                 }
                 if (sp.Equals(sp4))
@@ -87,7 +87,7 @@ namespace Weighing
                     sp.DataBits = Convert.ToInt32(DataRow[0]["ComDatabits"].ToString());
                     sp.Parity = (Parity)Convert.ToInt32(DataRow[0]["ComParity"].ToString());
                     sp.StopBits = (StopBits)Convert.ToInt32(DataRow[0]["ComStopbits"].ToString());
-                    sp4_DataParam = new string[] { DataRow[0]["frame"].ToString(), DataRow[0]["start"].ToString(), DataRow[0]["end"].ToString(), DataRow[0]["decimal"].ToString(), DataRow[0]["Model"].ToString(), DataRow[0]["dataorder"].ToString() };
+                    sp4_DataParam = new string[] { DataRow[0]["frame"].ToString(), DataRow[0]["start"].ToString(), DataRow[0]["end"].ToString(), DataRow[0]["decimal"].ToString(), DataRow[0]["Model"].ToString(), DataRow[0]["dataorder"].ToString(), DataRow[0]["datastart"].ToString(), DataRow[0]["datalength"].ToString() };
                     logger.Trace("仪表4串口打开");
                 }
                 if (sp.Equals(sp_io))

@@ -8,12 +8,9 @@ using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Interaction;
 using IOmodule;
 using MainFrame;
 using Microsoft.JScript;
-using MyNavigationBar;
-using MyTreeView;
 using NLog;
 namespace Weighing
 {

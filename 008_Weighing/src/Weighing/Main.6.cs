@@ -9,9 +9,6 @@ using System.IO.Ports;
 using System.Threading;
 using System.Runtime.InteropServices;
 using NLog;
-using secom;
-using ScreenNamespace;
-using Kedacom;
 using System.Linq.Expressions;
 
 namespace Weighing

@@ -10,13 +10,9 @@ using System.IO;
 using System.IO.Ports;
 using SoftKey;
 using MeterDataAnalysis;
-using Regular;
-using KDTFTP;
 using NLog;
 using IOmodule;
 using Weighing;
-using SerialPort = MeterDataAnalysis.SerialPort;
-using MyUnit;
 using FastReport;
 
 namespace Weighing

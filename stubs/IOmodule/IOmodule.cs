@@ -1,0 +1,69 @@
+// Stand-in for the vendor library IOmodule (the IO module's Modbus RTU frame builder and parser):
+// builds read-coil and write-coil requests with their CRC and reads the module's replies.
+using System;
+
+namespace IOmodule
+{
+    public class IOmodule
+    {
+        public byte[] ReadCoil(int address, int start, int count, string protocol)
+        {
+            return Frame((byte)address, 0x01, start, count);
+        }
+
+        public byte[] WriteCoil(int address, int coil, int value, string protocol)
+        {
+            return Frame((byte)address, 0x05, coil, value);
+        }
+
+        /// <summary>Modbus CRC-16 (polynomial 0xA001, start 0xFFFF); the low byte is sent first.</summary>
+        public UInt32 Crc16Bit(byte[] data)
+        {
+            uint crc = 0xFFFF;
+            foreach (byte b in data)
+            {
+                crc ^= b;
+                for (int i = 0; i < 8; i++)
+                    crc = (crc & 1) != 0 ? (crc >> 1) ^ 0xA001 : crc >> 1;
+            }
+            return crc;
+        }
+
+        /// <summary>
+        /// Reads a reply: { address, "in" | "out" | "allout", register, value }, or { "Error" }
+        /// when the frame is short, its CRC is wrong or its function is unknown.
+        /// </summary>
+        public string[] EquipmentStatus(byte[] data, string protocol)
+        {
+            if (data == null || data.Length < 5) return new[] { "Error" };
+            int length = data.Length - 2;
+            byte[] body = new byte[length];
+            Array.Copy(data, body, length);
+            uint crc = Crc16Bit(body);
+            if (data[length] != (crc & 0xFF) || data[length + 1] != (crc >> 8)) return new[] { "Error" };
+            switch (data[1])
+            {
+                case 0x01:
+                case 0x02:
+                    int value = 0;
+                    for (int i = 0; i < data[2] && i < 4; i++) value |= data[3 + i] << (8 * i);
+                    return new[] { data[0].ToString(), "in", "", value.ToString() };
+                case 0x05:
+                    return new[] { data[0].ToString(), "out", ((data[2] << 8) | data[3]).ToString(), ((data[4] << 8) | data[5]).ToString() };
+                case 0x0F:
+                    return new[] { data[0].ToString(), "allout", ((data[2] << 8) | data[3]).ToString(), ((data[4] << 8) | data[5]).ToString() };
+                default:
+                    return new[] { "Error" };
+            }
+        }
+
+        private byte[] Frame(byte address, byte function, int register, int value)
+        {
+            byte[] frame = { address, function, (byte)(register >> 8), (byte)register, (byte)(value >> 8), (byte)value, 0, 0 };
+            uint crc = Crc16Bit(new[] { frame[0], frame[1], frame[2], frame[3], frame[4], frame[5] });
+            frame[6] = (byte)crc;
+            frame[7] = (byte)(crc >> 8);
+            return frame;
+        }
+    }
+}
