@@ -60,7 +60,7 @@ namespace Weighbridge
         private System.Windows.Forms.PictureBox Pic_Grating2;
         private System.Windows.Forms.PictureBox Pic_Grating3;
         private System.Windows.Forms.PictureBox Pic_Grating4;
-        private System.Windows.Forms.Button Btn_Data;
+        public System.Windows.Forms.Button Btn_Data;
         private System.Windows.Forms.Label Lbl_SmallWeight;
         private System.Windows.Forms.Label Lbl_AxleWeight1;
         private System.Windows.Forms.Label Lbl_AxleWeight2;

@@ -16,6 +16,22 @@ namespace IOmodule
             return Frame((byte)address, 0x05, coil, value);
         }
 
+        public byte[] WriteMultipleCoils(int address, int start, int count, int value, string protocol)
+        {
+            int bytes = (count + 7) / 8;
+            byte[] frame = new byte[9 + bytes];
+            byte[] head = Frame((byte)address, 0x0F, start, count);
+            Array.Copy(head, frame, 6);
+            frame[6] = (byte)bytes;
+            for (int i = 0; i < bytes; i++) frame[7 + i] = (byte)(value >> (8 * i));
+            byte[] body = new byte[7 + bytes];
+            Array.Copy(frame, body, body.Length);
+            uint crc = Crc16Bit(body);
+            frame[7 + bytes] = (byte)crc;
+            frame[8 + bytes] = (byte)(crc >> 8);
+            return frame;
+        }
+
         /// <summary>Modbus CRC-16 (polynomial 0xA001, start 0xFFFF); the low byte is sent first.</summary>
         public UInt32 Crc16Bit(byte[] data)
         {

@@ -18,6 +18,16 @@ namespace Weighing
         int s32FlashLight;          //车灯个数
         ArrayWithOffset stRoi;      //感兴趣区域（当前能支持一个区域）
 
+        /// <summary>The plate box: the first of the two boxes in stRectInfo.</summary>
+        public ICE_RECT_S stPlateRect
+        {
+            get
+            {
+                short[] rect = stRectInfo.GetArray() as short[];
+                return rect == null ? new ICE_RECT_S() : new ICE_RECT_S { s16Left = rect[0], s16Top = rect[1], s16Right = rect[2], s16Bottom = rect[3] };
+            }
+        }
+
         /// <summary>
         /// Copies the native result field by field at fixed byte offsets from pointer, with no
         /// padding between members. Bytes 0 to 123 are read in all.
@@ -94,6 +104,22 @@ namespace Weighing
         public ICE_VLPR_OUTPUT_S stPlateInfo;
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 12)]
         public string data2;    //车牌识别结果，指针形式加偏移地址
+    }
+
+    /// <summary>The ICE vehicle-feature result behind ICE_VDC_PICTRUE_INFO_S.pstVbrResult.</summary>
+    public struct ICE_VBR_RESULT_S
+    {
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
+        public string szLogName;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)]
+        public float[] fResFeature;
+    }
+
+    /// <summary>The pvParam of the ICE IO callbacks: camera slot 0 to 7, two per weighbridge.</summary>
+    public enum SDK_CALLBACK_E
+    {
+        CAMERA_IOEVENT_1_A, CAMERA_IOEVENT_1_B, CAMERA_IOEVENT_2_A, CAMERA_IOEVENT_2_B,
+        CAMERA_IOEVENT_3_A, CAMERA_IOEVENT_3_B, CAMERA_IOEVENT_4_A, CAMERA_IOEVENT_4_B
     }
     #endregion
 }

@@ -25,6 +25,8 @@ namespace Weighing
         public string CurrentUser = "";
         public string NetworkMode = "";
         public string Tel = "";
+        public string Version = "Version";
+        public int LogLevel;
         public string DatabaseModel = "Local";
         public string DatabasePath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "Data.DB3");
         public string DatabaseURL = "";
@@ -129,7 +131,14 @@ namespace Weighing
         public bool[] m_bRecord = new bool[16], m_bSnapshot = new bool[16], m_StopRecord = new bool[16];
         public int[] m_RecordTimes = new int[16], m_RecordTimes_Min = new int[16], m_RecordTimes_Max = new int[16];
         public CHCNetSDK.REALDATACALLBACK RealData;
-        public ipcsdk.ICE_IPCSDK_Plate onPlate;
+        public ipcsdk.ICE_IPCSDK_OnPlate onPlate;
+        private UpdatePlateInfo updatePlateInfo;
+        public ICE_VDC_PICTRUE_INFO_S vdcInfo;
+        public ICE_VBR_RESULT_S vbrResult;
+        public int[] count = new int[8];
+        public int totalCount, iFileNumber;
+        public string[] strVehicleColor_old = { "未知", "白色", "灰色", "黄色", "粉色", "红色", "紫色", "绿色", "蓝色", "棕色", "黑色" };
+        public string[] strVehicleColor = { "", "未知", "白色", "灰色", "黄色", "粉色", "红色", "紫色", "绿色", "蓝色", "棕色", "黑色" };
         public ipcsdk.ICE_IPCSDK_OnIOEvent onIOEvent;
         public ipcsdk.ICE_IPCSDK_OnSerialPort onSerialPort_com1;
         public ipcsdk.ICE_IPCSDK_OnSerialPort_RS232 onSerialPort_com2;
@@ -194,6 +203,8 @@ namespace Weighing
             if (!ds.Tables.Contains("Error"))
             {
                 CaptureCamera = ds.Tables["data"];
+                onPlate = new ipcsdk.ICE_IPCSDK_OnPlate(SDK_OnPlate);
+                updatePlateInfo = new UpdatePlateInfo(ShowCount);
                 string[] cameraIP = new string[8];
                 for (int i = 0; i < 8; i++)
                 {
