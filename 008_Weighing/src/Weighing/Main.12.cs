@@ -160,9 +160,8 @@ namespace Weighing
         }
 
         /// <summary>
-        /// Reads the [DB] and [System] settings of the ini file, asks for a login and, once it
-        /// succeeds, builds the screen from SystemSettings, opens the ports, arms the cameras and
-        /// starts the timer.
+        /// Reads the [DB] and [System] settings of the ini file and asks for a login; only a
+        /// successful one starts the program.
         /// </summary>
         private void Main_Load(object sender, EventArgs e)
         {
@@ -186,6 +185,12 @@ namespace Weighing
                 }
             }
             CurrentUser = ReadIni("System", "UserName", CurrentUser);
+            Start();
+        }
+
+        /// <summary>What follows a successful login: the screen, the ports, the cameras and the timer.</summary>
+        internal void Start()
+        {
             NetworkMode = DatabaseModel;
 
             Rectangle area = Screen.PrimaryScreen.WorkingArea;
