@@ -1,5 +1,3 @@
-using Image;
-using Image.Helpers;
 using Microsoft.Win32;
 using Newtonsoft.Json.Linq;
 using System;
@@ -102,7 +100,7 @@ namespace SydaDor.Common
 			// INI holds it in the form Decode expects.
 			DatabasePassword = LicenseManage.Decode(IniHelper.Read(StringLookup.Get(413471591), StringLookup.Get(413470720), StringLookup.Get(413470736), string.Empty));
 			sign_method = IniHelper.Read(StringLookup.Get(413471591), StringLookup.Get(413470758), StringLookup.Get(413471569), string.Empty);
-			WinAPI.SetLocalInfo();
+			Weighing.WinAPI.SetLocalInfo();
 		}
 	}
 }
