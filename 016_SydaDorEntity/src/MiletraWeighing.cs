@@ -15,7 +15,12 @@ namespace SydaDor.Entity {
     public enum ResultCode {
         success = 0,
         error = -1,
-        NotEnough = 1001
+        NotEnough = 1001,
+        Success = success,
+        OK = success,
+        Error = error,
+        Faild = error,
+        Fail = error
     }
 
     /// <summary>

@@ -9,6 +9,7 @@ using SydaDor.Common;
 using SydaDor.Entity;
 using System.Data;
 using FreeSql;
+using HttpHelper = Weighing.BLL.Payment.PayHttpHelper;
 
 namespace SydaDor.BLL
 {

@@ -19,7 +19,7 @@ namespace SydaDor.BLL
 
         #endregion
 
-        [Execute]
+        [Weighing.Execute]
         public int BulkInsert(List<SystemSettings> entitys)
         {
             // A failure is only logged. The caller gets the same return value whether the replace

@@ -132,7 +132,7 @@ namespace SydaDor.BLL
         {
             // The amount is converted from yuan to fen and raised to at least 1. For example,
             // 12.34 becomes 1234, and 0.004 or any negative amount is charged as 1.
-            int amount = Extensions.ToInt(entity.PayBusinessAmount * 100m);
+            int amount = SydaDor.Common.Extensions.ToInt(entity.PayBusinessAmount * 100m);
             if(amount <1)
             {
                 amount = 1;
