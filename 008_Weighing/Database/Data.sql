@@ -80,9 +80,10 @@ CREATE TABLE SystemSettings (
 -- Fields of the field panel (Pnl_FieldBoxRefresh, Main.7.cs): each FieldName is also a column
 -- of weight_information (the panel's combo boxes are named Cmb_<FieldName> and saved to that
 -- column). Formula is evaluated by Calc when is_UsingFormula is 'True'. AssociatedField holds
--- 'table/columns' for a drop-down list, SynchronizationUpdate the field it follows.
+-- 'table/columns' for a drop-down list, SynchronizationUpdate the field it follows. FieldName is
+-- the key that PresetInfo's SQLiteCommandBuilder writes its changes back by.
 CREATE TABLE FieldDefinition (
-    FieldName TEXT NOT NULL,
+    FieldName TEXT PRIMARY KEY,
     is_dispaly TEXT,
     is_UsingFormula TEXT,
     Formula TEXT,
@@ -115,10 +116,9 @@ CREATE TABLE WeighbridgeSetting (
 
 -- Serial ports (Sp_Open, Main.3.cs; CommPort.cs): rows 1-6 are the tabs 1#..4# (scales), io1,
 -- AxleIdentification. ComParity and ComStopbits are the System.IO.Ports enum values.
--- frame/start/end/decimal/Model/dataorder are the first six parameters of
--- MeterDataAnalysis.dataprocessing; LeftStart/LeftCount (names as in the CommPort entity of
--- 016_SydaDorEntity) are its parameters 6 and 7: the 1-based position and the number of the
--- digit bytes in the frame.
+-- frame/start/end/decimal/Model/dataorder/datastart/datalength are the eight parameters of
+-- MeterDataAnalysis.dataprocessing in that order: frame length, start and end byte (decimal
+-- numbers), decimal places, model, digit order, 1-based position and number of the digit bytes.
 CREATE TABLE CommPort (
     ID INTEGER PRIMARY KEY,
     PortName TEXT,
@@ -135,8 +135,8 @@ CREATE TABLE CommPort (
     end TEXT,
     decimal TEXT,
     dataorder TEXT,
-    LeftStart TEXT,
-    LeftCount TEXT,
+    datastart TEXT,
+    datalength TEXT,
     IOaddress1 TEXT,
     IOaddress2 TEXT,
     IOaddress3 TEXT,
@@ -361,7 +361,7 @@ INSERT INTO WeighbridgeSetting (WeighbridgeNum, WeighbridgeName, Enble, unit, Mo
 -- 12-byte frame STX(2) sign 6 ASCII digits decimal-position XOR-high XOR-low ETX(3),
 -- digits at 1-based positions 3..8, no decimals, most significant digit first.
 INSERT INTO CommPort (ID, PortName, DeviceID, Enble, ComName, ComBaudrate, ComDatabits, ComParity, ComStopbits,
-    Model, frame, start, end, decimal, dataorder, LeftStart, LeftCount, IOaddress1, IOaddress2, IOaddress3, IOaddress4) VALUES
+    Model, frame, start, end, decimal, dataorder, datastart, datalength, IOaddress1, IOaddress2, IOaddress3, IOaddress4) VALUES
     (1, '1#', '1#仪表', 'True', '/tmp/weighing-scale1', '9600', '8', '0', '1', 'D2008F', '12', '2', '3', '0', '正序', '3', '6', '', '', '', ''),
     (2, '2#', '2#仪表', 'False', '/tmp/weighing-scale2', '9600', '8', '0', '1', 'D2008F', '12', '2', '3', '0', '正序', '3', '6', '', '', '', ''),
     (3, '3#', '3#仪表', 'False', '/tmp/weighing-scale3', '9600', '8', '0', '1', 'D2008F', '12', '2', '3', '0', '正序', '3', '6', '', '', '', ''),
