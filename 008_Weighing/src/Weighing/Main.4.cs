@@ -507,7 +507,9 @@ namespace Weighing
 		private void Main_SizeChanged(object sender, EventArgs e)
 		{
 			StackTrace stackTrace = new StackTrace();
-			if (stackTrace.ToString().IndexOf("Main.Main_Load(Object sender, EventArgs e)") == -1 && base.WindowState != FormWindowState.Minimized)
+			// Nothing is rearranged before the main frame is built (Mono scales the form while
+			// InitializeComponent runs, and its stack traces are written differently).
+			if (MainFrame != null && stackTrace.ToString().IndexOf("Main.Main_Load(Object sender, EventArgs e)") == -1 && base.WindowState != FormWindowState.Minimized)
 			{
 				ArrangeAgain();
 			}

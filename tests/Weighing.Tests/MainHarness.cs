@@ -1,0 +1,87 @@
+using System;
+using System.Data.SQLite;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using Weighing;
+
+namespace Weighing.Tests
+{
+    /// <summary>
+    /// A Main window started as after a successful login, on a copy of the shipped database and
+    /// ini, with scale 1 on a socat pseudo-terminal pair whose other end the test writes to.
+    /// </summary>
+    public sealed class MainHarness : IDisposable
+    {
+        public readonly string Folder = Path.Combine(Path.GetTempPath(), "weighing-" + Guid.NewGuid().ToString("N"));
+        public readonly Main Main;
+        public string Scale => Path.Combine(Folder, "scale1");
+        public string ScaleFeed => Path.Combine(Folder, "scale1-feed");
+        private readonly Process socat;
+
+        public MainHarness(bool start = true)
+        {
+            Directory.CreateDirectory(Folder);
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            File.Copy(Path.Combine(bin, "Database", "Data.DB3"), Path.Combine(Folder, "Data.DB3"));
+            File.Copy(Path.Combine(bin, "Weighing.ini"), Path.Combine(Folder, "Weighing.ini"));
+            socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={Scale} pty,raw,echo=0,link={ScaleFeed}") { UseShellExecute = false });
+            for (int i = 0; i < 50 && !(File.Exists(Scale) && File.Exists(ScaleFeed)); i++) Thread.Sleep(100);
+            Sql("UPDATE CommPort SET ComName=@name WHERE PortName='1#'", "@name", Scale);
+            Main = new Main { DatabasePath = Path.Combine(Folder, "Data.DB3"), IniFilePsth = Path.Combine(Folder, "Weighing.ini") };
+            if (start) Main.Start();
+        }
+
+        public object Sql(string sql, params object[] parameters)
+        {
+            using (var connection = new SQLiteConnection("data source=" + Path.Combine(Folder, "Data.DB3")))
+            using (var command = new SQLiteCommand(sql, connection))
+            {
+                connection.Open();
+                for (int i = 0; i < parameters.Length; i += 2) command.Parameters.AddWithValue((string)parameters[i], parameters[i + 1]);
+                return command.ExecuteScalar();
+            }
+        }
+
+        /// <summary>Pumps the window's messages (its timer and invokes) until the condition holds.</summary>
+        public bool Until(Func<bool> condition, int milliseconds = 10000)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (watch.ElapsedMilliseconds > milliseconds) return false;
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        /// <summary>Writes scale frames of a weight to the scale's line until the window shows it.</summary>
+        public bool Weigh(long weight)
+        {
+            using (var feed = new FileStream(ScaleFeed, FileMode.Open, FileAccess.Write))
+                return Until(() =>
+                {
+                    byte[] frame = ScaleSender.Program.Frame(weight);
+                    feed.Write(frame, 0, frame.Length);
+                    feed.Flush();
+                    return Main.Weighbridge1.InstrumentSignal[0] == weight.ToString() && Main.StableSignal1;
+                }, 20000);
+        }
+
+        public void Invoke(string method, params object[] arguments)
+        {
+            typeof(Main).GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)
+                .Invoke(Main, arguments);
+        }
+
+        public void Dispose()
+        {
+            Main.Close();
+            Main.Dispose();
+            if (!socat.HasExited) socat.Kill();
+            try { Directory.Delete(Folder, true); } catch (IOException) { }
+        }
+    }
+}
