@@ -95,7 +95,31 @@ namespace Weighing
 		// Token: 0x04000070 RID: 112
 		None,
 		// Token: 0x04000071 RID: 113
-		Text
+		Text,
+		// Members below are the ones that the ORM (001), the entities (019) and the BLL (015) use.
+		// The name is written as the SQL type by the adapters, e.g. String, Long, Image.
+		String,
+		Chars,
+		Bytes,
+		NUMBER,
+		Long,
+		Index,
+		Image,
+		IDENTITY,
+		Double,
+		Int16,
+		Int32,
+		Int64,
+		Single,
+		Byte,
+		Guid,
+		Bool,
+		Boolean,
+		Blob,
+		Integer,
+		LongText,
+		Memo,
+		Date
 	}
 
 	public enum CommingDirection
@@ -118,7 +142,14 @@ namespace Weighing
 		// Token: 0x04000078 RID: 120
 		MySql,
 		// Token: 0x04000079 RID: 121
-		Oracle
+		Oracle,
+		// Members below are the ones that 001, 008 and 015 use.
+		Sqlite,
+		Access,
+		Postgresql,
+		OleDb,
+		SQLCE,
+		SQLiteSugar
 	}
 
 	public enum DogVerType
