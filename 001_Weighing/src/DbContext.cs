@@ -7,12 +7,14 @@ using System.Data.SqlClient;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using System.Linq.Expressions;
 using System.Reflection;
 using System.Text;
 
 using Dapper;
 using MySql.Data.MySqlClient;
 using Oracle.ManagedDataAccess.Client;
+using Weighing.Comm;
 
 namespace Weighing
 {
@@ -2146,6 +2148,15 @@ namespace Weighing
         /// <returns></returns>
         public Page<T> Page<T>(long page, long itemsPerPage, Sql sql) where T : new() => Page<T>(page, itemsPerPage, sql.SQL, sql.Arguments);
 
+        /// <summary>
+        /// 分页查询: the adapter's page query for the items, and a count query for the totals
+        /// </summary>
+        public Page<T> Page<T>(long page, long itemsPerPage, string sql, params object[] args) where T : new()
+        {
+            PageQuery<T>(page, itemsPerPage, sql, ref args, out string sqlCount, out string sqlPage);
+            return Page<T>(page, itemsPerPage, sqlCount, args, sqlPage, args);
+        }
+
         #region 实现拷贝功能,支持分页
 
         private Page<T> Page<T>(long currentPage, long itemsPerPage, string countSql, Object[] countArgs,
@@ -2173,7 +2184,7 @@ namespace Weighing
         {
             SQLParts SqlParts = Sql.Split(sql);
             // args is passed by reference because the adapter can add paging parameters to it.
-            sqlPageQuery = ef.BuildPageQuery(currentPage, itemsPerPage, SqlParts, ref args);
+            sqlPageQuery = ef.BuildPageQuery((currentPage - 1) * itemsPerPage, itemsPerPage, SqlParts, ref args);
             sqlCountQuery = Sql.GetCountSql(SqlParts);
         }
 
@@ -2865,6 +2876,24 @@ namespace Weighing
         {
             var s = deleteExp.Build();
             return Execute(s);
+        }
+        /// <summary>
+        /// 根据表达式更新: a predicate names the rows but not the values to set, so this needs
+        /// Update(UpdateBuilder) with Set
+        /// </summary>
+        public int Update<T>(Expression<Func<T, bool>> predicate)
+        {
+            throw new NotSupportedException("Update<T>(predicate) has no values to set; use Update(new UpdateBuilder<T>(...).Set(...).Where(predicate))");
+        }
+        public int Delete<T>(Expression<Func<T, bool>> predicate)
+        {
+            var s = new DeleteBuilder<T>(ef).Where(predicate).Build();
+            return Execute(s);
+        }
+        public IList<T> GetList<T>(Expression<Func<T, bool>> predicate)
+        {
+            var s = new QueryBuilder<T>(ef).Where(predicate).Build();
+            return Query<T>(s).ToList();
         }
         public T Get<T>(QueryBuilder<T> queryExp) where T : class
         {

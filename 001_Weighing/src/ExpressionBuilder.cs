@@ -15,6 +15,35 @@ namespace Weighing
             return Expression.Lambda<Func<T, bool>>(Expression.Constant(true, typeof(bool)), arg);
         }
 
+        /// <summary>
+        /// Joins two predicates with AND (AndAlso) on the first one's parameter.
+        /// </summary>
+        public static Expression<Func<T, bool>> And<T>(this Expression<Func<T, bool>> first, Expression<Func<T, bool>> second)
+        {
+            return first.Compose(second, Expression.AndAlso);
+        }
+
+        /// <summary>
+        /// Joins two predicates with OR (OrElse) on the first one's parameter.
+        /// </summary>
+        public static Expression<Func<T, bool>> Or<T>(this Expression<Func<T, bool>> first, Expression<Func<T, bool>> second)
+        {
+            return first.Compose(second, Expression.OrElse);
+        }
+
+        /// <summary>
+        /// The builders keep their predicates as LambdaExpression; these take one as it is.
+        /// </summary>
+        public static Expression<Func<T, bool>> And<T>(this LambdaExpression first, Expression<Func<T, bool>> second)
+        {
+            return ((Expression<Func<T, bool>>)first).And(second);
+        }
+
+        public static Expression<Func<T, bool>> Or<T>(this LambdaExpression first, Expression<Func<T, bool>> second)
+        {
+            return ((Expression<Func<T, bool>>)first).Or(second);
+        }
+
         static Expression<T> Compose<T>(this Expression<T> first, Expression<T> second,
             Func<Expression, Expression, Expression> merge)
         {

@@ -43,12 +43,12 @@ namespace Weighing
         /// <summary>
         /// 返回查询数据的条数
         /// </summary>
-        int Count();
+        QueryBuilder<T> Count();
 
         /// <summary>
         /// 返回查询数据是否存在
         /// </summary>
-        bool Exists();
+        QueryBuilder<T> Exists();
 
         /// <summary>
         /// 设置排序字段

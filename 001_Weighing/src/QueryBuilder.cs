@@ -64,7 +64,7 @@ namespace Weighing
             {
                 // OrderExpression is keyed by direction, so it holds at most one ascending field.
                 // A second OrderBy call throws ArgumentException on the duplicate key.
-                this.OrderExpression.Add(OrderEnum.ASC, field);
+                this.OrderExpression.Add(OrderEnum.Asc, field);
             }
             return this;
         }
@@ -72,7 +72,7 @@ namespace Weighing
         {
             if (field != null)
             {
-                this.OrderExpression.Add(OrderEnum.DESC, field);
+                this.OrderExpression.Add(OrderEnum.Desc, field);
             }
             return this;
         }
@@ -94,6 +94,10 @@ namespace Weighing
         {
             return this;
         }
+        public QueryBuilder<T> Exists()
+        {
+            return this;
+        }
         public QueryBuilder<T> Page(int pageIndex, int pageSize)
         {
             // These values are only stored here. Build reads rows just to decide whether Top
@@ -112,7 +116,7 @@ namespace Weighing
             {
                 // Each lambda body must be a plain member access like x => x.Name; any other shape
                 // throws InvalidCastException.
-                var list = dic.Select(b => ((MemberExpression)((LambdaExpression)b.Value).Body).Member.Name + (b.Key == OrderEnum.ASC ? " asc" : " desc")).ToList();
+                var list = dic.Select(b => ((MemberExpression)((LambdaExpression)b.Value).Body).Member.Name + (b.Key == OrderEnum.Asc ? " asc" : " desc")).ToList();
                 if (list?.Count > 0)
                 {
                     this.SqlOrderBy = $" order by {String.Join(",", list)}";

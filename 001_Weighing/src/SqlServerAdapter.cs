@@ -396,7 +396,7 @@ END;";
                 //NUMBER,
                 //TEXT
                 case ColumnType.NUMBER:
-                case ColumnType.TEXT:
+                case ColumnType.Text:
                     if (column.IsPk || column.NotNull)
                     {
                         // Length is appended as the size, e.g. Length 50 gives "(50) not null".
@@ -435,7 +435,7 @@ END;";
                     break;
 
                 //浮点数
-                case ColumnType.DOUBLE:
+                case ColumnType.Double:
                     if (column.Precision.IsEmpty())
                     {
                         // This changes Precision on the caller's ColumnInfo object, not only in

@@ -226,7 +226,7 @@ namespace Weighing
                 //NUMBER,
                 //TEXT
                 case ColumnType.NUMBER:
-                case ColumnType.TEXT:
+                case ColumnType.Text:
                     if (column.IsPk)
                     {
                         columnexp += $" ({column.Length}) PRIMARY KEY NOT NULL";
@@ -265,7 +265,7 @@ namespace Weighing
                     break;
 
                 //浮点数
-                case ColumnType.DOUBLE:
+                case ColumnType.Double:
                     if (column.Precision.IsEmpty())
                     {
                         column.Precision = 0;
@@ -286,7 +286,7 @@ namespace Weighing
                     break;
 
                 //自增列添加比较特殊，只能定义为INTEGER,不能使用内置默认的列定义
-                case ColumnType.INTEGER:
+                case ColumnType.Integer:
                     if (column.IsPk)
                     {
                         // In this branch the key uses ColumnNameBySqlite, not ColumnName, and a

@@ -72,7 +72,7 @@ namespace Weighing.Entity
         /// <summary>
         /// 创建时间
         /// </summary>
-        [ColumnInfo(ColumnName = "created_time",ColumnType = ColumnType.Datetime)]
+        [ColumnInfo(ColumnName = "created_time",ColumnType = ColumnType.DateTime)]
         public DateTime created_time { get; set; }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace Weighing.Entity
         /// <summary>
         /// 更新时间
         /// </summary>
-        [ColumnInfo(ColumnName = "updated_time",ColumnType = ColumnType.Datetime)]
+        [ColumnInfo(ColumnName = "updated_time",ColumnType = ColumnType.DateTime)]
         public DateTime updated_time {  get; set; }
     }
 }

@@ -1,5 +1,4 @@
 using Weighing.Comm;
-using Weighing.Comm.Permission;
 using System;
 
 namespace Weighing.Entity

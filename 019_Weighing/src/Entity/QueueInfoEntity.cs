@@ -1,9 +1,4 @@
 using Weighing.Comm;
-using Weighing.Comm.BLL;
-using Weighing.Comm.Common;
-using Weighing.Comm.Model;
-using Weighing.Comm.Permission;
-using Weighing.Comm.User;
 using Newtonsoft.Json;
 using System;
 using System.Data.Common;

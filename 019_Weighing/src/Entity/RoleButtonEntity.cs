@@ -1,6 +1,5 @@
 using System;
 using Weighing.Comm;
-using Weighing.Comm.Permission;
 
 namespace Weighing.Entity
 {

@@ -1,6 +1,7 @@
 using Weighing.Comm;
 namespace Weighing.Entity
 {
+    using DBKeyAttribute = Weighing.Comm.DBKeyAttribute;
     	/// <summary>
 	/// ValraTra_Setting实体类
 	/// </summary>

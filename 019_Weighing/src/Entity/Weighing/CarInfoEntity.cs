@@ -1,7 +1,7 @@
 using System;
 using Weighing.Comm;
 
-namespace Weighing.Entity.Weighing
+namespace Weighing.Entity
 {
     /// <summary>
     /// Maps to the CarInfo table; the key is not auto-incremented, so Create must fill Id before

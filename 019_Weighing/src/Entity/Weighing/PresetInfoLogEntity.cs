@@ -1,7 +1,7 @@
 using System;
 using Weighing.Comm;
 
-namespace Weighing.Entity.Weighing
+namespace Weighing.Entity
 {
     /// <summary>
     /// Logged entries reuse the preset fields and add where the entry came from and when it was
