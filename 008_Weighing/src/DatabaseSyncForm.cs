@@ -136,13 +136,13 @@ public sealed partial class DatabaseSyncForm : Form
     {
         switch (DatabaseHelper.DbType)
         {
-            case DatabaseType.SQLite:
+            case DatabaseType.Sqlite:
                 cmbSource.SelectedItem = DbType.Sqlite.ToString();
                 break;
-            case DatabaseType.SQLServer:
+            case DatabaseType.SqlServer:
                 cmbSource.SelectedItem = DbType.SqlServer.ToString();
                 break;
-            case DatabaseType.MYSQL:
+            case DatabaseType.MySql:
                 cmbSource.SelectedItem = DbType.MySql.ToString();
                 break;
         }

@@ -461,7 +461,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		{
 			return;
 		}
-		if (model.IsRefresh || ((DatabaseHelper.DbType == DatabaseType.Access || DatabaseHelper.DbType == DatabaseType.SQLite) && string.IsNullOrEmpty(comboBox.Text)))
+		if (model.IsRefresh || ((DatabaseHelper.DbType == DatabaseType.Access || DatabaseHelper.DbType == DatabaseType.Sqlite) && string.IsNullOrEmpty(comboBox.Text)))
 		{
 			FieldDefinitionBLL.Instance.Refresh(model);
 			if (model.DropDownList != null)

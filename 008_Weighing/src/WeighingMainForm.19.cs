@@ -268,7 +268,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, IProce
         string sql = string.Empty;
         switch (DatabaseHelper.DbType)
         {
-            case Weighing.DatabaseType.Sql:
+            case Weighing.DatabaseType.SqlServer:
                 if (uploadType == UploadPlatform.城市数字物联)
                 {
                     // StationName is placed into the query as a raw SQL condition inside
@@ -284,7 +284,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, IProce
                     "AND IsUpLoadData=0 AND (" + sysOptions.StationName + ") ORDER BY -TruckInTime) as temp_table  ORDER BY TruckInTime;";
                 }
                 break;
-            case Weighing.DatabaseType.Mysql:
+            case Weighing.DatabaseType.MySql:
                 // On MySQL there is no row limit or ordering, so every pending row for the station
                 // is re-sent in one pass.
                 sql = "SELECT * FROM Weight_Information WHERE WeighStation='" + sysOptions.stationid + "' " +
@@ -424,7 +424,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, IProce
         #region 光电出闸信息上传
         // Exit records are sent only on MySQL and Oracle, and only for the five platforms listed
         // below.
-        if (DatabaseHelper.DbType == Weighing.DatabaseType.Mysql || DatabaseHelper.DbType == Weighing.DatabaseType.Oracle)
+        if (DatabaseHelper.DbType == Weighing.DatabaseType.MySql || DatabaseHelper.DbType == Weighing.DatabaseType.Oracle)
         {
             if (uploadType == UploadPlatform.雅居乐_珠海 ||
             uploadType == UploadPlatform.罡拓云平台 ||
@@ -445,7 +445,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, IProce
 
                     sql = string.Empty;
 
-                    if (DatabaseHelper.DbType == Weighing.DatabaseType.Mysql)
+                    if (DatabaseHelper.DbType == Weighing.DatabaseType.MySql)
                     {
                         sql = string.Format("SELECT * FROM Weight_Information WHERE IsUploadOutVehicleData = 0 And State = 1 And WeighStation='{0}' "
                        + "And DateDiff('ss',TruckInTime,'{1}')<{0} And DateDiff('ss',TruckOutTime,'{1}')<{0}",
@@ -551,13 +551,13 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, IProce
         string sql = string.Empty;
         switch (DatabaseHelper.DbType)
         {
-            case Weighing.DatabaseType.Sql:
+            case Weighing.DatabaseType.SqlServer:
                 // SQL Server takes the 10 oldest pending rows, the default branch also limits to
                 // 10, and MySQL reads every pending row without ordering.
                 sql = string.Format("SELECT TOP 10 * FROM Weight_Information " +
                 "Where WeighStation='{0}' And IsUploadZhytzc=0 And State=1 ORDER BY TruckInTime;", sysOptions.stationid);
                 break;
-            case Weighing.DatabaseType.Mysql:
+            case Weighing.DatabaseType.MySql:
                 sql = string.Format("SELECT * FROM Weight_Information " +
                 "Where WeighStation='{0}' And IsUploadZhytzc=0 And State=1;", sysOptions.stationid);
                 break;
@@ -574,7 +574,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, IProce
         }
 
         #region 光电出闸信息上传
-        if (DatabaseHelper.DbType == Weighing.DatabaseType.Mysql || DatabaseHelper.DbType == Weighing.DatabaseType.Oracle)
+        if (DatabaseHelper.DbType == Weighing.DatabaseType.MySql || DatabaseHelper.DbType == Weighing.DatabaseType.Oracle)
         {
             // Exit records for this platform still depend on the general IsUpLoadData option, not
             // on ZhuhaiUpLoadData.
@@ -587,7 +587,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, IProce
                 }
 
                 sql = string.Empty;
-                if (DatabaseHelper.DbType == Weighing.DatabaseType.Mysql)
+                if (DatabaseHelper.DbType == Weighing.DatabaseType.MySql)
                 {
                     // The extra IsUploadZhytzc=0 condition limits exit uploads to records this
                     // platform has not yet taken.
@@ -630,7 +630,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, IProce
 
         weight_informationBLL.Instance.Execute(sql);
 
-        if (DatabaseHelper.DbType == Weighing.DatabaseType.Mysql || DatabaseHelper.DbType == Weighing.DatabaseType.Oracle)
+        if (DatabaseHelper.DbType == Weighing.DatabaseType.MySql || DatabaseHelper.DbType == Weighing.DatabaseType.Oracle)
         {
             if (sysOptions.CzUploadPlatform.Contains("罡拓云平台") || sysOptions.CzUploadPlatform.Contains("罡拓云平台_深圳")
                 || sysOptions.CzUploadPlatform.Contains("盖雅云"))
@@ -697,7 +697,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, IProce
             string sqlFilt = string.Empty;
             switch (DatabaseHelper.DbType)
             {
-                case Weighing.DatabaseType.Sql:
+                case Weighing.DatabaseType.SqlServer:
                 case Weighing.DatabaseType.Oracle:
                     if (sysOptions.DordadorUpLoadData)
                     {
@@ -720,7 +720,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, IProce
                     sql = "SELECT * FROM Weight_Information WHERE WeighStation='" + sysOptions.stationid + "' " +
                     sqlFilt + " and ReleaseFilmMoment is not null and DATEDIFF(day,ReleaseFilmMoment,GETDATE()) < 30 ORDER BY TruckInTime;";
                     break;
-                case Weighing.DatabaseType.Mysql:
+                case Weighing.DatabaseType.MySql:
                     if (sysOptions.DordadorUpLoadData)
                     {
                         // MySQL compares the flags with false instead of 0, but the filter is

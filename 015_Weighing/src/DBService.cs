@@ -168,7 +168,7 @@ namespace Weighing
         /// <returns></returns>
         public virtual DbSet GetConnString()
         {
-            dbSet.DbType = DatabaseType.SQLite;
+            dbSet.DbType = DatabaseType.Sqlite;
             dbSet.DbPath = DatabaseHelper.DatabasePathConfig;
             dbSet.DbName = DatabaseHelper.DatabaseNameConfig;
             dbSet.IsConfig = true;
@@ -234,7 +234,7 @@ namespace Weighing
                 {
                     seve = $"insert into {dstTbName}  select {fieldstr} from {sourceTbName} where {timeWhere}";
                 }
-                else if (this.dbSet.DbType == DatabaseType.SQLite)
+                else if (this.dbSet.DbType == DatabaseType.Sqlite)
                 {
                     seve = $"insert into {dstTbName}  select {fieldstr} from {sourceTbName} where {timeWhere}";
                 }
@@ -249,7 +249,7 @@ namespace Weighing
                 {
                     seve = $"create table {dstTbName}  select {fieldstr} from {sourceTbName} where {timeWhere}";
                 }
-                else if (this.dbSet.DbType == DatabaseType.SQLite)
+                else if (this.dbSet.DbType == DatabaseType.Sqlite)
                 {
                     seve = $"create table  {dstTbName} as select {fieldstr} from {sourceTbName} where {timeWhere}";
                 }
@@ -561,7 +561,7 @@ namespace Weighing
             string top = string.Empty;
             switch (dbSet.DbType)
             {
-                case DatabaseType.SQLite:
+                case DatabaseType.Sqlite:
                 case DatabaseType.MySql:
                     top = string.Format("limit {0}", pageSize);
                     break;
@@ -578,7 +578,7 @@ namespace Weighing
                 // SQLite gets "convert" and every other database gets "cast". Callers splice this
                 // name into their own expression.
                 string subString = "cast";
-                if (dbSet.DbType == DatabaseType.SQLite)
+                if (dbSet.DbType == DatabaseType.Sqlite)
                 {
                     subString = "convert";
                 }
@@ -593,7 +593,7 @@ namespace Weighing
             string subStr = string.Format("right({0},{1}) ", value, len);
             switch (dbSet.DbType)
             {
-                case DatabaseType.SQLite:
+                case DatabaseType.Sqlite:
                     // SQLite has no right(). A negative start in substr counts from the end, so
                     // RIGHT("Code", 4) becomes "substr(Code,-4)", the last four characters.
                     subStr = string.Format("substr({0},{1}) ", value, -1 * len);

@@ -76,7 +76,7 @@ ALTER TABLE ext_temp       ALTER COLUMN  col_logtime_temp   RENAME TO col_logtim
                     }
                     break;
 
-                case DatabaseType.MSSQL:
+                case DatabaseType.SqlServer:
                     {
                         // Whether this lookup returns any rows decides if the column type change
                         // below is still needed; when it returns no rows, the change is applied.
@@ -128,7 +128,7 @@ ALTER TABLE [ext_temp]                  ALTER COLUMN [col_logtime]   nvarchar(30
                         weight_informationBLL.Instance.Execute(sqlStr_Default);
                     }
                     break;
-                case DatabaseType.SQLite:
+                case DatabaseType.Sqlite:
                     {
                         string sqlStr_UpdateTable =@"
 

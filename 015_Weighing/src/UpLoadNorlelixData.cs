@@ -198,7 +198,7 @@ namespace Weighing
                     // TO_DAYS on both sides keeps only rows from the current calendar day.
                     sql = "select * from weight_information where TO_DAYS(DateTime) = TO_DAYS(now()) and HasUpload ='" + zhanDian + "' and nCarSignalRet = 1";
                     break;
-                case DatabaseType.SQLite:
+                case DatabaseType.Sqlite:
                     sql = "select * from weight_information where date('now') = date('now') and HasUpload ='" + zhanDian + "' and nCarSignalRet = 1";
                     break;
                 default:

@@ -355,13 +355,13 @@ namespace Weighing
 
             switch (DatabaseHelper.DbType)
             {
-                case DatabaseType.SQLServer:
+                case DatabaseType.SqlServer:
                     desCommand = "select orderNo from weight_information " + "  where finishWeightType<>'' and finishTime<" + @"'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss:fff") + @"'" + " and isUpload not in(1,2) and  plateNo like'" + Rule_like + @"'" + " order by finishTime desc";
                     break;
                 case DatabaseType.MySql:
                     desCommand = "select orderNo from weight_information " + "  where finishWeightType<>'' and isUpload not in(1,2) and  plateNo like'" + Rule_like + @"'" + " order by finishTime desc";
                     break;
-                case DatabaseType.Accees:
+                case DatabaseType.Access:
                     desCommand = "select orderNo from weight_information " + "  where isUpload not in(1,2) and  plateNo like'" + Rule_like + @"'" + " order by finishTime desc";
                     break;
                 default:

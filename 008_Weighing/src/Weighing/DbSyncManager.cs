@@ -64,7 +64,7 @@ namespace Weighing
                 DbType clientDbType = DbType.MySql;
                 switch (DatabaseHelper.DbType)
                 {
-                    case DatabaseType.MySQL:
+                    case DatabaseType.MySql:
                         clientDbType = DbType.MySql;
                         break;
                     case DatabaseType.SQLCE:

@@ -81,7 +81,7 @@ namespace Weighing.BLL
                         top = $"Top {MaxUploadCnt}";
                         limit = string.Empty;
                         break;
-                    case DatabaseType.SQLServer:
+                    case DatabaseType.SqlServer:
                     case DatabaseType.MySql:
                         top = string.Empty;
                         limit = $"limit {MaxUploadCnt}";
@@ -170,7 +170,7 @@ namespace Weighing.BLL
                         top = $"Top {MaxUploadCnt}";
                         limit = string.Empty;
                         break;
-                    case DatabaseType.SQLServer:
+                    case DatabaseType.SqlServer:
                     case DatabaseType.MySql:
                         top = string.Empty;
                         limit = $"limit {MaxUploadCnt}";

@@ -522,7 +522,7 @@ namespace Weighing.BLL
                 case DatabaseType.MySql:
                     sql = "SELECT * FROM bas_stlog WHERE REGNO=@0 ORDER BY time DESC LIMIT 1";
                     break;
-                case DatabaseType.MsSql:
+                case DatabaseType.SqlServer:
                     sql = "SELECT * FROM bas_stlog WHERE REGNO=@0 ORDER BY time DESC";
                     break;
             }
@@ -547,7 +547,7 @@ namespace Weighing.BLL
             var sql = "SELECT " + IsNull + "(MAX(field17),0) SyncVersion FROM Car_Presets";
             // On SQL Server the value comes from the first column only, so the GETDATE() column
             // does not affect the result.
-            if (DatabaseHelper.DbType == DatabaseType.MsSql)
+            if (DatabaseHelper.DbType == DatabaseType.SqlServer)
                 sql = "SELECT MAX(field17) SyncVersion,GETDATE() FROM Car_Presets";
             return db.ExecuteScalar<long>(sql);
         }

@@ -424,12 +424,12 @@ namespace Weighing.BLL
                         var sql = "SELECT * FROM car_plan WHERE car_number = @0 ";
                         switch (dbSet.DbType)
                         {
-                            case DatabaseType.SQLite:
+                            case DatabaseType.Sqlite:
                                 {
                                     var now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"); sql += " and created_time < '" + now + "' ";
                                     break;
                                 }
-                            case DatabaseType.PgSQL:
+                            case DatabaseType.Postgresql:
                                 {
                                     sql += " and created_time < now() "; break;
                                 }
@@ -656,12 +656,12 @@ namespace Weighing.BLL
 
             switch (dbSet.DbType)
             {
-                case DatabaseType.SQLite:
+                case DatabaseType.Sqlite:
                     {
                         var now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"); sql += " and created_time < '" + now + "' ";
                         break;
                     }
-                case DatabaseType.PgSQL:
+                case DatabaseType.Postgresql:
                     {
                         sql += " and created_time < now() "; break;
                     }
@@ -697,12 +697,12 @@ namespace Weighing.BLL
 
             switch (dbSet.DbType)
             {
-                case DatabaseType.SQLite:
+                case DatabaseType.Sqlite:
                     {
                         var now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"); sql += " and created_time < '" + now + "' ";
                         break;
                     }
-                case DatabaseType.PgSQL:
+                case DatabaseType.Postgresql:
                     {
                         sql += " and created_time < now() "; break;
                     }
@@ -800,7 +800,7 @@ namespace Weighing.BLL
 
                 switch (dbSet.DbType)
                 {
-                    case DatabaseType.SQLite:
+                    case DatabaseType.Sqlite:
                         {
                             var now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                             // When this branch applies, plans in close or used state also match
@@ -824,7 +824,7 @@ namespace Weighing.BLL
 
                             break;
                         }
-                    case DatabaseType.PgSQL:
+                    case DatabaseType.Postgresql:
                         {
                             if (opt.IsOverloadReweighing || opt.IsSeparationStation)
                             {
@@ -1024,8 +1024,8 @@ namespace Weighing.BLL
             //根据不同的数据库确定不同的截取函数
             switch (DatabaseHelper.DbType)
             {
-                case DatabaseType.SQLite:
-                case DatabaseType.PgSQL:
+                case DatabaseType.Sqlite:
+                case DatabaseType.Postgresql:
                     substrFunction = "substr";
                     break;
                 case DatabaseType.MySql:
@@ -1246,14 +1246,14 @@ namespace Weighing.BLL
             try
             {
                 //如果是sqllite更改表结构需要重新创建
-                if (dbSet.DbType == DatabaseType.SQLite)
+                if (dbSet.DbType == DatabaseType.Sqlite)
                 {
                     return;
                 }
                 var column = new ColumnInfo();
                 //id
                 column.ColumnName = "id";
-                column.ColumnType = ColumnType.nvarchar;
+                column.ColumnType = ColumnType.Nvarchar;
                 // Widens id to nvarchar(50). Failures are only written to the console, so
                 // construction always continues.
                 column.Length = 50;

@@ -91,7 +91,7 @@ namespace Weighing.BLL
             var sql = string.Empty;
             // Each database type needs its own UPDATE form. All three only sum records with status
             // 18. For any other database type sql stays empty.
-            if(dbSet.DbType == DatabaseType.MsSql){
+            if(dbSet.DbType == DatabaseType.SqlServer){
                 // This branch reads ay_weight with columns sWeight, nNetW and sDanH, while the
                 // other branches read weight_information.
                 sql = @"update order_info 

@@ -709,7 +709,7 @@ namespace Weighing.BLL
             string result = string.Empty;
 
             string topSql = IsExistTopClause;
-            if (DatabaseHelper.DbType == DatabaseType.SQLServer)
+            if (DatabaseHelper.DbType == DatabaseType.SqlServer)
             {
                 topSql = IsExistTopClause;
             }
@@ -741,7 +741,7 @@ namespace Weighing.BLL
         public bool CurrentDayIsFirstLotNo(string lot_no_date_part)
         {
             string topSql = IsExistTopClause;
-            if (DatabaseHelper.DbType == DatabaseType.SQLServer)
+            if (DatabaseHelper.DbType == DatabaseType.SqlServer)
             {
                 topSql = IsExistTopClause;
             }
@@ -880,7 +880,7 @@ namespace Weighing.BLL
         public string GetFirstWeighing()
         {
             string sql = "select {1} rowid from weighing_information where(data_status=0 and data_source=0){2}";
-            if (this.dbSet.DbType == DatabaseType.SQLServer)
+            if (this.dbSet.DbType == DatabaseType.SqlServer)
             {
                 sql = "select top 1 row_number() over(order by id asc) rowid from weighing_information where(data_status=0 and data_source=0)";
             }
@@ -1050,7 +1050,7 @@ namespace Weighing.BLL
             {
                 data = this.db.GetDataTable("SELECT t.*, (sysdate-intime)*60*60 ss FROM weighingguard_info t WHERE deviceNo={0} and inTime is not null and outTime is null and ROWNUM =1 order by id desc & (sysdate-intime)*60*60 < {1}", carNumber, seconds);
             }
-            else if (dbSet.DbType == DatabaseType.SQLServer)
+            else if (dbSet.DbType == DatabaseType.SqlServer)
             {
 
                 data = this.db.GetDataTable("SELECT top 1 *,DATEDIFF(S, InTime, {0}) as ss FROM [weighingguard_info] where deviceNo={0} and inTime is not null and outTime is null and DATEDIFF(S, InTime, {0}) <= {1} order by id desc", carNumber, seconds);
@@ -1296,7 +1296,7 @@ namespace Weighing.BLL
             weight_informationEntity model = null;
             var weighSql = $"{IsExistTopClause} select {TOP1} * from weighing_information where car_number=@0 ";
             var top2 = string.Empty;
-            if (dbSet.DbType == DatabaseType.SQLServer)
+            if (dbSet.DbType == DatabaseType.SqlServer)
             {
                 weighSql = $"{IsExistTopClause} select {TOP1} * from weighing_information where car_number=@0";
             }
@@ -1337,7 +1337,7 @@ namespace Weighing.BLL
             var top1 = TOP1;
             var top2 = string.Empty;
 
-            if (dbSet.DbType == DatabaseType.SQLServer)
+            if (dbSet.DbType == DatabaseType.SqlServer)
             {
                 top1 = "top 1";
             }
@@ -1416,7 +1416,7 @@ namespace Weighing.BLL
                     break;
                 case "WeightHalfMonth":
                     sql = new Sql("select ceil(count(*)*1.0/2) from weighing_information where 1=1 ", new object[0]);
-                    if (this.dbSet.DbType == DatabaseType.SQLServer)
+                    if (this.dbSet.DbType == DatabaseType.SqlServer)
                     {
                         sql.Append("and datepart(day,gross_weight_time)<=15", new object[0]);
                     }
@@ -1450,7 +1450,7 @@ namespace Weighing.BLL
                     {
                         sql.Append("and to_date(gross_weight_time,'YYYY-mm-dd hh24:mi:ss') > sysdate-7", new object[] { now.ToString("yyyy-MM-dd HH:mm:ss") });
                     }
-                    else if (this.dbSet.DbType == DatabaseType.SQLServer)
+                    else if (this.dbSet.DbType == DatabaseType.SqlServer)
                     {
                         sql.Append("and DATEDIFF(day, convert(datetime, gross_weight_time), getdate())<=7", new object[] { now.ToString("yyyy-MM-dd HH:mm:ss") });
                     }
@@ -1464,7 +1464,7 @@ namespace Weighing.BLL
                     {
                         sql.Append("and to_char(to_date(gross_weight_time,'YYYY-mm-dd hh24:mi:ss'), 'mm') =to_char(sysdate,'mm')", new object[] { now.ToString("yyyy-MM-dd HH:mm:ss") });
                     }
-                    else if (this.dbSet.DbType == DatabaseType.SQLServer)
+                    else if (this.dbSet.DbType == DatabaseType.SqlServer)
                     {
                         sql.Append("and month(convert(datetime,gross_weight_time))=month(getdate())", new object[] { now.ToString("yyyy-MM-dd HH:mm:ss") });
                     }
@@ -1478,7 +1478,7 @@ namespace Weighing.BLL
                     {
                         sql.Append("and to_char(str_to_date(gross_weight_time,'YYYY-mm-dd hh24:mi:ss'), 'yyyy') =to_char(sysdate,'yyyy')", new object[] { now.ToString("yyyy-MM-dd HH:mm:ss") });
                     }
-                    else if (this.dbSet.DbType == DatabaseType.SQLServer)
+                    else if (this.dbSet.DbType == DatabaseType.SqlServer)
                     {
                         sql.Append("and YEAR(convert(datetime,gross_weight_time))=YEAR( GETDATE())", new object[] { now.ToString("yyyy-MM-dd HH:mm:ss") });
                     }
@@ -1499,7 +1499,7 @@ namespace Weighing.BLL
             string tableName = model.TableName;
             string dateField = model.DateField;
             Sql sql = new Sql("select count(*) from " + tableName + " where 1=1 ", new object[0]);
-            if (this.dbSet.DbType == DatabaseType.SQLServer)
+            if (this.dbSet.DbType == DatabaseType.SqlServer)
             {
                 sql.Append("and rtrim(year(convert(datetime," + dateField + "))) + case len(rtrim(month(convert(datetime," + dateField + ")))) when 1 then '0'+rtrim(month(convert(datetime," + dateField + "))) else rtrim(month(convert(datetime," + dateField + "))) end =@0", new object[]
                 {
@@ -1532,7 +1532,7 @@ namespace Weighing.BLL
             string weighCntSql = @"select count(1) from weighing_information where data_status = '0' and data_source = '0'  and gross_weight_time>? and gross_weight_time<?";
             string weighGuardSql = @"select count(*) from weighguard_car_info where  gross_weight_time>? and gross_weight_time<?";
             //SQLServer
-            if (dbSet.DbType == DatabaseType.SQLServer)
+            if (dbSet.DbType == DatabaseType.SqlServer)
             {
                 weighCntSql = $@"select count(*) from weighing_information {MiddleIndex} where data_status = '0' and data_source = '0' and  gross_weight_time>@0 and gross_weight_time<@1";
                 weighGuardSql = $@"select count(*) from weighguard_car_info where  gross_weight_time>@0 and gross_weight_time<@1";
@@ -1825,7 +1825,7 @@ namespace Weighing.BLL
         {
             var whereClause = completedOnly ? "and gross_weight_time is not null and tare_weight_time is not null" : string.Empty;
             var sql = string.Format($"select serial_number from weight_information where (data_source<>2 and neterror=0) and (uploadKdState=0 or uploadKdState=2) {{0}} {SortClause} desc limit {{1}}", whereClause, cnt);
-            if (dbSet.DbType == DatabaseType.SQLServer)
+            if (dbSet.DbType == DatabaseType.SqlServer)
             {
                 sql = string.Format($"select top {{0}} serial_number from weight_information where (data_source<>2 and neterror=0) and (uploadKdState=0 or uploadKdState=2) {{1}} {SortClause} desc", cnt, whereClause);
             }
@@ -1854,7 +1854,7 @@ namespace Weighing.BLL
         {
             var whereClause = completedOnly ? "and gross_weight_time is not null and tare_weight_time is not null" : string.Empty;
             var sql = string.Format($"select serial_number from weight_information where uploadKdState=2 {{0}} {SortClause} {NULLS_LAST} limit {{1}}", whereClause, cnt);
-            if (dbSet.DbType == DatabaseType.SQLServer)
+            if (dbSet.DbType == DatabaseType.SqlServer)
             {
                 sql = string.Format($@"select top {{0}} serial_number from weight_information where uploadKdState=2 {{1}} {SortClause}", cnt, whereClause);
             }
@@ -1871,7 +1871,7 @@ namespace Weighing.BLL
         {
             var whereClause = completedOnly ? "and gross_weight_time is not null and tare_weight_time is not null" : string.Empty;
             var sql = string.Format($"select serial_number from weight_information where zcpicstate=0 and (pound_type = '1' or  pound_type = '2' or  pound_type = '3') {{0}} {SortClause} {NULLS_LAST} limit {{1}}", whereClause, cnt);
-            if (dbSet.DbType == DatabaseType.SQLServer)
+            if (dbSet.DbType == DatabaseType.SqlServer)
             {
                 sql = string.Format($@"select TOP {{0}} serial_number from weight_information where zcpicstate=0 and (pound_type = '1' or  pound_type = '2' or  pound_type = '3') {{1}} {SortClause}", cnt, whereClause);
             }
@@ -1888,7 +1888,7 @@ namespace Weighing.BLL
         {
             var whereClause = completedOnly ? "and gross_weight_time is not null and tare_weight_time is not null" : string.Empty;
             var sql = string.Format($"select serial_number from weight_information where zcvideoState=0 and (pound_type = '1' or  pound_type = '2' or  pound_type = '3') {{0}} {SortClause} {NULLS_LAST} limit {{1}}", whereClause, cnt);
-            if (dbSet.DbType == DatabaseType.SQLServer)
+            if (dbSet.DbType == DatabaseType.SqlServer)
             {
                 sql = string.Format($@"select TOP {{0}} serial_number from weight_information where zcvideoState=0 and (pound_type = '1' or  pound_type = '2' or  pound_type = '3') {{1}} {SortClause}", cnt, whereClause);
             }
@@ -1903,7 +1903,7 @@ namespace Weighing.BLL
         public IEnumerable<string> GetObsoleteSerialNumbers(int cnt = 100)
         {
             var sql = string.Format($"select serial_number from weight_information where (data_status=2 and (uploadzcState in (-2,3) or uploadKdState in (-1,2,3))) {SortClause} desc,pound_type asc limit {{0}}", cnt);
-            if (dbSet.DbType == DatabaseType.SQLServer)
+            if (dbSet.DbType == DatabaseType.SqlServer)
             {
                 sql = string.Format($@"select top {{0}} serial_number from weight_information where (data_status=2 and (uploadzcState in (-2,3) or uploadKdState in (-1,2,3))) {SortClause} desc,pound_type asc", cnt);
             }
@@ -2006,7 +2006,7 @@ namespace Weighing.BLL
                 case DatabaseType.Oracle:
                     sql = string.Format("select * from weighing_information where (data_status = 0 or data_status =1) and not recycled order by id desc limit {0} ", cntLimit);
                     break;
-                case DatabaseType.SQLServer:
+                case DatabaseType.SqlServer:
                 default:
                     sql = string.Format("select top {0} * from weighing_information where (data_status = 0 or data_status =1) and not recycled order by id desc ", cntLimit);
                     break;

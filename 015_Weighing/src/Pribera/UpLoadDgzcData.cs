@@ -469,13 +469,13 @@ namespace Weighing.Pribera
             // the current time.
             switch(DatabaseHelper.DbType)
             {
-                case DatabaseType.MSSQL:
+                case DatabaseType.SqlServer:
                     dataUrl = "select top 100 *from weight_information where UploadState='0' and weight_time>'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "' and weight_Name='" + EscapeSql(_weightName) + "' and state>=3";
                     break;
-                case DatabaseType.SQLite:
+                case DatabaseType.Sqlite:
                     dataUrl = "select * from weight_information where UploadState='0' and weight_Name='" + EscapeSql(_weightName) + "' and state>=3 limit 100";
                     break;
-                case DatabaseType.MySQL:
+                case DatabaseType.MySql:
                     dataUrl = "select * from weight_information where UploadState='0' and weight_Name='" + EscapeSql(_weightName) + "' and state>=3 limit 100";
                     break;
                 default:

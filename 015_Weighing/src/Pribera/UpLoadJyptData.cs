@@ -1342,7 +1342,7 @@ namespace Weighing.Pribera
             // picked up again, and anything left from earlier days drops out after midnight.
             switch (DatabaseHelper.DbType)
             {
-                case DatabaseType.MSSQL:
+                case DatabaseType.SqlServer:
                     // Style 23 of CONVERT gives yyyy-MM-dd, which matches the C# date string.
                     // MSSQL compares against the client clock, while Oracle and MySQL compare
                     // against the database clock.

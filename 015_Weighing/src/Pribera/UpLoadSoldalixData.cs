@@ -378,14 +378,14 @@ namespace Weighing.Pribera
             string returnstr = string.Empty;
             switch (DatabaseHelper.DbType)
             {
-                case DatabaseType.Acess:
+                case DatabaseType.Access:
                     returnstr = "update weight_information set CarRecord = 0, UpLoadTime = '" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "' where CarRecord = 0 and UsefulState = 1 and FinishTime >= " + soldalix_startTime + " and FinishTime <= Now()";
                     break;
-                case DatabaseType.MsSql:
+                case DatabaseType.SqlServer:
                     returnstr = "UPDATE weight_information SET CarRecord = 0 WHERE CarRecord = 0 AND UsefulState = 1 AND FinishTime >= '" + soldalix_startTime + "' AND FinishTime <= CURRENT_TIMESTAMP";
 
                     break;
-                case DatabaseType.Oracal:
+                case DatabaseType.Oracle:
                     returnstr = "UPDATE weight_information SET CarRecord = 0 WHERE CarRecord = 0 AND UsefulState = 1 AND FinishTime >= TIMESTAMP '" + soldalix_startTime + "' AND FinishTime <= CURRENT_TIMESTAMP";
                     break;
                 default:

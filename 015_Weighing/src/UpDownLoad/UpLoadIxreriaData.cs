@@ -110,7 +110,7 @@ namespace Weighing.UpDownLoad
             string sql = string.Empty;
             switch (DatabaseHelper.DbType)
             {
-                case DatabaseType.Mssql:
+                case DatabaseType.SqlServer:
                     sql = "select * from weight_information  with(nolock) where weighTime <'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") +
                           "' and result =0 and isUp=" + ((int) UpLoadState.Investigate) + "   and isTimeOut =0 and weight>0 and stationId='" +
                           EscapeSql(PublicUploadDataCommClass.stationId) + "' order by weighTime";

@@ -99,10 +99,10 @@ namespace Weighing.BLL.UpDownLoad
             // whose net_weight starts with 't'.
             switch (DatabaseHelper.DbType)
             {
-                case DatabaseType.Sqlserver:
+                case DatabaseType.SqlServer:
                     sql = $"select * from weight_information where up_load_time='' and upload_error_num<=100  and weight_time<'{DateTime.Now.ToString("yyyy-MM-dd")}' and lane_id={PublicUploadDataCommClass.stationId} and LEFT(net_weight,1) not like 't%' and not(up_load_time ='' and upload_error_num=100)";
                     break;
-                case DatabaseType.Mysql:
+                case DatabaseType.MySql:
                     sql = $"SELECT * from weight_information where up_load_time = '' and upload_error_num<=100 and lane_id={PublicUploadDataCommClass.stationId} and net_weight not like 't%' limit 50";
                     break;
                 case DatabaseType.Oracle:
