@@ -164,7 +164,7 @@ namespace Weighing
             this.WhereBuilder(this.WhereExpression);
             this.OrderByBuilder(this.OrderExpression);
             // "1=1" keeps the WHERE clause valid when SqlWhere is empty.
-            string query = $" select {this.SqlSelect} from {this.TableOrView} where 1=1 {this.SqlWhere} {this.SqlOrderBy}";
+            string query = $" select {this.SqlSelect} from {this.TableOrView} where 1=1 {(this.SqlWhere.IsEmpty() ? "" : "and " + this.SqlWhere)} {this.SqlOrderBy}";
             // A page size of zero is required for Top, so setting a page size suppresses Top.
             if (this.pagination.rows == 0 && this.TopNum > 0)
             {//指定取前n条

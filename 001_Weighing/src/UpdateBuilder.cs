@@ -137,7 +137,7 @@ namespace Weighing
 
             // With no WHERE expression, SqlWhere comes from WhereBuilder(null), so the statement
             // may apply to every row.
-            SQL = "UPDATE " + TableOrView + " SET " + SqlSet + " " + SqlWhere;
+            SQL = "UPDATE " + TableOrView + " SET " + SqlSet + (SqlWhere.IsEmpty() ? "" : " WHERE " + SqlWhere);
             LogHelper.Debug("Builder update=>{0}; 参数=>{1}", SQL, string.Join(",", Arguments));
             return new Sql(SQL, Arguments);
         }
