@@ -10,6 +10,117 @@ namespace Weighing
     public static class Utils
     {
         /// <summary>
+        /// 默认日期时间格式
+        /// </summary>
+        public const string DefaultDataTimeFormat = "yyyy-MM-dd HH:mm:ss";
+
+        /// <summary>
+        /// 转换为Int32: whole numbers as they are, decimal text truncated; empty or unparsable text gives defValue
+        /// </summary>
+        public static int StrToInt(object expression, int defValue)
+        {
+            string s = expression?.ToString().Trim();
+            if (string.IsNullOrEmpty(s))
+            {
+                return defValue;
+            }
+            if (int.TryParse(s, out int i))
+            {
+                return i;
+            }
+            return decimal.TryParse(s, out decimal d) && d >= int.MinValue && d <= int.MaxValue ? (int)d : defValue;
+        }
+
+        /// <summary>
+        /// 对象转换为Int32
+        /// </summary>
+        public static int ObjToInt(object expression, int defValue)
+        {
+            return StrToInt(expression, defValue);
+        }
+
+        /// <summary>
+        /// 转换为decimal; empty or unparsable text gives defValue
+        /// </summary>
+        public static decimal StrToDecimal(object expression, decimal defValue)
+        {
+            string s = expression?.ToString().Trim();
+            return decimal.TryParse(s, out decimal d) ? d : defValue;
+        }
+
+        /// <summary>
+        /// 对象转换为decimal
+        /// </summary>
+        public static decimal ObjToDecimal(object expression, decimal defValue)
+        {
+            return StrToDecimal(expression, defValue);
+        }
+
+        /// <summary>
+        /// 转换为float; empty or unparsable text gives defValue
+        /// </summary>
+        public static float StrToFloat(object strValue, float defValue)
+        {
+            string s = strValue?.ToString().Trim();
+            return float.TryParse(s, out float f) ? f : defValue;
+        }
+
+        /// <summary>
+        /// 转换为double; empty or unparsable text gives defValue
+        /// </summary>
+        public static double StrToDouble(object strValue, double defValue)
+        {
+            string s = strValue?.ToString().Trim();
+            return double.TryParse(s, out double d) ? d : defValue;
+        }
+
+        /// <summary>
+        /// 转换为bool: "true"/"false" in any case; anything else gives defValue
+        /// </summary>
+        public static bool StrToBool(object expression, bool defValue)
+        {
+            string s = expression?.ToString().Trim();
+            return bool.TryParse(s, out bool b) ? b : defValue;
+        }
+
+        /// <summary>
+        /// 转换为时间; empty or unparsable text gives defValue
+        /// </summary>
+        public static DateTime StrToDateTime(object str, DateTime defValue)
+        {
+            string s = str?.ToString().Trim();
+            return DateTime.TryParse(s, out DateTime dt) ? dt : defValue;
+        }
+
+        /// <summary>
+        /// 转换为时间; empty or unparsable text gives the current time
+        /// </summary>
+        public static DateTime StrToDateTime(object str)
+        {
+            return StrToDateTime(str, DateTime.Now);
+        }
+
+        /// <summary>
+        /// 对象转换为时间
+        /// </summary>
+        public static DateTime ObjectToDateTime(object obj)
+        {
+            return StrToDateTime(obj);
+        }
+
+        /// <summary>
+        /// 按分隔字符串拆分, keeping empty items; text without the separator gives itself, null or empty text an empty array
+        /// </summary>
+        public static string[] SplitString(string strContent, string strSplit)
+        {
+            if (string.IsNullOrEmpty(strContent))
+            {
+                return new string[0];
+            }
+            return strContent.Split(new[] { strSplit }, StringSplitOptions.None);
+        }
+
+        /// <summary>
         /// 按分隔符拆分字符串, leaving out empty items; null or empty text gives an empty list
         /// </summary>
         public static List<string> SplitToList(string str, string separator)
