@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text;
 
 namespace Weighing
 {
@@ -130,6 +132,31 @@ namespace Weighing
                 return new List<string>();
             }
             return str.Split(new[] { separator }, StringSplitOptions.RemoveEmptyEntries).ToList();
+        }
+
+        /// <summary>
+        /// 拼接为字符串, the items joined by the separator
+        /// </summary>
+        public static string GetArrayStr(List<string> list, string speater)
+        {
+            return list == null ? string.Empty : string.Join(speater, list);
+        }
+
+        /// <summary>
+        /// 获取目录下匹配的文件 (full paths); a missing directory throws DirectoryNotFoundException
+        /// </summary>
+        /// <param name="isSearchChild">是否搜索子目录</param>
+        public static string[] GetFileNames(string directoryPath, string searchPattern, bool isSearchChild)
+        {
+            return Directory.GetFiles(directoryPath, searchPattern, isSearchChild ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly);
+        }
+
+        /// <summary>
+        /// Base64 编码 of the text's UTF-8 bytes
+        /// </summary>
+        public static string Base64(string str)
+        {
+            return Convert.ToBase64String(Encoding.UTF8.GetBytes(str ?? string.Empty));
         }
 
         /// <summary>
