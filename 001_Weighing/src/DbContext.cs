@@ -14,7 +14,6 @@ using System.Text;
 using Dapper;
 using MySql.Data.MySqlClient;
 using Oracle.ManagedDataAccess.Client;
-using Weighing.Comm;
 
 namespace Weighing
 {
