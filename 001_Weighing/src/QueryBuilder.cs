@@ -64,7 +64,7 @@ namespace Weighing
             {
                 // OrderExpression is keyed by direction, so it holds at most one ascending field.
                 // A second OrderBy call throws ArgumentException on the duplicate key.
-                this.OrderExpression.Add(OrderEnum.ASC, field);
+                this.OrderExpression.Add(OrderEnum.Asc, field);
             }
             return this;
         }
@@ -72,7 +72,7 @@ namespace Weighing
         {
             if (field != null)
             {
-                this.OrderExpression.Add(OrderEnum.DESC, field);
+                this.OrderExpression.Add(OrderEnum.Desc, field);
             }
             return this;
         }
@@ -94,6 +94,10 @@ namespace Weighing
         {
             return this;
         }
+        public QueryBuilder<T> Exists()
+        {
+            return this;
+        }
         public QueryBuilder<T> Page(int pageIndex, int pageSize)
         {
             // These values are only stored here. Build reads rows just to decide whether Top
@@ -112,7 +116,7 @@ namespace Weighing
             {
                 // Each lambda body must be a plain member access like x => x.Name; any other shape
                 // throws InvalidCastException.
-                var list = dic.Select(b => ((MemberExpression)((LambdaExpression)b.Value).Body).Member.Name + (b.Key == OrderEnum.ASC ? " asc" : " desc")).ToList();
+                var list = dic.Select(b => ((MemberExpression)((LambdaExpression)b.Value).Body).Member.Name + (b.Key == OrderEnum.Asc ? " asc" : " desc")).ToList();
                 if (list?.Count > 0)
                 {
                     this.SqlOrderBy = $" order by {String.Join(",", list)}";
@@ -160,7 +164,7 @@ namespace Weighing
             this.WhereBuilder(this.WhereExpression);
             this.OrderByBuilder(this.OrderExpression);
             // "1=1" keeps the WHERE clause valid when SqlWhere is empty.
-            string query = $" select {this.SqlSelect} from {this.TableOrView} where 1=1 {this.SqlWhere} {this.SqlOrderBy}";
+            string query = $" select {this.SqlSelect} from {this.TableOrView} where 1=1 {(this.SqlWhere.IsEmpty() ? "" : "and " + this.SqlWhere)} {this.SqlOrderBy}";
             // A page size of zero is required for Top, so setting a page size suppresses Top.
             if (this.pagination.rows == 0 && this.TopNum > 0)
             {//指定取前n条
