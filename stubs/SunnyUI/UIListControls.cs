@@ -24,6 +24,12 @@ namespace Sunny.UI
 
     public class UIDataGridView : DataGridView
     {
+        public UIDataGridView()
+        {
+            // Sunny.UI's grid shows no empty row for adding.
+            AllowUserToAddRows = false;
+        }
+
         public Rectangle ZoomScaleRect { get; set; }
         public Color ScrollBarRectColor { get; set; }
 
