@@ -247,7 +247,7 @@ namespace TouchSocket.Http
             int mark = target.IndexOf('?');
             request.Path = Uri.UnescapeDataString(mark < 0 ? target : target.Substring(0, mark));
             if (mark >= 0)
-                request.Query = System.Web.HttpUtility.ParseQueryString(target.Substring(mark + 1));
+                request.Query = ParseForm(target.Substring(mark + 1));
             foreach (string line in lines.Skip(1))
             {
                 int colon = line.IndexOf(':');
@@ -270,6 +270,20 @@ namespace TouchSocket.Http
                 request.Body = Encoding.UTF8.GetString(body, 0, read);
             }
             return request;
+        }
+
+        /// <summary>Reads "a=1&amp;b=2" (URL-encoded, + for space) into names and values.</summary>
+        public static NameValueCollection ParseForm(string text)
+        {
+            var values = new NameValueCollection();
+            foreach (string pair in (text ?? string.Empty).Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                int equals = pair.IndexOf('=');
+                string name = equals < 0 ? pair : pair.Substring(0, equals);
+                string value = equals < 0 ? string.Empty : pair.Substring(equals + 1);
+                values.Add(Uri.UnescapeDataString(name.Replace('+', ' ')), Uri.UnescapeDataString(value.Replace('+', ' ')));
+            }
+            return values;
         }
     }
 }
@@ -514,7 +528,7 @@ namespace TouchSocket.Rpc
         /// <summary>
         /// Finds the method whose route ([api] is the class name, [action] the method name) and
         /// HTTP method match the request, fills its parameters from the query string (GET) or the
-        /// form body (POST) and answers with what it returns; 404 when nothing matches.
+        /// form body (POST) and answers with the text of what it returns; 404 when nothing matches.
         /// </summary>
         internal KeyValuePair<int, string> Invoke(HttpRequest request)
         {
@@ -530,14 +544,12 @@ namespace TouchSocket.Rpc
                         string route = "/" + router.RouteTemple.Replace("[api]", type.Name).Replace("[action]", method.Name).TrimStart('/');
                         if (!string.Equals(route, request.Path, StringComparison.OrdinalIgnoreCase))
                             continue;
-                        NameValueCollection values = request.Method == "GET" ? request.Query : System.Web.HttpUtility.ParseQueryString(request.Body);
+                        NameValueCollection values = request.Method == "GET" ? request.Query : HttpRequest.ParseForm(request.Body);
                         object[] arguments = method.GetParameters()
                             .Select(p => values[p.Name] == null ? (p.HasDefaultValue ? p.DefaultValue : null) : Convert.ChangeType(values[p.Name], p.ParameterType))
                             .ToArray();
                         object result = method.Invoke(Activator.CreateInstance(type), arguments);
-                        string text = result == null ? string.Empty
-                            : result is string || result.GetType().IsPrimitive ? Convert.ToString(result, System.Globalization.CultureInfo.InvariantCulture)
-                            : new System.Web.Script.Serialization.JavaScriptSerializer().Serialize(result);
+                        string text = Convert.ToString(result, System.Globalization.CultureInfo.InvariantCulture);
                         return new KeyValuePair<int, string>(200, text);
                     }
                 }
