@@ -19,8 +19,9 @@ namespace Weighing
     public partial class Main : Form
     {
         #region 程序与数据库设置
-        public string ProgramPath = AppDomain.CurrentDomain.BaseDirectory;
-        public string IniFilePsth = AppDomain.CurrentDomain.BaseDirectory + "Weighing.ini";
+        private static readonly string StartupFolder = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/') + System.IO.Path.DirectorySeparatorChar;
+        public string ProgramPath = StartupFolder;
+        public string IniFilePsth = StartupFolder + "Weighing.ini";
         public string LanguageCode = "CN";
         public string CurrentUser = "";
         public string NetworkMode = "";
@@ -28,7 +29,7 @@ namespace Weighing
         public string Version = "Version";
         public int LogLevel;
         public string DatabaseModel = "Local";
-        public string DatabasePath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "Data.DB3");
+        public string DatabasePath = System.IO.Path.Combine(StartupFolder, "Database", "Data.DB3");
         public string DatabaseURL = "";
         public string DatabasePort = "";
         public string DatabaseUser = "";
