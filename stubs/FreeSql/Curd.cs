@@ -177,7 +177,7 @@ namespace FreeSql
 
         private string Sql(string field)
         {
-            string fields = string.IsNullOrEmpty(field) ? string.Join(", ", _table.Columns.Select(c => _exp.ColumnSql(c))) : field;
+            string fields = string.IsNullOrEmpty(field) ? string.Join(", ", _table.Columns.Select(c => _exp.ColumnSql(c) + " as " + _orm.Quote(c.Name))) : field;
             string sql = "SELECT " + fields + " FROM " + From() + WhereSql();
             if (_orderBy != null) sql += " ORDER BY " + _orderBy;
             if (_take > 0 || _skip > 0)
