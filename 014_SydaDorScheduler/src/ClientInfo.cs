@@ -40,6 +40,8 @@ namespace SydaDor.Scheduler
         /// </summary>
         [System.ComponentModel.Description("Mqtt")]
         Mqtt = 3,
+        [System.ComponentModel.Description("自定义任务")]
+        MyTask = 4,
     }
     /// <summary>
     /// 计划时间类型

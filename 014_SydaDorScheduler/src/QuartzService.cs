@@ -6,6 +6,7 @@ using SydaDor.Scheduler;
 using SydaDor.Scheduler.BLL;
 using Weighing;
 using Weighing.Comm;
+using ResultType = SydaDor.Common.ResultType;
 
 namespace SydaDor.Scheduler
 {
