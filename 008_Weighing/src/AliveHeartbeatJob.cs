@@ -15,12 +15,13 @@ public sealed class AliveHeartbeatJob : IJob
     /// </summary>
     private static readonly object syncRoot = new object();
 
-    public void Execute(IJobExecutionContext context)
+    public System.Threading.Tasks.Task Execute(IJobExecutionContext context)
     {
         lock (syncRoot)
         {
             this.SendAliveIfPlatformMatches();
         }
+        return System.Threading.Tasks.Task.CompletedTask;
     }
 
     public void SendAliveIfPlatformMatches()

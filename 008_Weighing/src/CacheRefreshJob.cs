@@ -10,11 +10,12 @@ public sealed class CacheRefreshJob : IJob
 {
     private static readonly object Do_here = new object();
 
-    public void Execute(IJobExecutionContext context)
+    public System.Threading.Tasks.Task Execute(IJobExecutionContext context)
     {
         lock (Do_here)
         {
             WeighingBackupManager.GetInstance().BackupOldRecords();
         }
+        return System.Threading.Tasks.Task.CompletedTask;
     }
 }

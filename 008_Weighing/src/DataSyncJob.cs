@@ -5,9 +5,10 @@ public sealed class DataSyncJob : Quartz.IJob {
     /// <summary>
     /// The lock keeps overlapping runs of this job from analysing weights at the same time.
     /// </summary>
-    public void Execute(Quartz.IJobExecutionContext context) {
+    public System.Threading.Tasks.Task Execute(Quartz.IJobExecutionContext context) {
         lock (syncRoot) {
             WeighbridgeMonitor.Instance().AnalyzeWeights();
         }
+        return System.Threading.Tasks.Task.CompletedTask;
     }
 }

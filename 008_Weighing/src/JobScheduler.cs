@@ -149,8 +149,8 @@ public sealed class JobScheduler
             {
                 [StringResources.gwx(1031560052)] = this.schedulerName
             };
-            IScheduler scheduler = new StdSchedulerFactory(properties).GetScheduler();
-            scheduler.Start();
+            IScheduler scheduler = new StdSchedulerFactory(properties).GetScheduler().GetAwaiter().GetResult();
+            scheduler.Start().GetAwaiter().GetResult();
             IJobDetail jobDetail = JobBuilder.Create<AlarmJob>().WithIdentity(StringResources.gwx(1031560008), StringResources.gwx(1031559995)).Build();
             TriggerBuilder triggerBuilder = TriggerBuilder.Create().WithIdentity(StringResources.gwx(1031559969), StringResources.gwx(1031559957));
             // Uses the resource string directly, so the validation applied to cronAlarm does not
@@ -158,7 +158,7 @@ public sealed class JobScheduler
             triggerBuilder.WithCronSchedule(StringResources.gwx(1031560229));
             // Job and trigger identities must be unique in the shared scheduler; a second call
             // throws and is logged by the catch below.
-            scheduler.ScheduleJob(jobDetail, triggerBuilder.Build());
+            scheduler.ScheduleJob(jobDetail, triggerBuilder.Build()).GetAwaiter().GetResult();
         }
         catch (Exception exception)
         {
@@ -174,12 +174,12 @@ public sealed class JobScheduler
             {
                 [StringResources.gwx(1031560052)] = this.schedulerName
             };
-            IScheduler scheduler = new StdSchedulerFactory(properties).GetScheduler();
-            scheduler.Start();
+            IScheduler scheduler = new StdSchedulerFactory(properties).GetScheduler().GetAwaiter().GetResult();
+            scheduler.Start().GetAwaiter().GetResult();
             IJobDetail jobDetail = JobBuilder.Create<UploadJob>().WithIdentity(StringResources.gwx(1031560166), StringResources.gwx(1031560150)).Build();
             TriggerBuilder triggerBuilder = TriggerBuilder.Create().WithIdentity(StringResources.gwx(1031560125), StringResources.gwx(1031560110));
             triggerBuilder.WithCronSchedule(cronUpload);
-            scheduler.ScheduleJob(jobDetail, triggerBuilder.Build());
+            scheduler.ScheduleJob(jobDetail, triggerBuilder.Build()).GetAwaiter().GetResult();
         }
         catch (Exception exception)
         {
@@ -195,12 +195,12 @@ public sealed class JobScheduler
             {
                 [StringResources.gwx(1031560052)] = this.schedulerName
             };
-            IScheduler scheduler = new StdSchedulerFactory(properties).GetScheduler();
-            scheduler.Start();
+            IScheduler scheduler = new StdSchedulerFactory(properties).GetScheduler().GetAwaiter().GetResult();
+            scheduler.Start().GetAwaiter().GetResult();
             IJobDetail jobDetail = JobBuilder.Create<DordadorJob>().WithIdentity(StringResources.gwx(1031560086), StringResources.gwx(1031559801)).Build();
             TriggerBuilder triggerBuilder = TriggerBuilder.Create().WithIdentity(StringResources.gwx(1031559791), StringResources.gwx(1031559763));
             triggerBuilder.WithCronSchedule(cronDordador);
-            scheduler.ScheduleJob(jobDetail, triggerBuilder.Build());
+            scheduler.ScheduleJob(jobDetail, triggerBuilder.Build()).GetAwaiter().GetResult();
         }
         catch (Exception exception)
         {
@@ -216,14 +216,14 @@ public sealed class JobScheduler
             {
                 [StringResources.gwx(1031560052)] = this.schedulerName
             };
-            IScheduler scheduler = new StdSchedulerFactory(properties).GetScheduler();
-            scheduler.Start();
+            IScheduler scheduler = new StdSchedulerFactory(properties).GetScheduler().GetAwaiter().GetResult();
+            scheduler.Start().GetAwaiter().GetResult();
             IJobDetail jobDetail = JobBuilder.Create<AliveHeartbeatJob>().WithIdentity(StringResources.gwx(1031559738), StringResources.gwx(1031559713)).Build();
             TriggerBuilder triggerBuilder = TriggerBuilder.Create().WithIdentity(StringResources.gwx(1031559691), StringResources.gwx(1031559923));
             // Taken directly from options without validation; an invalid expression throws here
             // and is logged.
             triggerBuilder.WithCronSchedule(options.Quartz_HeartbeatCron);
-            scheduler.ScheduleJob(jobDetail, triggerBuilder.Build());
+            scheduler.ScheduleJob(jobDetail, triggerBuilder.Build()).GetAwaiter().GetResult();
         }
         catch (Exception exception)
         {
@@ -239,12 +239,12 @@ public sealed class JobScheduler
             {
                 [StringResources.gwx(1031560052)] = this.schedulerName
             };
-            IScheduler scheduler = new StdSchedulerFactory(properties).GetScheduler();
-            scheduler.Start();
+            IScheduler scheduler = new StdSchedulerFactory(properties).GetScheduler().GetAwaiter().GetResult();
+            scheduler.Start().GetAwaiter().GetResult();
             IJobDetail jobDetail = JobBuilder.Create<DataSyncJob>().WithIdentity(StringResources.gwx(1031559902), StringResources.gwx(1031559872)).Build();
             TriggerBuilder triggerBuilder = TriggerBuilder.Create().WithIdentity(StringResources.gwx(1031559849), StringResources.gwx(1031559836));
             triggerBuilder.WithCronSchedule(cronDataSync);
-            scheduler.ScheduleJob(jobDetail, triggerBuilder.Build());
+            scheduler.ScheduleJob(jobDetail, triggerBuilder.Build()).GetAwaiter().GetResult();
         }
         catch (Exception exception)
         {
@@ -260,13 +260,13 @@ public sealed class JobScheduler
             {
                 [StringResources.gwx(1031560052)] = this.schedulerName
             };
-            IScheduler scheduler = new StdSchedulerFactory(properties).GetScheduler();
-            scheduler.Start();
+            IScheduler scheduler = new StdSchedulerFactory(properties).GetScheduler().GetAwaiter().GetResult();
+            scheduler.Start().GetAwaiter().GetResult();
             IJobDetail jobDetail = JobBuilder.Create<CacheRefreshJob>().WithIdentity(StringResources.gwx(1031559523), StringResources.gwx(1031559509)).Build();
             TriggerBuilder triggerBuilder = TriggerBuilder.Create().WithIdentity(StringResources.gwx(1031559482), StringResources.gwx(1031559457));
             // Runs on the same cron schedule as the upload job.
             triggerBuilder.WithCronSchedule(cronUpload);
-            scheduler.ScheduleJob(jobDetail, triggerBuilder.Build());
+            scheduler.ScheduleJob(jobDetail, triggerBuilder.Build()).GetAwaiter().GetResult();
         }
         catch (Exception exception)
         {
@@ -282,12 +282,12 @@ public sealed class JobScheduler
             {
                 [StringResources.gwx(1031560052)] = this.schedulerName
             };
-            IScheduler scheduler = new StdSchedulerFactory(properties).GetScheduler();
-            scheduler.Start();
+            IScheduler scheduler = new StdSchedulerFactory(properties).GetScheduler().GetAwaiter().GetResult();
+            scheduler.Start().GetAwaiter().GetResult();
             IJobDetail jobDetail = JobBuilder.Create<LockedJob>().WithIdentity(StringResources.gwx(1031559435), StringResources.gwx(1031559675)).Build();
             TriggerBuilder triggerBuilder = TriggerBuilder.Create().WithIdentity(StringResources.gwx(1031559662), StringResources.gwx(1031559635));
             triggerBuilder.WithCronSchedule(cronLock);
-            scheduler.ScheduleJob(jobDetail, triggerBuilder.Build());
+            scheduler.ScheduleJob(jobDetail, triggerBuilder.Build()).GetAwaiter().GetResult();
         }
         catch (Exception exception)
         {

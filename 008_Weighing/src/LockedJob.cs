@@ -10,11 +10,12 @@ public sealed class LockedJob : IJob
 {
     private static readonly object syncRoot = new object();
 
-    public void Execute(IJobExecutionContext context)
+    public System.Threading.Tasks.Task Execute(IJobExecutionContext context)
     {
         lock (syncRoot)
         {
             DeviceStatusReporter.GetInstance().PublishDeviceStatuses();
         }
+        return System.Threading.Tasks.Task.CompletedTask;
     }
 }

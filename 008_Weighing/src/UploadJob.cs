@@ -19,13 +19,14 @@ public sealed class UploadJob : IJob
     #endregion
 
     #region 任务执行
-    public void Execute(IJobExecutionContext context)
+    public System.Threading.Tasks.Task Execute(IJobExecutionContext context)
     {
         // The static lock keeps a run from overlapping another one started before it ends.
         lock (_Lock)
         {
             RunUpload();
         }
+        return System.Threading.Tasks.Task.CompletedTask;
     }
 
     public void RunUpload()
