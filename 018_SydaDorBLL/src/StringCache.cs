@@ -1,4 +1,4 @@
-namespace SydaDor.Utils
+namespace SydaDor.Db
 {
     /// <summary>
     /// The hidden string table that SysOptions takes its text defaults from. Its strings are not decoded here: every

@@ -1,7 +1,7 @@
 using System;
 using System.Linq.Expressions;
 
-using SydaDor.Utils;
+using SydaDor.Db;
 
 using FreeSql;
 using SydaDor.Entity;
