@@ -70,12 +70,12 @@ namespace Weighing
                         var result = HttpHelper.Post(url, json, headers);
                         if (Json.ToObject<DyResult>(result).code == 200)
                         {
-                            bool ret = _bll15.SetFieldValue("Field20", "1", item.ID.ToString());
+                            bool ret = _bll15.SetFieldValue("Field20", "1", item.ID.ToString()) > 0;
 
                         }
                         else
                         {
-                            bool ret = _bll15.SetFieldValue("Field20", "0", item.ID.ToString());
+                            bool ret = _bll15.SetFieldValue("Field20", "0", item.ID.ToString()) > 0;
                         }
                         LogHelper.Debug("上传区位：", result);
                     }

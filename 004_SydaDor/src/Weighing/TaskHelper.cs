@@ -62,12 +62,12 @@ namespace Weighing
             //2022-12-12 治超数据上传
             if (opt.IsUpLoadData && opt.CzUploadPlatform == "海康威视治超平台")
             {
-                var n = list.FirstOrDefault(t => t.F_Assembly == "Weighing.HeartbeatByOverload");
+                var n = list.FirstOrDefault(t => t.F_Assembly == "Weighing.Pribera.HeartbeatByOverload");
                 if (n == null)
                 {
                     n = new Sys_TaskEntity
                     {
-                        F_Assembly = "Weighing.HeartbeatByOverload",
+                        F_Assembly = "Weighing.Pribera.HeartbeatByOverload",
                         F_Cron = "0/20 * * * * ?",
                         F_JobType = "程序集",
                         F_JobName = "海康威视治超平台-治",

@@ -1,4 +1,3 @@
-using ALVIMEX.Device.Comm;
 using SydaDor.Plugin;
 using Sunny.UI;
 using System;

@@ -1,5 +1,4 @@
 using ALVIMEX.Device;
-using ALVIMEX.Device.Comm;
 using SydaDor.Plugin;
 using SydaDor.Scheduler;
 using Quartz;
