@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Weighing;
 using Weighing.Comm;
+using FileHelper = SydaDor.Common.FileHelper;
 
 namespace SydaDor.Plugin
 {
