@@ -138,11 +138,11 @@ namespace SydaDor.Upload.DorsaNex
                 // Connect through the server's system database so that the server test does not
                 // depend on the target database existing. SQLite and any other type keep the
                 // entered name.
-                if (dbs.DbType == DatabaseType.SQLServer)
+                if (dbs.DbType == DatabaseType.SqlServer)
                 {
                     dbs.DbName = "master";
                 }
-                else if (dbs.DbType == DatabaseType.MySQL)
+                else if (dbs.DbType == DatabaseType.MySql)
                 {
                     dbs.DbName = "mysql";
                 }
