@@ -13,6 +13,7 @@ using SydaDor.Plugin;
 using SydaDor.Scheduler;
 using SydaDor.Scheduler.BLL;
 using Sunny.UI;
+using AssemblyHelper = SydaDor.Common.AssemblyHelper;
 
 namespace Weighing
 {
@@ -85,7 +86,7 @@ namespace Weighing
         {
             leftMenu.Nodes.Clear();
             // 获取任务列表
-            var row = Sys_TaskBLL.Instance.Select.Where(x => x.F_JobName != string.Empty).ToList();
+            var row = Sys_TaskBLL.Instance.GetList(x => x.F_JobName != string.Empty);
             if (row?.Count > 0)
             {
                 foreach (var item in row)
@@ -106,7 +107,7 @@ namespace Weighing
         private async void btnSave_Click(object sender, EventArgs e)
         {
             // 获取实体
-            var entity = Sys_TaskBLL.Instance.Select.Where(x => x.F_Id == keyValue).ToOne();
+            var entity = Sys_TaskBLL.Instance.Get(x => x.F_Id == keyValue);
             if (entity == null)
             {
                 entity = new Sys_TaskEntity();
@@ -124,8 +125,8 @@ namespace Weighing
             entity.F_Remark = txtRemark.Text;
             entity.F_DeleteMark = 0;
 
-            var rows = Sys_TaskBLL.Instance.Save(entity);
-            if (rows != null)
+            var rows = Sys_TaskBLL.Instance.Save(entity, keyValue);
+            if (rows > 0)
             {
                 // 重新加载任务
                 refresh();
@@ -137,9 +138,9 @@ namespace Weighing
                     // 只停止任务
                     var res = await SchedulerHelper.Instance.StopOrDelScheduleJobAsync(entity.F_JobGroup, entity.F_JobName, false);
                     if (res.Type == ResultType.Success)
-                        MessageTip.ShowSuccess(res.Message);
+                        App.SuccessTip(res.Message);
                     else
-                        MessageTip.ShowError(res.Message);
+                        App.ErrorTip(res.Message);
                 }
                 else
                 {
@@ -153,27 +154,27 @@ namespace Weighing
                     para.Assembly = entity.F_Assembly;
                     var res = await SchedulerHelper.Instance.AddScheduleJobAsync(para, null);
                     if (res.Type == ResultType.Success)
-                        MessageTip.ShowSuccess("任务加载成功");
+                        App.SuccessTip("任务加载成功");
                     else
-                        MessageTip.ShowError(res.Message);
+                        App.ErrorTip(res.Message);
                 }
 
                 // This is shown whether or not the scheduler call succeeded, because the database
                 // save itself did succeed.
-                MessageTip.ShowSuccess(@"保存成功");
+                App.SuccessTip(@"保存成功");
             }
             else
             {
-                MessageTip.ShowError(@"保存失败");
+                App.ErrorTip(@"保存失败");
             }
         }
 
         private void btnCron_Click(object sender, EventArgs e)
         {
-            using (var frm = new CronForm(txtCron.Text))
+            using (var frm = new QuartzForm(txtCron.Text))
             {
                 frm.ShowDialog(this);
-                txtCron.Text = frm.Cron;
+                txtCron.Text = frm.QuartzCron;
             }
         }
 
@@ -189,7 +190,7 @@ namespace Weighing
 
         private void setData(string keyValue)
         {
-            var entity = Sys_TaskBLL.Instance.Select.Where(x => x.F_Id == keyValue).ToOne();
+            var entity = Sys_TaskBLL.Instance.Get(x => x.F_Id == keyValue);
             if (entity == null)
                 return;
 
@@ -220,19 +221,19 @@ namespace Weighing
             // Delete and Setting both need a selected or saved task.
             if (keyValue.IsEmpty())
             {
-                MessageTip.ShowError(@"请选择要删除的定时任务,可从列表拖入或在添加区域选择任务");
+                App.ErrorTip(@"请选择要删除的定时任务,可从列表拖入或在添加区域选择任务");
                 return;
             }
 
-            var rows = Sys_TaskBLL.Instance.Delete.Where(x => x.F_Id == this.keyValue).ExecuteAffrows();
+            var rows = Sys_TaskBLL.Instance.Delete(x => x.F_Id == this.keyValue);
             if (rows > 0)
             {
                 refresh();
-                MessageTip.ShowSuccess("删除成功");
+                App.SuccessTip("删除成功");
             }
             else
             {
-                MessageTip.ShowError("删除失败");
+                App.ErrorTip("删除失败");
             }
         }
 
@@ -240,10 +241,10 @@ namespace Weighing
         {
             if (keyValue.IsEmpty())
             {
-                MessageTip.ShowError(@"请选择要编辑的定时任务");
+                App.ErrorTip(@"请选择要编辑的定时任务");
                 return;
             }
-            var row = Sys_TaskBLL.Instance.Select.Where(x => x.F_Id == keyValue).ToOne();
+            var row = Sys_TaskBLL.Instance.Get(x => x.F_Id == keyValue);
             // Plug-in types are loaded again here so the type stored with the task is looked up by
             // its key.
             if (row != null && AssemblyHelper.Instance.LoadAssembly(EntApp.Instance.ModelNamespace).TryGetValue(row.F_Assembly, out var task))
@@ -256,7 +257,7 @@ namespace Weighing
                     }
                     else
                     {
-                        MessageTip.ShowError(@"打开参数设置失败");
+                        App.ErrorTip(@"打开参数设置失败");
                     }
                 }
                 catch (Exception ex)
