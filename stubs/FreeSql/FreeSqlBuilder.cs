@@ -35,8 +35,13 @@ namespace FreeSql
             return this;
         }
 
+        /// <summary>As in FreeSql, a builder without a connection string does not build.</summary>
         public IFreeSql Build()
         {
+            if (string.IsNullOrEmpty(_connectionString))
+            {
+                throw new ArgumentException("FreeSql: UseConnectionString was not called with a connection string");
+            }
             return new FreeSqlOrm(_type, _connectionString, _monitor, _autoSync, null);
         }
     }

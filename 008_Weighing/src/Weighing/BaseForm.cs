@@ -7,7 +7,7 @@ namespace Weighing
 {
     public partial class BaseForm : Form
     {
-        protected SysOptions opt = OptionsHelper.Options;
+        protected SydaDor.BLL.SysOptions opt = SydaDor.BLL.OptionsHelper.Options;
         public BaseForm()
         {
             InitializeComponent();
