@@ -1,4 +1,5 @@
 using ALVIMEX.Device;
+using static ALVIMEX.Device.Comm;
 using SydaDor.Plugin;
 using SydaDor.Scheduler;
 using Quartz;
