@@ -1,5 +1,5 @@
 using ALVIMEX.Device;
-using ALVIMEX.Device.Comm;
+using static ALVIMEX.Device.Comm;
 using SydaDor.Plugin;
 using SydaDor.Scheduler;
 using Quartz;
