@@ -12,7 +12,7 @@ namespace Weighing
     /// Translates interface text from Resources/{LangCode}.resx. Entries in Resources\RchPrint.resx
     /// override it. Keys ignore case.
     /// </summary>
-    public class MultiLanguage
+    public partial class MultiLanguage
     {
         /// <summary>
         /// 多语言翻译
@@ -235,7 +235,7 @@ namespace Weighing
 
         private static void EnsureReady()
         {
-            if (MultiLanguage.Instance == null) return;
+            if (MultiLanguage.Loaded == null) return;
         }
 
         public void RefreshCurrLang()
@@ -351,13 +351,13 @@ namespace Weighing
         #endregion
 
         #region 单例
-        private MultiLanguage()
+        protected MultiLanguage()
         {
         }
         private static MultiLanguage _instance = null;
         private static readonly object Locker = new object();
         private readonly string DefaultCode = "zh-CN";
-        public static MultiLanguage Instance
+        private static MultiLanguage Loaded
         {
             get
             {
@@ -369,7 +369,7 @@ namespace Weighing
                     {
                         if (_instance == null)
                         {
-                            _instance = new MultiLanguage();
+                            _instance = Instance;
                             _instance.PrepareTransData();
                         }
                     }

@@ -3,7 +3,7 @@ using System;
 
 namespace Weighing
 {
-    class LicenseManage
+    partial class LicenseManage
     {
         //打开接口配置
         [DllImport("InterfaceConfig.dll", CharSet = CharSet.Unicode)]

@@ -118,6 +118,15 @@ namespace Weighing
         }
 
         /// <summary>
+        /// 将字符串转换成byte; text that is not a number from 0 to 255 gives 0
+        /// </summary>
+        public static byte ToByte(this string str)
+        {
+            byte.TryParse(str, out byte result);
+            return result;
+        }
+
+        /// <summary>
         /// 将字符串转换成UInt
         /// </summary>
         public static uint ToUInt32(this string str)

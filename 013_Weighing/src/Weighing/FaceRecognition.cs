@@ -43,7 +43,7 @@ namespace Weighing
             int nSize = Marshal.SizeOf(struNET_DVR_LOCAL_GENERAL_CFG);
             IntPtr ptrStruNetDvrLocalGeneralCfg = Marshal.AllocHGlobal(nSize);
             Marshal.StructureToPtr(struNET_DVR_LOCAL_GENERAL_CFG, ptrStruNetDvrLocalGeneralCfg, false);
-            if (!CHCNetSDK.NET_DVR_SetSDKLocalCfg((uint)CHCNetSDK.NET_SDK_LOCAL_CFG_TYPE.NET_SDK_LOCAL_CFG_TYPE_GENERAL, ptrStruNetDvrLocalGeneralCfg))
+            if (!CHCNetSDK.NET_DVR_SetSDKLocalCfg((int)CHCNetSDK.NET_SDK_LOCAL_CFG_TYPE.NET_SDK_LOCAL_CFG_TYPE_GENERAL, ptrStruNetDvrLocalGeneralCfg))
             {
                 lastError = CHCNetSDK.NET_DVR_GetLastError();
                 str = ("NET_DVR_SetSDKLocalCfg failed, error code= " + lastError);

@@ -11,7 +11,7 @@ namespace Weighing
     /// <summary>
     /// 配置文件的语言支持。
     /// </summary>
-    public class IniLanguage : MultiLanguage
+    public partial class IniLanguage : MultiLanguage
     {
         #region 静态变量
 
@@ -68,7 +68,7 @@ namespace Weighing
         /// <summary>
         /// 语言代码。
         /// </summary>
-        public override string LangCode
+        public new string LangCode
         {
             get
             {

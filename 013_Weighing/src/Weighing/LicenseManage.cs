@@ -10,7 +10,7 @@ using Weighing.Comm;
 
 namespace Weighing
 {
-    public class LicenseManage
+    public partial class LicenseManage
     {
         /// <summary>
         /// 初始化密码

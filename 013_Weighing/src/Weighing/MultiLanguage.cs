@@ -7,18 +7,22 @@ namespace Weighing
     /// <summary>
     /// 多语言抽象基类
     /// </summary>
-    public abstract class MultiLanguage : IJsonRecoverable
+    public abstract partial class MultiLanguage : IJsonRecoverable
     {
         private static bool isIniLang;
-        public string DEF_LANG { get; } = "code";
+        public const string DEF_LANG = "code";
+
+        /// <summary>Section of the language file that holds the general (unprefixed) words.</summary>
+        public const string GENERAL_PREFIX = "General";
 
         public abstract string LangDir { get; set; }
 
-        public abstract string LangCode { get; set; }
 
         public abstract bool IsDefaultLang { get; }
 
         public abstract IEnumerable<KeyValuePair<string, string>> GetLangList();
+
+        public abstract IEnumerable<KeyValuePair<string, string>> GetLanguageDict();
 
         public abstract void Refresh();
 

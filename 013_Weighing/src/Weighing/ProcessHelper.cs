@@ -1,4 +1,3 @@
-using Weighing.Utilty;
 using System;
 using System.Diagnostics;
 using System.IO;

@@ -15,7 +15,7 @@ namespace Weighing
     /// Singleton language provider: base strings from Language\lib-{LangCode}.resx (falling back to
     /// DEF_LANG), then user overrides from the customer resx file on top.
     /// </summary>
-    public class ResxLanguage : MultiLanguage
+    public partial class ResxLanguage : MultiLanguage
     {
         /// <summary>
         /// Private so instances come only from GetInstance; default files are copied before any
@@ -42,7 +42,7 @@ namespace Weighing
 
         public override bool IsDefaultLang => LangCode == DEF_LANG;
         public override string LangDir { get => langDirectory; set => langDirectory = value; }
-        public override string LangCode
+        public new string LangCode
         {
             get => currentLangCode;
             // Blank or whitespace values are ignored and keep the current code; any other value

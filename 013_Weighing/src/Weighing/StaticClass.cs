@@ -279,5 +279,26 @@ namespace Weighing
                 return packet;
             }
         }
+
+        /// <summary>
+        /// Stores the picture file as gzip-compressed Base64 text beside it, with the extension
+        /// "kd" (the form the program keeps pictures in), and deletes the source file when
+        /// deleteSource is true.
+        /// </summary>
+        public static void ImageToBase64(string filename, bool deleteSource)
+        {
+            string base64Str = Convert.ToBase64String(File.ReadAllBytes(filename));
+            string fileTo = Path.ChangeExtension(filename, "kd");
+            using (FileStream toFs = new FileStream(fileTo, FileMode.Create, FileAccess.Write))
+            using (GZipStream kds = new GZipStream(toFs, CompressionMode.Compress))
+            using (StreamWriter writer = new StreamWriter(kds))
+            {
+                writer.Write(base64Str);
+            }
+            if (deleteSource)
+            {
+                File.Delete(filename);
+            }
+        }
     }
 }

@@ -1,4 +1,4 @@
-using QYFaceSDK;
+using static Weighing.QYFaceSDK;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
