@@ -14,7 +14,7 @@ namespace JalleLix
 	/// success, or a "ReturnMsg" table on failure. Callers can test which table is present instead
 	/// of reading a status code.
 	/// </summary>
-	public class JalleLix
+	public partial class JalleLix
 	{
 		/// <summary>
 		/// Counts the nested re-login retries of the upload methods. Both counters are instance

@@ -11,7 +11,7 @@ using Weighing.Web;
 using Extensions = Weighing.Extensions;
 using ResultModel = Weighing.Comm.ResultModel;
 namespace JalleLix;
-public class JalleLix : SyraLixBase
+public partial class JalleLix : SyraLixBase
 {
 	public int Recursive_data;
 
