@@ -87,6 +87,13 @@ namespace Weighing
             logger.Trace(msg);
         }
 
+        /// <summary>Step-by-step tracking of a process (e.g. a weighing), logged under "TRACK".</summary>
+        public static void Track(string msg)
+        {
+            var logger = LogManager.GetLogger("TRACK");
+            logger.Trace(msg);
+        }
+
         public static void Mqtt(string msg)
         {
             var logger = LogManager.GetLogger("消息队列");
