@@ -98,7 +98,7 @@ namespace ALVIMEX.Devices
         /// </summary>
         public virtual bool Connect()
         {
-            var result = new Device.BoolResult("", false);
+            var result = new BoolResult("", false);
             try
             {
                 // Calling Connect again while already logged in does no login and returns false.
@@ -132,9 +132,9 @@ namespace ALVIMEX.Devices
         /// 断开连接
         /// </summary>
         /// <returns></returns>
-        public Device.BoolResult Disconnect()
+        public BoolResult Disconnect()
         {
-            Device.BoolResult result = new Device.BoolResult("", false);
+            BoolResult result = new BoolResult("", false);
             try
             {
                 // The login handle is cleared only after a successful logout. If logout fails, it
@@ -165,9 +165,9 @@ namespace ALVIMEX.Devices
         /// <param name="hWnd">预览窗口句柄</param>
         /// <param name="isSubStream">是否预览辅码流,辅码流用于手机网络，主码流用于视频存储</param>
         /// <returns>预览句柄</returns>
-        public Device.BoolResult Preview(IntPtr hWnd, bool isSubStream = true)
+        public BoolResult Preview(IntPtr hWnd, bool isSubStream = true)
         {
-            var result = new Device.BoolResult("", false);
+            var result = new BoolResult("", false);
             try
             {
                 // Always plays channel 0. The returned handle must later go to StopPreview or
@@ -264,9 +264,9 @@ namespace ALVIMEX.Devices
         /// 停止预览
         /// </summary>
         /// <returns></returns>
-        public Device.BoolResult StopPreview(object previewHandle)
+        public BoolResult StopPreview(object previewHandle)
         {
-            var result = new Device.BoolResult("", false);
+            var result = new BoolResult("", false);
 
             try
             {

@@ -1,9 +1,7 @@
-using ALVIMEX.Logging;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using WeighingBll;
 
 namespace ALVIMEX.Devices
 {

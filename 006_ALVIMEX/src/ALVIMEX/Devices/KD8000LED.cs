@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using ALVIMEX.Logging;
 
 namespace ALVIMEX.Devices
 {

@@ -203,7 +203,7 @@ namespace ALVIMEX.Devices
                 timeInfo.ucMinute = (byte)time.Minute;
                 timeInfo.ucSecond = (byte)time.Second;
                 var ret = (E_ReturnCode)Qfn_TimeSetup(CameraId, ref timeInfo);
-                result = ret == E_ReturnCode.PUBLIC_ERR_OK;
+                result = ret == E_ReturnCode.DC_NO_ERROR;
                 if (!result)
                 {
                     LogHelper.Error($"同步人脸相机时间失败 {ret}");

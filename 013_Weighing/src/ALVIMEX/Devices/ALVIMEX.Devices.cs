@@ -38,7 +38,14 @@ namespace ALVIMEX.Devices
 		// Token: 0x04000114 RID: 276
 		Cyan,
 		// Token: 0x04000115 RID: 277
-		White
+		White,
+		// Names and flash modes used by the ALVIMEX LED drivers (HikLed, LSLED, LedHelper).
+		Pink = Purple,
+		Haze_Blue = Cyan,
+		DoubleFlash,
+		ContinuousFlash,
+		TripleFlash,
+		FullColor
 	}
 
 	/// <summary>
@@ -53,6 +60,8 @@ namespace ALVIMEX.Devices
 		// Token: 0x04000119 RID: 281
 		FullScreenSameColor,
 		// Token: 0x0400011A RID: 282
-		ColorfulAlternation
+		ColorfulAlternation,
+		// The driver's own default colour handling (LSLED).
+		defaultSetting
 	}
 }
