@@ -57,7 +57,7 @@ namespace Weighing
             if (source == null || source.Length < 1)
                 return string.Empty;
             source = "SALT_PLACEHOLDER" + source;
-            return Md5Helper.Md5(source);
+            return Comm.Md5Helper.Md5(source);
         }
 
         public static string Encode(string data)
