@@ -118,6 +118,14 @@ namespace Weighing
         }
 
         /// <summary>
+        /// File name of a path without folder and extension, e.g. "a\\b\\c.txt" gives "c"
+        /// </summary>
+        public static string FileName(this string path)
+        {
+            return System.IO.Path.GetFileNameWithoutExtension(path);
+        }
+
+        /// <summary>
         /// 将字符串转换成byte; text that is not a number from 0 to 255 gives 0
         /// </summary>
         public static byte ToByte(this string str)
