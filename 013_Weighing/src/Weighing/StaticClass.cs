@@ -281,6 +281,17 @@ namespace Weighing
         }
 
         /// <summary>
+        /// CS (sum) check code: the low 8 bits of the sum of the first len bytes.
+        /// </summary>
+        public static byte CS(byte[] data, int len)
+        {
+            int sum = 0;
+            for (int i = 0; i < len; i++)
+                sum += data[i];
+            return (byte)(sum & 0xFF);
+        }
+
+        /// <summary>
         /// Stores the picture file as gzip-compressed Base64 text beside it, with the extension
         /// "kd" (the form the program keeps pictures in), and deletes the source file when
         /// deleteSource is true.
