@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Text;
 using Weighing;
 using Weighing.Entity;
-using BaseType;
 using Weighing.Comm;
 namespace Weighing
 {
