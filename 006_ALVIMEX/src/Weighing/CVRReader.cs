@@ -23,7 +23,7 @@ namespace Weighing
         /// <summary>
         /// s设备连接
         /// </summary>
-        CVRSDK sdk;
+        CVRSDKv2 sdk;
         //读取了数据后，进行读取数据操作 
 
         public event EventHandler<ResultModel> ReadData;
@@ -34,7 +34,7 @@ namespace Weighing
             // The port number comes from the name without "COM", so "COM3" gives 3. A value of 0
             // makes Open probe ports 1001 to 1016 instead.
             m_Port = _comName.Replace("COM", "").ToInt32();
-            sdk = new CVRSDK();
+            sdk = new CVRSDKv2();
         }
 
         public void Init()
@@ -245,7 +245,7 @@ namespace Weighing
         {
             lock (readLock)
             {
-                ResultModel result = new ResultModel() { Type = ResultType.except };
+                ResultModel result = new ResultModel() { Type = ResultType.Error };
                 try
                 {
                     if (sdk.CVR_Authenticate() == 1)
@@ -255,7 +255,7 @@ namespace Weighing
                             CardModel data = GetCardInfo();
                             if (data != null)
                             {
-                                result.Type = ResultType.success;
+                                result.Type = ResultType.Success;
                                 result.Message = "读取成功";
                                 result.Data = data;
                                 // Clearing IsReading here makes the background loop stop after the
@@ -291,7 +291,7 @@ namespace Weighing
         /// </summary>
         public ResultModel ReadM1()
         {
-            ResultModel result = new ResultModel() { Type = ResultType.except };
+            ResultModel result = new ResultModel() { Type = ResultType.Error };
             try
             {
                 byte mode = 0;//0是寻卡，1是防冲突
@@ -313,7 +313,7 @@ namespace Weighing
                     {
                         CardId = str
                     };
-                    result.Type = ResultType.success;
+                    result.Type = ResultType.Success;
                     result.Message = "读取信息成功";
                     result.Data = data;
                     // As in Read, a successful read ends the background loop before ReadData is

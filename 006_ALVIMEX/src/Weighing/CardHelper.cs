@@ -8,7 +8,7 @@ namespace Weighing
 {
     public class CardHelper
     {
-        CVRSDK sdk = new CVRSDK();
+        CVRSDKv2 sdk = new CVRSDKv2();
         private static CardHelper _instance = null;
         private static readonly object _lock = new object();
 
@@ -192,7 +192,7 @@ namespace Weighing
                         var card = GetCardInfo();
                         if (card != null)
                         {
-                            resultModel.Type = ResultType.OK;
+                            resultModel.Type = ResultType.Success;
                             resultModel.Message = "读取信息成功";
                             resultModel.Data = card;
                         }
