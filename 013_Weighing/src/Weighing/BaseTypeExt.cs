@@ -118,6 +118,23 @@ namespace Weighing
         }
 
         /// <summary>
+        /// File name of a path without folder and extension, e.g. "a\\b\\c.txt" gives "c"
+        /// </summary>
+        public static string FileName(this string path)
+        {
+            return System.IO.Path.GetFileNameWithoutExtension(path);
+        }
+
+        /// <summary>
+        /// 将字符串转换成byte; text that is not a number from 0 to 255 gives 0
+        /// </summary>
+        public static byte ToByte(this string str)
+        {
+            byte.TryParse(str, out byte result);
+            return result;
+        }
+
+        /// <summary>
         /// 将字符串转换成UInt
         /// </summary>
         public static uint ToUInt32(this string str)

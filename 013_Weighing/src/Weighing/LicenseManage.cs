@@ -10,7 +10,7 @@ using Weighing.Comm;
 
 namespace Weighing
 {
-    public class LicenseManage
+    public partial class LicenseManage
     {
         /// <summary>
         /// 初始化密码
@@ -57,7 +57,7 @@ namespace Weighing
             if (source == null || source.Length < 1)
                 return string.Empty;
             source = "SALT_PLACEHOLDER" + source;
-            return Md5Helper.Md5(source);
+            return Comm.Md5Helper.Md5(source);
         }
 
         public static string Encode(string data)

@@ -279,5 +279,37 @@ namespace Weighing
                 return packet;
             }
         }
+
+        /// <summary>
+        /// CS (sum) check code: the low 8 bits of the sum of the first len bytes.
+        /// </summary>
+        public static byte CS(byte[] data, int len)
+        {
+            int sum = 0;
+            for (int i = 0; i < len; i++)
+                sum += data[i];
+            return (byte)(sum & 0xFF);
+        }
+
+        /// <summary>
+        /// Stores the picture file as gzip-compressed Base64 text beside it, with the extension
+        /// "kd" (the form the program keeps pictures in), and deletes the source file when
+        /// deleteSource is true.
+        /// </summary>
+        public static void ImageToBase64(string filename, bool deleteSource)
+        {
+            string base64Str = Convert.ToBase64String(File.ReadAllBytes(filename));
+            string fileTo = Path.ChangeExtension(filename, "kd");
+            using (FileStream toFs = new FileStream(fileTo, FileMode.Create, FileAccess.Write))
+            using (GZipStream kds = new GZipStream(toFs, CompressionMode.Compress))
+            using (StreamWriter writer = new StreamWriter(kds))
+            {
+                writer.Write(base64Str);
+            }
+            if (deleteSource)
+            {
+                File.Delete(filename);
+            }
+        }
     }
 }
