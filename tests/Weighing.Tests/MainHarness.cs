@@ -24,13 +24,24 @@ namespace Weighing.Tests
         {
             Directory.CreateDirectory(Folder);
             string bin = AppDomain.CurrentDomain.BaseDirectory;
+            // The program runs in bin/Debug, from where it reads ..\..\report and ..\..\ICO.
+            Environment.CurrentDirectory = Path.GetFullPath(Path.Combine(bin, "..", "..", "..", "..", "bin", "Debug"));
             File.Copy(Path.Combine(bin, "Database", "Data.DB3"), Path.Combine(Folder, "Data.DB3"));
             File.Copy(Path.Combine(bin, "Weighing.ini"), Path.Combine(Folder, "Weighing.ini"));
             socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={Scale} pty,raw,echo=0,link={ScaleFeed}") { UseShellExecute = false });
             for (int i = 0; i < 50 && !(File.Exists(Scale) && File.Exists(ScaleFeed)); i++) Thread.Sleep(100);
             Sql("UPDATE CommPort SET ComName=@name WHERE PortName='1#'", "@name", Scale);
+            Directory.CreateDirectory(Path.Combine(Folder, "picture", "picture_temp"));
+            Directory.CreateDirectory(Path.Combine(Folder, "video", "Video_temp"));
+            Sql("UPDATE SystemSettings SET string=@path WHERE Options='PicturePath'", "@path", Path.Combine(Folder, "picture") + "/");
+            Sql("UPDATE SystemSettings SET string=@path WHERE Options='VideoPath'", "@path", Path.Combine(Folder, "video") + "/");
             Main = new Main { DatabasePath = Path.Combine(Folder, "Data.DB3"), IniFilePsth = Path.Combine(Folder, "Weighing.ini") };
-            if (start) Main.Start();
+            if (!start) return;
+            // The window is shown without its Load handler (the login) and started as after a
+            // successful login.
+            Main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), Main, "Main_Load");
+            Main.Show();
+            Main.Start();
         }
 
         public object Sql(string sql, params object[] parameters)
@@ -66,7 +77,7 @@ namespace Weighing.Tests
                     byte[] frame = ScaleSender.Program.Frame(weight);
                     feed.Write(frame, 0, frame.Length);
                     feed.Flush();
-                    return Main.Weighbridge1.InstrumentSignal[0] == weight.ToString() && Main.StableSignal1;
+                    return float.TryParse(Main.Weighbridge1.Btn_Data.Text, out float shown) && shown == weight && Main.StableSignal1;
                 }, 20000);
         }
 
@@ -81,7 +92,6 @@ namespace Weighing.Tests
             Main.Close();
             Main.Dispose();
             if (!socat.HasExited) socat.Kill();
-            try { Directory.Delete(Folder, true); } catch (IOException) { }
         }
     }
 }

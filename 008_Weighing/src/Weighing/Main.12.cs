@@ -204,6 +204,8 @@ namespace Weighing
                 sp.DataReceived += Sp_DataReceived;
                 Sp_Open(sp);
             }
+            if (Type.GetType("Mono.Runtime") != null)
+                new System.Threading.Thread(WatchPorts) { IsBackground = true }.Start();
 
             DataSet ds = DatabaseCmd("SELECT * FROM NetPort", DatabasePath, false);
             if (!ds.Tables.Contains("Error"))
@@ -280,6 +282,27 @@ namespace Weighing
             };
             NavigationBar.Btn_OptionClick += NavigationBar_Btn_OptionClick;
             this.Controls.Add(NavigationBar);
+        }
+
+        /// <summary>
+        /// Mono's SerialPort never raises DataReceived, so under Mono the open ports are watched
+        /// here and Sp_DataReceived is called when bytes wait, as the event would.
+        /// </summary>
+        private void WatchPorts()
+        {
+            while (!m_bExit)
+            {
+                foreach (SerialPort sp in new[] { sp1, sp2, sp3, sp4, sp_io, sp_Axle })
+                {
+                    try
+                    {
+                        if (sp.IsOpen && sp.BytesToRead > 0) Sp_DataReceived(sp, null);
+                    }
+                    catch (InvalidOperationException) { }
+                    catch (System.IO.IOException) { }
+                }
+                System.Threading.Thread.Sleep(20);
+            }
         }
 
         private string ReadIni(string section, string key, string defaultValue)

@@ -210,7 +210,7 @@ namespace Weighing
                     if (StableSignal1) stable = "1"; else stable = "0";
                     // Element order is gross weight, unit, message, a constant "1", then the
                     // stability flag as "1" or "0".
-                    Weighbridge1.InstrumentSignal = new string[] { grossweight, WeightUnit1, Message1, "1", stable };
+                    Weighbridge1.InstrumentSignal = new string[] { grossweight, WeightUnit1, Message1, "1", stable, "", "", "", "" };
                 }
                 if (sender.Equals(sp2))
                 {
@@ -251,7 +251,7 @@ namespace Weighing
                     string grossweight = meterDataAnalysis.dataprocessing(data, sp2_DataParam).ToString();
                     string stable;
                     if (StableSignal2) stable = "1"; else stable = "0";
-                    Weighbridge2.InstrumentSignal = new string[] { grossweight, WeightUnit2, Message2, "1", stable };
+                    Weighbridge2.InstrumentSignal = new string[] { grossweight, WeightUnit2, Message2, "1", stable, "", "", "", "" };
                 }
                 if (sender.Equals(sp3))
                 {
@@ -292,7 +292,7 @@ namespace Weighing
                     string grossweight = meterDataAnalysis.dataprocessing(data, sp3_DataParam).ToString();
                     string stable;
                     if (StableSignal3) stable = "1"; else stable = "0";
-                    Weighbridge3.InstrumentSignal = new string[] { grossweight, WeightUnit3, Message3, "1", stable };
+                    Weighbridge3.InstrumentSignal = new string[] { grossweight, WeightUnit3, Message3, "1", stable, "", "", "", "" };
                 }
                 if (sender.Equals(sp4))
                 {
@@ -333,7 +333,7 @@ namespace Weighing
                     string grossweight = meterDataAnalysis.dataprocessing(data, sp4_DataParam).ToString();
                     string stable;
                     if (StableSignal4) stable = "1"; else stable = "0";
-                    Weighbridge4.InstrumentSignal = new string[] { grossweight, WeightUnit4, Message4, "1", stable };
+                    Weighbridge4.InstrumentSignal = new string[] { grossweight, WeightUnit4, Message4, "1", stable, "", "", "", "" };
                 }
                 if (sender.Equals(sp_io))
                 {

@@ -210,7 +210,6 @@ namespace Weighing
 						if (sz.Width < item.Parent.Width && sz.Height < item.Parent.Height / 2 * 0.8)
 						{
 							item.Font = font;
-							font.Dispose();
 							break;
 						}
 					}
@@ -227,7 +226,6 @@ namespace Weighing
 						if (sz2.Width < item.Parent.Width && sz2.Height < item.Parent.Height / 2 * 0.8)
 						{
 							item.Font = font2;
-							font2.Dispose();
 							break;
 						}
 					}

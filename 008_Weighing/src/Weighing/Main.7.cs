@@ -195,7 +195,6 @@ namespace Weighing
 
 
                 }
-                font.Dispose();
             }
         }
         

@@ -75,9 +75,11 @@ namespace Weighing
         }
         public void LoadWeighbridge(Size PanelSize, bool[] DeviceConfiguration, string[] WeighbridgeInformation)
         {
-            string[] LabelText = new string[2];
+            string[] LabelText = new string[4];
             LabelText[0] = Translation("InTransit", LanguageCode);
             LabelText[1] = Translation("Stable", LanguageCode);
+            LabelText[2] = Translation("NoSignal", LanguageCode);
+            LabelText[3] = Translation("SetZero", LanguageCode);
             // Displayposition becomes the slot index for the new panel. It counts the scale panels
             // already present, minus one for any panel with the same name that is being replaced,
             // so a reload keeps that slot.

@@ -1,0 +1,63 @@
+using System;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Weighing.Tests
+{
+    public class WeighingTests
+    {
+        private static Control Field(MainHarness harness, string name) => harness.Main.Pnl_FieldBox.Controls[name];
+
+        private static void WeighAndSave(MainHarness harness, string plate, long weight)
+        {
+            Assert.True(harness.Weigh(weight), "shown " + harness.Main.Weighbridge1.Btn_Data.Text + " signal " + harness.Main.Weighbridge1.InstrumentSignal[0] + " stable " + harness.Main.StableSignal1);
+            foreach (Control field in harness.Main.Pnl_FieldBox.Controls)
+                if (field is ComboBox) field.Text = "";
+            Field(harness, "Cmb_car_number").Text = plate;
+            harness.Invoke("Btn_Wighing_Click", null, EventArgs.Empty);
+            harness.Invoke("Btn_Save_Click", null, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void TwoWeighings_SaveOneCompletedRecord_AndPrintCountsTheTicket()
+        {
+            using (var harness = new MainHarness())
+            {
+                harness.Main.Rdo_ManualWighing.Checked = true;
+                WeighAndSave(harness, "京A12345", 12340);
+                Assert.Equal("undone", harness.Sql("SELECT data_status FROM weight_information WHERE car_number='京A12345'"));
+                string serial = (string)harness.Sql("SELECT serial_number FROM weight_information");
+                Assert.StartsWith(DateTime.Now.ToString("yyyyMMdd"), serial);
+
+                WeighAndSave(harness, "京A12345", 4560);
+                Assert.Equal(1L, harness.Sql("SELECT count(*) FROM weight_information"));
+                Assert.Equal("completed", harness.Sql("SELECT data_status FROM weight_information"));
+                Assert.Equal(12340.0, Convert.ToDouble(harness.Sql("SELECT gross_weight FROM weight_information")));
+                Assert.Equal(4560.0, Convert.ToDouble(harness.Sql("SELECT tare_weight FROM weight_information")));
+                Assert.Equal(7780.0, Convert.ToDouble(harness.Sql("SELECT net_weight FROM weight_information")));
+
+                harness.Main.Dataview("0");
+                Assert.Equal(serial, harness.Main.Dgv_WeighingMain.Rows[0].Cells[0].Value);
+                harness.Main.Dgv_WeighingMain.CurrentCell = harness.Main.Dgv_WeighingMain.Rows[0].Cells[0];
+                harness.Invoke("Btn_Print_Click", null, EventArgs.Empty);
+                Assert.Equal(1L, Convert.ToInt64(harness.Sql("SELECT times_of_prints FROM weight_information")));
+            }
+        }
+
+        [Fact]
+        public void Weighing_WithoutPlateOrStableReading_FillsNothing()
+        {
+            using (var harness = new MainHarness())
+            {
+                Assert.True(harness.Weigh(8000));
+                harness.Invoke("Btn_Wighing_Click", null, EventArgs.Empty);
+                Assert.Equal("", Field(harness, "Cmb_gross_weight").Text);
+
+                Field(harness, "Cmb_car_number").Text = "京B00001";
+                harness.Main.StableSignal1 = false;
+                harness.Invoke("Btn_Wighing_Click", null, EventArgs.Empty);
+                Assert.Equal("", Field(harness, "Cmb_gross_weight").Text);
+            }
+        }
+    }
+}
