@@ -298,6 +298,9 @@ namespace Weighing
         /// Shows a message on the main screen.
         /// </summary>
         void ShowMsg(string msg);
+        void ShowLedBroadCast(string msg);
+        void ShowMediaPlayMessage(string msg);
+        ProcessStep Step { get; }
         /// <summary>
         /// 呼死你局域网广播播音
         /// </summary>

@@ -1,0 +1,26 @@
+namespace Weighing
+{
+    /// <summary>
+    /// The code's hidden-string table (DatabaseVer.4.cs). Its strings are not decoded here:
+    /// Get returns an empty string.
+    /// </summary>
+    public static class StringPool
+    {
+        public static string Get(int id)
+        {
+            return string.Empty;
+        }
+    }
+
+    /// <summary>
+    /// Another hidden-string table (DataOptions, DatabaseVer.2, ThirdPartyBLL, JalleLix). Not
+    /// decoded here: afp returns an empty string.
+    /// </summary>
+    public static class bf
+    {
+        public static string afp(int id)
+        {
+            return string.Empty;
+        }
+    }
+}
