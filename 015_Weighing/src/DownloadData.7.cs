@@ -394,7 +394,7 @@ namespace Weighing
         /// Resolves a weighing serial number to its car plan. Nothing happens if either record is
         /// missing.
         /// </summary>
-        private void downloadPic(string recordcode)
+        private void downloadPicByRecordCode(string recordcode)
         {
             var car_seral = weight_informationBLL.Instance.Get(c => c.serial_number == recordcode);
             if (car_seral != null)

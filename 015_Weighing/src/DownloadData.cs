@@ -15,12 +15,13 @@ using System.Windows.Forms;
 
 namespace Weighing
 {
-    public enum DownloadType
-    {
-        CarPlan = 0,//计划单
-        Weigh = 1,//称重
-        WithdrowQrcode = 2//提货单
-    }
+    // Weighing.DownloadType is built from dordador.user.cs (the version DownloadData.8.cs uses):
+    //public enum DownloadType
+    //{
+    //    CarPlan = 0,//计划单
+    //    Weigh = 1,//称重
+    //    WithdrowQrcode = 2//提货单
+    //}
 
     [Aop]
     public partial class DownloadData : SyraLixBase

@@ -11,7 +11,7 @@ namespace Weighing
     /// <summary>
     /// 数据库维护
     /// </summary>
-    public static class Maintenance
+    public static partial class Maintenance
     {
         public static void RunStartingTask()
         {

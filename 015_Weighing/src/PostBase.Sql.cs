@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using Weighing.BLL;
+
+namespace Weighing
+{
+    /// <summary>
+    /// The SQL that one upload queues (ClearSQL, AddExSQL) and that call runs once the upload has
+    /// succeeded.
+    /// </summary>
+    public abstract partial class PostBase
+    {
+        private readonly List<string> exSQL = new List<string>();
+
+        protected void ClearSQL()
+        {
+            exSQL.Clear();
+        }
+
+        protected void AddExSQL(string sql)
+        {
+            exSQL.Add(sql);
+        }
+
+        /// <summary>
+        /// Runs an upload; when it returns true, the queued SQL is executed. An exception is
+        /// logged after errorMessage and gives false.
+        /// </summary>
+        protected bool call(Func<bool> upload, string errorMessage)
+        {
+            try
+            {
+                bool result = upload();
+                if (result)
+                {
+                    foreach (string sql in exSQL)
+                    {
+                        weight_informationBLL.Instance.Execute(sql);
+                    }
+                }
+                return result;
+            }
+            catch (Exception ex)
+            {
+                LogError(errorMessage + ex.Message);
+                return false;
+            }
+            finally
+            {
+                ClearSQL();
+            }
+        }
+
+        /// <summary>
+        /// Runs an action; an exception is logged after errorMessage.
+        /// </summary>
+        protected void call(Action action, string errorMessage)
+        {
+            try
+            {
+                action();
+            }
+            catch (Exception ex)
+            {
+                LogError(errorMessage + ex.Message);
+            }
+        }
+    }
+}
