@@ -4,6 +4,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 using Weighing.BLL;
+using Weighing.Comm;
 using Weighing.Entity;
 
 namespace Weighing

@@ -14,11 +14,20 @@ namespace Weighing
     /// <summary>
     /// Base of the platform upload classes: HTTP posts (JSON, form, multipart with a file,
     /// extra headers), their trace and error logs, and the SQL queued during one upload
-    /// (PostBase.Sql.cs). Every post returns the reply text, or an empty string when the request
+    /// (PostBase.2.cs). Every post returns the reply text, or an empty string when the request
     /// fails; the failure goes to the "LogError" log.
     /// </summary>
     public abstract partial class PostBase
     {
+        /// <summary>
+        /// Form fields of the platform posts, as Pribera/UpLoadRalvolinData sends them (sec-key,
+        /// secret, and file upload mode "2" for pictures and videos inside the record).
+        /// </summary>
+        protected const string HTTP_POST_FIELD_NAME_AUTH = "sec-key";
+        protected const string HTTP_POST_FIELD_NAME_CONTENT = "secret";
+        protected const string HTTP_POST_FIELD_FILE_UPLOAD_MODE = "fileUploadMode";
+        protected const string HTTP_POST_FIEL_FILE_UPLOAD_MODE_MATCH = "2";
+
         private static readonly Logger traceLogger = LogManager.GetLogger("LogTrace");
         private static readonly Logger errorLogger = LogManager.GetLogger("LogError");
 
@@ -58,7 +67,7 @@ namespace Weighing
         /// Posts a form (or JSON when contentType names json) within timeout seconds. With
         /// urlEncode false the values go as they are (the callers encode them).
         /// </summary>
-        protected string Post(string url, Dictionary<string, string> postData, bool urlEncode, int timeout, string contentType = null)
+        protected string Post(string url, Dictionary<string, string> postData, bool urlEncode = false, int timeout = 0, string contentType = null)
         {
             bool json = contentType != null && contentType.IndexOf("json", StringComparison.OrdinalIgnoreCase) >= 0;
             string body = json ? JsonConvert.SerializeObject(postData) : ToForm(postData, urlEncode);

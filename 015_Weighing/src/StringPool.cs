@@ -23,4 +23,16 @@ namespace Weighing
             return string.Empty;
         }
     }
+
+    /// <summary>
+    /// A third hidden-string table (OptionsHelper, NetPortManage). Not decoded here: af returns an
+    /// empty string.
+    /// </summary>
+    public static class MsSql
+    {
+        public static string af(int id)
+        {
+            return string.Empty;
+        }
+    }
 }

@@ -1,4 +1,3 @@
-using MeldeRo.Core.Helpers;
 using System;
 using System.Data;
 using System.IO;

@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using Weighing.BLL;
+using UpLoadDgzcDataModel = Weighing.Pribera.UpLoadDgzcDataModel;
 
 namespace Weighing
 {

@@ -7,9 +7,8 @@ using System.Threading;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Weighing.BLL;
+using UpLoadRalvolinDataModel = Weighing.Pribera.UpLoadRalvolinDataModel;
 using WeighingComm;
-using WeighingComm.Config;
-using WeighingEntity.Query;
 
 namespace Weighing
 {

@@ -11,7 +11,6 @@ using System.Timers;
 using System.Web;
 using System.Linq;
 using Weighing.BLL;
-using xBenchDivision.Comm;
 
 using ArxOne.MrAdvice.Annotation;
 

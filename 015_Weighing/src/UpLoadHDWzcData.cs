@@ -8,9 +8,9 @@ using System.Text;
 using System.Data;
 using System.Net.NetworkInformation;
 using Weighing.BLL;
+using UpLoadRalvolinDataModel = Weighing.Pribera.UpLoadRalvolinDataModel;
 
 using WeighingComm;
-using WeighingEntity;
 using static WeighingComm.HttpHelper;
 
 namespace Weighing

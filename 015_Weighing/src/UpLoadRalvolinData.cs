@@ -1,4 +1,3 @@
-using Weighing.Comm.CommException;
 
 namespace Weighing
 {
@@ -15,6 +14,7 @@ namespace Weighing
     using System.Timers;
     using System.Web;
     using Weighing.BLL;
+    using UpLoadRalvolinDataModel = Weighing.Pribera.UpLoadRalvolinDataModel;
     using Weighing.Comm;
     using Weighing.DB;
 

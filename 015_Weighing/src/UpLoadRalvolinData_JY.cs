@@ -6,7 +6,6 @@ using System.Text;
 using System.Threading;
 using Weighing.BLL;
 using Weighing.Comm;
-using Weighing.Helper;
 using NLog;
 using System.Net.Http;
 using System.Data;

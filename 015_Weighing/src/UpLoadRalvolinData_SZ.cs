@@ -10,6 +10,7 @@ using System.Linq;
 using System.Threading;
 using System.Web;
 using Weighing.BLL;
+using UpLoadRalvolinDataModel = Weighing.Pribera.UpLoadRalvolinDataModel;
 
 namespace Weighing
 {

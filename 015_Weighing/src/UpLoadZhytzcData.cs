@@ -5,7 +5,6 @@ using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using NLog;
-using WeighingBll;
 
 namespace Weighing
 {

@@ -1,5 +1,3 @@
-using Biz.SysSettings.Bll;
-using FastExpress.Base.Model;
 using MQTTnet.Protocol;
 using System;
 using System.Collections.Generic;

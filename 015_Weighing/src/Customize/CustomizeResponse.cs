@@ -1,4 +1,3 @@
-using WeighingEntity;
 
 namespace Customize
 {

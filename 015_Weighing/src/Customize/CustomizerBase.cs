@@ -10,7 +10,6 @@ using System.Collections.Concurrent;
 using Weighing.Entity;
 using System.Reflection;
 using System.Diagnostics;
-using Weighing.UI;
 using Weighing.BLL;
 using System.Runtime.Caching;
 using System.Timers;

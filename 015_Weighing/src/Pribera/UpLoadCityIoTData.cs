@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using System.Net.Sockets;
 using System.Net;
-using Weighing.Common;
 using Weighing.BLL;
 using System.Data;
 using System.Windows.Forms;

@@ -4,9 +4,7 @@ using Aliyun.OSS;
 using System;
 using System.Threading;
 using Weighing.BLL;
-using Weighing.DefaultValues;
 using System.Data;
-using Weighing.Common;
 using ArxOne.MrAdvice.Annotation;
 
 namespace Weighing.Pribera

@@ -8,10 +8,8 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using Weighing.Entity;
 using Weighing.BLL;
-using KdPostBase;
 using NLog;
 using ArxOne.MrAdvice.Annotation;
-using WeighingCommon;
 using Weighing.Comm;
 
 namespace Weighing.Pribera

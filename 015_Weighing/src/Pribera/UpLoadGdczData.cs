@@ -1,5 +1,4 @@
 using HslCommunication;
-using HttpHelper;
 using MrAdvice.Attribute;
 using Newtonsoft.Json.Converters;
 using System;

@@ -10,8 +10,6 @@ namespace Weighing.Pribera
     using System.Threading;
     using System.Windows.Forms;
     using Weighing.BLL;
-    using WeighingComm;
-    using WeighingEntity;
     using NLog;
     using Newtonsoft.Json;
     using System.Linq;

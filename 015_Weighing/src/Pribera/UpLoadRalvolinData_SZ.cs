@@ -8,11 +8,7 @@ using System.Threading;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
-using Weighing.DAL;
 using Weighing.Entity;
-using Weighing.Interface;
-using Weighing.Model;
-using Weighing.Utils;
 using NLog;
 using Weighing.BLL;
 using System.Web;
@@ -22,8 +18,6 @@ using System.Collections.Concurrent;
 using System.Runtime.Caching;
 using HslCommunication;
 using Weighing.Pribera;
-using Weighing.Pribera.DAL;
-using Weighing.Pribera.Entity;
 
 namespace Weighing.Pribera
 {

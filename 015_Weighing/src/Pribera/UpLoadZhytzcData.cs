@@ -5,13 +5,8 @@ using System.Text;
 using System.Data;
 using System.Web;
 using Weighing.BLL;
-using Weighing.DBUtility;
 using Weighing.Entity;
-using Weighing.Interface;
 using Weighing.Comm;
-using Weighing.Comm.Config;
-using Weighing.Comm.Helper;
-using Weighing.Entity.Config;
 using Weighing.Pribera;
 using NLog;
 using Newtonsoft.Json;
@@ -23,8 +18,6 @@ using ArxOne.MrAdvice.Annotation;
 using ArxOne.MrAdvice.Advice;
 
 using UpLoadEnum = Weighing.Pribera.UpLoadEnum;
-using ReferenceCode = Weighing.Pribera.UpLoadEnum.ReferenceCode;
-using Ftp = Weighing.Comm.Ftp.Ftp;
 using System.Diagnostics;
 
 namespace Weighing.Pribera

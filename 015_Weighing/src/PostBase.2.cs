@@ -5,11 +5,16 @@ using Weighing.BLL;
 namespace Weighing
 {
     /// <summary>
-    /// The SQL that one upload queues (ClearSQL, AddExSQL) and that call runs once the upload has
-    /// succeeded.
+    /// The station settings, and the SQL that one upload queues (ClearSQL, AddExSQL) and that
+    /// call runs once the upload has succeeded.
     /// </summary>
     public abstract partial class PostBase
     {
+        protected SysOptions Options
+        {
+            get { return SysOptions.Instance; }
+        }
+
         private readonly List<string> exSQL = new List<string>();
 
         protected void ClearSQL()
