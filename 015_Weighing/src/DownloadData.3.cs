@@ -261,5 +261,59 @@ namespace Weighing
             // UploadOrderSummaryData does.
             UploadOrderSummaryData();
         }
+
+        // Public entries of the download jobs (004 SydaDor/Upload/DorsaNex): each runs the same
+        // work as the matching DownloadType step of _Execute (DownloadData.8.cs).
+
+        /// <summary>The station's authorize key that the requests carry (see _Authorize).</summary>
+        public string AuthorizeKey
+        {
+            get { return _Authorize(); }
+        }
+
+        public void OrderDownLoad(bool b)
+        {
+            downLoadOrderData(b);
+        }
+
+        public void OrderCarNumDownLoad()
+        {
+            downLoadOrderCarNumSync();
+        }
+
+        public void ConsignerDownLoad()
+        {
+            downLoadConsignerData();
+        }
+
+        public void ConsigneeDownLoad()
+        {
+            downLoadConsigneeData();
+        }
+
+        public void DownloadConsignerPriceData()
+        {
+            adminConsignerPrice();
+        }
+
+        public void DownloadCarNumberData()
+        {
+            downLoadCarNumbers();
+        }
+
+        public void DownLoadRechargeRecord()
+        {
+            downLoadRechargeRecord();
+        }
+
+        public void DownLoadGoods()
+        {
+            downLoadGoods();
+        }
+
+        public void DownLoadSpec()
+        {
+            downLoadSpec();
+        }
     }
 }
