@@ -1,5 +1,4 @@
 using Weighing.Entity;
-using WeighingComm.PubVar;
 using System.Collections.Generic;
 using Weighing.DB;
 using System.Linq;

@@ -1,5 +1,4 @@
 using Weighing.Entity;
-using WeighingComm.PubVar;
 using Weighing.DB;
 namespace Weighing.BLL
 {
