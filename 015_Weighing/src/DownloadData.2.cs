@@ -8,7 +8,6 @@ using System.Net.Http;
 using System.Runtime.Caching;
 using System.Threading;
 using HslCommunication.ModBus;
-using MrAdvice.Advice;
 using Newtonsoft.Json;
 using NLog;
 using SqlSugar;

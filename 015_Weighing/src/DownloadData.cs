@@ -10,7 +10,6 @@ using Weighing.BLL;
 using NLog;
 using Weighing.Base;
 using System.IO;
-using MrAdvice.Advice;
 using System.Windows.Forms;
 
 namespace Weighing

@@ -1,5 +1,4 @@
 using HslCommunication;
-using MrAdvice.Attribute;
 using Newtonsoft.Json.Converters;
 using System;
 using System.Text;
