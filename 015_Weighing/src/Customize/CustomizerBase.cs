@@ -712,7 +712,7 @@ namespace Customize
 				// InitUI runs only while the "inited" flag under this customizer's name is unset,
 				// and the flag is written only when InitUI returns true, so a failed or declined
 				// setup is retried at the next start.
-				if (!iniFile.Read<bool>(keyValue, "inited") && InitUI())
+				if (!iniFile.Read<bool>(keyValue, "inited", false) && InitUI())
 				{
 					iniFile.Write(keyValue, "inited", true);
 					IMain?.RefreshFieldBox();
