@@ -4,9 +4,6 @@ using System.Collections.Generic;
 using Weighing.BLL;
 using Weighing.Comm;
 using Weighing.Entity;
-using Weighing.Entity.Enum;
-using Weighing.Joininfo;
-using Weighing.QueryInfo;
 /// <summary>
 /// 数据库索引
 /// </summary>

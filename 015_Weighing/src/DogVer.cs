@@ -11,7 +11,6 @@ using Aliyun.OSS;
 using Weighing.BLL;
 using Weighing.Entity;
 using Weighing.Comm;
-using Weighing.DataAccess;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Data;

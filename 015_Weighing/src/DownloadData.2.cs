@@ -11,14 +11,8 @@ using HslCommunication.ModBus;
 using Newtonsoft.Json;
 using NLog;
 using SqlSugar;
-using Weighing.BLL.file;
 using Weighing.Comm;
-using Weighing.Comm.collection;
-using Weighing.Comm.config;
-using Weighing.DB.SQLDB;
 using Weighing.Entity;
-using Weighing.Entity.file;
-using Weighing.WeighingPrinter;
 
 namespace Weighing
 {

@@ -4,7 +4,6 @@ using SqlSugar;
 using System.Collections.Generic;
 using System.Net.Http;
 using Weighing.BLL;
-using Weighing.Common;
 using Weighing.Entity;
 
 namespace Weighing

@@ -13,9 +13,7 @@ using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using Weighing.BLL;
-using Weighing.BLL.BLL;
 using Weighing.Comm;
-using Weighing.Comm.MQTT;
 using Weighing.Entity;
 using SpecificationModel = Weighing.BLL.SpecificationModel;
 

@@ -8,7 +8,6 @@ using System.Threading;
 using Weighing.Entity;
 using Weighing.BLL;
 using NLog;
-using Weighing.Base;
 using System.IO;
 using System.Windows.Forms;
 

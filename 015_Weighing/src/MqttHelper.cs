@@ -14,7 +14,6 @@ using NLog;
 using Weighing.Comm;
 using MQTTnet.Client.Publishing;
 using MQTTnet.Adapter;
-using WeighingDB.Model;
 using System.Threading;
 using System.Web.Caching;
 using System.Runtime.Caching;

@@ -11,7 +11,6 @@ using System.Web.UI.HtmlControls;
 
 using SqlSugar;
 
-using Weighing.DAL;
 
 using Weighing.Entity;
 

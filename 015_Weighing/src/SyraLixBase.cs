@@ -4,7 +4,7 @@ using Weighing.BLL;
 using Weighing.Comm;
 using NLog;
 using Dapper;
-using static Weighing.Comm.OptionsHelper;
+using static Weighing.OptionsHelper;
 
 namespace Weighing
 {

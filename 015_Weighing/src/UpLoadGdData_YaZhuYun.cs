@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using WeighingModel;
 using Newtonsoft.Json;
 using Weighing.BLL;
 using System.IO;
 using System.Text;
-using WeighingBll;
 using System.Threading;
 
 namespace Weighing

@@ -5,7 +5,6 @@ using System.Text;
 using System.Data;
 using System.Windows.Forms;
 using System.Threading;
-using WeighingBll.BLL;
 using NLog;
 using Newtonsoft.Json;
 using System.Web;

@@ -10,7 +10,6 @@ using NLog;
 using Weighing.BLL;
 using Weighing.Comm;
 using Weighing.DB;
-using Weighing.Entity.WeighingEntity;
 
 namespace Weighing
 {

@@ -1,6 +1,5 @@
 using Weighing.Comm;
 using Weighing.Entity;
-using Weighing.ExtData;
 using System.Data;
 
 namespace Weighing.BLL

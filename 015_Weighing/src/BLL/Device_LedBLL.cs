@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Weighing.BLL.Annotation;
 using Weighing.Comm;
 using Weighing.Entity;
 

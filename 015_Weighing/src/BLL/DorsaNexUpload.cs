@@ -11,11 +11,7 @@ namespace Weighing.BLL
     using Weighing.Entity;
     using System.Linq.Expressions;
     using Weighing.Comm;
-    using Weighing.Comm.Excel;
-    using Weighing.Comm.Speech;
-    using SPRT900;
     using System.Runtime.Serialization.Json;
-    using Tras180;
     using System.Collections.Concurrent;
     using JalleLix;
     using static JalleLix.JalleLix;

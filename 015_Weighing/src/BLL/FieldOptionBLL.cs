@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using Weighing.Comm.Enums;
 using Weighing.Entity;
 
 namespace Weighing.BLL

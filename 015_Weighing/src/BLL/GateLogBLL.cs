@@ -1,5 +1,4 @@
 using SqlSugar.Extensions;
-using SQLUpgradeClass;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -1,6 +1,5 @@
 using System;
 using WeighingComm;
-using WeighingEntity;
 
 namespace Weighing.BLL
 {

@@ -2,7 +2,6 @@ using ArxOne.MrAdvice.Annotation;
 using Weighing.Comm;
 using Weighing.DB;
 using Weighing.Entity;
-using Weighing.Service;
 using System;
 using System.Collections.Generic;
 using System.Data;

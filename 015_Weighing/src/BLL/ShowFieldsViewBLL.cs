@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Weighing.Entity;
-using WeighingDB;
 
 namespace Weighing.BLL
 {

@@ -5,13 +5,9 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Threading;
 using HslCommunication.Reflection;
-using Weighing.BLL.DB;
 using Weighing.Comm;
-using Weighing.Comm.Extension;
 using Weighing.Entity;
-using Weighing.Entity.Extension;
 using Weighing.Entity.Models;
-using Weighing.WPC;
 using Newtonsoft.Json;
 using static Weighing.BLL.STAGData;
 

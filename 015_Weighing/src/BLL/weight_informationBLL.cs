@@ -7,11 +7,8 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Weighing.BLL.Managers;
 using Weighing.Comm;
-using Weighing.Comm.QueryModel;
-using Weighing.Comm.UploadModels;
 using Weighing.Entity;
 using Weighing.Entity.Models;
-using WeighingDB;
 
 namespace Weighing.BLL
 {

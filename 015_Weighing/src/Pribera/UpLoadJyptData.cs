@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using Newtonsoft.Json;
 using NLog;
-using Weighing.SystemInfoModel;
 using System.Windows.Forms;
 
 using System.IO;

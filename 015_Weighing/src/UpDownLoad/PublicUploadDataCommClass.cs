@@ -8,7 +8,6 @@ using System.Data;
 using NLog;
 using Weighing.BLL;
 using Weighing.Entity;
-using Weighing.DAL;
 
 namespace Weighing.UpDownLoad
 {

@@ -4,16 +4,10 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using dbNetty;
-using fs;
 using Newtonsoft.Json;
 using NLog;
-using Slipstream.Dal;
-using Slipstream.Model;
-using Utility;
 using Weighing.BLL;
-using WeighingEntity;
-using static WeighingEntity.UpLoadDgzcDataModel;
+using static Weighing.Pribera.UpLoadDgzcDataModel;
 using static Weighing.UpDownLoad.UpLoadIxreriaDataEntry;
 
 namespace Weighing.UpDownLoad

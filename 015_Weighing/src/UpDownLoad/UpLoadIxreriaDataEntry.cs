@@ -1,9 +1,6 @@
 using ArxOne.MrAdvice.Annotation;
-using dbNetty;
-using fs;
 using Newtonsoft.Json;
 using NLog;
-using Utility;
 using Weighing.BLL;
 using static Weighing.UpDownLoad.UpLoadDgzcDataEntry;
 
