@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Weighing.BLL;
 using Weighing.Entity;
 using WeighingComm;
+using MrAdvice7 = Weighing;
 
 namespace Weighing
 {

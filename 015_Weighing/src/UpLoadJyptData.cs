@@ -10,6 +10,7 @@ using Newtonsoft.Json;
 using System.Web;
 using System.Collections.Generic;
 using Weighing.BLL;
+using UpLoadJyptDataModel = Weighing.Pribera.UpLoadJyptDataModel;
 using System.Net.Http.Headers;
 
 namespace Weighing
