@@ -3,7 +3,7 @@ namespace Weighing
     /// <summary>
     /// 修改计划单的方法的参数
     /// </summary>
-    public class ModifyCarPlanModel : Weighing.Entity.CarPlanModel
+    public class ModifyCarPlanModel : CarPlanModel
     {
         /// <summary>
         /// Inherits the plan fields and adds the order number, amount and client mark sent with a

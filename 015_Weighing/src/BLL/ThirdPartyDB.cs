@@ -30,7 +30,7 @@ namespace Weighing.BLL
         /// 获取连接字符串，手动连接
         /// </summary>
         /// <returns></returns>
-        public override Entity.DbSet GetConnString()
+        public override DbSet GetConnString()
         {
             dbSet.DbType = opt.OverloadLimitDbType.ToEnum<DatabaseType>(true);
             dbSet.DbUrl = opt.OverloadLimitDbIp;

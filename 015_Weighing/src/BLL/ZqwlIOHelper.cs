@@ -1,8 +1,8 @@
 namespace Weighing.BLL
 {
     using System;
-    using Weighing.Comm;
-    using Weighing.Entity;
+    using global::Weighing.Comm;
+    using global::Weighing.Entity;
 
     public class ZqwlIOHelper : PortDevice
     {

@@ -9,14 +9,13 @@ using Weighing.Comm;
 using Weighing.Entity;
 using Weighing.Entity.Models;
 using Newtonsoft.Json;
-using static Weighing.BLL.STAGData;
 
 namespace Weighing.BLL
 {
     /// <summary>
     /// 装车计划
     /// </summary>
-    [Weighing.Comm.WebApiAttribute("car_plan")]
+    [global::Weighing.Comm.WebApiAttribute("car_plan")]
     public partial class car_planBLL : DataDB<car_planEntity>
     {
         /// <summary>

@@ -1,4 +1,4 @@
-using Weighing.Entity.Weighing;
+using Weighing.Entity;
 
 namespace Weighing.BLL.Weighing
 {
