@@ -184,6 +184,11 @@ namespace Weighing
         /// 系统是否发生变化
         /// </summary>
         public static bool MachineIsChanged { get => machineIsChanged; }
+
+        /// <summary>
+        /// The station settings (SysOptions.Instance).
+        /// </summary>
+        public static SysOptions Options { get => SysOptions.Instance; }
         /// <summary>
         /// 保存所有配置
         /// </summary>

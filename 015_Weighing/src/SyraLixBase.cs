@@ -43,7 +43,7 @@ namespace Weighing
         {
             // Fills the [Option] properties below from stored settings before any token is
             // requested, so the login mode and fixed-token flag are known by first use.
-            LoadOptions(this);
+            OptionsHelper.LoadOptions(this);
         }
 
         /// <summary>

@@ -8,9 +8,9 @@ namespace Weighing.BLL
     using System.Linq;
     using System.Windows.Forms;
     using System.Diagnostics;
-    using Weighing.Entity;
+    using global::Weighing.Entity;
     using System.Linq.Expressions;
-    using Weighing.Comm;
+    using global::Weighing.Comm;
     using System.Runtime.Serialization.Json;
     using System.Collections.Concurrent;
     using JalleLix;

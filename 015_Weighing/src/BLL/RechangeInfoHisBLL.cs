@@ -19,7 +19,7 @@ namespace Weighing.BLL
         /// </summary>
         public static RechangeInfoHisBLL Instance
         {
-            get { return Weighing.BLL.Instance<RechangeInfoHisBLL>.Create(); }
+            get { return global::Weighing.BLL.Instance<RechangeInfoHisBLL>.Create(); }
         }
 
 

@@ -197,7 +197,7 @@ namespace Weighing.BLL.Process
                 {
                     this.PaymentStatus = PaymentStatusEnum.paying_paycode_return;
                     _paymentInfo.paymentCode = payCode;
-                    var actionResult = Weighing.BLL.WeightPaymentBLL.Instance.CodePayment(_paymentInfo);
+                    var actionResult = global::Weighing.BLL.WeightPaymentBLL.Instance.CodePayment(_paymentInfo);
                     if (actionResult.Code == ResultCode.success)
                     {
                         if (actionResult.Data.PaidStatus == (int)PaymentStatusEnum.paid)
@@ -352,7 +352,7 @@ namespace Weighing.BLL.Process
             {
                 SetProgressBar(_multiLanguage.Trans("ConfrimResult", "正在确认结果...") ?? string.Empty, true);
 
-                var result = Weighing.BLL.WeightPaymentBLL.Instance.QueryPaymentStatus(paymentCode);
+                var result = global::Weighing.BLL.WeightPaymentBLL.Instance.QueryPaymentStatus(paymentCode);
                 if (result == PaymentStatusEnum.paid)
                 {
                     this.PaymentStatus = PaymentStatusEnum.paid;
