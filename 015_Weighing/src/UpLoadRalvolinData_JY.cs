@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using Weighing.BLL;
+using UpLoadRalvolinDataModel = Weighing.Pribera.UpLoadRalvolinDataModel;
 using Weighing.Comm;
 using NLog;
 using System.Net.Http;

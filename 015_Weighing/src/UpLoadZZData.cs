@@ -12,7 +12,7 @@ namespace Weighing
     {
         private static object checkZzObj;
         private static int checkZzCount;
-        private SysOptions _sys = new SysOptions();
+        private SysOptions _sys = SysOptions.Instance;
 
         public UpLoadZZData()
         {

@@ -24,6 +24,8 @@ namespace Weighing.Pribera
         private string NorlelixToken;
         private bool isUploadNorlelixData;
         private string NorlelixAppSecret;
+        private string NorlelixAppKey;
+        private string NorlelixServerAddress;
         private bool isNorlelixNetWorkConnect;
         private int pingNum;
         private string NorlelixAppId;

@@ -61,7 +61,7 @@ namespace Weighing.Pribera
         /// 定时1s.
         /// </summary>
         public System.Timers.Timer timer;
-        private readonly SysOptions _sysOptions = new SysOptions();
+        private readonly SysOptions _sysOptions = SysOptions.Instance;
 
         /// <summary>
         /// 构造函数
