@@ -8,14 +8,10 @@ namespace Weighing.BLL
     using System.Linq;
     using System.Windows.Forms;
     using System.Diagnostics;
-    using Weighing.Entity;
+    using global::Weighing.Entity;
     using System.Linq.Expressions;
-    using Weighing.Comm;
-    using Weighing.Comm.Excel;
-    using Weighing.Comm.Speech;
-    using SPRT900;
+    using global::Weighing.Comm;
     using System.Runtime.Serialization.Json;
-    using Tras180;
     using System.Collections.Concurrent;
     using JalleLix;
     using static JalleLix.JalleLix;

@@ -5,22 +5,17 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Threading;
 using HslCommunication.Reflection;
-using Weighing.BLL.DB;
 using Weighing.Comm;
-using Weighing.Comm.Extension;
 using Weighing.Entity;
-using Weighing.Entity.Extension;
 using Weighing.Entity.Models;
-using Weighing.WPC;
 using Newtonsoft.Json;
-using static Weighing.BLL.STAGData;
 
 namespace Weighing.BLL
 {
     /// <summary>
     /// 装车计划
     /// </summary>
-    [Weighing.Comm.WebApiAttribute("car_plan")]
+    [global::Weighing.Comm.WebApiAttribute("car_plan")]
     public partial class car_planBLL : DataDB<car_planEntity>
     {
         /// <summary>
