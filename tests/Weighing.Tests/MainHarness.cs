@@ -81,6 +81,27 @@ namespace Weighing.Tests
                 }, 20000);
         }
 
+        /// <summary>
+        /// Runs while the window's code shows a modal form: each time a form of that type is open,
+        /// the action gets it (a message box: its text) and the form is closed.
+        /// </summary>
+        public void WhenShown(string formType, Action<Form> action)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.GetType().Name != formType || !form.Visible) continue;
+                    timer.Stop();
+                    try { action(form); }
+                    finally { form.Close(); timer.Start(); }
+                    return;
+                }
+            };
+            timer.Start();
+        }
+
         public void Invoke(string method, params object[] arguments)
         {
             typeof(Main).GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)
