@@ -4,7 +4,7 @@ using System;
 
 namespace IOmodule
 {
-    public class IOmodule
+    public partial class IOmodule
     {
         public byte[] ReadCoil(int address, int start, int count, string protocol)
         {
