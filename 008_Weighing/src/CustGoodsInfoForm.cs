@@ -36,7 +36,7 @@ public sealed partial class CustGoodsInfoForm : Form
         dgvGridData.AllowUserToDeleteRows = false;
         dgvGridData.ReadOnly = true;
         dgvGridData.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-        dgvGridData.BorderStyle = BorderStyle.None;
+        dgvGridData.BorderStyle = System.Windows.Forms.BorderStyle.None;
         dgvGridData.EnableHeadersVisualStyles = false;
         // Header font copies the main form's record grid in bold; this depends on the main form
         // being open under the name "frmMain", otherwise _frmMain is null and loading throws.

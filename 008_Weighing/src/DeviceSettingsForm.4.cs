@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 public sealed partial class DeviceSettingsForm : Form {
-    private readonly WeighingMainForm deviceController;
     /// <summary>
     /// Reconfigures and reopens the main form's NinthSerialPort through the main form's own port
     /// logic.

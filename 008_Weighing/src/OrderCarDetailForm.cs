@@ -203,7 +203,7 @@ public sealed class OrderCarDetailForm : Form
         dgvOrderCarDetail.AllowUserToDeleteRows = false;
         dgvOrderCarDetail.ReadOnly = true; ;
         dgvOrderCarDetail.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-        dgvOrderCarDetail.BorderStyle = BorderStyle.None;
+        dgvOrderCarDetail.BorderStyle = System.Windows.Forms.BorderStyle.None;
         dgvOrderCarDetail.EnableHeadersVisualStyles = false;//设置列头的背景色、背景图等视觉效果，否则将不起任何作用。
         dgvOrderCarDetail.ColumnHeadersDefaultCellStyle.Font = new Font(MainFrm.RecordGrid.ColumnHeadersDefaultCellStyle.Font.Name, MainFrm.RecordGrid.ColumnHeadersDefaultCellStyle.Font.Size, FontStyle.Bold);
         dgvOrderCarDetail.Font = new Font(dgvOrderCarDetail.ColumnHeadersDefaultCellStyle.Font.Name, dgvOrderCarDetail.ColumnHeadersDefaultCellStyle.Font.Size);

@@ -162,7 +162,7 @@ public sealed class OrderQueryForm : Form {
         orderGrid.AllowUserToDeleteRows = false;
         orderGrid.ReadOnly = true;
         orderGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-        orderGrid.BorderStyle = BorderStyle.None;
+        orderGrid.BorderStyle = System.Windows.Forms.BorderStyle.None;
         orderGrid.EnableHeadersVisualStyles = false;
         orderGrid.ColumnHeadersDefaultCellStyle.Font = new Font(mainForm.RecordGrid.ColumnHeadersDefaultCellStyle.Font.Name, mainForm.RecordGrid.ColumnHeadersDefaultCellStyle.Font.Size, FontStyle.Bold);
         orderGrid.Font = new Font(orderGrid.ColumnHeadersDefaultCellStyle.Font.Name, orderGrid.ColumnHeadersDefaultCellStyle.Font.Size);

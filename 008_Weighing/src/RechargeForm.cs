@@ -37,7 +37,7 @@ public sealed partial class RechargeForm : Form
         DGV.AllowUserToDeleteRows = false;
         DGV.ReadOnly = true;
         DGV.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-        DGV.BorderStyle = BorderStyle.None;
+        DGV.BorderStyle = System.Windows.Forms.BorderStyle.None;
         DGV.EnableHeadersVisualStyles = false;
         //列标头字体
         DGV.ColumnHeadersDefaultCellStyle.Font = new Font(_parent.RecordGrid.ColumnHeadersDefaultCellStyle.Font.Name, _parent.RecordGrid.ColumnHeadersDefaultCellStyle.Font.Size, FontStyle.Bold);

@@ -510,7 +510,7 @@ public sealed partial class RecordManagerForm : Form
         dataGridView.AllowUserToDeleteRows = false;
         dataGridView.ReadOnly = true;
         dataGridView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-        dataGridView.BorderStyle = BorderStyle.None;
+        dataGridView.BorderStyle = System.Windows.Forms.BorderStyle.None;
         dataGridView.EnableHeadersVisualStyles = false;
         dataGridView.ColumnHeadersDefaultCellStyle.Font = new Font(dataGridView.ColumnHeadersDefaultCellStyle.Font.Name,
             dataGridView.ColumnHeadersDefaultCellStyle.Font.Size, FontStyle.Bold);

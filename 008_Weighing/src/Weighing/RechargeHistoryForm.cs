@@ -196,7 +196,7 @@ namespace Weighing
 
             dataGridView1.ReadOnly = true;//设置为只读状态
             dataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;//选中一行
-            dataGridView1.BorderStyle = BorderStyle.None;
+            dataGridView1.BorderStyle = System.Windows.Forms.BorderStyle.None;
             dataGridView1.EnableHeadersVisualStyles = false;       //设置列标题单元格的样式
 
             // Header font copies the main window's record grid, so the main form must be open when

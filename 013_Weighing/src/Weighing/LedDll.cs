@@ -9,7 +9,7 @@ namespace Weighing
     /// Windows-only. A program handle comes back as int; the functions taking it accept long, which
     /// some callers hold it in.
     /// </summary>
-    public class LedDll
+    public partial class LedDll
     {
         /// <summary>Connection to the card: SendType 0 = TCP to IpStr, LedNumber = card number.</summary>
         [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
