@@ -708,6 +708,12 @@ public sealed partial class CronEditorForm : Form
         }
     }
 
+    // Field values for the "任意" (any) and "不指定" (not specified) choices: any is "*"; not
+    // specified is empty for the optional year and "?" for the other fields.
+    private static readonly Func<Control, string> CheckedTextSelector = c => "*";
+    private static readonly Func<Control, string> FirstTextSelector = c => string.Empty;
+    private static readonly Func<Control, string> SecondTextSelector = c => "?";
+
     /// <summary>
     /// Maps a tab to the Name of its field text box and pairs it with the value that fu builds from
     /// the tab's controls. An unknown tab maps to the empty key.
@@ -1208,7 +1214,7 @@ public sealed partial class CronEditorForm : Form
             throw new Exception("count < 0.");
         }
         IOperableTrigger trigger = TriggerBuilder.Create().WithCronSchedule(cron).Build() as IOperableTrigger;
-        IList<DateTimeOffset> dateTimes = TriggerUtils.ComputeFireTimes(trigger, null, count);
+        IReadOnlyList<DateTimeOffset> dateTimes = TriggerUtils.ComputeFireTimes(trigger, null, count);
         List<string> list = new List<string>();
         foreach (DateTimeOffset dateTime in dateTimes)
         {

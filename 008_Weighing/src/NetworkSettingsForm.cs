@@ -1,4 +1,5 @@
 using Weighing;
+using SydaDor.Common;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

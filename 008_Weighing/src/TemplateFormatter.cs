@@ -53,7 +53,7 @@ public sealed class TemplateFormatter
             string token = match.Groups[0].ToString();
             string kind = match.Groups[1].ToString();
             format = match.Groups[2].ToString();
-            if (Extensions.IsEmpty(format))
+            if (Weighing.Comm.Extensions.IsEmpty(format))
             {
                 if (kind == StringResources.GetString(1031785440))
                 {
