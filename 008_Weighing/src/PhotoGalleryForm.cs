@@ -7,7 +7,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Weighing;
 
-using Extensions = Weighing.Extensions;
+using Extensions = Weighing.Comm.Extensions;
 
 /// <summary>
 /// Shows one vehicle's snapshots in a grid, opens one full size over the grid, and steps, rotates
@@ -41,7 +41,7 @@ public sealed class PhotoGalleryForm : System.Windows.Forms.Form
 
     private ToolStripStatusLabel infoLabel;
 
-    private MenuStrip menuStrip;
+    private System.Windows.Forms.MenuStrip menuStrip;
 
     private ToolStripMenuItem fileMenuItem;
 

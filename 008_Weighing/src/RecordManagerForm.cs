@@ -54,7 +54,7 @@ public sealed partial class RecordManagerForm : Form
     private DTPageControl dataGridView2HeadText;
     private TableLayoutPanel tableLayoutPanel1;
     private TableLayoutPanel tableLayoutPanel2;
-    private MenuStrip menuStrip1;
+    private System.Windows.Forms.MenuStrip menuStrip1;
     private ToolStripMenuItem columntabs;
     private ToolStripMenuItem initDataToolStripMenuItem;
     private ToolStripMenuItem sampleDataToolStripMenuItem;
