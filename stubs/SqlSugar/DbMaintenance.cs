@@ -1,5 +1,5 @@
 // Stand-in for SqlSugar (SqlSugar): IDbMaintenance with the table, column and primary-key look-ups that the callers
-// use, read from sqlite_master/pragma_table_info, MySQL's information_schema or SQL Server's INFORMATION_SCHEMA.
+// use, read from sqlite_master/PRAGMA table_info, MySQL's information_schema or SQL Server's INFORMATION_SCHEMA.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -58,18 +58,23 @@ namespace SqlSugar
         {
             if (isCache && _columns.TryGetValue(tableName, out var cached)) return cached.ToList();
             var parameters = new List<object>();
-            string t = SqlSugarClient.Param(parameters, tableName);
+            string t = "@p0";
             string sql;
+            int[] ordinals = { 0, 1, 2 };
             switch (_client.CurrentConnectionConfig.DbType)
             {
                 case DbType.Sqlite:
-                    sql = "SELECT name, type, pk FROM pragma_table_info(" + t + ") ORDER BY cid";
+                    // PRAGMA takes no parameter: the name goes in as a quoted identifier (columns cid, name, type, notnull, dflt_value, pk).
+                    sql = "PRAGMA table_info(" + _client.Quote(tableName) + ")";
+                    ordinals = new[] { 1, 2, 5 };
                     break;
                 case DbType.MySql:
+                    parameters.Add(tableName);
                     sql = "SELECT COLUMN_NAME, DATA_TYPE, CASE WHEN COLUMN_KEY = 'PRI' THEN 1 ELSE 0 END FROM information_schema.COLUMNS"
                         + " WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = " + t + " ORDER BY ORDINAL_POSITION";
                     break;
                 default:
+                    parameters.Add(tableName);
                     sql = "SELECT c.COLUMN_NAME, c.DATA_TYPE, CASE WHEN k.COLUMN_NAME IS NULL THEN 0 ELSE 1 END FROM INFORMATION_SCHEMA.COLUMNS c"
                         + " LEFT JOIN (SELECT ku.COLUMN_NAME FROM INFORMATION_SCHEMA.TABLE_CONSTRAINTS tc JOIN INFORMATION_SCHEMA.KEY_COLUMN_USAGE ku"
                         + " ON tc.CONSTRAINT_NAME = ku.CONSTRAINT_NAME AND tc.TABLE_NAME = ku.TABLE_NAME"
@@ -85,9 +90,9 @@ namespace SqlSugar
                         list.Add(new DbColumnInfo
                         {
                             TableName = tableName,
-                            DbColumnName = Convert.ToString(r.GetValue(0)),
-                            DataType = Convert.ToString(r.GetValue(1)),
-                            IsPrimarykey = Convert.ToInt64(r.GetValue(2)) > 0
+                            DbColumnName = Convert.ToString(r.GetValue(ordinals[0])),
+                            DataType = Convert.ToString(r.GetValue(ordinals[1])),
+                            IsPrimarykey = Convert.ToInt64(r.GetValue(ordinals[2])) > 0
                         });
                 return list;
             });
