@@ -8,18 +8,11 @@ using System.Net.Http;
 using System.Runtime.Caching;
 using System.Threading;
 using HslCommunication.ModBus;
-using MrAdvice.Advice;
 using Newtonsoft.Json;
 using NLog;
 using SqlSugar;
-using Weighing.BLL.file;
 using Weighing.Comm;
-using Weighing.Comm.collection;
-using Weighing.Comm.config;
-using Weighing.DB.SQLDB;
 using Weighing.Entity;
-using Weighing.Entity.file;
-using Weighing.WeighingPrinter;
 
 namespace Weighing
 {

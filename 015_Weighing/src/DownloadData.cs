@@ -8,19 +8,18 @@ using System.Threading;
 using Weighing.Entity;
 using Weighing.BLL;
 using NLog;
-using Weighing.Base;
 using System.IO;
-using MrAdvice.Advice;
 using System.Windows.Forms;
 
 namespace Weighing
 {
-    public enum DownloadType
-    {
-        CarPlan = 0,//计划单
-        Weigh = 1,//称重
-        WithdrowQrcode = 2//提货单
-    }
+    // Weighing.DownloadType is built from dordador.user.cs (the version DownloadData.8.cs uses):
+    //public enum DownloadType
+    //{
+    //    CarPlan = 0,//计划单
+    //    Weigh = 1,//称重
+    //    WithdrowQrcode = 2//提货单
+    //}
 
     [Aop]
     public partial class DownloadData : SyraLixBase

@@ -5,12 +5,12 @@ using System.Text;
 using System.Data;
 using System.Windows.Forms;
 using System.Threading;
-using WeighingBll.BLL;
 using NLog;
 using Newtonsoft.Json;
 using System.Web;
 using System.Collections.Generic;
 using Weighing.BLL;
+using UpLoadJyptDataModel = Weighing.Pribera.UpLoadJyptDataModel;
 using System.Net.Http.Headers;
 
 namespace Weighing

@@ -1,4 +1,3 @@
-using MrAdvice.Aspect;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json.Linq;
@@ -10,6 +9,7 @@ using System.Linq;
 using System.Threading;
 using System.Web;
 using Weighing.BLL;
+using UpLoadRalvolinDataModel = Weighing.Pribera.UpLoadRalvolinDataModel;
 
 namespace Weighing
 {
