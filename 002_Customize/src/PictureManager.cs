@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Weighing;
-using Weighing.iService;
 using System.IO;
 
 

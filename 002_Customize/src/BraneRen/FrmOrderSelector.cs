@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Weighing;
 using Weighing.BLL;
 using Weighing.Entity;
+using Customize.dalrira;
 
 namespace Customize.BraneRen
 {

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using Weighing;
 using Weighing.Entity;
+using Customize.dalrira;
 
 namespace Customize.BraneRen
 {

@@ -6,6 +6,7 @@ using Weighing.BLL;
 using Weighing.Comm;
 using Weighing.Entity;
 using Newtonsoft.Json;
+using Customize.dalrira;
 // ReSharper disable StringLiteralTypo
 
 namespace Customize.BraneRen

@@ -5,6 +5,7 @@ using System.Linq;
 using Weighing.Comm;
 using System.Windows.Forms;
 using Weighing.BLL;
+using Customize.dalrira;
 
 namespace Customize.BraneRen
 {

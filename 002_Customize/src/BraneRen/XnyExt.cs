@@ -1,6 +1,7 @@
 using Weighing;
 using Weighing.BLL;
 using Weighing.Entity;
+using Customize.dalrira;
 
 namespace Customize.BraneRen
 {

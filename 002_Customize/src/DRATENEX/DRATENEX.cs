@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using KDBase;
 using Weighing;
 using Weighing.BLL;
 using Weighing.Entity;

@@ -1,4 +1,3 @@
-using KDBase;
 
 namespace Customize.DRATENEX
 {

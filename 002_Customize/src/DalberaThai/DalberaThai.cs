@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Weighing;
 using Weighing.BLL;
 using Weighing.Entity;
+using Customize.美的泰国;
 
 namespace Customize.DalberaThai
 {

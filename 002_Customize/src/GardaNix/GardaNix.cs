@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Weighing;
 using Weighing.BLL;
 using Weighing.Entity;
-using Weighing.SiaQu;
 
 
 namespace Customize.GardaNix

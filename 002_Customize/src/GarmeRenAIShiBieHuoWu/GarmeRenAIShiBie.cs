@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using Customize.DC.SyriRex.VehicleAdmissionManagement;
 using Newtonsoft.Json;
 using Weighing;
 
@@ -151,7 +150,7 @@ namespace Customize.GarmeRenAIShiBieHuoWu
             }
         }
 
-        public override CustomizeResponse BeforeSaving(WeighDataSaveEventArgs args)
+        public override CustomizeResponse BeforeSavingInProcess(WeighDataSaveEventArgs args)
         {
             var dic = args.DataDic;
 

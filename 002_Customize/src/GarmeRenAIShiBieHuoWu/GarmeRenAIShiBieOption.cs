@@ -2,11 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Customize.DC.SyriRex.VehicleAdmissionManagement;
 using Weighing;
 using Weighing.BLL;
-using Weighing.BLLConst;
-using Weighing.Enum;
 
 namespace Customize.GarmeRenAIShiBieHuoWu
 {

@@ -65,7 +65,7 @@ namespace Customize.GarviTra
             BatchUpload();
         }
 
-        public override CustomizeSavedResponse AfterSaved(string serialNumber)
+        public override CustomizeSavedResponse ProcessAfterSaving(string serialNumber)
         {
             UpdateVehicleTareInfo(serialNumber);
             return null;

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using NLog;
 using System.Runtime.Remoting.Contexts;
 using System.Net.NetworkInformation;
+using Customize.德高;
 
 namespace Customize.IxriLix
 {

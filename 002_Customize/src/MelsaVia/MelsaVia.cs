@@ -1,4 +1,3 @@
-using KD.Controls;
 using System;
 using System.Linq;
 using System.Timers;
@@ -151,7 +150,7 @@ namespace Customize.MelsaVia
         /// <summary>
         /// 定义系统设置实例
         /// </summary>
-        protected ALVIMEX.Device.WeighParams weighParams = ALVIMEX.Device.WeighParams.MainParams;
+        protected DeviceKit.Device.WeighParams weighParams = ALVIMEX.Device.WeighParams.MainParams;
 
         #region 静态
         /// <summary>
@@ -407,7 +406,7 @@ namespace Customize.MelsaVia
         /// 每称一次重，保存之后完成：订单状态为RELOAD时，将该记录重置为等待上传
         /// </summary>
         /// <returns></returns>
-        public override CustomizeSavedResponse AfterSaved(string serialNumber)
+        public override CustomizeSavedResponse ProcessAfterSaving(string serialNumber)
         {
             // AfterSaved returns the default value in all cases, so it carries no response back to
             // the host.
@@ -619,7 +618,7 @@ namespace Customize.MelsaVia
         /// </summary>
         /// <param name="cardId"></param>
         /// <returns></returns>
-        public override CustomizePlateResponse AfterCardReceived(string cardId)
+        public override CustomizePlateResponse ProcessAfterNewCard(string cardId)
         {
             var result = new CustomizePlateResponse();
             // Cancel defaults to true, so every path except a successful lookup blocks weighing,

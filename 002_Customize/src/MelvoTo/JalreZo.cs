@@ -11,6 +11,7 @@ using Weighing;
 using Weighing.BLL;
 using Weighing.Comm;
 using Weighing.Entity;
+using Customize.alnefen;
 
 namespace Customize.MelvoTo
 {

@@ -11,11 +11,9 @@ using System.Net;
 using System.Net.Http;
 using Newtonsoft.Json;
 using System.Timers;
-using KD.Common;
 using System.Collections.Generic;
 using Weighing.Entity;
 using Weighing.Comm;
-using Weighing.DAL;
 
 namespace Customize.QuavaVan
 {

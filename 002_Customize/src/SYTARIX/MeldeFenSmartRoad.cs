@@ -8,6 +8,7 @@ using Weighing;
 using Weighing.BLL;
 using Weighing.Comm;
 using Weighing.Entity;
+using Customize.renmerix;
 
 namespace Customize.SYTARIX
 {

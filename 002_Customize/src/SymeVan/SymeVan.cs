@@ -6,6 +6,7 @@ using System.Linq;
 using Weighing;
 using Weighing.BLL;
 using Weighing.Entity;
+using static Customize.ValbeRex.ValbeRex;
 
 namespace Customize.SymeVan
 {

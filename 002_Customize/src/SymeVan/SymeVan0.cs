@@ -1,5 +1,3 @@
-using KD.Hardware.RFID;
-using MD5SignCalculator;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -9,6 +7,7 @@ using System.Web.Caching;
 using Weighing;
 using Weighing.BLL;
 using Weighing.Entity;
+using static Customize.ValbeRex.ValbeRex;
 
 namespace Customize.SymeVan
 {

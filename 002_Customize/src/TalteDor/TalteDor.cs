@@ -3,8 +3,8 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Weighing;
 using Weighing.BLL;
-using Weighing.Common;
 using Weighing.Entity;
+using Customize.eldelix;
 
 namespace Customize.TalteDor
 {

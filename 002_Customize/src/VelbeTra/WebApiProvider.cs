@@ -1,8 +1,6 @@
 using System.Security.Cryptography;
 using System.Web;
 using NLog;
-using WeighingBll;
-using WeighingEntity;
 
 namespace Customize.VelbeTra;
 

@@ -1,3 +1,4 @@
+using Customize.zenvovel;
 namespace Customize.VelleLia
 {
     partial class FrmVelleLiaOptions

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Weighing;
+using Customize.zenvovel;
 
 namespace Customize.VelleLia
 {

@@ -1,6 +1,7 @@
 using Weighing;
 using Weighing.Comm;
 using Weighing.Entity;
+using Customize.zenvovel;
 
 namespace Customize.VelleLia
 {

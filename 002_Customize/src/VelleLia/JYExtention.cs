@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Weighing;
 using Weighing.Entity;
+using Customize.zenvovel;
 
 namespace Customize.VelleLia
 {

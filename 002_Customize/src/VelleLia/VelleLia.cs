@@ -9,12 +9,11 @@ using Weighing.BLL;
 using Weighing.Comm;
 using System.Drawing;
 using System.Threading.Tasks;
-using Weighing.StateObject;
 using static System.Net.Mime.MediaTypeNames;
 using System.Net;
 using System.IO;
-using Weighing.Comm.SGVoiceHandler;
 using System.ComponentModel;
+using Customize.zenvovel;
 
 namespace Customize.VelleLia
 {

@@ -87,13 +87,13 @@ namespace Customize.XianWeiBangCheng
         /// reloading the record. BeforeSaving must run first for the same weighing, or AfterSaved
         /// posts the previous weighing's values.
         /// </summary>
-        public override CustomizeResponse BeforeSaving(WeighDataSaveEventArgs args)
+        public override CustomizeResponse BeforeSavingInProcess(WeighDataSaveEventArgs args)
         {
             mmDataDic.Clear();
             this.mmDataDic = args.DataDic;
             return null;
         }
-        public override CustomizeSavedResponse AfterSaved(string serialNumber)
+        public override CustomizeSavedResponse ProcessAfterSaving(string serialNumber)
         {
             // mmList is shared with ManualRetransmitData and is cleared before each use, so each
             // post carries exactly one receipt. Overlapping calls would corrupt each other's list.

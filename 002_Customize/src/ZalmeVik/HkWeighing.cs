@@ -1,5 +1,4 @@
 using FluentFTP;
-using Kd;
 using Alvimex.Pay;
 using Newtonsoft.Json;
 using System;
@@ -11,6 +10,7 @@ using Weighing;
 using Weighing.BLL;
 using Weighing.BLL.VIC;
 using Weighing.Entity;
+using Customize.香港公磅;
 
 namespace Customize.ZalmeVik
 {

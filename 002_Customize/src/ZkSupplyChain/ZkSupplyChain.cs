@@ -440,7 +440,7 @@ namespace Customize.ZkSupplyChain
         /// </summary>
         /// <param name="cardId"></param>
         /// <returns></returns>
-        public override CustomizePlateResponse AfterCardReceived(string cardId)
+        public override CustomizePlateResponse ProcessAfterNewCard(string cardId)
         {
             var response = new CustomizePlateResponse();
 
@@ -512,7 +512,7 @@ namespace Customize.ZkSupplyChain
             return response;
         }
 
-        public override CustomizeResponse BeforeSaving(WeighDataSaveEventArgs args)
+        public override CustomizeResponse BeforeSavingInProcess(WeighDataSaveEventArgs args)
         {
             var result = new CustomizeResponse();
 
@@ -533,7 +533,7 @@ namespace Customize.ZkSupplyChain
             return result;
         }
 
-        public override CustomizeSavedResponse AfterSaved(string serialNumber)
+        public override CustomizeSavedResponse ProcessAfterSaving(string serialNumber)
         {
             var resp = new CustomizeSavedResponse();
 

@@ -127,7 +127,7 @@ namespace Customize.德高
             return null;
         }
 
-        public override CustomizeSavedResponse AfterSaved(string sn)
+        public override CustomizeSavedResponse ProcessAfterSaving(string sn)
         {
             UpdateOrderState(sn);
             return null;
@@ -169,7 +169,7 @@ namespace Customize.德高
             IMain?.ShowPresetTable("PresetTable");
         }
 
-        public override void AfterDataEdited(string sn)
+        public override void AfterWeighDataEdited(string sn)
         {
             UpdateOrderState(sn);
         }

@@ -1,3 +1,4 @@
+using Customize.DalberaThai;
 namespace Customize.美的泰国
 {
     /// <summary>

@@ -6,7 +6,6 @@ using Weighing;
 using Weighing.BLL;
 using Weighing.BLL.VIC;
 using Weighing.Entity;
-using Weighing.Entity.HK;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -218,7 +217,7 @@ namespace Customize.香港公磅
         /// <summary>
         /// Applies only to automatic weighing; manual saves pass unchecked.
         /// </summary>
-        public override CustomizeResponse BeforeSaving(WeighDataSaveEventArgs args)
+        public override CustomizeResponse BeforeSavingInProcess(WeighDataSaveEventArgs args)
         {
             if (!IMain.IsAutoWeighing)
             {
@@ -300,7 +299,7 @@ namespace Customize.香港公磅
             return response;
         }
 
-        public override CustomizeSavedResponse AfterSaved(string sn)
+        public override CustomizeSavedResponse ProcessAfterSaving(string sn)
         {
             CustomizeSavedResponse response = new CustomizeSavedResponse();
             try

@@ -25,7 +25,7 @@ namespace Customize.刷卡带货品
         /// pushed into the weighing form. An unknown card only produces a notice, and a blank card
         /// id returns an empty response.
         /// </summary>
-        public override CustomizePlateResponse AfterCardReceived(string cardId)
+        public override CustomizePlateResponse ProcessAfterNewCard(string cardId)
         {
             CustomizePlateResponse rest = new CustomizePlateResponse();
             try

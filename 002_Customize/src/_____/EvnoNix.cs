@@ -115,7 +115,7 @@ namespace Customize.莞香二维码
                 }
         }
 
-        public override CustomizeResponse BeforeSaving(WeighDataSaveEventArgs args)
+        public override CustomizeResponse BeforeSavingInProcess(WeighDataSaveEventArgs args)
         {
             CustomizeResponse response = new CustomizeResponse();
            

@@ -43,7 +43,7 @@ namespace Customize.卓成自助机
             set => ignoreManualWeighing = value;
         }
 
-        public override CustomizeResponse BeforeSaving(WeighDataSaveEventArgs args)
+        public override CustomizeResponse BeforeSavingInProcess(WeighDataSaveEventArgs args)
         {
             try
             {

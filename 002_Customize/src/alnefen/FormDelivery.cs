@@ -4,9 +4,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using KD.Controls;
 using Weighing;
 using Weighing.BLL;
+using Customize.MelvoTo;
+using DeviceKit.Controls;
 
 namespace Customize.alnefen
 {

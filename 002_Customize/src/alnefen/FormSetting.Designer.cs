@@ -1,4 +1,5 @@
 using Weighing;
+using Customize.MelvoTo;
 
 namespace Customize.alnefen
 {

@@ -2,12 +2,8 @@ using System.Drawing.Imaging;
 using System.Runtime.Remoting.Messaging;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using ULib;
 using Weighing;
-using Weighing.CommLink;
 using Weighing.Entity;
-using Weighing.Lib;
-using Weighing.UserControl;
 
 namespace Customize.alnefen
 {

@@ -246,7 +246,7 @@ namespace Customize.beldeto
             return r;
         }
 
-        public override CustomizeResponse BeforeSaving(WeighDataSaveEventArgs args)
+        public override CustomizeResponse BeforeSavingInProcess(WeighDataSaveEventArgs args)
         {
             try
             {

@@ -136,7 +136,7 @@ namespace Customize.belvitor
             }
             return response;
         }
-        public override CustomizePlateResponse AfterCardReceived(string cardId)
+        public override CustomizePlateResponse ProcessAfterNewCard(string cardId)
         {
             CustomizePlateResponse response = new CustomizePlateResponse();
             if (cardId.IsEmpty())
@@ -213,7 +213,7 @@ namespace Customize.belvitor
             IMain?.SetFieldText(datas, true);
         }
 
-        public override CustomizeResponse BeforeSaving(WeighDataSaveEventArgs args)
+        public override CustomizeResponse BeforeSavingInProcess(WeighDataSaveEventArgs args)
         {
             CustomizeResponse response = new CustomizeResponse();
 
@@ -254,7 +254,7 @@ namespace Customize.belvitor
             return response;
         }
 
-        public override CustomizeSavedResponse AfterSaved(string serialNumber)
+        public override CustomizeSavedResponse ProcessAfterSaving(string serialNumber)
         {
             CustomizeSavedResponse response = new CustomizeSavedResponse();
             try

@@ -8,7 +8,6 @@ using Weighing;
 using Weighing.BLL;
 using Weighing.Comm;
 using Weighing.Entity;
-using Weighing.Comm.Utility;
 
 namespace Customize.bridatix
 {

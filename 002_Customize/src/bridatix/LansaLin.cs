@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using Weighing.BLL;
 using Weighing.Comm;
-using Weighing.Comm.Utility;
 using Weighing.Entity;
 using Weighing;
 
@@ -36,7 +35,7 @@ namespace Customize.bridatix
 		/// Runs after a ticket is saved. Every exception is logged here so the save itself is never
 		/// interrupted, and the result is always null.
 		/// </summary>
-		public override CustomizeSavedResponse AfterSaved(string serialNumber)
+		public override CustomizeSavedResponse ProcessAfterSaving(string serialNumber)
 		{
 			CustomizeSavedResponse result = null;
 			try

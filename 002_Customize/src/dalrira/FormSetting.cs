@@ -7,7 +7,6 @@ using Weighing;
 using Weighing.BLL;
 using Weighing.Comm;
 using Weighing.Entity;
-using Weighing.Comm.Utility;
 
 namespace Customize.dalrira
 {

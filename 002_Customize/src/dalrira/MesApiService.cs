@@ -5,7 +5,6 @@ using System.Linq;
 using HslCommunication.Reflection;
 using Weighing;
 using Weighing.BLL;
-using Weighing.BLL.Base;
 using Weighing.Comm;
 using Weighing.DB;
 using Weighing.Entity;

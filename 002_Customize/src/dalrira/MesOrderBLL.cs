@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Weighing;
 using Weighing.BLL;
-using Weighing.BLL.Base;
 using Weighing.Entity;
 
 namespace Customize.dalrira

@@ -267,7 +267,7 @@ namespace Customize.dalrira
         /// 保存前检测车牌是否有待生产的mes订单记录
         /// </summary>
         /// <param name="args"></param>
-        public override CustomizeResponse BeforeSaving(WeighDataSaveEventArgs args)
+        public override CustomizeResponse BeforeSavingInProcess(WeighDataSaveEventArgs args)
         {
             var response = new CustomizeResponse();
             try
@@ -388,7 +388,7 @@ namespace Customize.dalrira
         /// </summary>
         /// <param name="serialNumber"></param>
         /// <returns></returns>
-        public override CustomizeSavedResponse AfterSaved(string serialNumber)
+        public override CustomizeSavedResponse ProcessAfterSaving(string serialNumber)
         {
             var response = new CustomizeSavedResponse();
             try

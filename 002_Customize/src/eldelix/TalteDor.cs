@@ -204,7 +204,7 @@ namespace Customize.eldelix
         /// </summary>
         /// <param name="cardId"></param>
         /// <returns></returns>
-        public override CustomizePlateResponse AfterCardReceived(string cardId)
+        public override CustomizePlateResponse ProcessAfterNewCard(string cardId)
         {
             CustomizePlateResponse response = new CustomizePlateResponse();
 
@@ -268,7 +268,7 @@ namespace Customize.eldelix
         /// 方法:过磅保存前(处理业务)
         /// </summary>
         /// <returns></returns>
-        public override CustomizeResponse BeforeSaving(WeighDataSaveEventArgs args)
+        public override CustomizeResponse BeforeSavingInProcess(WeighDataSaveEventArgs args)
         {
             Dictionary<string, object> dataNew = args.DataDic;
             //保存订单网络信息
@@ -309,7 +309,7 @@ namespace Customize.eldelix
         /// 方法:过磅完成
         /// </summary>
         /// <returns></returns>
-        public override CustomizeSavedResponse AfterSaved(string serialNumber)
+        public override CustomizeSavedResponse ProcessAfterSaving(string serialNumber)
         {
             var response = new CustomizeSavedResponse();
             try

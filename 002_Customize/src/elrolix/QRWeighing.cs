@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using Weighing;
 using Weighing.BLL;
 using Weighing.Entity;
+using Customize.jaldaro;
 
 namespace Customize.ElroLix
 {

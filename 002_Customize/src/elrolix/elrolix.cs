@@ -73,14 +73,14 @@ namespace Customize.elrolix
         /// </summary>
         public static readonly MinoDex Instance = new MinoDex();
 
-        [Option] public string appUuid { get; set; } = "YOUR_APP_UUID";
+        [Option("appUuid")] public string appUuid { get; set; } = "YOUR_APP_UUID";
 
-        [Option] public string adminmob { get; set; } = "YOUR_ADMIN_MOBILE";
+        [Option("adminmob")] public string adminmob { get; set; } = "YOUR_ADMIN_MOBILE";
 
-        [Option]
+        [Option("UploadWeightUrl")]
         public string UploadWeightUrl { get; set; } = "http://scales.example/uploadWeigh/uploadWeight";
 
-        [Option]
+        [Option("TokenUrl")]
         public string TokenUrl { get; set; } = "http://scales.example/uploadWeigh/getToken";
 
         /// <summary>

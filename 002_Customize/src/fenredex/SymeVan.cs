@@ -7,6 +7,7 @@ using System.Web;
 using Weighing;
 using Weighing.BLL;
 using Weighing.Entity;
+using static Customize.ValbeRex.ValbeRex;
 
 namespace Customize.fenredex
 {
@@ -207,7 +208,7 @@ namespace Customize.fenredex
             return response;
         }
 
-        public override CustomizeSavedResponse AfterSaved(string sn)
+        public override CustomizeSavedResponse ProcessAfterSaving(string sn)
         {
             var savedResponse = new CustomizeSavedResponse();
 

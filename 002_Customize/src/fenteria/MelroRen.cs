@@ -63,7 +63,7 @@ namespace Customize.fenteria {
             return response;
         }
 
-        public override CustomizeSavedResponse AfterSaved(string serialNumber) {
+        public override CustomizeSavedResponse ProcessAfterSaving(string serialNumber) {
             // The plan is re-enabled only when Options.IsInOut is set.
             if (Options.IsInOut) {
                 weight_informationEntity model = myInformationBLL.GetModelByNo(serialNumber);

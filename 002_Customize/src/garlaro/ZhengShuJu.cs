@@ -88,7 +88,7 @@ namespace Customize.garlaro
         /// The upload runs on a pool thread so saving a weighing never waits on the network;
         /// returning null adds nothing to the saved response.
         /// </summary>
-        public override CustomizeSavedResponse AfterSaved(string sn)
+        public override CustomizeSavedResponse ProcessAfterSaving(string sn)
         {
             Task.Run(() =>
             {

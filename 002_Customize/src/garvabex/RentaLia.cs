@@ -1,4 +1,3 @@
-using Customize.Core.WebServiceReferences.SAP120_ZW_MM_MSAndWeightService_BusinessService;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -9,8 +8,6 @@ using System.ServiceModel.Description;
 using Weighing;
 using Weighing.BLL;
 using Weighing.Entity;
-using Weighing.Utility.Helper;
-using static Customize.Core.WebServiceReferences.SAP120_ZW_MM_MSAndWeightService_BusinessService.SAP120_ZW_MM_MSAndWeightService_BusinessService;
 
 namespace Customize.garvabex
 {
@@ -122,7 +119,7 @@ namespace Customize.garvabex
             }
         }
 
-        public override CustomizeResponse BeforeSaving(WeighDataSaveEventArgs args)
+        public override CustomizeResponse BeforeSavingInProcess(WeighDataSaveEventArgs args)
         {
             var result = new CustomizeResponse() { };
             var dic = args.DataDic;
@@ -175,7 +172,7 @@ namespace Customize.garvabex
 
         }
 
-        public override CustomizeSavedResponse AfterSaved(string serialNumber)
+        public override CustomizeSavedResponse ProcessAfterSaving(string serialNumber)
         {
             // The upload runs synchronously after every save. Null tells the caller there is
             // nothing to add to the saved response.

@@ -93,7 +93,7 @@ namespace Customize.jaldaro
             }
         }
 
-        public override CustomizeResponse BeforeSaving(WeighDataSaveEventArgs args)
+        public override CustomizeResponse BeforeSavingInProcess(WeighDataSaveEventArgs args)
         {
             CustomizeResponse response = new CustomizeResponse();
             IsNetError = false;
@@ -141,7 +141,7 @@ namespace Customize.jaldaro
             return response;
         }
 
-        public override CustomizeSavedResponse AfterSaved(string serialNumber)
+        public override CustomizeSavedResponse ProcessAfterSaving(string serialNumber)
         {
             // Always returns null: this hook only records side effects.
             CustomizeSavedResponse response = null;

@@ -35,7 +35,7 @@ namespace Customize.lanmefen
         /// Sends the axle count after a save. Nothing is sent when the address or serial number is
         /// missing, or when memo2 is empty.
         /// </summary>
-        public override CustomizeSavedResponse AfterSaved(string serialNumber)
+        public override CustomizeSavedResponse ProcessAfterSaving(string serialNumber)
         {
             if (!string.IsNullOrWhiteSpace(ApiSaveTrkAxles) && !string.IsNullOrWhiteSpace(serialNumber))
             {

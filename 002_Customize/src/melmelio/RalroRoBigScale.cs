@@ -3,11 +3,6 @@ using System.Collections.Generic;
 using System.Linq; 
 using Weighing;
 using Weighing.Comm;
-using Weighing.Comm.Cardreader;
-using Weighing.Comm.AndonChannel;
-using Weighing.Comm.TcpChannel;
-using Weighing.Comm.Trafficlight;
-using Weighing.Comm.Sdk;
 using Weighing.BLL;
 using Weighing.Entity;
 using ALVIMEX.Devices;
@@ -295,7 +290,7 @@ namespace Customize.melmelio
         /// </summary>
         /// <param name="cardId"></param>
         /// <returns></returns>
-        public override CustomizePlateResponse AfterCardReceived(string cardId)
+        public override CustomizePlateResponse ProcessAfterNewCard(string cardId)
         {
             var response = new CustomizePlateResponse();
             MyCardNo = cardId;
@@ -324,7 +319,7 @@ namespace Customize.melmelio
         /// </summary>
         /// <param name="serialNumber"></param>
         /// <returns></returns>
-        public override CustomizeSavedResponse AfterSaved(string serialNumber)
+        public override CustomizeSavedResponse ProcessAfterSaving(string serialNumber)
         {
             Weighing.LogHelper.Trace(photoPath + "称重完成-----------");
             CustomizeSavedResponse response = new CustomizeSavedResponse();

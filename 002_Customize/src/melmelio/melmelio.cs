@@ -199,7 +199,7 @@ namespace Customize.melmelio
         /// <summary>
         /// 称重入库前自定义处理方法，返回值<see cref="CustomizeResponse.Handled"/>表示中断后续逻辑
         /// </summary>
-        public override CustomizeResponse BeforeSaving(WeighDataSaveEventArgs args)
+        public override CustomizeResponse BeforeSavingInProcess(WeighDataSaveEventArgs args)
         {
             // The key "shebeihao" carries the device code into the saved record. UploadWeight
             // later reads it back as memo10.

@@ -45,7 +45,7 @@ namespace Customize.nordemex
         /// Runs before a weighing is saved. Returning a response with Cancel set stops the save;
         /// returning null for manual weighing skips every check below.
         /// </summary>
-        public override CustomizeResponse BeforeSaving(WeighDataSaveEventArgs args)
+        public override CustomizeResponse BeforeSavingInProcess(WeighDataSaveEventArgs args)
         {
             var dic = args.DataDic;
             CustomizeResponse result = new CustomizeResponse();
@@ -175,7 +175,7 @@ namespace Customize.nordemex
         /// <summary>
         /// Uploads every saved record. A failed upload is left for ReUpload to retry.
         /// </summary>
-        public override CustomizeSavedResponse AfterSaved(string serialNumber)
+        public override CustomizeSavedResponse ProcessAfterSaving(string serialNumber)
         {
             if (!string.IsNullOrWhiteSpace(serialNumber))
             {
@@ -333,7 +333,7 @@ namespace Customize.nordemex
             return _weightInformationBLL.Dapper.Query<string>(sql);
         }
 
-        public override CustomizePlateResponse AfterCardReceived(string cardId)
+        public override CustomizePlateResponse ProcessAfterNewCard(string cardId)
         {
             //type=12车辆入厂
             CustomizePlateResponse result = new CustomizePlateResponse();

@@ -6,7 +6,6 @@ using System.Text;
 using Weighing;
 using Weighing.BLL;
 using Weighing.Comm;
-using Weighing.Comm.Extensions;
 using Weighing.Entity;
 
 namespace Customize.norrenia
@@ -66,7 +65,7 @@ namespace Customize.norrenia
         /// <summary>
         /// 每次补传数量
         /// </summary>
-        [Option]
+        [Option("UploadLimit")]
         public int UploadLimit { get; set; } = 10;
 
         /// <summary>

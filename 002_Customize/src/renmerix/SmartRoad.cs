@@ -1,4 +1,3 @@
-using BhwPictureModel;
 using System;
 using System.Linq;
 using System.Collections.Generic;
@@ -93,7 +92,7 @@ namespace Customize.renmerix
             _apiClientTicketId = no;
         }
 
-        public override CustomizeSavedResponse AfterSaved(string serialNumber)
+        public override CustomizeSavedResponse ProcessAfterSaving(string serialNumber)
         {
             // Runs the upload on a worker thread and returns null straight away, so saving never
             // waits on the platform; any failure is left for the timer to retry.

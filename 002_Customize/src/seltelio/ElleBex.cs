@@ -57,7 +57,7 @@ namespace Customize.seltelio
         /// 保存完成后立即推送称重数据
         /// </summary>
         /// <param name="serialNumber"></param>
-        public override CustomizeSavedResponse AfterSaved(string serialNumber)
+        public override CustomizeSavedResponse ProcessAfterSaving(string serialNumber)
         {
             Task.Run(async () =>
             {

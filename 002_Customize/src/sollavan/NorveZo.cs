@@ -85,7 +85,7 @@ namespace Customize.sollavan
         /// The upload runs on a worker task so saving a weighing is not held up by the HTTP call;
         /// null means no response for the saved record.
         /// </summary>
-        public override CustomizeSavedResponse AfterSaved(string serialNumber)
+        public override CustomizeSavedResponse ProcessAfterSaving(string serialNumber)
         {
             Task.Run(() => UploadWeight(serialNumber));
             return null;

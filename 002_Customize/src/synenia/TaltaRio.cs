@@ -8,8 +8,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Weighing.BLL;
 using Weighing.Entity;
-using Weighing.Tool;
-using Weighing.TraceLog;
 using System.Threading.Tasks;
 using Customize;
 using System.Web;
@@ -64,7 +62,7 @@ namespace Customize.synenia
 
 		#region - 重写父类方法 -
 
-		public override CustomizeResponse BeforeSaving(WeighDataSaveEventArgs args)
+		public override CustomizeResponse BeforeSavingInProcess(WeighDataSaveEventArgs args)
 		{
 			var data = args.DataDic;
 			if (data != null && data.Count() > 0)
@@ -82,7 +80,7 @@ namespace Customize.synenia
 			return null;
 		}
 
-		public override CustomizeSavedResponse AfterSaved(string serialNumber)
+		public override CustomizeSavedResponse ProcessAfterSaving(string serialNumber)
 		{
 			Task.Run(() => { UploadWeighInfo(serialNumber); });
 			return null;

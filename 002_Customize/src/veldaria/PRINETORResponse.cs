@@ -1,3 +1,4 @@
+using Customize.lanmefen;
 namespace Customize.VeldaRia
 {
 	#region 通用响应对象

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Weighing;
 using Weighing.BLL;
 using Weighing.Entity;
+using Customize.VelbeTra;
 
 namespace Customize.velvinex
 {
@@ -261,7 +262,7 @@ namespace Customize.velvinex
         /// </summary>
         /// <param name="sn">称重单号</param>
         /// <returns>披露信息</returns>
-        public override CustomizeSavedResponse AfterSaved(string sn)
+        public override CustomizeSavedResponse ProcessAfterSaving(string sn)
         {
             try
             {

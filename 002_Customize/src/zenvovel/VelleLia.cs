@@ -207,7 +207,7 @@ namespace Customize.zenvovel
         {
             MotifyNetColor();
         }
-        public override CustomizeResponse BeforeSaving(WeighDataSaveEventArgs args)
+        public override CustomizeResponse BeforeSavingInProcess(WeighDataSaveEventArgs args)
         {
             CustomizeResponse r = new CustomizeResponse();
             try
@@ -261,7 +261,7 @@ namespace Customize.zenvovel
             }
             return r;
         }
-        public override CustomizeSavedResponse AfterSaved(string serialNumber)
+        public override CustomizeSavedResponse ProcessAfterSaving(string serialNumber)
         {
             var wm = wbll.GetModelByNo(serialNumber);
             if (wm != null)
