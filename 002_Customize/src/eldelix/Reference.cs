@@ -148,11 +148,11 @@ namespace Customize.eldelix {
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ITicket/GetNewOrdersByUser", ReplyAction="http://tempuri.org/ITicket/GetNewOrdersByUserResponse")]
-        簡単なWCFサービス_服务端.Order[] GetNewOrdersByUser(string user);
+        Order[] GetNewOrdersByUser(string user);
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ITicket/GetNewOrdersByUser", ReplyAction="http://tempuri.org/ITicket/GetNewOrdersByUserResponse")]
-        System.Threading.Tasks.Task<簡単なWCFサービス_服务端.Order[]> GetNewOrdersByUserAsync(string user);
+        System.Threading.Tasks.Task<Order[]> GetNewOrdersByUserAsync(string user);
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ITicket/UpdateOrder", ReplyAction="http://tempuri.org/ITicket/UpdateOrderResponse")]
@@ -164,11 +164,11 @@ namespace Customize.eldelix {
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ITicket/GetTicketByDanHao", ReplyAction="http://tempuri.org/ITicket/GetTicketByDanHaoResponse")]
-        簡単なWCFサービス_服务端.Ticket GetTicketByDanHao(string danhao);
+        Ticket GetTicketByDanHao(string danhao);
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ITicket/GetTicketByDanHao", ReplyAction="http://tempuri.org/ITicket/GetTicketByDanHaoResponse")]
-        System.Threading.Tasks.Task<簡単なWCFサービス_服务端.Ticket> GetTicketByDanHaoAsync(string danhao);
+        System.Threading.Tasks.Task<Ticket> GetTicketByDanHaoAsync(string danhao);
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ITicket/GetUnits", ReplyAction="http://tempuri.org/ITicket/GetUnitsResponse")]
@@ -180,27 +180,27 @@ namespace Customize.eldelix {
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ITicket/AddTicket", ReplyAction="http://tempuri.org/ITicket/AddTicketResponse")]
-        int AddTicket(簡単なWCFサービス_服务端.Ticket ticket);
+        int AddTicket(Ticket ticket);
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ITicket/AddTicket", ReplyAction="http://tempuri.org/ITicket/AddTicketResponse")]
-        System.Threading.Tasks.Task<int> AddTicketAsync(簡単なWCFサービス_服务端.Ticket ticket);
+        System.Threading.Tasks.Task<int> AddTicketAsync(Ticket ticket);
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ITicket/AddMinTicket", ReplyAction="http://tempuri.org/ITicket/AddMinTicketResponse")]
-        int AddMinTicket(簡単なWCFサービス_服务端.MinTicket ticket);
+        int AddMinTicket(MinTicket ticket);
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ITicket/AddMinTicket", ReplyAction="http://tempuri.org/ITicket/AddMinTicketResponse")]
-        System.Threading.Tasks.Task<int> AddMinTicketAsync(簡単なWCFサービス_服务端.MinTicket ticket);
+        System.Threading.Tasks.Task<int> AddMinTicketAsync(MinTicket ticket);
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ITicket/UpdateTicket", ReplyAction="http://tempuri.org/ITicket/UpdateTicketResponse")]
-        int UpdateTicket(簡単なWCFサービス_服务端.Ticket ticket);
+        int UpdateTicket(Ticket ticket);
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ITicket/UpdateTicket", ReplyAction="http://tempuri.org/ITicket/UpdateTicketResponse")]
-        System.Threading.Tasks.Task<int> UpdateTicketAsync(簡単なWCFサービス_服务端.Ticket ticket);
+        System.Threading.Tasks.Task<int> UpdateTicketAsync(Ticket ticket);
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ITicket/CancelTicket", ReplyAction="http://tempuri.org/ITicket/CancelTicketResponse")]
@@ -212,27 +212,27 @@ namespace Customize.eldelix {
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ITicket/GetFinishedTickets", ReplyAction="http://tempuri.org/ITicket/GetFinishedTicketsResponse")]
-        簡単なWCFサービス_服务端.Ticket[] GetFinishedTickets(string starttime, string endtime);
+        Ticket[] GetFinishedTickets(string starttime, string endtime);
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ITicket/GetFinishedTickets", ReplyAction="http://tempuri.org/ITicket/GetFinishedTicketsResponse")]
-        System.Threading.Tasks.Task<簡単なWCFサービス_服务端.Ticket[]> GetFinishedTicketsAsync(string starttime, string endtime);
+        System.Threading.Tasks.Task<Ticket[]> GetFinishedTicketsAsync(string starttime, string endtime);
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ITicket/UpdateLab", ReplyAction="http://tempuri.org/ITicket/UpdateLabResponse")]
-        int UpdateLab(簡単なWCFサービス_服务端.LabReport labreport);
+        int UpdateLab(LabReport labreport);
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ITicket/UpdateLab", ReplyAction="http://tempuri.org/ITicket/UpdateLabResponse")]
-        System.Threading.Tasks.Task<int> UpdateLabAsync(簡単なWCFサービス_服务端.LabReport labreport);
+        System.Threading.Tasks.Task<int> UpdateLabAsync(LabReport labreport);
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ITicket/GetShiJiLiang", ReplyAction="http://tempuri.org/ITicket/GetShiJiLiangResponse")]
-        簡単なWCFサービス_服务端.DataResult GetShiJiLiang(string danhao);
+        DataResult GetShiJiLiang(string danhao);
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ITicket/GetShiJiLiang", ReplyAction="http://tempuri.org/ITicket/GetShiJiLiangResponse")]
-        System.Threading.Tasks.Task<簡単なWCFサービス_服务端.DataResult> GetShiJiLiangAsync(string danhao);
+        System.Threading.Tasks.Task<DataResult> GetShiJiLiangAsync(string danhao);
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
@@ -249,11 +249,11 @@ namespace Customize.eldelix {
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IVehicle/GetTruck", ReplyAction="http://tempuri.org/IVehicle/GetTruckResponse")]
-        簡単なWCFサービス_服务端.Vehicle.Truck GetTruck(string license);
+        Truck GetTruck(string license);
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IVehicle/GetTruck", ReplyAction="http://tempuri.org/IVehicle/GetTruckResponse")]
-        System.Threading.Tasks.Task<簡単なWCFサービス_服务端.Vehicle.Truck> GetTruckAsync(string license);
+        System.Threading.Tasks.Task<Truck> GetTruckAsync(string license);
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IVehicle/GetTrucksIn", ReplyAction="http://tempuri.org/IVehicle/GetTrucksInResponse")]
@@ -273,11 +273,11 @@ namespace Customize.eldelix {
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IVehicle/GetTickets", ReplyAction="http://tempuri.org/IVehicle/GetTicketsResponse")]
-        簡単なWCFサービス_服务端.Vehicle.AutoTicket[] GetTickets(string license);
+        AutoTicket[] GetTickets(string license);
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IVehicle/GetTickets", ReplyAction="http://tempuri.org/IVehicle/GetTicketsResponse")]
-        System.Threading.Tasks.Task<簡単なWCFサービス_服务端.Vehicle.AutoTicket[]> GetTicketsAsync(string license);
+        System.Threading.Tasks.Task<AutoTicket[]> GetTicketsAsync(string license);
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IVehicle/ReturnFile", ReplyAction="http://tempuri.org/IVehicle/ReturnFileResponse")]
@@ -297,18 +297,18 @@ namespace Customize.eldelix {
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IVehicle/GetFile", ReplyAction="http://tempuri.org/IVehicle/GetFileResponse")]
-        簡単なWCFサービス_服务端.DataString GetFile(string path);
+        DataString GetFile(string path);
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IVehicle/GetFile", ReplyAction="http://tempuri.org/IVehicle/GetFileResponse")]
-        System.Threading.Tasks.Task<簡単なWCFサービス_服务端.DataString> GetFileAsync(string path);
+        System.Threading.Tasks.Task<DataString> GetFileAsync(string path);
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IVehicle/SetFile", ReplyAction="http://tempuri.org/IVehicle/SetFileResponse")]
-        簡単なWCFサービス_服务端.DataResult SetFile(string filedata, string suffix, string type, string key, bool print);
+        DataResult SetFile(string filedata, string suffix, string type, string key, bool print);
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IVehicle/SetFile", ReplyAction="http://tempuri.org/IVehicle/SetFileResponse")]
-        System.Threading.Tasks.Task<簡単なWCFサービス_服务端.DataResult> SetFileAsync(string filedata, string suffix, string type, string key, bool print);
+        System.Threading.Tasks.Task<DataResult> SetFileAsync(string filedata, string suffix, string type, string key, bool print);
     }
 }
