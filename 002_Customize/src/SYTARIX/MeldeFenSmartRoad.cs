@@ -9,6 +9,7 @@ using Weighing.BLL;
 using Weighing.Comm;
 using Weighing.Entity;
 using Customize.renmerix;
+using BhwPictureModel;
 
 namespace Customize.SYTARIX
 {
@@ -217,8 +218,8 @@ namespace Customize.SYTARIX
                     // neither marked OK nor failed.
                     if (wi?.data_status?.ToLower() == /*processed*/global::az.sf(333108463))
                     {
-                        MelnorioWeigh bhw = ConvertToWeigh(wi);
-                        MelnorioWeigh[] items = new MelnorioWeigh[] { bhw };
+                        BhwsrWeigh bhw = ConvertToWeigh(wi);
+                        BhwsrWeigh[] items = new BhwsrWeigh[] { bhw };
                         string u = ApiDomain.Trim('/') + ApiUploadWeigh;
 
                         string response = PostToPlatform(u, items);
@@ -417,9 +418,9 @@ namespace Customize.SYTARIX
         /// </summary>
         /// <param name="wi"></param>
         /// <returns></returns>
-        private MelnorioWeigh ConvertToWeigh(weight_informationEntity wi)
+        private BhwsrWeigh ConvertToWeigh(weight_informationEntity wi)
         {
-            MelnorioWeigh bhw = null;
+            BhwsrWeigh bhw = null;
             if (wi?.data_status == /*processed*/global::az.sf(333108463))
             {
                 try
@@ -439,7 +440,7 @@ namespace Customize.SYTARIX
                                         + sn.Substring(6, 2) + /*/*/global::az.sf(333116100)
                                         + sn + /*/*/global::az.sf(333117866);
 
-                    bhw = new MelnorioWeigh()
+                    bhw = new BhwsrWeigh()
                     {
                         id = wi.id.Replace(/*-*/global::az.sf(333116489), string.Empty),
                         ticketSn = wi.serial_number + /*-Z*/global::az.sf(333114227),

@@ -4,6 +4,7 @@ using System.Linq;
 using Weighing;
 using Weighing.Entity;
 using Customize.zenvovel;
+using VehicleInfo = Customize.zenvovel.VehicleInfo;
 
 namespace Customize.VelleLia
 {

@@ -14,6 +14,7 @@ using System.Net;
 using System.IO;
 using System.ComponentModel;
 using Customize.zenvovel;
+using VehicleInfo = Customize.zenvovel.VehicleInfo;
 
 namespace Customize.VelleLia
 {

@@ -5,8 +5,6 @@ namespace Customize.fenteria {
     using Weighing;
     using Weighing.BLL;
     using Weighing.Entity;
-    using Weighing.Extend;
-    using Weighing.WCFService;
 
     [CustomizeKey("D2ECA0BF-C4EA-4712-AEC7-F840417AE539", "fenteria")]
     public class MelroRen : CustomizerBase {

@@ -16,8 +16,8 @@ namespace Customize.garbeto
     [CustomizeKey("C3626F98FD2648F2A977D9F6CC9B9FFA", "garbeto")]
     public class WeltaRen : CustomizerBase
     {
-        private readonly BLL.weight_informationBLL wb = BLL.weight_informationBLL.Instance;
-        private readonly BLL.PresetInfoBLL presetBllV2 = new BLL.PresetInfoBLL(PresetType.物料);
+        private readonly Weighing.BLL.weight_informationBLL wb = Weighing.BLL.weight_informationBLL.Instance;
+        private readonly Weighing.BLL.PresetInfoBLL presetBllV2 = new Weighing.BLL.PresetInfoBLL(PresetType.物料);
 
         private string mqServer = "127.0.0.1";
         private int mqPort = 5672;

@@ -22,7 +22,7 @@ namespace Customize.misatec
         public static TorsaFen Instance => instance;
         private static TorsaFen instance = new TorsaFen();
 
-        readonly BLL.weight_informationBLL bll = BLL.weight_informationBLL.Instance;
+        readonly Weighing.BLL.weight_informationBLL bll = Weighing.BLL.weight_informationBLL.Instance;
         private DateTime state_reset_time = DateTime.Now;
 
         public TorsaFen()

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Weighing;
+using BhwPictureModel;
 namespace Customize.renmerix
 {
 

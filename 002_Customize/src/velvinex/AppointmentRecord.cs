@@ -1,6 +1,7 @@
 using Weighing.Entity;
 using System;
 using System.Collections.Generic;
+using Customize.VelbeTra;
 
 namespace Customize.velvinex
 {
