@@ -33,7 +33,7 @@ namespace Customize.DalbeVo
         public string ApiUploadWeight { get; set; }
 
 
-        public override void ShowSettingDialog()
+        public void ShowSettingDialog()
         {
             FormHelper.ActivateOrCreateForm<FrmDalbeVoOptions>();
         }
@@ -43,7 +43,7 @@ namespace Customize.DalbeVo
         /// 初始化界面字段定义
         /// </summary>
         /// <returns></returns>
-        public override int InitFieldDefinition()
+        public int InitFieldDefinition()
         {
             // The order of this array is the order the fields are defined in; memo11 to memo17
             // carry the extra ticket data sent in UploadData.
@@ -69,7 +69,7 @@ namespace Customize.DalbeVo
             return affectRows;
         }
 
-        public override void Upload()
+        public override void ReUpload()
         {
             // With no address configured, nothing is reset or sent, and failed flags stay as they
             // are.

@@ -5,6 +5,7 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.Threading.Tasks;
+using Customize.garvabex;
 
 namespace Customize.RentaLia
 {

@@ -170,12 +170,12 @@ namespace Customize.ValbeRex
 			ReuploadEnable = false;
 		}
 
-		public override void ShowSettingDialog()
+		public void ShowSettingDialog()
 		{
 			FormHelper.ActivateOrCreateForm<FrmValbeRexOptions>();
 		}
 
-		public override int InitFieldDefinition()
+		public int InitFieldDefinition()
 		{
 			return SetFieldDefinition(new[] { "variety", "consignee", "consigner", "memo3", "memo4", "memo5" });
 		}
@@ -191,7 +191,7 @@ namespace Customize.ValbeRex
 		/// </summary>
 		/// <param name="plate"></param>
 		/// <returns></returns>
-		public override CustomizePlateResponse ProcessAfterNewPlate(string plate)
+		public CustomizePlateResponse ProcessAfterNewPlate(string plate)
 		{
 			//已经是当前车辆了，并且订单信息不为空，不用重复查询
 			if (plate == CurrentCarInfo.Plate && OrderInfo.Any())
@@ -247,7 +247,7 @@ namespace Customize.ValbeRex
 			return result;
 		}
 
-		public override void DataProcessBeforSaving(Dictionary<string, object> dic)
+		public void DataProcessBeforSaving(Dictionary<string, object> dic)
 		{
 			if (dic == null)
 				return;
@@ -654,7 +654,7 @@ namespace Customize.ValbeRex
 			}
 		}
 
-		public override void Upload()
+		public override void ReUpload()
 		{
 			ResetUploadFlag();
 

@@ -138,7 +138,7 @@ namespace Customize.德高
         /// 数据编辑窗口加载完毕
         /// </summary>
         /// <param name="form"></param>
-        public override void DataEditFormLoaded(IDataEditForm form)
+        public void DataEditFormLoaded(IDataEditForm form)
         {
             // The same handler is attached on every load of an edit form.
             var btn = form.BtnOrder;

@@ -296,7 +296,7 @@ namespace Customize.evlalor
 				/// Same upload and state bookkeeping as UploadWeightData. Cancel = true together
 				/// with NotifyMessage reports the failure back to the caller.
 				/// </summary>
-				public override CustomizeResponse UploadByHand(string sn)
+				public CustomizeResponse UploadByHand(string sn)
 				{
 						var wbill = weight_InformationBLL.Get(x => x.serial_number == sn);
 						var uploadpush = UploadPushWeighBill(wbill);

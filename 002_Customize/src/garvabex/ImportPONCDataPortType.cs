@@ -9,10 +9,10 @@ namespace Customize.garvabex {
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="urn:insertWbriDgeWeighBill", ReplyAction="urn:insertWbriDgeWeighBillResponse")]
         [return: System.ServiceModel.MessageParameterAttribute(Name="return")]
-        Customize.garvabex.insertWbriDgeWeighBillResponse insertWbriDgeWeighBill(Customize.garvabex.insertWbriDgeWeighBillRequest request);
+        Customize.RentaLia.insertWbriDgeWeighBillResponse insertWbriDgeWeighBill(Customize.RentaLia.insertWbriDgeWeighBillRequest request);
         
         // 注意: 生成的代码可能已被修改
         [System.ServiceModel.OperationContractAttribute(Action="urn:insertWbriDgeWeighBill", ReplyAction="urn:insertWbriDgeWeighBillResponse")]
-        System.Threading.Tasks.Task<Customize.garvabex.insertWbriDgeWeighBillResponse> insertWbriDgeWeighBillAsync(Customize.garvabex.insertWbriDgeWeighBillRequest request);
+        System.Threading.Tasks.Task<Customize.RentaLia.insertWbriDgeWeighBillResponse> insertWbriDgeWeighBillAsync(Customize.RentaLia.insertWbriDgeWeighBillRequest request);
     }
 }

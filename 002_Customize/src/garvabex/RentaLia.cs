@@ -15,7 +15,7 @@ namespace Customize.garvabex
     public class RentaLia : CustomizerBase
     {      
 
-        public ImportPONCDataPortTypeClient _ncClient;
+        public Customize.RentaLia.ImportPONCDataPortTypeClient _ncClient;
         const string KeyString = "E8FF8111-C976-41E4-A895-74CDB9640AB8";
         weight_informationBLL bll = weight_informationBLL.Instance;
        
@@ -204,7 +204,7 @@ namespace Customize.garvabex
             {
                 string bindingAddress = ApiNCWSDL;
                 var endpointAddress = WebServiceHelper.CreateServiceEndpoint(typeof(ImportPONCDataPortType), bindingAddress, WebServiceHelper.BindingTypes.BasicHttpBinding,null,null);
-                _ncClient = new ImportPONCDataPortTypeClient(endpointAddress);
+                _ncClient = new Customize.RentaLia.ImportPONCDataPortTypeClient(endpointAddress);
                  
             }
             catch (Exception ex)

@@ -721,7 +721,7 @@ namespace Customize.melmelio
         /// </summary>
         /// <param name="carNumber"></param>
         /// <returns></returns>
-        public override CustomizeResponse ExcludeRedSignal(string carNumber)
+        public CustomizeResponse ExcludeRedSignal(string carNumber)
         {
             return new CustomizeResponse() { Cancel = isRedsignal };
         }
