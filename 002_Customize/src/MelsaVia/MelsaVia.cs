@@ -424,7 +424,7 @@ namespace Customize.MelsaVia
             }
             catch (Exception ex)
             {
-                Error($"[{Name}]AfterSaved时异常：" + ex.Message);
+                Error($"[{CustomizerName}]AfterSaved时异常：" + ex.Message);
             }
             return nullResult;
         }

@@ -180,7 +180,7 @@ namespace Customize.RaltaRel
                     var pwd = KDCrypto.KDDecode(ApiPassword) ?? ApiPassword;
                     var postData = new { username = ApiUser, password = pwd }.SerializeObject(type: "string");
                     var response = HttpHelper.PostText(url, postData, "application/json");
-                    Trace("LHApi-GetToken: " + Name + " " + response);
+                    Trace("LHApi-GetToken: " + CustomizerName + " " + response);
 
                     var resEntity = response.DeserializeObject<TokenResponse>();
                     verifycode = resEntity?.Token;
@@ -188,7 +188,7 @@ namespace Customize.RaltaRel
             }
             catch (Exception ex)
             {
-                Trace("LHApi-GetToken: " + Name + " " + ex.Message);
+                Trace("LHApi-GetToken: " + CustomizerName + " " + ex.Message);
             }
             return verifycode;
         }

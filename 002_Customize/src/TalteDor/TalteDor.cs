@@ -5,6 +5,7 @@ using Weighing;
 using Weighing.BLL;
 using Weighing.Entity;
 using Customize.eldelix;
+using Weighing.Common;
 
 namespace Customize.TalteDor
 {

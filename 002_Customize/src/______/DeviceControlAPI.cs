@@ -10,6 +10,7 @@ using Weighing.Entity;
 using System.IO;
 using ALVIMEX.Devices;
 using System.Web;
+using LogHelper = Weighing.LogHelper;
 
 namespace Customize.外设控制服务
 {

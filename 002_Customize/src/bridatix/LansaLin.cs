@@ -44,7 +44,7 @@ namespace Customize.bridatix
 			}
 			catch (Exception ex)
 			{
-				Error($"{Name}定制逻辑出错:{ex.Message}");
+				Error($"{CustomizerName}定制逻辑出错:{ex.Message}");
 			}
 			return result;
 		}
@@ -95,17 +95,17 @@ namespace Customize.bridatix
 					}
 					catch (Exception)
 					{
-						Trace($"{Name}定制逻辑出错:SaveDataToExcel参数不能为空");
+						Trace($"{CustomizerName}定制逻辑出错:SaveDataToExcel参数不能为空");
 					}
 				}
 				else
 				{
-					Trace($"{Name}定制逻辑出错:发送称重单参数不能为空");
+					Trace($"{CustomizerName}定制逻辑出错:发送称重单参数不能为空");
 				}
 			}
 			else
 			{
-				Trace($"{Name}定制逻辑错误:发送称重单服务器地址未设置");
+				Trace($"{CustomizerName}定制逻辑错误:发送称重单服务器地址未设置");
 			}
 		}
 

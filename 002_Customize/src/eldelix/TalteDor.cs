@@ -384,7 +384,7 @@ namespace Customize.eldelix
             }
             catch (Exception err)
             {
-                Trace($"【出错】{Name}:{err?.Message}", true);
+                Trace($"【出错】{CustomizerName}:{err?.Message}", true);
             }
             // Returns null when the call throws, including when init failed and no client exists.
             // Callers read a null reply as a refusal.
@@ -445,7 +445,7 @@ namespace Customize.eldelix
                     // HResult is never 1, so AfterSaved treats every exception here as a failed
                     // upload.
                     result = new DataResult() { Code = err.HResult, Info = $"{nameof(UploadWeightInfo)}:{err.Message}" };
-                    Trace($"【出错】{Name}:{err?.Message}");
+                    Trace($"【出错】{CustomizerName}:{err?.Message}");
                 }
             }
             return result;
@@ -504,7 +504,7 @@ namespace Customize.eldelix
             catch (Exception err)
             {
                 result = new DataResult() { Code = err.HResult, Info = "【上传出错】" + err.Message };
-                Trace($"【出错】{Name}:{err?.Message}");
+                Trace($"【出错】{CustomizerName}:{err?.Message}");
             }
             return result;
         }
@@ -531,7 +531,7 @@ namespace Customize.eldelix
             {
                 // On failure the client stays null. Every later call then throws inside its own
                 // try block and is logged there.
-                Trace($"【出错】{Name}:{err.Message}");
+                Trace($"【出错】{CustomizerName}:{err.Message}");
             }
         }
 

@@ -209,7 +209,7 @@ namespace Customize.garvabex
             }
             catch (Exception ex)
             {
-                base.Trace("宝思利NC初始化异常,厂家："+Name+";Error: " + ex.Message);
+                base.Trace("宝思利NC初始化异常,厂家："+CustomizerName+";Error: " + ex.Message);
             }
         }
       

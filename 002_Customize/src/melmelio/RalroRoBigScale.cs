@@ -7,6 +7,7 @@ using Weighing.BLL;
 using Weighing.Entity;
 using ALVIMEX.Devices;
 using System.Windows.Forms;
+using LogHelper = Weighing.LogHelper;
 
 namespace Customize.melmelio
 {

@@ -58,7 +58,7 @@ namespace Customize.nordemex
                     if (dic.ContainsKey(key))
                     {
                         dic.Remove(key);
-                        Trace($"{key}进行系统控制,不可传入，已被{Name}删除！");
+                        Trace($"{key}进行系统控制,不可传入，已被{CustomizerName}删除！");
                     }
                 }
             }

@@ -87,7 +87,7 @@ namespace Customize.seltelio
             }
             catch (Exception e)
             {
-                Error(Name  + @"：获取称重数据异常，" + e.Message);
+                Error(CustomizerName  + @"：获取称重数据异常，" + e.Message);
             }
         }
 

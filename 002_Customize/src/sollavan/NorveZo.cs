@@ -201,7 +201,7 @@ namespace Customize.sollavan
                 }
             }
             catch (Exception ex) {
-                Error(Name + "上传重车" + sn + "错误：" + ex.Message);
+                Error(CustomizerName + "上传重车" + sn + "错误：" + ex.Message);
             }
 
         }

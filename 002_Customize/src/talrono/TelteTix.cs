@@ -89,7 +89,7 @@ namespace Customize.talrono
             }
             catch (Exception ex)
             {
-                Error($"{Name} 补传磅单失败，异常：{ex.Message}");
+                Error($"{CustomizerName} 补传磅单失败，异常：{ex.Message}");
             }
         }
         private void ReUploadByWI(string no)

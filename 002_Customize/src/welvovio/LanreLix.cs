@@ -68,7 +68,7 @@ namespace Customize.welvovio
                     _serverSocket.Bind(new IPEndPoint(ip, SocketPort));
                     _serverSocket.Listen(100);
                     new Thread(endlessAccept) { IsBackground = true }.Start();
-                    Trace($@"{Name}启动socket服务器，监听端口：{_serverSocket.LocalEndPoint}");
+                    Trace($@"{CustomizerName}启动socket服务器，监听端口：{_serverSocket.LocalEndPoint}");
                 }
             }
             catch (Exception e)
@@ -115,7 +115,7 @@ namespace Customize.welvovio
                         var data = JsonExt.DeserializeObject<HYClientDataModel>(str);
                         if (data == null)
                         {
-                            Trace(Name + "：解析的数据为空");
+                            Trace(CustomizerName + "：解析的数据为空");
                             continue;
                         }
 
@@ -128,14 +128,14 @@ namespace Customize.welvovio
                                 HandleWeightInfoReuploadRequest(client, data);
                                 break;
                             default:
-                                Trace(Name + "：请求路径错误");
+                                Trace(CustomizerName + "：请求路径错误");
                                 break;
                         }
                     }
                     catch (Exception e)
                     {
                         client?.Close();
-                        Error(Name + "：处理客户端请求错误，" + e.Message);
+                        Error(CustomizerName + "：处理客户端请求错误，" + e.Message);
                         break;
                     }
                 }
@@ -213,7 +213,7 @@ namespace Customize.welvovio
                 }
                 else
                 {
-                    Error(Name + "：客户端的过磅信息处理响应数据错误，不做处理，" + JsonExt.SerializeObject(resp, false));
+                    Error(CustomizerName + "：客户端的过磅信息处理响应数据错误，不做处理，" + JsonExt.SerializeObject(resp, false));
                 }
             }
             catch (Exception e)
