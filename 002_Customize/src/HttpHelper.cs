@@ -98,7 +98,7 @@ namespace Customize
         /// <summary>
         /// 发送文本点对点请求
         /// </summary>
-        public static string PostText(string url, string text, string contentType, Dictionary<string, string> header = null, Encoding encoding = null)
+        public static string PostText(string url, string text, string contentType = null, Dictionary<string, string> headers = null, Encoding encoding = null)
         {
             string result = null;
             try
@@ -116,9 +116,9 @@ namespace Customize
                 // ContentLength must be set before GetRequestStream, and it must equal the byte
                 // count written below.
                 request.ContentLength = data.Length;
-                if (header != null && header.Count() > 0)
+                if (headers != null && headers.Count() > 0)
                 {
-                    foreach (var item in header)
+                    foreach (var item in headers)
                     {
                         request.Headers.Add(item.Key, item.Value);
                     }
@@ -175,7 +175,7 @@ namespace Customize
         /// Builds a multipart body by hand from form fields and file paths (key = field name, value
         /// = path). Files that cannot be read, or are empty, are skipped.
         /// </summary>
-        public static string PostFormData(string url, Dictionary<string, string> contents, IEnumerable<KeyValuePair<string, string>> files,
+        public static string PostFormData(string url, Dictionary<string, string> contents, IEnumerable<KeyValuePair<string, string>> files = null,
             Dictionary<string, string> header = null, Encoding encoding = null, int timeout = 100000)
         {
             string result = null;

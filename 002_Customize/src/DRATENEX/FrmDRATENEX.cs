@@ -23,7 +23,7 @@ namespace Customize.DRATENEX
         {
             _cll.HYJCISChekQueue = checkBox控箱.Checked;
             // The flag stays changed in memory even when saving reports failure.
-            MessageBox.Show(_cll.SaveOptions() > 0 ? "保存成功！" : "保存失败！");
+            MessageBox.Show(_cll.SaveDBOptions() > 0 ? "保存成功！" : "保存失败！");
             this.Close();
         }
 

@@ -41,7 +41,7 @@ namespace Customize.DalnoTia
             DongGuanCaldaTia.DhdzCanEditData = chkCanEditData.Checked;
             // SaveOptions returns how many options changed. A result of 0 means the stored values
             // already matched.
-            int modifyCount = DongGuanCaldaTia.SaveOptions();
+            int modifyCount = DongGuanCaldaTia.SaveDBOptions();
             if (modifyCount > 0)
             {
                 MessageBox.Show($"保存成功,共修改了 {modifyCount} 个配置!");

@@ -41,7 +41,7 @@ namespace Customize.GardaNix
 			_awardOption.ID = txtAwardLocation.Text;
 			// Any positive count from SaveOptions counts as success; zero or negative keeps the
 			// dialog open for correction.
-			bool flag = _awardOption.SaveOptions() > 0;
+			bool flag = _awardOption.SaveDBOptions() > 0;
 			MessageBox.Show(flag ? "保存成功" : "保存失败");
 			if (flag)
 			{

@@ -48,7 +48,7 @@ namespace Customize.GarmeRenAIShiBieHuoWu
 
             // The form only closes when SaveOptions reports more than zero; otherwise it stays
             // open with the entered values.
-            if (CustomizedBase.SaveOptions() > 0)
+            if (CustomizedBase.SaveDBOptions() > 0)
             {
                 TipHelper.Show("保存标定设置成功");
                 this.Close();

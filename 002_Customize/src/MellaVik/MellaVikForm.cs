@@ -33,7 +33,7 @@ namespace Customize.MellaVik
             // Non-numeric input falls back to 20. The form closes only when the save reports at
             // least one row written.
             mellaVik.TimerInterval = Utils.StrToInt(textBox1.Text, 20);
-            var isSuccess = mellaVik.SaveOptions() > 0;
+            var isSuccess = mellaVik.SaveDBOptions() > 0;
             MessageBox.Show(isSuccess ? "保存成功！" : "保存失败！");
 
             if (isSuccess)

@@ -30,7 +30,7 @@ namespace Customize.MelsaVia
             melsaVia.ApiOrderInformation = textBox7.Text;
             // Only a SaveOptions result above zero counts as saved. On failure the form stays open
             // so the values can be corrected.
-            bool isSuccess = melsaVia.SaveOptions() > 0;
+            bool isSuccess = melsaVia.SaveDBOptions() > 0;
             MessageBox.Show(isSuccess ? "保存成功" : "保存失败");
             if (isSuccess)
             {

@@ -98,7 +98,7 @@ public class PeldavexIoT : CustomizerBase
             // The in-memory option changes before saving, so it keeps the new value even when the
             // save fails.
             Options.NumberOfEntries = num;
-            int num2 = OptionsHelper.Save(Options);
+            int num2 = OptionsHelper.SaveAllOptions(Options);
             if (num2 > 0)
             {
                 dayLogEntity.logtext = string.Format("设置{0},{1}", text, num);

@@ -237,7 +237,7 @@ namespace Customize.SerialPacketAdapter
             // 校验位
             Adapter().SPApt_Parity = comboBoxParity.SelectedItem.ToString();
             // Persists the [Option] properties of the adapter.
-            Adapter().SaveOptions();
+            Adapter().SaveDBOptions();
             System.Windows.Forms.MessageBox.Show("配置已保存");
         }
         /// <summary>

@@ -49,7 +49,7 @@ namespace Customize.德高
             Sys.OrderExpires = this.tbxOrderExpires.Text.ToInt32();
             // The dialog closes only when SaveOptions returns a positive value. Otherwise it stays
             // open with the entered values kept.
-            if (Sys.SaveOptions() > 0)
+            if (Sys.SaveDBOptions() > 0)
             {
                 Close();
             }

@@ -34,7 +34,7 @@ namespace Customize.美的小地磅
             _options.IsSetDefaultCarNumber = cb_SetDefaultCarNumber.Checked;
             _options.DefaultCarNumber = tb_defaultCarNumber.Text;
             // A save result greater than 0 counts as success.
-            MessageBox.Show(OptionsHelper.Save(_options) > 0 ? "更新成功" : "更新失败");
+            MessageBox.Show(OptionsHelper.SaveAllOptions(_options) > 0 ? "更新成功" : "更新失败");
             this.Close();
         }
     }

@@ -27,7 +27,7 @@ namespace Customize.卓成自助机
             // The option changes in memory before SaveOptions runs, so a failed save still leaves
             // the new value active for this session.
             pay.IgnoreManualWeighing = IgnoreManualWeighingCheck.Checked;
-            if (pay.SaveOptions() > 0)
+            if (pay.SaveDBOptions() > 0)
             {
                 MessageBox.Show("设置成功！");
             }

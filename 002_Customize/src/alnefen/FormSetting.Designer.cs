@@ -116,7 +116,7 @@ namespace Customize.alnefen
             _options.PresignedUrlExpires = PresignedUrlExpires.Text.ToInt32(); // 预签名URL有效期（秒）
 
             //将配置更新写入数据库
-            int result = _options.SaveOptions();
+            int result = _options.SaveDBOptions();
             if (result > 0)
             {
                 global::System.Windows.Forms.MessageBox.Show($"配置更新成功（{result}）");

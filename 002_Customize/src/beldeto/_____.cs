@@ -340,7 +340,7 @@ namespace Customize.beldeto
             _customizer.ApiWeightUpload = textBox2.Text;
             // Counts as saved only when SaveOptions reports at least one row written. On failure
             // the form stays open so the values can be corrected.
-            bool r = _customizer.SaveOptions() > 0;
+            bool r = _customizer.SaveDBOptions() > 0;
             MessageBox.Show(r ? "保存成功" : "保存失败");
             if (r)
                 this.Close();

@@ -63,7 +63,7 @@ namespace Customize.dalrira
 			xny.QueryCompletedOnly = this.chkQueryCompletedOnly.Checked;
 			xny.ApiServiceEnabled = chkApiServiceEnabled.Checked;
 			// rs is the number of options saved; zero or less is reported as a failure.
-			int rs = xny.SaveOptions();
+			int rs = xny.SaveDBOptions();
 			if (rs > 0)
 			{
 				MessageBox.Show($"数据库保存{rs}个选项成功！");

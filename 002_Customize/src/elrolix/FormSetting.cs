@@ -38,7 +38,7 @@ namespace Customize.elrolix
 
             // The token is reset only when the save changed rows, so the new URLs and credentials
             // are used on the next request.
-            var affect = OptionsHelper.Save(_Service);
+            var affect = OptionsHelper.SaveAllOptions(_Service);
             if (affect > 0)
             {
                 TipHelper.Show("保存成功！");

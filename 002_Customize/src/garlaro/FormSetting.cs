@@ -40,7 +40,7 @@ namespace Customize.garlaro
             // The parsed value is assigned before SaveOptions runs, so a bad entry is already live
             // in memory even if the save then fails.
             zscPlatform.TimerInterval = textBoxTimer.Text.ToInt32();
-            int result = zscPlatform.SaveOptions();
+            int result = zscPlatform.SaveDBOptions();
             // SaveOptions returns the number of settings written; zero or less is treated as a
             // failed save.
             if (result > 0)

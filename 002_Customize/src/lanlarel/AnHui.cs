@@ -78,7 +78,7 @@ namespace Customize.lanlarel
             DY.EnableScreenSecurity = this.checkBox_EnableScreenSecurity.Checked;
             // A SaveOptions result above zero counts as success. Zero or a negative result shows
             // the failure message. The settings object keeps the edited values either way.
-            MessageBox.Show(DY.SaveOptions() > 0 ? "配置更改成功！" : "配置更改失败！");
+            MessageBox.Show(DY.SaveDBOptions() > 0 ? "配置更改成功！" : "配置更改失败！");
             // The window closes even when saving fails.
             Close();
 		}

@@ -25,7 +25,7 @@ namespace Customize.lanmefen
         {
             _instance.ApiSaveTrkAxles = TxtApiSaveTrkAxles.Text;
             // A save counts as successful only when SaveOptions returns a value greater than zero.
-            var result = _instance.SaveOptions() > 0;
+            var result = _instance.SaveDBOptions() > 0;
             MessageBox.Show(result ? "保存成功" : "保存失败");
             if (result)
             {

@@ -29,7 +29,7 @@ namespace Customize.melmelio
             this._options.DeviceCode = this.txt设备号.Text;
             // A result above zero is taken as a successful save. Zero or less shows the failure
             // message.
-            var i = this._options.SaveOptions();
+            var i = this._options.SaveDBOptions();
             if (i > 0)
             {
                 System.Windows.Forms.MessageBox.Show("保存系统参数完成！");

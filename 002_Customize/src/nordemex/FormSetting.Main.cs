@@ -60,7 +60,7 @@ namespace Customize.nordemex
 
             // The result is the number of settings changed. Zero or less is reported as failure
             // and the form stays open.
-            var result = option.SaveOptions();
+            var result = option.SaveDBOptions();
             if (result > 0)
             {
                 MessageBox.Show(string.Format(@"保存成功！共更改{0}条配置信息！", result));

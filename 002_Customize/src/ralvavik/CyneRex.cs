@@ -42,7 +42,7 @@ namespace Customize.ralvavik
 
             // A result above zero counts as a successful save. Zero or less shows the failure
             // message.
-            if (_customizer.SaveOptions() > 0)
+            if (_customizer.SaveDBOptions() > 0)
                 MessageBox.Show(ay.va(521890713));
             else
                 MessageBox.Show(ay.va(521890666));

@@ -53,7 +53,7 @@ namespace Customize.seltelio
             _cityIot.ApiSecrect = txtSecret.Text.Trim();
             _cityIot.ReuploadEnable = chkReUpload.Checked;
             _cityIot.TimerInterval = txtTimerInterval.Text.ToInt32();
-            var n = _cityIot.SaveOptions();
+            var n = _cityIot.SaveDBOptions();
             if (n > 0)
             {
                 MessageBox.Show($@"保存成功{n}行");

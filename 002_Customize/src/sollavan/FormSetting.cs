@@ -59,7 +59,7 @@ namespace Customize.sollavan {
             ctx.TimerInterval = this.txtInterval.Text.ToInt32();
             // Only a positive count of saved items closes the window with DialogResult.OK; zero
             // keeps it open.
-            var rt = ctx.SaveOptions();
+            var rt = ctx.SaveDBOptions();
             if ( rt > 0) {
 
                 MessageBox.Show($"成功保存{rt}个设置项。");

@@ -38,7 +38,7 @@ namespace Customize.veldaria
             galroLor.ApiClientId = textBoxApiKuntId.Text;
 
             // SaveOptions returns the number of changed options; 0 means nothing differed.
-            var ret = galroLor.SaveOptions();
+            var ret = galroLor.SaveDBOptions();
 
             if (ret > 0)
             {

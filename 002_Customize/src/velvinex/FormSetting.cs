@@ -138,7 +138,7 @@ namespace Customize.velvinex
 
 
             // 调用核心持久化方法，将配置写入配置文件
-            var err = _core.SaveOptions();
+            var err = _core.SaveDBOptions();
             // Success is only a positive value from SaveOptions; zero or any negative result is
             // shown as a failure.
             if (err > 0)

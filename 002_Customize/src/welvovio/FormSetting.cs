@@ -41,7 +41,7 @@ namespace Customize.welvovio
             Options.SendingInterval = textInterval.Text.ToInt32();
             // A result greater than 0 counts as a successful save. The dialog closes only then and
             // otherwise stays open for correction.
-            if (Options.SaveOptions() > 0)
+            if (Options.SaveDBOptions() > 0)
             {
                 MessageBox.Show("设置保存成功，绑定端口[2210]手动[重启]服务！");
                 Close();

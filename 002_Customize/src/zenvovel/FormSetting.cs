@@ -49,9 +49,9 @@ namespace Customize.zenvovel
             sysOption.KeepFieldTextAfterSaved = this.chkKeepFieldTextAfterSaved.Checked;
             // System options are written before the app options, so a failed SaveOptions below
             // still leaves these three switches saved.
-            OptionsHelper.Save(sysOption);
+            OptionsHelper.SaveAllOptions(sysOption);
 
-            int result = joForAppSetting.SaveOptions();
+            int result = joForAppSetting.SaveDBOptions();
             // SaveOptions returns how many option rows it updated; zero or less keeps the form
             // open so the user can retry.
             if (result > 0)
