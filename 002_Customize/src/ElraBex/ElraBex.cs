@@ -218,7 +218,7 @@ namespace Customize.ElraBex
 					string value2 = ApiSecret;
 					string uRI = string.Concat(str2: $"{ay.va(521867141)}{HttpHelper.ToHttpParamString(new bb<string, string>(value, value2))}", str0: ApiDomain, str1: ApiGetToken);
 					string text = HttpHelper.Get(uRI);
-					Weighing.LogHelper.Trace(ay.va(521885402) + Key + ay.va(521876784) + text);
+					Weighing.LogHelper.Trace(ay.va(521885402) + CustomizerKey + ay.va(521876784) + text);
 					TokenResponse tokenResponse = text.DeserializeObject<TokenResponse>();
 					LoginResponse body = null;
 					if (tokenResponse != null)
@@ -235,7 +235,7 @@ namespace Customize.ElraBex
 			}
 			catch (Exception ex)
 			{
-				Weighing.LogHelper.Trace(ay.va(521885402) + Key + ay.va(521876831) + ex.Message);
+				Weighing.LogHelper.Trace(ay.va(521885402) + CustomizerKey + ay.va(521876831) + ex.Message);
 			}
 			return result;
 		}

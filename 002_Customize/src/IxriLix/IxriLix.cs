@@ -537,7 +537,7 @@ namespace Customize.IxriLix
             // in that order with no separators, so the body signed here must be exactly the text
             // that is posted.
             string signaText = this.AppId + timestamp + requestId + body + this.AppSecret;
-            string sign = Md5Helper.GetMD5String(signaText);
+            string sign = Weighing.Comm.Md5Helper.GetMD5String(signaText);
             // The hex digest is lowercased before it is sent as XToken.
             dic["XToken"] = sign.ToLower();
             dic["XTimestamp"] = timestamp;

@@ -50,7 +50,7 @@ namespace Customize.MiveNex
             {
                 // Close is skipped when the connection is already down, but Dispose always runs.
                 if (ws.IsAlive) { ws.Close(); }
-                ws.Dispose();
+                ((IDisposable)ws).Dispose();
             }
         }
 
@@ -156,7 +156,7 @@ namespace Customize.MiveNex
             finally 
             {
                 if (ws.IsAlive) { ws.Close(); }
-                ws.Dispose();
+                ((IDisposable)ws).Dispose();
             }
         }
 

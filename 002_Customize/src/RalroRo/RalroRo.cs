@@ -147,7 +147,7 @@ namespace Customize.RalroRo
                     var responsestr = HttpHelper.PostText(url, data);
 
                     var resp = responsestr.DeserializeObject<Response>();
-                    LogHelper.Customize($"客户化接口【{base.Key}】获取TOKEN返回：" + (resp == null ? responsestr : resp.Message));
+                    LogHelper.Customize($"客户化接口【{base.CustomizerKey}】获取TOKEN返回：" + (resp == null ? responsestr : resp.Message));
 
                     // Only a parseable reply is checked here. IsError is not read, so a null Data
                     // throws and ends up in the catch as a null token.
@@ -164,7 +164,7 @@ namespace Customize.RalroRo
             }
             catch (Exception ex)
             {
-                LogHelper.Error($"客户化接口【{base.Key}】获取TOKEN出现异常：" + ex.Message);
+                LogHelper.Error($"客户化接口【{base.CustomizerKey}】获取TOKEN出现异常：" + ex.Message);
             }
             return rstr;
         }

@@ -410,7 +410,7 @@ namespace Customize.SYTARIX
             // The DateTime is formatted by string.Format here, not with the pattern used for the
             // ts field.
             string sg = string.Format(/*secret={0}&timestamp={1}&{2}*/global::az.sf(333113483), ApiSecret, time, data);
-            return Md5Helper.GetMD5String(sg, Encoding.UTF8);
+            return Weighing.Comm.Md5Helper.GetMD5String(sg, Encoding.UTF8);
         }
 
         /// <summary>

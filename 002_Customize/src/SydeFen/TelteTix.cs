@@ -438,7 +438,7 @@ namespace Customize.SydeFen
             // The sign is the MD5 of "appId=…&timestamp=…&key=…" in this exact order. The secret
             // is used only inside the sign and is never sent as a field.
             string signSource = $"appId={this.ApiAppId}&timestamp={request.timestamp}&key={this.ApiSecrect}";
-            request.sign = Md5Helper.GetMD5String(signSource, Encoding.UTF8);
+            request.sign = Weighing.Comm.Md5Helper.GetMD5String(signSource, Encoding.UTF8);
             return;
         }
 

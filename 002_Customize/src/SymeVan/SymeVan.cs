@@ -7,6 +7,7 @@ using Weighing;
 using Weighing.BLL;
 using Weighing.Entity;
 using static Customize.ValbeRex.ValbeRex;
+using Customize.ValbeRex;
 
 namespace Customize.SymeVan
 {

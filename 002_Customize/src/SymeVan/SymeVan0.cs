@@ -8,6 +8,7 @@ using Weighing;
 using Weighing.BLL;
 using Weighing.Entity;
 using static Customize.ValbeRex.ValbeRex;
+using Customize.ValbeRex;
 
 namespace Customize.SymeVan
 {

@@ -474,7 +474,7 @@ namespace Customize.ValbeRex
 
 				var sendDic = HttpHelper.ToStringDictionary(weightInfo);
 
-				var files = PictureManager.GetPictresBySerialNumber(num).Select(x => new KeyValuePair<string, string>("photos", x));
+				var files = PictureManager.GetPicturesBySerialNumber(num).Select(x => new KeyValuePair<string, string>("photos", x));
 				LogHelper.Trace($"有[{files.Count()}]张图片需要上传");
 
 				var resStr = HttpHelper.PostFormData(url, sendDic, files);
@@ -549,7 +549,7 @@ namespace Customize.ValbeRex
 
 				var sendDic = HttpHelper.ToStringDictionary(weightInfo);
 
-				var files = PictureManager.GetPictresBySerialNumber(num).Select(x => new KeyValuePair<string, string>("photos", x));
+				var files = PictureManager.GetPicturesBySerialNumber(num).Select(x => new KeyValuePair<string, string>("photos", x));
 				LogHelper.Trace($"有[{files.Count()}]张图片需要上传");
 
 				var strRes = HttpHelper.PostFormData(url, sendDic, files);
@@ -686,7 +686,7 @@ namespace Customize.ValbeRex
 				// The platform expects the current timestamp minus 1000, within 30 seconds of its
 				// clock; the same value must go into the MD5 secret.
 				req.timestamp = DateTimeHelper.GetUnixTimestamp() - 1000;
-				req.secret = Md5Helper.GetMD5String($"SECRET_PLACEHOLDER{req.timestamp}");
+				req.secret = Weighing.Comm.Md5Helper.GetMD5String($"SECRET_PLACEHOLDER{req.timestamp}");
 			}
 		}
 	}

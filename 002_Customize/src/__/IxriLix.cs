@@ -346,7 +346,7 @@ namespace Customize.德高
             // The signature is the MD5 of AppId, timestamp, nonce, body and secret joined in that
             // order, lowercased. The body must be the exact string that is posted, so callers
             // serialize once and pass that same string to both the signature and the request.
-            string sign = Md5Helper.GetMD5String(this.AppId + now + nonce + body + this.AppSecret);
+            string sign = Weighing.Comm.Md5Helper.GetMD5String(this.AppId + now + nonce + body + this.AppSecret);
             rs[nameof(sign)] = sign.ToLower();
             rs[nameof(now)] = now;
             rs[FormKeys.AppId] = this.AppId;

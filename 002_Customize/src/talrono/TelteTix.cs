@@ -320,7 +320,7 @@ namespace Customize.talrono
 
                 string text = "appId=" + this.ApiAppId + "&timestamp=" + request.timestamp + "&key=" + this.ApiSecrect;
 
-                request.sign = Md5Helper.GetMD5String(text, Encoding.UTF8);
+                request.sign = Weighing.Comm.Md5Helper.GetMD5String(text, Encoding.UTF8);
             }
         }
 
