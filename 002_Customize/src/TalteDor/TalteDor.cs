@@ -6,6 +6,7 @@ using Weighing.BLL;
 using Weighing.Entity;
 using Customize.eldelix;
 using Weighing.Common;
+using IService = Customize.eldelix.IService;
 
 namespace Customize.TalteDor
 {
