@@ -185,19 +185,19 @@ namespace Customize.GarviTra
                     {
                         model.is_upload_cloud = true;
                         model.zc_upload_time = DateTime.Now;
-                        SetZcUploadState(sn, 1);
+                        SetZcUploadState(sn, (ThirdUploadState)1);
                         Trace($"{ sn }上传成功 {responseModel.code },{responseModel.msg}");
                     }
                     else
                     {
-                        SetZcUploadState(sn, 3);
+                        SetZcUploadState(sn, (ThirdUploadState)3);
                         Error($"{ sn }上传失败 {responseModel?.code },{responseModel?.msg}");
                     }
                 }
                 catch (Exception ex)
                 {
                     //解析返回值错误
-                    SetZcUploadState(sn, 2);
+                    SetZcUploadState(sn, (ThirdUploadState)2);
                     Error($"接口返回解析错误 " + sn + "\n" + ex.Message + "\n" + response);
                 }
             }
@@ -205,7 +205,7 @@ namespace Customize.GarviTra
             {
                 // PostText returns null on network errors and on non-400/500 failures, so this
                 // also covers transport failures.
-                SetZcUploadState(sn, 2);
+                SetZcUploadState(sn, (ThirdUploadState)2);
                 Error($"接口无返回值 " + sn);
             }
         }

@@ -427,7 +427,7 @@ namespace Customize.德高
                         waring = $"{sn}-{carno}不是称量记录-{wi.data_status}，不上传。";
                         // Upload states used here: 1 is accepted, 2 is no response, 3 is rejected,
                         // 4 is skipped.
-                        SetZcUploadState(sn, 4);
+                        SetZcUploadState(sn, (ThirdUploadState)4);
                         Trace(waring);
                         return;
                     }
@@ -437,7 +437,7 @@ namespace Customize.德高
                     if (string.IsNullOrWhiteSpace(wi.memo1))
                     {
                         waring = sn + $"-不是预约单称重，不上传。";
-                        SetZcUploadState(sn, 4);
+                        SetZcUploadState(sn, (ThirdUploadState)4);
                         Trace(waring);
                         return;
                     }
@@ -498,19 +498,19 @@ namespace Customize.德高
                         var re = content.DeserializeObject<Result>(false);
                         if (re?.Success ?? false)
                         {
-                            SetZcUploadState(sn, 1);
+                            SetZcUploadState(sn, (ThirdUploadState)1);
                             Trace($"{sn}-上传成功。");
                         }
                         else
                         {
-                            SetZcUploadState(sn, 3);
+                            SetZcUploadState(sn, (ThirdUploadState)3);
                             Trace($"{sn}-上传失败。");
                         }
                     }
                     else
                     {
                         Trace($"{sn}-上传无响应。");
-                        SetZcUploadState(sn, 2);
+                        SetZcUploadState(sn, (ThirdUploadState)2);
                     }
 
                 }

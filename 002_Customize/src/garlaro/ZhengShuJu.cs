@@ -198,19 +198,19 @@ namespace Customize.garlaro
             if (result == null)
             {
                 Trace(sn + $":{tmpType}失败,平台返回类型错误进入3次重试");
-                SetZcUploadState(sn, 2);
+                SetZcUploadState(sn, (ThirdUploadState)2);
                 return;
             }
             else if (result?.code == 200)
             {
                 Trace(sn + $":{tmpType}成功:" + result?.msg);
-                SetZcUploadState(sn, 1);
+                SetZcUploadState(sn, (ThirdUploadState)1);
                 return;
             }
             else
             {
                 Trace(sn + $":{tmpType}失败重新上传：" + result?.msg);
-                SetZcUploadState(sn, 3);
+                SetZcUploadState(sn, (ThirdUploadState)3);
             }
         }
 

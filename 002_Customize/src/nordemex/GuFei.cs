@@ -248,18 +248,18 @@ namespace Customize.nordemex
                                         // State 1 means accepted, 3 means rejected by the
                                         // platform, and 2 means no reply at all (only
                                         // zc_upload_state is set for that case).
-                                        SetZcUploadState(sn, 1);
+                                        SetZcUploadState(sn, (ThirdUploadState)1);
                                     }
                                     else
                                     {
                                         //检查状态有错误！
                                         _ = SetSnUploadState(sn, 3);
-                                        SetZcUploadState(sn, 3);
+                                        SetZcUploadState(sn, (ThirdUploadState)3);
                                     }
                                 }
                                 else
                                 {
-                                    SetZcUploadState(sn, 2);
+                                    SetZcUploadState(sn, (ThirdUploadState)2);
                                 }
                                 string successMsg = result ? "成功" : "失败";
                                 Trace($"{sn},上传平台{successMsg}");
@@ -268,7 +268,7 @@ namespace Customize.nordemex
                         else
                         {
                             //二次打印就上传成功过了！
-                            SetZcUploadState(sn, 1);//二次打印上传成功！
+                            SetZcUploadState(sn, (ThirdUploadState)1);//二次打印上传成功！
                         }
                     }
                 }

@@ -114,24 +114,24 @@ namespace Customize.seltelio
                             if (respModel.code == 200)
                             {
                                 Trace(sn + @"：重量信息保存成功");
-                                SetZcUploadState(sn, 1);
+                                SetZcUploadState(sn, (ThirdUploadState)1);
                             }
                             else
                             {
                                 Trace(sn + @"：重量信息保存失败");
-                                SetZcUploadState(sn, 3);
+                                SetZcUploadState(sn, (ThirdUploadState)3);
                             }
                         }
                         else
                         {
                             Trace(sn + @"：重量信息保存失败");
-                            SetZcUploadState(sn, 2);
+                            SetZcUploadState(sn, (ThirdUploadState)2);
                         }
                     }
                     else
                     {
                         Trace(sn + @"：重量信息保存失败");
-                        SetZcUploadState(sn, 2);
+                        SetZcUploadState(sn, (ThirdUploadState)2);
                     }
                 }
                 catch(Exception e)

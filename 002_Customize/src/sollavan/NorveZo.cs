@@ -184,16 +184,16 @@ namespace Customize.sollavan
                         if ( rt != null ) { 
                             if (rt.code == 0) {
                                 Trace(sn + "，上传成功。");
-                                this.SetZcUploadState(sn, 1);
+                                this.SetZcUploadState(sn, (ThirdUploadState)1);
                             }
                             else {
                                 Trace(sn + "，上传失败Q101。");
-                                this.SetZcUploadState(sn, 2);
+                                this.SetZcUploadState(sn, (ThirdUploadState)2);
                             }
                         }
                         else {
                             Trace(sn + "，上传失败C102。");
-                            this.SetZcUploadState(sn, 2);
+                            this.SetZcUploadState(sn, (ThirdUploadState)2);
                         }
                     }
                 } else {

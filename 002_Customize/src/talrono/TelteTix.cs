@@ -140,19 +140,19 @@ namespace Customize.talrono
                     {
                         rt = true;
                         Trace($"{no} {method}成功");
-                        SetZcUploadState(no, 1);
+                        SetZcUploadState(no, (ThirdUploadState)1);
                         this.BLL.IncreaseUploadCount(no);
                     }
                     else
                     {
                         Trace($"{no} {method}失败，原因：{txt?.msg}");
-                        SetZcUploadState(no, 3);
+                        SetZcUploadState(no, (ThirdUploadState)3);
                     }
                 }
                 else
                 {
                     Trace($"{no} {method}失败：请求无响应");
-                    SetZcUploadState(no, 2);
+                    SetZcUploadState(no, (ThirdUploadState)2);
                 }
             }
             catch (Exception ex)
@@ -186,19 +186,19 @@ namespace Customize.talrono
                     if (txt.code == 200)
                     {
                         Trace(no + " " + method + "成功");
-                        SetZcUploadState(no, 1);
+                        SetZcUploadState(no, (ThirdUploadState)1);
                         this.BLL.IncreaseUploadCount(no);
                     }
                     else
                     {
                         Trace(no + " " + method + "失败");
-                        SetZcUploadState(no, 3);
+                        SetZcUploadState(no, (ThirdUploadState)3);
                     }
                 }
                 else
                 {
                     Trace(no + " " + method + "失败：请求无响应");
-                    SetZcUploadState(no, 2);
+                    SetZcUploadState(no, (ThirdUploadState)2);
                 }
             }
             catch (Exception ex)
@@ -230,19 +230,19 @@ namespace Customize.talrono
                     if (txt.code == 200)
                     {
                         Trace($"{no} {method}成功");
-                        SetZcUploadState(no, 1);
+                        SetZcUploadState(no, (ThirdUploadState)1);
                         this.BLL.IncreaseUploadCount(no);
                     }
                     else
                     {
                         Trace($"{no} {method}失败，原因：{txt?.msg}");
-                        SetZcUploadState(no, 3);
+                        SetZcUploadState(no, (ThirdUploadState)3);
                     }
                 }
                 else
                 {
                     Trace($"{no} {method}失败：请求无响应");
-                    SetZcUploadState(no, 2);
+                    SetZcUploadState(no, (ThirdUploadState)2);
                 }
             }
             catch (Exception ex)
