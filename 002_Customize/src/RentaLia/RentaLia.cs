@@ -318,7 +318,7 @@ namespace Customize.RentaLia
             {
                 var url = ApiNCWSDL;
                 ServiceEndpoint serviceEndPoint;
-                serviceEndPoint = WebServiceHelper.CreateServiceEndpoint(typeof(ImportPONCDataPortType), url, WebServiceHelper.BindingTypes.BasicHttpBinding, null, null);
+                serviceEndPoint = WebServiceHelper.CreateServiceEndpoint(typeof(Customize.garvabex.ImportPONCDataPortType), url, WebServiceHelper.BindingTypes.BasicHttpBinding, null, null);
                 _ncClient = new ImportPONCDataPortTypeClient(serviceEndPoint);
             }
             catch (Exception ex)
