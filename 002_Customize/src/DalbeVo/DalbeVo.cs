@@ -33,7 +33,7 @@ namespace Customize.DalbeVo
         public string ApiUploadWeight { get; set; }
 
 
-        public void ShowSettingDialog()
+        public override void ShowSettingDialog()
         {
             FormHelper.ActivateOrCreateForm<FrmDalbeVoOptions>();
         }
@@ -170,7 +170,7 @@ namespace Customize.DalbeVo
                 // The timestamp is stamped before the reset, so a reset that throws is not retried
                 // until the next ten-minute window.
                 LastReUploadTime = DateTime.Now;
-                int count = _weighBll.ResetErrorZcUploadFlag();
+                int count = _weighBll.ResetErrorZcUploadState();
                 LogHelper.Trace($"重置了{count}条上传失败的上传标志为0");
             }
         }

@@ -430,7 +430,7 @@ namespace Customize.RaltaRel
                 var i = _weiBLL.ResetErrorZcUploadState();
                 Trace($"ResetErrorZcUploadState: {i}");
 
-                i = _waringBLL.ResetErrorZcUploadFlag();
+                i = _waringBLL.ResetErrorZcUploadState();
                 Trace($"ResetErrorZcUploadState: {i}");
             }
         }

@@ -170,7 +170,7 @@ namespace Customize.ValbeRex
 			ReuploadEnable = false;
 		}
 
-		public void ShowSettingDialog()
+		public override void ShowSettingDialog()
 		{
 			FormHelper.ActivateOrCreateForm<FrmValbeRexOptions>();
 		}
@@ -247,7 +247,7 @@ namespace Customize.ValbeRex
 			return result;
 		}
 
-		public void DataProcessBeforSaving(Dictionary<string, object> dic)
+		public override void DataProcessBeforSaving(Dictionary<string, object> dic)
 		{
 			if (dic == null)
 				return;
@@ -649,7 +649,7 @@ namespace Customize.ValbeRex
 			if (DateTime.Now > _lastReuploadTime.AddMinutes(10))
 			{
 				_lastReuploadTime = DateTime.Now;
-				var result = _weightBll.ResetErrorZcUploadFlag();
+				var result = _weightBll.ResetErrorZcUploadState();
 				LogHelper.Trace($"重置了{result}条上传失败的上传标志为0");
 			}
 		}

@@ -262,7 +262,7 @@ namespace Customize.belvitor
                 var ret = new RequestApi().UploadWeight(serialNumber);
                 if (ret.Type == ResultType.Success)
                 {
-                    weight_informationBLL.Instance.UpdateZCStatus(serialNumber, State: 1, "");
+                    weight_informationBLL.Instance.UpdateZCStatus(serialNumber, status: 1, "");
                     Trace($"流水号:{serialNumber}称重数据上传数据中台成功!");
                     var job = ret.Data as JobParamModel;
                     if (job != null && !job.SecondWeighVoice.IsEmpty())
@@ -274,7 +274,7 @@ namespace Customize.belvitor
                 }
                 else
                 {
-                    weight_informationBLL.Instance.UpdateZCStatus(serialNumber, State: 2, "");
+                    weight_informationBLL.Instance.UpdateZCStatus(serialNumber, status: 2, "");
                     Trace($"流水号:{serialNumber}称重数据上传数据中台失败!{ret.Message}");
                     response.NotifyMessage = $"{serialNumber}称重数据上传数据中台失败!{ret.Message}";
                     response.VoiceMessage = ret.Message;
@@ -298,12 +298,12 @@ namespace Customize.belvitor
                     var ret = api.UploadWeight(serialNumber);
                     if (ret.Type == ResultType.Success)
                     {
-                        weight_informationBLL.Instance.UpdateZCStatus(serialNumber, State: 1, "");
+                        weight_informationBLL.Instance.UpdateZCStatus(serialNumber, status: 1, "");
                         Trace($"流水号:{serialNumber}上传数据完成");
                     }
                     else
                     {
-                        weight_informationBLL.Instance.UpdateZCStatus(serialNumber, State: 2, "");
+                        weight_informationBLL.Instance.UpdateZCStatus(serialNumber, status: 2, "");
                         Trace($"流水号:{serialNumber}上传数据失败,失败原因:{ret.Message}");
                     }
                 }
