@@ -43,7 +43,7 @@ namespace Customize.DalbeVo
         /// 初始化界面字段定义
         /// </summary>
         /// <returns></returns>
-        public override int InitFieldDefinition()
+        public int InitFieldDefinition()
         {
             // The order of this array is the order the fields are defined in; memo11 to memo17
             // carry the extra ticket data sent in UploadData.
@@ -69,7 +69,7 @@ namespace Customize.DalbeVo
             return affectRows;
         }
 
-        public override void Upload()
+        public override void ReUpload()
         {
             // With no address configured, nothing is reset or sent, and failed flags stay as they
             // are.
@@ -170,7 +170,7 @@ namespace Customize.DalbeVo
                 // The timestamp is stamped before the reset, so a reset that throws is not retried
                 // until the next ten-minute window.
                 LastReUploadTime = DateTime.Now;
-                int count = _weighBll.ResetErrorZcUploadFlag();
+                int count = _weighBll.ResetErrorZcUploadState();
                 LogHelper.Trace($"重置了{count}条上传失败的上传标志为0");
             }
         }

@@ -2,11 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Customize.DC.SyriRex.VehicleAdmissionManagement;
 using Weighing;
 using Weighing.BLL;
-using Weighing.BLLConst;
-using Weighing.Enum;
 
 namespace Customize.GarmeRenAIShiBieHuoWu
 {
@@ -51,7 +48,7 @@ namespace Customize.GarmeRenAIShiBieHuoWu
 
             // The form only closes when SaveOptions reports more than zero; otherwise it stays
             // open with the entered values.
-            if (CustomizedBase.SaveOptions() > 0)
+            if (CustomizedBase.SaveDBOptions() > 0)
             {
                 TipHelper.Show("保存标定设置成功");
                 this.Close();

@@ -175,7 +175,7 @@ namespace Customize.ValbeRex
 			FormHelper.ActivateOrCreateForm<FrmValbeRexOptions>();
 		}
 
-		public override int InitFieldDefinition()
+		public int InitFieldDefinition()
 		{
 			return SetFieldDefinition(new[] { "variety", "consignee", "consigner", "memo3", "memo4", "memo5" });
 		}
@@ -191,7 +191,7 @@ namespace Customize.ValbeRex
 		/// </summary>
 		/// <param name="plate"></param>
 		/// <returns></returns>
-		public override CustomizePlateResponse ProcessAfterNewPlate(string plate)
+		public CustomizePlateResponse ProcessAfterNewPlate(string plate)
 		{
 			//已经是当前车辆了，并且订单信息不为空，不用重复查询
 			if (plate == CurrentCarInfo.Plate && OrderInfo.Any())
@@ -474,7 +474,7 @@ namespace Customize.ValbeRex
 
 				var sendDic = HttpHelper.ToStringDictionary(weightInfo);
 
-				var files = PictureManager.GetPictresBySerialNumber(num).Select(x => new KeyValuePair<string, string>("photos", x));
+				var files = PictureManager.GetPicturesBySerialNumber(num).Select(x => new KeyValuePair<string, string>("photos", x));
 				LogHelper.Trace($"有[{files.Count()}]张图片需要上传");
 
 				var resStr = HttpHelper.PostFormData(url, sendDic, files);
@@ -549,7 +549,7 @@ namespace Customize.ValbeRex
 
 				var sendDic = HttpHelper.ToStringDictionary(weightInfo);
 
-				var files = PictureManager.GetPictresBySerialNumber(num).Select(x => new KeyValuePair<string, string>("photos", x));
+				var files = PictureManager.GetPicturesBySerialNumber(num).Select(x => new KeyValuePair<string, string>("photos", x));
 				LogHelper.Trace($"有[{files.Count()}]张图片需要上传");
 
 				var strRes = HttpHelper.PostFormData(url, sendDic, files);
@@ -649,12 +649,12 @@ namespace Customize.ValbeRex
 			if (DateTime.Now > _lastReuploadTime.AddMinutes(10))
 			{
 				_lastReuploadTime = DateTime.Now;
-				var result = _weightBll.ResetErrorZcUploadFlag();
+				var result = _weightBll.ResetErrorZcUploadState();
 				LogHelper.Trace($"重置了{result}条上传失败的上传标志为0");
 			}
 		}
 
-		public override void Upload()
+		public override void ReUpload()
 		{
 			ResetUploadFlag();
 
@@ -686,7 +686,7 @@ namespace Customize.ValbeRex
 				// The platform expects the current timestamp minus 1000, within 30 seconds of its
 				// clock; the same value must go into the MD5 secret.
 				req.timestamp = DateTimeHelper.GetUnixTimestamp() - 1000;
-				req.secret = Md5Helper.GetMD5String($"SECRET_PLACEHOLDER{req.timestamp}");
+				req.secret = Weighing.Comm.Md5Helper.GetMD5String($"SECRET_PLACEHOLDER{req.timestamp}");
 			}
 		}
 	}

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Weighing;
 using Weighing.Entity;
+using Customize.zenvovel;
+using VehicleInfo = Customize.zenvovel.VehicleInfo;
 
 namespace Customize.VelleLia
 {

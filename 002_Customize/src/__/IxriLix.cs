@@ -127,7 +127,7 @@ namespace Customize.德高
             return null;
         }
 
-        public override CustomizeSavedResponse AfterSaved(string sn)
+        public override CustomizeSavedResponse ProcessAfterSaving(string sn)
         {
             UpdateOrderState(sn);
             return null;
@@ -138,7 +138,7 @@ namespace Customize.德高
         /// 数据编辑窗口加载完毕
         /// </summary>
         /// <param name="form"></param>
-        public override void DataEditFormLoaded(IDataEditForm form)
+        public void DataEditFormLoaded(IDataEditForm form)
         {
             // The same handler is attached on every load of an edit form.
             var btn = form.BtnOrder;
@@ -169,7 +169,7 @@ namespace Customize.德高
             IMain?.ShowPresetTable("PresetTable");
         }
 
-        public override void AfterDataEdited(string sn)
+        public override void AfterWeighDataEdited(string sn)
         {
             UpdateOrderState(sn);
         }
@@ -346,7 +346,7 @@ namespace Customize.德高
             // The signature is the MD5 of AppId, timestamp, nonce, body and secret joined in that
             // order, lowercased. The body must be the exact string that is posted, so callers
             // serialize once and pass that same string to both the signature and the request.
-            string sign = Md5Helper.GetMD5String(this.AppId + now + nonce + body + this.AppSecret);
+            string sign = Weighing.Comm.Md5Helper.GetMD5String(this.AppId + now + nonce + body + this.AppSecret);
             rs[nameof(sign)] = sign.ToLower();
             rs[nameof(now)] = now;
             rs[FormKeys.AppId] = this.AppId;
@@ -427,7 +427,7 @@ namespace Customize.德高
                         waring = $"{sn}-{carno}不是称量记录-{wi.data_status}，不上传。";
                         // Upload states used here: 1 is accepted, 2 is no response, 3 is rejected,
                         // 4 is skipped.
-                        SetZcUploadState(sn, 4);
+                        SetZcUploadState(sn, (ThirdUploadState)4);
                         Trace(waring);
                         return;
                     }
@@ -437,7 +437,7 @@ namespace Customize.德高
                     if (string.IsNullOrWhiteSpace(wi.memo1))
                     {
                         waring = sn + $"-不是预约单称重，不上传。";
-                        SetZcUploadState(sn, 4);
+                        SetZcUploadState(sn, (ThirdUploadState)4);
                         Trace(waring);
                         return;
                     }
@@ -498,19 +498,19 @@ namespace Customize.德高
                         var re = content.DeserializeObject<Result>(false);
                         if (re?.Success ?? false)
                         {
-                            SetZcUploadState(sn, 1);
+                            SetZcUploadState(sn, (ThirdUploadState)1);
                             Trace($"{sn}-上传成功。");
                         }
                         else
                         {
-                            SetZcUploadState(sn, 3);
+                            SetZcUploadState(sn, (ThirdUploadState)3);
                             Trace($"{sn}-上传失败。");
                         }
                     }
                     else
                     {
                         Trace($"{sn}-上传无响应。");
-                        SetZcUploadState(sn, 2);
+                        SetZcUploadState(sn, (ThirdUploadState)2);
                     }
 
                 }

@@ -136,7 +136,7 @@ namespace Customize.belvitor
             }
             return response;
         }
-        public override CustomizePlateResponse AfterCardReceived(string cardId)
+        public override CustomizePlateResponse ProcessAfterNewCard(string cardId)
         {
             CustomizePlateResponse response = new CustomizePlateResponse();
             if (cardId.IsEmpty())
@@ -213,7 +213,7 @@ namespace Customize.belvitor
             IMain?.SetFieldText(datas, true);
         }
 
-        public override CustomizeResponse BeforeSaving(WeighDataSaveEventArgs args)
+        public override CustomizeResponse BeforeSavingInProcess(WeighDataSaveEventArgs args)
         {
             CustomizeResponse response = new CustomizeResponse();
 
@@ -254,7 +254,7 @@ namespace Customize.belvitor
             return response;
         }
 
-        public override CustomizeSavedResponse AfterSaved(string serialNumber)
+        public override CustomizeSavedResponse ProcessAfterSaving(string serialNumber)
         {
             CustomizeSavedResponse response = new CustomizeSavedResponse();
             try
@@ -262,7 +262,7 @@ namespace Customize.belvitor
                 var ret = new RequestApi().UploadWeight(serialNumber);
                 if (ret.Type == ResultType.Success)
                 {
-                    weight_informationBLL.Instance.UpdateZCStatus(serialNumber, State: 1, "");
+                    weight_informationBLL.Instance.UpdateZCStatus(serialNumber, status: 1, "");
                     Trace($"流水号:{serialNumber}称重数据上传数据中台成功!");
                     var job = ret.Data as JobParamModel;
                     if (job != null && !job.SecondWeighVoice.IsEmpty())
@@ -274,7 +274,7 @@ namespace Customize.belvitor
                 }
                 else
                 {
-                    weight_informationBLL.Instance.UpdateZCStatus(serialNumber, State: 2, "");
+                    weight_informationBLL.Instance.UpdateZCStatus(serialNumber, status: 2, "");
                     Trace($"流水号:{serialNumber}称重数据上传数据中台失败!{ret.Message}");
                     response.NotifyMessage = $"{serialNumber}称重数据上传数据中台失败!{ret.Message}";
                     response.VoiceMessage = ret.Message;
@@ -298,12 +298,12 @@ namespace Customize.belvitor
                     var ret = api.UploadWeight(serialNumber);
                     if (ret.Type == ResultType.Success)
                     {
-                        weight_informationBLL.Instance.UpdateZCStatus(serialNumber, State: 1, "");
+                        weight_informationBLL.Instance.UpdateZCStatus(serialNumber, status: 1, "");
                         Trace($"流水号:{serialNumber}上传数据完成");
                     }
                     else
                     {
-                        weight_informationBLL.Instance.UpdateZCStatus(serialNumber, State: 2, "");
+                        weight_informationBLL.Instance.UpdateZCStatus(serialNumber, status: 2, "");
                         Trace($"流水号:{serialNumber}上传数据失败,失败原因:{ret.Message}");
                     }
                 }

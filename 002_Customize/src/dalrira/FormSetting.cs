@@ -7,7 +7,6 @@ using Weighing;
 using Weighing.BLL;
 using Weighing.Comm;
 using Weighing.Entity;
-using Weighing.Comm.Utility;
 
 namespace Customize.dalrira
 {
@@ -64,7 +63,7 @@ namespace Customize.dalrira
 			xny.QueryCompletedOnly = this.chkQueryCompletedOnly.Checked;
 			xny.ApiServiceEnabled = chkApiServiceEnabled.Checked;
 			// rs is the number of options saved; zero or less is reported as a failure.
-			int rs = xny.SaveOptions();
+			int rs = xny.SaveDBOptions();
 			if (rs > 0)
 			{
 				MessageBox.Show($"数据库保存{rs}个选项成功！");

@@ -45,7 +45,7 @@ namespace Customize.nordemex
         /// Runs before a weighing is saved. Returning a response with Cancel set stops the save;
         /// returning null for manual weighing skips every check below.
         /// </summary>
-        public override CustomizeResponse BeforeSaving(WeighDataSaveEventArgs args)
+        public override CustomizeResponse BeforeSavingInProcess(WeighDataSaveEventArgs args)
         {
             var dic = args.DataDic;
             CustomizeResponse result = new CustomizeResponse();
@@ -58,7 +58,7 @@ namespace Customize.nordemex
                     if (dic.ContainsKey(key))
                     {
                         dic.Remove(key);
-                        Trace($"{key}进行系统控制,不可传入，已被{Name}删除！");
+                        Trace($"{key}进行系统控制,不可传入，已被{CustomizerName}删除！");
                     }
                 }
             }
@@ -175,7 +175,7 @@ namespace Customize.nordemex
         /// <summary>
         /// Uploads every saved record. A failed upload is left for ReUpload to retry.
         /// </summary>
-        public override CustomizeSavedResponse AfterSaved(string serialNumber)
+        public override CustomizeSavedResponse ProcessAfterSaving(string serialNumber)
         {
             if (!string.IsNullOrWhiteSpace(serialNumber))
             {
@@ -248,18 +248,18 @@ namespace Customize.nordemex
                                         // State 1 means accepted, 3 means rejected by the
                                         // platform, and 2 means no reply at all (only
                                         // zc_upload_state is set for that case).
-                                        SetZcUploadState(sn, 1);
+                                        SetZcUploadState(sn, (ThirdUploadState)1);
                                     }
                                     else
                                     {
                                         //检查状态有错误！
                                         _ = SetSnUploadState(sn, 3);
-                                        SetZcUploadState(sn, 3);
+                                        SetZcUploadState(sn, (ThirdUploadState)3);
                                     }
                                 }
                                 else
                                 {
-                                    SetZcUploadState(sn, 2);
+                                    SetZcUploadState(sn, (ThirdUploadState)2);
                                 }
                                 string successMsg = result ? "成功" : "失败";
                                 Trace($"{sn},上传平台{successMsg}");
@@ -268,7 +268,7 @@ namespace Customize.nordemex
                         else
                         {
                             //二次打印就上传成功过了！
-                            SetZcUploadState(sn, 1);//二次打印上传成功！
+                            SetZcUploadState(sn, (ThirdUploadState)1);//二次打印上传成功！
                         }
                     }
                 }
@@ -333,7 +333,7 @@ namespace Customize.nordemex
             return _weightInformationBLL.Dapper.Query<string>(sql);
         }
 
-        public override CustomizePlateResponse AfterCardReceived(string cardId)
+        public override CustomizePlateResponse ProcessAfterNewCard(string cardId)
         {
             //type=12车辆入厂
             CustomizePlateResponse result = new CustomizePlateResponse();

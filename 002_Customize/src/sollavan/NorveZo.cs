@@ -85,7 +85,7 @@ namespace Customize.sollavan
         /// The upload runs on a worker task so saving a weighing is not held up by the HTTP call;
         /// null means no response for the saved record.
         /// </summary>
-        public override CustomizeSavedResponse AfterSaved(string serialNumber)
+        public override CustomizeSavedResponse ProcessAfterSaving(string serialNumber)
         {
             Task.Run(() => UploadWeight(serialNumber));
             return null;
@@ -184,16 +184,16 @@ namespace Customize.sollavan
                         if ( rt != null ) { 
                             if (rt.code == 0) {
                                 Trace(sn + "，上传成功。");
-                                this.SetZcUploadState(sn, 1);
+                                this.SetZcUploadState(sn, (ThirdUploadState)1);
                             }
                             else {
                                 Trace(sn + "，上传失败Q101。");
-                                this.SetZcUploadState(sn, 2);
+                                this.SetZcUploadState(sn, (ThirdUploadState)2);
                             }
                         }
                         else {
                             Trace(sn + "，上传失败C102。");
-                            this.SetZcUploadState(sn, 2);
+                            this.SetZcUploadState(sn, (ThirdUploadState)2);
                         }
                     }
                 } else {
@@ -201,7 +201,7 @@ namespace Customize.sollavan
                 }
             }
             catch (Exception ex) {
-                Error(Name + "上传重车" + sn + "错误：" + ex.Message);
+                Error(CustomizerName + "上传重车" + sn + "错误：" + ex.Message);
             }
 
         }
