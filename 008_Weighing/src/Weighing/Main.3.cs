@@ -128,6 +128,8 @@ namespace Weighing
                 try
                 {
                     sp.Open();
+                    // Mono's SerialPort never raises DataReceived: a reader thread raises it there.
+                    if (Type.GetType("Mono.Runtime") != null) new Thread(() => RaiseDataReceived(sp)) { IsBackground = true }.Start();
                 }
                 catch (Exception ex)
                 {
@@ -135,6 +137,16 @@ namespace Weighing
                     errorLogger.Error("串口打开失败|" + ex.Message.ToString());
                     MessageBox.Show(ex.Message);
                 }
+            }
+        }
+        /// <summary>Raises Sp_DataReceived while bytes wait on the open port, as .NET's SerialPort does.</summary>
+        private void RaiseDataReceived(SerialPort sp)
+        {
+            while (sp.IsOpen)
+            {
+                int waiting;
+                try { waiting = sp.BytesToRead; } catch (Exception) { return; }
+                if (waiting > 0) Sp_DataReceived(sp, null); else Thread.Sleep(10);
             }
         }
         /// <summary>
