@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
@@ -19,6 +20,7 @@ namespace Weighing.Tests
         public string Scale => Path.Combine(Folder, "scale1");
         public string ScaleFeed => Path.Combine(Folder, "scale1-feed");
         private readonly Process socat;
+        private readonly List<Process> lines = new List<Process>();
 
         public MainHarness(bool start = true)
         {
@@ -31,6 +33,18 @@ namespace Weighing.Tests
             Sql("UPDATE CommPort SET ComName=@name WHERE PortName='1#'", "@name", Scale);
             Main = new Main { DatabasePath = Path.Combine(Folder, "Data.DB3"), IniFilePsth = Path.Combine(Folder, "Weighing.ini") };
             if (start) Main.Start();
+        }
+
+        /// <summary>
+        /// Another socat pseudo-terminal pair in the folder, for a device: returns the program's
+        /// end (to set as a port's ComName) and the device's end.
+        /// </summary>
+        public string[] Line(string name)
+        {
+            string port = Path.Combine(Folder, name), device = Path.Combine(Folder, name + "-device");
+            lines.Add(Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={port} pty,raw,echo=0,link={device}") { UseShellExecute = false }));
+            for (int i = 0; i < 50 && !(File.Exists(port) && File.Exists(device)); i++) Thread.Sleep(100);
+            return new[] { port, device };
         }
 
         public object Sql(string sql, params object[] parameters)
@@ -81,6 +95,7 @@ namespace Weighing.Tests
             Main.Close();
             Main.Dispose();
             if (!socat.HasExited) socat.Kill();
+            foreach (Process line in lines) if (!line.HasExited) line.Kill();
             try { Directory.Delete(Folder, true); } catch (IOException) { }
         }
     }

@@ -1,0 +1,139 @@
+// Stand-in for the IO module that drives the gates and traffic lights and reads the ground coils
+// and gratings: a Modbus RTU slave on a file or pseudo-terminal (the other end of a socat pair).
+// It answers function 0x01 (read coils) with the coil states and 0x05 (write single coil) with
+// the echo of the request, both with the Modbus CRC, and keeps the coil states and the writes.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+
+namespace IoDevice
+{
+    public class Device
+    {
+        public readonly byte Address;
+        public readonly bool[] Coils = new bool[65536];
+        /// <summary>Every coil write received, in order: { coil, value } (0xFF00 on, 0x0000 off).</summary>
+        public readonly List<int[]> Writes = new List<int[]>();
+
+        public Device(byte address)
+        {
+            Address = address;
+        }
+
+        /// <summary>Answers the requests of the line on a background thread until the line closes.</summary>
+        public Thread Start(string path)
+        {
+            var thread = new Thread(() => Run(path)) { IsBackground = true, Name = "IoDevice " + path };
+            thread.Start();
+            return thread;
+        }
+
+        public void Run(string path)
+        {
+            // One stream reads the requests and another writes the replies, so that neither
+            // has to switch direction on a line that cannot seek.
+            using (var input = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1))
+            using (var output = new FileStream(path, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1))
+            {
+                var received = new List<byte>();
+                byte[] buffer = new byte[256];
+                while (true)
+                {
+                    int count;
+                    try { count = input.Read(buffer, 0, buffer.Length); }
+                    catch (IOException) { return; }
+                    if (count <= 0) return;
+                    for (int i = 0; i < count; i++) received.Add(buffer[i]);
+                    // Requests of both functions are 8 bytes; a frame whose CRC does not match
+                    // loses its first byte, so the reading finds the next frame start.
+                    while (received.Count >= 8)
+                    {
+                        byte[] request = received.GetRange(0, 8).ToArray();
+                        if (!CrcMatches(request))
+                        {
+                            received.RemoveAt(0);
+                            continue;
+                        }
+                        received.RemoveRange(0, 8);
+                        byte[] reply = Answer(request);
+                        if (reply == null) continue;
+                        output.Write(reply, 0, reply.Length);
+                        output.Flush();
+                    }
+                }
+            }
+        }
+
+        /// <summary>The reply to one 8-byte request, or null when it is not for this module.</summary>
+        public byte[] Answer(byte[] request)
+        {
+            if (!CrcMatches(request) || request[0] != Address) return null;
+            int register = (request[2] << 8) | request[3];
+            int value = (request[4] << 8) | request[5];
+            switch (request[1])
+            {
+                case 0x01:
+                    int bytes = (value + 7) / 8;
+                    byte[] reply = new byte[5 + bytes];
+                    reply[0] = Address;
+                    reply[1] = 0x01;
+                    reply[2] = (byte)bytes;
+                    lock (Coils)
+                        for (int i = 0; i < value; i++)
+                            if (Coils[(register + i) & 0xFFFF]) reply[3 + i / 8] |= (byte)(1 << (i % 8));
+                    return WithCrc(reply);
+                case 0x05:
+                    lock (Coils)
+                    {
+                        Coils[register] = value == 0xFF00;
+                        Writes.Add(new[] { register, value });
+                    }
+                    return (byte[])request.Clone();
+                default:
+                    return null;
+            }
+        }
+
+        /// <summary>Modbus CRC-16 (polynomial 0xA001, start 0xFFFF) of all bytes but the last two.</summary>
+        public static ushort Crc(byte[] frame, int length)
+        {
+            uint crc = 0xFFFF;
+            for (int n = 0; n < length; n++)
+            {
+                crc ^= frame[n];
+                for (int i = 0; i < 8; i++)
+                    crc = (crc & 1) != 0 ? (crc >> 1) ^ 0xA001 : crc >> 1;
+            }
+            return (ushort)crc;
+        }
+
+        private static bool CrcMatches(byte[] frame)
+        {
+            ushort crc = Crc(frame, frame.Length - 2);
+            return frame[frame.Length - 2] == (byte)crc && frame[frame.Length - 1] == (byte)(crc >> 8);
+        }
+
+        private static byte[] WithCrc(byte[] frame)
+        {
+            ushort crc = Crc(frame, frame.Length - 2);
+            frame[frame.Length - 2] = (byte)crc;
+            frame[frame.Length - 1] = (byte)(crc >> 8);
+            return frame;
+        }
+    }
+
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            if (args.Length < 1)
+            {
+                Console.Error.WriteLine("usage: IoDevice <serial line> [address, default 1]");
+                return 2;
+            }
+            new Device(args.Length > 1 ? byte.Parse(args[1]) : (byte)1).Run(args[0]);
+            return 0;
+        }
+    }
+}
