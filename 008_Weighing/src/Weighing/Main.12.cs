@@ -5,6 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.IO.Ports;
 using System.Linq;
+using System.ServiceModel;
 using System.Windows.Forms;
 using NLog;
 using SpeechLib;
@@ -193,6 +194,9 @@ namespace Weighing
         internal void Start()
         {
             NetworkMode = DatabaseModel;
+            // The governance platform's address: the fixed one, unless the ini's [System] names another.
+            WebServiceURL = ReadIni("System", "WebServiceURL", WebServiceURL);
+            GDYT = new WebServiceSoapClient(new BasicHttpBinding(), new EndpointAddress(WebServiceURL));
 
             Rectangle area = Screen.PrimaryScreen.WorkingArea;
             OverloadMain(area.Width, area.Height, true);
