@@ -587,17 +587,17 @@ namespace Weighing
                     Kedatoken
                 };
                 DataSet dataSet2 = jalleLix.UploadData(DordadorURL, dictionary, array);
-                if (dataSet2.Tables.Contains("Error"))
+                if (dataSet2.Tables.Contains("ReturnMsg"))
                 {
                     NLog.Logger logger3 = NLog.LogManager.GetLogger("Error_Nlog");
-                    logger3.Error(dataSet2.Tables["Error"].Rows[0][0].ToString() + dataSet2.Tables["Error"].Rows[0][1].ToString() + dataSet2.Tables["Error"].Rows[0][2].ToString());
+                    logger3.Error(dataSet2.Tables["ReturnMsg"].Rows[0][0].ToString() + dataSet2.Tables["ReturnMsg"].Rows[0][1].ToString() + dataSet2.Tables["ReturnMsg"].Rows[0][2].ToString());
                     result = false;
                 }
                 else
                 {
                     // The cloud returns a fresh token on each call. It is stored so the next
                     // upload sends it in the third credential slot.
-                    Kedatoken = dataSet2.Tables[0].Rows[0]["token"].ToString();
+                    Kedatoken = dataSet2.Tables[0].Rows[0]["Ticket"].ToString();
                     NLog.Logger logger4 = NLog.LogManager.GetLogger("Trace_Nlog");
                     logger4.Trace("科达云数据上传完成，SN=" + SN);
                     cmdstr = "UPDATE weight_information SET is_upload_cloud='1' WHERE serial_number='" + EscapeSqlValue(SN) + "'";
@@ -650,16 +650,16 @@ namespace Weighing
             };
             DataSet dataSet = jalleLix.UploadImage(DordadorURL, dictionary, array);
             bool result;
-            if (dataSet.Tables.Contains("Error"))
+            if (dataSet.Tables.Contains("ReturnMsg"))
             {
                 NLog.Logger logger = NLog.LogManager.GetLogger("Error_Nlog");
-                logger.Error(dataSet.Tables["Error"].Rows[0][0].ToString() + dataSet.Tables["Error"].Rows[0][1].ToString() + dataSet.Tables["Error"].Rows[0][2].ToString());
+                logger.Error(dataSet.Tables["ReturnMsg"].Rows[0][0].ToString() + dataSet.Tables["ReturnMsg"].Rows[0][1].ToString() + dataSet.Tables["ReturnMsg"].Rows[0][2].ToString());
                 result = false;
             }
             else
             {
                 // The token is refreshed the same way as in DordadorUploadData.
-                Kedatoken = dataSet.Tables[0].Rows[0]["token"].ToString();
+                Kedatoken = dataSet.Tables[0].Rows[0]["Ticket"].ToString();
                 NLog.Logger logger2 = NLog.LogManager.GetLogger("Trace_Nlog");
                 logger2.Trace("科达云图片上传完成，SN=" + SN);
                 result = true;
@@ -832,7 +832,7 @@ namespace Weighing
 
         public bool InterfaceEnble(string URL)
         {
-            XMLHTTP xmlhttp = (XMLHTTP)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("F6D90F16-9C73-11D3-B32E-00C04F990BB4")));
+            XMLHTTP xmlhttp = new XMLHTTP();
             try
             {
                 // The call blocks until the service answers. Only HTTP 200 counts as reachable,
