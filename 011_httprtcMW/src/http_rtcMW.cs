@@ -62,7 +62,7 @@ namespace http_rtcMW
             dic.Add("sign_method", param[6]);
             dic.Add("timestamp", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 
-            SignTopRequest(dic, login.app_secret, param[6]);
+            dic.Add("sign", SignTopRequest(dic, login.app_secret, param[6]));
 
             result = Get(("http://" + param[3] + ":" + param[4] + "/rest/db/opensql"), dic);
             JsonToObject.Select select = Getdataobject(result);
@@ -195,7 +195,7 @@ namespace http_rtcMW
             dic.Add("sign_method", param[6]);
             dic.Add("timestamp", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 
-            SignTopRequest(dic, login.app_secret, param[6]);
+            dic.Add("sign", SignTopRequest(dic, login.app_secret, param[6]));
 
             result = Get(("http://" + param[3] + ":" + param[4] + "/rest/db/execsql"), dic);
 
