@@ -11,15 +11,17 @@ namespace Weighing.Tests
     public class UploadTests
     {
         /// <summary>
-        /// Points the pictures and videos that a save moves at folders of the harness (the shipped
-        /// settings hold Windows paths, which Mono does not map).
+        /// Points the pictures and videos that a save moves at folders of this machine (the
+        /// shipped settings hold Windows paths, which Mono does not map). The folders outlive the
+        /// harness: the save's threads that move the files may still be reading them.
         /// </summary>
         internal static void MediaFolders(MainHarness harness)
         {
+            string media = Path.Combine(Path.GetTempPath(), "weighing-media");
             foreach (string folder in new[] { "picture/picture_temp", "video/Video_temp" })
-                Directory.CreateDirectory(Path.Combine(harness.Folder, folder));
-            harness.Main.PicturePath = Path.Combine(harness.Folder, "picture") + "/";
-            harness.Main.VideoPath = Path.Combine(harness.Folder, "video") + "/";
+                Directory.CreateDirectory(Path.Combine(media, folder));
+            harness.Main.PicturePath = Path.Combine(media, "picture") + "/";
+            harness.Main.VideoPath = Path.Combine(media, "video") + "/";
         }
 
         /// <summary>
