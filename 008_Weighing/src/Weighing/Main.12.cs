@@ -197,6 +197,8 @@ namespace Weighing
             // The governance platform's address: the fixed one, unless the ini's [System] names another.
             WebServiceURL = ReadIni("System", "WebServiceURL", WebServiceURL);
             GDYT = new WebServiceSoapClient(new BasicHttpBinding(), new EndpointAddress(WebServiceURL));
+            // Opened once here: Mono's client fails when two upload threads open it at once.
+            GDYT.Open();
 
             Rectangle area = Screen.PrimaryScreen.WorkingArea;
             OverloadMain(area.Width, area.Height, true);
