@@ -82,5 +82,28 @@ namespace Weighing.Tests
                 Assert.False(string.IsNullOrEmpty(harness.Main.Kedatoken));
             }
         }
-    }
+
+        [Fact]
+        public void RecordThePlatformRejects_StaysMarkedUntilReUploadSendsItAgain()
+        {
+            using (var governance = new GovernancePlatform { Result = "status:0,msg:rejected" })
+            using (var harness = new MainHarness(start: false))
+            {
+                RWini.WriteIniData("System", "WebServiceURL", governance.ServiceUrl, harness.Main.IniFilePsth);
+                harness.Sql("UPDATE SystemSettings SET bool='True' WHERE Options='UpLoadData'");
+                harness.Sql("INSERT INTO FieldDefinition (FieldName, is_dispaly, is_UsingFormula) VALUES ('memo2', 'True', 'False'), ('memo3', 'True', 'False'), ('memo4', 'True', 'False'), ('memo5', 'True', 'False')");
+                harness.Main.Start();
+                MediaFolders(harness);
+
+                Save(harness, "京A12345", "gross_weight", "30000", "memo2", "2轴", "memo3", "18000", "memo4", "12000", "memo5", "0.667");
+                Assert.True(harness.Until(() => governance.Requests.Count == 1));
+                Assert.Equal(0L, harness.Sql("SELECT is_upload FROM weight_information"));
+
+                governance.Result = "status:1,msg:success";
+                Assert.True(harness.Main.ReUpload());
+                Assert.Equal(2, governance.Requests.Count);
+                Assert.Equal(1L, harness.Sql("SELECT is_upload FROM weight_information"));
+            }
+        }
+}
 }
