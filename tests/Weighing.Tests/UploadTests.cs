@@ -105,5 +105,5 @@ namespace Weighing.Tests
                 Assert.Equal(1L, harness.Sql("SELECT is_upload FROM weight_information"));
             }
         }
-}
+    }
 }
