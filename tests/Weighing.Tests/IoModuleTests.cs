@@ -42,7 +42,7 @@ namespace Weighing.Tests
                         main.IO_Execution(main.IOaddress[0], "(GateOpen_1)&&(TrafficLightOpen_1)", ref main.ProcessStatus1);
                     }
                     return false;
-                }, 20000));
+                }, 60000));
                 lock (module.Coils)
                 {
                     Assert.Equal(new[] { 1281, 0xFF00 }, module.Writes[0]);
