@@ -180,13 +180,14 @@ namespace Weighing
 
             using (Login login = new Login())
             {
+                Control userName = login.Controls.Find("Txt_UserName", true)[0];
                 if (login.ShowDialog() != DialogResult.OK)
                 {
                     Close();
                     return;
                 }
+                CurrentUser = userName.Text;
             }
-            CurrentUser = ReadIni("System", "UserName", CurrentUser);
             Start();
         }
 
