@@ -2114,6 +2114,40 @@ namespace Weighing
         /// <param name="sql"></param>
         /// <param name="param"></param>
         /// <returns></returns>
+        IDbContext IDbContext.BeginTrans()
+        {
+            return BeginTrans();
+        }
+
+        /// <summary>
+        /// SQL 判断数据表是否存在索引
+        /// </summary>
+        public bool IndexExists(string indexName, string tableName, string dbName)
+        {
+            string sql;
+            switch (db.DbType)
+            {
+                case DatabaseType.Sqlite:
+                    sql = "select count(*) from sqlite_master where type='index' and name=@0 and tbl_name=@1";
+                    break;
+                case DatabaseType.MySql:
+                    sql = "select count(*) from information_schema.statistics where index_name=@0 and table_name=@1 and table_schema=@2";
+                    break;
+                case DatabaseType.Oracle:
+                    sql = "select count(*) from user_indexes where index_name=upper(@0) and table_name=upper(@1)";
+                    break;
+                default:
+                    sql = "select count(*) from sys.indexes where name=@0 and object_id=object_id(@1)";
+                    break;
+            }
+            return ExecuteScalar<int>(sql, indexName, tableName, dbName) > 0;
+        }
+
+        public IEnumerable<T> DapperQuery<T>(string sql, object param = null)
+        {
+            return Query2<T>(sql, param);
+        }
+
         public IEnumerable<T> Query2<T>(string sql, object param = null)
         {
             IEnumerable<T> res = new List<T>();

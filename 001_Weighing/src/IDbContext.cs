@@ -359,5 +359,20 @@ namespace Weighing
         /// 获取数据表
         /// </summary>
         DataTable GetDataTable(string sql, params object[] args);
+
+        /// <summary>
+        /// 开启事务，返回持有该事务的上下文
+        /// </summary>
+        IDbContext BeginTrans();
+
+        /// <summary>
+        /// 判断数据表上是否存在指定名称的索引
+        /// </summary>
+        bool IndexExists(string indexName, string tableName, string dbName);
+
+        /// <summary>
+        /// Dapper 查询，参数取自 param 的属性
+        /// </summary>
+        IEnumerable<T> DapperQuery<T>(string sql, object param = null);
     }
 }

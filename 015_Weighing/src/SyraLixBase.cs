@@ -319,12 +319,12 @@ namespace Weighing
             try
             {
                 //将域名替换完整的请求地址
-                var url = string.Format("http://{0}/{1}", this.Options.DordadorURL.TrimEnd('/'), ApiLoginV2);
+                var url = string.Format("http://{0}/{1}", Options.DordadorURL.TrimEnd('/'), ApiLoginV2);
                 //上传的参数存储字符
                 var pars = new Dictionary<string, object>();
 
-                pars.Add("userName", this.Options.DordadorUserName);
-                pars.Add("pwd", this.Options.DordadorPassword);
+                pars.Add("userName", Options.DordadorUserName);
+                pars.Add("pwd", Options.DordadorPassword);
 
                 var result = Comm.HttpHelper.Post(url, string.Empty, pars,true, false);
                 if (result.IsEmpty())

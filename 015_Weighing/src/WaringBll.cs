@@ -56,7 +56,7 @@ namespace Weighing
             waringEntity.gross_pound_number = model.GateName;
             waringEntity.weighing_type = "";
             waringEntity.variety = model.AlarmTypeName.GetDescription();
-            if (model.ExceptionType != ExceptionTypeEnum.无异常)
+            if (model.ExceptionType != ExceptionTypeEnum.None)
             {
                 // The specification is set only for a real exception and stays null otherwise.
                 waringEntity.specification = model.ExceptionType.GetDescription();

@@ -12,6 +12,11 @@ namespace Weighing
         Purchase,
         Sales,
         Turnover,
-        Other
+        Other,
+        不限,
+        系统默认,
+        未知,
+        WeighingWarning,
+        SmartReceiving
     }
 }

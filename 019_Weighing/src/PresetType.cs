@@ -26,6 +26,7 @@ namespace Weighing
         PresetInfo18,
         PresetInfo19,
         PresetInfo20,
-        PresetInfo21
+        PresetInfo21,
+        GoodPresetInfo
     }
 }

@@ -5,7 +5,7 @@ namespace Weighing
     /// <summary>
     /// 数据库管理类
     /// </summary>
-    public static class DatabaseHelper
+    public static partial class DatabaseHelper
     {
         /// <summary>
         /// 数据库信息配置文件

@@ -88,7 +88,7 @@ namespace Weighing.BLL
                     item9.PortType = type.ToString();
                     
                     //更新数据
-                    this.db.Update(item9);
+                    this.db.Update<CommPortEntity>(item9);
                 }
             }
             catch (Exception ex)

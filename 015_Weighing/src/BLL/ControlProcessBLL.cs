@@ -49,7 +49,7 @@ namespace Weighing.BLL
         /// </summary>
         public ControlProcessEntity ClearProcessByStep(string processName,int Step)
         {
-            var item = this.ListCache.FirstOrDefault(p => p.Name == processName);
+            var item = this.ListCache.FirstOrDefault(p => p.ProcessName == processName);
             try
             {
                 if (item != null)

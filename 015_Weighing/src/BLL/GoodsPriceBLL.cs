@@ -119,7 +119,7 @@ namespace Weighing.BLL
             int result = 0;
             // dicts must contain "Price" and "GoodsCode" keys; a missing key throws
             // KeyNotFoundException.
-            decimal defaultPrice = Utils.ObjToDecimal(dicts["Price"]);
+            decimal defaultPrice = Utils.ObjToDecimal(dicts["Price"], 0);
             // The goods row is looked up again by code so its ID can key the price rows; if none
             // is found nothing is written and 0 is returned.
             PresetInfoEntity presetInfoEntity = goodsPresetBLL.GetModel("GoodsCode", dicts["GoodsCode"]);

@@ -42,7 +42,7 @@ namespace Weighing.BLL
                 helper.Password = opts.MqttPassword;
                 // The client id joins station id and lane number with a random 8-character code,
                 // so two clients at one lane do not take each other's session.
-                helper.ClientId = "MI-" + opts.DordadorStationId + opts.LaneNum + "-" + Utils.GetCheckCode(8);
+                helper.ClientId = "MI-" + opts.DordadorStationId + opts.LaneNum + "-" + SydaDor.Common.Utils.GetCheckCode(8);
                 helper.Connected += Helper_Connected;
                 helper.Received += Helper_Received;
                 helper.MqttMessage += Helper_MqttMessage;

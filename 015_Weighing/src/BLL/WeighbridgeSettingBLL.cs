@@ -31,7 +31,7 @@ namespace Weighing.BLL
         /// Returns null when no bridge has Enable equal to 1; with several enabled, the first in
         /// list order wins.
         /// </summary>
-        public WeighbridgeSettingEntity FirstEnableBridge => GetList().FirstOrDefault(m => m.Enable == 1);
+        public WeighbridgeSettingEntity FirstEnableBridge => GetList().FirstOrDefault(m => m.Enble);
 
         /// <summary>
         /// Updates every row with the given meter id and returns the affected row count, 0 when no

@@ -4,19 +4,14 @@ using System.Data;
 using System.IO;
 using System.Net;
 using System.Text;
-using JsonToObject;
+using static JalleLix.JsonToObject;
 using Newtonsoft.Json;
 using Weighing;
 using Weighing.Web;
-using Extensions = Weighing.Extensions;
 using ResultModel = Weighing.Comm.ResultModel;
 namespace JalleLix;
 public partial class JalleLix : SyraLixBase
 {
-	public int Recursive_data;
-
-	public int Recursive_image;
-
 	public DataSet Login(string url, Dictionary<string, object> dic)
 	{
 		LogHelper.Trace(bf.afp(1907799119));
@@ -528,70 +523,6 @@ public partial class JalleLix : SyraLixBase
 			LogHelper.Error(bf.afp(1907798392) + ex.Message);
 		}
 		return text;
-	}
-
-	/// <summary>
-	/// Builds a multipart/form-data request by hand. Each dictionary entry becomes a text part, and
-	/// the file bytes follow as the last part, closed by the end boundary. Returns null on any
-	/// exception, so callers test for null.
-	/// </summary>
-	protected static string Post(string url, byte[] file, Dictionary<string, string> dic)
-	{
-		string text3 = string.Empty;
-		try
-		{
-			// The boundary is built from the current tick count, so each request gets a distinct
-			// marker that is unlikely to appear inside the file bytes.
-			string text = bf.afp(1907801738) + DateTime.Now.Ticks.ToString(bf.afp(1907801812));
-			byte[] bytes = Encoding.ASCII.GetBytes(bf.afp(1907801820) + text + bf.afp(1907801793));
-			byte[] bytes2 = Encoding.ASCII.GetBytes(bf.afp(1907801820) + text + bf.afp(1907801800));
-			HttpWebRequest obj = (HttpWebRequest)WebRequest.Create(url);
-			obj.Method = bf.afp(1907798510);
-			obj.ContentType = bf.afp(1907801853) + text;
-			obj.KeepAlive = true;
-			obj.Credentials = CredentialCache.DefaultCredentials;
-			Encoding uTF = Encoding.UTF8;
-			string text2 = bf.afp(1907801624);
-			using (Stream stream2 = obj.GetRequestStream())
-			{
-				string text4 = string.Empty;
-				if (dic != null)
-				{
-					foreach (string key in dic.Keys)
-					{
-						stream2.Write(bytes, 0, bytes.Length);
-						string text5 = string.Format(text2, key, dic[key]);
-						byte[] bytes3 = uTF.GetBytes(text5);
-						stream2.Write(bytes3, 0, bytes3.Length);
-						// The file part takes its name from the value of whichever field key
-						// contains this text, compared in lower case. If several keys match, the
-						// last one wins. If none match, the name is empty.
-						if (key.ToLower().Contains(bf.afp(1907801680)))
-						{
-							text4 = dic[key].ToString();
-						}
-					}
-				}
-				string text6 = bf.afp(1907801665);
-				stream2.Write(bytes, 0, bytes.Length);
-				string text7 = string.Format(text6, bf.afp(1907801556), text4);
-				byte[] bytes4 = uTF.GetBytes(text7);
-				stream2.Write(bytes4, 0, bytes4.Length);
-				// The file must come after all text fields and before the closing boundary.
-				// Writing anything after it would fall outside the multipart body.
-				stream2.Write(file, 0, file.Length);
-				stream2.Write(bytes2, 0, bytes2.Length);
-			}
-			using (StreamReader streamReader = new StreamReader(((HttpWebResponse)obj.GetResponse()).GetResponseStream(), Encoding.UTF8))
-			{
-				text3 = streamReader.ReadToEnd();
-			}
-		}
-		catch (Exception)
-		{
-			return null;
-		}
-		return text3;
 	}
 
 	/// <summary>

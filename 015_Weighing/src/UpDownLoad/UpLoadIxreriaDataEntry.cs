@@ -2,7 +2,6 @@ using ArxOne.MrAdvice.Annotation;
 using Newtonsoft.Json;
 using NLog;
 using Weighing.BLL;
-using static Weighing.UpDownLoad.UpLoadDgzcDataEntry;
 
 namespace Weighing.UpDownLoad
 {

@@ -102,6 +102,12 @@ namespace Weighing.Entity
             get { return _logtext; }
             set { _logtext = value; }
         }
+
+        /// <summary>
+        /// 客户端IP
+        /// </summary>
+        [ColumnAttribute("IP")]
+        public string IP { get; set; }
         
       
         #endregion

@@ -1,3 +1,4 @@
+using System;
 using Weighing.Comm;
 
 namespace Weighing.Entity
@@ -33,5 +34,10 @@ namespace Weighing.Entity
         /// </summary>
         [ColumnAttribute("Remarks")]
         public string Remarks { get; set; }
+
+        /// <summary>
+        /// 更新时间
+        /// </summary>
+        public DateTime? updated_time { get; set; }
     }
 }

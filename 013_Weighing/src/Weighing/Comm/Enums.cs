@@ -61,7 +61,27 @@ namespace Weighing.Comm
         /// 不包含
         /// </summary>
         [Description("not in")]
-        NotIn
+        NotIn,
+        /// <summary>
+        /// 为空
+        /// </summary>
+        [Description("is")]
+        IsNull,
+        /// <summary>
+        /// 不为空
+        /// </summary>
+        [Description("is not")]
+        IsNotNull,
+        /// <summary>
+        /// 左匹配
+        /// </summary>
+        [Description("like")]
+        LeftLike,
+        /// <summary>
+        /// 右匹配
+        /// </summary>
+        [Description("like")]
+        RightLike
     }
 
     /// <summary>

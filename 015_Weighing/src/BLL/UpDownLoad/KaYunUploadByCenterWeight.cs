@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using Weighing.Comm;
 using Weighing.Entity;
-using Json = Weighing.Comm.Json;
+using Json = Weighing.Json;
 using Weighing.Entity.ThirdParty;
 using Weighing.BLL.ThirdParty;
 using Newtonsoft.Json;

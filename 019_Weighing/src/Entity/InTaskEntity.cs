@@ -1,0 +1,48 @@
+using System;
+using Weighing.Comm;
+
+namespace Weighing.Entity
+{
+    /// <summary>
+    /// 协同入场任务（CJ_InTask 表）
+    /// </summary>
+    [Table("CJ_InTask")]
+    [PrimaryKey("id", AutoIncrement = false)]
+    public class InTaskEntity : BaseEntity
+    {
+        /// <summary>
+        /// 主键
+        /// </summary>
+        public string id { get; set; }
+
+        /// <summary>
+        /// 订单行主键
+        /// </summary>
+        public string pk_order_b { get; set; }
+
+        /// <summary>
+        /// 订单编号
+        /// </summary>
+        public string ordercode { get; set; }
+
+        /// <summary>
+        /// 供应商
+        /// </summary>
+        public string suppliername { get; set; }
+
+        /// <summary>
+        /// 物料名称
+        /// </summary>
+        public string matername { get; set; }
+
+        /// <summary>
+        /// 规格型号
+        /// </summary>
+        public string materialspec { get; set; }
+
+        /// <summary>
+        /// 创建时间
+        /// </summary>
+        public DateTime? createDate { get; set; }
+    }
+}
