@@ -18,7 +18,7 @@ namespace Weighing
     /// the DbSet it builds, reads table and key names from the entity's PocoData mapping, and can
     /// archive a month of rows into a suffixed history table.
     /// </summary>
-    public class DBService<T> where T : BaseEntity, new()
+    public partial class DBService<T> where T : BaseEntity, new()
     {
         protected IDbContext db;
         protected ISqlAdapter sqlAdapter;

@@ -1,4 +1,5 @@
 using ArxOne.MrAdvice.Advice;
+using ArxOne.MrAdvice.Annotation;
 using Weighing.BLL;
 using Weighing.Comm;
 using Weighing.DB;

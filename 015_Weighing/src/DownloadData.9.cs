@@ -15,7 +15,6 @@ using System.Windows.Forms;
 using Weighing.BLL;
 using Weighing.Comm;
 using Weighing.Entity;
-using SpecificationModel = Weighing.BLL.SpecificationModel;
 
 namespace Weighing
 {
@@ -87,7 +86,7 @@ namespace Weighing
                     //查找本地数据库订单ID，比对，如果不存在，则新增订单        
                     //如果存在，则更新订单，下载后的订单ID，就是云端订单ID
 
-                    var downloadInfo = new downSignList();
+                    var downloadInfo = new StationDownSignRequest();
                     foreach (var item in orderDownLoad.result)
                     {
                         var count = 0;
@@ -167,7 +166,7 @@ namespace Weighing
                         // downloaded.
                         if (count > 0)
                         {
-                            downloadInfo.downSign.Add(new downSign { id = item.id.ToInt32(), isDownload = 1 });
+                            downloadInfo.downSign.Add(new StationDownSignItem { id = item.id.ToInt32(), isDownload = 1 });
                         }
 
                     }
@@ -417,7 +416,7 @@ namespace Weighing
 
                     var dr = new Weighing.BLL.PresetInfoBLL(PresetType.称重摄像头);
 
-                    var cameraSigns = new downSignList();
+                    var cameraSigns = new StationDownSignRequest();
                     foreach (var item in cameraDownLoad.data)
                     {
                         PresetInfoEntity presetInfo = new PresetInfoEntity();
@@ -435,7 +434,7 @@ namespace Weighing
                         // Only cameras whose save affected a row are acknowledged.
                         if (dr.Save(presetInfo, "SaveTime", "LatestModified", presetInfo.Field1, false) > 0)
                         {
-                            cameraSigns.downSign.Add(new downSign { id = item.ID, isDownload = 1 });
+                            cameraSigns.downSign.Add(new StationDownSignItem { id = item.ID, isDownload = 1 });
                         }
 
 
@@ -488,7 +487,7 @@ namespace Weighing
         /// <summary>
         /// 将本地数据库中还未上传成功的摄像头信息的下载状态上传到云端
         /// </summary>
-        private void UploadCameraDownloadStatus(downSignList signs)
+        private void UploadCameraDownloadStatus(StationDownSignRequest signs)
         {
             try
             {

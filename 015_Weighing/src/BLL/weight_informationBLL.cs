@@ -333,7 +333,7 @@ namespace Weighing.BLL
                 }
                 query.Add(new Where()
                 {
-                    Logic = LogicEnum.and,
+                    Logic = LogicEnum.And,
                     Field = "gross_weight_time",
                     Operator = OperatorEnum.拼接表达式,
                     Value = startTime + "','" + endTime
@@ -344,9 +344,9 @@ namespace Weighing.BLL
             {
                 query.Add(new Where()
                 {
-                    Logic = LogicEnum.and,
+                    Logic = LogicEnum.And,
                     Field = "stationid",
-                    Operator = OperatorEnum.等于,
+                    Operator = OperatorEnum.Equal,
                     Value = stationId ?? ""
                 });
             }
@@ -412,9 +412,9 @@ namespace Weighing.BLL
             var query = new List<Where>();
             query.Add(new Where()
             {
-                Logic = LogicEnum.and,
+                Logic = LogicEnum.And,
                 Field = "car_number",
-                Operator = OperatorEnum.等于,
+                Operator = OperatorEnum.Equal,
                 Value = carNumber ?? ""
             });
 

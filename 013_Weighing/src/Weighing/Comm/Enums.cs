@@ -81,7 +81,11 @@ namespace Weighing.Comm
         /// 右匹配
         /// </summary>
         [Description("like")]
-        RightLike
+        RightLike,
+        /// <summary>
+        /// 拼接表达式（值原样拼入条件）
+        /// </summary>
+        拼接表达式
     }
 
     /// <summary>
