@@ -7,6 +7,9 @@ namespace Weighing
     {
         None = 0,
         First = 1,
-        Second = 2
+        Second = 2,
+        Entry,
+        Exit,
+        TheEntryAndExit
     }
 }

@@ -124,7 +124,7 @@ namespace Weighing.BLL
         {
             // Takes the first match; with duplicate IPs the later rows are never returned, and an
             // unknown IP gives null.
-            return ListCache.FirstOrDefault(p => p.Ip == ip);
+            return ListCache.FirstOrDefault(p => p.IP == ip);
         }
     }
 }

@@ -152,5 +152,10 @@ namespace Weighing.Entity
         /// 站号
         /// </summary>
         public string StationNumber { get; set; }
+
+        /// <summary>
+        /// 用于 881 抓拍/录像（1 是）
+        /// </summary>
+        public int ciUse881 { get; set; }
     }
 }

@@ -41,5 +41,15 @@ namespace Weighing.Entity
         public DateTime EffectTime { get; set; }
 
       
+
+        /// <summary>
+        /// 客户状态（Y 有效）
+        /// </summary>
+        public string CustStatus { get; set; }
+
+        /// <summary>
+        /// 货品状态（Y 有效）
+        /// </summary>
+        public string GoodsStatus { get; set; }
     }
 }

@@ -167,6 +167,21 @@ namespace Weighing.Entity
         /// </summary>
         public bool IsListenIn { get; set; }
 
+        /// <summary>
+        /// 设备名称（如 HK）
+        /// </summary>
+        public string DeviceName { get; set; }
+
+        /// <summary>
+        /// 设备位置
+        /// </summary>
+        public string DevicePosition { get; set; }
+
+        /// <summary>
+        /// 用于 881 抓拍（1 是）
+        /// </summary>
+        public int ciUse881 { get; set; }
+
         #endregion
     }
 }

@@ -5,7 +5,7 @@ namespace Weighing.Comm
     /// <summary>
     /// 日期帮助类
     /// </summary>
-    public static class DateTimeHelper
+    public static partial class DateTimeHelper
     {
         /// <summary>
         /// 将System.DateTime时间格式转换为数据库时间格式
