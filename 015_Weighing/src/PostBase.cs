@@ -17,7 +17,7 @@ namespace Weighing
     /// (PostBase.2.cs). Every post returns the reply text, or an empty string when the request
     /// fails; the failure goes to the "LogError" log.
     /// </summary>
-    public abstract partial class PostBase
+    public abstract partial class PostBase : Weighing.Comm.BaseResult
     {
         /// <summary>
         /// Form fields of the platform posts, as Pribera/UpLoadRalvolinData sends them (sec-key,

@@ -494,7 +494,7 @@ public partial class JalleLix : SyraLixBase
 		byte[] array = null;
 		if (checkTcket)
 		{
-			body = JsonExt.SerializeObject(dic, deepObject: false, bf.afp(1907798342));
+			body = JsonExt.SerializeObject(dic, false, bf.afp(1907798342));
 			array = Encoding.UTF8.GetBytes(body);
 		}
 		else
