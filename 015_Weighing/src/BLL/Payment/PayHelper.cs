@@ -33,7 +33,7 @@ namespace Weighing.BLL.Payment
                         // A fixed fallback id is used when no device id is configured.
                         if (sn.IsEmpty()) sn = "A1234567";
 
-                        var result = WoSaiPayUtil.CheckIn(key, deviceId, sn);
+                        var result = SydaDor.BLL.WoSaiPayUtil.CheckIn(key, deviceId, sn);
                         // Logs a copy with "key" removed so the secret does not reach the debug
                         // log; the original result stays intact.
                         var logged = result?.DeepClone() as JObject;
