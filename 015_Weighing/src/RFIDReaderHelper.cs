@@ -33,7 +33,7 @@ namespace Weighing
                     reader = new KLUHFReader();
                     break;
                 case "美豪485":
-                    reader = new MHReader();
+                    reader = new MHReader(false);
                     break;
                 // Same reader class as the plain 485 model, with the constructor flag set to true
                 // for this variant.
@@ -47,7 +47,7 @@ namespace Weighing
             reader.Model = def.Model;
             string portStr = def.ComName;
             bool isTcp = portStr.Length > 3 && portStr.ToUpper().Substring(0, 3) == "TCP";
-            reader.PortType = isTcp ? KDDevice.KDPortType.Tcp : KDDevice.KDPortType.SerialPort;
+            reader.PortType = isTcp ? KDPortType.Tcp : KDPortType.SerialPort;
             reader.COMOrIP = portStr;
             // For a serial port this is the baud rate; for TCP the same setting holds the network
             // port number.
