@@ -92,7 +92,7 @@ namespace Weighing
             }
             catch (Exception ex)
             {
-                _log.Trace("上传部平台获取图片、视频 serialNumber=" + serialNumber + ",错误：" + ex.Message);
+                _logger.Trace("上传部平台获取图片、视频 serialNumber=" + serialNumber + ",错误：" + ex.Message);
                 return false;
             }
         }
@@ -266,7 +266,7 @@ namespace Weighing
                 jsonStrRecord = Newtonsoft.Json.JsonConvert.SerializeObject(model);
                 if (_isWritePriberaLog)
                 {
-                    _log.Trace("下发销售数据 serialNumber=" + serialNumber +
+                    _logger.Trace("下发销售数据 serialNumber=" + serialNumber +
                     ",uploadUrl=" + _uploadUrl + ",下发信息=" + jsonStrRecord + "");
                 }
 
@@ -274,7 +274,7 @@ namespace Weighing
 
                 if (_isWritePriberaLog)
                 {
-                    _log.Trace("下发销售数据 serialNumber=" + serialNumber +
+                    _logger.Trace("下发销售数据 serialNumber=" + serialNumber +
                         ",uploadUrl=" + _uploadUrl + ",返回信息=" + result);
                 }
 
@@ -288,23 +288,23 @@ namespace Weighing
                             "',UPLOAD_KD_SIGN=1 WHERE SERIAL_NUMBER = '" + sqlSerialNumber + "'";
                         if (weight_informationBLL.Instance.Execute(sql) > 0)
                         {
-                            _log.Trace(string.Format("ZZ平台接收成功，serialNumber:{0}，msg:{1}！", serialNumber, stateModel.code));
+                            _logger.Trace(string.Format("ZZ平台接收成功，serialNumber:{0}，msg:{1}！", serialNumber, stateModel.code));
                             return true;
                         }
                         else
                         {
-                            _log.Trace(string.Format("上传数据数据保存至数据库，依然失败！ serialNumber:{0}。", serialNumber));
+                            _logger.Trace(string.Format("上传数据数据保存至数据库，依然失败！ serialNumber:{0}。", serialNumber));
                         }
                     }
                     else
                     {
-                        _log.Trace(string.Format("ZZ平台接收返回信息:{0}，{1}。", stateModel.code, stateModel.message));
+                        _logger.Trace(string.Format("ZZ平台接收返回信息:{0}，{1}。", stateModel.code, stateModel.message));
                     }
                 }
             }
             catch (Exception ex)
             {
-                _log.Trace("上传数据数据保存至数据库，依然失败！ serialNumber:" + serialNumber + ",msg:" + ex.Message);
+                _logger.Trace("上传数据数据保存至数据库，依然失败！ serialNumber:" + serialNumber + ",msg:" + ex.Message);
             }
 
             try
@@ -315,7 +315,7 @@ namespace Weighing
             }
             catch (Exception ex)
             {
-                _log.Trace("ZZ平台销售数据状态更新失败msg：" + ex.Message);
+                _logger.Trace("ZZ平台销售数据状态更新失败msg：" + ex.Message);
             }
             return false;
         }

@@ -498,7 +498,7 @@ namespace Weighing.BLL
                 db.AddColumn(extTable, new ColumnInfo()
                 {
                     ColumnName = "pound_type",
-                    ColumnType = ColumnType.声明VarChar类型,
+                    ColumnType = ColumnType.Varchar,
                     Length = 50
                 });
                 // Existence is tested again after the copy. If the table is still missing, the
@@ -685,8 +685,8 @@ namespace Weighing.BLL
             {
                 model.DropDownList = items.Select<NameCodeItem, DropDownListModel>((NameCodeItem j) => new DropDownListModel
                 {
-                    Text = j.Name,
-                    Value = j.Code
+                    FieldName = j.name,
+                    FieldCode = j.code
                 }).ToList<DropDownListModel>();
             }
             model.IsRefresh = false;
@@ -700,7 +700,7 @@ namespace Weighing.BLL
                 string tempSql = "update " + TableName + " set AllowDisplay=1 where field_name=@field_name";
                 // The parameter is bound by the name field_name, so these statements use
                 // @field_name and not @FieldName.
-                IEnumerable<cy<string>> items = list.Select(f => new cy<string> { field_name = f });
+                var items = list.Select(f => new { field_name = f });
                 result = db.ExecuteBySql(tempSql, items);
             }
             return result;
@@ -714,7 +714,7 @@ namespace Weighing.BLL
             if (list != null && list.Count() > 0)
             {
                 string tempSql = string.Format("update {0} set hidden={1} where field_name=@field_name", TableName, hidden);
-                result = db.ExecuteBySql(tempSql, list.Select(f => new cy<string> { field_name = f }));
+                result = db.ExecuteBySql(tempSql, list.Select(f => new { field_name = f }));
             }
             return result;
         }
@@ -725,7 +725,7 @@ namespace Weighing.BLL
             if (list != null && list.Count() > 0)
             {
                 string tempSql = "update " + TableName + " set must_input=1 where field_name=@field_name";
-                IEnumerable<cy<string>> items = list.Select((f) => new cy<string> { field_name = f });
+                var items = list.Select((f) => new { field_name = f });
                 result = db.ExecuteBySql(tempSql, items);
             }
             return result;
@@ -738,7 +738,7 @@ namespace Weighing.BLL
         public FieldDefinitionEntity GetDefinitionInCache(string field)
         {
             // Names are compared exactly, with case sensitivity.
-            return ListCache.FirstOrDefault(m => m.field_name == field);
+            return ListCache.FirstOrDefault(m => m.FieldName == field);
         }
         /// <summary>
         /// 将称量信息字段定义为默认配置
@@ -757,7 +757,7 @@ namespace Weighing.BLL
                 result = HideAllFields();
                 result = ShowFields(list);
                 SetVisible(list, true);
-                FieldDefinitionEntity[] array = list.Select(t => new FieldDefinitionEntity { field_name = t }).ToArray();
+                FieldDefinitionEntity[] array = list.Select(t => new FieldDefinitionEntity { FieldName = t }).ToArray();
                 for (int j = 0; j < array.Length; j++)
                 {
                     array[j].forderid = new int?(j);

@@ -628,7 +628,7 @@ namespace Weighing.Pribera
             // The hash covers timeStampKey followed by the timestamp; the parameter name does not
             // match what is passed.
             string str = timeStampKey + companyid;
-            return Md5Helper.Md5(str);
+            return Weighing.Comm.Md5Helper.Md5(str);
         }
 
         /// <summary>
