@@ -89,11 +89,11 @@ namespace Weighing.Pribera
                 {
                     if (imageArrList != null && videoArrList != null)
                     {
-                        LogTrace.Trace(string.Format("获取{0}图片成功，数量：{1}，视频数量：{2}", weightInfoId, imageArrList.Count, videoArrList.Count));
+                        LogTrace(string.Format("获取{0}图片成功，数量：{1}，视频数量：{2}", weightInfoId, imageArrList.Count, videoArrList.Count));
                     }
                     else
                     {
-                        LogTrace.Trace("获取" + weightInfoId + "图片为null");
+                        LogTrace("获取" + weightInfoId + "图片为null");
                     }
                 }
 
@@ -212,7 +212,7 @@ namespace Weighing.Pribera
                 //_isWritePriberaLog=true时，写日志
                 if (_isWritePriberaLog)
 				{
-					LogTrace.Trace("id：" + weightInfoId + "，url：" + _uploadUrl + "，抬杆状态：" + _authorizeId + "，data：" + weighInfoOut + "，image:0");
+					LogTrace("id：" + weightInfoId + "，url：" + _uploadUrl + "，抬杆状态：" + _authorizeId + "，data：" + weighInfoOut + "，image:0");
 				}
 
 				var resultString = this.PostJson(_uploadUrl, postObj, true, true, _zcReqTimeout);//提交数据
@@ -220,7 +220,7 @@ namespace Weighing.Pribera
 				//_isWritePriberaLog=true时，写日志
 				if (_isWritePriberaLog)
 				{
-					LogTrace.Trace("id：" + weightInfoId + "，url：" + _uploadUrl + "，上传结果：" + resultString);
+					LogTrace("id：" + weightInfoId + "，url：" + _uploadUrl + "，上传结果：" + resultString);
 				}
 
 				if (!string.IsNullOrEmpty(resultString))//获取到了平台返回的结果
@@ -236,23 +236,23 @@ namespace Weighing.Pribera
 						var cnt2 = weight_informationBLL.Instance.Execute(sqlupdate2);
 						if (cnt2 > 0)
 						{
-							LogTrace.Trace(string.Format("{0}上传成功，服务端返回:{1}信息", weightInfoId, resultInt));
+							LogTrace(string.Format("{0}上传成功，服务端返回:{1}信息", weightInfoId, resultInt));
 							return true;
 						}
                         else
                         {
-                            LogTrace.Trace("记录" + weightInfoId + "更新weight_information表isUpload返回异常，请核查");
+                            LogTrace("记录" + weightInfoId + "更新weight_information表isUpload返回异常，请核查");
                         }
 					}
 					else
 					{
-						LogTrace.Trace(string.Format("上传不成功，服务端返回:{0}信息", resultInt));
+						LogTrace(string.Format("上传不成功，服务端返回:{0}信息", resultInt));
 					}
 				}
 			}
 			catch (Exception ex)
 			{
-				LogTrace.Trace("记录" + weightInfoId + ".UpLoadData,ex:" + ex.Message);
+				LogTrace("记录" + weightInfoId + ".UpLoadData,ex:" + ex.Message);
 			}
 
 			try
@@ -264,7 +264,7 @@ namespace Weighing.Pribera
 			}
 			catch (Exception ex)
 			{
-				LogTrace.Trace("UpLoadData,ex222222:" + ex.Message);
+				LogTrace("UpLoadData,ex222222:" + ex.Message);
 			}
 			return false;
 		}
@@ -314,11 +314,11 @@ namespace Weighing.Pribera
 				var result = this.PostJson(_aliveUrl, string.Empty, false, true, _zcReqTimeout);
 				if (_isWritePriberaLog)
 				{
-					LogTrace.Trace("alive:" + result + "；url：" + _aliveUrl);
+					LogTrace("alive:" + result + "；url：" + _aliveUrl);
 				}
 				if (string.IsNullOrEmpty(result))
 				{
-					LogError.Trace("alive:提交失败!");
+					LogError("alive:提交失败!");
 				}
 				else
 				{
@@ -326,13 +326,13 @@ namespace Weighing.Pribera
 					var resultInt = int.Parse(result);
 					if (resultInt < 1)
 					{
-						LogError.Trace(string.Format("alive:提交失败({0})!", resultInt));
+						LogError(string.Format("alive:提交失败({0})!", resultInt));
 					}
 				}
 			}
 			catch (Exception ex)
 			{
-				LogError.Trace("alive:提交失败:" + ex.Message);
+				LogError("alive:提交失败:" + ex.Message);
 			}
 		}
 	}
