@@ -431,7 +431,7 @@ namespace Weighing
         /// <param name="model"></param>
         /// <param name="strMonth"></param>
         /// <returns></returns>
-        private List<string> GetRecordList(BackupModel model, string strMonth)
+        public List<string> GetRecordList(BackupModel model, string strMonth)
         {
             string tbName = model.TableName;
             string dateField = model.DateField;

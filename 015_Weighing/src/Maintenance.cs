@@ -124,7 +124,7 @@ namespace Weighing
 
                 int bakupNumb = backupNumb;
                 //清除备份 .db
-                files = FileHelper.GetFiles(backupPath, ".db", System.IO.SearchOption.TopDirectoryOnly).ToList<string>();
+                files = FileHelper.GetFiles(backupPath, "*.db", System.IO.SearchOption.TopDirectoryOnly).ToList<string>();
                 files = files.Where(a => a.Contains("Weighing")).ToList<string>();
                 // Old copies are removed only once there are more than 30 files, and then only
                 // those more than 10 days old.
@@ -148,7 +148,7 @@ namespace Weighing
                     }
                 }
                 //清除备份 .ldf
-                files = FileHelper.GetFiles(backupPath, ".ldf", System.IO.SearchOption.TopDirectoryOnly).ToList<string>();
+                files = FileHelper.GetFiles(backupPath, "*.ldf", System.IO.SearchOption.TopDirectoryOnly).ToList<string>();
                 files = files.Where(a => a.Contains("Weighing")).ToList<string>();
                 if (files?.Count > bakupNumb)
                 {

@@ -543,7 +543,7 @@ namespace Weighing
                 }
                 //无图片
 
-                var files = FileHelper.GetFiles(PicturePath, serialNumber + ".jpg", SearchOption.TopDirectoryOnly);
+                var files = FileHelper.GetFiles(PicturePath, "*" + serialNumber + ".jpg", SearchOption.TopDirectoryOnly);
                 if (files == null || files.Length < 1)
                 {
                     return false;
@@ -655,7 +655,7 @@ namespace Weighing
                     {
                         return false;
                     }
-                    string[] files1 = FileHelper.GetFiles(VideoPath, serialNumber + ".mp4", SearchOption.TopDirectoryOnly);
+                    string[] files1 = FileHelper.GetFiles(VideoPath, "*" + serialNumber + ".mp4", SearchOption.TopDirectoryOnly);
                     if (files1 == null || files1.Length < 1)
                     {
                         return false;

@@ -193,7 +193,7 @@ namespace Weighing.Pribera
                     {
                         System.IO.Directory.CreateDirectory(filepath);
                     }
-                    string[] files = FileHelper.GetFiles(filepath, SN + ".png", System.IO.SearchOption.TopDirectoryOnly);
+                    string[] files = FileHelper.GetFiles(filepath, "*" + SN + ".png", System.IO.SearchOption.TopDirectoryOnly);
                     if (files == null || files.Length == 0)
                     {
                         obj.Code = 3;
