@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace Weighing
 {
@@ -28,5 +29,10 @@ namespace Weighing
         /// 版本
         /// </summary>
         public DateTime VerDate { get; set; }
+
+        /// <summary>
+        /// 表的列定义（整表建表时用）
+        /// </summary>
+        public List<ColumnInfo> columnInfo { get; set; }
     }
 }
