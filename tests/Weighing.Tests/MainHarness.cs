@@ -87,7 +87,7 @@ namespace Weighing.Tests
         /// </summary>
         public void WhenShown(string formType, Action<Form> action)
         {
-            var timer = new Timer { Interval = 200 };
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (sender, e) =>
             {
                 foreach (Form form in Application.OpenForms)
