@@ -401,9 +401,9 @@ namespace Weighing
             saveFileDialog1.ShowDialog();
             FileName = saveFileDialog1.FileName;
 
-            // A cancelled dialog leaves FileName empty. A chosen path always contains a drive
-            // colon, so the missing colon is how a cancel is detected.
-            if (FileName.IndexOf(":") < 0) return; //被点了取消
+            // A cancelled dialog leaves FileName empty. A chosen path is always rooted (with a
+            // drive colon on Windows, a leading / under Mono), so that is how a cancel is detected.
+            if (!System.IO.Path.IsPathRooted(FileName)) return; //被点了取消
             try
             {
                 Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.Application();
