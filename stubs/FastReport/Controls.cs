@@ -18,7 +18,7 @@ namespace FastReport.Preview
 
 namespace FastReport.Design.StandardDesigner
 {
-    public class DesignerControl : UserControl
+    public class DesignerControl : UserControl, System.ComponentModel.ISupportInitialize
     {
         public Report Report { get; set; }
         public bool AskSave { get; set; }
@@ -26,5 +26,7 @@ namespace FastReport.Design.StandardDesigner
         public bool ShowMainMenu { get; set; }
         public UIStyle UIStyle { get; set; }
         public void RefreshLayout() { }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }

@@ -208,7 +208,9 @@ namespace Weighing
                         Directory.CreateDirectory(@".\logs");
                     }
                     // Passing a folder path to Process.Start opens it in the shell's file browser.
-                    System.Diagnostics.Process.Start(@".\logs");
+                    // Mono opens no folder that way: there the desktop's opener, xdg-open, is run.
+                    if (Type.GetType("Mono.Runtime") != null) System.Diagnostics.Process.Start("xdg-open", Path.GetFullPath("logs"));
+                    else System.Diagnostics.Process.Start(@".\logs");
                     break;
                 case "Btn_PresetInformation":
                     foreach (Form frm in Application.OpenForms)
