@@ -19,6 +19,8 @@ namespace Weighing.Tests
         public string Scale => Path.Combine(Folder, "scale1");
         public string ScaleFeed => Path.Combine(Folder, "scale1-feed");
         private readonly Process socat;
+        private Exception failure;
+        private readonly System.Collections.Generic.List<System.Windows.Forms.Timer> watchers = new System.Collections.Generic.List<System.Windows.Forms.Timer>();
 
         public MainHarness(bool start = true)
         {
@@ -88,13 +90,17 @@ namespace Weighing.Tests
         public void WhenShown(string formType, Action<Form> action)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            watchers.Add(timer);
             timer.Tick += (sender, e) =>
             {
                 foreach (Form form in Application.OpenForms)
                 {
                     if (form.GetType().Name != formType || !form.Visible) continue;
                     timer.Stop();
+                    // A failed check is kept and thrown by Invoke once the window's code has
+                    // returned: thrown here it would break out of the modal loop.
                     try { action(form); }
+                    catch (Exception ex) { failure = failure ?? ex; }
                     finally { form.Close(); timer.Start(); }
                     return;
                 }
@@ -106,10 +112,15 @@ namespace Weighing.Tests
         {
             typeof(Main).GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)
                 .Invoke(Main, arguments);
+            Exception failed = failure;
+            failure = null;
+            if (failed != null) throw new Exception("in a form that " + method + " showed: " + failed.Message, failed);
         }
 
         public void Dispose()
         {
+            // The watchers end with the test, so that one test's actions never meet the next one's forms.
+            foreach (var timer in watchers) timer.Dispose();
             Main.Close();
             Main.Dispose();
             if (!socat.HasExited) socat.Kill();
