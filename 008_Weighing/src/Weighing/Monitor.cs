@@ -33,15 +33,23 @@ namespace Weighing
             {
                 PictureBox video = new PictureBox { Size = new Size(480, 300), BackColor = Color.Black, Margin = new Padding(4) };
                 Pnl_Video.Controls.Add(video);
-                if (row["Model"].ToString() == "华夏智信")
+                // A camera whose SDK cannot load or that does not answer keeps a black picture.
+                try
                 {
-                    IntPtr previewID = IntPtr.Zero;
-                    main.Preview(ref previewID, row["IP"].ToString(), video.Handle);
+                    if (row["Model"].ToString() == "华夏智信")
+                    {
+                        IntPtr previewID = IntPtr.Zero;
+                        main.Preview(ref previewID, row["IP"].ToString(), video.Handle);
+                    }
+                    else
+                    {
+                        int userID = -1, previewID = -1;
+                        main.Preview(ref userID, ref previewID, row["IP"].ToString(), row["Port"].ToString(), row["UserName"].ToString(), row["UserPassWord"].ToString(), video.Handle);
+                    }
                 }
-                else
+                catch (Exception ex)
                 {
-                    int userID = -1, previewID = -1;
-                    main.Preview(ref userID, ref previewID, row["IP"].ToString(), row["Port"].ToString(), row["UserName"].ToString(), row["UserPassWord"].ToString(), video.Handle);
+                    NLog.LogManager.GetLogger("Error_Nlog").Error("监控预览失败|" + row["PortName"] + "|" + ex.Message);
                 }
             }
         }
