@@ -197,7 +197,7 @@ namespace Weighing.Tests
                         .GetValue(form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
                     save.PerformClick();
                 });
-                harness.WhenShown("MessageBoxForm", form => message = MessageText(form));
+                harness.WhenShown("MessageBoxForm", form => message = Screen.MessageText(form));
                 harness.Invoke("Btn_DataOutput_Click", null, EventArgs.Empty);
                 Assert.Equal(file + "，导出成功", message);
                 using (var stream = File.OpenRead(file))
@@ -208,12 +208,6 @@ namespace Weighing.Tests
                     Assert.Equal(Today + "00001", sheet.GetRow(3).GetCell(0).StringCellValue);
                 }
             }
-        }
-
-        /// <summary>The text of Mono's message box form.</summary>
-        internal static string MessageText(Form form)
-        {
-            return (string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
     }
 }

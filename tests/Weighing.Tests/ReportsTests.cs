@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static Weighing.Tests.Screen;
 
 namespace Weighing.Tests
 {
@@ -12,16 +13,6 @@ namespace Weighing.Tests
     public class ReportsTests
     {
         private static readonly string Today = DateTime.Now.ToString("yyyyMMdd");
-
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        private static void Call(object form, string method, params object[] arguments)
-        {
-            form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, arguments);
-        }
 
         private static void AddRecords(MainHarness harness)
         {
@@ -31,8 +22,6 @@ namespace Weighing.Tests
                 "@s1", Today + "00001", "@s2", Today + "00002");
             harness.Main.Dataview("0");
         }
-
-        private static Button Nav(string name) => new Button { Name = name, Text = name };
 
         [Fact]
         public void ReportPrinting_PreviewsTheDefaultTemplate_OverTheGridsRecords()
@@ -46,10 +35,10 @@ namespace Weighing.Tests
                 using (report)
                 {
                     Assert.Equal(harness.Main, report.Owner);
-                    var list = Field<ListBox>(report, "Lst_TemplateList");
+                    var list = Get<ListBox>(report, "Lst_TemplateList");
                     Assert.Equal(new[] { "Statistical.frx" }, list.Items.Cast<string>());
                     Assert.Equal("Statistical.frx", list.SelectedItem);
-                    var shown = Field<FastReport.Preview.PreviewControl>(report, "Pvc_PoundPreview").Report;
+                    var shown = Get<FastReport.Preview.PreviewControl>(report, "Pvc_PoundPreview").Report;
                     Assert.EndsWith("Statistical.frx", shown.FileName);
                     Assert.Equal(2, report.FDataSet.Tables[0].Rows.Count);
                     Assert.Equal(new DateTime(2026, 3, 5, 9, 30, 0), shown.Parameters.FindByName("startDate").Value);
@@ -60,12 +49,12 @@ namespace Weighing.Tests
                     Assert.Single(Application.OpenForms.Cast<Form>(), f => f.Name == "StatisticalReport");
 
                     harness.Sql("UPDATE SystemSettings SET string='other.frx' WHERE Options='ReportTemplate'");
-                    Call(report, "Cms_Default_Click", null, EventArgs.Empty);
+                    Click(report, "Cms_Default_Click");
                     Assert.Equal("Statistical.frx", harness.Sql("SELECT string FROM SystemSettings WHERE Options='ReportTemplate'"));
 
                     bool designed = false;
                     harness.WhenShown("Fastreport", form => designed = true);
-                    Call(report, "Cms_Edit_Click", null, EventArgs.Empty);
+                    Click(report, "Cms_Edit_Click");
                     Assert.True(designed);
                     report.Close();
                 }
@@ -78,7 +67,7 @@ namespace Weighing.Tests
             using (var harness = new MainHarness())
             {
                 string message = null;
-                harness.WhenShown("MessageBoxForm", form => message = RecordsTests.MessageText(form));
+                harness.WhenShown("MessageBoxForm", form => message = MessageText(form));
                 harness.Invoke("Btn_ReportPrinting_Click", null, EventArgs.Empty);
                 using (var report = (StatisticalReport)Application.OpenForms["StatisticalReport"])
                 {
@@ -96,24 +85,24 @@ namespace Weighing.Tests
                 AddRecords(harness);
                 harness.WhenShown("FastReportSetting", form =>
                 {
-                    var list = Field<ListBox>(form, "Lst_TemplateList");
+                    var list = Get<ListBox>(form, "Lst_TemplateList");
                     Assert.Equal(new[] { "Weighingtype1.frx", "Weighingtype2.frx", "Weighingtype3.frx", "Weighingtype4.frx" }, list.Items.Cast<string>().OrderBy(s => s));
-                    Assert.Equal("Weighingtype2.frx", Field<TextBox>(form, "Txt_Saleprint").Text);
+                    Assert.Equal("Weighingtype2.frx", Get<TextBox>(form, "Txt_Saleprint").Text);
 
                     list.SelectedItem = "Weighingtype3.frx";
-                    var shown = Field<FastReport.Preview.PreviewControl>(form, "Pvc_PoundPreview").Report;
+                    var shown = Get<FastReport.Preview.PreviewControl>(form, "Pvc_PoundPreview").Report;
                     Assert.EndsWith("Weighingtype3.frx", shown.FileName);
                     Assert.Equal(new DateTime(2026, 3, 5, 9, 30, 0), shown.Parameters.FindByName("startDate").Value);
 
-                    Call(form, "Cms_Saleprint_Click", null, EventArgs.Empty);
-                    Assert.Equal("Weighingtype3.frx", Field<TextBox>(form, "Txt_Saleprint").Text);
+                    Click(form, "Cms_Saleprint_Click");
+                    Assert.Equal("Weighingtype3.frx", Get<TextBox>(form, "Txt_Saleprint").Text);
                     Assert.Equal("Weighingtype3.frx", harness.Sql("SELECT string FROM SystemSettings WHERE Options='Weighingtype2Print'"));
                     Assert.Equal("Weighingtype1.frx", harness.Sql("SELECT string FROM SystemSettings WHERE Options='Weighingtype1Print'"));
 
                     list.SelectedItem = "Weighingtype4.frx";
-                    Call(form, "Cms_Default_Click", null, EventArgs.Empty);
+                    Click(form, "Cms_Default_Click");
                     foreach (string box in new[] { "Txt_Purchaseprint", "Txt_Saleprint", "Txt_Insideprint", "Txt_Otherprint" })
-                        Assert.Equal("Weighingtype4.frx", Field<TextBox>(form, box).Text);
+                        Assert.Equal("Weighingtype4.frx", Get<TextBox>(form, box).Text);
                     Assert.Equal(4L, harness.Sql("SELECT count(*) FROM SystemSettings WHERE Options LIKE 'Weighingtype_Print' AND string='Weighingtype4.frx'"));
                 });
                 harness.Invoke("NavigationBar_Btn_OptionClick", Nav("Btn_PoundListDesign"), EventArgs.Empty);
@@ -140,15 +129,15 @@ namespace Weighing.Tests
                 main.Dgv_WeighingMain.CurrentCell = main.Dgv_WeighingMain.Rows[0].Cells[0];
                 harness.WhenShown("PictureVideo", form =>
                 {
-                    Assert.Equal(serial, Field<TextBox>(form, "Txt_SN").Text);
-                    var files = Field<ListBox>(form, "Lst_Files");
+                    Assert.Equal(serial, Get<TextBox>(form, "Txt_SN").Text);
+                    var files = Get<ListBox>(form, "Lst_Files");
                     Assert.Equal(new[] { serial + "_gross_1.kd", serial + "_gross_1.mp4" }, files.Items.Cast<string>());
-                    Assert.Equal(new Size(40, 30), Field<PictureBox>(form, "Pic_Show").Image.Size);
+                    Assert.Equal(new Size(40, 30), Get<PictureBox>(form, "Pic_Show").Image.Size);
                     files.SelectedIndex = 1;
-                    Assert.Equal(main.VideoPath + serial + "_gross_1.mp4", Field<AxWMPLib.AxWindowsMediaPlayer>(form, "MediaPlayer").URL);
+                    Assert.Equal(main.VideoPath + serial + "_gross_1.mp4", Get<AxWMPLib.AxWindowsMediaPlayer>(form, "MediaPlayer").URL);
 
-                    Field<TextBox>(form, "Txt_SN").Text = "";
-                    Call(form, "Btn_Search_Click", null, EventArgs.Empty);
+                    Get<TextBox>(form, "Txt_SN").Text = "";
+                    Click(form, "Btn_Search_Click");
                     Assert.Equal(3, files.Items.Count);
                 });
                 harness.Invoke("Btn_WeighingPictures_Click", null, EventArgs.Empty);
