@@ -188,12 +188,19 @@ namespace Weighing.Tests
                     Find("Txt_decimal2").Text = "1";
                     Click(form, "Btn_Save_Click", Find("Btn_Save2"));
 
+                    // The IO module's tab saves its port the same way.
+                    Assert.Equal("IO模块", Get<TabPage>(form, "Tp_IO").Text);
+                    Find("Cmb_ComName5").Text = "/tmp/weighing-io";
+                    ((CheckBox)Find("Chk_Enble5")).Checked = true;
+                    Click(form, "Btn_Save_Click", Find("Btn_Save5"));
+
                     // The decimals of scale 1 apply to the open port at once.
                     Find("Txt_decimal1").Text = "2";
                     Click(form, "Btn_Save_Click", Find("Btn_Save1"));
                 });
                 Maintenance(harness, "Tsmi_CommPort");
-                Assert.Equal(new[] { "保存成功", "保存成功" }, messages);
+                Assert.Equal(new[] { "保存成功", "保存成功", "保存成功" }, messages);
+                Assert.Equal("/tmp/weighing-io True", harness.Sql("SELECT ComName || ' ' || Enble FROM CommPort WHERE ID=5"));
                 Assert.Equal("4800", harness.Sql("SELECT ComBaudrate FROM CommPort WHERE ID=2"));
                 Assert.Equal("2", harness.Sql("SELECT ComParity FROM CommPort WHERE ID=2"));
                 Assert.Equal("1", harness.Sql("SELECT decimal FROM CommPort WHERE ID=2"));
