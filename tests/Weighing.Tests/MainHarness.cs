@@ -19,8 +19,6 @@ namespace Weighing.Tests
         public string Scale => Path.Combine(Folder, "scale1");
         public string ScaleFeed => Path.Combine(Folder, "scale1-feed");
         private readonly Process socat;
-        private Exception failure;
-        private readonly System.Collections.Generic.List<System.Windows.Forms.Timer> watchers = new System.Collections.Generic.List<System.Windows.Forms.Timer>();
 
         public MainHarness(bool start = true)
         {
@@ -82,6 +80,9 @@ namespace Weighing.Tests
                     return float.TryParse(Main.Weighbridge1.Btn_Data.Text, out float shown) && shown == weight && Main.StableSignal1;
                 }, 20000);
         }
+
+        private Exception failure;
+        private readonly System.Collections.Generic.List<System.Windows.Forms.Timer> watchers = new System.Collections.Generic.List<System.Windows.Forms.Timer>();
 
         /// <summary>
         /// Runs while the window's code shows a modal form: each time a form of that type is open,
