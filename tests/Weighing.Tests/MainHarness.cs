@@ -91,7 +91,6 @@ namespace Weighing.Tests
         public void WhenShown(string formType, Action<Form> action)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            watchers.Add(timer);
             timer.Tick += (sender, e) =>
             {
                 foreach (Form form in Application.OpenForms)
@@ -107,6 +106,7 @@ namespace Weighing.Tests
                 }
             };
             timer.Start();
+            watchers.Add(timer);
         }
 
         public void Invoke(string method, params object[] arguments)
