@@ -95,6 +95,9 @@ namespace Weighing.Tests
                 }, 20000);
         }
 
+        private Exception failure;
+        private readonly System.Collections.Generic.List<System.Windows.Forms.Timer> watchers = new System.Collections.Generic.List<System.Windows.Forms.Timer>();
+
         /// <summary>
         /// Runs while the window's code shows a modal form: each time a form of that type is open,
         /// the action gets it (a message box: its text) and the form is closed.
@@ -108,22 +111,31 @@ namespace Weighing.Tests
                 {
                     if (form.GetType().Name != formType || !form.Visible) continue;
                     timer.Stop();
+                    // A failed check is kept and thrown by Invoke once the window's code has
+                    // returned: thrown here it would break out of the modal loop.
                     try { action(form); }
+                    catch (Exception ex) { failure = failure ?? ex; }
                     finally { form.Close(); timer.Start(); }
                     return;
                 }
             };
             timer.Start();
+            watchers.Add(timer);
         }
 
         public void Invoke(string method, params object[] arguments)
         {
             typeof(Main).GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)
                 .Invoke(Main, arguments);
+            Exception failed = failure;
+            failure = null;
+            if (failed != null) throw new Exception("in a form that " + method + " showed: " + failed.Message, failed);
         }
 
         public void Dispose()
         {
+            // The watchers end with the test, so that one test's actions never meet the next one's forms.
+            foreach (var timer in watchers) timer.Dispose();
             Main.Close();
             Main.Dispose();
             if (!socat.HasExited) socat.Kill();
