@@ -12,6 +12,14 @@ namespace SydaDor.Common
         private const string CheckCodeChars = "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz";
 
         /// <summary>
+        /// 转换为Int32 (the same conversion as Weighing.Utils.StrToInt)
+        /// </summary>
+        public static int StrToInt(object expression, int defValue)
+        {
+            return Weighing.Utils.StrToInt(expression, defValue);
+        }
+
+        /// <summary>
         /// 生成指定长度的随机校验码 (digits and letters)
         /// </summary>
         public static string GetCheckCode(int length)
