@@ -31,6 +31,10 @@ namespace Weighing
         public static List<FontModel> CarNumberList = [];
         public static List<FontModel> LetterList = [];
         /// <summary>
+        /// 字母键图片目录 (the key's Code is appended to it)
+        /// </summary>
+        public static string LetterUrl = AppDomain.CurrentDomain.BaseDirectory + "Data\\letter\\";
+        /// <summary>
         /// 称重消息界面
         /// </summary>
         public static string WeightMessage = $"{(char)0xe66e} 正在称重...";

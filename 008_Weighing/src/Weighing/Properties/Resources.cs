@@ -3,7 +3,7 @@ using System.Drawing;
 namespace Weighing.Properties
 {
     /// <summary>The button pictures of the main window, embedded beside this file as PNGs.</summary>
-    internal static class Resources
+    internal static partial class Resources
     {
         internal static Bitmap WeighingPictures => Load("WeighingPictures");
         internal static Bitmap DisplayField => Load("DisplayField");

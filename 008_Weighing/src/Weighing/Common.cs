@@ -1,0 +1,31 @@
+using System.Windows.Forms;
+
+namespace Weighing
+{
+    /// <summary>
+    /// Helpers shared by the kiosk pages.
+    /// </summary>
+    public static class Common
+    {
+        /// <summary>
+        /// Puts the text of the pressed key (the FontControl's Tag) into the text box: at the caret,
+        /// or in place of the whole text when replace is true.
+        /// </summary>
+        public static void InsertBlock(TextBox txt, object sender, bool replace)
+        {
+            string text = (sender as Control)?.Tag as string;
+            if (string.IsNullOrEmpty(text))
+                return;
+            if (replace)
+            {
+                txt.Text = text;
+                txt.SelectionStart = txt.Text.Length;
+                return;
+            }
+            int start = txt.SelectionStart;
+            txt.Text = txt.Text.Remove(start, txt.SelectionLength).Insert(start, text);
+            txt.SelectionStart = start + text.Length;
+            txt.Focus();
+        }
+    }
+}
