@@ -25,7 +25,7 @@ namespace Weighing
         private SydaDor.Controls.HeaderControl header;
         private Weighing.UserControls.StepControl step;
         private SydaDor.Controls.FooterControl footer;
-        private WeighViewer viewer;
+        private WeightViewer viewer;
         private System.Windows.Forms.Label lblTip;
         private SydaDor.Controls.PrevHomeControl prevHome;
         private System.Windows.Forms.Label lblTitle;
@@ -78,7 +78,7 @@ namespace Weighing
             base.InitForm();
             if (ClientData.IsFirst) { this.step.SetStepImage = Image.FromFile(@"images/comm/step1.2.png"); }
             else { step.SetStepImage = Image.FromFile(@"images/comm/step2.2.png"); };
-            viewer.ShowWeighInfo(ClientData.WeightMessage);
+            viewer.ShowMessage(ClientData.WeightMessage);
             this.lblTitle.Text = "车号";
             this.prevHome.HomeClick += PrevHome_HomeClick;
             this.prevHome.PrevClick += PrevHome_PrevClick;
@@ -147,12 +147,12 @@ namespace Weighing
 
         void CarNumber_FontClick(object sender, EventArgs e)
         {
-            Utils.BtnClickEven(this.txtCarNo, sender);
+            Common.InsertBlock(this.txtCarNo, sender, false);
         }
 
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            Utils.OpenForm(this, PageHelper.GetHomeForm());
+            this.OpenForm(Common.GetHomeForm());
         }
 
         private void PrevHome_PrevClick(object sender, EventArgs e)
@@ -161,11 +161,11 @@ namespace Weighing
             // otherwise to Second_Step2.
             if (ClientData.IsFirst || opt.SecondWeightNotScanCode)
             {
-                Utils.OpenForm(this, new Comm_Choice());
+                this.OpenForm(new Comm_Choice());
             }
             else
             {
-                Utils.OpenForm(this, new Second_Step2());
+                this.OpenForm(new Second_Step2());
             }
         }
 
@@ -204,7 +204,7 @@ namespace Weighing
                         }
                     }
                 }
-                Utils.OpenForm(this, new First_Step3(false));
+                this.OpenForm(new First_Step3(false));
             }
             else
             {
@@ -247,19 +247,19 @@ namespace Weighing
                                             weightObject.net_weight = 0;
                                             weightObject.second_weight_value = 0;
                                             ClientData.WeightInfo = weightObject;
-                                            Utils.OpenForm(this, new Second_Step4());
+                                            this.OpenForm(new Second_Step4());
                                             return;
                                         }
                                     }
                                     // Reached when the record was already converted or the time
                                     // window has passed.
                                     ClientData.WeighingResult = "该车辆存在过磅记录，如此次过磅需重新称量毛重请返回，继续计量请补录！";
-                                    Utils.OpenForm(this, new Second_Step3());
+                                    this.OpenForm(new Second_Step3());
                                 }
                                 else
                                 {
                                     ClientData.WeightInfo = weightObject;
-                                    Utils.OpenForm(this, new Second_Step4());
+                                    this.OpenForm(new Second_Step4());
                                 }
                             }
                             else
@@ -267,13 +267,13 @@ namespace Weighing
                                 // A record in weight_information with no matching weighing record
                                 // is treated like an unknown plate.
                                 ClientData.WeighingResult = "补录车辆，则该车辆有称重数据但未称量，补录完成后需要重新称量才能计量！";
-                                Utils.OpenForm(this, new Second_Step3());
+                                this.OpenForm(new Second_Step3());
                             }
                         }
                         else
                         {
                             ClientData.WeighingResult = "补录车辆，则该车辆有称重数据但未称量，补录完成后需要重新称量才能计量！";
-                            Utils.OpenForm(this, new Second_Step3());
+                            this.OpenForm(new Second_Step3());
                         }
                     }
                     else
@@ -283,11 +283,11 @@ namespace Weighing
                         {
                             ClientData.WeightInfo = Bus_WeightBLL.Instance.Select.Where(p => p.serial_number == info.serial_number)
                             .ToOne();
-                            Utils.OpenForm(this, new Second_Step4());
+                            this.OpenForm(new Second_Step4());
                         }
                         else
                         {
-                            Utils.OpenForm(this, new Second_Step3());
+                            this.OpenForm(new Second_Step3());
                         }
                     }
                 }
@@ -357,7 +357,7 @@ namespace Weighing
             this.lblTitle = new System.Windows.Forms.Label();
             this.txtCarNo = new System.Windows.Forms.TextBox();
             this.prevHome = new SydaDor.Controls.PrevHomeControl();
-            this.viewer = new WeighViewer();
+            this.viewer = new WeightViewer();
             this.footer = new SydaDor.Controls.FooterControl();
             this.step = new Weighing.UserControls.StepControl();
             this.header = new SydaDor.Controls.HeaderControl();
@@ -414,7 +414,7 @@ namespace Weighing
             // 
             // viewer
             // 
-            this.viewer.DetailMsg = null;
+            this.viewer.Value = null;
             this.viewer.Location = new System.Drawing.Point(260, 120);
             this.viewer.Name = "viewer";
             this.viewer.Size = new System.Drawing.Size(1000, 190);

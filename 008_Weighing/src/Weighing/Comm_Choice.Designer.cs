@@ -74,7 +74,7 @@ namespace Weighing
             // 
             // viewer
             // 
-            this.viewer.SetText(null);
+            this.viewer.Chanage(null);
             this.viewer.Location = new System.Drawing.Point(260, 120);
             this.viewer.Name = "viewer";
             this.viewer.Size = new System.Drawing.Size(1000, 190);

@@ -34,7 +34,7 @@ namespace Weighing
 
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            FormHelper.Show_(this, new Main());
+            this.OpenForm(new Main());
         }
 
 
@@ -49,12 +49,12 @@ namespace Weighing
             // back to Main.
             if (ClientData.WeighingMode == WeighingModeEnum.AutoFace)
             {
-                FormHelper.Show_(this, new FaceAuthentication(), false);
+                this.OpenForm(new FaceAuthentication(), false);
             }
             else
             {
 
-                FormHelper.Show_(this, new Main(), true);
+                this.OpenForm(new Main(), true);
             }
         }
 
@@ -71,7 +71,7 @@ namespace Weighing
             //初始化
             Init();
             //显示车牌录入界面
-            FormHelper.Show_(this, new Comm_CarNumber());
+            this.OpenForm(new Comm_CarNumber());
         }
         /// <summary>
         /// 初始化数据
@@ -115,9 +115,9 @@ namespace Weighing
             Init();
             //显示车牌录入界面
             if (opt.SecondWeightNotScanCode)
-                FormHelper.Show_(this, new Comm_CarNumber());
+                this.OpenForm(new Comm_CarNumber());
             else
-                FormHelper.Show_(this, new Second_Step2());
+                this.OpenForm(new Second_Step2());
         }
     }
 }

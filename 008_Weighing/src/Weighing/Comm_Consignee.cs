@@ -47,17 +47,17 @@ namespace Weighing
             // first or second weighing flow.
             if (ClientData.IsFirst)
             {
-                FormHelper.Show_(this, new First_Step3(false)); ;
+                this.OpenForm(new First_Step3(false)); ;
             }
             else
             {
-                FormHelper.Show_(this, new Second_Step4());
+                this.OpenForm(new Second_Step4());
             }
         }
 
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            FormHelper.Show_(this, new Main(), true);
+            this.OpenForm(new Main(), true);
         }
 
         /// <summary>
@@ -70,11 +70,11 @@ namespace Weighing
             // Back leads to the same screen as Confirm, only without saving the typed value.
             if (ClientData.IsFirst)
             {
-                FormHelper.Show_(this, new First_Step3(false));
+                this.OpenForm(new First_Step3(false));
             }
             else
             {
-                FormHelper.Show_(this, new Second_Step4());
+                this.OpenForm(new Second_Step4());
             }
         }
     }

@@ -45,17 +45,17 @@ namespace Weighing
             // IsFirst from the choice screen picks the first or second weighing flow to go on in.
             if (ClientData.IsFirst)
             {
-                FormHelper.Show_(this, new First_Step3(false)); ;
+                this.OpenForm(new First_Step3(false)); ;
             }
             else
             {
-                FormHelper.Show_(this, new Second_Step4());
+                this.OpenForm(new Second_Step4());
             }
         }
 
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            FormHelper.Show_(this, new Main(), true);
+            this.OpenForm(new Main(), true);
         }
 
         /// <summary>
@@ -69,11 +69,11 @@ namespace Weighing
             // unchanged.
             if (ClientData.IsFirst)
             {
-                FormHelper.Show_(this, new First_Step3(false));
+                this.OpenForm(new First_Step3(false));
             }
             else
             {
-                FormHelper.Show_(this, new Second_Step4());
+                this.OpenForm(new Second_Step4());
             }
         }
     }

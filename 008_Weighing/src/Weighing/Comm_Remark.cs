@@ -45,17 +45,17 @@ namespace Weighing
             // in.
             if (ClientData.IsFirst)
             {
-                FormHelper.Show_(this, new First_Step3(false)); ;
+                this.OpenForm(new First_Step3(false)); ;
             }
             else
             {
-                FormHelper.Show_(this, new Second_Step4());
+                this.OpenForm(new Second_Step4());
             }
         }
         
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            FormHelper.Show_(this, new Main(), true);
+            this.OpenForm(new Main(), true);
         }
 
         /// <summary>
@@ -68,11 +68,11 @@ namespace Weighing
             // Back goes where Confirm goes, but the typed remark is not saved to the record.
             if (ClientData.IsFirst)
             {
-                FormHelper.Show_(this, new First_Step3(false));
+                this.OpenForm(new First_Step3(false));
             }
             else
             {
-                FormHelper.Show_(this, new Second_Step4());
+                this.OpenForm(new Second_Step4());
             }
         }
     }

@@ -18,7 +18,7 @@ namespace Weighing
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Comm_Scanner));
-            this.viewer = new ViewerControl();
+            this.viewer = new WeightViewer();
             this.footer = new SydaDor.Controls.FooterControl();
             this.header = new SydaDor.Controls.HeaderControl();
             this.panel1 = new System.Windows.Forms.Panel();
@@ -42,7 +42,7 @@ namespace Weighing
             // 
             // viewer
             // 
-            this.viewer.ViewerText = null;
+            this.viewer.Value = null;
             this.viewer.Location = new System.Drawing.Point(140, 0);
             this.viewer.Name = "viewer";
             this.viewer.Size = new System.Drawing.Size(1000, 190);
@@ -290,7 +290,7 @@ namespace Weighing
 
         private SydaDor.Controls.HeaderControl header;
         private SydaDor.Controls.FooterControl footer;
-        private ViewerControl viewer;
+        private WeightViewer viewer;
         private System.Windows.Forms.Panel panel1;
         private Sunny.UI.UITextBox txtPlateNumber;
         private Sunny.UI.UITextBox txtSender;

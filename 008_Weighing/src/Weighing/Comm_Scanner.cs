@@ -18,13 +18,13 @@ namespace Weighing
         /// <summary>
         /// 扫描监听
         /// </summary>
-        private ScanCodeUtil _codeScanListener = new ScanCodeUtil();
+        private SydaDor.Plugin.CodeScanListener _codeScanListener = new SydaDor.Plugin.CodeScanListener();
         public Comm_Scanner()
         {
             InitializeComponent();
             // Subscribed in the constructor, before Start runs in Load, so the first scan already
             // reaches the handler.
-            _codeScanListener.ScanerEvent += new ScanCodeUtil.ScanerHandle(this.CodeScanListener_ScanerEvent);
+            _codeScanListener.ScanerEvent += new SydaDor.Plugin.CodeScanListener.ScanerHandle(this.CodeScanListener_ScanerEvent);
             lblMessage.Text = string.Empty;
         }
 
@@ -35,7 +35,7 @@ namespace Weighing
         protected override void InitForm()
         {
             base.InitForm();
-            viewer.OpenViewer(ClientData.WeightMessage);
+            viewer.ShowMessage(ClientData.WeightMessage);
             // Home and Prev both return to the Nav_Go screen.
             prevHome.HomeClick += PrevHome_HomeClick; ;
             prevHome.PrevClick += PrevHome_PrevClick;
@@ -50,7 +50,7 @@ namespace Weighing
         /// <param name="e"></param>
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            Utils.GoToForm(this, Utils.CreatForm("Nav_Go"), true);
+            this.OpenForm(Common.CreatForm("Nav_Go"), true);
         }
 
 
@@ -61,7 +61,7 @@ namespace Weighing
         /// <param name="e"></param>
         private void PrevHome_PrevClick(object sender, EventArgs e)
         {
-            Utils.GoToForm(this, Utils.CreatForm("Nav_Go"), true);
+            this.OpenForm(Common.CreatForm("Nav_Go"), true);
         }
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace Weighing
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Comm_Sign));
             this.prevHome = new SydaDor.Controls.PrevHomeControl();
-            this.viewer = new ViewerControl();
+            this.viewer = new WeightViewer();
             this.footer = new SydaDor.Controls.FooterControl();
             this.step = new Weighing.UserControls.StepControl();
             this.header = new SydaDor.Controls.HeaderControl();
@@ -98,7 +98,7 @@ namespace Weighing
         private SydaDor.Controls.HeaderControl header;
         private Weighing.UserControls.StepControl step;
         private SydaDor.Controls.FooterControl footer;
-        private ViewerControl viewer;
+        private WeightViewer viewer;
         private SydaDor.Controls.PrevHomeControl prevHome;
         private Weighing.UserControls.InfoControl inputInfo;
     }

@@ -17,7 +17,7 @@ namespace Weighing
         {
             base.InitForm();
             step.SetStepImage = Properties.Resources.sign;
-            viewer.OpenViewer(ClientData.WeightMessage);
+            viewer.ShowMessage(ClientData.WeightMessage);
             prevHome.HomeClick += PrevHome_HomeClick; ;
             prevHome.PrevClick += PrevHome_PrevClick;
             inputInfo.ItemTitle = "备注";
@@ -39,16 +39,16 @@ namespace Weighing
             // First weighings continue to First_Step3, later ones to Second_Step4.
             if (ClientData.IsFirst)
             {
-                Utils.GoToForm(this, new First_Step3(false), true);
+                this.OpenForm(new First_Step3(false), true);
             }
             else
             {
-                Utils.GoToForm(this, new Second_Step4(), true);
+                this.OpenForm(new Second_Step4(), true);
             }
         }
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            Utils.GoToForm(this, Utils.CreatForm("Nav_Go"), true);
+            this.OpenForm(Common.CreatForm("Nav_Go"), true);
         }
 
         private void PrevHome_PrevClick(object sender, EventArgs e)
@@ -56,11 +56,11 @@ namespace Weighing
             // Goes to the same step as confirm, but leaves memo10 unchanged.
             if (ClientData.IsFirst)
             {
-                Utils.GoToForm(this, new First_Step3(false), true);
+                this.OpenForm(new First_Step3(false), true);
             }
             else
             {
-                Utils.GoToForm(this, new Second_Step4(), true);
+                this.OpenForm(new Second_Step4(), true);
             }
         }
     }

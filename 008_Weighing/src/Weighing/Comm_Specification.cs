@@ -18,7 +18,7 @@ namespace Weighing
         private HeaderControl header;
         private StepControl step;
         private FooterControl footer;
-        private MessageViewer viewer;
+        private WeightViewer viewer;
         private PrevHomeControl prevHome;
         private InfoControl inputInfo;
 
@@ -35,7 +35,7 @@ namespace Weighing
         {
             base.InitForm();
             step.SetStepImage = Resources.Img_Step_3;
-            viewer.ReceiveMessage(ClientData.WeightMessage);
+            viewer.ShowMessage(ClientData.WeightMessage);
             prevHome.HomeClick += PrevHome_HomeClick;
             prevHome.PrevClick += PrevHome_PrevClick;
             inputInfo.ItemTitle = "规格";
@@ -103,7 +103,7 @@ namespace Weighing
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(Comm_Specification));
             this.prevHome = new PrevHomeControl();
-            this.viewer = new MessageViewer();
+            this.viewer = new WeightViewer();
             this.footer = new FooterControl();
             this.step = new StepControl();
             this.header = new HeaderControl();

@@ -1,4 +1,6 @@
+using System;
 using System.Windows.Forms;
+using SydaDor.Plugin;
 
 namespace Weighing
 {
@@ -7,6 +9,24 @@ namespace Weighing
     /// </summary>
     public static class Common
     {
+        /// <summary>The kiosk start page (Home, an IMainForm, found the plug-in way).</summary>
+        public static Form GetHomeForm()
+        {
+            return App.GetForm("Weighing.Home");
+        }
+
+        /// <summary>
+        /// The kiosk page whose class (in namespace Weighing) has this name; the start page when
+        /// there is no such page.
+        /// </summary>
+        public static Form CreatForm(string name)
+        {
+            Type type = typeof(Common).Assembly.GetType("Weighing." + name);
+            if (type == null || !typeof(Form).IsAssignableFrom(type))
+                return GetHomeForm();
+            return (Form)Activator.CreateInstance(type);
+        }
+
         /// <summary>
         /// Puts the text of the pressed key (the FontControl's Tag) into the text box: at the caret,
         /// or in place of the whole text when replace is true.

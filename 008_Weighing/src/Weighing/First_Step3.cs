@@ -31,7 +31,7 @@ namespace Weighing
             //步骤图
             step.SetStepImage = Resources.称重3;
 
-            viewer.SetValue(ClientData.WeightMessage);
+            viewer.ShowMessage(ClientData.WeightMessage);
 
 
             prevHome.HomeClick += PrevHome_HomeClick;
@@ -181,23 +181,23 @@ namespace Weighing
         {
             // The Name of the clicked picture box selects the form to show.
             PictureBox pic = (PictureBox)sender;
-            this.ShowForm(pic.Name);
+            this.OpenForm(Common.CreatForm(pic.Name));
         }
 
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            this.ShowForm(Common.GetHomeForm(), true);
+            this.OpenForm(Common.GetHomeForm(), true);
         }
         private void PrevHome_PrevClick(object sender, EventArgs e)
         {
             // Prev returns to the entry screen of the current mode.
             if (ClientData.WeighingMode == WeighingModeEnum.磅上称重)
             {
-                this.ShowForm(new Comm_Scanner(), true);
+                this.OpenForm(new Comm_Scanner(), true);
             }
             else
             {
-                this.ShowForm(new Comm_CarNumber(), true);
+                this.OpenForm(new Comm_CarNumber(), true);
             }
         }
 
@@ -315,7 +315,7 @@ namespace Weighing
                 if (ClientData.WeighingMode == WeighingModeEnum.驾驶室称重)
                 {
                     CopyData();
-                    this.ShowForm(new First_Step5(), true);
+                    this.OpenForm(new First_Step5(), true);
                     return;
                 }
 
@@ -325,7 +325,7 @@ namespace Weighing
                 if (opt.PayNetWeight && ClientData.WeighingMode == WeighingModeEnum.普通过磅 && ClientData.WeightInfo.InputWeight.ToDecimal() == 0)
                 {
                     CopyData();
-                    this.ShowForm(new First_Step5(), true);
+                    this.OpenForm(new First_Step5(), true);
                     return;
                 }
 
@@ -334,7 +334,7 @@ namespace Weighing
                     if (ClientData.WeightInfo.InputWeight.ToDecimal() == 0)
                     {
                         CopyData();
-                        this.ShowForm(new First_Step6(), true);
+                        this.OpenForm(new First_Step6(), true);
                         return;
                     }
                 }
@@ -350,14 +350,14 @@ namespace Weighing
                 if (isPayment && opt.PaymentEnabled)
                 {
                     // The payment screen comes next, so the copy is not made on this path.
-                    this.ShowForm(new First_Step4(), true);
+                    this.OpenForm(new First_Step4(), true);
                     return;
                 }
                 else
                 {
                     CopyData();
                     ClientData.IsShow = true;
-                    this.ShowForm(new First_Step5(), true);
+                    this.OpenForm(new First_Step5(), true);
                 }
             }
             catch (Exception ex)

@@ -1,10 +1,8 @@
-using Brush;
 using SydaDor.Common;
 using SydaDor.Controls;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Weighing.Business;
 using Weighing.Entity;
 using Weighing.UserControls;
 
@@ -25,7 +23,7 @@ namespace Weighing
 
         private FooterControl footer;
 
-        private WeightMessageViewer viewer;
+        private WeightViewer viewer;
 
         private Label lblTitle;
 
@@ -60,18 +58,18 @@ namespace Weighing
 
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            FormNavigator.SwitchForm(this, FormNavigator.CreateHomeForm(), true);
+            this.OpenForm(Common.GetHomeForm(), true);
         }
 
         private void PrevHome_PrevClick(object sender, EventArgs e)
         {
             // Going back builds a fresh step-three form rather than reusing an earlier instance.
-            FormNavigator.SwitchForm(this, new First_Step3(false), true);
+            this.OpenForm(new First_Step3(false), true);
         }
 
         private void picPay_Click(object sender, EventArgs e)
         {
-            FormNavigator.SwitchForm(this, new First_Step4_Pay(), true);
+            this.OpenForm(new First_Step4_Pay(), true);
         }
 
         protected override void Dispose(bool disposing)
@@ -87,7 +85,7 @@ namespace Weighing
         {
             new ComponentResourceManager(typeof(First_Step4));
             this.lblTitle = new Label();
-            this.viewer = new WeightMessageViewer();
+            this.viewer = new WeightViewer();
             this.footer = new FooterControl();
             this.step = new StepControl();
             this.prevHome = new PrevHomeControl();

@@ -16,7 +16,7 @@ namespace Weighing
         private void InitializeComponent()
         {
             this.lblTitle = new System.Windows.Forms.Label();
-            this.viewer = new WeightMessageViewer();
+            this.viewer = new UserControls.WeightViewer();
             this.footer = new SydaDor.Controls.FooterControl();
             this.step = new Weighing.UserControls.StepControl();
             this.prevHome = new SydaDor.Controls.PrevHomeControl();
@@ -45,7 +45,7 @@ namespace Weighing
             // 
             // viewer
             // 
-            this.viewer.Message = null;
+            this.viewer.Value = null;
             this.viewer.Location = new System.Drawing.Point(260, 120);
             this.viewer.Name = "viewer";
             this.viewer.Size = new System.Drawing.Size(1000, 190);
@@ -181,7 +181,7 @@ namespace Weighing
         private SydaDor.Controls.HeaderControl header;
         private Weighing.UserControls.StepControl step;
         private SydaDor.Controls.FooterControl footer;
-        private WeightMessageViewer viewer;
+        private UserControls.WeightViewer viewer;
         private System.Windows.Forms.Label lblTitle;
         private SydaDor.Controls.PrevHomeControl prevHome;
         private System.Windows.Forms.Label lblPayMsg;

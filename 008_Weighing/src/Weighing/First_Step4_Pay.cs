@@ -8,7 +8,6 @@ using SydaDor.BLL;
 using SydaDor.Common;
 using SydaDor.Controls;
 using SydaDor.Entity;
-using SydaDor.Entity元数据;
 using Weighing.UserControls;
 
 namespace Weighing
@@ -17,7 +16,7 @@ namespace Weighing
     {
         private bool _isPaying;
 
-        CodeScanListener _codeScanListener = new CodeScanListener();
+        SydaDor.Plugin.CodeScanListener _codeScanListener = new SydaDor.Plugin.CodeScanListener();
         readonly object _locker = new object();
         public First_Step4_Pay()
         {
@@ -126,9 +125,9 @@ namespace Weighing
             picArrow.Visible = true;
             lblScanText.Visible = true;
         }
-        private void PrevHome_HomeClick(object sender, EventArgs e) => JumpHelper.Jump(this, JumpHelper.GetHomeForm(), true);
-        private void PrevHome_PrevClick(object sender, EventArgs e) => JumpHelper.Jump(this, new First_Step4(), true);
-        private void CodeScanListener_ScanerEvent(CodeScanListener.CodeScanEventArgs codes)
+        private void PrevHome_HomeClick(object sender, EventArgs e) => this.OpenForm(Common.GetHomeForm(), true);
+        private void PrevHome_PrevClick(object sender, EventArgs e) => this.OpenForm(new First_Step4(), true);
+        private void CodeScanListener_ScanerEvent(SydaDor.Plugin.CodeScanListener.CodeScanEventArgs codes)
         {
             try
             {
@@ -448,13 +447,13 @@ namespace Weighing
                 this.BeginInvoke(new Action(() =>
                 {
                     //显示完成
-                    JumpHelper.Jump(this, new First_Step5(), true);
+                    this.OpenForm(new First_Step5(), true);
                 }));
             }
             else
             {
                 //显示完成
-                JumpHelper.Jump(this, new First_Step5(), true);
+                this.OpenForm(new First_Step5(), true);
             }
         }
         /// <summary>

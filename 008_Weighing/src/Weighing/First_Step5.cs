@@ -7,7 +7,6 @@ using SydaDor.BLL;
 using SydaDor.Common;
 using SydaDor.Controls;
 using SydaDor.Entity;
-using SydaDor.PrintUtility;
 using Newtonsoft.Json;
 using Weighing.Properties;
 using Weighing.UserControls;
@@ -26,7 +25,7 @@ namespace Weighing
         private StepControl step;
         private FooterControl footer;
 
-        private ucViewer viewer;
+        private WeightViewer viewer;
         private Label lblTitle;
         private PrevHomeControl prevHome;
         
@@ -69,7 +68,7 @@ namespace Weighing
             base.InitForm();
 
             step.SetStepImage = Resources.step05;
-            viewer.ShowData(ClientData.WeightMessage);
+            viewer.ShowMessage(ClientData.WeightMessage);
             prevHome.HomeClick += PrevHome_HomeClick;
             prevHome.PrevClick += PrevHome_PrevClick;
 
@@ -135,7 +134,7 @@ namespace Weighing
                 lblPayType.Text = ClientData.WeightInfo.memo11;
                 lblPayOrderNo.Text = ClientData.WeightInfo.memo12;
 
-                viewer.LablePaint(ClientData.WeightInfo.gross_weight.ToString());
+                viewer.Value = ClientData.WeightInfo.gross_weight.ToString();
             }
 
         }
@@ -287,7 +286,7 @@ namespace Weighing
             ComponentResourceManager resources = new ComponentResourceManager(typeof(First_Step5));
             this.lblTitle = new System.Windows.Forms.Label();
             this.prevHome = new SydaDor.Controls.PrevHomeControl();
-            this.viewer = new Weighing.UserControls.ucViewer();
+            this.viewer = new Weighing.UserControls.WeightViewer();
             this.footer = new SydaDor.Controls.FooterControl();
             this.step = new Weighing.UserControls.StepControl();
             this.picPrint = new System.Windows.Forms.PictureBox();

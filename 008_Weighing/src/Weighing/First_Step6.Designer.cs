@@ -26,7 +26,7 @@ namespace Weighing
             this.picFix = new System.Windows.Forms.PictureBox();
             this.print = new Weighing.UserControls.PrintControl();
             this.picRePrint = new System.Windows.Forms.PictureBox();
-            this.viewer = new WeightViewControl();
+            this.viewer = new UserControls.WeightViewer();
             ((System.ComponentModel.ISupportInitialize)(this.picHome)).BeginInit();
             this.panelMsg.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picFix)).BeginInit();
@@ -133,7 +133,7 @@ namespace Weighing
             // 
             // viewer
             // 
-            this.viewer.Msg = null;
+            this.viewer.Value = null;
             this.viewer.Location = new System.Drawing.Point(260, 120);
             this.viewer.Name = "viewer";
             this.viewer.Size = new System.Drawing.Size(1000, 190);
@@ -172,6 +172,6 @@ namespace Weighing
         private System.Windows.Forms.PictureBox picRePrint;
         private Weighing.UserControls.PrintControl print;
         private System.Windows.Forms.PictureBox picFix;
-        private WeightViewControl viewer;
+        private UserControls.WeightViewer viewer;
     }
 }

@@ -9,7 +9,6 @@ using SydaDor.Common;
 using SydaDor.Controls;
 using SydaDor.Entity;
 using SydaDor.Plugin;
-using SydaDor.Res;
 using Weighing.UserControls;
 
 namespace Weighing
@@ -89,7 +88,7 @@ namespace Weighing
             base.InitForm();
 
             step.SetStepImage = ImgRes.step6;
-            viewer.SetData(ClientData.WeightMessage);
+            viewer.ShowMessage(ClientData.WeightMessage);
 
             if (ClientData.WeightInfo.InputWeight.ToInt() > 0)
             {
@@ -101,7 +100,7 @@ namespace Weighing
             prevHome.HomeClick += PrevHome_HomeClick;
 
             prevHome.DisplayPrev = false;
-            viewer.SetMsg(ClientData.WeightInfo.gross_weight.ToString());
+            viewer.Value = ClientData.WeightInfo.gross_weight.ToString();
             // && binds tighter than ||: the buttons hide when a second-pay print lacks
             // InputWeight, when first weighings do not print, or when reprint is disabled.
             if (opt.SecondPayPrint && !ClientData.WeightInfo.InputWeight.HasValue || opt.FirstWeightNotPrint || !opt.EnableReprint)

@@ -1,10 +1,7 @@
-using CLDIP.Data;
 using FreeSql;
 using SydaDor.Entity;
 using SydaDor.BLL;
 using SydaDor.Plugin;
-using snCardNumber;
-using snDll;
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -12,10 +9,8 @@ using System.IO;
 using System.Linq;
 using System.Media;
 using System.Windows.Forms;
-using Weighing.Admin.Util;
 using SydaDor.Common;
 using System.Threading;
-using Weighing.Util;
 
 namespace Weighing
 {

@@ -5,13 +5,12 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using FreeSql;
-using Helper;
 using SydaDor.BLL;
 using SydaDor.Common;
 using SydaDor.Controls;
 using SydaDor.Entity;
 using Weighing.UserControls;
-using static GlobalSettings;
+using GlobalSettings;
 
 namespace Weighing
 {
@@ -25,7 +24,7 @@ namespace Weighing
         private SydaDor.Controls.HeaderControl header;
         private Weighing.UserControls.StepControl step;
         private SydaDor.Controls.FooterControl footer;
-        private WeightViewerControl viewer;
+        private WeightViewer viewer;
         private System.Windows.Forms.Label lblTitle;
         private SydaDor.Controls.PrevHomeControl prevHome;
         private System.Windows.Forms.PictureBox picConfirm;
@@ -53,7 +52,7 @@ namespace Weighing
             base.InitForm();
 
             step.SetStepImage = Images.step4_2;
-            viewer.Init(ClientData.WeightMessage);
+            viewer.ShowMessage(ClientData.WeightMessage);
 
             //返回首页
             prevHome.HomeClick += PrevHome_HomeClick;
@@ -107,7 +106,7 @@ namespace Weighing
                         ClientData.WeightInfo.net_weight = ClientData.WeightInfo.gross_weight - ClientData.WeightInfo.tare_weight;
 
 
-                        var charge = CommonHelper.GetWeightCharge(ClientData.WeightInfo.gross_weight.ToDecimal());
+                        var charge = Common.GetWeightCharge(ClientData.WeightInfo.gross_weight.ToDecimal());
                         if (opt.PayNetWeight && ClientData.WeighingMode == WeighingModeEnum.Default)
                         {
                             decimal netWeight = 0M;
@@ -120,7 +119,7 @@ namespace Weighing
                             {
                                 netWeight = weight.second_weight_value.ToDecimal() - weight.first_weight_value.ToDecimal();
                             }
-                            charge = CommonHelper.GetWeightCharge(netWeight);
+                            charge = Common.GetWeightCharge(netWeight);
                             ClientData.WeightInfo.weighing_charges = charge;
                             ClientData.WeightInfo.money = 0M;
                             
@@ -129,7 +128,7 @@ namespace Weighing
                         }
                         else if(ClientData.WeighingMode == WeighingModeEnum.Manual)//手工保存时,金额为0
                         {
-                            if (!CommonHelper.IsSpecialCar(ClientData.WeightInfo.car_serial))
+                            if (!Common.IsSpecialCar(ClientData.WeightInfo.car_serial))
                             {
                                 LogHelper.Info("称重单{0}的手工保存,不启用特殊车辆,金额为0", ClientData.WeightInfo.serial_number);
                                 ClientData.WeightInfo.money = 0M;
@@ -224,7 +223,7 @@ namespace Weighing
         /// <param name="e"></param>
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            this.OpenForm(CommonHelper.GetHomeForm(), true);
+            this.OpenForm(Common.GetHomeForm(), true);
         }
 
         /// <summary>
@@ -257,14 +256,14 @@ namespace Weighing
                 }
 
 
-                LogHelper.Debug(string.Format("称重的数据为{0}，窗口值为{1}", currentWeight, viewer.CurrentValue));
-                if (viewer.CurrentValue.ToInt() <= 0)
+                LogHelper.Debug(string.Format("称重的数据为{0}，窗口值为{1}", currentWeight, viewer.Value));
+                if (viewer.Value.ToInt() <= 0)
                 {
                     WeighingToast.Show("请将车开上地磅再试");
                     return;
                 }
 
-                currentWeight = viewer.CurrentValue.ToDecimal();
+                currentWeight = viewer.Value.ToDecimal();
                 ClientData.WeightInfo.second_weight_value = currentWeight;
                 SetWeightData();
 
@@ -315,10 +314,10 @@ namespace Weighing
                 //加入判断车辆类型,特殊车辆才收费
                 if (ClientData.WeighingMode == WeighingModeEnum.Manual)
                 {
-                    needPay = CommonHelper.IsSpecialCar(ClientData.WeightInfo.car_serial);
+                    needPay = Common.IsSpecialCar(ClientData.WeightInfo.car_serial);
                     if (needPay)
                     {
-                        var charge = CommonHelper.GetWeightCharge(ClientData.WeightInfo.second_weight_value.ToDecimal());
+                        var charge = Common.GetWeightCharge(ClientData.WeightInfo.second_weight_value.ToDecimal());
                         ClientData.WeightInfo.weighing_charges = charge;
                         ClientData.WeightInfo.money = 0M;
                         LogHelper.Info("称重单{0}的金额为{1}", ClientData.WeightInfo.serial_number, charge);
@@ -388,7 +387,7 @@ namespace Weighing
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Second_Step4));
             this.lblTitle = new System.Windows.Forms.Label();
             this.prevHome = new SydaDor.Controls.PrevHomeControl();
-            this.viewer = new WeightViewerControl();
+            this.viewer = new WeightViewer();
             this.footer = new SydaDor.Controls.FooterControl();
             this.step = new Weighing.UserControls.StepControl();
             this.picConfirm = new System.Windows.Forms.PictureBox();
@@ -421,7 +420,7 @@ namespace Weighing
             // 
             // viewer
             // 
-            this.viewer.CurrentValue = null;
+            this.viewer.Value = null;
             this.viewer.Location = new System.Drawing.Point(260, 120);
             this.viewer.Name = "viewer";
             this.viewer.Size = new System.Drawing.Size(1000, 190);

@@ -18,7 +18,7 @@ namespace Weighing
         private HeaderControl header;
         private StepControl step;
         private FooterControl footer;
-        private ViewerControl viewer;
+        private WeightViewer viewer;
         private System.Windows.Forms.Label lblTitle;
         private PrevHomeControl prevHome;
         private System.Windows.Forms.PictureBox picPay;
@@ -34,7 +34,7 @@ namespace Weighing
         {
             base.InitForm();
             step.SetStepImage = Resources.Step4;
-            viewer.SetTitle = ClientData.WeightMessage;
+            viewer.ShowMessage(ClientData.WeightMessage);
             prevHome.HomeClick += PrevHome_HomeClick;
             prevHome.PrevClick += PrevHome_PrevClick;
             // The print preview hides its picture on this screen.
@@ -43,13 +43,13 @@ namespace Weighing
 
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            Utils.SetFormLocation(this, Utils.GetFirstForm(), true);
+            this.OpenForm(Common.GetHomeForm(), true);
         }
 
         private void PrevHome_PrevClick(object sender, EventArgs e)
         {
             // Going back creates a new Step4 instead of reusing an earlier one.
-            Utils.SetFormLocation(this, new Second_Step4(), true);
+            this.OpenForm(new Second_Step4(), true);
         }
 
         private void picPay_Click(object sender, EventArgs e)
@@ -59,7 +59,7 @@ namespace Weighing
             // payment.
             if (ClientData.WeightInfo.weighing_charges > ClientData.WeightInfo.money || opt.SecondPayPrint || opt.PayNetWeight)
             {
-                Utils.SetFormLocation(this, new Second_Step5_Pay(), true);
+                this.OpenForm(new Second_Step5_Pay(), true);
             }
             else
             {
@@ -79,7 +79,7 @@ namespace Weighing
                 {
                     LogHelper.Debug("复重信息复制到新表,数据为空:{0}", ClientData.WeightInfo.serial_number);
                 }
-                Utils.SetFormLocation(this, new Second_Step6(), true);
+                this.OpenForm(new Second_Step6(), true);
             }
 
         }
@@ -107,7 +107,7 @@ namespace Weighing
         {
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(Second_Step5));
             this.lblTitle = new System.Windows.Forms.Label();
-            this.viewer = new Weighing.ViewerControl();
+            this.viewer = new WeightViewer();
             this.footer = new FooterControl();
             this.step = new StepControl();
             this.prevHome = new PrevHomeControl();
@@ -132,7 +132,7 @@ namespace Weighing
             // 
             // viewer
             // 
-            this.viewer.WeightText = null;
+            this.viewer.Value = null;
             this.viewer.Location = new System.Drawing.Point(260, 120);
             this.viewer.Name = "viewer";
             this.viewer.Size = new System.Drawing.Size(1000, 190);

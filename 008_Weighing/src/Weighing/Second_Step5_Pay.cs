@@ -18,7 +18,7 @@ namespace Weighing
         private SydaDor.Controls.HeaderControl header;
         private Weighing.UserControls.StepControl step;
         private SydaDor.Controls.FooterControl footer;
-        private WeightViewerControl viewer;
+        private WeightViewer viewer;
         private System.Windows.Forms.Label lblTitle;
         private SydaDor.Controls.PrevHomeControl prevHome;
         private System.Windows.Forms.Label lblPayMsg;
@@ -51,7 +51,7 @@ namespace Weighing
             base.InitForm();
 
             step.SetStepImage = Resource.lp_funDactivated;
-            viewer.UpdateData(ClientData.WeightMessage);
+            viewer.ShowMessage(ClientData.WeightMessage);
 
             prevHome.HomeClick += PrevHome_HomeClick;
             prevHome.PrevClick += PrevHome_PrevClick;
@@ -169,7 +169,7 @@ namespace Weighing
         /// <summary>
         /// 扫描枪监听事件
         /// </summary>
-        private void CodeScanListener_ScanerEvent(SydaDor.Plugin.CodeScanListener.CodeScanListenerEventArgs codes)
+        private void CodeScanListener_ScanerEvent(SydaDor.Plugin.CodeScanListener.CodeScanEventArgs codes)
         {
             try
             {
@@ -512,7 +512,7 @@ namespace Weighing
             if (!opt.ShowQRCode)
             {
                 //启动扫描枪监听
-                _codeScanListener.StartListen();
+                _codeScanListener.Start();
             }
         }
 
@@ -521,7 +521,7 @@ namespace Weighing
             if (!opt.ShowQRCode)
             {
                 //停止扫描枪监听
-                _codeScanListener.StopListen();
+                _codeScanListener.Stop();
             }
         }
 
@@ -560,7 +560,7 @@ namespace Weighing
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(First_Step4_Pay));
             this.lblTitle = new System.Windows.Forms.Label();
-            this.viewer = new WeightViewerControl();
+            this.viewer = new WeightViewer();
             this.footer = new SydaDor.Controls.FooterControl();
             this.step = new Weighing.UserControls.StepControl();
             this.prevHome = new SydaDor.Controls.PrevHomeControl();
@@ -589,7 +589,7 @@ namespace Weighing
             // 
             // viewer
             // 
-            this.viewer.Message = null;
+            this.viewer.Value = null;
             this.viewer.Location = new System.Drawing.Point(260, 120);
             this.viewer.Name = "viewer";
             this.viewer.Size = new System.Drawing.Size(1000, 190);

@@ -91,7 +91,7 @@ namespace Weighing
             // 
             // viewer
             // 
-            this.viewer.CurrentMessage = null;
+            this.viewer.Value = null;
             this.viewer.Location = new System.Drawing.Point(260, 120);
             this.viewer.Name = "viewer";
             this.viewer.Size = new System.Drawing.Size(1000, 190);

@@ -3,13 +3,11 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Resources;
-using SydaDor.Model;
 using SydaDor.Common;
 using SydaDor.Entity;
 using SydaDor.Controls;
 using SydaDor.BLL;
 using Weighing.UserControls;
-using SydaDor.Utils;
 using FreeSql;
 
 namespace Weighing
@@ -118,11 +116,11 @@ namespace Weighing
                 // tare blank, MinValue is less than Now, so the tare weight is shown.
                 if (weigth1 > weigth2)
                 {
-                    viewer.ShowWeight(ClientData.WeightInfo.gross_weight.ToString());
+                    viewer.Value = ClientData.WeightInfo.gross_weight.ToString();
                 }
                 else
                 {
-                    viewer.ShowWeight(ClientData.WeightInfo.tare_weight.ToString());
+                    viewer.Value = ClientData.WeightInfo.tare_weight.ToString();
                 }
             }
         }
@@ -130,13 +128,13 @@ namespace Weighing
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
             //跳转至主页
-            Utils.show(this, Utils.GetHomeForm(), true);
+            this.OpenForm(Common.GetHomeForm(), true);
         }
 
         private void PrevHome_PrevClick(object sender, EventArgs e)
         {
             //跳转至上一步
-            Utils.show(this, new Second_Step5_Pay(), true);
+            this.OpenForm(new Second_Step5_Pay(), true);
         }
 
         private void picRePrint_Click(object sender, EventArgs e)
@@ -195,7 +193,7 @@ namespace Weighing
                 
                 lblTitle.Text = "称重完成，即将跳转到下一页面";
 
-                Utils.show(this, new Second_Step7(), true);
+                this.OpenForm(new Second_Step7(), true);
             }
             catch (Exception ex)
             {
