@@ -29,7 +29,7 @@ namespace Weighing
             // click twice.
             this.prevHome.PrevClick += PrevHome_PrevClick;
             this.inputInfo.ItemTitle = "收货人";
-            this.inputInfo.DictType = DictType.客户企业.ToString();
+            this.inputInfo.DictType = DictType.Consignee.ToString();
             // The field shows the consignee already on the shared record, so coming back to this
             // screen keeps what was typed.
             this.inputInfo.ItemContent = ((weight_information)ClientData.WeightInfo).consignee;

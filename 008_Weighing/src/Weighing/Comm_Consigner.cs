@@ -29,7 +29,7 @@ namespace Weighing
             // every click.
             this.prevHome.PrevClick += PrevHome_PrevClick;
             this.inputInfo.ItemTitle = "发货人";
-            this.inputInfo.DictType = DictType.填写申报.ToString();
+            this.inputInfo.DictType = DictType.Consigner.ToString();
             // The field starts from the consigner already on the shared record, so a return visit
             // keeps the earlier entry.
             this.inputInfo.ItemContent = ((weight_information)ClientData.WeightInfo).consigner;

@@ -31,7 +31,7 @@ namespace Weighing
             // The field is filled from the record's remarks, so returning to this screen shows the
             // earlier text.
             this.inputInfo.ItemContent = ((weight_information)ClientData.WeightInfo).remarks;
-            this.inputInfo.DictType = DictType.处理结果.ToString();
+            this.inputInfo.DictType = DictType.Remark.ToString();
             this.inputInfo.ConfirmClick += InputInfo_ConfirmClick;
         }
         

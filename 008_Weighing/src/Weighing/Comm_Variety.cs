@@ -39,7 +39,7 @@ namespace Weighing
             prevHome.HomeClick += PrevHome_HomeClick;
             prevHome.PrevClick += PrevHome_PrevClick;
             inputInfo.ItemTitle = "品种";
-            inputInfo.DictType = DictType.variety.ToString();
+            inputInfo.DictType = DictType.Variety.ToString();
             inputInfo.ItemContent = ClientData.WeightInfo.variety;
             inputInfo.ConfirmClick += InputInfo_ConfirmClick;
         }
@@ -139,7 +139,7 @@ namespace Weighing
             // 
             // header
             // 
-            this.header.BackgroundImage = Resources.Img_Header;
+            this.header.BackgroundImage = global::SydaDor.Properties.Resources.HeaderBackground;
             this.header.Location = new Point(0, 0);
             this.header.Margin = new Padding(0);
             this.header.Name = nameof(header);

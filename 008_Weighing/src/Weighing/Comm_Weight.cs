@@ -177,7 +177,7 @@ namespace Weighing
             // 
             // header
             // 
-            this.header.BackgroundImage = Resources.Img_Header;
+            this.header.BackgroundImage = global::SydaDor.Properties.Resources.HeaderBackground;
             this.header.Location = new Point(0, 0);
             this.header.Margin = new Padding(0);
             this.header.Name = nameof(header);

@@ -142,7 +142,7 @@ namespace Weighing
             this.print.Name = StringTable.Get(-2076786403);
             this.print.Size = new System.Drawing.Size(1000, 533);
             this.print.TabIndex = 0;
-            this.header.BackgroundImage = AppResources.HeaderImage();
+            this.header.BackgroundImage = global::SydaDor.Properties.Resources.HeaderBackground;
             this.header.Location = new System.Drawing.Point(0, 0);
             this.header.Margin = new Padding(0);
             this.header.Name = StringTable.Get(-2076799051);

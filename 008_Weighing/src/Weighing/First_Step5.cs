@@ -400,7 +400,7 @@ namespace Weighing
             // 
             // header
             // 
-            this.header.BackgroundImage = global::Weighing.Properties.Resources.header;
+            this.header.BackgroundImage = global::SydaDor.Properties.Resources.HeaderBackground;
             this.header.Location = new System.Drawing.Point(0, 0);
             this.header.Margin = new System.Windows.Forms.Padding(0);
             this.header.Name = "header";
