@@ -55,7 +55,7 @@ public class PrintControl : UserControl
     /// </summary>
     public event ClickHandle PicClick;
 
-    private SysOptions opt = OptionsHelper.Options;
+    private SydaDor.BLL.SysOptions opt = SydaDor.BLL.OptionsHelper.Options;
 
     /// <summary>
     /// Write-only; toggles all eight edit icons together. DisplayWeight toggles only the weight
