@@ -54,7 +54,7 @@ namespace Weighing
                 bridgeModel = BLL.WeighbridgeSettingBLL.Instance.Get(t => t.Enble == true && t.WeighbridgeNum == 1);
                 if (bridgeModel != null)
                 {
-                    morethan = Utils.StrToDecimal(bridgeModel.Morethan);
+                    morethan = Utils.StrToDecimal(bridgeModel.Morethan, 0);
                 }
                 else {
                     LogHelper.Trace("秤台设置错误");
