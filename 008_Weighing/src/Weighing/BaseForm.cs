@@ -28,20 +28,6 @@ namespace Weighing
             this.BackColor = ColorTranslator.FromHtml("#F3F9FF");
         }
 
-        /// <summary>
-        /// Goes from this kiosk page to form: shows it, records it as ClientData.LastForm, and
-        /// closes this page (close) or hides it.
-        /// </summary>
-        protected void OpenForm(Form form, bool close = false)
-        {
-            ClientData.LastForm = form;
-            form.Show();
-            if (close)
-                this.Close();
-            else
-                this.Hide();
-        }
-
         private void Activated_Form(object sender, EventArgs e)
         {
         }

@@ -152,7 +152,7 @@ namespace Weighing
 
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            this.OpenForm(Common.GetHomeForm());
+            App.OpenForm(this, Common.GetHomeForm());
         }
 
         private void PrevHome_PrevClick(object sender, EventArgs e)
@@ -161,11 +161,11 @@ namespace Weighing
             // otherwise to Second_Step2.
             if (ClientData.IsFirst || opt.SecondWeightNotScanCode)
             {
-                this.OpenForm(new Comm_Choice());
+                App.OpenForm(this, new Comm_Choice());
             }
             else
             {
-                this.OpenForm(new Second_Step2());
+                App.OpenForm(this, new Second_Step2());
             }
         }
 
@@ -174,7 +174,7 @@ namespace Weighing
             string no = this.txtCarNo.Text.Trim();
             if (no.Length == 0)
             {
-                Utils.ShowMsg("请输入车牌号!");
+                App.WarningTip("请输入车牌号!");
                 return;
             }
             else
@@ -204,7 +204,7 @@ namespace Weighing
                         }
                     }
                 }
-                this.OpenForm(new First_Step3(false));
+                App.OpenForm(this, new First_Step3(false));
             }
             else
             {
@@ -247,19 +247,19 @@ namespace Weighing
                                             weightObject.net_weight = 0;
                                             weightObject.second_weight_value = 0;
                                             ClientData.WeightInfo = weightObject;
-                                            this.OpenForm(new Second_Step4());
+                                            App.OpenForm(this, new Second_Step4());
                                             return;
                                         }
                                     }
                                     // Reached when the record was already converted or the time
                                     // window has passed.
                                     ClientData.WeighingResult = "该车辆存在过磅记录，如此次过磅需重新称量毛重请返回，继续计量请补录！";
-                                    this.OpenForm(new Second_Step3());
+                                    App.OpenForm(this, new Second_Step3());
                                 }
                                 else
                                 {
                                     ClientData.WeightInfo = weightObject;
-                                    this.OpenForm(new Second_Step4());
+                                    App.OpenForm(this, new Second_Step4());
                                 }
                             }
                             else
@@ -267,13 +267,13 @@ namespace Weighing
                                 // A record in weight_information with no matching weighing record
                                 // is treated like an unknown plate.
                                 ClientData.WeighingResult = "补录车辆，则该车辆有称重数据但未称量，补录完成后需要重新称量才能计量！";
-                                this.OpenForm(new Second_Step3());
+                                App.OpenForm(this, new Second_Step3());
                             }
                         }
                         else
                         {
                             ClientData.WeighingResult = "补录车辆，则该车辆有称重数据但未称量，补录完成后需要重新称量才能计量！";
-                            this.OpenForm(new Second_Step3());
+                            App.OpenForm(this, new Second_Step3());
                         }
                     }
                     else
@@ -283,11 +283,11 @@ namespace Weighing
                         {
                             ClientData.WeightInfo = Bus_WeightBLL.Instance.Select.Where(p => p.serial_number == info.serial_number)
                             .ToOne();
-                            this.OpenForm(new Second_Step4());
+                            App.OpenForm(this, new Second_Step4());
                         }
                         else
                         {
-                            this.OpenForm(new Second_Step3());
+                            App.OpenForm(this, new Second_Step3());
                         }
                     }
                 }

@@ -34,7 +34,7 @@ namespace Weighing
 
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            this.OpenForm(new Main());
+            SydaDor.Plugin.App.OpenForm(this, new Main());
         }
 
 
@@ -49,12 +49,12 @@ namespace Weighing
             // back to Main.
             if (ClientData.WeighingMode == WeighingModeEnum.AutoFace)
             {
-                this.OpenForm(new FaceAuthentication(), false);
+                SydaDor.Plugin.App.OpenForm(this, new FaceAuthentication(), false);
             }
             else
             {
 
-                this.OpenForm(new Main(), true);
+                SydaDor.Plugin.App.OpenForm(this, new Main(), true);
             }
         }
 
@@ -71,7 +71,7 @@ namespace Weighing
             //初始化
             Init();
             //显示车牌录入界面
-            this.OpenForm(new Comm_CarNumber());
+            SydaDor.Plugin.App.OpenForm(this, new Comm_CarNumber());
         }
         /// <summary>
         /// 初始化数据
@@ -115,9 +115,9 @@ namespace Weighing
             Init();
             //显示车牌录入界面
             if (opt.SecondWeightNotScanCode)
-                this.OpenForm(new Comm_CarNumber());
+                SydaDor.Plugin.App.OpenForm(this, new Comm_CarNumber());
             else
-                this.OpenForm(new Second_Step2());
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step2());
         }
     }
 }

@@ -47,17 +47,17 @@ namespace Weighing
             // first or second weighing flow.
             if (ClientData.IsFirst)
             {
-                this.OpenForm(new First_Step3(false)); ;
+                SydaDor.Plugin.App.OpenForm(this, new First_Step3(false)); ;
             }
             else
             {
-                this.OpenForm(new Second_Step4());
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step4());
             }
         }
 
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            this.OpenForm(new Main(), true);
+            SydaDor.Plugin.App.OpenForm(this, new Main(), true);
         }
 
         /// <summary>
@@ -70,11 +70,11 @@ namespace Weighing
             // Back leads to the same screen as Confirm, only without saving the typed value.
             if (ClientData.IsFirst)
             {
-                this.OpenForm(new First_Step3(false));
+                SydaDor.Plugin.App.OpenForm(this, new First_Step3(false));
             }
             else
             {
-                this.OpenForm(new Second_Step4());
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step4());
             }
         }
     }

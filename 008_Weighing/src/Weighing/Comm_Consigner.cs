@@ -45,17 +45,17 @@ namespace Weighing
             // IsFirst from the choice screen picks the first or second weighing flow to go on in.
             if (ClientData.IsFirst)
             {
-                this.OpenForm(new First_Step3(false)); ;
+                SydaDor.Plugin.App.OpenForm(this, new First_Step3(false)); ;
             }
             else
             {
-                this.OpenForm(new Second_Step4());
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step4());
             }
         }
 
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            this.OpenForm(new Main(), true);
+            SydaDor.Plugin.App.OpenForm(this, new Main(), true);
         }
 
         /// <summary>
@@ -69,11 +69,11 @@ namespace Weighing
             // unchanged.
             if (ClientData.IsFirst)
             {
-                this.OpenForm(new First_Step3(false));
+                SydaDor.Plugin.App.OpenForm(this, new First_Step3(false));
             }
             else
             {
-                this.OpenForm(new Second_Step4());
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step4());
             }
         }
     }

@@ -45,17 +45,17 @@ namespace Weighing
             // in.
             if (ClientData.IsFirst)
             {
-                this.OpenForm(new First_Step3(false)); ;
+                SydaDor.Plugin.App.OpenForm(this, new First_Step3(false)); ;
             }
             else
             {
-                this.OpenForm(new Second_Step4());
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step4());
             }
         }
         
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            this.OpenForm(new Main(), true);
+            SydaDor.Plugin.App.OpenForm(this, new Main(), true);
         }
 
         /// <summary>
@@ -68,11 +68,11 @@ namespace Weighing
             // Back goes where Confirm goes, but the typed remark is not saved to the record.
             if (ClientData.IsFirst)
             {
-                this.OpenForm(new First_Step3(false));
+                SydaDor.Plugin.App.OpenForm(this, new First_Step3(false));
             }
             else
             {
-                this.OpenForm(new Second_Step4());
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step4());
             }
         }
     }

@@ -39,16 +39,16 @@ namespace Weighing
             // First weighings continue to First_Step3, later ones to Second_Step4.
             if (ClientData.IsFirst)
             {
-                this.OpenForm(new First_Step3(false), true);
+                SydaDor.Plugin.App.OpenForm(this, new First_Step3(false), true);
             }
             else
             {
-                this.OpenForm(new Second_Step4(), true);
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step4(), true);
             }
         }
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            this.OpenForm(Common.CreatForm("Nav_Go"), true);
+            SydaDor.Plugin.App.OpenForm(this, Common.CreatForm("Nav_Go"), true);
         }
 
         private void PrevHome_PrevClick(object sender, EventArgs e)
@@ -56,11 +56,11 @@ namespace Weighing
             // Goes to the same step as confirm, but leaves memo10 unchanged.
             if (ClientData.IsFirst)
             {
-                this.OpenForm(new First_Step3(false), true);
+                SydaDor.Plugin.App.OpenForm(this, new First_Step3(false), true);
             }
             else
             {
-                this.OpenForm(new Second_Step4(), true);
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step4(), true);
             }
         }
     }

@@ -55,11 +55,11 @@ namespace Weighing
             ClientData.WeightInfo.specification = inputInfo.ItemContent;
             if (ClientData.IsFirst)
             {
-                SwitchUtil.SwitchForm(this, new First_Step3(false), true);
+                SydaDor.Plugin.App.OpenForm(this, new First_Step3(false), true);
             }
             else
             {
-                SwitchUtil.SwitchForm(this, new Second_Step4(), true);
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step4(), true);
             }
         }
 
@@ -69,7 +69,7 @@ namespace Weighing
         /// </summary>
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            SwitchUtil.SwitchForm(this, SwitchUtil.OfflineMainForm(), true);
+            SydaDor.Plugin.App.OpenForm(this, Common.GetHomeForm(), true);
         }
 
         /// <summary>
@@ -79,11 +79,11 @@ namespace Weighing
         {
             if (ClientData.IsFirst)
             {
-                SwitchUtil.SwitchForm(this, new First_Step3(false), true);
+                SydaDor.Plugin.App.OpenForm(this, new First_Step3(false), true);
             }
             else
             {
-                SwitchUtil.SwitchForm(this, new Second_Step4(), true);
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step4(), true);
             }
         }
 

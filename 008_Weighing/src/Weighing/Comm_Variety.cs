@@ -54,17 +54,17 @@ namespace Weighing
             ClientData.WeightInfo.variety = inputInfo.ItemContent;
             if (ClientData.IsFirst)
             {
-                SwitchUtil.SwitchForm(this, new First_Step3(false), true);
+                SydaDor.Plugin.App.OpenForm(this, new First_Step3(false), true);
             }
             else
             {
-                SwitchUtil.SwitchForm(this, new Second_Step4(), true);
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step4(), true);
             }
         }
 
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            SwitchUtil.SwitchForm(this, SwitchUtil.OfflineMainForm(), true);
+            SydaDor.Plugin.App.OpenForm(this, Common.GetHomeForm(), true);
         }
 
         /// <summary>
@@ -74,11 +74,11 @@ namespace Weighing
         {
             if (ClientData.IsFirst)
             {
-                SwitchUtil.SwitchForm(this, new First_Step3(false), true);
+                SydaDor.Plugin.App.OpenForm(this, new First_Step3(false), true);
             }
             else
             {
-                SwitchUtil.SwitchForm(this, new Second_Step4(), true);
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step4(), true);
             }
         }
 

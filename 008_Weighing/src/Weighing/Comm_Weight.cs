@@ -51,7 +51,7 @@ namespace Weighing
             // warning, and nothing is stored.
             if (!decimal.TryParse(inputInfo.ItemContent, out decimal weight))
             {
-                NewMessageBox.Warning("请输入数字量");
+                SydaDor.Plugin.App.WarningTip("请输入数字量");
                 return;
             }
             else
@@ -60,7 +60,7 @@ namespace Weighing
                 // WeightInfo.
                 if (weight <= 0)
                 {
-                    NewMessageBox.Warning("重量录入错误，重量需要大于0");
+                    SydaDor.Plugin.App.WarningTip("重量录入错误，重量需要大于0");
                     return;
                 }
             }
@@ -92,17 +92,17 @@ namespace Weighing
             // screens.
             if (ClientData.IsFirst)
             {
-                SwitchUtil.SwitchForm(this, new First_Step3(false), true);
+                SydaDor.Plugin.App.OpenForm(this, new First_Step3(false), true);
             }
             else
             {
-                SwitchUtil.SwitchForm(this, new Second_Step4(), true);
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step4(), true);
             }
         }
 
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            SwitchUtil.SwitchForm(this, SwitchUtil.OfflineMainForm(), true);
+            SydaDor.Plugin.App.OpenForm(this, Common.GetHomeForm(), true);
         }
 
         /// <summary>
@@ -112,11 +112,11 @@ namespace Weighing
         {
             if (ClientData.IsFirst)
             {
-                SwitchUtil.SwitchForm(this, new First_Step3(false), true);
+                SydaDor.Plugin.App.OpenForm(this, new First_Step3(false), true);
             }
             else
             {
-                SwitchUtil.SwitchForm(this, new Second_Step4(), true);
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step4(), true);
             }
         }
 

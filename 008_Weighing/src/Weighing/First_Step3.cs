@@ -181,23 +181,23 @@ namespace Weighing
         {
             // The Name of the clicked picture box selects the form to show.
             PictureBox pic = (PictureBox)sender;
-            this.OpenForm(Common.CreatForm(pic.Name));
+            SydaDor.Plugin.App.OpenForm(this, Common.CreatForm(pic.Name));
         }
 
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            this.OpenForm(Common.GetHomeForm(), true);
+            SydaDor.Plugin.App.OpenForm(this, Common.GetHomeForm(), true);
         }
         private void PrevHome_PrevClick(object sender, EventArgs e)
         {
             // Prev returns to the entry screen of the current mode.
             if (ClientData.WeighingMode == WeighingModeEnum.磅上称重)
             {
-                this.OpenForm(new Comm_Scanner(), true);
+                SydaDor.Plugin.App.OpenForm(this, new Comm_Scanner(), true);
             }
             else
             {
-                this.OpenForm(new Comm_CarNumber(), true);
+                SydaDor.Plugin.App.OpenForm(this, new Comm_CarNumber(), true);
             }
         }
 
@@ -224,13 +224,13 @@ namespace Weighing
             {
                 if (!SerialPortUtil.Instance.IsPrinter)
                 {
-                    AlertForm.ShowAlert("请正确连接打印机!");
+                    SydaDor.Plugin.App.WarningTip("请正确连接打印机!");
                     return;
                 }
                 LogHelper.Debug($"数据{lastWeight},数据{viewer.Value}");
                 if (viewer.Value.ToDecimal() <= 0)
                 {
-                    AlertForm.ShowAlert("重量为0不允许出门!");
+                    SydaDor.Plugin.App.WarningTip("重量为0不允许出门!");
                     return;
                 }
 
@@ -315,7 +315,7 @@ namespace Weighing
                 if (ClientData.WeighingMode == WeighingModeEnum.驾驶室称重)
                 {
                     CopyData();
-                    this.OpenForm(new First_Step5(), true);
+                    SydaDor.Plugin.App.OpenForm(this, new First_Step5(), true);
                     return;
                 }
 
@@ -325,7 +325,7 @@ namespace Weighing
                 if (opt.PayNetWeight && ClientData.WeighingMode == WeighingModeEnum.普通过磅 && ClientData.WeightInfo.InputWeight.ToDecimal() == 0)
                 {
                     CopyData();
-                    this.OpenForm(new First_Step5(), true);
+                    SydaDor.Plugin.App.OpenForm(this, new First_Step5(), true);
                     return;
                 }
 
@@ -334,7 +334,7 @@ namespace Weighing
                     if (ClientData.WeightInfo.InputWeight.ToDecimal() == 0)
                     {
                         CopyData();
-                        this.OpenForm(new First_Step6(), true);
+                        SydaDor.Plugin.App.OpenForm(this, new First_Step6(), true);
                         return;
                     }
                 }
@@ -350,14 +350,14 @@ namespace Weighing
                 if (isPayment && opt.PaymentEnabled)
                 {
                     // The payment screen comes next, so the copy is not made on this path.
-                    this.OpenForm(new First_Step4(), true);
+                    SydaDor.Plugin.App.OpenForm(this, new First_Step4(), true);
                     return;
                 }
                 else
                 {
                     CopyData();
                     ClientData.IsShow = true;
-                    this.OpenForm(new First_Step5(), true);
+                    SydaDor.Plugin.App.OpenForm(this, new First_Step5(), true);
                 }
             }
             catch (Exception ex)

@@ -58,18 +58,18 @@ namespace Weighing
 
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            this.OpenForm(Common.GetHomeForm(), true);
+            SydaDor.Plugin.App.OpenForm(this, Common.GetHomeForm(), true);
         }
 
         private void PrevHome_PrevClick(object sender, EventArgs e)
         {
             // Going back builds a fresh step-three form rather than reusing an earlier instance.
-            this.OpenForm(new First_Step3(false), true);
+            SydaDor.Plugin.App.OpenForm(this, new First_Step3(false), true);
         }
 
         private void picPay_Click(object sender, EventArgs e)
         {
-            this.OpenForm(new First_Step4_Pay(), true);
+            SydaDor.Plugin.App.OpenForm(this, new First_Step4_Pay(), true);
         }
 
         protected override void Dispose(bool disposing)

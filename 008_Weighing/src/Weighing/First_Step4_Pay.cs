@@ -125,8 +125,8 @@ namespace Weighing
             picArrow.Visible = true;
             lblScanText.Visible = true;
         }
-        private void PrevHome_HomeClick(object sender, EventArgs e) => this.OpenForm(Common.GetHomeForm(), true);
-        private void PrevHome_PrevClick(object sender, EventArgs e) => this.OpenForm(new First_Step4(), true);
+        private void PrevHome_HomeClick(object sender, EventArgs e) => SydaDor.Plugin.App.OpenForm(this, Common.GetHomeForm(), true);
+        private void PrevHome_PrevClick(object sender, EventArgs e) => SydaDor.Plugin.App.OpenForm(this, new First_Step4(), true);
         private void CodeScanListener_ScanerEvent(SydaDor.Plugin.CodeScanListener.CodeScanEventArgs codes)
         {
             try
@@ -447,13 +447,13 @@ namespace Weighing
                 this.BeginInvoke(new Action(() =>
                 {
                     //显示完成
-                    this.OpenForm(new First_Step5(), true);
+                    SydaDor.Plugin.App.OpenForm(this, new First_Step5(), true);
                 }));
             }
             else
             {
                 //显示完成
-                this.OpenForm(new First_Step5(), true);
+                SydaDor.Plugin.App.OpenForm(this, new First_Step5(), true);
             }
         }
         /// <summary>

@@ -146,7 +146,7 @@ namespace Weighing
         /// <param name="e"></param>
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            this.OpenForm(FormHelper.FirstStep1);
+            SydaDor.Plugin.App.OpenForm(this, FormHelper.FirstStep1);
         }
 
         /// <summary>
@@ -156,7 +156,7 @@ namespace Weighing
         /// <param name="e"></param>
         private void PrevHome_PrevClick(object sender, EventArgs e)
         {
-            this.OpenForm(new First_Step4_Pay());
+            SydaDor.Plugin.App.OpenForm(this, new First_Step4_Pay());
         }
 
         private void picRePrint_Click(object sender, EventArgs e)
@@ -249,7 +249,7 @@ namespace Weighing
                 // This line is reached only when a Print call returned without throwing. The next
                 // screen opens right after.
                 lblTitle.Text = "打印成功，3秒后将返回首页录入。";
-                this.OpenForm(new First_Step6());
+                SydaDor.Plugin.App.OpenForm(this, new First_Step6());
             }
             catch (Exception ex)
             {

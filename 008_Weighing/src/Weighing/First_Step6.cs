@@ -118,12 +118,12 @@ namespace Weighing
 
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            OpenForm(this, new First_UserInfo4(), true);
+            App.OpenForm(this, new First_UserInfo4(), true);
         }
 
         private void picHome_Click(object sender, EventArgs e)
         {
-            OpenForm(this, new First_UserInfo4(), true);
+            App.OpenForm(this, new First_UserInfo4(), true);
         }
 
 

@@ -223,7 +223,7 @@ namespace Weighing
         /// <param name="e"></param>
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            this.OpenForm(Common.GetHomeForm(), true);
+            SydaDor.Plugin.App.OpenForm(this, Common.GetHomeForm(), true);
         }
 
         /// <summary>
@@ -234,9 +234,9 @@ namespace Weighing
         private void PrevHome_PrevClick(object sender, EventArgs e)
         {
             if (ClientData.WeighingMode == WeighingModeEnum.Manual)
-                this.OpenForm(new Comm_Scanner(), true);
+                SydaDor.Plugin.App.OpenForm(this, new Comm_Scanner(), true);
             else
-                this.OpenForm(new Second_Step2(), true);
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step2(), true);
         }
 
         /// <summary>
@@ -251,7 +251,7 @@ namespace Weighing
                 //连接验证
                 if (!ScaleHelper.GetInstance().IsConnected())
                 {
-                    WeighingToast.Show($"连接超时，请稍后再试");
+                    SydaDor.Plugin.App.WarningTip($"连接超时，请稍后再试");
                     return;
                 }
 
@@ -259,7 +259,7 @@ namespace Weighing
                 LogHelper.Debug(string.Format("称重的数据为{0}，窗口值为{1}", currentWeight, viewer.Value));
                 if (viewer.Value.ToInt() <= 0)
                 {
-                    WeighingToast.Show("请将车开上地磅再试");
+                    SydaDor.Plugin.App.WarningTip("请将车开上地磅再试");
                     return;
                 }
 
@@ -269,7 +269,7 @@ namespace Weighing
 
                 if (ClientData.WeightInfo.first_weight_value == currentWeight)
                 {
-                    WeighingToast.Show("称重没有变化。车已称过两次");
+                    SydaDor.Plugin.App.WarningTip("称重没有变化。车已称过两次");
                     return;
                 }
 
@@ -327,7 +327,7 @@ namespace Weighing
 
                 if (needPay && opt.PaymentEnabled)
                 {
-                    this.OpenForm(new Second_Step5(), true);
+                    SydaDor.Plugin.App.OpenForm(this, new Second_Step5(), true);
                 }
                 else
                 {
@@ -345,7 +345,7 @@ namespace Weighing
                     }
 
                     Thread.Sleep(1000);
-                    this.OpenForm(new Second_Step6(), true);
+                    SydaDor.Plugin.App.OpenForm(this, new Second_Step6(), true);
                 }
             }
             catch (Exception ex)

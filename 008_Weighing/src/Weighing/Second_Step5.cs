@@ -43,13 +43,13 @@ namespace Weighing
 
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            this.OpenForm(Common.GetHomeForm(), true);
+            SydaDor.Plugin.App.OpenForm(this, Common.GetHomeForm(), true);
         }
 
         private void PrevHome_PrevClick(object sender, EventArgs e)
         {
             // Going back creates a new Step4 instead of reusing an earlier one.
-            this.OpenForm(new Second_Step4(), true);
+            SydaDor.Plugin.App.OpenForm(this, new Second_Step4(), true);
         }
 
         private void picPay_Click(object sender, EventArgs e)
@@ -59,7 +59,7 @@ namespace Weighing
             // payment.
             if (ClientData.WeightInfo.weighing_charges > ClientData.WeightInfo.money || opt.SecondPayPrint || opt.PayNetWeight)
             {
-                this.OpenForm(new Second_Step5_Pay(), true);
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step5_Pay(), true);
             }
             else
             {
@@ -79,7 +79,7 @@ namespace Weighing
                 {
                     LogHelper.Debug("复重信息复制到新表,数据为空:{0}", ClientData.WeightInfo.serial_number);
                 }
-                this.OpenForm(new Second_Step6(), true);
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step6(), true);
             }
 
         }

@@ -149,17 +149,17 @@ namespace Weighing
 
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            SwitchForm(this, GetVehicleAtHomeForm(), true);
+            SydaDor.Plugin.App.OpenForm(this, Common.GetHomeForm(), true);
         }
 
         private void PrevHome_PrevClick(object sender, EventArgs e)
         {
-            SwitchForm(this, new Second_Step5(), true);
+            SydaDor.Plugin.App.OpenForm(this, new Second_Step5(), true);
         }
 
         private void picCancel_Click(object sender, EventArgs e)
         {
-            SwitchForm(this, new Second_Step5(), true);
+            SydaDor.Plugin.App.OpenForm(this, new Second_Step5(), true);
         }
 
         #endregion
@@ -370,12 +370,12 @@ namespace Weighing
             {
                 BeginInvoke(new Action(() =>
                 {
-                    SwitchForm(this, new Second_Step6(), true);
+                    SydaDor.Plugin.App.OpenForm(this, new Second_Step6(), true);
                 }));
                 return;
             }
 
-            SwitchForm(this, new Second_Step6(), true);
+            SydaDor.Plugin.App.OpenForm(this, new Second_Step6(), true);
         }
 
         /// <summary>

@@ -128,13 +128,13 @@ namespace Weighing
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
             //跳转至主页
-            this.OpenForm(Common.GetHomeForm(), true);
+            SydaDor.Plugin.App.OpenForm(this, Common.GetHomeForm(), true);
         }
 
         private void PrevHome_PrevClick(object sender, EventArgs e)
         {
             //跳转至上一步
-            this.OpenForm(new Second_Step5_Pay(), true);
+            SydaDor.Plugin.App.OpenForm(this, new Second_Step5_Pay(), true);
         }
 
         private void picRePrint_Click(object sender, EventArgs e)
@@ -193,7 +193,7 @@ namespace Weighing
                 
                 lblTitle.Text = "称重完成，即将跳转到下一页面";
 
-                this.OpenForm(new Second_Step7(), true);
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step7(), true);
             }
             catch (Exception ex)
             {
