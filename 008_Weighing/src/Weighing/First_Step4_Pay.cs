@@ -239,12 +239,12 @@ namespace Weighing
                     /// 2：支付成功
                     /// 3：支付失败
                     PaymentStatus status = WeightPaymentBLL.Instance.QueryPaymentStatus(payData.paySerialNumber);
-                    if (status == PaymentStatus.Comple)
+                    if (status == PaymentStatus.Success)
                     {
                         OnPaySuccessed(payData);
                         break;
                     }
-                    else if (status == PaymentStatus.Failed)
+                    else if (status == PaymentStatus.Faild)
                     {
                         OnPayFailed();
                         break;

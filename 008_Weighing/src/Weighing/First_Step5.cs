@@ -41,7 +41,7 @@ namespace Weighing
             // The in-memory count is set from the count that came with the printed data plus one,
             // not re-read from the database. The two stay equal only if nothing else prints this
             // serial in between.
-            var times = Utils.ObjToInt(data.Tables[0].Rows[0]["times_of_prints"]);
+            var times = Utils.ObjToInt(data.Tables[0].Rows[0]["times_of_prints"], 0);
             weight_informationBLL.Instance.Update.Set(m => m.times_of_prints, m => m.times_of_prints + 1).Set(m => m.update_time, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")).Where(m => m.serial_number == no).ExecuteAffrows();
             if (ClientData.WeightInfo != null)
             {

@@ -57,7 +57,7 @@ namespace Weighing
             // serial_number and times_of_prints there.
             string serialsNumner = ((DataSet)e.Object).Tables[0].Rows[0]["serial_number"].ToString();
             LogHelper.Trace("计算结束解析称重记录：" + serialsNumner);
-            var printCount = Utils.ObjToInt(((DataSet) e.Object).Tables[0].Rows[0]["times_of_prints"]);//打印次数
+            var printCount = Utils.ObjToInt(((DataSet) e.Object).Tables[0].Rows[0]["times_of_prints"], 0);//打印次数
             // The database count is incremented in SQL, while the in-memory copy is set from the
             // row value plus one, so both agree only if the row was current when printed.
             weight_informationBLL.Instance.Update.Set(x => x.times_of_prints + 1)

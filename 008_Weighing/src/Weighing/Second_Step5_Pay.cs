@@ -214,13 +214,13 @@ namespace Weighing
                 // whose status is neither Paid nor Failed leads to polling.
                 if (resModel.Code == ResultCode.Success)
                 {
-                    if (resModel.Data.PaidStatus == (byte)PaymentStatus.Paid)
+                    if (resModel.Data.PaidStatus == (byte)PaymentStatus.Success)
                     {
                         res = true;
                         OnPaySuccessed(resModel.Data);
                         return;
                     }
-                    else if (resModel.Data.PaidStatus == (byte)PaymentStatus.Failed)
+                    else if (resModel.Data.PaidStatus == (byte)PaymentStatus.Faild)
                     {
                         res = true;
                         OnPayFailed();
@@ -274,12 +274,12 @@ namespace Weighing
                 {
                     ShowPaymentMsg(string.Format("正在获取支付状态，请稍候...  {0}", retries - tries));
                     PaymentStatus status = WeightPaymentBLL.Instance.QueryPaymentStatus(payData.paySerialNumber);
-                    if (status == PaymentStatus.Paid)
+                    if (status == PaymentStatus.Success)
                     {
                         OnPaySuccessed(payData);
                         break;
                     }
-                    else if (status == PaymentStatus.Failed)
+                    else if (status == PaymentStatus.Faild)
                     {
                         OnPayFailed();
                         break;
@@ -338,7 +338,7 @@ namespace Weighing
                     .ExecuteAffrows();
                 if (data != null)
                 {
-                    data.PaidStatus = (byte)PaymentStatus.Paid;
+                    data.PaidStatus = (byte)PaymentStatus.Success;
                     WeightPaymentBLL.Instance.UpdatePaymentStatus(data);
                 }
 

@@ -32,7 +32,7 @@ namespace Weighing
             DataSet ds = e.Object as DataSet;
             string ControlNumber = ds.Tables[0].Rows[0]["路号"].ToString();
             LogHelper.Trace("回调更新的路号" + ControlNumber);
-            int times_of_prints = SydaDor.Common.Utils.ObjToInt(ds.Tables[0].Rows[0]["self_img_upload"], 0);
+            int times_of_prints = Utils.ObjToInt(ds.Tables[0].Rows[0]["self_img_upload"], 0);
             //做更新操作
             weight_informationBLL.Instance.Update.Set(m_weight => m_weight.times_of_prints + 1)
                 .Set(m_weight => m_weight.update_time == DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"))
