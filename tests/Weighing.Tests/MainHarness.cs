@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
@@ -19,6 +20,7 @@ namespace Weighing.Tests
         public string Scale => Path.Combine(Folder, "scale1");
         public string ScaleFeed => Path.Combine(Folder, "scale1-feed");
         private readonly Process socat;
+        private readonly List<Process> lines = new List<Process>();
 
         public MainHarness(bool start = true)
         {
@@ -42,6 +44,18 @@ namespace Weighing.Tests
             Main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), Main, "Main_Load");
             Main.Show();
             Main.Start();
+        }
+
+        /// <summary>
+        /// Another socat pseudo-terminal pair in the folder, for a device: returns the program's
+        /// end (to set as a port's ComName) and the device's end.
+        /// </summary>
+        public string[] Line(string name)
+        {
+            string port = Path.Combine(Folder, name), device = Path.Combine(Folder, name + "-device");
+            lines.Add(Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={port} pty,raw,echo=0,link={device}") { UseShellExecute = false }));
+            for (int i = 0; i < 50 && !(File.Exists(port) && File.Exists(device)); i++) Thread.Sleep(100);
+            return new[] { port, device };
         }
 
         public object Sql(string sql, params object[] parameters)
@@ -81,6 +95,9 @@ namespace Weighing.Tests
                 }, 20000);
         }
 
+        private Exception failure;
+        private readonly System.Collections.Generic.List<System.Windows.Forms.Timer> watchers = new System.Collections.Generic.List<System.Windows.Forms.Timer>();
+
         /// <summary>
         /// Runs while the window's code shows a modal form: each time a form of that type is open,
         /// the action gets it (a message box: its text) and the form is closed.
@@ -94,25 +111,35 @@ namespace Weighing.Tests
                 {
                     if (form.GetType().Name != formType || !form.Visible) continue;
                     timer.Stop();
+                    // A failed check is kept and thrown by Invoke once the window's code has
+                    // returned: thrown here it would break out of the modal loop.
                     try { action(form); }
+                    catch (Exception ex) { failure = failure ?? ex; }
                     finally { form.Close(); timer.Start(); }
                     return;
                 }
             };
             timer.Start();
+            watchers.Add(timer);
         }
 
         public void Invoke(string method, params object[] arguments)
         {
             typeof(Main).GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)
                 .Invoke(Main, arguments);
+            Exception failed = failure;
+            failure = null;
+            if (failed != null) throw new Exception("in a form that " + method + " showed: " + failed.Message, failed);
         }
 
         public void Dispose()
         {
+            // The watchers end with the test, so that one test's actions never meet the next one's forms.
+            foreach (var timer in watchers) timer.Dispose();
             Main.Close();
             Main.Dispose();
             if (!socat.HasExited) socat.Kill();
+            foreach (Process line in lines) if (!line.HasExited) line.Kill();
         }
     }
 }

@@ -6,6 +6,8 @@ using System.Linq;
 using Weighing;
 using Weighing.BLL;
 using Weighing.Entity;
+using static Customize.ValbeRex.ValbeRex;
+using Customize.ValbeRex;
 
 namespace Customize.SymeVan
 {

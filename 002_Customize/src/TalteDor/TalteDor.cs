@@ -3,8 +3,10 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Weighing;
 using Weighing.BLL;
-using Weighing.Common;
 using Weighing.Entity;
+using Customize.eldelix;
+using Weighing.Common;
+using IService = Customize.eldelix.IService;
 
 namespace Customize.TalteDor
 {

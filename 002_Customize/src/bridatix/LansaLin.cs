@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using Weighing.BLL;
 using Weighing.Comm;
-using Weighing.Comm.Utility;
 using Weighing.Entity;
 using Weighing;
 
@@ -36,7 +35,7 @@ namespace Customize.bridatix
 		/// Runs after a ticket is saved. Every exception is logged here so the save itself is never
 		/// interrupted, and the result is always null.
 		/// </summary>
-		public override CustomizeSavedResponse AfterSaved(string serialNumber)
+		public override CustomizeSavedResponse ProcessAfterSaving(string serialNumber)
 		{
 			CustomizeSavedResponse result = null;
 			try
@@ -45,7 +44,7 @@ namespace Customize.bridatix
 			}
 			catch (Exception ex)
 			{
-				Error($"{Name}定制逻辑出错:{ex.Message}");
+				Error($"{CustomizerName}定制逻辑出错:{ex.Message}");
 			}
 			return result;
 		}
@@ -96,17 +95,17 @@ namespace Customize.bridatix
 					}
 					catch (Exception)
 					{
-						Trace($"{Name}定制逻辑出错:SaveDataToExcel参数不能为空");
+						Trace($"{CustomizerName}定制逻辑出错:SaveDataToExcel参数不能为空");
 					}
 				}
 				else
 				{
-					Trace($"{Name}定制逻辑出错:发送称重单参数不能为空");
+					Trace($"{CustomizerName}定制逻辑出错:发送称重单参数不能为空");
 				}
 			}
 			else
 			{
-				Trace($"{Name}定制逻辑错误:发送称重单服务器地址未设置");
+				Trace($"{CustomizerName}定制逻辑错误:发送称重单服务器地址未设置");
 			}
 		}
 

@@ -204,7 +204,7 @@ namespace Customize.eldelix
         /// </summary>
         /// <param name="cardId"></param>
         /// <returns></returns>
-        public override CustomizePlateResponse AfterCardReceived(string cardId)
+        public override CustomizePlateResponse ProcessAfterNewCard(string cardId)
         {
             CustomizePlateResponse response = new CustomizePlateResponse();
 
@@ -268,7 +268,7 @@ namespace Customize.eldelix
         /// 方法:过磅保存前(处理业务)
         /// </summary>
         /// <returns></returns>
-        public override CustomizeResponse BeforeSaving(WeighDataSaveEventArgs args)
+        public override CustomizeResponse BeforeSavingInProcess(WeighDataSaveEventArgs args)
         {
             Dictionary<string, object> dataNew = args.DataDic;
             //保存订单网络信息
@@ -309,7 +309,7 @@ namespace Customize.eldelix
         /// 方法:过磅完成
         /// </summary>
         /// <returns></returns>
-        public override CustomizeSavedResponse AfterSaved(string serialNumber)
+        public override CustomizeSavedResponse ProcessAfterSaving(string serialNumber)
         {
             var response = new CustomizeSavedResponse();
             try
@@ -384,7 +384,7 @@ namespace Customize.eldelix
             }
             catch (Exception err)
             {
-                Trace($"【出错】{Name}:{err?.Message}", true);
+                Trace($"【出错】{CustomizerName}:{err?.Message}", true);
             }
             // Returns null when the call throws, including when init failed and no client exists.
             // Callers read a null reply as a refusal.
@@ -445,7 +445,7 @@ namespace Customize.eldelix
                     // HResult is never 1, so AfterSaved treats every exception here as a failed
                     // upload.
                     result = new DataResult() { Code = err.HResult, Info = $"{nameof(UploadWeightInfo)}:{err.Message}" };
-                    Trace($"【出错】{Name}:{err?.Message}");
+                    Trace($"【出错】{CustomizerName}:{err?.Message}");
                 }
             }
             return result;
@@ -504,7 +504,7 @@ namespace Customize.eldelix
             catch (Exception err)
             {
                 result = new DataResult() { Code = err.HResult, Info = "【上传出错】" + err.Message };
-                Trace($"【出错】{Name}:{err?.Message}");
+                Trace($"【出错】{CustomizerName}:{err?.Message}");
             }
             return result;
         }
@@ -531,7 +531,7 @@ namespace Customize.eldelix
             {
                 // On failure the client stays null. Every later call then throws inside its own
                 // try block and is logged there.
-                Trace($"【出错】{Name}:{err.Message}");
+                Trace($"【出错】{CustomizerName}:{err.Message}");
             }
         }
 

@@ -1,4 +1,3 @@
-using Customize.Core.WebServiceReferences.SAP120_ZW_MM_MSAndWeightService_BusinessService;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -9,8 +8,6 @@ using System.ServiceModel.Description;
 using Weighing;
 using Weighing.BLL;
 using Weighing.Entity;
-using Weighing.Utility.Helper;
-using static Customize.Core.WebServiceReferences.SAP120_ZW_MM_MSAndWeightService_BusinessService.SAP120_ZW_MM_MSAndWeightService_BusinessService;
 
 namespace Customize.garvabex
 {
@@ -18,7 +15,7 @@ namespace Customize.garvabex
     public class RentaLia : CustomizerBase
     {      
 
-        public ImportPONCDataPortTypeClient _ncClient;
+        public Customize.RentaLia.ImportPONCDataPortTypeClient _ncClient;
         const string KeyString = "E8FF8111-C976-41E4-A895-74CDB9640AB8";
         weight_informationBLL bll = weight_informationBLL.Instance;
        
@@ -122,7 +119,7 @@ namespace Customize.garvabex
             }
         }
 
-        public override CustomizeResponse BeforeSaving(WeighDataSaveEventArgs args)
+        public override CustomizeResponse BeforeSavingInProcess(WeighDataSaveEventArgs args)
         {
             var result = new CustomizeResponse() { };
             var dic = args.DataDic;
@@ -175,7 +172,7 @@ namespace Customize.garvabex
 
         }
 
-        public override CustomizeSavedResponse AfterSaved(string serialNumber)
+        public override CustomizeSavedResponse ProcessAfterSaving(string serialNumber)
         {
             // The upload runs synchronously after every save. Null tells the caller there is
             // nothing to add to the saved response.
@@ -207,12 +204,12 @@ namespace Customize.garvabex
             {
                 string bindingAddress = ApiNCWSDL;
                 var endpointAddress = WebServiceHelper.CreateServiceEndpoint(typeof(ImportPONCDataPortType), bindingAddress, WebServiceHelper.BindingTypes.BasicHttpBinding,null,null);
-                _ncClient = new ImportPONCDataPortTypeClient(endpointAddress);
+                _ncClient = new Customize.RentaLia.ImportPONCDataPortTypeClient(endpointAddress);
                  
             }
             catch (Exception ex)
             {
-                base.Trace("宝思利NC初始化异常,厂家："+Name+";Error: " + ex.Message);
+                base.Trace("宝思利NC初始化异常,厂家："+CustomizerName+";Error: " + ex.Message);
             }
         }
       

@@ -29,7 +29,7 @@ namespace Customize.melmelio
             this._options.DeviceCode = this.txt设备号.Text;
             // A result above zero is taken as a successful save. Zero or less shows the failure
             // message.
-            var i = this._options.SaveOptions();
+            var i = this._options.SaveDBOptions();
             if (i > 0)
             {
                 System.Windows.Forms.MessageBox.Show("保存系统参数完成！");
@@ -199,7 +199,7 @@ namespace Customize.melmelio
         /// <summary>
         /// 称重入库前自定义处理方法，返回值<see cref="CustomizeResponse.Handled"/>表示中断后续逻辑
         /// </summary>
-        public override CustomizeResponse BeforeSaving(WeighDataSaveEventArgs args)
+        public override CustomizeResponse BeforeSavingInProcess(WeighDataSaveEventArgs args)
         {
             // The key "shebeihao" carries the device code into the saved record. UploadWeight
             // later reads it back as memo10.

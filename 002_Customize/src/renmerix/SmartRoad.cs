@@ -1,9 +1,9 @@
-using BhwPictureModel;
 using System;
 using System.Linq;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Weighing;
+using BhwPictureModel;
 namespace Customize.renmerix
 {
 
@@ -93,7 +93,7 @@ namespace Customize.renmerix
             _apiClientTicketId = no;
         }
 
-        public override CustomizeSavedResponse AfterSaved(string serialNumber)
+        public override CustomizeSavedResponse ProcessAfterSaving(string serialNumber)
         {
             // Runs the upload on a worker thread and returns null straight away, so saving never
             // waits on the platform; any failure is left for the timer to retry.

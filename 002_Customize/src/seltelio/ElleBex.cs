@@ -57,7 +57,7 @@ namespace Customize.seltelio
         /// 保存完成后立即推送称重数据
         /// </summary>
         /// <param name="serialNumber"></param>
-        public override CustomizeSavedResponse AfterSaved(string serialNumber)
+        public override CustomizeSavedResponse ProcessAfterSaving(string serialNumber)
         {
             Task.Run(async () =>
             {
@@ -87,7 +87,7 @@ namespace Customize.seltelio
             }
             catch (Exception e)
             {
-                Error(Name  + @"：获取称重数据异常，" + e.Message);
+                Error(CustomizerName  + @"：获取称重数据异常，" + e.Message);
             }
         }
 
@@ -114,24 +114,24 @@ namespace Customize.seltelio
                             if (respModel.code == 200)
                             {
                                 Trace(sn + @"：重量信息保存成功");
-                                SetZcUploadState(sn, 1);
+                                SetZcUploadState(sn, (ThirdUploadState)1);
                             }
                             else
                             {
                                 Trace(sn + @"：重量信息保存失败");
-                                SetZcUploadState(sn, 3);
+                                SetZcUploadState(sn, (ThirdUploadState)3);
                             }
                         }
                         else
                         {
                             Trace(sn + @"：重量信息保存失败");
-                            SetZcUploadState(sn, 2);
+                            SetZcUploadState(sn, (ThirdUploadState)2);
                         }
                     }
                     else
                     {
                         Trace(sn + @"：重量信息保存失败");
-                        SetZcUploadState(sn, 2);
+                        SetZcUploadState(sn, (ThirdUploadState)2);
                     }
                 }
                 catch(Exception e)

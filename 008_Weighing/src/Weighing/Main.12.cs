@@ -5,6 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.IO.Ports;
 using System.Linq;
+using System.ServiceModel;
 using System.Windows.Forms;
 using NLog;
 using SpeechLib;
@@ -179,13 +180,14 @@ namespace Weighing
 
             using (Login login = new Login())
             {
+                Control userName = login.Controls.Find("Txt_UserName", true)[0];
                 if (login.ShowDialog() != DialogResult.OK)
                 {
                     Close();
                     return;
                 }
+                CurrentUser = userName.Text;
             }
-            CurrentUser = ReadIni("System", "UserName", CurrentUser);
             Start();
         }
 
@@ -193,6 +195,11 @@ namespace Weighing
         internal void Start()
         {
             NetworkMode = DatabaseModel;
+            // The governance platform's address: the fixed one, unless the ini's [System] names another.
+            WebServiceURL = ReadIni("System", "WebServiceURL", WebServiceURL);
+            GDYT = new WebServiceSoapClient(new BasicHttpBinding(), new EndpointAddress(WebServiceURL));
+            // Opened once here: Mono's client fails when two upload threads open it at once.
+            GDYT.Open();
 
             Rectangle area = Screen.PrimaryScreen.WorkingArea;
             OverloadMain(area.Width, area.Height, true);
@@ -204,8 +211,6 @@ namespace Weighing
                 sp.DataReceived += Sp_DataReceived;
                 Sp_Open(sp);
             }
-            if (Type.GetType("Mono.Runtime") != null)
-                new System.Threading.Thread(WatchPorts) { IsBackground = true }.Start();
 
             DataSet ds = DatabaseCmd("SELECT * FROM NetPort", DatabasePath, false);
             if (!ds.Tables.Contains("Error"))
@@ -282,27 +287,6 @@ namespace Weighing
             };
             NavigationBar.Btn_OptionClick += NavigationBar_Btn_OptionClick;
             this.Controls.Add(NavigationBar);
-        }
-
-        /// <summary>
-        /// Mono's SerialPort never raises DataReceived, so under Mono the open ports are watched
-        /// here and Sp_DataReceived is called when bytes wait, as the event would.
-        /// </summary>
-        private void WatchPorts()
-        {
-            while (!m_bExit)
-            {
-                foreach (SerialPort sp in new[] { sp1, sp2, sp3, sp4, sp_io, sp_Axle })
-                {
-                    try
-                    {
-                        if (sp.IsOpen && sp.BytesToRead > 0) Sp_DataReceived(sp, null);
-                    }
-                    catch (InvalidOperationException) { }
-                    catch (System.IO.IOException) { }
-                }
-                System.Threading.Thread.Sleep(20);
-            }
         }
 
         private string ReadIni(string section, string key, string defaultValue)
