@@ -147,12 +147,12 @@ namespace Weighing
 
         void CarNumber_FontClick(object sender, EventArgs e)
         {
-            Common.InsertBlock(this.txtCarNo, sender, false);
+            CommonHelper.InsertBlock(this.txtCarNo, sender, false);
         }
 
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            App.OpenForm(this, Common.GetHomeForm());
+            App.OpenForm(this, CommonHelper.GetHomeForm());
         }
 
         private void PrevHome_PrevClick(object sender, EventArgs e)

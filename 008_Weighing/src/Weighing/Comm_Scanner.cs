@@ -50,7 +50,7 @@ namespace Weighing
         /// <param name="e"></param>
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            SydaDor.Plugin.App.OpenForm(this, Common.CreatForm("Nav_Go"), true);
+            SydaDor.Plugin.App.OpenForm(this, CommonHelper.CreatForm("Nav_Go"), true);
         }
 
 
@@ -61,7 +61,7 @@ namespace Weighing
         /// <param name="e"></param>
         private void PrevHome_PrevClick(object sender, EventArgs e)
         {
-            SydaDor.Plugin.App.OpenForm(this, Common.CreatForm("Nav_Go"), true);
+            SydaDor.Plugin.App.OpenForm(this, CommonHelper.CreatForm("Nav_Go"), true);
         }
 
         /// <summary>

@@ -48,7 +48,7 @@ namespace Weighing
         }
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            SydaDor.Plugin.App.OpenForm(this, Common.CreatForm("Nav_Go"), true);
+            SydaDor.Plugin.App.OpenForm(this, CommonHelper.CreatForm("Nav_Go"), true);
         }
 
         private void PrevHome_PrevClick(object sender, EventArgs e)

@@ -69,7 +69,7 @@ namespace Weighing
         /// </summary>
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            SydaDor.Plugin.App.OpenForm(this, Common.GetHomeForm(), true);
+            SydaDor.Plugin.App.OpenForm(this, CommonHelper.GetHomeForm(), true);
         }
 
         /// <summary>

@@ -64,7 +64,7 @@ namespace Weighing
 
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            SydaDor.Plugin.App.OpenForm(this, Common.GetHomeForm(), true);
+            SydaDor.Plugin.App.OpenForm(this, CommonHelper.GetHomeForm(), true);
         }
 
         /// <summary>

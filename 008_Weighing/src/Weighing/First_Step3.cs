@@ -76,15 +76,15 @@ namespace Weighing
 
                 // Only member plates are charged on the second pass. Other plates are saved with
                 // zero money and zero charges.
-                if (Common.IsVipCarnumber(ClientData.WeightInfo.car_serial))
+                if (CommonHelper.IsVipCarnumber(ClientData.WeightInfo.car_serial))
                 {
                     //赋值单价 
-                    var priceModel = Common.GetWeightPriceModel(lastWeight);
+                    var priceModel = CommonHelper.GetWeightPriceModel(lastWeight);
                     if (priceModel != null && priceModel.IsPrice)
                     {
                         ClientData.WeightInfo.price = priceModel.Price;
                     }
-                    ClientData.WeightInfo.money = Common.WeightToMoney(lastWeight);
+                    ClientData.WeightInfo.money = CommonHelper.WeightToMoney(lastWeight);
                     LogHelper.Info("称重信息编号{0}:,价格{1}，金额{2}，总金额{3}", ClientData.WeightInfo.serial_number, ClientData.WeightInfo.price, lastWeight, ClientData.WeightInfo.money);
                     ClientData.WeightInfo.weighing_charges = ClientData.WeightInfo.money;
                 }
@@ -149,13 +149,13 @@ namespace Weighing
 
                 //赋值单价 
                 var price = lastWeight;
-                var priceModel = Common.GetWeightPriceModel(price);
+                var priceModel = CommonHelper.GetWeightPriceModel(price);
                 if (priceModel != null && priceModel.IsPrice)
                 {
                     ClientData.WeightInfo.price = priceModel.Price;
                 }
 
-                ClientData.WeightInfo.money = Common.WeightToMoney(price);
+                ClientData.WeightInfo.money = CommonHelper.WeightToMoney(price);
                 LogHelper.Info("称重信息编号{0}:,价格{1}，金额{2}，总金额{3}", ClientData.WeightInfo.serial_number, ClientData.WeightInfo.price, price, ClientData.WeightInfo.money);
 
 
@@ -168,8 +168,8 @@ namespace Weighing
                     // The member ratio is a percentage. For example, money 50 with ratio 80 gives
                     // 40. The undiscounted amount stays only in the log above, and charges and
                     // first fee take the discounted value.
-                    ClientData.WeightInfo.money = ClientData.WeightInfo.money * Common.GetPriceRatio(ClientData.VipInfo) * 0.01M;
-                    ClientData.WeightInfo.memo15 = Common.GetPriceRatio(ClientData.VipInfo).ToString();
+                    ClientData.WeightInfo.money = ClientData.WeightInfo.money * CommonHelper.GetPriceRatio(ClientData.VipInfo) * 0.01M;
+                    ClientData.WeightInfo.memo15 = CommonHelper.GetPriceRatio(ClientData.VipInfo).ToString();
                     ClientData.WeightInfo.weighing_charges = ClientData.WeightInfo.money;
                     ClientData.WeightInfo.first_fee = ClientData.WeightInfo.money;
                 }
@@ -181,12 +181,12 @@ namespace Weighing
         {
             // The Name of the clicked picture box selects the form to show.
             PictureBox pic = (PictureBox)sender;
-            SydaDor.Plugin.App.OpenForm(this, Common.CreatForm(pic.Name));
+            SydaDor.Plugin.App.OpenForm(this, CommonHelper.CreatForm(pic.Name));
         }
 
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            SydaDor.Plugin.App.OpenForm(this, Common.GetHomeForm(), true);
+            SydaDor.Plugin.App.OpenForm(this, CommonHelper.GetHomeForm(), true);
         }
         private void PrevHome_PrevClick(object sender, EventArgs e)
         {
@@ -256,7 +256,7 @@ namespace Weighing
                     {
                         2.TimeOutOption(() =>
                         {
-                            if (Common.EnableMonitorNetwork(x)) ClientData.WeightInfo.isdone = "true";
+                            if (CommonHelper.EnableMonitorNetwork(x)) ClientData.WeightInfo.isdone = "true";
                         });
                         if (ClientData.WeightInfo.isdone == "true") break;
                         else continue;
@@ -265,7 +265,7 @@ namespace Weighing
                 thread.Start();
 
                 //是否缴费
-                bool isPayment = Common.IsEnablePayment();
+                bool isPayment = CommonHelper.IsEnablePayment();
 
                 // An empty id means the record has never been saved, so it is inserted. Once the
                 // id is set here, later LoadData calls no longer reset the serial number or
@@ -345,7 +345,7 @@ namespace Weighing
                 {
                     // In on-scale mode, payment depends only on whether the plate belongs to a
                     // member, replacing the setting read above.
-                    isPayment = Common.IsVipCarnumber(ClientData.WeightInfo.car_serial);
+                    isPayment = CommonHelper.IsVipCarnumber(ClientData.WeightInfo.car_serial);
                 }
                 if (isPayment && opt.PaymentEnabled)
                 {

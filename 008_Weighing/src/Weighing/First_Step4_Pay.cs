@@ -125,7 +125,7 @@ namespace Weighing
             picArrow.Visible = true;
             lblScanText.Visible = true;
         }
-        private void PrevHome_HomeClick(object sender, EventArgs e) => SydaDor.Plugin.App.OpenForm(this, Common.GetHomeForm(), true);
+        private void PrevHome_HomeClick(object sender, EventArgs e) => SydaDor.Plugin.App.OpenForm(this, CommonHelper.GetHomeForm(), true);
         private void PrevHome_PrevClick(object sender, EventArgs e) => SydaDor.Plugin.App.OpenForm(this, new First_Step4(), true);
         private void CodeScanListener_ScanerEvent(SydaDor.Plugin.CodeScanListener.CodeScanEventArgs codes)
         {

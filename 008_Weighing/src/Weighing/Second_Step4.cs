@@ -106,7 +106,7 @@ namespace Weighing
                         ClientData.WeightInfo.net_weight = ClientData.WeightInfo.gross_weight - ClientData.WeightInfo.tare_weight;
 
 
-                        var charge = Common.GetWeightCharge(ClientData.WeightInfo.gross_weight.ToDecimal());
+                        var charge = CommonHelper.GetWeightCharge(ClientData.WeightInfo.gross_weight.ToDecimal());
                         if (opt.PayNetWeight && ClientData.WeighingMode == WeighingModeEnum.Default)
                         {
                             decimal netWeight = 0M;
@@ -119,7 +119,7 @@ namespace Weighing
                             {
                                 netWeight = weight.second_weight_value.ToDecimal() - weight.first_weight_value.ToDecimal();
                             }
-                            charge = Common.GetWeightCharge(netWeight);
+                            charge = CommonHelper.GetWeightCharge(netWeight);
                             ClientData.WeightInfo.weighing_charges = charge;
                             ClientData.WeightInfo.money = 0M;
                             
@@ -128,7 +128,7 @@ namespace Weighing
                         }
                         else if(ClientData.WeighingMode == WeighingModeEnum.Manual)//手工保存时,金额为0
                         {
-                            if (!Common.IsSpecialCar(ClientData.WeightInfo.car_serial))
+                            if (!CommonHelper.IsSpecialCar(ClientData.WeightInfo.car_serial))
                             {
                                 LogHelper.Info("称重单{0}的手工保存,不启用特殊车辆,金额为0", ClientData.WeightInfo.serial_number);
                                 ClientData.WeightInfo.money = 0M;
@@ -223,7 +223,7 @@ namespace Weighing
         /// <param name="e"></param>
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            SydaDor.Plugin.App.OpenForm(this, Common.GetHomeForm(), true);
+            SydaDor.Plugin.App.OpenForm(this, CommonHelper.GetHomeForm(), true);
         }
 
         /// <summary>
@@ -314,10 +314,10 @@ namespace Weighing
                 //加入判断车辆类型,特殊车辆才收费
                 if (ClientData.WeighingMode == WeighingModeEnum.Manual)
                 {
-                    needPay = Common.IsSpecialCar(ClientData.WeightInfo.car_serial);
+                    needPay = CommonHelper.IsSpecialCar(ClientData.WeightInfo.car_serial);
                     if (needPay)
                     {
-                        var charge = Common.GetWeightCharge(ClientData.WeightInfo.second_weight_value.ToDecimal());
+                        var charge = CommonHelper.GetWeightCharge(ClientData.WeightInfo.second_weight_value.ToDecimal());
                         ClientData.WeightInfo.weighing_charges = charge;
                         ClientData.WeightInfo.money = 0M;
                         LogHelper.Info("称重单{0}的金额为{1}", ClientData.WeightInfo.serial_number, charge);

@@ -128,7 +128,7 @@ namespace Weighing
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
             //跳转至主页
-            SydaDor.Plugin.App.OpenForm(this, Common.GetHomeForm(), true);
+            SydaDor.Plugin.App.OpenForm(this, CommonHelper.GetHomeForm(), true);
         }
 
         private void PrevHome_PrevClick(object sender, EventArgs e)

@@ -131,7 +131,7 @@ namespace Weighing.UserControls
 
         private void Keyboard_FontClick(object sender, EventArgs e)
         {
-            Common.InsertBlock(this.txtItemContent, sender, false);
+            CommonHelper.InsertBlock(this.txtItemContent, sender, false);
         }
 
         private void View_ItemClick(object sender, EventArgs e)

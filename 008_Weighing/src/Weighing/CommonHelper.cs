@@ -7,7 +7,7 @@ namespace Weighing
     /// <summary>
     /// Helpers shared by the kiosk pages.
     /// </summary>
-    public static class Common
+    public static class CommonHelper
     {
         /// <summary>The kiosk start page (Home, an IMainForm, found the plug-in way).</summary>
         public static Form GetHomeForm()
@@ -21,7 +21,7 @@ namespace Weighing
         /// </summary>
         public static Form CreatForm(string name)
         {
-            Type type = typeof(Common).Assembly.GetType("Weighing." + name);
+            Type type = typeof(CommonHelper).Assembly.GetType("Weighing." + name);
             if (type == null || !typeof(Form).IsAssignableFrom(type))
                 return GetHomeForm();
             return (Form)Activator.CreateInstance(type);
