@@ -98,11 +98,11 @@ namespace Weighing
                     //Ping一下IP地址
                     if (NetHelper.Instance.Ping(ip.Key))
                     {
-                        dm.DeviceStatus = DeviceStatusEnum.在线;
+                        dm.DeviceStatus = DeviceStatusEnum.Online;
                     }
                     else
                     {
-                        dm.DeviceStatus = DeviceStatusEnum.离线;
+                        dm.DeviceStatus = DeviceStatusEnum.Offline;
                     }
                     // Station id and lane number are joined with no separator. For example,
                     // station "S1" on lane "2" gives "mqtt/S12/DeviceStatus".
@@ -145,16 +145,16 @@ namespace Weighing
             {
                 switch (status)
                 {
-                    case DeviceStatusEnum.在线:
+                    case DeviceStatusEnum.Online:
                         message = "在线";
                         break;
-                    case DeviceStatusEnum.异常:
+                    case DeviceStatusEnum.Exception:
                         message = "异常";
                         break;
-                    case DeviceStatusEnum.离线:
+                    case DeviceStatusEnum.Offline:
                         message = "离线";
                         break;
-                    case DeviceStatusEnum.停用:
+                    case DeviceStatusEnum.Disabled:
                         message = "停用";
                         break;
                     default:

@@ -351,7 +351,7 @@ namespace SydaDor.Upload.DorsaNex
 
                 // Both statements go through one call, and success is judged by its result code
                 // alone.
-                if (T_ConsigneeDeductionRecordBLL.Instance.UpdateDeductionTransWith2Sql(custName, sql1, sql2).Code == ResultCode.Success)
+                if (T_ConsigneeDeductionRecordBLL.Instance.UpdateDeductionTransWith2Sql(custName, sql1, sql2).Code == ResultCode.success)
                 {
                     App.SuccessTip("更新上传标识成功");
                 }
