@@ -29,7 +29,7 @@ namespace Weighing
             // click twice.
             this.prevHome.PrevClick += PrevHome_PrevClick;
             this.inputInfo.ItemTitle = "收货人";
-            this.inputInfo.DictType = DictType.客户企业.ToString();
+            this.inputInfo.DictType = DictType.Consignee.ToString();
             // The field shows the consignee already on the shared record, so coming back to this
             // screen keeps what was typed.
             this.inputInfo.ItemContent = ((weight_information)ClientData.WeightInfo).consignee;
@@ -47,17 +47,17 @@ namespace Weighing
             // first or second weighing flow.
             if (ClientData.IsFirst)
             {
-                FormHelper.Show_(this, new First_Step3(false)); ;
+                SydaDor.Plugin.App.OpenForm(this, new First_Step3(false)); ;
             }
             else
             {
-                FormHelper.Show_(this, new Second_Step4());
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step4());
             }
         }
 
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            FormHelper.Show_(this, new Main(), true);
+            SydaDor.Plugin.App.OpenForm(this, new Main(), true);
         }
 
         /// <summary>
@@ -70,11 +70,11 @@ namespace Weighing
             // Back leads to the same screen as Confirm, only without saving the typed value.
             if (ClientData.IsFirst)
             {
-                FormHelper.Show_(this, new First_Step3(false));
+                SydaDor.Plugin.App.OpenForm(this, new First_Step3(false));
             }
             else
             {
-                FormHelper.Show_(this, new Second_Step4());
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step4());
             }
         }
     }

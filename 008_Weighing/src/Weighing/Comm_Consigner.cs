@@ -29,7 +29,7 @@ namespace Weighing
             // every click.
             this.prevHome.PrevClick += PrevHome_PrevClick;
             this.inputInfo.ItemTitle = "发货人";
-            this.inputInfo.DictType = DictType.填写申报.ToString();
+            this.inputInfo.DictType = DictType.Consigner.ToString();
             // The field starts from the consigner already on the shared record, so a return visit
             // keeps the earlier entry.
             this.inputInfo.ItemContent = ((weight_information)ClientData.WeightInfo).consigner;
@@ -45,17 +45,17 @@ namespace Weighing
             // IsFirst from the choice screen picks the first or second weighing flow to go on in.
             if (ClientData.IsFirst)
             {
-                FormHelper.Show_(this, new First_Step3(false)); ;
+                SydaDor.Plugin.App.OpenForm(this, new First_Step3(false)); ;
             }
             else
             {
-                FormHelper.Show_(this, new Second_Step4());
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step4());
             }
         }
 
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            FormHelper.Show_(this, new Main(), true);
+            SydaDor.Plugin.App.OpenForm(this, new Main(), true);
         }
 
         /// <summary>
@@ -69,11 +69,11 @@ namespace Weighing
             // unchanged.
             if (ClientData.IsFirst)
             {
-                FormHelper.Show_(this, new First_Step3(false));
+                SydaDor.Plugin.App.OpenForm(this, new First_Step3(false));
             }
             else
             {
-                FormHelper.Show_(this, new Second_Step4());
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step4());
             }
         }
     }

@@ -31,7 +31,7 @@ namespace Weighing
             // The field is filled from the record's remarks, so returning to this screen shows the
             // earlier text.
             this.inputInfo.ItemContent = ((weight_information)ClientData.WeightInfo).remarks;
-            this.inputInfo.DictType = DictType.处理结果.ToString();
+            this.inputInfo.DictType = DictType.Remark.ToString();
             this.inputInfo.ConfirmClick += InputInfo_ConfirmClick;
         }
         
@@ -45,17 +45,17 @@ namespace Weighing
             // in.
             if (ClientData.IsFirst)
             {
-                FormHelper.Show_(this, new First_Step3(false)); ;
+                SydaDor.Plugin.App.OpenForm(this, new First_Step3(false)); ;
             }
             else
             {
-                FormHelper.Show_(this, new Second_Step4());
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step4());
             }
         }
         
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            FormHelper.Show_(this, new Main(), true);
+            SydaDor.Plugin.App.OpenForm(this, new Main(), true);
         }
 
         /// <summary>
@@ -68,11 +68,11 @@ namespace Weighing
             // Back goes where Confirm goes, but the typed remark is not saved to the record.
             if (ClientData.IsFirst)
             {
-                FormHelper.Show_(this, new First_Step3(false));
+                SydaDor.Plugin.App.OpenForm(this, new First_Step3(false));
             }
             else
             {
-                FormHelper.Show_(this, new Second_Step4());
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step4());
             }
         }
     }

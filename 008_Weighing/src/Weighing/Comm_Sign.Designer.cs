@@ -19,7 +19,7 @@ namespace Weighing
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Comm_Sign));
             this.prevHome = new SydaDor.Controls.PrevHomeControl();
-            this.viewer = new ViewerControl();
+            this.viewer = new WeightViewer();
             this.footer = new SydaDor.Controls.FooterControl();
             this.step = new Weighing.UserControls.StepControl();
             this.header = new SydaDor.Controls.HeaderControl();
@@ -60,7 +60,7 @@ namespace Weighing
             // 
             // header
             // 
-            this.header.BackgroundImage = Properties.Resources.header;
+            this.header.BackgroundImage = global::SydaDor.Properties.Resources.HeaderBackground;
             this.header.Location = new System.Drawing.Point(0, 0);
             this.header.Margin = new System.Windows.Forms.Padding(0);
             this.header.Name = "header";
@@ -98,7 +98,7 @@ namespace Weighing
         private SydaDor.Controls.HeaderControl header;
         private Weighing.UserControls.StepControl step;
         private SydaDor.Controls.FooterControl footer;
-        private ViewerControl viewer;
+        private WeightViewer viewer;
         private SydaDor.Controls.PrevHomeControl prevHome;
         private Weighing.UserControls.InfoControl inputInfo;
     }

@@ -18,7 +18,7 @@ namespace Weighing
         private HeaderControl header;
         private StepControl step;
         private FooterControl footer;
-        private MessageViewer viewer;
+        private WeightViewer viewer;
         private PrevHomeControl prevHome;
         private InfoControl inputInfo;
 
@@ -35,11 +35,11 @@ namespace Weighing
         {
             base.InitForm();
             step.SetStepImage = Resources.Img_Step_3;
-            viewer.ReceiveMessage(ClientData.WeightMessage);
+            viewer.ShowMessage(ClientData.WeightMessage);
             prevHome.HomeClick += PrevHome_HomeClick;
             prevHome.PrevClick += PrevHome_PrevClick;
             inputInfo.ItemTitle = "规格";
-            inputInfo.DictType = DictType.specification.ToString();
+            inputInfo.DictType = DictType.Specification.ToString();
             inputInfo.ItemContent = ClientData.WeightInfo.specification;
             inputInfo.ConfirmClick += InputInfo_ConfirmClick;
         }
@@ -55,11 +55,11 @@ namespace Weighing
             ClientData.WeightInfo.specification = inputInfo.ItemContent;
             if (ClientData.IsFirst)
             {
-                SwitchUtil.SwitchForm(this, new First_Step3(false), true);
+                SydaDor.Plugin.App.OpenForm(this, new First_Step3(false), true);
             }
             else
             {
-                SwitchUtil.SwitchForm(this, new Second_Step4(), true);
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step4(), true);
             }
         }
 
@@ -69,7 +69,7 @@ namespace Weighing
         /// </summary>
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            SwitchUtil.SwitchForm(this, SwitchUtil.OfflineMainForm(), true);
+            SydaDor.Plugin.App.OpenForm(this, CommonHelper.GetHomeForm(), true);
         }
 
         /// <summary>
@@ -79,11 +79,11 @@ namespace Weighing
         {
             if (ClientData.IsFirst)
             {
-                SwitchUtil.SwitchForm(this, new First_Step3(false), true);
+                SydaDor.Plugin.App.OpenForm(this, new First_Step3(false), true);
             }
             else
             {
-                SwitchUtil.SwitchForm(this, new Second_Step4(), true);
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step4(), true);
             }
         }
 
@@ -103,7 +103,7 @@ namespace Weighing
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(Comm_Specification));
             this.prevHome = new PrevHomeControl();
-            this.viewer = new MessageViewer();
+            this.viewer = new WeightViewer();
             this.footer = new FooterControl();
             this.step = new StepControl();
             this.header = new HeaderControl();
@@ -144,7 +144,7 @@ namespace Weighing
             // 
             // header
             // 
-            this.header.BackgroundImage = Resources.Img_Header;
+            this.header.BackgroundImage = global::SydaDor.Properties.Resources.HeaderBackground;
             this.header.Location = new Point(0, 0);
             this.header.Margin = new Padding(0);
             this.header.Name = nameof(header);

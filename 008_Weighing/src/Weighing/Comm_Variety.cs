@@ -18,7 +18,7 @@ namespace Weighing
         private HeaderControl header;
         private StepControl step;
         private FooterControl footer;
-        private MessageViewer viewer;
+        private WeightViewer viewer;
         private PrevHomeControl prevHome;
         private InfoControl inputInfo;
 
@@ -35,11 +35,11 @@ namespace Weighing
         {
             base.InitForm();
             step.SetStepImage = Resources.Img_Step_3;
-            viewer.ReceiveMessage(ClientData.WeightMessage);
+            viewer.ShowMessage(ClientData.WeightMessage);
             prevHome.HomeClick += PrevHome_HomeClick;
             prevHome.PrevClick += PrevHome_PrevClick;
             inputInfo.ItemTitle = "品种";
-            inputInfo.DictType = DictType.variety.ToString();
+            inputInfo.DictType = DictType.Variety.ToString();
             inputInfo.ItemContent = ClientData.WeightInfo.variety;
             inputInfo.ConfirmClick += InputInfo_ConfirmClick;
         }
@@ -54,17 +54,17 @@ namespace Weighing
             ClientData.WeightInfo.variety = inputInfo.ItemContent;
             if (ClientData.IsFirst)
             {
-                SwitchUtil.SwitchForm(this, new First_Step3(false), true);
+                SydaDor.Plugin.App.OpenForm(this, new First_Step3(false), true);
             }
             else
             {
-                SwitchUtil.SwitchForm(this, new Second_Step4(), true);
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step4(), true);
             }
         }
 
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            SwitchUtil.SwitchForm(this, SwitchUtil.OfflineMainForm(), true);
+            SydaDor.Plugin.App.OpenForm(this, CommonHelper.GetHomeForm(), true);
         }
 
         /// <summary>
@@ -74,11 +74,11 @@ namespace Weighing
         {
             if (ClientData.IsFirst)
             {
-                SwitchUtil.SwitchForm(this, new First_Step3(false), true);
+                SydaDor.Plugin.App.OpenForm(this, new First_Step3(false), true);
             }
             else
             {
-                SwitchUtil.SwitchForm(this, new Second_Step4(), true);
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step4(), true);
             }
         }
 
@@ -98,7 +98,7 @@ namespace Weighing
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(Comm_Variety));
             this.prevHome = new PrevHomeControl();
-            this.viewer = new MessageViewer();
+            this.viewer = new WeightViewer();
             this.footer = new FooterControl();
             this.step = new StepControl();
             this.header = new HeaderControl();
@@ -139,7 +139,7 @@ namespace Weighing
             // 
             // header
             // 
-            this.header.BackgroundImage = Resources.Img_Header;
+            this.header.BackgroundImage = global::SydaDor.Properties.Resources.HeaderBackground;
             this.header.Location = new Point(0, 0);
             this.header.Margin = new Padding(0);
             this.header.Name = nameof(header);

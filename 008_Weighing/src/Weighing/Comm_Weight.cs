@@ -18,7 +18,7 @@ namespace Weighing
         private HeaderControl header;
         private StepControl step;
         private FooterControl footer;
-        private MessageViewer viewer;
+        private WeightViewer viewer;
         private PrevHomeControl prevHome;
         private InfoControl inputInfo;
 
@@ -35,7 +35,7 @@ namespace Weighing
         {
             base.InitForm();
             step.SetStepImage = Resources.Img_Step_3;
-            viewer.ReceiveMessage(ClientData.WeightMessage);
+            viewer.ShowMessage(ClientData.WeightMessage);
             prevHome.HomeClick += PrevHome_HomeClick;
             prevHome.PrevClick += PrevHome_PrevClick;
             inputInfo.ItemTitle = "毛重/皮重";
@@ -51,7 +51,7 @@ namespace Weighing
             // warning, and nothing is stored.
             if (!decimal.TryParse(inputInfo.ItemContent, out decimal weight))
             {
-                NewMessageBox.Warning("请输入数字量");
+                SydaDor.Plugin.App.WarningTip("请输入数字量");
                 return;
             }
             else
@@ -60,7 +60,7 @@ namespace Weighing
                 // WeightInfo.
                 if (weight <= 0)
                 {
-                    NewMessageBox.Warning("重量录入错误，重量需要大于0");
+                    SydaDor.Plugin.App.WarningTip("重量录入错误，重量需要大于0");
                     return;
                 }
             }
@@ -92,17 +92,17 @@ namespace Weighing
             // screens.
             if (ClientData.IsFirst)
             {
-                SwitchUtil.SwitchForm(this, new First_Step3(false), true);
+                SydaDor.Plugin.App.OpenForm(this, new First_Step3(false), true);
             }
             else
             {
-                SwitchUtil.SwitchForm(this, new Second_Step4(), true);
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step4(), true);
             }
         }
 
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            SwitchUtil.SwitchForm(this, SwitchUtil.OfflineMainForm(), true);
+            SydaDor.Plugin.App.OpenForm(this, CommonHelper.GetHomeForm(), true);
         }
 
         /// <summary>
@@ -112,11 +112,11 @@ namespace Weighing
         {
             if (ClientData.IsFirst)
             {
-                SwitchUtil.SwitchForm(this, new First_Step3(false), true);
+                SydaDor.Plugin.App.OpenForm(this, new First_Step3(false), true);
             }
             else
             {
-                SwitchUtil.SwitchForm(this, new Second_Step4(), true);
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step4(), true);
             }
         }
 
@@ -136,7 +136,7 @@ namespace Weighing
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(Comm_Weight));
             this.prevHome = new PrevHomeControl();
-            this.viewer = new MessageViewer();
+            this.viewer = new WeightViewer();
             this.footer = new FooterControl();
             this.step = new StepControl();
             this.header = new HeaderControl();
@@ -177,7 +177,7 @@ namespace Weighing
             // 
             // header
             // 
-            this.header.BackgroundImage = Resources.Img_Header;
+            this.header.BackgroundImage = global::SydaDor.Properties.Resources.HeaderBackground;
             this.header.Location = new Point(0, 0);
             this.header.Margin = new Padding(0);
             this.header.Name = nameof(header);

@@ -31,7 +31,7 @@ namespace Weighing
             //步骤图
             step.SetStepImage = Resources.称重3;
 
-            viewer.SetValue(ClientData.WeightMessage);
+            viewer.ShowMessage(ClientData.WeightMessage);
 
 
             prevHome.HomeClick += PrevHome_HomeClick;
@@ -76,15 +76,15 @@ namespace Weighing
 
                 // Only member plates are charged on the second pass. Other plates are saved with
                 // zero money and zero charges.
-                if (Common.IsVipCarnumber(ClientData.WeightInfo.car_serial))
+                if (CommonHelper.IsVipCarnumber(ClientData.WeightInfo.car_serial))
                 {
                     //赋值单价 
-                    var priceModel = Common.GetWeightPriceModel(lastWeight);
+                    var priceModel = CommonHelper.GetWeightPriceModel(lastWeight);
                     if (priceModel != null && priceModel.IsPrice)
                     {
                         ClientData.WeightInfo.price = priceModel.Price;
                     }
-                    ClientData.WeightInfo.money = Common.WeightToMoney(lastWeight);
+                    ClientData.WeightInfo.money = CommonHelper.WeightToMoney(lastWeight);
                     LogHelper.Info("称重信息编号{0}:,价格{1}，金额{2}，总金额{3}", ClientData.WeightInfo.serial_number, ClientData.WeightInfo.price, lastWeight, ClientData.WeightInfo.money);
                     ClientData.WeightInfo.weighing_charges = ClientData.WeightInfo.money;
                 }
@@ -149,13 +149,13 @@ namespace Weighing
 
                 //赋值单价 
                 var price = lastWeight;
-                var priceModel = Common.GetWeightPriceModel(price);
+                var priceModel = CommonHelper.GetWeightPriceModel(price);
                 if (priceModel != null && priceModel.IsPrice)
                 {
                     ClientData.WeightInfo.price = priceModel.Price;
                 }
 
-                ClientData.WeightInfo.money = Common.WeightToMoney(price);
+                ClientData.WeightInfo.money = CommonHelper.WeightToMoney(price);
                 LogHelper.Info("称重信息编号{0}:,价格{1}，金额{2}，总金额{3}", ClientData.WeightInfo.serial_number, ClientData.WeightInfo.price, price, ClientData.WeightInfo.money);
 
 
@@ -168,8 +168,8 @@ namespace Weighing
                     // The member ratio is a percentage. For example, money 50 with ratio 80 gives
                     // 40. The undiscounted amount stays only in the log above, and charges and
                     // first fee take the discounted value.
-                    ClientData.WeightInfo.money = ClientData.WeightInfo.money * Common.GetPriceRatio(ClientData.VipInfo) * 0.01M;
-                    ClientData.WeightInfo.memo15 = Common.GetPriceRatio(ClientData.VipInfo).ToString();
+                    ClientData.WeightInfo.money = ClientData.WeightInfo.money * CommonHelper.GetPriceRatio(ClientData.VipInfo) * 0.01M;
+                    ClientData.WeightInfo.memo15 = CommonHelper.GetPriceRatio(ClientData.VipInfo).ToString();
                     ClientData.WeightInfo.weighing_charges = ClientData.WeightInfo.money;
                     ClientData.WeightInfo.first_fee = ClientData.WeightInfo.money;
                 }
@@ -181,23 +181,23 @@ namespace Weighing
         {
             // The Name of the clicked picture box selects the form to show.
             PictureBox pic = (PictureBox)sender;
-            this.ShowForm(pic.Name);
+            SydaDor.Plugin.App.OpenForm(this, CommonHelper.CreatForm(pic.Name));
         }
 
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            this.ShowForm(Common.GetHomeForm(), true);
+            SydaDor.Plugin.App.OpenForm(this, CommonHelper.GetHomeForm(), true);
         }
         private void PrevHome_PrevClick(object sender, EventArgs e)
         {
             // Prev returns to the entry screen of the current mode.
             if (ClientData.WeighingMode == WeighingModeEnum.磅上称重)
             {
-                this.ShowForm(new Comm_Scanner(), true);
+                SydaDor.Plugin.App.OpenForm(this, new Comm_Scanner(), true);
             }
             else
             {
-                this.ShowForm(new Comm_CarNumber(), true);
+                SydaDor.Plugin.App.OpenForm(this, new Comm_CarNumber(), true);
             }
         }
 
@@ -224,13 +224,13 @@ namespace Weighing
             {
                 if (!SerialPortUtil.Instance.IsPrinter)
                 {
-                    AlertForm.ShowAlert("请正确连接打印机!");
+                    SydaDor.Plugin.App.WarningTip("请正确连接打印机!");
                     return;
                 }
                 LogHelper.Debug($"数据{lastWeight},数据{viewer.Value}");
                 if (viewer.Value.ToDecimal() <= 0)
                 {
-                    AlertForm.ShowAlert("重量为0不允许出门!");
+                    SydaDor.Plugin.App.WarningTip("重量为0不允许出门!");
                     return;
                 }
 
@@ -256,7 +256,7 @@ namespace Weighing
                     {
                         2.TimeOutOption(() =>
                         {
-                            if (Common.EnableMonitorNetwork(x)) ClientData.WeightInfo.isdone = "true";
+                            if (CommonHelper.EnableMonitorNetwork(x)) ClientData.WeightInfo.isdone = "true";
                         });
                         if (ClientData.WeightInfo.isdone == "true") break;
                         else continue;
@@ -265,7 +265,7 @@ namespace Weighing
                 thread.Start();
 
                 //是否缴费
-                bool isPayment = Common.IsEnablePayment();
+                bool isPayment = CommonHelper.IsEnablePayment();
 
                 // An empty id means the record has never been saved, so it is inserted. Once the
                 // id is set here, later LoadData calls no longer reset the serial number or
@@ -315,7 +315,7 @@ namespace Weighing
                 if (ClientData.WeighingMode == WeighingModeEnum.驾驶室称重)
                 {
                     CopyData();
-                    this.ShowForm(new First_Step5(), true);
+                    SydaDor.Plugin.App.OpenForm(this, new First_Step5(), true);
                     return;
                 }
 
@@ -325,7 +325,7 @@ namespace Weighing
                 if (opt.PayNetWeight && ClientData.WeighingMode == WeighingModeEnum.普通过磅 && ClientData.WeightInfo.InputWeight.ToDecimal() == 0)
                 {
                     CopyData();
-                    this.ShowForm(new First_Step5(), true);
+                    SydaDor.Plugin.App.OpenForm(this, new First_Step5(), true);
                     return;
                 }
 
@@ -334,7 +334,7 @@ namespace Weighing
                     if (ClientData.WeightInfo.InputWeight.ToDecimal() == 0)
                     {
                         CopyData();
-                        this.ShowForm(new First_Step6(), true);
+                        SydaDor.Plugin.App.OpenForm(this, new First_Step6(), true);
                         return;
                     }
                 }
@@ -345,19 +345,19 @@ namespace Weighing
                 {
                     // In on-scale mode, payment depends only on whether the plate belongs to a
                     // member, replacing the setting read above.
-                    isPayment = Common.IsVipCarnumber(ClientData.WeightInfo.car_serial);
+                    isPayment = CommonHelper.IsVipCarnumber(ClientData.WeightInfo.car_serial);
                 }
                 if (isPayment && opt.PaymentEnabled)
                 {
                     // The payment screen comes next, so the copy is not made on this path.
-                    this.ShowForm(new First_Step4(), true);
+                    SydaDor.Plugin.App.OpenForm(this, new First_Step4(), true);
                     return;
                 }
                 else
                 {
                     CopyData();
                     ClientData.IsShow = true;
-                    this.ShowForm(new First_Step5(), true);
+                    SydaDor.Plugin.App.OpenForm(this, new First_Step5(), true);
                 }
             }
             catch (Exception ex)
@@ -491,7 +491,7 @@ namespace Weighing
             // 
             // header
             // 
-            this.header.BackgroundImage = global::Weighing.Resources.背景2;
+            this.header.BackgroundImage = global::SydaDor.Properties.Resources.HeaderBackground;
             this.header.Location = new System.Drawing.Point(0, 0);
             this.header.Margin = new System.Windows.Forms.Padding(0);
             this.header.Name = "header";

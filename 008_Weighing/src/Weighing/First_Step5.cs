@@ -7,7 +7,6 @@ using SydaDor.BLL;
 using SydaDor.Common;
 using SydaDor.Controls;
 using SydaDor.Entity;
-using SydaDor.PrintUtility;
 using Newtonsoft.Json;
 using Weighing.Properties;
 using Weighing.UserControls;
@@ -26,7 +25,7 @@ namespace Weighing
         private StepControl step;
         private FooterControl footer;
 
-        private ucViewer viewer;
+        private WeightViewer viewer;
         private Label lblTitle;
         private PrevHomeControl prevHome;
         
@@ -42,7 +41,7 @@ namespace Weighing
             // The in-memory count is set from the count that came with the printed data plus one,
             // not re-read from the database. The two stay equal only if nothing else prints this
             // serial in between.
-            var times = Utils.ObjToInt(data.Tables[0].Rows[0]["times_of_prints"]);
+            var times = Utils.ObjToInt(data.Tables[0].Rows[0]["times_of_prints"], 0);
             weight_informationBLL.Instance.Update.Set(m => m.times_of_prints, m => m.times_of_prints + 1).Set(m => m.update_time, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")).Where(m => m.serial_number == no).ExecuteAffrows();
             if (ClientData.WeightInfo != null)
             {
@@ -69,7 +68,7 @@ namespace Weighing
             base.InitForm();
 
             step.SetStepImage = Resources.step05;
-            viewer.ShowData(ClientData.WeightMessage);
+            viewer.ShowMessage(ClientData.WeightMessage);
             prevHome.HomeClick += PrevHome_HomeClick;
             prevHome.PrevClick += PrevHome_PrevClick;
 
@@ -135,7 +134,7 @@ namespace Weighing
                 lblPayType.Text = ClientData.WeightInfo.memo11;
                 lblPayOrderNo.Text = ClientData.WeightInfo.memo12;
 
-                viewer.LablePaint(ClientData.WeightInfo.gross_weight.ToString());
+                viewer.Value = ClientData.WeightInfo.gross_weight.ToString();
             }
 
         }
@@ -147,7 +146,7 @@ namespace Weighing
         /// <param name="e"></param>
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            this.OpenForm(FormHelper.FirstStep1);
+            SydaDor.Plugin.App.OpenForm(this, FormHelper.FirstStep1);
         }
 
         /// <summary>
@@ -157,7 +156,7 @@ namespace Weighing
         /// <param name="e"></param>
         private void PrevHome_PrevClick(object sender, EventArgs e)
         {
-            this.OpenForm(new First_Step4_Pay());
+            SydaDor.Plugin.App.OpenForm(this, new First_Step4_Pay());
         }
 
         private void picRePrint_Click(object sender, EventArgs e)
@@ -250,7 +249,7 @@ namespace Weighing
                 // This line is reached only when a Print call returned without throwing. The next
                 // screen opens right after.
                 lblTitle.Text = "打印成功，3秒后将返回首页录入。";
-                this.OpenForm(new First_Step6());
+                SydaDor.Plugin.App.OpenForm(this, new First_Step6());
             }
             catch (Exception ex)
             {
@@ -287,7 +286,7 @@ namespace Weighing
             ComponentResourceManager resources = new ComponentResourceManager(typeof(First_Step5));
             this.lblTitle = new System.Windows.Forms.Label();
             this.prevHome = new SydaDor.Controls.PrevHomeControl();
-            this.viewer = new Weighing.UserControls.ucViewer();
+            this.viewer = new Weighing.UserControls.WeightViewer();
             this.footer = new SydaDor.Controls.FooterControl();
             this.step = new Weighing.UserControls.StepControl();
             this.picPrint = new System.Windows.Forms.PictureBox();
@@ -401,7 +400,7 @@ namespace Weighing
             // 
             // header
             // 
-            this.header.BackgroundImage = global::Weighing.Properties.Resources.header;
+            this.header.BackgroundImage = global::SydaDor.Properties.Resources.HeaderBackground;
             this.header.Location = new System.Drawing.Point(0, 0);
             this.header.Margin = new System.Windows.Forms.Padding(0);
             this.header.Name = "header";

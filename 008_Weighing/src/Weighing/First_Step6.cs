@@ -9,7 +9,6 @@ using SydaDor.Common;
 using SydaDor.Controls;
 using SydaDor.Entity;
 using SydaDor.Plugin;
-using SydaDor.Res;
 using Weighing.UserControls;
 
 namespace Weighing
@@ -58,7 +57,7 @@ namespace Weighing
             // serial_number and times_of_prints there.
             string serialsNumner = ((DataSet)e.Object).Tables[0].Rows[0]["serial_number"].ToString();
             LogHelper.Trace("计算结束解析称重记录：" + serialsNumner);
-            var printCount = Utils.ObjToInt(((DataSet) e.Object).Tables[0].Rows[0]["times_of_prints"]);//打印次数
+            var printCount = Utils.ObjToInt(((DataSet) e.Object).Tables[0].Rows[0]["times_of_prints"], 0);//打印次数
             // The database count is incremented in SQL, while the in-memory copy is set from the
             // row value plus one, so both agree only if the row was current when printed.
             weight_informationBLL.Instance.Update.Set(x => x.times_of_prints + 1)
@@ -89,7 +88,7 @@ namespace Weighing
             base.InitForm();
 
             step.SetStepImage = ImgRes.step6;
-            viewer.SetData(ClientData.WeightMessage);
+            viewer.ShowMessage(ClientData.WeightMessage);
 
             if (ClientData.WeightInfo.InputWeight.ToInt() > 0)
             {
@@ -101,7 +100,7 @@ namespace Weighing
             prevHome.HomeClick += PrevHome_HomeClick;
 
             prevHome.DisplayPrev = false;
-            viewer.SetMsg(ClientData.WeightInfo.gross_weight.ToString());
+            viewer.Value = ClientData.WeightInfo.gross_weight.ToString();
             // && binds tighter than ||: the buttons hide when a second-pay print lacks
             // InputWeight, when first weighings do not print, or when reprint is disabled.
             if (opt.SecondPayPrint && !ClientData.WeightInfo.InputWeight.HasValue || opt.FirstWeightNotPrint || !opt.EnableReprint)
@@ -119,12 +118,12 @@ namespace Weighing
 
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            OpenForm(this, new First_UserInfo4(), true);
+            App.OpenForm(this, new First_UserInfo4(), true);
         }
 
         private void picHome_Click(object sender, EventArgs e)
         {
-            OpenForm(this, new First_UserInfo4(), true);
+            App.OpenForm(this, new First_UserInfo4(), true);
         }
 
 

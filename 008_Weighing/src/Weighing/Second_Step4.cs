@@ -5,13 +5,12 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using FreeSql;
-using Helper;
 using SydaDor.BLL;
 using SydaDor.Common;
 using SydaDor.Controls;
 using SydaDor.Entity;
 using Weighing.UserControls;
-using static GlobalSettings;
+using GlobalSettings;
 
 namespace Weighing
 {
@@ -25,7 +24,7 @@ namespace Weighing
         private SydaDor.Controls.HeaderControl header;
         private Weighing.UserControls.StepControl step;
         private SydaDor.Controls.FooterControl footer;
-        private WeightViewerControl viewer;
+        private WeightViewer viewer;
         private System.Windows.Forms.Label lblTitle;
         private SydaDor.Controls.PrevHomeControl prevHome;
         private System.Windows.Forms.PictureBox picConfirm;
@@ -53,7 +52,7 @@ namespace Weighing
             base.InitForm();
 
             step.SetStepImage = Images.step4_2;
-            viewer.Init(ClientData.WeightMessage);
+            viewer.ShowMessage(ClientData.WeightMessage);
 
             //返回首页
             prevHome.HomeClick += PrevHome_HomeClick;
@@ -224,7 +223,7 @@ namespace Weighing
         /// <param name="e"></param>
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            this.OpenForm(CommonHelper.GetHomeForm(), true);
+            SydaDor.Plugin.App.OpenForm(this, CommonHelper.GetHomeForm(), true);
         }
 
         /// <summary>
@@ -235,9 +234,9 @@ namespace Weighing
         private void PrevHome_PrevClick(object sender, EventArgs e)
         {
             if (ClientData.WeighingMode == WeighingModeEnum.Manual)
-                this.OpenForm(new Comm_Scanner(), true);
+                SydaDor.Plugin.App.OpenForm(this, new Comm_Scanner(), true);
             else
-                this.OpenForm(new Second_Step2(), true);
+                SydaDor.Plugin.App.OpenForm(this, new Second_Step2(), true);
         }
 
         /// <summary>
@@ -252,25 +251,25 @@ namespace Weighing
                 //连接验证
                 if (!ScaleHelper.GetInstance().IsConnected())
                 {
-                    WeighingToast.Show($"连接超时，请稍后再试");
+                    SydaDor.Plugin.App.WarningTip($"连接超时，请稍后再试");
                     return;
                 }
 
 
-                LogHelper.Debug(string.Format("称重的数据为{0}，窗口值为{1}", currentWeight, viewer.CurrentValue));
-                if (viewer.CurrentValue.ToInt() <= 0)
+                LogHelper.Debug(string.Format("称重的数据为{0}，窗口值为{1}", currentWeight, viewer.Value));
+                if (viewer.Value.ToInt() <= 0)
                 {
-                    WeighingToast.Show("请将车开上地磅再试");
+                    SydaDor.Plugin.App.WarningTip("请将车开上地磅再试");
                     return;
                 }
 
-                currentWeight = viewer.CurrentValue.ToDecimal();
+                currentWeight = viewer.Value.ToDecimal();
                 ClientData.WeightInfo.second_weight_value = currentWeight;
                 SetWeightData();
 
                 if (ClientData.WeightInfo.first_weight_value == currentWeight)
                 {
-                    WeighingToast.Show("称重没有变化。车已称过两次");
+                    SydaDor.Plugin.App.WarningTip("称重没有变化。车已称过两次");
                     return;
                 }
 
@@ -328,7 +327,7 @@ namespace Weighing
 
                 if (needPay && opt.PaymentEnabled)
                 {
-                    this.OpenForm(new Second_Step5(), true);
+                    SydaDor.Plugin.App.OpenForm(this, new Second_Step5(), true);
                 }
                 else
                 {
@@ -346,7 +345,7 @@ namespace Weighing
                     }
 
                     Thread.Sleep(1000);
-                    this.OpenForm(new Second_Step6(), true);
+                    SydaDor.Plugin.App.OpenForm(this, new Second_Step6(), true);
                 }
             }
             catch (Exception ex)
@@ -388,7 +387,7 @@ namespace Weighing
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Second_Step4));
             this.lblTitle = new System.Windows.Forms.Label();
             this.prevHome = new SydaDor.Controls.PrevHomeControl();
-            this.viewer = new WeightViewerControl();
+            this.viewer = new WeightViewer();
             this.footer = new SydaDor.Controls.FooterControl();
             this.step = new Weighing.UserControls.StepControl();
             this.picConfirm = new System.Windows.Forms.PictureBox();
@@ -421,7 +420,7 @@ namespace Weighing
             // 
             // viewer
             // 
-            this.viewer.CurrentValue = null;
+            this.viewer.Value = null;
             this.viewer.Location = new System.Drawing.Point(260, 120);
             this.viewer.Name = "viewer";
             this.viewer.Size = new System.Drawing.Size(1000, 190);
@@ -457,7 +456,7 @@ namespace Weighing
             // 
             // header
             // 
-            this.header.BackgroundImage = Images.header_bg;
+            this.header.BackgroundImage = global::SydaDor.Properties.Resources.HeaderBackground;
             this.header.Location = new System.Drawing.Point(0, 0);
             this.header.Margin = new System.Windows.Forms.Padding(0);
             this.header.Name = "header";

@@ -18,7 +18,7 @@ namespace Weighing
         private SydaDor.Controls.HeaderControl header;
         private Weighing.UserControls.StepControl step;
         private SydaDor.Controls.FooterControl footer;
-        private WeightViewerControl viewer;
+        private WeightViewer viewer;
         private System.Windows.Forms.Label lblTitle;
         private SydaDor.Controls.PrevHomeControl prevHome;
         private System.Windows.Forms.Label lblPayMsg;
@@ -51,7 +51,7 @@ namespace Weighing
             base.InitForm();
 
             step.SetStepImage = Resource.lp_funDactivated;
-            viewer.UpdateData(ClientData.WeightMessage);
+            viewer.ShowMessage(ClientData.WeightMessage);
 
             prevHome.HomeClick += PrevHome_HomeClick;
             prevHome.PrevClick += PrevHome_PrevClick;
@@ -149,17 +149,17 @@ namespace Weighing
 
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            SwitchForm(this, GetVehicleAtHomeForm(), true);
+            SydaDor.Plugin.App.OpenForm(this, CommonHelper.GetHomeForm(), true);
         }
 
         private void PrevHome_PrevClick(object sender, EventArgs e)
         {
-            SwitchForm(this, new Second_Step5(), true);
+            SydaDor.Plugin.App.OpenForm(this, new Second_Step5(), true);
         }
 
         private void picCancel_Click(object sender, EventArgs e)
         {
-            SwitchForm(this, new Second_Step5(), true);
+            SydaDor.Plugin.App.OpenForm(this, new Second_Step5(), true);
         }
 
         #endregion
@@ -169,7 +169,7 @@ namespace Weighing
         /// <summary>
         /// 扫描枪监听事件
         /// </summary>
-        private void CodeScanListener_ScanerEvent(SydaDor.Plugin.CodeScanListener.CodeScanListenerEventArgs codes)
+        private void CodeScanListener_ScanerEvent(SydaDor.Plugin.CodeScanListener.CodeScanEventArgs codes)
         {
             try
             {
@@ -214,13 +214,13 @@ namespace Weighing
                 // whose status is neither Paid nor Failed leads to polling.
                 if (resModel.Code == ResultCode.Success)
                 {
-                    if (resModel.Data.PaidStatus == (byte)PaymentStatus.Paid)
+                    if (resModel.Data.PaidStatus == (byte)PaymentStatus.Success)
                     {
                         res = true;
                         OnPaySuccessed(resModel.Data);
                         return;
                     }
-                    else if (resModel.Data.PaidStatus == (byte)PaymentStatus.Failed)
+                    else if (resModel.Data.PaidStatus == (byte)PaymentStatus.Faild)
                     {
                         res = true;
                         OnPayFailed();
@@ -274,12 +274,12 @@ namespace Weighing
                 {
                     ShowPaymentMsg(string.Format("正在获取支付状态，请稍候...  {0}", retries - tries));
                     PaymentStatus status = WeightPaymentBLL.Instance.QueryPaymentStatus(payData.paySerialNumber);
-                    if (status == PaymentStatus.Paid)
+                    if (status == PaymentStatus.Success)
                     {
                         OnPaySuccessed(payData);
                         break;
                     }
-                    else if (status == PaymentStatus.Failed)
+                    else if (status == PaymentStatus.Faild)
                     {
                         OnPayFailed();
                         break;
@@ -338,7 +338,7 @@ namespace Weighing
                     .ExecuteAffrows();
                 if (data != null)
                 {
-                    data.PaidStatus = (byte)PaymentStatus.Paid;
+                    data.PaidStatus = (byte)PaymentStatus.Success;
                     WeightPaymentBLL.Instance.UpdatePaymentStatus(data);
                 }
 
@@ -370,12 +370,12 @@ namespace Weighing
             {
                 BeginInvoke(new Action(() =>
                 {
-                    SwitchForm(this, new Second_Step6(), true);
+                    SydaDor.Plugin.App.OpenForm(this, new Second_Step6(), true);
                 }));
                 return;
             }
 
-            SwitchForm(this, new Second_Step6(), true);
+            SydaDor.Plugin.App.OpenForm(this, new Second_Step6(), true);
         }
 
         /// <summary>
@@ -512,7 +512,7 @@ namespace Weighing
             if (!opt.ShowQRCode)
             {
                 //启动扫描枪监听
-                _codeScanListener.StartListen();
+                _codeScanListener.Start();
             }
         }
 
@@ -521,7 +521,7 @@ namespace Weighing
             if (!opt.ShowQRCode)
             {
                 //停止扫描枪监听
-                _codeScanListener.StopListen();
+                _codeScanListener.Stop();
             }
         }
 
@@ -560,7 +560,7 @@ namespace Weighing
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(First_Step4_Pay));
             this.lblTitle = new System.Windows.Forms.Label();
-            this.viewer = new WeightViewerControl();
+            this.viewer = new WeightViewer();
             this.footer = new SydaDor.Controls.FooterControl();
             this.step = new Weighing.UserControls.StepControl();
             this.prevHome = new SydaDor.Controls.PrevHomeControl();
@@ -589,7 +589,7 @@ namespace Weighing
             // 
             // viewer
             // 
-            this.viewer.Message = null;
+            this.viewer.Value = null;
             this.viewer.Location = new System.Drawing.Point(260, 120);
             this.viewer.Name = "viewer";
             this.viewer.Size = new System.Drawing.Size(1000, 190);
@@ -633,7 +633,7 @@ namespace Weighing
             // 
             // header
             // 
-            this.header.BackgroundImage = Resource.lp_header;
+            this.header.BackgroundImage = global::SydaDor.Properties.Resources.HeaderBackground;
             this.header.Location = new System.Drawing.Point(0, 0);
             this.header.Margin = new System.Windows.Forms.Padding(0);
             this.header.Name = "header";
