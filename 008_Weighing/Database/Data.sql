@@ -353,9 +353,9 @@ INSERT INTO FieldDefinition (FieldName, is_dispaly, is_UsingFormula, Formula, Mi
 INSERT INTO WeighbridgeSetting (WeighbridgeNum, WeighbridgeName, Enble, unit, Morethan, Lessthan, Oscillation,
     GroundCoil_1, GroundCoil_2, TrafficLight_1, TrafficLight_2, Gate_1, Gate_2, Grating_1, Grating_2, Grating_3, Grating_4) VALUES
     (1, '1号磅', 'True', 'kg', '500', '100', '20', 'False', 'False', 'False', 'False', 'False', 'False', 'False', 'False', 'False', 'False'),
-    (2, '2号磅', 'False', 'kg', '500', '100', '20', 'False', 'False', 'False', 'False', 'False', 'False', 'False', 'False', 'False', 'False'),
-    (3, '3号磅', 'False', 'kg', '500', '100', '20', 'False', 'False', 'False', 'False', 'False', 'False', 'False', 'False', 'False', 'False'),
-    (4, '4号磅', 'False', 'kg', '500', '100', '20', 'False', 'False', 'False', 'False', 'False', 'False', 'False', 'False', 'False', 'False');
+    (2, '2号磅', 'True', 'kg', '500', '100', '20', 'False', 'False', 'False', 'False', 'False', 'False', 'False', 'False', 'False', 'False'),
+    (3, '3号磅', 'True', 'kg', '500', '100', '20', 'False', 'False', 'False', 'False', 'False', 'False', 'False', 'False', 'False', 'False'),
+    (4, '4号磅', 'True', 'kg', '500', '100', '20', 'False', 'False', 'False', 'False', 'False', 'False', 'False', 'False', 'False', 'False');
 
 -- Scale 1 on /tmp/weighing-scale1 (a pseudo-terminal in CI), 9600 8N1, model D2008F:
 -- 12-byte frame STX(2) sign 6 ASCII digits decimal-position XOR-high XOR-low ETX(3),

@@ -221,7 +221,7 @@ namespace Weighing.Tests
                     Assert.Equal("1号磅", Find("Txt_WeighingName1").Text);
                     Assert.Equal("500", Find("Txt_UpThreshold1").Text);
                     Assert.True(((CheckBox)Find("Chk_Enble1")).Checked);
-                    Assert.False(((CheckBox)Find("Chk_Enble2")).Checked);
+                    Assert.True(((CheckBox)Find("Chk_Enble2")).Checked);
                     Assert.Equal("3", Find("Txt_StableTime").Text);
                     // GoUpcondition '(2)' and GoDowncondition '(2)': one group of one choice each.
                     Assert.True(((CheckBox)Find("Chk_UpSituation1")).Checked);

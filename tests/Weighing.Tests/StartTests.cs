@@ -14,8 +14,8 @@ namespace Weighing.Tests
                 var main = harness.Main;
                 Assert.Contains(main.Controls.Cast<Control>(), c => c.Name == "NavigationBar");
                 Assert.Contains(main.Controls.Cast<Control>(), c => c.Name == "MenuStrip");
-                Assert.NotNull(main.Weighbridge1);
-                Assert.Null(main.Weighbridge2);
+                Assert.All(new[] { main.Weighbridge1, main.Weighbridge2, main.Weighbridge3, main.Weighbridge4 }, Assert.NotNull);
+                Assert.NotNull(main.Dgv_WeighingMain.DataSource);
                 Assert.True(main.sp1.IsOpen);
                 Assert.False(main.sp2.IsOpen);
             }
