@@ -146,6 +146,12 @@ namespace Weighing
         /// 获取目录下匹配的文件 (full paths); a missing directory throws DirectoryNotFoundException
         /// </summary>
         /// <param name="isSearchChild">是否搜索子目录</param>
+        /// <summary>Each byte as two upper-case hex digits, joined by the separator.</summary>
+        public static string ByteToHexStr(byte[] bytes, string separator)
+        {
+            return string.Join(separator, bytes.Select(b => b.ToString("X2")));
+        }
+
         public static string[] GetFileNames(string directoryPath, string searchPattern, bool isSearchChild)
         {
             return Directory.GetFiles(directoryPath, searchPattern, isSearchChild ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly);

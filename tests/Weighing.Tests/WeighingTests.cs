@@ -10,7 +10,7 @@ namespace Weighing.Tests
 
         private static void WeighAndSave(MainHarness harness, string plate, long weight)
         {
-            Assert.True(harness.Weigh(weight), "shown " + harness.Main.Weighbridge1.Btn_Data.Text + " signal " + harness.Main.Weighbridge1.InstrumentSignal[0] + " stable " + harness.Main.StableSignal1);
+            Assert.True(harness.Weigh(weight), "the scale's reading did not reach the window");
             foreach (Control field in harness.Main.Pnl_FieldBox.Controls)
                 if (field is ComboBox) field.Text = "";
             Field(harness, "Cmb_car_number").Text = plate;
@@ -19,16 +19,26 @@ namespace Weighing.Tests
         }
 
         [Fact]
-        public void TwoWeighings_SaveOneCompletedRecord_AndPrintCountsTheTicket()
+        public void FirstWeighing_SavesAnOpenRecord_WithTheDaysSerial()
         {
             using (var harness = new MainHarness())
             {
                 harness.Main.Rdo_ManualWighing.Checked = true;
                 WeighAndSave(harness, "京A12345", 12340);
                 Assert.Equal("undone", harness.Sql("SELECT data_status FROM weight_information WHERE car_number='京A12345'"));
-                string serial = (string)harness.Sql("SELECT serial_number FROM weight_information");
-                Assert.StartsWith(DateTime.Now.ToString("yyyyMMdd"), serial);
+                Assert.Equal(12340.0, Convert.ToDouble(harness.Sql("SELECT gross_weight FROM weight_information")));
+                Assert.StartsWith(DateTime.Now.ToString("yyyyMMdd"), (string)harness.Sql("SELECT serial_number FROM weight_information"));
+            }
+        }
 
+        [Fact]
+        public void SecondWeighing_CompletesTheRecord_AndPrintCountsTheTicket()
+        {
+            using (var harness = new MainHarness())
+            {
+                harness.Main.Rdo_ManualWighing.Checked = true;
+                WeighAndSave(harness, "京A12345", 12340);
+                string serial = (string)harness.Sql("SELECT serial_number FROM weight_information");
                 WeighAndSave(harness, "京A12345", 4560);
                 Assert.Equal(1L, harness.Sql("SELECT count(*) FROM weight_information"));
                 Assert.Equal("completed", harness.Sql("SELECT data_status FROM weight_information"));
