@@ -47,11 +47,11 @@ public sealed partial class PaperCountControl : UserControl
     /// </summary>
     private void NotifyCange()
     {
-        int tpc = this.tcpbll.PaperSettings.RemaindPaperCnt;
+        int tpc = this.tcpbll.PaperSettings.RemainPaperCnt;
         this.UpdateRemainPaperCnt(tpc);
         // The comparison is strict: a count equal to NotifyRemainder shows the normal colours.
         // Each tick below the threshold toggles the colour once, so the label flips every 2 s.
-        if (tpc < this.tcpbll.PaperSettings.NotifyRemainder)
+        if (tpc < this.tcpbll.PaperSettings.NotifyPaperCnt)
         {
             this.StarFlash();
         }

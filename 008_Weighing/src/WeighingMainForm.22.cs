@@ -13,23 +13,15 @@ using Weighing.BLL.Process;
 using Weighing.Comm;
 using Weighing.DB;
 using Weighing.Entity;
-using Weighing.Entity.KitServer;
-using Weighing.Forms;
 using Weighbridge;
 using static Weighing.CHCNetSDK;
 using Weighing.BLL;
-using Weighing.DBModel;
 
 using System.Linq.Expressions;
 
-using File = Weighing.DB.File;
-using Weighbridge.Model.Events.Request;
-using Socket = Weighing.Socket;
 using System.Security.Cryptography;
 using System.ServiceModel;
-using Weighing.Service;
 using System.ServiceModel.Channels;
-using WeighBridgeLibraries.Util;
 using System.Runtime.InteropServices;
 using NLog;
 using System.Diagnostics;

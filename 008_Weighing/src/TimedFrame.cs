@@ -1,0 +1,11 @@
+using System;
+
+/// <summary>
+/// A checksummed scale frame kept by ScaleDevice with the time it came in.
+/// </summary>
+public struct TimedFrame
+{
+    public DateTime fvs;
+
+    public byte[] fvt;
+}
