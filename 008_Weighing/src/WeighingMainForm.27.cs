@@ -11,7 +11,6 @@ using System.Threading;
 using System.Windows.Forms;
 using DeviceKit.Device;
 using FastReport;
-using FastReport.Bars;
 using Newtonsoft.Json;
 using NPinyin;
 using Quartz;
