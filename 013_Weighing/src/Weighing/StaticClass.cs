@@ -17,7 +17,7 @@ namespace Weighing
     /// <summary>
     /// Shared helpers for checksums, hex text, file reading, UI lists and device packet assembly.
     /// </summary>
-    public static class StaticClass
+    public static partial class StaticClass
     {
         private static object syncRoot = new object();
 
