@@ -7,6 +7,12 @@ namespace Weighing
     public static partial class StaticClass
     {
         /// <summary>
+        /// The program's folder, ending with a separator (CameraController puts JPG\ and AVI\
+        /// under it).
+        /// </summary>
+        public static readonly string AppPath = System.AppDomain.CurrentDomain.BaseDirectory;
+
+        /// <summary>
         /// Reverses ImageToBase64: gunzips the ".kd" file, decodes the Base64 text and builds the
         /// image (as Main.Base64ToImage does).
         /// </summary>
