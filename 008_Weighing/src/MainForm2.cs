@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Weighing;
 using Weighing.BLL;
 using Weighing.Entity;
+using PortDevice = KDDevice.PortDevice;
 
 public sealed partial class MainForm2 : Form
 {
@@ -213,6 +214,12 @@ public sealed partial class MainForm2 : Form
         public TestContext()
         {
         }
+
+        // Received bytes are logged as hex under this test's step.
+        internal void OnDataReceived(object sender, byte[] data)
+        {
+            Owner.AppendLog(Step, ConvertExt.ToHexStringWithSep(data));
+        }
     }
 
     private sealed partial class LogContext
@@ -222,6 +229,11 @@ public sealed partial class MainForm2 : Form
 
         public LogContext()
         {
+        }
+
+        internal void Append()
+        {
+            Owner.LogBox.AppendText(Message + Environment.NewLine);
         }
     }
 }

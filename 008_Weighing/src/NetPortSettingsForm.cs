@@ -6,6 +6,7 @@ using Weighing;
 using Weighing.BLL;
 using Weighing.Entity;
 using KDDevice;
+using PortDevice = KDDevice.PortDevice;
 using DeviceKit.Controls;
 
 /// <summary>
@@ -105,7 +106,7 @@ public sealed class NetPortSettingsForm : Form
             };
             // The handler captures ix, so received bytes are logged under the panel that started
             // this test; indexes outside 1 to 3 are not logged.
-            this.Device.DataReceived += new PortDevice.DataReceivedEventHandler(delegate(byte[] data, int length)
+            this.Device.DataReceived += new PortDevice.DataReceivedEventHandler(delegate(object sender, byte[] data)
             {
                 string strData = ConvertExt.ToHexStringWithSep(data);
                 switch (ix)
