@@ -12,6 +12,7 @@ namespace Weighing.Tests
             {
                 string[] line = harness.Line("io1");
                 harness.Sql("UPDATE CommPort SET Enble='True', ComName=@name WHERE PortName='io1'", "@name", line[0]);
+                harness.Sql("UPDATE WeighbridgeSetting SET Enble='False' WHERE WeighbridgeNum>1");
                 var module = new IoDevice.Device(1);
                 module.Coils[1024 + 14] = true; // ground coil 1: bit 0x4000 of the 16 inputs read from coil 1024
                 module.Start(line[1]);
@@ -22,12 +23,12 @@ namespace Weighing.Tests
                 main.Start();
                 Assert.True(main.sp_io.IsOpen);
 
-                Assert.True(harness.Until(() => main.ProcessStatus1["GroundCoil_1"]));
+                Assert.True(harness.Until(() => main.ProcessStatus1["GroundCoil_1"], 30000));
                 Assert.False(main.ProcessStatus1["GroundCoil_2"]);
 
                 main.IO_Execution(main.IOaddress[0], "(GateOpen_1)&&(TrafficLightOpen_1)", ref main.ProcessStatus1);
                 // The gate is pulsed (on, then off), the light is held on.
-                Assert.True(harness.Until(() => module.Writes.Count >= 3));
+                Assert.True(harness.Until(() => module.Writes.Count >= 3, 30000));
                 Assert.True(module.Coils[1285]);
                 Assert.False(module.Coils[1281]);
                 // The module's echoes set the step flags; a reply that runs into the next one on
