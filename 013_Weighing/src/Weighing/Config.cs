@@ -8,6 +8,13 @@ namespace Weighing
     /// </summary>
     public static class Config
     {
+        // The program's settings file (Main.IniFilePsth) and its [Setup] keys of the local Web API.
+        public static readonly string configfile = AppDomain.CurrentDomain.BaseDirectory + "Weighing.ini";
+        public const string SectionSetup = "Setup";
+        public const string KeyWebApiPort = "WebApiPort";
+        public const string KeyWebApiDat = "WebApiDat";
+        public const string KeyWebApiIgnoreCase = "WebApiIgnoreCase";
+
         public static string GetValue(string key)
         {
             // Throws NullReferenceException when the key is absent from appSettings.

@@ -63,7 +63,7 @@ namespace Weighing.Comm
                     _ApiMethodDic = new ConcurrentDictionary<string, ApiInfo>(StringComparer.OrdinalIgnoreCase);
                 }
 
-                if (!Authorization.SetAuthorizationCode("YOUR-HSL-AUTHORIZATION-CODE"))
+                if (!HslCommunication.Authorization.SetAuthorizationCode("YOUR-HSL-AUTHORIZATION-CODE"))
                 {
                     LogHelper.Trace("初始化HslCommunication授权错误");
                 }
