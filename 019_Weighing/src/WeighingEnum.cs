@@ -8,5 +8,9 @@ namespace Weighing
         StandardWeighing = 0,
         OneTimeWeighing = 1,
         OverloadRecheck = 2,
+        // car_planBLL.MathWeighingCarNo: plan lookup for a full (loaded), a second, or an empty weighing.
+        full = 3,
+        secondary = 4,
+        empty = 5,
     }
 }

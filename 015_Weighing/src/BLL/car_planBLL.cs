@@ -110,7 +110,7 @@ namespace Weighing.BLL
                     if (recflag > 0)
                     {
                         result++;
-                        DownloadData.Instance.CarPlanCallback(keyId);
+                        CarPlanCallback(keyId);
                     }
                 }
             }

@@ -1719,7 +1719,7 @@ namespace Weighing.BLL
             {
                 dictionary["LoadingLadder"] = loadingLadder;
             }
-            dictionary["AuthenticKey"] = DownloadData.Instance.AuthorizeKey;
+            dictionary["AuthenticKey"] = LicenseManage.DESEnCode(LicenseManage.GetauthorizeKey());
             foreach (var var in dictionary.ToList())
             {
                 if (var.Value == null)
