@@ -95,7 +95,7 @@ namespace Customize.DalnoTia
                 #region 备份车牌匹配到的计划数据
 
                 // All matched rows are logged, even though only row 0 is copied below.
-                Trace($"备份匹配到的车牌记录,{Weighing.Json.ToJson(dt)}");
+                TraceLog($"备份匹配到的车牌记录,{Weighing.Json.ToJson(dt)}");
                 ((ConcurrentDictionary<string, object>)OrderInfo)["PLAN_NO"] = dt.Rows[0]["PLAN_NO"].ToString();//计划编号
                 ((ConcurrentDictionary<string, object>)OrderInfo)["GATE_CODE"] = dt.Rows[0]["GATE_CODE"].ToString();
                 ((ConcurrentDictionary<string, object>)OrderInfo)["CONTRACT_PLAN_NO"] = dt.Rows[0]["CONTRACT_PLAN_NO"].ToString();//合同编号
@@ -122,7 +122,7 @@ namespace Customize.DalnoTia
             }
             else
             {
-                Trace($"未匹配到计划,{carno}");
+                TraceLog($"未匹配到计划,{carno}");
             }
             return response;
         }
@@ -144,7 +144,7 @@ namespace Customize.DalnoTia
                 // An empty or null result ends the pass after the reset has already run.
                 if (zcUploadRecords == null || zcUploadRecords.Count() <= 0)
                 {
-                    Trace("没有需要重新上传的数据");
+                    TraceLog("没有需要重新上传的数据");
                     return;
                 }
 
@@ -157,7 +157,7 @@ namespace Customize.DalnoTia
             }
             catch (Exception ex)
             {
-                Error("重新上传异常:" + ex.Message);
+                ErrorLog("重新上传异常:" + ex.Message);
             }
         }
 
@@ -170,7 +170,7 @@ namespace Customize.DalnoTia
             // update that time itself.
             if (DateTime.Now <= LastReUploadTime.AddMinutes(10)) return;
             int resetReUploadCounts = weightInformationBLL.ResetErrorZcUploadState();
-            Trace($"采购重新上传恢复状态:{resetReUploadCounts}");
+            TraceLog($"采购重新上传恢复状态:{resetReUploadCounts}");
         }
 
         /// <summary>

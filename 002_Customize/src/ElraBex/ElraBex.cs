@@ -296,19 +296,19 @@ namespace Customize.ElraBex
 				if (string.IsNullOrWhiteSpace(text))
 				{
 					weightInformationBll.SetZcUploadState(sn, 2);
-					Trace(sn + ay.va(521867168));
+					TraceLog(sn + ay.va(521867168));
 					return;
 				}
 				Response response = text.DeserializeObject<Response>();
 				if (response?.Code == 200)
 				{
 					weightInformationBll.SetZcUploadState(sn, 1);
-					Trace(sn + ay.va(521885466));
+					TraceLog(sn + ay.va(521885466));
 				}
 				else
 				{
 					weightInformationBll.SetZcUploadState(sn, 3);
-					Trace(sn + ay.va(521867217) + response?.message);
+					TraceLog(sn + ay.va(521867217) + response?.message);
 				}
 			}
 			catch (Exception ex)

@@ -66,7 +66,7 @@ namespace Customize.GarmeRenAIShiBieHuoWu
         {
             try
             {
-                Trace("货物识别-重量确认后执行!");
+                TraceLog("货物识别-重量确认后执行!");
 
                 var plateNo = IMain.GetFieldText("LicensePlate");
                 IMain.SetFieldText("LicensePlateCopy", plateNo);
@@ -78,7 +78,7 @@ namespace Customize.GarmeRenAIShiBieHuoWu
                 // blanked and pushed back before returning.
                 if (!string.IsNullOrEmpty(IMain.GetFieldText("CargoCategory")))
                 {
-                    Trace("货物识别-已有货物类型，跳过识别");
+                    TraceLog("货物识别-已有货物类型，跳过识别");
                     OrderInfo["CargoCategory"] = string.Empty;
                     IMain.SetFieldText(OrderInfo, true);
                     return;
@@ -92,13 +92,13 @@ namespace Customize.GarmeRenAIShiBieHuoWu
                 // thread, so a double miss costs about a second plus two requests.
                 if (response != null && response.Code == "201")
                 {
-                    Trace("货物识别-未检测到图片，1秒后重试");
+                    TraceLog("货物识别-未检测到图片，1秒后重试");
                     Thread.Sleep(1000);
                     response = AnalyzeImage(plateNo, LaneNumber);
 
                     if (response != null && response.Code == "201")
                     {
-                        Trace("货物识别-未检测到图片，仍然失败，跳过自动识别");
+                        TraceLog("货物识别-未检测到图片，仍然失败，跳过自动识别");
                         return;
                     }
                 }
@@ -109,7 +109,7 @@ namespace Customize.GarmeRenAIShiBieHuoWu
             }
             catch (Exception ex)
             {
-                Error("货物识别-执行识别过程中发生异常: " + ex.Message);
+                ErrorLog("货物识别-执行识别过程中发生异常: " + ex.Message);
             }
         }
 
@@ -122,30 +122,30 @@ namespace Customize.GarmeRenAIShiBieHuoWu
             if (response?.Code == "200")
             {
                 var carPlate = response.Data?.Type?.ToString();
-                Trace($"货物识别-识别成功，领域CarPlate: {carPlate}");
+                TraceLog($"货物识别-识别成功，领域CarPlate: {carPlate}");
 
                 // A 200 answer without data or type still writes an empty category rather than
                 // skipping the update.
                 var safeCarPlate = carPlate ?? string.Empty;
 
-                Trace("货物识别-更新CargoCategory字段");
+                TraceLog("货物识别-更新CargoCategory字段");
                 OrderInfo["CargoCategory"] = safeCarPlate;
                 IMain.SetFieldText(OrderInfo, true);
                 return true;
             }
             else if (response?.Code == "500")
             {
-                Trace($"货物识别-图片解析错误 500: {response?.Msg}");
+                TraceLog($"货物识别-图片解析错误 500: {response?.Msg}");
                 return false;
             }
             else if (response?.Code == "201")
             {
-                Trace($"货物识别-未检测到图片 201: {response?.Msg}");
+                TraceLog($"货物识别-未检测到图片 201: {response?.Msg}");
                 return false;
             }
             else
             {
-                Trace("货物识别-未知响应");
+                TraceLog("货物识别-未知响应");
                 return false;
             }
         }
@@ -172,7 +172,7 @@ namespace Customize.GarmeRenAIShiBieHuoWu
         {
             var currentCameraIp = new FormOption().VideoPath;
 
-            Trace("货物识别-开始获取图片，摄像头ID: " + currentCameraIp);
+            TraceLog("货物识别-开始获取图片，摄像头ID: " + currentCameraIp);
 
             // An empty VideoPath matches every file name, so the newest picture from any camera
             // would be taken.
@@ -183,16 +183,16 @@ namespace Customize.GarmeRenAIShiBieHuoWu
 
             if (string.IsNullOrEmpty(file))
             {
-                Trace("货物识别-未找到匹配的图片，摄像头ID: " + currentCameraIp);
+                TraceLog("货物识别-未找到匹配的图片，摄像头ID: " + currentCameraIp);
                 return null;
             }
 
-            Trace("货物识别-找到图片: " + Path.GetFileName(file));
+            TraceLog("货物识别-找到图片: " + Path.GetFileName(file));
 
             // The whole file is loaded into memory before encoding; Base64 output is about 4/3 of
             // the file size, e.g. 300 KB gives 400 KB of text.
             string imageBase64 = Convert.ToBase64String(File.ReadAllBytes(file));
-            Trace("货物识别-当前摄像头抓拍图片Base64: " + imageBase64.Length);
+            TraceLog("货物识别-当前摄像头抓拍图片Base64: " + imageBase64.Length);
 
             return imageBase64;
         }
@@ -207,7 +207,7 @@ namespace Customize.GarmeRenAIShiBieHuoWu
             {
                 if (string.IsNullOrEmpty(LaneNumber))
                 {
-                    Trace("货物识别-未配置车道编号，跳过图像解析");
+                    TraceLog("货物识别-未配置车道编号，跳过图像解析");
                     return new ImageAnalysisResponse
                     {
                         Code = "500",
@@ -216,7 +216,7 @@ namespace Customize.GarmeRenAIShiBieHuoWu
                     };
                 }
 
-                Trace("货物识别-调用合顺AI图像解析接口");
+                TraceLog("货物识别-调用合顺AI图像解析接口");
 
                 var Request = new
                 {
@@ -229,16 +229,16 @@ namespace Customize.GarmeRenAIShiBieHuoWu
                 // starts with one.
                 var fullUrl = ServerAddress + ImageAnalysisInterface;
 
-                Trace("货物识别-发起请求URL: " + fullUrl);
-                Trace("货物识别-发起请求BODY: " + jsonContent);
+                TraceLog("货物识别-发起请求URL: " + fullUrl);
+                TraceLog("货物识别-发起请求BODY: " + jsonContent);
 
                 var responseText = HttpHelper.PostText(fullUrl, jsonContent);
 
-                Trace("货物识别-接收到响应: " + responseText);
+                TraceLog("货物识别-接收到响应: " + responseText);
 
                 if (string.IsNullOrEmpty(responseText))
                 {
-                    Trace("货物识别-请求失败，服务器无响应");
+                    TraceLog("货物识别-请求失败，服务器无响应");
                     return new ImageAnalysisResponse
                     {
                         Code = "500",
@@ -250,12 +250,12 @@ namespace Customize.GarmeRenAIShiBieHuoWu
                 var response = JsonConvert.DeserializeObject<ImageAnalysisResponse>(responseText);
                 // A reply that deserializes to null is logged and returned as null, which
                 // ProcessResponse treats as unknown.
-                Error("货物识别-响应内容:" + Json.ToJson(response));
+                ErrorLog("货物识别-响应内容:" + Json.ToJson(response));
                 return response;
             }
             catch (Exception ex)
             {
-                Error("货物识别-调用接口异常: " + ex.Message);
+                ErrorLog("货物识别-调用接口异常: " + ex.Message);
                 return new ImageAnalysisResponse
                 {
                     Code = "500",
@@ -275,8 +275,8 @@ namespace Customize.GarmeRenAIShiBieHuoWu
             {
                 if (string.IsNullOrEmpty(ServerAddress) || string.IsNullOrEmpty(HealthCheckInterface))
                 {
-                    Trace("货物识别-未配置或接口地址");
-                    Error("货物识别-未配置或接口地址");
+                    TraceLog("货物识别-未配置或接口地址");
+                    ErrorLog("货物识别-未配置或接口地址");
 
                     return new HealthCheckResponse
                     {
@@ -286,9 +286,9 @@ namespace Customize.GarmeRenAIShiBieHuoWu
                     };
                 }
 
-                Trace("货物识别-调用AI服务健康检查接口");
+                TraceLog("货物识别-调用AI服务健康检查接口");
                 string responseText = HttpHelper.Get(ServerAddress + HealthCheckInterface);
-                Trace("货物识别-健康检查响应: " + responseText);
+                TraceLog("货物识别-健康检查响应: " + responseText);
 
                 if (string.IsNullOrEmpty(responseText))
                 {
@@ -304,7 +304,7 @@ namespace Customize.GarmeRenAIShiBieHuoWu
             }
             catch (Exception ex)
             {
-                Error("货物识别-调用健康检查接口异常: " + ex.Message);
+                ErrorLog("货物识别-调用健康检查接口异常: " + ex.Message);
                 return new HealthCheckResponse
                 {
                     Code = "500",

@@ -81,7 +81,7 @@ namespace Customize.GarviTra
             var serialNumbers = WeighingRecord.GetZcUploadSerialNumbers(100);
             if (serialNumbers != null && serialNumbers.Count() > 0)
             {
-                Trace($"待上传数量 { serialNumbers?.Count() }");
+                TraceLog($"待上传数量 { serialNumbers?.Count() }");
                 foreach (var item in serialNumbers)
                 {
                     UploadWeight(item);
@@ -101,7 +101,7 @@ namespace Customize.GarviTra
                 var count = WeighingRecord.ResetErrorZcUploadState();
                 if (count > 0)
                 {
-                    Trace($"已重置上传错误数据{count}条");
+                    TraceLog($"已重置上传错误数据{count}条");
                 }
             }
         }
@@ -111,7 +111,7 @@ namespace Customize.GarviTra
             var model = WeighingRecord.GetModelByNo(sn);
             if (model == null)
             {
-                Error($"找不到数据 {sn}");
+                ErrorLog($"找不到数据 {sn}");
                 return;
             }
 
@@ -169,11 +169,11 @@ namespace Customize.GarviTra
             // starts with a space.
             var api = (isProd ? ProdApiUrl : TestApiUrl) + DataUploadApi;
 
-            Trace($"处理单据 {model.serial_number} 车牌 {model.car_number} 接口 {api}");
-            Trace($"上传说明：\n{dataJson}");
+            TraceLog($"处理单据 {model.serial_number} 车牌 {model.car_number} 接口 {api}");
+            TraceLog($"上传说明：\n{dataJson}");
 
             var response = HttpHelper.PostText(api, dataJson, "application/json");
-            Trace($"接口返回  {response}");
+            TraceLog($"接口返回  {response}");
             if (!string.IsNullOrEmpty(response))
             {
                 try
@@ -186,19 +186,19 @@ namespace Customize.GarviTra
                         model.is_upload_cloud = true;
                         model.zc_upload_time = DateTime.Now;
                         SetZcUploadState(sn, (ThirdUploadState)1);
-                        Trace($"{ sn }上传成功 {responseModel.code },{responseModel.msg}");
+                        TraceLog($"{ sn }上传成功 {responseModel.code },{responseModel.msg}");
                     }
                     else
                     {
                         SetZcUploadState(sn, (ThirdUploadState)3);
-                        Error($"{ sn }上传失败 {responseModel?.code },{responseModel?.msg}");
+                        ErrorLog($"{ sn }上传失败 {responseModel?.code },{responseModel?.msg}");
                     }
                 }
                 catch (Exception ex)
                 {
                     //解析返回值错误
                     SetZcUploadState(sn, (ThirdUploadState)2);
-                    Error($"接口返回解析错误 " + sn + "\n" + ex.Message + "\n" + response);
+                    ErrorLog($"接口返回解析错误 " + sn + "\n" + ex.Message + "\n" + response);
                 }
             }
             else
@@ -206,7 +206,7 @@ namespace Customize.GarviTra
                 // PostText returns null on network errors and on non-400/500 failures, so this
                 // also covers transport failures.
                 SetZcUploadState(sn, (ThirdUploadState)2);
-                Error($"接口无返回值 " + sn);
+                ErrorLog($"接口无返回值 " + sn);
             }
         }
 
@@ -301,7 +301,7 @@ namespace Customize.GarviTra
             var weightRecord = WeighingRecord.GetModelByNo(sn);
             if (weightRecord.pound_type != "预置皮")
             {
-                Trace($"不是预置皮，不更新除皮车辆列表 {weightRecord.serial_number} - {weightRecord.car_number}");
+                TraceLog($"不是预置皮，不更新除皮车辆列表 {weightRecord.serial_number} - {weightRecord.car_number}");
                 return;
             }
 
@@ -313,7 +313,7 @@ namespace Customize.GarviTra
                 // Field9 holds the tare weight as text.
                 presetInfoEntity.Field9 = weightRecord.tare_weight.ToString();
                 PresetInfo10BLL.Instance.Save(presetInfoEntity, presetInfoEntity.ID);
-                Trace(string.Format("更新除皮车辆($2:{0},$9:{1})", weightRecord.car_number, weightRecord.tare_weight));
+                TraceLog(string.Format("更新除皮车辆($2:{0},$9:{1})", weightRecord.car_number, weightRecord.tare_weight));
             }
             else
             {
@@ -324,7 +324,7 @@ namespace Customize.GarviTra
                     Field9 = weightRecord.tare_weight.ToString(),
                 };
                 PresetInfo10BLL.Instance.Save(presetInfoEntity);
-                Trace(string.Format("添加除皮车辆($2:{0},$9:{1})", weightRecord.car_number, weightRecord.tare_weight));
+                TraceLog(string.Format("添加除皮车辆($2:{0},$9:{1})", weightRecord.car_number, weightRecord.tare_weight));
             }
         }
     }

@@ -424,7 +424,7 @@ namespace Customize.MelsaVia
             }
             catch (Exception ex)
             {
-                Error($"[{CustomizerName}]AfterSaved时异常：" + ex.Message);
+                ErrorLog($"[{CustomizerName}]AfterSaved时异常：" + ex.Message);
             }
             return nullResult;
         }
@@ -522,7 +522,7 @@ namespace Customize.MelsaVia
             // OrderInfo is still empty.
             if (plate == CurrentCarInfo.Plate && OrderInfo.Any())
             {
-                Trace("饼盖车牌变化时不在重复更新订单信息");
+                TraceLog("饼盖车牌变化时不在重复更新订单信息");
                 return result;
             }
             CurrentCarInfo.Plate = plate;
@@ -595,7 +595,7 @@ namespace Customize.MelsaVia
                 {
                     //显示某次查询失败
                     result.NotifyMessage = "查询订单[" + plate + "]错误!" + ex.Message;
-                    Error(ex.Message);
+                    ErrorLog(ex.Message);
 
                 }
             }
@@ -626,7 +626,7 @@ namespace Customize.MelsaVia
             result.Cancel = true;
             if (cardId == CurrentCarInfo.CardId && OrderInfo.Any())
             {
-                Trace("饼盖卡号变化时不在重复更新订单信息");
+                TraceLog("饼盖卡号变化时不在重复更新订单信息");
                 return result;
             }
             CurrentCarInfo.CardId = cardId;
@@ -699,7 +699,7 @@ namespace Customize.MelsaVia
                 {
                     //显示某次查询失败
                     result.NotifyMessage = "查询订单[" + cardId + "]错误!" + ex.Message;
-                    Error(ex.Message);
+                    ErrorLog(ex.Message);
 
                 }
             }
@@ -798,7 +798,7 @@ namespace Customize.MelsaVia
                 }
                 catch (Exception ex)
                 {
-                    Error(ex.Message);
+                    ErrorLog(ex.Message);
                     result.NotifyMessage = ex.Message;
                     return result;
                 }

@@ -101,7 +101,7 @@ namespace Customize.MiveNex
                     AccessCode = ApiSecrect
                 }.SerializeObject(false);
                 result = HttpHelper.PostText(url, request, "application/json");
-                Trace($"{url}{doc_url}Post：Data:{result}");
+                TraceLog($"{url}{doc_url}Post：Data:{result}");
             }
 
             return result;
@@ -123,7 +123,7 @@ namespace Customize.MiveNex
             }
             catch (Exception ex)
             {
-                Error($"{doc_url}接口下载数据出错:{ex.Message}");
+                ErrorLog($"{doc_url}接口下载数据出错:{ex.Message}");
                 return result;
             }
         }
@@ -146,7 +146,7 @@ namespace Customize.MiveNex
 #pragma warning restore IDE0017 // 简化对象初始化
                 });
                 coal_type_BLL.SaveList(list, "Key", true);
-                Trace($"{ApiGetCoalType}下载数据写入数据库成功");
+                TraceLog($"{ApiGetCoalType}下载数据写入数据库成功");
             }
         }
         public void GetCoalKind()
@@ -164,7 +164,7 @@ namespace Customize.MiveNex
 #pragma warning restore IDE0017 // 简化对象初始化
                 });
                 coal_kind_BLL.SaveList(list, "Key", true);
-                Trace($"{ApiGetCoalKind}下载数据写入数据库成功");
+                TraceLog($"{ApiGetCoalKind}下载数据写入数据库成功");
             }
         }
         public void GetSaleInfo()
@@ -182,7 +182,7 @@ namespace Customize.MiveNex
 #pragma warning restore IDE0017 // 简化对象初始化
                 });
                 sale_info_BLL.SaveList(list, "Key", true);
-                Trace($"{ApiGetSaleInfo}下载数据写入数据库成功");
+                TraceLog($"{ApiGetSaleInfo}下载数据写入数据库成功");
             }
         }
         public void GetSalePurpose()
@@ -201,7 +201,7 @@ namespace Customize.MiveNex
 #pragma warning restore IDE0017 // 简化对象初始化
                 });
                 sale_purpose_BLL.SaveList(list, "Key", true);
-                Trace($"{ApiGetSalePurpose}下载数据写入数据库成功");
+                TraceLog($"{ApiGetSalePurpose}下载数据写入数据库成功");
             }
 
         }
@@ -259,7 +259,7 @@ namespace Customize.MiveNex
                     });
                     contract_product_BLL.SaveList(product_val_list, "Key", true);
                 }
-                Trace($"{ApiGetContract}下载数据写入数据库成功");
+                TraceLog($"{ApiGetContract}下载数据写入数据库成功");
             }
         }
 

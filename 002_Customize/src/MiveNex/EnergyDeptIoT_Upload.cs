@@ -177,8 +177,8 @@ namespace Customize.MiveNex
             {
                 LogHelper.Error($"{nameof(EnergyDeptIoT_Upload)}Exception:{e.Message}");
             }
-            Trace($"ReUpload-ApiUkey-{ApiUkey}");
-            Trace($"ReUpload-ApiGPS-{ApiGPS}");
+            TraceLog($"ReUpload-ApiUkey-{ApiUkey}");
+            TraceLog($"ReUpload-ApiGPS-{ApiGPS}");
             ReUploadAll();
         }
 
@@ -200,7 +200,7 @@ namespace Customize.MiveNex
             // back in this same batch of 100.
             this.ResetFailedStateForWeightInfo();
             List<weight_informationEntity> _weightInformationData = _weight_InformationBLL.GetDataForEEDS(100, this.ApiWeighingPN, string.Empty);
-            Trace($"ReUploadFor_WeightInfo-查询到待补传数量:{_weightInformationData?.Count}");
+            TraceLog($"ReUploadFor_WeightInfo-查询到待补传数量:{_weightInformationData?.Count}");
             // The day folder and the timestamp are set once per pass. Every record in the batch
             // therefore shares one timestamp in its picture name.
             NowTiem = DateTime.Now.ToString("yyyyMMdd");
@@ -221,11 +221,11 @@ namespace Customize.MiveNex
                     // PostGrossInfo runs.
                     FilePath = $"D:/EeDsFTP/{NowTiem}/";
                     string _CombinedPath = System.IO.Path.Combine(FilePath, _file_name); ;
-                    Trace($"ReUploadFor_WeightInfo-组合地址 serial_number-{item.serial_number}:_CombinedPath-{MaskSecret(_CombinedPath)}");
+                    TraceLog($"ReUploadFor_WeightInfo-组合地址 serial_number-{item.serial_number}:_CombinedPath-{MaskSecret(_CombinedPath)}");
                     var _uploadZcState = item.uploadZcState;
                     if (_uploadZcState == 0)
                     {
-                        Trace($"ReUploadFor_WeightInfo-still not upload  memo17-{item.serial_number}");
+                        TraceLog($"ReUploadFor_WeightInfo-still not upload  memo17-{item.serial_number}");
                         // CheckR returns a boxed false on every failure path. Only a successful
                         // upload yields an UploadResponse, so this pattern match is the success
                         // test.
@@ -235,7 +235,7 @@ namespace Customize.MiveNex
                             var _i1 = weight_informationBLL.Instance.UpdateField(item.serial_number, "upload_count", 1);
                             //memoModel 定义了两个Memo字段,此处上传成功写入Memo17 ,上传失败保持空
                             var _i2 = weight_informationBLL.Instance.UpdateField(item.serial_number, "memo17", taReponse.result);
-                            Trace($"ReUploadFor_WeightInfo-update{_i1}--{_i2}-item-{item.serial_number}:_upload_count{_upload_count}-Reponse.result-{taReponse.result}");
+                            TraceLog($"ReUploadFor_WeightInfo-update{_i1}--{_i2}-item-{item.serial_number}:_upload_count{_upload_count}-Reponse.result-{taReponse.result}");
                         }
                     }
 
@@ -244,12 +244,12 @@ namespace Customize.MiveNex
                     // VehicleTareID. Records without it are left for a later pass.
                     if (_uploadZcState == 0 && !string.IsNullOrWhiteSpace(item.memo30))
                     {
-                        Trace($"ReUploadFor_WeightInfo-still not upload  memo30-{item.serial_number}");
+                        TraceLog($"ReUploadFor_WeightInfo-still not upload  memo30-{item.serial_number}");
                         if (PostGrossInfo(item.serial_number) is UploadResponse grReponse)
                         {
                             var _upload_count = item.upload_count + 1;
                             var _i1 = weight_informationBLL.Instance.UpdateField(item.serial_number, "upload_count", _upload_count);
-                            Trace($"ReUploadFor_WeightInfo-update{_i1}-serial_number-{item.serial_number}:_upload_count{_upload_count}");
+                            TraceLog($"ReUploadFor_WeightInfo-update{_i1}-serial_number-{item.serial_number}:_upload_count{_upload_count}");
                         }
                     }
                 }
@@ -257,7 +257,7 @@ namespace Customize.MiveNex
             catch (Exception e)
             {
                 if (ftpClient != null && ftpClient.IsConnected) ftpClient.Disconnect();
-                this.Error($"{this.Name}-{e.Message}");
+                this.ErrorLog($"{this.Name}-{e.Message}");
             }
         }
 
@@ -271,7 +271,7 @@ namespace Customize.MiveNex
             List<car_planEntity> eedsPlanEntitys = car_planBLL.Instance.GetDataForEEDS(100);
             if (eedsPlanEntitys?.Count > 0)
             {
-                Trace($"查询到待补传数量:{eedsPlanEntitys?.Count}");
+                TraceLog($"查询到待补传数量:{eedsPlanEntitys?.Count}");
             }
 
             try
@@ -283,7 +283,7 @@ namespace Customize.MiveNex
             }
             catch (Exception e)
             {
-                this.Error($"{this.Name}-{e.Message}");
+                this.ErrorLog($"{this.Name}-{e.Message}");
             }
         }
 
@@ -294,22 +294,22 @@ namespace Customize.MiveNex
         {
             //1.更新电子凭证前必须有过衡计划号 。
             weight_informationEntity _wi = _weight_InformationBLL.GetModelByNo(sn);
-            Trace($"CheckR-查询收发货车过衡计划号 -{_wi?.car_serial}");
+            TraceLog($"CheckR-查询收发货车过衡计划号 -{_wi?.car_serial}");
             // A weighing record without a plan number ends here without touching its upload state,
             // so it stays pending and is queried again.
             if (string.IsNullOrWhiteSpace(_wi?.car_serial))
             {
-                Trace($"CheckR-过衡计划号为空,无需上传");
+                TraceLog($"CheckR-过衡计划号为空,无需上传");
                 return (false);
             }
 
             car_planEntity _cp = car_planBLL.Instance.GetPlanById(_wi?.car_serial);
-            Trace($"CheckR-查询收发货对应的过衡计划 -{_cp?.memo17}");
+            TraceLog($"CheckR-查询收发货对应的过衡计划 -{_cp?.memo17}");
             // The plan's memo17 is sent as QrCodeText. Without it the record is skipped and no
             // state is written.
             if (string.IsNullOrWhiteSpace(_cp?.memo17))
             {
-                Trace($"CheckR-收发货对应的过衡计划二维码信息为空,无需上传-{_wi?.car_serial}");
+                TraceLog($"CheckR-收发货对应的过衡计划二维码信息为空,无需上传-{_wi?.car_serial}");
                 return false;
             }
 
@@ -320,13 +320,13 @@ namespace Customize.MiveNex
 
                 if (doc_url == this.ApiPostTareInfo)
                 {
-                    Trace($"CheckR-转换皮重");
+                    TraceLog($"CheckR-转换皮重");
                     _eedsInfo = ToTareEntity(_wi, _cp);
                 }
 
                 if (doc_url == this.ApiPostGrossInfo)
                 {
-                    Trace($"CheckR-转换毛重");
+                    TraceLog($"CheckR-转换毛重");
                     _eedsInfo = ToGrossEntity(_wi, _cp);
                 }
 
@@ -343,7 +343,7 @@ namespace Customize.MiveNex
                     // 处理特定空值场景
                     var failResult = weight_informationBLL.Instance.SetZcUploadState(sn, 2, _proccess);
 
-                    Trace($"CheckR-当前sn:{sn} 接口返回数据为空,本车电子凭证上传失败 SetLoadState（sn, 2，_proccess)-{failResult}--doc_url{doc_url}-_proccess{_proccess}");
+                    TraceLog($"CheckR-当前sn:{sn} 接口返回数据为空,本车电子凭证上传失败 SetLoadState（sn, 2，_proccess)-{failResult}--doc_url{doc_url}-_proccess{_proccess}");
                     return false;
                 }
 
@@ -353,7 +353,7 @@ namespace Customize.MiveNex
                 {
                     var failResult = weight_informationBLL.Instance.SetZcUploadState(sn, 2, _proccess);
 
-                    Trace($"CheckR-当前sn:{sn} 接口返回数据为空,本车电子凭证上传失败 SetLoadState（sn, 2，_proccess)-{failResult}--doc_url{doc_url}-_proccess{_proccess}");
+                    TraceLog($"CheckR-当前sn:{sn} 接口返回数据为空,本车电子凭证上传失败 SetLoadState（sn, 2，_proccess)-{failResult}--doc_url{doc_url}-_proccess{_proccess}");
                     return false;
                 }
 
@@ -361,18 +361,18 @@ namespace Customize.MiveNex
                 {
                     // On success the extra argument is an empty string.
                     var sucessResult = weight_informationBLL.Instance.SetZcUploadState(sn, 1, _proccess, string.Empty);
-                    Trace($"CheckR-当前sn:{sn} 本车电子凭证上传成功 SetLoadState（sn, 1，_proccess)-{sucessResult}--doc_url{doc_url}-_proccess{_proccess}");
+                    TraceLog($"CheckR-当前sn:{sn} 本车电子凭证上传成功 SetLoadState（sn, 1，_proccess)-{sucessResult}--doc_url{doc_url}-_proccess{_proccess}");
                     return _response;
                 }
 
                 // The platform rejected the upload, which is distinct from no reply at all.
                 var failResults = weight_informationBLL.Instance.SetZcUploadState(sn, 3, _proccess);
-                Trace($"CheckR-当前sn:{sn} 本车电子凭证上传失败 SetLoadState（sn, 3，_proccess)-{failResults}--doc_url{doc_url}-_proccess{_proccess}");
+                TraceLog($"CheckR-当前sn:{sn} 本车电子凭证上传失败 SetLoadState（sn, 3，_proccess)-{failResults}--doc_url{doc_url}-_proccess{_proccess}");
                 return false;
             }
             catch (Exception e)
             {
-                this.Error($"{sn}数据处理发生异常-在{doc_url}-错误-" + e.Message);
+                this.ErrorLog($"{sn}数据处理发生异常-在{doc_url}-错误-" + e.Message);
                 return false;
             }
         }
@@ -385,14 +385,14 @@ namespace Customize.MiveNex
             car_planEntity _cp = car_planBLL.Instance.GetPlanById(carPlanId);
             try
             {
-                Trace($"CheckCoalBill-查询收发货车过衡计划 -{_cp?.id}--");
+                TraceLog($"CheckCoalBill-查询收发货车过衡计划 -{_cp?.id}--");
                 cbm = new CoalBillModel();
                 // Only the coal bill endpoint fills cbm. Any other doc_url posts an empty
                 // CoalBillModel.
                 if (doc_url == this.ApiPostCoalBill)
                 {
                     cbm = ToCoalBillEntity(_cp);
-                    Trace($"CheckCoalBill-转换成交单-{cbm?.VoucherNo}--");
+                    TraceLog($"CheckCoalBill-转换成交单-{cbm?.VoucherNo}--");
                 }
 
                 LogHelper.Customize($"EOS 转换综采制样机实体-{(cbm != null ? MaskSecret(JsonExt.SerializeObject(cbm, false, LightMethodCollection.DataFomatUTC)) : null)}");
@@ -403,7 +403,7 @@ namespace Customize.MiveNex
                 {
                     // 处理特定空值场景
                     var failResult = SetZcUploadState(carPlanId, 2);
-                    Trace($"CheckCoalBill-当前carPlanId:{carPlanId} 本车电子凭证上传失败 SetLoadState（sn, 4)-{failResult}--doc_url {doc_url}");
+                    TraceLog($"CheckCoalBill-当前carPlanId:{carPlanId} 本车电子凭证上传失败 SetLoadState（sn, 4)-{failResult}--doc_url {doc_url}");
                     return _ret;
                 }
 
@@ -413,7 +413,7 @@ namespace Customize.MiveNex
                 {
                     var failResult = SetZcUploadState(carPlanId, 2);
 
-                    Trace(
+                    TraceLog(
                         $"CheckCoalBill-当前carPlanId:{carPlanId} 接口返回数据为空,本车电子凭证上传失败 SetLoadState（sn,2)-{failResult}--doc_url{doc_url}");
 
                     return _ret;
@@ -423,23 +423,23 @@ namespace Customize.MiveNex
                 {
                     // The platform's result is stored with the plan as its QR code value.
                     var sucessResult = SetZcUploadState(carPlanId, 1, _response.result.ToString());
-                    Trace($"CheckCoalBill-carPlanId:{carPlanId} {_response.result} 综采制样机上传成功-{sucessResult}--doc_url{doc_url}");
+                    TraceLog($"CheckCoalBill-carPlanId:{carPlanId} {_response.result} 综采制样机上传成功-{sucessResult}--doc_url{doc_url}");
                     return true;
                 }
                 var failResults = SetZcUploadState(carPlanId, 3);
-                Trace($"CheckCoalBill-当前carPlanId:{carPlanId} 本车电子凭证上传失败 SetLoadState（carPlanId, 3)-{failResults}--doc_url{doc_url}");
+                TraceLog($"CheckCoalBill-当前carPlanId:{carPlanId} 本车电子凭证上传失败 SetLoadState（carPlanId, 3)-{failResults}--doc_url{doc_url}");
 
             }
             catch (Exception e)
             {
-                this.Error($"{carPlanId}数据处理发生异常-在{doc_url}-错误-" + e.Message);
+                this.ErrorLog($"{carPlanId}数据处理发生异常-在{doc_url}-错误-" + e.Message);
             }
             return _ret;
         }
 
         private string PostToApi<T>(T _generalWS, string doc_url)
         {
-            Trace($"PostToApi-启动上传数据");
+            TraceLog($"PostToApi-启动上传数据");
             string _res = null;
             UploadResponse _uploadResponse = new UploadResponse();
             // Any of these three guards returns null. Callers treat that the same as an empty
@@ -458,14 +458,14 @@ namespace Customize.MiveNex
             }
 
 
-            Trace($"PostToApi-启动上传数据1");
+            TraceLog($"PostToApi-启动上传数据1");
             // Trim('/') strips only leading and trailing slashes, and no separator is added. Any
             // separator between host and path must come from doc_url itself.
             var url = $"{this.ApiDomain.Trim('/')}{doc_url}";
             var jsonstr = JsonExt.SerializeObject(_generalWS, false, LightMethodCollection.DataFomatUTC);
 
             _res = HttpHelper.PostText(url, jsonstr, "application/json", null, null);
-            Trace($"PostToApi-url+{url}{doc_url}_jsonstr{MaskSecret(jsonstr)}_res {_res}");
+            TraceLog($"PostToApi-url+{url}{doc_url}_jsonstr{MaskSecret(jsonstr)}_res {_res}");
             return _res;
         }
 
@@ -520,11 +520,11 @@ namespace Customize.MiveNex
                 int _int1 = _weight_InformationBLL.ResetErrorZcUploadState2();
                 if (_int > 0)
                 {
-                    Trace($"ResetFailedStateForWeightInfo-_weight_InformationBLL.ResetErrorZcUploadState-reset records-{_int}");
+                    TraceLog($"ResetFailedStateForWeightInfo-_weight_InformationBLL.ResetErrorZcUploadState-reset records-{_int}");
                 }
                 if (_int1 > 0)
                 {
-                    Trace($"ResetFailedStateForWeightInfo-_weight_InformationBLL.ResetErrorZcUploadState2-reset records-{_int1}");
+                    TraceLog($"ResetFailedStateForWeightInfo-_weight_InformationBLL.ResetErrorZcUploadState2-reset records-{_int1}");
                 }
                 _lastFailureResetTime = DateTime.Now;
             }
@@ -542,7 +542,7 @@ namespace Customize.MiveNex
 
                 if (_int > 0)
                 {
-                    Trace($"ResetFailedStateForCarPlan-car_planBLL.Instance.ResetErrorZcUploadState failedRecords-reset records{_int}");
+                    TraceLog($"ResetFailedStateForCarPlan-car_planBLL.Instance.ResetErrorZcUploadState failedRecords-reset records{_int}");
                 }
                 _lastCarPlanFailureResetTime = DateTime.Now;
             }
@@ -560,8 +560,8 @@ namespace Customize.MiveNex
             {
                 if (wi != null)
                 {
-                    Trace($"ToTareEntity-tare_weight{wi.tare_weight}--car_number {wi.car_number}");
-                    Trace($"ToTareEntity-GetPlanById-id-{cp.id}--memo17--{cp.memo17}");
+                    TraceLog($"ToTareEntity-tare_weight{wi.tare_weight}--car_number {wi.car_number}");
+                    TraceLog($"ToTareEntity-GetPlanById-id-{cp.id}--memo17--{cp.memo17}");
                     // Axle, Longitude and Latitude are sent as the constant "1".
                     _eedsInfo = new TareInfoModel()
                     {
@@ -596,7 +596,7 @@ namespace Customize.MiveNex
                 if (wi != null)
                 {
 
-                    Trace($"ToGrossEntity-wi.consignee{wi.consignee}--wi.variety--{wi.variety}-wi-id-{wi.id}--wi--car_number{wi.car_number}--memo17--{cp.memo17}");
+                    TraceLog($"ToGrossEntity-wi.consignee{wi.consignee}--wi.variety--{wi.variety}-wi-id-{wi.id}--wi--car_number{wi.car_number}--memo17--{cp.memo17}");
                     var _presetInfoBLL = new PresetInfoBLL();
                     #region 货主单位
                     // Each lookup below returns null when a required value is missing. CheckR then
@@ -604,31 +604,31 @@ namespace Customize.MiveNex
                     // reset.
                     if (string.IsNullOrWhiteSpace(wi.consignee))
                     {
-                        Trace($"ToGrossEntity-货主为空，无需上传");
+                        TraceLog($"ToGrossEntity-货主为空，无需上传");
                         return null;
                     }
                     //收货单位
                     PresetInfoEntity _presetInfoEntity_consignee = _presetInfoBLL.GetModel("Field4", wi.consignee, "Type = 5");
                     if (_presetInfoEntity_consignee == null)
                     {
-                        Trace(wi.consignee + "--ToGrossEntity-预设信息收货单位为空，无需上传");
+                        TraceLog(wi.consignee + "--ToGrossEntity-预设信息收货单位为空，无需上传");
                         return null;
                     }
 
 
                     if (string.IsNullOrWhiteSpace(_presetInfoEntity_consignee.Field28))
                     {
-                        Trace($"ToGrossEntity-_presetInfoEntity_consignee.Field28-为空，无需上传");
+                        TraceLog($"ToGrossEntity-_presetInfoEntity_consignee.Field28-为空，无需上传");
                         return null;
                     }
                     string _customerName = _presetInfoEntity_consignee.Field28;//供应商
 
-                    Trace($"ToGrossEntity-货主:{wi.consignee} GetModelByCompanyId:查询到合同号---{_presetInfoEntity_consignee.Field2}--合同乙方地区代码 Field28{_presetInfoEntity_consignee.Field28}");
+                    TraceLog($"ToGrossEntity-货主:{wi.consignee} GetModelByCompanyId:查询到合同号---{_presetInfoEntity_consignee.Field2}--合同乙方地区代码 Field28{_presetInfoEntity_consignee.Field28}");
 
                     #region 关联合同
                     if (string.IsNullOrWhiteSpace(wi.variety))
                     {
-                        Trace($"ToGrossEntity-煤种名称为空，无需上传");
+                        TraceLog($"ToGrossEntity-煤种名称为空，无需上传");
                         return null;
                     }
                     // The coal variety is matched by name among type 8 presets. Field24 gives the
@@ -637,12 +637,12 @@ namespace Customize.MiveNex
                     PresetInfoEntity _presetInfoEntity_variety = _presetInfoBLL.GetModel("name", wi.variety, "Type = 8");//煤种
                     if (_presetInfoEntity_variety == null)
                     {
-                        Trace($"ToGrossEntity-PresetInfoBLL.GetModel(煤种为空，无需上传");
+                        TraceLog($"ToGrossEntity-PresetInfoBLL.GetModel(煤种为空，无需上传");
                         return null;
                     }
                     if (string.IsNullOrWhiteSpace(_presetInfoEntity_variety.Field24))//关联合同-Field24
                     {
-                        Trace($"ToGrossEntity-_wi.variety-为空，无需上传");
+                        TraceLog($"ToGrossEntity-_wi.variety-为空，无需上传");
                         return null;
                     }
                     string _contractCode = _presetInfoEntity_variety.Field24;
@@ -652,38 +652,38 @@ namespace Customize.MiveNex
                     #region 商品代码
                     if (string.IsNullOrWhiteSpace(_presetInfoEntity_variety.Field27))
                     {
-                        Trace($"ToGrossEntity-收货单位查询到唯一代码-为空，无需上传");
+                        TraceLog($"ToGrossEntity-收货单位查询到唯一代码-为空，无需上传");
                         return null;
                     }
                     PresetInfoEntity _presetInfoEntity_variety_name_code =
                     _presetInfoBLL.GetModel("name", _presetInfoEntity_variety.Field27, "Type = 8");
                     if (_presetInfoEntity_variety_name_code == null)
                     {
-                        Trace($"ToGrossEntity-name-为空，无需上传");
+                        TraceLog($"ToGrossEntity-name-为空，无需上传");
                         return null;
                     }
 
                     string _model41 = _presetInfoEntity_variety_name_code.Field1;
 
-                    Trace($"ToGrossEntity-煤炭名称：{wi.variety}--在商品代码中找到此商品--关联合同{_presetInfoEntity_variety.Field24}--公司代码{_presetInfoEntity_variety_name_code.Field1}");
+                    TraceLog($"ToGrossEntity-煤炭名称：{wi.variety}--在商品代码中找到此商品--关联合同{_presetInfoEntity_variety.Field24}--公司代码{_presetInfoEntity_variety_name_code.Field1}");
                     #endregion
 
                     #region 商品系分类
                     if (string.IsNullOrWhiteSpace(_presetInfoEntity_variety.Field25))
                     {
-                        Trace($"ToGrossEntity-公司代码-为空，无需上传");
+                        TraceLog($"ToGrossEntity-公司代码-为空，无需上传");
                         return null;
                     }
                     PresetInfoEntity _presetInfoEntity_variety_lable10 = _presetInfoBLL.GetModel("name", _presetInfoEntity_variety.Field25, "Type = 9");
                     if (_presetInfoEntity_variety_lable10 == null)
                     {
-                        Trace($"ToGrossEntity-收货单位查询到唯一代码-为空，无需上传");
+                        TraceLog($"ToGrossEntity-收货单位查询到唯一代码-为空，无需上传");
                         return null;
                     }
 
                     if (string.IsNullOrWhiteSpace(_presetInfoEntity_variety_lable10.Field2))
                     {
-                        Trace($"ToGrossEntity-商品系分类代码为空，无需上传");
+                        TraceLog($"ToGrossEntity-商品系分类代码为空，无需上传");
                         return null;
                     }
                     string _productId = _presetInfoEntity_variety_lable10.Field2;
@@ -691,7 +691,7 @@ namespace Customize.MiveNex
                     // value.
                     if (string.IsNullOrWhiteSpace(_presetInfoEntity_variety_lable10.Field6))
                     {
-                        Trace($"ToGrossEntity-热值-为空，无需上传");
+                        TraceLog($"ToGrossEntity-热值-为空，无需上传");
                     }
 
                     string _heatValue = _presetInfoEntity_variety_lable10.Field6;
@@ -699,16 +699,16 @@ namespace Customize.MiveNex
                     // upload.
                     if (string.IsNullOrWhiteSpace(_presetInfoEntity_variety_lable10.Field4))
                     {
-                        Trace($"ToGrossEntity-热值-为空，无需上传");
+                        TraceLog($"ToGrossEntity-热值-为空，无需上传");
                     }
 
                     string _singlePrice = _presetInfoEntity_variety_lable10.Field4;
-                    Trace($"ToGrossEntity-给予的公司代码：{_presetInfoEntity_variety.Field25}--商品系分类代码{_presetInfoEntity_variety_lable10.Field2}--HeatValue：{_presetInfoEntity_variety_lable10.Field6}--pf单价：{_presetInfoEntity_variety_lable10.Field4}");
+                    TraceLog($"ToGrossEntity-给予的公司代码：{_presetInfoEntity_variety.Field25}--商品系分类代码{_presetInfoEntity_variety_lable10.Field2}--HeatValue：{_presetInfoEntity_variety_lable10.Field6}--pf单价：{_presetInfoEntity_variety_lable10.Field4}");
                     #endregion
 
                     if (string.IsNullOrWhiteSpace(_presetInfoEntity_consignee.Field27))
                     {
-                        Trace($"ToGrossEntity-_presetInfoEntity_consignee.Field27-为空，无需上传");
+                        TraceLog($"ToGrossEntity-_presetInfoEntity_consignee.Field27-为空，无需上传");
                         return null;
                     }
 
@@ -718,24 +718,24 @@ namespace Customize.MiveNex
 _presetInfoBLL.GetModel("name", _presetInfoEntity_consignee.Field27, "Type = 5");
                     if (_presetInfoEntity_sender_code == null)
                     {
-                        Trace($"ToGrossEntity-_presetInfoEntity_consignee.Field27-为空，无需上传");
+                        TraceLog($"ToGrossEntity-_presetInfoEntity_consignee.Field27-为空，无需上传");
                         return null;
                     }
 
                     if (string.IsNullOrWhiteSpace(_presetInfoEntity_sender_code.Field1))
                     {
-                        Trace($"ToGrossEntity-_presetInfoEntity_sender_code.Field1为空，无需上传");
+                        TraceLog($"ToGrossEntity-_presetInfoEntity_sender_code.Field1为空，无需上传");
                         return null;
                     }
                     string _divisionId = _presetInfoEntity_sender_code.Field1;
                     if (string.IsNullOrWhiteSpace(_presetInfoEntity_sender_code.Field2))
                     {
-                        Trace($"ToGrossEntity-_presetInfoEntity_sender_code.Field2为空，无需上传");
+                        TraceLog($"ToGrossEntity-_presetInfoEntity_sender_code.Field2为空，无需上传");
                         return null;
                     }
 
                     string _divisionName = _presetInfoEntity_sender_code.Field2;
-                    Trace($"ToGrossEntity-给予的收货单位--公司代码{_presetInfoEntity_consignee.Field27}--公司代码{_presetInfoEntity_sender_code.Field1}--公司名称{_presetInfoEntity_sender_code.Field2}");
+                    TraceLog($"ToGrossEntity-给予的收货单位--公司代码{_presetInfoEntity_consignee.Field27}--公司代码{_presetInfoEntity_sender_code.Field1}--公司名称{_presetInfoEntity_sender_code.Field2}");
                     #endregion
                     _eedsInfo = new GrossInfoModel()
                     {
@@ -783,7 +783,7 @@ _presetInfoBLL.GetModel("name", _presetInfoEntity_consignee.Field27, "Type = 5")
             {
                 if (wi != null)
                 {
-                    Trace($"ToCoalBillEntity-wi.consignee{wi.consignee}--wi.variety--{wi.variety}-wi-id-{wi.id}--wi--car_number{wi.car_number}");
+                    TraceLog($"ToCoalBillEntity-wi.consignee{wi.consignee}--wi.variety--{wi.variety}-wi-id-{wi.id}--wi--car_number{wi.car_number}");
                     var _presetInfoBLL = new PresetInfoBLL();
 
                     #region 货主名称
@@ -791,7 +791,7 @@ _presetInfoBLL.GetModel("name", _presetInfoEntity_consignee.Field27, "Type = 5")
                     // upload, but it does not need the sale type or heat value.
                     if (string.IsNullOrWhiteSpace(wi.consignee))
                     {
-                        Trace($"货主不存在() ToCoalBillEntity warning! 未设置供应商，无需上传");
+                        TraceLog($"货主不存在() ToCoalBillEntity warning! 未设置供应商，无需上传");
                         return null;
                     }
 
@@ -799,30 +799,30 @@ _presetInfoBLL.GetModel("name", _presetInfoEntity_consignee.Field27, "Type = 5")
                     PresetInfoEntity _presetInfoEntity_consignee = _presetInfoBLL.GetModel("Field4", wi.consignee, "Type = 5");
                     if (_presetInfoEntity_consignee == null)
                     {
-                        Trace(wi.consignee + "-没有在pf单价表查询到此供应商，无需上传");
+                        TraceLog(wi.consignee + "-没有在pf单价表查询到此供应商，无需上传");
                         return null;
                     }
 
                     if (string.IsNullOrWhiteSpace(_presetInfoEntity_consignee.Field28))
                     {
-                        Trace($"ToCoalBillEntity-_presetInfoEntity_consignee.Field28-为空，无需上传");
+                        TraceLog($"ToCoalBillEntity-_presetInfoEntity_consignee.Field28-为空，无需上传");
                         return null;
                     }
                     string _customerName = _presetInfoEntity_consignee.Field28;//供应商
-                    Trace($"ToGrossEntity-货主:{wi.consignee} 计划提供商：{_presetInfoEntity_consignee.Field28}");
+                    TraceLog($"ToGrossEntity-货主:{wi.consignee} 计划提供商：{_presetInfoEntity_consignee.Field28}");
                     #endregion
 
                     #region 煤种
                     if (string.IsNullOrWhiteSpace(wi.variety))
                     {
-                        Trace($"ToGrossEntity-煤种名称为空，无需上传");
+                        TraceLog($"ToGrossEntity-煤种名称为空，无需上传");
                         return null;
                     }
 
                     PresetInfoEntity _presetInfoEntity_ncp = _presetInfoBLL.GetModel("name", wi.variety, "Type = 8");//煤种
                     if (_presetInfoEntity_ncp == null)
                     {
-                        Trace($"ToGrossEntity-煤种为空，无需上传");
+                        TraceLog($"ToGrossEntity-煤种为空，无需上传");
                         return null;
                     }
                     #endregion
@@ -830,7 +830,7 @@ _presetInfoBLL.GetModel("name", _presetInfoEntity_consignee.Field27, "Type = 5")
                     #region 商品名称-商品代码
                     if (string.IsNullOrWhiteSpace(_presetInfoEntity_ncp.Field25))
                     {
-                        Trace($"ToGrossEntity-_presetInfoEntity_variety.Field25-为空，无需上传");
+                        TraceLog($"ToGrossEntity-_presetInfoEntity_variety.Field25-为空，无需上传");
                         return null;
                     }
                     PresetInfoEntity _presetInfoEntity_ngsfl =
@@ -838,7 +838,7 @@ _presetInfoBLL.GetModel("name", _presetInfoEntity_ncp.Field25, "Type = 9");//商
 
                     if (_presetInfoEntity_ngsfl == null)
                     {
-                        Trace($"ToGrossEntity-商品代码为空，无需上传");
+                        TraceLog($"ToGrossEntity-商品代码为空，无需上传");
                         return null;
                     }
 
@@ -848,7 +848,7 @@ _presetInfoBLL.GetModel("name", _presetInfoEntity_ncp.Field25, "Type = 9");//商
 
                     if (string.IsNullOrWhiteSpace(_presetInfoEntity_ngsfl.Field2))
                     {
-                        Trace($"ToGrossEntity-NPc商品代码为空，无需上传");
+                        TraceLog($"ToGrossEntity-NPc商品代码为空，无需上传");
                         return null;
                     }
 
@@ -858,12 +858,12 @@ _presetInfoBLL.GetModel("name", _presetInfoEntity_ncp.Field25, "Type = 9");//商
                     #region 关联合同
                     if (string.IsNullOrWhiteSpace(_presetInfoEntity_ncp.Field24))
                     {
-                        Trace($"ToGrossEntity-_presetInfoEntity_ncp.Field24-为空，无需上传");
+                        TraceLog($"ToGrossEntity-_presetInfoEntity_ncp.Field24-为空，无需上传");
                         return null;
                     }
                     string _contractCode = _presetInfoEntity_ncp.Field24;//合同代码Field24
 
-                    Trace($"ToCoalBillEntity--{wi.variety}商品名称对应NPC名称为Field25--{_presetInfoEntity_ngsfl_Field25}-根据商品name名称去查询到关联NPC商品Field2--{_productId}-关联合同Field24--{_contractCode}");
+                    TraceLog($"ToCoalBillEntity--{wi.variety}商品名称对应NPC名称为Field25--{_presetInfoEntity_ngsfl_Field25}-根据商品name名称去查询到关联NPC商品Field2--{_productId}-关联合同Field24--{_contractCode}");
                     #endregion
 
                     _eedsInfo = new CoalBillModel()

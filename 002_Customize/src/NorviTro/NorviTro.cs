@@ -256,7 +256,7 @@ namespace Customize.NorviTro
                     // exactly "true", compared as text.
                     if (SysOptions.Instance.SignInWeighing)
                     {
-                        base.Trace("" + pi.Plate + "车牌报到过磅");
+                        base.TraceLog("" + pi.Plate + "车牌报到过磅");
 
                         int iResult;
                         var dtStatus = _carplanBLL.MathPlanCarNo(pi.Plate, out iResult, true);

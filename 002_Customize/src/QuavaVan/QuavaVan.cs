@@ -419,7 +419,7 @@ namespace Customize.QuavaVan
                 if (string.IsNullOrWhiteSpace(model.sV1Video))
                 {
                     dal.UpdateZCStatus(serialNumber, 4, string.Empty);
-                    Trace(serialNumber + "数据上传失败，上传视频地址为空，停止上传");
+                    TraceLog(serialNumber + "数据上传失败，上传视频地址为空，停止上传");
                     return false;
                 }
                 sendData.sid = sid;
@@ -653,7 +653,7 @@ namespace Customize.QuavaVan
             }
             catch (Exception ex)
             {
-                base.Error("上传失败" + ex.Message);
+                base.ErrorLog("上传失败" + ex.Message);
             }
             return isSuccess;
         }

@@ -143,7 +143,7 @@ namespace Customize.RaltaRel
                 }
                 catch (Exception ex)
                 {
-                    Error("UploadWeightData Error:" + sn + "--" + ex.Message);
+                    ErrorLog("UploadWeightData Error:" + sn + "--" + ex.Message);
                 }
             }
 
@@ -158,7 +158,7 @@ namespace Customize.RaltaRel
                 }
                 catch (Exception ex)
                 {
-                    Error("UploadWeightWaringData Error:" + sn + "--" + ex.Message);
+                    ErrorLog("UploadWeightWaringData Error:" + sn + "--" + ex.Message);
                 }
             }
         }
@@ -180,7 +180,7 @@ namespace Customize.RaltaRel
                     var pwd = KDCrypto.KDDecode(ApiPassword) ?? ApiPassword;
                     var postData = new { username = ApiUser, password = pwd }.SerializeObject(type: "string");
                     var response = HttpHelper.PostText(url, postData, "application/json");
-                    Trace("LHApi-GetToken: " + CustomizerName + " " + response);
+                    TraceLog("LHApi-GetToken: " + CustomizerName + " " + response);
 
                     var resEntity = response.DeserializeObject<TokenResponse>();
                     verifycode = resEntity?.Token;
@@ -188,7 +188,7 @@ namespace Customize.RaltaRel
             }
             catch (Exception ex)
             {
-                Trace("LHApi-GetToken: " + CustomizerName + " " + ex.Message);
+                TraceLog("LHApi-GetToken: " + CustomizerName + " " + ex.Message);
             }
             return verifycode;
         }
@@ -234,13 +234,13 @@ namespace Customize.RaltaRel
 
                         var responseJson = HttpHelper.PostText(url, requestJson, "application/json", headers);
 
-                        Trace("上传文件 : " + Path.GetFileName(path) + " " + responseJson);
+                        TraceLog("上传文件 : " + Path.GetFileName(path) + " " + responseJson);
                         var response = responseJson.DeserializeObject<UploadFileResponse>();
                         res = response?.Path();
                     }
                     else
                     {
-                        Trace("上传文件 转Base64Str失败 " + path);
+                        TraceLog("上传文件 转Base64Str失败 " + path);
                     }
                 }
             }
@@ -312,7 +312,7 @@ namespace Customize.RaltaRel
 
                     var responseJson = HttpHelper.PostText(url, requestJson, "application/json", headers);
 
-                    Trace("InsertWeighDto : " + responseJson);
+                    TraceLog("InsertWeighDto : " + responseJson);
                     var response = responseJson.DeserializeObject<Response>();
                     res = response?.Code == 200;
                 }
@@ -320,7 +320,7 @@ namespace Customize.RaltaRel
             catch (Exception ex)
             {
                 // wi is not null here, since a null wi never enters the try body that could throw.
-                Trace("上传磅单失败 " + wi.serial_number + "--" + ex.Message);
+                TraceLog("上传磅单失败 " + wi.serial_number + "--" + ex.Message);
             }
             return res;
         }
@@ -356,14 +356,14 @@ namespace Customize.RaltaRel
 
                     var responseJson = HttpHelper.PostText(url, requestJson, "application/json", headers);
 
-                    Trace("AddVehiclePortrait : " + responseJson);
+                    TraceLog("AddVehiclePortrait : " + responseJson);
                     var response = responseJson.DeserializeObject<Response>();
                     res = response?.Code == 200;
                 }
             }
             catch (Exception ex)
             {
-                Error("AddVehiclePortrait ERROR : " + ex.Message);
+                ErrorLog("AddVehiclePortrait ERROR : " + ex.Message);
             }
             return res;
         }
@@ -384,14 +384,14 @@ namespace Customize.RaltaRel
             if (InsertWeighDto(weightEntity, picWeighImgDtoList))
             {
                 _weiBLL.UpdateZCStatus(sn, (int)UploadStatus.UploadSuccess, string.Empty);
-                Trace("上传磅单成功 " + sn);
+                TraceLog("上传磅单成功 " + sn);
             }
             else
             {
                 // Marked as failed so ResetState can later put it back in the queue for another
                 // try.
                 _weiBLL.UpdateZCStatus(sn, (int)UploadStatus.UploadFail, string.Empty);
-                Trace("上传磅单失败 " + sn + " 等待置后重试");
+                TraceLog("上传磅单失败 " + sn + " 等待置后重试");
             }
         }
 
@@ -428,10 +428,10 @@ namespace Customize.RaltaRel
                 _lastDeleteTime = DateTime.Now;
 
                 var i = _weiBLL.ResetErrorZcUploadState();
-                Trace($"ResetErrorZcUploadState: {i}");
+                TraceLog($"ResetErrorZcUploadState: {i}");
 
                 i = _waringBLL.ResetErrorZcUploadState();
-                Trace($"ResetErrorZcUploadState: {i}");
+                TraceLog($"ResetErrorZcUploadState: {i}");
             }
         }
 

@@ -98,13 +98,13 @@ namespace Customize.XianWeiBangCheng
             // mmList is shared with ManualRetransmitData and is cleared before each use, so each
             // post carries exactly one receipt. Overlapping calls would corrupt each other's list.
             mmList.Clear();
-            Trace("入库数据列表重置成功");
+            TraceLog("入库数据列表重置成功");
             // Count is zero when nothing was captured in BeforeSaving. In that case no receipt is
             // posted and no upload state is set.
             if (mmDataDic.Count <= 0)
             {
-                Trace("保存的称重数据为null");
-                Error("保存的称重数据为null");
+                TraceLog("保存的称重数据为null");
+                ErrorLog("保存的称重数据为null");
                 return null;
             }
           
@@ -115,11 +115,11 @@ namespace Customize.XianWeiBangCheng
             // quantity.
             if (decimal.TryParse(mmDataDic["净重Decimal"].ToString(),out decimal qty))
             {
-                Trace("数量为Decimal");
+                TraceLog("数量为Decimal");
             }
             else
             {
-                Error("数量为非小数");
+                ErrorLog("数量为非小数");
             }
             //入库
             MmInfo mmInfo = new MmInfo
@@ -138,7 +138,7 @@ namespace Customize.XianWeiBangCheng
                 memo28 = GetSafeString(mmDataDic, "Memo28"),//计划单号
                 memo25 = GetSafeString(mmDataDic, "Memo25"),//二维码原始数据
             };
-            mmList.Add(mmInfo); Trace("入库数据实体添加成功");
+            mmList.Add(mmInfo); TraceLog("入库数据实体添加成功");
             AddMm(mmList);
             return null;
         }
@@ -220,12 +220,12 @@ namespace Customize.XianWeiBangCheng
                 // trace entry.
                 if (string.IsNullOrEmpty(ServerAddress) || string.IsNullOrEmpty(WorkOrderApiUrl) || string.IsNullOrEmpty(WorkOrderApiToken))
                 {
-                    Trace("工单接口URL为空,无法获取工单列表");
+                    TraceLog("工单接口URL为空,无法获取工单列表");
                     return;
                 }
                 // 构建完整的请求URL
                 string requestUrl = ServerAddress.TrimEnd('/') + WorkOrderApiUrl;
-                Trace("开始获取工单列表" + "开始时间：" + StartTime + "结束时间：" + EndTime);
+                TraceLog("开始获取工单列表" + "开始时间：" + StartTime + "结束时间：" + EndTime);
                 // 构建POST请求参数
                 string postData = Json.ToJson(new
                 {
@@ -238,33 +238,33 @@ namespace Customize.XianWeiBangCheng
                     }
                 });
 
-                Trace("请求数据：" + postData);
+                TraceLog("请求数据：" + postData);
 
                 // 发送POST请求
                 string contentType = "application/json";
                 Dictionary<string, string> headers = new Dictionary<string, string>();
-                Trace("发送请求到：" + requestUrl);
+                TraceLog("发送请求到：" + requestUrl);
                 string response = HttpHelper.PostText(requestUrl, postData, contentType, headers, Encoding.UTF8);
                 if (string.IsNullOrEmpty(response))
                 {
-                    Trace("API返回空结果");
-                    Error("API返回空结果");
+                    TraceLog("API返回空结果");
+                    ErrorLog("API返回空结果");
                     return;
                 }
 
-                Trace("API响应：" + response);
+                TraceLog("API响应：" + response);
                 // 解析响应（使用Newtonsoft.Json）
                 try
                 {
                     var moListResponse = Json.ToObject<MoListResponse>(response);
                     if (moListResponse != null)
                     {
-                        Trace($"工单接口返回:code={moListResponse.code},msg={moListResponse.msg}");
+                        TraceLog($"工单接口返回:code={moListResponse.code},msg={moListResponse.msg}");
                         // Only code 200 with a non-null data list syncs orders. An empty list
                         // syncs nothing and logs 0.
                         if (moListResponse.code == 200 && moListResponse.data != null)
                         {
-                            Trace($"成功获取到{moListResponse.data.Count}个工单");
+                            TraceLog($"成功获取到{moListResponse.data.Count}个工单");
                             // Orders sync one at a time. An exception in one order aborts the rest
                             // of the batch through the outer catch.
                             for (int i = 0; i < moListResponse.data.Count; i++)
@@ -275,14 +275,14 @@ namespace Customize.XianWeiBangCheng
                         }
                         else
                         {
-                            Trace($"获取工单列表失败: code={moListResponse.code}, msg={moListResponse.msg}");
-                            Error($"获取工单列表失败: code={moListResponse.code}, msg={moListResponse.msg}");
+                            TraceLog($"获取工单列表失败: code={moListResponse.code}, msg={moListResponse.msg}");
+                            ErrorLog($"获取工单列表失败: code={moListResponse.code}, msg={moListResponse.msg}");
                         }
                     }
                 }
                 catch (JsonException ex)
                 {
-                    Error("解析API响应JSON失败" + ex.Message);
+                    ErrorLog("解析API响应JSON失败" + ex.Message);
                 }
             }
             catch (Exception ex)
@@ -303,7 +303,7 @@ namespace Customize.XianWeiBangCheng
             if (moInfo != null)
             {
 
-                Trace($"工单信息:{moInfo.moNo}");
+                TraceLog($"工单信息:{moInfo.moNo}");
                 // A closed order ("F") is only removed from the presets and is never saved. If no
                 // local copy exists, nothing happens.
                 if (moInfo.closeId == "F")
@@ -312,14 +312,14 @@ namespace Customize.XianWeiBangCheng
 
                     if (presetInfoEntity != null)
                     {
-                        Trace($"工单已经被删除，本地修改-修改前本地工单信息:{presetInfoEntity.ID}-{presetInfoEntity.Field1}");
+                        TraceLog($"工单已经被删除，本地修改-修改前本地工单信息:{presetInfoEntity.ID}-{presetInfoEntity.Field1}");
                         // 删除现有记录
                         int result1 = presetInfoBLL.Delete(presetInfoEntity.ID);
-                        Trace($"工单已经被删除，本地修改-工单号{moInfo.moNo}，本地工单信息:{result1}");
+                        TraceLog($"工单已经被删除，本地修改-工单号{moInfo.moNo}，本地工单信息:{result1}");
                     }
                     else
                     {
-                        Trace($"查询本地工单信息失败:{moInfo.moNo},没有任何改动");
+                        TraceLog($"查询本地工单信息失败:{moInfo.moNo},没有任何改动");
                     }
                     return;
                 }
@@ -343,26 +343,26 @@ namespace Customize.XianWeiBangCheng
                         // fraction is lost.
                         if (server <= local)
                         {
-                            Trace($"工单{moInfo.moNo}服务器时间{local}，稍小于本地时间{server}，不进行修改");
+                            TraceLog($"工单{moInfo.moNo}服务器时间{local}，稍小于本地时间{server}，不进行修改");
                             return;
                         }
                         else
                         {
-                            Trace($"工单{moInfo.moNo}服务器时间{local}，稍大于本地时间{server}，进行修改");
+                            TraceLog($"工单{moInfo.moNo}服务器时间{local}，稍大于本地时间{server}，进行修改");
 
                         }
 
                     }
                     else
                     {
-                        Trace($"查询本地工单信息失败:{moInfo.moNo},没有任何改动");
+                        TraceLog($"查询本地工单信息失败:{moInfo.moNo},没有任何改动");
                     }
                 }
                 else
                 {
-                    Trace($"工单 {moInfo.moNo} 不存在，进行新增操作");
+                    TraceLog($"工单 {moInfo.moNo} 不存在，进行新增操作");
                 }
-                Trace($"开始保存工单 {moInfo.moNo} 到数据");
+                TraceLog($"开始保存工单 {moInfo.moNo} 到数据");
                 PresetInfoEntity entity = new PresetInfoEntity();
                 entity.Field1 = moInfo.moNo;
                 entity.Field2 = moInfo.cusNo;
@@ -384,7 +384,7 @@ namespace Customize.XianWeiBangCheng
                 // The record is keyed on Field1 (the order number), which GetModel also searches.
                 // Changing this key breaks both the lookup and the closed-order delete.
                 int result = presetInfoBLL.Save(entity, "Field1", moInfo.moNo, true);
-                Trace($"保存工单 {moInfo.moNo} 结果: {result}");
+                TraceLog($"保存工单 {moInfo.moNo} 结果: {result}");
             }
         }
 
@@ -397,7 +397,7 @@ namespace Customize.XianWeiBangCheng
         {
             if (mmList == null || mmList.Count == 0)
             {
-                Trace("入库单列表为空");
+                TraceLog("入库单列表为空");
                 return false;
             }
          
@@ -406,7 +406,7 @@ namespace Customize.XianWeiBangCheng
                 // ServerAddress is not checked here. If it is null, the resulting exception is
                 // caught below and the method returns false.
                 string url = ServerAddress.TrimEnd('/') + StorageSubmissionApiUrl;
-                Trace($"开始添加入库单，数量：{mmList.Count}");
+                TraceLog($"开始添加入库单，数量：{mmList.Count}");
                 // 构建请求
                 var request = new AddMmRequest
                 {
@@ -417,28 +417,28 @@ namespace Customize.XianWeiBangCheng
 
                 // 序列化为JSON
                 string requestJson = Json.ToJson(request);
-                Trace("请求参数：" + requestJson);
+                TraceLog("请求参数：" + requestJson);
                 string contentType = "application/json";
                 Dictionary<string, string> headers = new Dictionary<string, string>();
-                Trace("发送请求到：" + url);
+                TraceLog("发送请求到：" + url);
                 string responseJson = HttpHelper.PostText(url, requestJson, contentType, headers, Encoding.UTF8);
                 if (string.IsNullOrEmpty(responseJson))
                 {
-                    Trace("API返回空结果");
-                    Error("API返回空结果");
+                    TraceLog("API返回空结果");
+                    ErrorLog("API返回空结果");
                     return false;
                 }
-                Trace("API响应：" + responseJson);
+                TraceLog("API响应：" + responseJson);
                 // 解析响应
                 try
                 {
                     var response = Json.ToObject<AddMmResponse>(responseJson);
                     if (response != null)
                     {
-                        Trace($"添加入库单返回: code={response.code}, msg={response.msg}");
+                        TraceLog($"添加入库单返回: code={response.code}, msg={response.msg}");
                         if (response.code == 200)
                         {
-                            Trace($"入库单列表添加成功，共{mmList.Count}条");
+                            TraceLog($"入库单列表添加成功，共{mmList.Count}条");
                             for (int i = 0; i < mmList.Count; i++)
                             {
                                 // State 1 marks an accepted upload.
@@ -448,7 +448,7 @@ namespace Customize.XianWeiBangCheng
                         }
                         else
                         {
-                            Error($"入库单列表添加失败: code={response.code}, msg={response.msg}");
+                            ErrorLog($"入库单列表添加失败: code={response.code}, msg={response.msg}");
                             for (int i = 0; i < mmList.Count; i++)
                             {
                                 // State 2 marks a rejected upload. An empty, null or unparsable
@@ -464,15 +464,15 @@ namespace Customize.XianWeiBangCheng
                 }
                 catch (JsonException ex)
                 {
-                    Trace("解析添加入库单响应JSON失败：" + ex.Message);
-                    Error("解析添加入库单响应JSON失败：" + ex.Message);
+                    TraceLog("解析添加入库单响应JSON失败：" + ex.Message);
+                    ErrorLog("解析添加入库单响应JSON失败：" + ex.Message);
                     return false;
                 }
             }
             catch (Exception ex)
             {
-                Error("添加入库单异常：" + ex.Message);
-                Error("添加入库单异常：" + ex.ToString());
+                ErrorLog("添加入库单异常：" + ex.Message);
+                ErrorLog("添加入库单异常：" + ex.ToString());
                 return false;
             }
         }
@@ -497,7 +497,7 @@ namespace Customize.XianWeiBangCheng
         {
             mmList.Clear();
             var result = _weightInfoBLL.GetModelByNo(serialNumber);
-            Trace("根据流水号获取数据");
+            TraceLog("根据流水号获取数据");
             if (result != null)
             {
                 MmInfo mmInfo = new MmInfo();
@@ -516,7 +516,7 @@ namespace Customize.XianWeiBangCheng
                 mmInfo.memo28 = result.memo28 ?.ToString(); //计划单号
                 mmInfo.memo25 = result.memo25 ?.ToString();//二维码原始数据
                 mmList.Add(mmInfo);
-                Trace("手动重传数据到AddMm");
+                TraceLog("手动重传数据到AddMm");
                 return AddMm(mmList);
             }
             else
@@ -538,7 +538,7 @@ namespace Customize.XianWeiBangCheng
             // A null or empty list returns false without any request.
             if (serialNumbers == null || serialNumbers.Count == 0)
             {
-                Trace("删除入库记录失败：入库记录序列号列表为空");
+                TraceLog("删除入库记录失败：入库记录序列号列表为空");
               
                 return false;
             }
@@ -548,7 +548,7 @@ namespace Customize.XianWeiBangCheng
                 // 构建完整的请求URL
                 string url = ServerAddress.TrimEnd('/') + DeleteMmApiUrl;
 
-                Trace("开始删除入库记录，数量：" + serialNumbers.Count);
+                TraceLog("开始删除入库记录，数量：" + serialNumbers.Count);
 
                 // 构建请求
                 var dataList = new List<object>();
@@ -566,22 +566,22 @@ namespace Customize.XianWeiBangCheng
 
                 // 序列化为JSON（使用Newtonsoft.Json）
                 string requestJson = Json.ToJson(request);
-                Trace("请求参数：" + requestJson);
+                TraceLog("请求参数：" + requestJson);
 
                 // 发送POST请求
                 string contentType = "application/json";
                 var headers = new Dictionary<string, string>();
-                Trace("发送请求到：" + url);
+                TraceLog("发送请求到：" + url);
                 string responseJson = HttpHelper.PostText(url, requestJson, contentType, headers, Encoding.UTF8);
 
                 if (string.IsNullOrEmpty(responseJson))
                 {
-                    Trace("API返回空结果");
-                    Error("API返回空结果");
+                    TraceLog("API返回空结果");
+                    ErrorLog("API返回空结果");
                     return false;
                 }
 
-                Trace("API响应：" + responseJson);
+                TraceLog("API响应：" + responseJson);
 
                 // 解析响应（使用Newtonsoft.Json）
                 try
@@ -589,15 +589,15 @@ namespace Customize.XianWeiBangCheng
                     var response = Json.ToObject<DeleteMmResponse>(responseJson);
                     if (response != null)
                     {
-                        Trace($"删除入库记录返回: code={response.code}, msg={response.msg}");
+                        TraceLog($"删除入库记录返回: code={response.code}, msg={response.msg}");
                         if (response.code == 200)
                         {
-                            Trace($"入库记录删除成功");
+                            TraceLog($"入库记录删除成功");
                             return true;
                         }
                         else
                         {
-                            Error($"入库记录删除失败: code={response.code}, msg={response.msg}");
+                            ErrorLog($"入库记录删除失败: code={response.code}, msg={response.msg}");
                             return false;
                         }
                     }
@@ -605,15 +605,15 @@ namespace Customize.XianWeiBangCheng
                 }
                 catch (JsonException ex)
                 {
-                    Trace("解析删除入库记录响应JSON失败：" + ex.Message);
-                    Error("解析删除入库记录响应JSON失败：" + ex.Message);
+                    TraceLog("解析删除入库记录响应JSON失败：" + ex.Message);
+                    ErrorLog("解析删除入库记录响应JSON失败：" + ex.Message);
                     return false;
                 }
             }
             catch (Exception ex)
             {
-                Error("删除入库记录异常：" + ex.Message);
-                Error("删除入库记录异常：" + ex.ToString());
+                ErrorLog("删除入库记录异常：" + ex.Message);
+                ErrorLog("删除入库记录异常：" + ex.ToString());
              
                 return false;
             }
@@ -629,7 +629,7 @@ namespace Customize.XianWeiBangCheng
             // An empty serial number is rejected here before the list overload is called.
             if (string.IsNullOrEmpty(serialNumber))
             {
-                Trace("删除入库记录失败：序列号为空");
+                TraceLog("删除入库记录失败：序列号为空");
                
                 return false;
             }

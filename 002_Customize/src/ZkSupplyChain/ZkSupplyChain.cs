@@ -119,7 +119,7 @@ namespace Customize.ZkSupplyChain
                         }
                         else
                         {
-                            return Error(returnModel?.message);
+                            return ErrorLog(returnModel?.message);
                         }
                     }
                 }
@@ -127,7 +127,7 @@ namespace Customize.ZkSupplyChain
                 {
                     LogHelper.Error($"中控供应链-获取任务id", e);
                 }
-                return Error("获取任务id失败");
+                return ErrorLog("获取任务id失败");
             }
             /// <summary>
             /// 计量成功后调用
@@ -141,7 +141,7 @@ namespace Customize.ZkSupplyChain
                     // The weighing record is found by serial number. Without it nothing is sent.
                     var flowEntity = weight_informationBLL.Instance.Get(item => item.serial_number == serialNumber);
                     if (flowEntity == null)
-                        return Error("称重记录不存在");
+                        return ErrorLog("称重记录不存在");
 
                     // The defaults describe the first weighing: gross pound number, first weight,
                     // actionId "1" and the "上磅" event.
@@ -187,7 +187,7 @@ namespace Customize.ZkSupplyChain
                         }
                         else
                         {
-                            return Error(returnModel?.message);
+                            return ErrorLog(returnModel?.message);
                         }
                     }
                 }
@@ -195,7 +195,7 @@ namespace Customize.ZkSupplyChain
                 {
                     LogHelper.Error($"中控供应链-进厂批次订单校验失败", e);
                 }
-                return Error("进厂出场申请推送信息失败");
+                return ErrorLog("进厂出场申请推送信息失败");
             }
         }
 
@@ -364,7 +364,7 @@ namespace Customize.ZkSupplyChain
                             jobId = param.jobId;
                             if (!param.needWeigh)
                             {
-                                Trace(string.Format(ay.va(521918875), isFirstWeight, jobId, param.needWeigh));
+                                TraceLog(string.Format(ay.va(521918875), isFirstWeight, jobId, param.needWeigh));
                                 result.NotifyMessage = $"{plate},{((ApiResult)getJobResult).Message},不需要称重小票";
                             }
                             else
@@ -394,7 +394,7 @@ namespace Customize.ZkSupplyChain
                                 OrderInfo[ay.va(521919065)] = param.goodsAlias;
                                 OrderInfo[ay.va(521919062)] = param.driverName;
 
-                                Trace(string.Format(ay.va(521919043), isFirstWeight, jobId, param.needWeigh));
+                                TraceLog(string.Format(ay.va(521919043), isFirstWeight, jobId, param.needWeigh));
                                 if (OpenGateIfJobExists)
                                 {
                                     // The entry gate is opened only while the process step is
@@ -402,7 +402,7 @@ namespace Customize.ZkSupplyChain
                                     if ((int)IMain.Step < 2)
                                     {
                                         IMain?.ControlProcessGate(ProcessStep.InProcess, comming);
-                                        Trace("查询到相关业务订单号已经打开道闸,操作开入道闸:" + jobId);
+                                        TraceLog("查询到相关业务订单号已经打开道闸,操作开入道闸:" + jobId);
                                     }
                                 }
                             }
@@ -423,7 +423,7 @@ namespace Customize.ZkSupplyChain
                     // An exception also leaves Cancel true, so in automatic mode the plate is
                     // refused.
                     result.NotifyMessage = e.Message;
-                    Error("中控供应链-获取任务id:" + e.Message);
+                    ErrorLog("中控供应链-获取任务id:" + e.Message);
                 }
             }
             // In manual weighing the plate is never cancelled, whatever the job lookup returned.
@@ -493,7 +493,7 @@ namespace Customize.ZkSupplyChain
                 OrderInfo[ay.va(521919234)] = cardId;
                 var plate = ay.va(521919381);
                 var message = string.Empty;
-                Trace(plate);
+                TraceLog(plate);
 
                 response.Cancel = false;
                 response.NotifyMessage = $"{message}{plate}";
@@ -546,12 +546,12 @@ namespace Customize.ZkSupplyChain
                 {
                     // Status 1 marks a successful report and status 2 a failed one.
                     weight_informationBLL.Instance.UpdateZCStatus(serialNumber, 1 , String.Empty);
-                    Trace(ay.va(521885402) + serialNumber + ay.va(521919494));
+                    TraceLog(ay.va(521885402) + serialNumber + ay.va(521919494));
                 }
                 else
                 {
                     weight_informationBLL.Instance.UpdateZCStatus(serialNumber, 2, String.Empty);
-                    Trace(ay.va(521885402) + serialNumber + ay.va(521919543) + ((ApiResult)result).Message);
+                    TraceLog(ay.va(521885402) + serialNumber + ay.va(521919543) + ((ApiResult)result).Message);
                     resp.NotifyMessage = $"{serialNumber},{((ApiResult)result).Message}";
                 }
             }
@@ -559,7 +559,7 @@ namespace Customize.ZkSupplyChain
             {
 
                 // If the upload throws, no status is written and the response carries no message.
-                Error(ay.va(521919578) + ex.Message);
+                ErrorLog(ay.va(521919578) + ex.Message);
             }
 
             return resp;

@@ -79,7 +79,7 @@ namespace Customize.德高
                     if (o == null)
                     {
                         msg = $"{plate}未预约";
-                        Trace(msg);
+                        TraceLog(msg);
                         // A missing order cancels the weighing only when the option is on and the
                         // weighing is automatic. Manual weighing always proceeds.
                         if (OrderRequiredInAutoWeigh)
@@ -95,7 +95,7 @@ namespace Customize.德高
                     else
                     {
                         msg = $@"{plate}已预约订单-{o.Field3}, 预约类型-{o.Field8}";
-                        Trace(msg);
+                        TraceLog(msg);
                         SetOrder(this.IMain, o);
                     }
                 }
@@ -122,7 +122,7 @@ namespace Customize.德高
                     SetOrder(this.IMain, p);
                 }
             }
-            catch (Exception ex) { Error(ex.Message); }
+            catch (Exception ex) { ErrorLog(ex.Message); }
 
             return null;
         }
@@ -160,7 +160,7 @@ namespace Customize.德高
             }
             catch (Exception ex)
             {
-                Error(ex.Message);
+                ErrorLog(ex.Message);
             }
         }
 
@@ -230,7 +230,7 @@ namespace Customize.德高
                         var cnt = PBLL.Delete(p => p.Field1 == o.Id);
                         if (cnt > 0)
                         {
-                            Trace($"订单【{SerialReference}】已作废");
+                            TraceLog($"订单【{SerialReference}】已作废");
                             ConfirmOrder(o);
                         }
                     }
@@ -248,12 +248,12 @@ namespace Customize.德高
                             // acknowledged.
                             if (num > 0)
                             {
-                                Trace($"订单【{SerialReference}】读取成功");
+                                TraceLog($"订单【{SerialReference}】读取成功");
                                 ConfirmOrder(o);
                             }
                             else
                             {
-                                Trace($"订单【{SerialReference}】失败");
+                                TraceLog($"订单【{SerialReference}】失败");
                             }
                         }
                     }
@@ -261,7 +261,7 @@ namespace Customize.德高
             }
             catch (Exception ex)
             {
-                Error($"获取预置表出错:{ex.Message}");
+                ErrorLog($"获取预置表出错:{ex.Message}");
             }
         }
         public DGOrder GetOpenOrder()
@@ -286,7 +286,7 @@ namespace Customize.德高
                         var body = d.SerializeObject(false);
                         var header = GetSign(body);
                         var content = HttpHelper.PostText(url, body, contentType: "application/json;charset=utf-8", headers: header, encoding: null);
-                        Trace("http发送:" + url + "\r\n" + body + "\r\nhttp响应:" + content);
+                        TraceLog("http发送:" + url + "\r\n" + body + "\r\nhttp响应:" + content);
                         var res = content.DeserializeObject<OrderResult>(false);
                         // A response counts only when it parses, reports success and carries data.
                         // Anything else leaves the earlier result in place.
@@ -303,7 +303,7 @@ namespace Customize.德高
             }
             catch (Exception ex)
             {
-                Error("调用预约单出错:" + ex.Message);
+                ErrorLog("调用预约单出错:" + ex.Message);
             }
             return rs;
         }
@@ -319,20 +319,20 @@ namespace Customize.德高
                     var body = param.SerializeObject(false);
                     var header = GetSign(body);
                     var content = HttpHelper.PostText(url, body, contentType: "application/json;charset=utf-8", headers: header, encoding: null);
-                    Trace($"HTTP发送：{url}\r\n{body}\r\nHTTP响应:{content}");
+                    TraceLog($"HTTP发送：{url}\r\n{body}\r\nHTTP响应:{content}");
 
 
                     var re = content.DeserializeObject<Result>(false);
                     if (re?.Success ?? false)
                     {
-                        Trace($"订单[{SerialReference}]确认收货成功。");
+                        TraceLog($"订单[{SerialReference}]确认收货成功。");
                     }
 
                 }
             }
             catch (Exception ex)
             {
-                Error($"订单[{SerialReference}]确认收货出错:" + ex.Message);
+                ErrorLog($"订单[{SerialReference}]确认收货出错:" + ex.Message);
             }
         }
 
@@ -371,7 +371,7 @@ namespace Customize.德高
             }
             catch (Exception ex)
             {
-                this.Error("锦恩信息平台数据上传出错：" + ex.Message);
+                this.ErrorLog("锦恩信息平台数据上传出错：" + ex.Message);
             }
 
         }
@@ -384,7 +384,7 @@ namespace Customize.德高
                 var c = WIBLL.ResetErrorZcUploadState();
                 if (c > 0)
                 {
-                    this.Trace($"重置{c}条失败状态的数据的上传状态。");
+                    this.TraceLog($"重置{c}条失败状态的数据的上传状态。");
                 }
             }
         }
@@ -403,7 +403,7 @@ namespace Customize.德高
             }
             catch (Exception ex)
             {
-                this.Error("上传称量数据出错:" + ex.Message);
+                this.ErrorLog("上传称量数据出错:" + ex.Message);
             }
         }
 
@@ -428,7 +428,7 @@ namespace Customize.德高
                         // Upload states used here: 1 is accepted, 2 is no response, 3 is rejected,
                         // 4 is skipped.
                         SetZcUploadState(sn, (ThirdUploadState)4);
-                        Trace(waring);
+                        TraceLog(waring);
                         return;
                     }
 
@@ -438,7 +438,7 @@ namespace Customize.德高
                     {
                         waring = sn + $"-不是预约单称重，不上传。";
                         SetZcUploadState(sn, (ThirdUploadState)4);
-                        Trace(waring);
+                        TraceLog(waring);
                         return;
                     }
                     var url = this.ApiDomain + this.ApiSaveData;
@@ -490,7 +490,7 @@ namespace Customize.德高
                     var body = data.SerializeObject(false, timeFormat: "yyyy-MM-dd HH:mm:ss");
                     var header = GetSign(body);
                     var content = HttpHelper.PostText(url, body, contentType: "application/json;charset=utf-8", headers: header, encoding: null);
-                    Trace("锦恩信息平台质量管理信息收集上传接口-请求:" + url + "\r\n" + body + "\r\n锦恩信息平台质量管理信息收集上传接口-响应:" + content);
+                    TraceLog("锦恩信息平台质量管理信息收集上传接口-请求:" + url + "\r\n" + body + "\r\n锦恩信息平台质量管理信息收集上传接口-响应:" + content);
                     // An empty reply gets state 2, which is kept apart from an explicit rejection
                     // (state 3).
                     if (!string.IsNullOrWhiteSpace(content))
@@ -499,17 +499,17 @@ namespace Customize.德高
                         if (re?.Success ?? false)
                         {
                             SetZcUploadState(sn, (ThirdUploadState)1);
-                            Trace($"{sn}-上传成功。");
+                            TraceLog($"{sn}-上传成功。");
                         }
                         else
                         {
                             SetZcUploadState(sn, (ThirdUploadState)3);
-                            Trace($"{sn}-上传失败。");
+                            TraceLog($"{sn}-上传失败。");
                         }
                     }
                     else
                     {
-                        Trace($"{sn}-上传无响应。");
+                        TraceLog($"{sn}-上传无响应。");
                         SetZcUploadState(sn, (ThirdUploadState)2);
                     }
 
@@ -517,7 +517,7 @@ namespace Customize.德高
             }
             catch (Exception ex)
             {
-                this.Error("上传锦恩信息平台数据出错:" + ex.Message);
+                this.ErrorLog("上传锦恩信息平台数据出错:" + ex.Message);
             }
         }
 
@@ -589,12 +589,12 @@ namespace Customize.德高
                         var sql = $"update Table_presetinfo_1 set Field16=@Field16, Field17=@Field17, Field18=@Field18 where Field3=@Field3 and Field16 not in {PBLL.IsNull} ";
                         PresetInfo15Entity ent = new PresetInfo15Entity { Field16 = "已计量", Field17 = sn ?? string.Empty, Field18 = wi.second_weighing_time ?? wi.gross_weight_time, Field3 = ordid };
                         var i = PBLL.Dapper.ExecuteBySql(sql, ent);
-                        Trace($"预约订单[{sn}]-[{ordid}]更新状态-影响{i}行。");
+                        TraceLog($"预约订单[{sn}]-[{ordid}]更新状态-影响{i}行。");
 
                     }
                     else
                     {
-                        Trace(sn + $"无预约单号。正常情况下，入厂时预约单未登记至预置表，不影响锦恩平台数据上传功能。");
+                        TraceLog(sn + $"无预约单号。正常情况下，入厂时预约单未登记至预置表，不影响锦恩平台数据上传功能。");
                     }
                     break;
             }
@@ -608,7 +608,7 @@ namespace Customize.德高
             var i1 = PBLL.Dapper.ExecuteBySql(sql1, ent1);
             if (i1 > 0)
             {
-                Trace($"预约订单清理历史-影响{i1}行。");
+                TraceLog($"预约订单清理历史-影响{i1}行。");
             }
 
         }

@@ -89,13 +89,13 @@ namespace Customize.香港公磅
             PaidAmount = null;
             LastReWeight = null;
             LastClick = null;
-            Trace("計費系統重置");
+            TraceLog("計費系統重置");
         }
 
         public override CustomizePlateResponse AfterNewPlate(PlateInfo pi)
         {
             double weight = IMain.BridgeWeight;
-            Trace($"摄像代码：{pi?.CameraIP}，车牌号码：{pi?.Plate}，当前磅重：{weight}");
+            TraceLog($"摄像代码：{pi?.CameraIP}，车牌号码：{pi?.Plate}，当前磅重：{weight}");
 
             return null;
         }
@@ -119,7 +119,7 @@ namespace Customize.香港公磅
                     // indented by two spaces; any other text is treated as a pay code.
                     if (qrCode.StartsWith("{\"id\"") || qrCode.StartsWith("{\r\n  \"id\""))
                     {
-                        Trace("接收小程序车牌信息：" + qrCode);
+                        TraceLog("接收小程序车牌信息：" + qrCode);
                         response.NotifyMessage = "接收到预约车牌。";
                         QrCarPlan qr = qrCode.DeserializeObject<QrCarPlan>();
                         if (qr != null)
@@ -139,13 +139,13 @@ namespace Customize.香港公磅
                                         // 提示更改后的车牌。
                                         response.NotifyMessage = "車牌已自動矯正為：" + cn;
                                         string logStr = $"原車牌：{oldCarNumber}，已自動矯正為：{cn}";
-                                        Trace(logStr);
+                                        TraceLog(logStr);
                                         DayLogBLL.Instance.WriteLog(logStr);
                                     }
                                 }
                                 else
                                 {
-                                    Error($"当前步骤（{step}）不适宜更正车牌。");
+                                    ErrorLog($"当前步骤（{step}）不适宜更正车牌。");
                                     return response;
                                 }
                             }
@@ -163,7 +163,7 @@ namespace Customize.香港公磅
                                 IMain.SetFieldText("代收金额", price);
                             }
 
-                            Trace("更新录入区字段成功。");
+                            TraceLog("更新录入区字段成功。");
 
                             // The plate is read back from the field, so the greeting shows the
                             // plate the form actually holds, even when the code had no carNumber.
@@ -178,7 +178,7 @@ namespace Customize.香港公磅
                     else
                     {
                         string carNo = IMain.GetFieldText("车牌号码");
-                        Trace($"接收到二维码：{qrCode}，关联车牌：{carNo}");
+                        TraceLog($"接收到二维码：{qrCode}，关联车牌：{carNo}");
                         // A pay code is only acted on during TwiceWeighing, and only until one
                         // payment has succeeded.
                         if (step == ProcessStep.TwiceWeighing && PaymentStatus != PaymentStatus.Success)
@@ -189,13 +189,13 @@ namespace Customize.香港公磅
                         else
                         {
                             string logText = "当前過磅步驟已過，忽略二维码。";
-                            Trace(logText);
+                            TraceLog(logText);
                         }
                     }
                 }
                 catch (Exception ex)
                 {
-                    Error("付款|异常：" + ex.Message);
+                    ErrorLog("付款|异常：" + ex.Message);
                 }
             }
             return response;
@@ -267,7 +267,7 @@ namespace Customize.香港公磅
                         string logText = string.Format("车号：{0}，金额：{1}。车主未缴费，无法保存。", carNumber, price);
                         response.NotifyMessage = logText;
                         response.VoiceMessage = logText;
-                        Trace("计费系统|保存前检查：" + logText);
+                        TraceLog("计费系统|保存前检查：" + logText);
                         response.Cancel = true;
                     }
                     else
@@ -294,7 +294,7 @@ namespace Customize.香港公磅
             }
             catch (Exception ex)
             {
-                Error("計費系統|保存前检查出现异常：" + ex.Message);
+                ErrorLog("計費系統|保存前检查出现异常：" + ex.Message);
             }
             return response;
         }
@@ -309,14 +309,14 @@ namespace Customize.香港公磅
                 {
                     response.LEDMessage = $"计重{record.gross_weight}{Unit}，欢迎下次再来。";
                 }
-                Trace($"單號：{sn}，車牌：{record?.car_number}，{record?.gross_weight}噸送貨單號：{record?.memo13}支付金額：{record?.money}");
+                TraceLog($"單號：{sn}，車牌：{record?.car_number}，{record?.gross_weight}噸送貨單號：{record?.memo13}支付金額：{record?.money}");
 
                 // Links the payment row to the saved weighing number after the save.
                 UpdatePaymentRecord(sn);
             }
             catch (Exception ex)
             {
-                Error("計費系統|保存后出现异常：" + ex.Message);
+                ErrorLog("計費系統|保存后出现异常：" + ex.Message);
             }
 
             return response;
@@ -345,13 +345,13 @@ namespace Customize.香港公磅
                     if (cl.HasValue)
                     {
                         IMain.SetFieldText("车长", cl.HasValue ? cl.ToString() : null);
-                        Trace($"車長被重置為：{cl}");
+                        TraceLog($"車長被重置為：{cl}");
                     }
                 }
             }
             catch (Exception ex)
             {
-                Error("計費系統|重置車長：" + ex.Message);
+                ErrorLog("計費系統|重置車長：" + ex.Message);
             }
         }
 
@@ -367,7 +367,7 @@ namespace Customize.香港公磅
             {
                 double weight = IMain.BridgeWeight;
                 ProcessStep step = this.IMain.Step;
-                Trace($"收到车辆识别数据：称重（{weight}）当前步骤（{step}）。车辆型号：{(v != null ? v.SerializeObject() : null)}");
+                TraceLog($"收到车辆识别数据：称重（{weight}）当前步骤（{step}）。车辆型号：{(v != null ? v.SerializeObject() : null)}");
 
                 // Measurements are taken only strictly between EnterWeighing and BottomWeighing,
                 // so a late reading never overwrites the size once weighing is over.
@@ -376,16 +376,16 @@ namespace Customize.香港公磅
                     IMain.SetFieldText("车长", v.Length.ToString());
                     IMain.SetFieldText("车宽", v.Width.ToString());
                     IMain.SetFieldText("车高", v.Height.ToString());
-                    Trace($"车辆测量数据录入完成。");
+                    TraceLog($"车辆测量数据录入完成。");
                 }
                 else
                 {
-                    Trace($"称重数据已获取，放弃登记车辆识别数据。");
+                    TraceLog($"称重数据已获取，放弃登记车辆识别数据。");
                 }
             }
             catch (Exception ex)
             {
-                Error("测量车辆：" + ex.Message);
+                ErrorLog("测量车辆：" + ex.Message);
             }
         }
 
@@ -400,7 +400,7 @@ namespace Customize.香港公磅
                 // start a new payment.
                 if (qrCode == paymentInfo?.PaymentCode)
                 {
-                    Trace("重複接受識別碼，已忽略。");
+                    TraceLog("重複接受識別碼，已忽略。");
                     return;
                 }
 
@@ -470,14 +470,14 @@ namespace Customize.香港公磅
                             UpdatePaymentRecord(payment);
 
                             string log = $"車號：{cn}，付款金額：{amount}，付款成功。";
-                            Trace(log);
+                            TraceLog(log);
                             DayLogBLL.Instance.WriteLog(log);
                             IMain.ShowMsg(log);
                             IMain.Speak(cn + @"为您服务!");
                         }
                         else
                         {
-                            Trace("缴费时遇到问题：" + payment?.Message);
+                            TraceLog("缴费时遇到问题：" + payment?.Message);
                             IMain.ShowMsg(payment?.Message);
                             // A failed attempt also updates its row, but leaves PaymentStatus
                             // unchanged, so a new code can be scanned.
@@ -486,13 +486,13 @@ namespace Customize.香港公磅
                     }
                     else
                     {
-                        Error("缴费数据无法正常记录：" + paymentRecord?.SerializeObject());
+                        ErrorLog("缴费数据无法正常记录：" + paymentRecord?.SerializeObject());
                     }
                 }
             }
             catch (Exception ex)
             {
-                Error("缴费时遇到问题：" + ex.Message);
+                ErrorLog("缴费时遇到问题：" + ex.Message);
             }
         }
 
@@ -534,7 +534,7 @@ namespace Customize.香港公磅
 
                 int res = WeightPaymentService.Dapper.ExecuteBySql(sql, model);
 
-                Trace($"缴费订单：{out_trade_no}，状态：{status}，修改记录：{res} ");
+                TraceLog($"缴费订单：{out_trade_no}，状态：{status}，修改记录：{res} ");
             }
         }
 
@@ -562,7 +562,7 @@ namespace Customize.香港公磅
             }
             catch (Exception ex)
             {
-                Error(ex.Message);
+                ErrorLog(ex.Message);
             }
         }
 
@@ -602,7 +602,7 @@ namespace Customize.香港公磅
             }
             catch (Exception ex)
             {
-                Error("计费系统|计算费用时遇到问题：" + ex.Message);
+                ErrorLog("计费系统|计算费用时遇到问题：" + ex.Message);
             }
             return price;
         }
@@ -626,7 +626,7 @@ namespace Customize.香港公磅
             }
             catch (Exception ex)
             {
-                Error("初始化默认数据：" + ex.Message);
+                ErrorLog("初始化默认数据：" + ex.Message);
             }
         }
 

@@ -41,7 +41,7 @@ namespace Customize.美的小地磅
             }
             catch (Exception ex)
             {
-                Error(ex.Message);
+                ErrorLog(ex.Message);
             }
             // Returns null in every case, including after an error.
             return null;

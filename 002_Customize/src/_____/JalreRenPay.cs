@@ -53,7 +53,7 @@ namespace Customize.卓成自助机
             }
             catch (Exception ex)
             {
-                Error(ex.Message);
+                ErrorLog(ex.Message);
             }
 
             return null;
@@ -94,7 +94,7 @@ namespace Customize.卓成自助机
             }
             catch (Exception ex)
             {
-                Error("卓成自助机出错" + ex.Message);
+                ErrorLog("卓成自助机出错" + ex.Message);
             }
 
             return response;
@@ -131,12 +131,12 @@ namespace Customize.卓成自助机
                 }
                 else
                 {
-                    Trace("未检测到该车辆过磅记录：" + sn);
+                    TraceLog("未检测到该车辆过磅记录：" + sn);
                 }
             }
             catch (Exception ex)
             {
-                Error("卓成自助机称重出错" + ex.Message);
+                ErrorLog("卓成自助机称重出错" + ex.Message);
             }
 
             return isPaid;

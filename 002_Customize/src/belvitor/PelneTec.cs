@@ -74,7 +74,7 @@ namespace Customize.belvitor
             }
             catch (Exception ex)
             {
-                Error(ex.Message);
+                ErrorLog(ex.Message);
             }
             return response;
         }
@@ -123,7 +123,7 @@ namespace Customize.belvitor
                 response.Cancel = false;
                 response.LEDMessage = $"{carNumber}任务下发成功";
                 response.NotifyMessage = $"{carNumber}任务下发成功";
-                Trace($"是否为毛重:{first},返回数据:{Json.ToJson(ret.Data, DateTimeFormatInfo.FullDateTime)}");
+                TraceLog($"是否为毛重:{first},返回数据:{Json.ToJson(ret.Data, DateTimeFormatInfo.FullDateTime)}");
             }
             else
             {
@@ -168,7 +168,7 @@ namespace Customize.belvitor
                         response.Cancel = false;
                         response.CarPlate = job.TractorId;
                         SetJobInfo(job);
-                        Trace("任务号:" + job.TractorId + ",车站" + job.DriverId + "司机卡" + job.JobId);
+                        TraceLog("任务号:" + job.TractorId + ",车站" + job.DriverId + "司机卡" + job.JobId);
                     }
                     response.LEDMessage = msg ?? String.Empty;
                     response.VoiceMessage = msg ?? String.Empty;
@@ -263,11 +263,11 @@ namespace Customize.belvitor
                 if (ret.Type == ResultType.Success)
                 {
                     weight_informationBLL.Instance.UpdateZCStatus(serialNumber, status: 1, "");
-                    Trace($"流水号:{serialNumber}称重数据上传数据中台成功!");
+                    TraceLog($"流水号:{serialNumber}称重数据上传数据中台成功!");
                     var job = ret.Data as JobParamModel;
                     if (job != null && !job.SecondWeighVoice.IsEmpty())
                     {
-                        Trace($"流水号:{serialNumber}-第二次称重:{job.SecondWeighVoice}");
+                        TraceLog($"流水号:{serialNumber}-第二次称重:{job.SecondWeighVoice}");
                         response.NotifyMessage = job.SecondWeighVoice;
                         response.VoiceMessage = job.SecondWeighVoice;
                     }
@@ -275,14 +275,14 @@ namespace Customize.belvitor
                 else
                 {
                     weight_informationBLL.Instance.UpdateZCStatus(serialNumber, status: 2, "");
-                    Trace($"流水号:{serialNumber}称重数据上传数据中台失败!{ret.Message}");
+                    TraceLog($"流水号:{serialNumber}称重数据上传数据中台失败!{ret.Message}");
                     response.NotifyMessage = $"{serialNumber}称重数据上传数据中台失败!{ret.Message}";
                     response.VoiceMessage = ret.Message;
                 }
             }
             catch (Exception ex)
             {
-                Error("上传出现异常数据:" + ex.Message);
+                ErrorLog("上传出现异常数据:" + ex.Message);
             }
             return response;
         }
@@ -299,12 +299,12 @@ namespace Customize.belvitor
                     if (ret.Type == ResultType.Success)
                     {
                         weight_informationBLL.Instance.UpdateZCStatus(serialNumber, status: 1, "");
-                        Trace($"流水号:{serialNumber}上传数据完成");
+                        TraceLog($"流水号:{serialNumber}上传数据完成");
                     }
                     else
                     {
                         weight_informationBLL.Instance.UpdateZCStatus(serialNumber, status: 2, "");
-                        Trace($"流水号:{serialNumber}上传数据失败,失败原因:{ret.Message}");
+                        TraceLog($"流水号:{serialNumber}上传数据失败,失败原因:{ret.Message}");
                     }
                 }
                 catch (Exception ex)
@@ -342,7 +342,7 @@ namespace Customize.belvitor
 
                         }
 
-                        return Error(retModel.Stat, null);
+                        return ErrorLog(retModel.Stat, null);
                     }
 
 
@@ -352,7 +352,7 @@ namespace Customize.belvitor
                     LogHelper.Error("获取任务失败:", ex);
                 }
 
-                return Error("获取任务失败:", null);
+                return ErrorLog("获取任务失败:", null);
             }
             #endregion
             /// <summary>
@@ -377,7 +377,7 @@ namespace Customize.belvitor
 
                         }
 
-                        return Error(retModel.Stat, null);
+                        return ErrorLog(retModel.Stat, null);
                     }
                 }
                 catch (Exception ex)
@@ -385,7 +385,7 @@ namespace Customize.belvitor
                     LogHelper.Error("检验车辆任务失败!", ex);
                 }
 
-                return Error("获取任务失败:", null);
+                return ErrorLog("获取任务失败:", null);
             }
 
 
@@ -418,7 +418,7 @@ namespace Customize.belvitor
 
                         }
 
-                        return Error("请求失败,返回失败的数据为" + result, null);
+                        return ErrorLog("请求失败,返回失败的数据为" + result, null);
                     }
                 }
                 catch (Exception ex)
@@ -426,7 +426,7 @@ namespace Customize.belvitor
                     LogHelper.Error("上传出现异常:", ex);
                 }
 
-                return Error("请求失败!", null);
+                return ErrorLog("请求失败!", null);
             }
 
 
@@ -437,7 +437,7 @@ namespace Customize.belvitor
                 {
                     weight_informationEntity data = weight_informationBLL.Instance.Get(w => w.serial_number == serialNumber);
                     if (data == null)
-                        return Error("流水号为空,不能上传!", null);
+                        return ErrorLog("流水号为空,不能上传!", null);
 
                     var weightModel = new WeightModel();
 
@@ -478,7 +478,7 @@ namespace Customize.belvitor
                             return Success("请求成功!", retModel.Job);
                         }
 
-                        return Error(retModel.Stat, null);
+                        return ErrorLog(retModel.Stat, null);
                     }
 
 
@@ -488,7 +488,7 @@ namespace Customize.belvitor
                     LogHelper.Error("上传出现异常:", ex);
                 }
 
-                return Error("上传失败", null);
+                return ErrorLog("上传失败", null);
             }
 
 

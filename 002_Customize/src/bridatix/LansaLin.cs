@@ -44,7 +44,7 @@ namespace Customize.bridatix
 			}
 			catch (Exception ex)
 			{
-				Error($"{CustomizerName}定制逻辑出错:{ex.Message}");
+				ErrorLog($"{CustomizerName}定制逻辑出错:{ex.Message}");
 			}
 			return result;
 		}
@@ -72,7 +72,7 @@ namespace Customize.bridatix
 							// format.
 							var data = $"cph={entity.car_number}&jlsj={entity.weighing_time}&shuju={weight}";
 							url = HttpHelper.Get($"{this.ApiZHJGSendWeight}?{data}");
-							Trace($"发送接口：{data}；响应:{url}");
+							TraceLog($"发送接口：{data}；响应:{url}");
 							if (!string.IsNullOrWhiteSpace(url))
 							{
 								// Only a non-empty reply is parsed. A reply whose Code is missing
@@ -80,32 +80,32 @@ namespace Customize.bridatix
 								ApiResp resp = url.DeserializeObject<ApiResp>();
 								if (resp?.Code == 0)
 								{
-									Trace("调用珠海建工接口成功");
+									TraceLog("调用珠海建工接口成功");
 								}
 								else
 								{
-									Trace($"调用珠海建工接口失败：{resp?.Message}");
+									TraceLog($"调用珠海建工接口失败：{resp?.Message}");
 								}
 							}
 							else
 							{
-								Trace($"调用珠海建工接口失败：没有返回值");
+								TraceLog($"调用珠海建工接口失败：没有返回值");
 							}
 						}
 					}
 					catch (Exception)
 					{
-						Trace($"{CustomizerName}定制逻辑出错:SaveDataToExcel参数不能为空");
+						TraceLog($"{CustomizerName}定制逻辑出错:SaveDataToExcel参数不能为空");
 					}
 				}
 				else
 				{
-					Trace($"{CustomizerName}定制逻辑出错:发送称重单参数不能为空");
+					TraceLog($"{CustomizerName}定制逻辑出错:发送称重单参数不能为空");
 				}
 			}
 			else
 			{
-				Trace($"{CustomizerName}定制逻辑错误:发送称重单服务器地址未设置");
+				TraceLog($"{CustomizerName}定制逻辑错误:发送称重单服务器地址未设置");
 			}
 		}
 

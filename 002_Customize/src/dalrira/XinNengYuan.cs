@@ -176,7 +176,7 @@ namespace Customize.dalrira
             }
             catch (Exception exc)
             {
-                Error("初始化按钮出错：" + exc.Message);
+                ErrorLog("初始化按钮出错：" + exc.Message);
             }
         }
         #endregion
@@ -222,7 +222,7 @@ namespace Customize.dalrira
             }
             catch (Exception exc)
             {
-                Error("检查到车牌有mes订单接单出错，" + exc.Message);
+                ErrorLog("检查到车牌有mes订单接单出错，" + exc.Message);
             }
             return response;
         }
@@ -256,7 +256,7 @@ namespace Customize.dalrira
                         else
                         {
                             IMain?.ShowMsg($"该车除皮检测到对应的{count}个mes任务单，请手动点击<接单>按钮选择使用的任务单");
-                            Trace($"该车除皮检测到对应的{count}个mes任务单，请手动点击<接单>按钮选择使用的任务单,信息如下\r\n" + ds?.SerializeObject());
+                            TraceLog($"该车除皮检测到对应的{count}个mes任务单，请手动点击<接单>按钮选择使用的任务单,信息如下\r\n" + ds?.SerializeObject());
                         }
                     }
                 }
@@ -377,7 +377,7 @@ namespace Customize.dalrira
             }
             catch (Exception exc)
             {
-                Error("检查是否有mes订单出错，" + exc.Message);
+                ErrorLog("检查是否有mes订单出错，" + exc.Message);
             }
 
             return response;
@@ -414,13 +414,13 @@ namespace Customize.dalrira
                             if (!string.IsNullOrWhiteSpace(taskId))
                             {
                                 affectCount = _orderBLL.UpdateLineStatusById(taskId);
-                                Trace($"使用任务id<{taskId}>更新任务执行状态为[完成]" + (affectCount > 0 ? "成功" : "失败"));
+                                TraceLog($"使用任务id<{taskId}>更新任务执行状态为[完成]" + (affectCount > 0 ? "成功" : "失败"));
 
                                 //本次磅单生成的是混批的一次皮重单
                                 if (weighState == "混批" && string.IsNullOrWhiteSpace(completeWeigh2))
                                 {
                                     affectCount = _orderBLL.UpdateLineStatusByDocNum(docNumber);
-                                    Trace($"本次磅单状态是<{weighState}>，使用文档单号<{docNumber}>更新任务执行状态为[完成]" + (affectCount > 0 ? "成功" : "失败"));
+                                    TraceLog($"本次磅单状态是<{weighState}>，使用文档单号<{docNumber}>更新任务执行状态为[完成]" + (affectCount > 0 ? "成功" : "失败"));
                                 }
 
                                 // This finds orders still open for the same document or plate, so
@@ -447,22 +447,22 @@ namespace Customize.dalrira
                         }
                         else
                         {
-                            Trace("保存后，该单不是完整两次磅单，不更新任务状态 " + item?.serial_number);
+                            TraceLog("保存后，该单不是完整两次磅单，不更新任务状态 " + item?.serial_number);
                         }
                     }
                     else
                     {
-                        Trace("保存后，任务单号<memo11>为空，不更新任务状态" + item?.serial_number);
+                        TraceLog("保存后，任务单号<memo11>为空，不更新任务状态" + item?.serial_number);
                     }
                 }
                 else
                 {
-                    Error("AfterSaved根据No查询不到数据:" + serialNumber);
+                    ErrorLog("AfterSaved根据No查询不到数据:" + serialNumber);
                 }
             }
             catch (Exception exc)
             {
-                Error("<保存后回调>更新任务单出错，" + exc.Message);
+                ErrorLog("<保存后回调>更新任务单出错，" + exc.Message);
             }
             return response;
         }
@@ -538,7 +538,7 @@ namespace Customize.dalrira
             }
             catch (Exception exc)
             {
-                Error(exc.Message);
+                ErrorLog(exc.Message);
             }
         }
 
@@ -594,7 +594,7 @@ namespace Customize.dalrira
                         var docNumber = item.memo11;
                         // Only production-task orders are kept, whatever their status.
                         ds = _orderBLL.GetOrdersByDocNum(docNumber).Where(r => r.type == TaskType.生产任务单);
-                        Trace($"<{spctype}>任务单类型下，保存后根据文档单号查询对应的mes任务单信息完成");
+                        TraceLog($"<{spctype}>任务单类型下，保存后根据文档单号查询对应的mes任务单信息完成");
                         break;
                     case MesSpcTypeEntity.MOSPCTYPE_MULTI: //多次过磅
                         if (item.memo21 != MultiWeighState.Complete.ToString())
@@ -659,7 +659,7 @@ namespace Customize.dalrira
             {
                 // An insert failure is only traced, never raised, so the save itself still
                 // succeeds.
-                Trace($"{item?.serial_number}时，创建新的二次过磅单出错，" + exc.Message);
+                TraceLog($"{item?.serial_number}时，创建新的二次过磅单出错，" + exc.Message);
             }
         }
         #endregion

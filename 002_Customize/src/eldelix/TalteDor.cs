@@ -177,7 +177,7 @@ namespace Customize.eldelix
                 // order details are filled.
                 if (isFirstWeigh) sTicket = dataTicket.Data.FirstOrDefault(o => !o.Ticket.First_Flag && !o.Ticket.First_State);
                 else sTicket = dataTicket.Data.FirstOrDefault(o => o.Ticket.First_Flag && !o.Ticket.Second_Flag);
-                Trace($"【是否首次过磅】{isFirstWeigh} 【订单数据】{sTicket?.SerializeObject()}",true);
+                TraceLog($"【是否首次过磅】{isFirstWeigh} 【订单数据】{sTicket?.SerializeObject()}",true);
                 if (sTicket != null)
                 {
                     response.CarPlate = sTicket?.Lisence;
@@ -241,7 +241,7 @@ namespace Customize.eldelix
                 // no ticket selected.
                 if (isFirstWeigh) sTicket = dataTicket.Data?.FirstOrDefault(o => !o.Ticket.First_Flag && !o.Ticket.First_State);
                 else sTicket = dataTicket.Data?.FirstOrDefault(o => o.Ticket.First_Flag && !o.Ticket.Second_Flag);
-                Trace($"【是否首次过磅】{isFirstWeigh}");
+                TraceLog($"【是否首次过磅】{isFirstWeigh}");
                 if (sTicket != null)
                 {
                     var plate = sTicket?.Lisence;
@@ -324,19 +324,19 @@ namespace Customize.eldelix
                         // exception from the upload or status update is only logged, and nothing
                         // is shown to the operator.
                         bll.UpdateZCStatus(serialNumber, 1);
-                        Trace($"【{serialNumber}】上传成功!");
+                        TraceLog($"【{serialNumber}】上传成功!");
                     }
                     else
                     {
                         bll.UpdateZCStatus(serialNumber, 2);
-                        Trace($"【{serialNumber}】上传失败!" + result?.Info);
+                        TraceLog($"【{serialNumber}】上传失败!" + result?.Info);
                         response.NotifyMessage = serialNumber + " " + result?.Info;
                     }
                 }
             }
             catch (Exception err)
             {
-                Error($"【上传出错】{err.Message}");
+                ErrorLog($"【上传出错】{err.Message}");
             }
             return response;
         }
@@ -380,11 +380,11 @@ namespace Customize.eldelix
 
                 //调用WebService获取数据
                 info = client.GetWeighTickets(plate, couponnumber, processdomain);
-                Trace($"【请求参数】{nameof(plate)}:{plate} {nameof(couponnumber)}:{couponnumber} {nameof(processdomain)}:{processdomain} 【响应数据】{info?.SerializeObject()}", true);
+                TraceLog($"【请求参数】{nameof(plate)}:{plate} {nameof(couponnumber)}:{couponnumber} {nameof(processdomain)}:{processdomain} 【响应数据】{info?.SerializeObject()}", true);
             }
             catch (Exception err)
             {
-                Trace($"【出错】{CustomizerName}:{err?.Message}", true);
+                TraceLog($"【出错】{CustomizerName}:{err?.Message}", true);
             }
             // Returns null when the call throws, including when init failed and no client exists.
             // Callers read a null reply as a refusal.
@@ -438,14 +438,14 @@ namespace Customize.eldelix
                     //调用WebService传递称重数据
                     var cardid = model.card_id;
                     result = client.AddWeighToTicket(data, cardid);
-                    Trace($"【订单称重】{data?.SerializeObject()} {nameof(cardid)}:{cardid} 【响应数据】{result?.SerializeObject()}");
+                    TraceLog($"【订单称重】{data?.SerializeObject()} {nameof(cardid)}:{cardid} 【响应数据】{result?.SerializeObject()}");
                 }
                 catch (Exception err)
                 {
                     // HResult is never 1, so AfterSaved treats every exception here as a failed
                     // upload.
                     result = new DataResult() { Code = err.HResult, Info = $"{nameof(UploadWeightInfo)}:{err.Message}" };
-                    Trace($"【出错】{CustomizerName}:{err?.Message}");
+                    TraceLog($"【出错】{CustomizerName}:{err?.Message}");
                 }
             }
             return result;
@@ -479,7 +479,7 @@ namespace Customize.eldelix
                     //调用WebService传递称重数据
                     var cardid = model.card_id;
                     result = client.AddWeighToTicket(data, cardid);
-                    Trace($"【重传订单称重1】{data?.SerializeObject()} {nameof(cardid)}:{cardid} 【响应数据】{result?.SerializeObject()}");
+                    TraceLog($"【重传订单称重1】{data?.SerializeObject()} {nameof(cardid)}:{cardid} 【响应数据】{result?.SerializeObject()}");
                     //传递第2次数据
                     if (model.tare_weight != null)
                     {
@@ -497,14 +497,14 @@ namespace Customize.eldelix
                         data.Unitcode = string.Empty;
                         //调用WebService传递称重数据
                         result = client.AddWeighToTicket(data, cardid);
-                        Trace($"【重传订单称重2】{data?.SerializeObject()} {nameof(cardid)}:{cardid} 【响应数据】{result?.SerializeObject()}");
+                        TraceLog($"【重传订单称重2】{data?.SerializeObject()} {nameof(cardid)}:{cardid} 【响应数据】{result?.SerializeObject()}");
                     }
                 }
             }
             catch (Exception err)
             {
                 result = new DataResult() { Code = err.HResult, Info = "【上传出错】" + err.Message };
-                Trace($"【出错】{CustomizerName}:{err?.Message}");
+                TraceLog($"【出错】{CustomizerName}:{err?.Message}");
             }
             return result;
         }
@@ -531,7 +531,7 @@ namespace Customize.eldelix
             {
                 // On failure the client stays null. Every later call then throws inside its own
                 // try block and is logged there.
-                Trace($"【出错】{CustomizerName}:{err.Message}");
+                TraceLog($"【出错】{CustomizerName}:{err.Message}");
             }
         }
 
@@ -562,7 +562,7 @@ namespace Customize.eldelix
                 }
                 OrderInfo["product_name"] = sTicket.ProductName;
                 OrderInfo["remark"] = sTicket.Remark;
-                Trace("【插件抓取数据】" + OrderInfo?.SerializeObject());
+                TraceLog("【插件抓取数据】" + OrderInfo?.SerializeObject());
             }
         }
 

@@ -120,7 +120,7 @@ namespace Customize.elrolix
                 return;
             }
 
-            Trace($"需重新发送的单号有{bills.Count()}个");
+            TraceLog($"需重新发送的单号有{bills.Count()}个");
 
             foreach (var bill in bills)
             {
@@ -146,7 +146,7 @@ namespace Customize.elrolix
             var respJson = HttpHelper.PostText(TokenUrl, postData);
 
             // Only the length is logged so the token itself never reaches the trace.
-            Trace("token接口已返回，长度：" + (respJson?.Length ?? 0));
+            TraceLog("token接口已返回，长度：" + (respJson?.Length ?? 0));
 
             var resp = JsonExt.DeserializeObject<TokenResp>(respJson);
 
@@ -207,11 +207,11 @@ HAVING
                     return x.zc_upload_state == 1 || x.zc_upload_state == 3 || x.zc_upload_error_msg.IsNotNullOrEmpty();
                 }))
                 {
-                    Trace(bn + "的已存在上传错误或取消的流水，停止上传");
+                    TraceLog(bn + "的已存在上传错误或取消的流水，停止上传");
                     return;
                 }
 
-                Trace($"正在对单号{bn}进行处理，总共有{items?.Count()}条数据");
+                TraceLog($"正在对单号{bn}进行处理，总共有{items?.Count()}条数据");
 
                 var firstSerial = items.FirstOrDefault();
 
@@ -256,7 +256,7 @@ HAVING
                     // The token is masked before logging, and only when non-empty, since Replace
                     // on an empty search string would throw.
                     var logData = string.IsNullOrEmpty(serial.token) ? postData : postData.Replace(serial.token, "******");
-                    Trace($"请求地址：{UploadWeightUrl}，请求数据：{logData}，返回结果：{respJson}");
+                    TraceLog($"请求地址：{UploadWeightUrl}，请求数据：{logData}，返回结果：{respJson}");
 
                     // State 2 is kept for an empty reply or an access error, so the bill stays
                     // eligible for ReUpload.
@@ -284,7 +284,7 @@ HAVING
             }
             catch (Exception ex)
             {
-                Error(ex.Message);
+                ErrorLog(ex.Message);
             }
         }
 
@@ -311,7 +311,7 @@ HAVING
                 // text.
                 string sql = string.Format(@"UPDATE weight_information SET zc_upload_state = {0} WHERE bill_number = '{1}'", state, bn.Replace("'", "''"));
                 var result = weight_informationBLL.Instance.Execute(sql);
-                Trace($"上报完成后更新单号{bn}的状态为{state}，更新流水{result}条");
+                TraceLog($"上报完成后更新单号{bn}的状态为{state}，更新流水{result}条");
             }
         }
     }

@@ -125,7 +125,7 @@ namespace Customize.evlalor
 										});
 										string res = HttpHelper.PostText(HYJCZCURL + HYJCZCTokenAPI, gettokenData, "application/json");
 										TokenResponse gettokenres = JsonExt.DeserializeObject<TokenResponse>(res);
-										Trace("惠誉建材治超上传 接口 " + CustomizerName + " 获取token数据 response: code=" + gettokenres?.code + ", msg=" + gettokenres?.msg);
+										TraceLog("惠誉建材治超上传 接口 " + CustomizerName + " 获取token数据 response: code=" + gettokenres?.code + ", msg=" + gettokenres?.msg);
 										// data is a string, so when the platform omits it,
 										// ToString throws NullReferenceException. The catch below
 										// turns that into a null token, and CheckToken then
@@ -137,7 +137,7 @@ namespace Customize.evlalor
 						}
 						catch (Exception ex)
 						{
-								Error("惠誉建材治超上传 接口 " + CustomizerName + " 获取tokencode 错误:" + ex.Message);
+								ErrorLog("惠誉建材治超上传 接口 " + CustomizerName + " 获取tokencode 错误:" + ex.Message);
 						}
 						return token;
 				}

@@ -140,7 +140,7 @@ namespace Customize.fenredex
             if (plateNo == CurrentCarInfo.Plate && OrderInfo.Any())
             {
                 response.Cancel = true;
-                Trace("扫描到相同车牌,订单也已加载,不再重复获取外部订单");
+                TraceLog("扫描到相同车牌,订单也已加载,不再重复获取外部订单");
                 return response;
             }
 
@@ -175,7 +175,7 @@ namespace Customize.fenredex
                 {
                     if (orderResult.carNumber != plateNo)
                     {
-                        Trace("平台返回的车牌和输入的车牌不符,使用了平台返回的车牌");
+                        TraceLog("平台返回的车牌和输入的车牌不符,使用了平台返回的车牌");
                         IMain?.ShowMsg($"车牌识别[{plateNo}]失败,平台返回车牌[{orderResult.carNumber}]");
                     }
 
@@ -203,7 +203,7 @@ namespace Customize.fenredex
             catch (Exception error)
             {
                 response.NotifyMessage = $"查询{plateNo}，{error.Message}";
-                Error(error.Message);
+                ErrorLog(error.Message);
             }
 
             return response;
@@ -234,7 +234,7 @@ namespace Customize.fenredex
             }
             catch (Exception ex)
             {
-                Error("出磅判断功能异常," + ex.Message);
+                ErrorLog("出磅判断功能异常," + ex.Message);
             }
 
             return response;
@@ -324,13 +324,13 @@ namespace Customize.fenredex
                     if (isNotManual && IgnoreApiResultIfManual)
                     {
                         response.Cancel = false;
-                        Trace("因是手动称重,忽略是否回传中地磅的判断");
+                        TraceLog("因是手动称重,忽略是否回传中地磅的判断");
                     }
                 }
             }
             catch (Exception ex)
             {
-                Error("自动出磅预判发生错误," + ex.Message);
+                ErrorLog("自动出磅预判发生错误," + ex.Message);
             }
         }
 
@@ -359,7 +359,7 @@ namespace Customize.fenredex
                 var postData = info.ToStringDictionary();
                 var result = HttpHelper.PostFormData(url, postData);
 
-                Trace("请求获取外部信息,参数" + postData.SerializeObject() + ",响应" + result);
+                TraceLog("请求获取外部信息,参数" + postData.SerializeObject() + ",响应" + result);
                 response = result.DeserializeObject<ZENDANEXOrderResponse>();
             }
 
@@ -396,20 +396,20 @@ namespace Customize.fenredex
                 // name "file".
                 var files = PictureManager.GetPicturesBySerialNumber(serialNumber)
                     .Where(p => File.Exists(p)).Select(p => new KeyValuePair<string, string>("file", p));
-                Trace(string.Format("获取第一次过磅图片,成功有{0}张", files.Count()));
+                TraceLog(string.Format("获取第一次过磅图片,成功有{0}张", files.Count()));
                 var result = HttpHelper.PostFormData(url, postData, files);
-                Trace("推送第一次过磅预判,推送信息" + info.SerializeObject() + ",响应" + result);
+                TraceLog("推送第一次过磅预判,推送信息" + info.SerializeObject() + ",响应" + result);
                 // Only the exact reply "允许过磅" counts as success. Any other reply or an unreadable
                 // reply counts as failure.
                 ret = result.DeserializeObject<ZENDANEXWeighResponse>()?.result?.response == "允许过磅";
                 // The platform answer is stored on the record: 1 for accepted, 2 for refused.
                 var status = ret ? 1 : 2;
                 var flag = Bll.UpdateZCStatus(serialNumber, status) > 0;
-                Trace($"因为获取需要进行二次过磅,单号{serialNumber}行业平台返回{ret.SuccessMsg()},更新单号状态{status},结果{flag.SuccessMsg()}");
+                TraceLog($"因为获取需要进行二次过磅,单号{serialNumber}行业平台返回{ret.SuccessMsg()},更新单号状态{status},结果{flag.SuccessMsg()}");
             }
             catch (Exception error)
             {
-                Error("获取是否二次过磅发生异常," + error.Message);
+                ErrorLog("获取是否二次过磅发生异常," + error.Message);
             }
 
             return ret;
@@ -445,10 +445,10 @@ namespace Customize.fenredex
                 var postData = info.ToStringDictionary();
                 var files = PictureManager.GetPicturesBySerialNumber(serialNumber)
                     .Where(p => File.Exists(p)).Select(p => new KeyValuePair<string, string>("file", p));
-                Trace(string.Format("获取第一次过磅图片,成功有{0}张", files.Count()));
+                TraceLog(string.Format("获取第一次过磅图片,成功有{0}张", files.Count()));
                 var result = HttpHelper.PostFormData(url, postData, files);
 
-                Trace("推送第二次过磅结果,推送信息" + postData.SerializeObject() + ",响应" + result);
+                TraceLog("推送第二次过磅结果,推送信息" + postData.SerializeObject() + ",响应" + result);
                 // Same rule as the first upload: only "允许过磅" counts as success.
                 ret = result.DeserializeObject<ZENDANEXWeighResponse>()?.result?.response == "允许过磅";
 
@@ -463,11 +463,11 @@ namespace Customize.fenredex
                 }
 
                 var flag = Bll.UpdateZCStatus(serialNumber, status) > 0 ? "成功" : "失败";
-                Trace($"推送单号[{serialNumber}]第二次过磅结果,平台返回{log},更新单号状态{status},结果:{flag}");
+                TraceLog($"推送单号[{serialNumber}]第二次过磅结果,平台返回{log},更新单号状态{status},结果:{flag}");
             }
             catch (Exception error)
             {
-                Error("推送第二次过磅发生异常," + error.Message);
+                ErrorLog("推送第二次过磅发生异常," + error.Message);
             }
 
             return ret;
@@ -499,7 +499,7 @@ namespace Customize.fenredex
                     info.GenerateSecret();
                     var postData = info.ToStringDictionary();
                     var result = HttpHelper.PostFormData(url, postData);
-                    Trace("请求获取过磅状态,参数" + postData.SerializeObject() + ",响应" + result);
+                    TraceLog("请求获取过磅状态,参数" + postData.SerializeObject() + ",响应" + result);
                     response = result.DeserializeObject<ZENDANEXIsCompliantResponse>();
 
                     // The short lifetime of three seconds limits how long a stale answer can be
@@ -509,7 +509,7 @@ namespace Customize.fenredex
                 }
                 catch (Exception error)
                 {
-                    Error("请求获取过磅状态发生异常," + error.Message);
+                    ErrorLog("请求获取过磅状态发生异常," + error.Message);
                 }
 
             return response;
@@ -542,7 +542,7 @@ namespace Customize.fenredex
             }
             catch (Exception error)
             {
-                Error("第二次过磅智慧港模式预判发生错误," + serialNumber + "，" + error.Message);
+                ErrorLog("第二次过磅智慧港模式预判发生错误," + serialNumber + "，" + error.Message);
             }
 
             return ret;
@@ -592,7 +592,7 @@ namespace Customize.fenredex
             }
             catch (Exception ex)
             {
-                Error("强制更新任务失败" + ex.Message);
+                ErrorLog("强制更新任务失败" + ex.Message);
             }
         }
 
@@ -602,7 +602,7 @@ namespace Customize.fenredex
             if (DateTime.Now > _taskStartTime.AddMinutes(10))
             {
                 var rect = Bll.ResetErrorZcUploadState();
-                Trace(string.Format("平台推送错误信息统一解锁{0}条", rect));
+                TraceLog(string.Format("平台推送错误信息统一解锁{0}条", rect));
             }
         }
 

@@ -43,14 +43,14 @@ namespace Customize.fenteria {
                     response.LEDMessage = $"{plate}无计划";
                     response.VoiceMessage = $"{plate}无计划禁止过磅";
                     response.NotifyMessage = $"{plate}无计划禁止过磅";
-                    this.Trace($"车牌号码{plate}无效，禁止计量");
+                    this.TraceLog($"车牌号码{plate}无效，禁止计量");
                     return response;
                 } else if (string.IsNullOrWhiteSpace(plan.consignee) || string.IsNullOrWhiteSpace(plan.consigner) || string.IsNullOrWhiteSpace(plan.variety)) {
                     response.Cancel = true;
                     response.LEDMessage = $"{plate}";
                     response.VoiceMessage = $"{plate}计划异常";
                     response.NotifyMessage = $"{plate}计划异常,不能过磅";
-                    this.Trace($"车牌号码{plate}的计划单位或销售单位或商品名称为空，禁止计量");
+                    this.TraceLog($"车牌号码{plate}的计划单位或销售单位或商品名称为空，禁止计量");
                     return response;
                 } else {
                     // The plan is only copied into the order once it has passed both checks above.
@@ -70,7 +70,7 @@ namespace Customize.fenteria {
                 if (!string.IsNullOrWhiteSpace(model?.car_serial)) {
                     myCarPlanBLL.ReeableCarPlan(model.car_serial);
                 } else {
-                    this.Error("更新计划可用状态失败");
+                    this.ErrorLog("更新计划可用状态失败");
                 }
             }
             // This always returns null.
@@ -116,7 +116,7 @@ namespace Customize.fenteria {
             } catch (Exception e) {
                 // The exception is logged, not rethrown, so weighing goes on. If a copy fails, the
                 // order may keep only the fields written before it.
-                this.Error($"赋值计划单失败{e.Message}");
+                this.ErrorLog($"赋值计划单失败{e.Message}");
             }
         }
         #endregion

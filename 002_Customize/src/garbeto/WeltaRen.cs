@@ -109,7 +109,7 @@ namespace Customize.garbeto
                 var zcUploadList = wb.GetZcUploadSerialNumbers(100, true, false);
                 if (zcUploadList != null && zcUploadList.Count() > 0)
                 {
-                    Trace($"开始ReUpload:{zcUploadList?.Count()}");
+                    TraceLog($"开始ReUpload:{zcUploadList?.Count()}");
                     foreach (var item in zcUploadList)
                     {
                         UploadWeight(item);
@@ -120,7 +120,7 @@ namespace Customize.garbeto
             {
                 // An error here is logged and swallowed, so one bad pass does not stop later
                 // ReUpload calls.
-                Error($"ReUpload异常:{ex.Message}");
+                ErrorLog($"ReUpload异常:{ex.Message}");
             }
         }
 
@@ -140,7 +140,7 @@ namespace Customize.garbeto
 
                 if (string.IsNullOrWhiteSpace(model.variety))
                 {
-                    Trace($"{sn}:物料名称为空");
+                    TraceLog($"{sn}:物料名称为空");
                     // State 4 marks a record that cannot be sent because its material is blank.
                     // This differs from state 2, which the retry pass picks up again.
                     wb.SetZcUploadState(sn, 4, string.Empty);
@@ -153,7 +153,7 @@ namespace Customize.garbeto
                 var varietyInfo = presetBllV2.GetList()?.FirstOrDefault(i => i.Code == model.variety);
                 if (varietyInfo == null)
                 {
-                    Trace($"{sn}:物料名称不存在,{model.variety}");
+                    TraceLog($"{sn}:物料名称不存在,{model.variety}");
                     wb.SetZcUploadState(sn, 4, string.Empty);
                     return;
                 }
@@ -189,7 +189,7 @@ namespace Customize.garbeto
                 data.goods = data.mineralType;
 
                 var params2 = JsonExt.SerializeObject(data, false);
-                Trace($"开始上传:{sn}");
+                TraceLog($"开始上传:{sn}");
 
                 if (Send(params2))
                 {
@@ -197,12 +197,12 @@ namespace Customize.garbeto
                     // no publisher confirms, so this does not prove the broker routed or stored
                     // the message.
                     wb.SetZcUploadState(sn, 1, string.Empty);
-                    Trace($"上传成功,修改状态:{sn}");
+                    TraceLog($"上传成功,修改状态:{sn}");
                 }
                 else
                 {
                     wb.SetZcUploadState(sn, 2, string.Empty);
-                    Trace($"上传失败:{sn}");
+                    TraceLog($"上传失败:{sn}");
                 }
             }
             catch (Exception ex)
@@ -210,7 +210,7 @@ namespace Customize.garbeto
                 // Any exception, including a bad Field3 in the order type conversion, marks the
                 // record as failed (2) so a later pass can try it again.
                 wb.SetZcUploadState(sn, 2, string.Empty);
-                Error($"{sn}上传异常:{ex}");
+                ErrorLog($"{sn}上传异常:{ex}");
             }
         }
 
@@ -228,13 +228,13 @@ namespace Customize.garbeto
                 {
                     var msg = Encoding.UTF8.GetBytes(data);
                     channel.BasicPublish(exchange: MQExchange, routingKey: MQRoutingKey, basicProperties: null, body: msg);
-                    Trace($"数据发送成功:" + data);
+                    TraceLog($"数据发送成功:" + data);
                     return true;
                 }
             }
             catch (Exception ex)
             {
-                Error($"数据发送异常:{ex.Message}");
+                ErrorLog($"数据发送异常:{ex.Message}");
                 // Dropping the connection after a publish error makes the next Send rebuild both
                 // the connection and the channel from scratch.
                 CloseConnection();
@@ -285,11 +285,11 @@ namespace Customize.garbeto
                     }
                 }
 
-                Trace($"连接MQ成功");
+                TraceLog($"连接MQ成功");
             }
             catch (Exception ex)
             {
-                Error($"连接MQ失败:{ex.Message}");
+                ErrorLog($"连接MQ失败:{ex.Message}");
                 CloseConnection();
             }
         }
@@ -303,7 +303,7 @@ namespace Customize.garbeto
             }
             catch (Exception ex)
             {
-                Error($"关闭MQ连接失败:{ex.Message}");
+                ErrorLog($"关闭MQ连接失败:{ex.Message}");
             }
             finally
             {
@@ -326,7 +326,7 @@ namespace Customize.garbeto
                 int n = wb.ResetErrorZcUploadState();
                 if (n > 0)
                 {
-                    Trace($"重置自动同步为待同步,{n}个");
+                    TraceLog($"重置自动同步为待同步,{n}个");
                 }
                 LastReUploadTime = DateTime.Now;
             }

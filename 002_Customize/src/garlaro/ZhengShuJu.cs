@@ -114,7 +114,7 @@ namespace Customize.garlaro
                 // false.
                 if (reuploadCount > 0)
                 {
-                    Trace($"主动上传模式-扫描到{reuploadCount}个上传计划任务");
+                    TraceLog($"主动上传模式-扫描到{reuploadCount}个上传计划任务");
                     foreach (var reupload in reuploadList)
                     {
                         // Tickets are sent one after another on the timer's thread.
@@ -124,7 +124,7 @@ namespace Customize.garlaro
             }
             catch (Exception ex)
             {
-                Error("主动上传任务失败，" + ex.Message);
+                ErrorLog("主动上传任务失败，" + ex.Message);
             }
         }
 
@@ -154,7 +154,7 @@ namespace Customize.garlaro
             }
             catch (Exception ex)
             {
-                Error($"上传磅单[{sn}]数据失败：{ex}");
+                ErrorLog($"上传磅单[{sn}]数据失败：{ex}");
             }
         }
 
@@ -175,7 +175,7 @@ namespace Customize.garlaro
                 string jsonBody = uploadModel.SerializeObject(useCamelCase: false, timeFormat: "yyyy-MM-dd HH:mm:ss");
                 string actualResult = HttpHelper.PostText(uploadUrl, jsonBody);
 
-                Trace($"{uploadUrl}\r\n{jsonBody}\r\n{actualResult}");
+                TraceLog($"{uploadUrl}\r\n{jsonBody}\r\n{actualResult}");
                 var result = actualResult.DeserializeObject<UploadResponse>();
                 // Both the first and the second send write the same ticket's state, so the second
                 // send's result is the one that remains.
@@ -183,7 +183,7 @@ namespace Customize.garlaro
             }
             catch (Exception ex)
             {
-                Error($"上传[{serialNumber}]数据失败:{ex}");
+                ErrorLog($"上传[{serialNumber}]数据失败:{ex}");
             }
         }
 
@@ -197,19 +197,19 @@ namespace Customize.garlaro
             // unlike a platform rejection, which gets state 3.
             if (result == null)
             {
-                Trace(sn + $":{tmpType}失败,平台返回类型错误进入3次重试");
+                TraceLog(sn + $":{tmpType}失败,平台返回类型错误进入3次重试");
                 SetZcUploadState(sn, (ThirdUploadState)2);
                 return;
             }
             else if (result?.code == 200)
             {
-                Trace(sn + $":{tmpType}成功:" + result?.msg);
+                TraceLog(sn + $":{tmpType}成功:" + result?.msg);
                 SetZcUploadState(sn, (ThirdUploadState)1);
                 return;
             }
             else
             {
-                Trace(sn + $":{tmpType}失败重新上传：" + result?.msg);
+                TraceLog(sn + $":{tmpType}失败重新上传：" + result?.msg);
                 SetZcUploadState(sn, (ThirdUploadState)3);
             }
         }
@@ -227,7 +227,7 @@ namespace Customize.garlaro
                 {
                     var affectrows = weightInformationBll.ResetErrorZcUploadState();
                     if (affectrows > 0)
-                        Trace($"重置失败状态的数量:{affectrows}");
+                        TraceLog($"重置失败状态的数量:{affectrows}");
                     _lastFailureResetTime = DateTime.Now;
                 }
             }
@@ -317,7 +317,7 @@ namespace Customize.garlaro
                 }
                 catch (Exception ex)
                 {
-                    Error($"获取图片发生异常:{ex}");
+                    ErrorLog($"获取图片发生异常:{ex}");
                 }
             }
         }
@@ -371,7 +371,7 @@ namespace Customize.garlaro
             }
             catch (Exception ex)
             {
-                Error($"值变号{sn},上传模型转换发生异常" + ex.Message);
+                ErrorLog($"值变号{sn},上传模型转换发生异常" + ex.Message);
             }
             return result;
         }

@@ -192,7 +192,7 @@ namespace Customize.garvabex
                 }
                 catch (Exception ex)
                 {
-                    Error("NC系统数据补传异常,流水号：" + serialNumber + ";Error: " + ex.Message);
+                    ErrorLog("NC系统数据补传异常,流水号：" + serialNumber + ";Error: " + ex.Message);
                 }
             }
         }
@@ -209,7 +209,7 @@ namespace Customize.garvabex
             }
             catch (Exception ex)
             {
-                base.Trace("宝思利NC初始化异常,厂家："+CustomizerName+";Error: " + ex.Message);
+                base.TraceLog("宝思利NC初始化异常,厂家："+CustomizerName+";Error: " + ex.Message);
             }
         }
       
@@ -244,7 +244,7 @@ namespace Customize.garvabex
 
                         string akeaueo = Weighing.JsonExt.SerializeObject(weightbillD, true);
                         var result = _ncClient.insertWbriDgeWeighBill(akeaueo, isNET);
-                        Trace("WS请求[insertWbriDgeWeighBill]参数:" + isNET + "," + akeaueo + ";  返回值:" + result);
+                        TraceLog("WS请求[insertWbriDgeWeighBill]参数:" + isNET + "," + akeaueo + ";  返回值:" + result);
                         var RTN = Weighing.JsonExt.DeserializeObject<Response>(result);
                         if (RTN != null)
                         {
@@ -263,24 +263,24 @@ namespace Customize.garvabex
                                 {
                                     UpdateIsUploadFlag(serialnumber);
                                 }
-                                Trace("上传成功流水号:" + serialnumber);
+                                TraceLog("上传成功流水号:" + serialnumber);
                             }
                             else
                             {
                                 bll.UpdateZCStatus(serialnumber, 3);
-                                Trace("上传失败流水号:" + serialnumber + "  Msg:" + RTN?.msg);
+                                TraceLog("上传失败流水号:" + serialnumber + "  Msg:" + RTN?.msg);
                             }
                         }
                         else
                         {
                             bll.UpdateZCStatus(serialnumber, 2);
-                            Trace("上传失败流水号:" + serialnumber + "  Msg:" + RTN?.msg);
+                            TraceLog("上传失败流水号:" + serialnumber + "  Msg:" + RTN?.msg);
                         }
                     }
                 }
                 catch (Exception ex)
                 {
-                    Error("NC数据上传异常:" + ex.Message);
+                    ErrorLog("NC数据上传异常:" + ex.Message);
 
                 }
             }
@@ -368,7 +368,7 @@ namespace Customize.garvabex
             {
                 // On an exception the method returns null, or a partly filled object if the
                 // failure came after construction.
-                Trace("ToNcWeightData,Error:" + ex.Message);
+                TraceLog("ToNcWeightData,Error:" + ex.Message);
 
             }
             return ncWeighData;
@@ -460,7 +460,7 @@ namespace Customize.garvabex
             }
             catch (Exception ex)
             {
-                Error("物资匹配转换失败:" + ex.Message+";"+Weighing.JsonExt.SerializeObject(entity,false));
+                ErrorLog("物资匹配转换失败:" + ex.Message+";"+Weighing.JsonExt.SerializeObject(entity,false));
             }
 
             return list;
@@ -506,7 +506,7 @@ namespace Customize.garvabex
                 }
                 catch (Exception ex)
                 {
-                    Error("intConvertBaosteeBillType,Error:" + ex.Message);
+                    ErrorLog("intConvertBaosteeBillType,Error:" + ex.Message);
 
                 }
             }

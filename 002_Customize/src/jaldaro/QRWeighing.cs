@@ -155,7 +155,7 @@ namespace Customize.jaldaro
                 if (ds == "data_weighted")
                 {
                     var ret = qrCodeBLL.SetQRCodeUsed(model.car_number, model.gross_weighman, serialNumber);
-                    Trace($"标记已使用 {ret}");
+                    TraceLog($"标记已使用 {ret}");
                 }
                 else if (ds == "data_weighting" && ResetAfterFirstWeigh)
                 {
@@ -209,14 +209,14 @@ namespace Customize.jaldaro
                     var ret = weight_informationBLL.Instance.ObsoleteUndone(ErrorSN, "缺陷废弃");
 
                     if (ret > 0)
-                        Trace($"称重异常[缺陷]=>废弃={ErrorSN}");
+                        TraceLog($"称重异常[缺陷]=>废弃={ErrorSN}");
                     else
-                        Trace($"称重异常[缺陷]=>废弃失败={ErrorSN}");
+                        TraceLog($"称重异常[缺陷]=>废弃失败={ErrorSN}");
                 }
             }
             catch (Exception ex)
             {
-                this.Error("称重异常[缺陷]=>废弃异常=>" + ex.Message);
+                this.ErrorLog("称重异常[缺陷]=>废弃异常=>" + ex.Message);
             }
             finally
             {

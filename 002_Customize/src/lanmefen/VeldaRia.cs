@@ -59,27 +59,27 @@ namespace Customize.lanmefen
                         var data = result.DeserializeObject<PRINETORResponse<object>>(false);
                         if (data?.Code == 0)
                         {
-                            Trace($"轴数上传成功：{serialNumber}，{result}");
+                            TraceLog($"轴数上传成功：{serialNumber}，{result}");
                         }
                         else
                         {
-                            Trace($"轴数上传失败：{serialNumber}，{postText}，{result}");
+                            TraceLog($"轴数上传失败：{serialNumber}，{postText}，{result}");
                         }
                     }
                     else
                     {
-                        Error(this.GetType().Name + "，此磅单没有次轴加载信息，不上传轴数！" + serialNumber);
+                        ErrorLog(this.GetType().Name + "，此磅单没有次轴加载信息，不上传轴数！" + serialNumber);
                     }
                 }
                 catch (System.Exception ex)
                 {
                     //轴数编码(Axles)， 轴数编码，1 - 两轴，2 - 三轴，3 - 四轴，4 - 五轴及以上
-                    Error("上传轴数失败，流水号：" + serialNumber + "，" + ApiSaveTrkAxles + "，" + ex.Message);
+                    ErrorLog("上传轴数失败，流水号：" + serialNumber + "，" + ApiSaveTrkAxles + "，" + ex.Message);
                 }
             }
             else
             {
-                Trace("没有配置上传轴数接口,或没有流水号！ApiSaveTrkAxles：" + ApiSaveTrkAxles + "，Code：" + serialNumber);
+                TraceLog("没有配置上传轴数接口,或没有流水号！ApiSaveTrkAxles：" + ApiSaveTrkAxles + "，Code：" + serialNumber);
             }
             return null;
         }

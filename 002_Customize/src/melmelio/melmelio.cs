@@ -224,7 +224,7 @@ namespace Customize.melmelio
                 // A null or empty list ends the pass with nothing logged.
                 if ((sns != null) && (sns.Count() > 0))
                 {
-                    this.Trace($"搜索上传信息共{sns?.Count()}条");
+                    this.TraceLog($"搜索上传信息共{sns?.Count()}条");
                     // UploadWeight catches its own errors, so one failing record does not stop the
                     // rest of the batch.
                     foreach (var sn in sns)
@@ -235,7 +235,7 @@ namespace Customize.melmelio
             }
             catch (System.Exception ex)
             {
-                this.Error("上传时出错：" + ex.Message);
+                this.ErrorLog("上传时出错：" + ex.Message);
             }
         }
 
@@ -332,7 +332,7 @@ namespace Customize.melmelio
 
                 var url = this.ApiUpload;
                 var json = ao.SerializeObject(assemblyQualified: false, null);
-                this.Trace("开始上传记录" + sn);
+                this.TraceLog("开始上传记录" + sn);
                 // Posts the JSON as UTF-8 text. A null or blank reply is treated below as no
                 // response, not as a rejection.
                 var r = HttpHelper.PostText(url, json, System.Text.Encoding.UTF8.WebName,
@@ -343,7 +343,7 @@ namespace Customize.melmelio
                 this.ClearPics(ao); //清理照片数据
 
                 json = ao.SerializeObject(assemblyQualified: false, null);
-                this.Trace($"{sn}信息{json}上传结果 " + r);
+                this.TraceLog($"{sn}信息{json}上传结果 " + r);
                 // A non-null reply that is not valid JSON can throw here. That lands in the catch
                 // below and marks the record state 2.
                 var res = r == null ? null : r.DeserializeObject<Response>();
@@ -354,7 +354,7 @@ namespace Customize.melmelio
                     if (res.code == 1)
                     {
                         this._weight_InformationBLL.SetZcUploadState(sn, 1, string.Empty);
-                        this.Trace("上传完成状态");
+                        this.TraceLog("上传完成状态");
                     }
                     else
                     {
@@ -371,7 +371,7 @@ namespace Customize.melmelio
                 // Any failure, including one from building the payload or the photos, marks the
                 // record state 2 so it stays eligible for retry.
                 this._weight_InformationBLL.SetZcUploadState(sn, 2, string.Empty);
-                this.Error($"上传{sn}时出错：{ex}");
+                this.ErrorLog($"上传{sn}时出错：{ex}");
             }
         }
 
@@ -409,12 +409,12 @@ namespace Customize.melmelio
                 }
                 else
                 {
-                    this.Trace("未找到属性" + n);
+                    this.TraceLog("未找到属性" + n);
                     break;
                 }
                 j++;
             }
-            this.Trace($"筛选A路照片信息{sn}共 {j}");
+            this.TraceLog($"筛选A路照片信息{sn}共 {j}");
 
             j = 0;
             for (i = 0; i < p2.Length; i++)
@@ -428,12 +428,12 @@ namespace Customize.melmelio
                 }
                 else
                 {
-                    this.Trace("未找到属性" + n);
+                    this.TraceLog("未找到属性" + n);
                     break;
                 }
                 j++;
             }
-            this.Trace($"筛选B路照片信息{sn}共 {j}");
+            this.TraceLog($"筛选B路照片信息{sn}共 {j}");
         }
 
         private void ClearPics(WeightData b)
@@ -455,7 +455,7 @@ namespace Customize.melmelio
                 var c = this._weight_InformationBLL.ResetErrorZcUploadState();
                 if (c > 0)
                 {
-                    this.Trace($"重置错误入库状态{c}条");
+                    this.TraceLog($"重置错误入库状态{c}条");
                 }
                 // The timestamp is updated only after a reset attempt, so if the reset throws, the
                 // next call tries again.

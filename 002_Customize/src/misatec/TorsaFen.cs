@@ -78,7 +78,7 @@ namespace Customize.misatec
                 }
                 catch (Exception e)
                 {
-                    Error("内蒙古治超上传称重信息" + sn + "失败，" + e.Message);
+                    ErrorLog("内蒙古治超上传称重信息" + sn + "失败，" + e.Message);
                 }
             }
 
@@ -96,7 +96,7 @@ namespace Customize.misatec
                 }
                 catch (Exception e)
                 {
-                    Error("上传图片" + path + "失败，" + e.Message);
+                    ErrorLog("上传图片" + path + "失败，" + e.Message);
                 }
             }
 
@@ -109,7 +109,7 @@ namespace Customize.misatec
                 }
                 catch (Exception e)
                 {
-                    Error("内蒙古治超上传称重信息" + path + "失败，" + e.Message);
+                    ErrorLog("内蒙古治超上传称重信息" + path + "失败，" + e.Message);
                 }
             }
       
@@ -168,7 +168,7 @@ namespace Customize.misatec
                 string json = JsonExt.SerializeObject(weigthinfo);
                 form["gcdata"] = json;
                 var ret = HttpHelper.PostFormData(url, form, null, null, null, 100000);
-                Trace("内蒙古治超上传称重信息" + wi.serial_number + "，地址：" + url + "，上传参数：" + json + " 返回值：" + ret);
+                TraceLog("内蒙古治超上传称重信息" + wi.serial_number + "，地址：" + url + "，上传参数：" + json + " 返回值：" + ret);
                 var r = JsonExt.DeserializeObject<Response>(ret);
 
                 // Only Code 1 counts as accepted; a null or unparseable response counts as failed.
@@ -180,7 +180,7 @@ namespace Customize.misatec
             catch (Exception e)
             {
 
-                Error("内蒙治超过磅基础信息上传失败" + wi?.serial_number + "原因：" + e.Message);
+                ErrorLog("内蒙治超过磅基础信息上传失败" + wi?.serial_number + "原因：" + e.Message);
                 return false;
             }
             return result;
@@ -201,7 +201,7 @@ namespace Customize.misatec
                 file.Data = img;
                 file.ContentType = "image/jpg";
                 formFile.Add(file);
-                Trace($"称重信息:{sn} 图片:{path} 长度:{img?.Length}");
+                TraceLog($"称重信息:{sn} 图片:{path} 长度:{img?.Length}");
                 try
                 {
                     var ret = HttpHelper.PostFormDataCore(url, null, formFile, null, null, 100000);
@@ -210,7 +210,7 @@ namespace Customize.misatec
                     // image.
                     if(!Options.SaveDebugLog)
                         RemoveFileData(formFile);
-                    Trace("图片上传，地址：" + url + "，表单：" + JsonExt.SerializeObject(formFile) + " 返回内容：" + ret);
+                    TraceLog("图片上传，地址：" + url + "，表单：" + JsonExt.SerializeObject(formFile) + " 返回内容：" + ret);
                     int result = (int)UploadState.Failed;
                     if (!string.IsNullOrWhiteSpace(ret))
                     {
@@ -231,7 +231,7 @@ namespace Customize.misatec
                 catch (Exception e)
                 {
                     bll.UpdateZCPictureStatus(sn, (int)UploadState.Failed, string.Empty);
-                    Error("图片上传失败" + e.Message);
+                    ErrorLog("图片上传失败" + e.Message);
                 }
 
             }
@@ -252,12 +252,12 @@ namespace Customize.misatec
                 video_f.Data = video;
                 video_f.ContentType = "video/mp4";
                 formFile.Add(video_f);
-                Trace($"视频:{path} 长度:{video?.Length}");
+                TraceLog($"视频:{path} 长度:{video?.Length}");
                 var ret = HttpHelper.PostFormDataCore(url, null, formFile, null, null, 100000);
                 // Unlike pictures, video bytes are always cleared before logging, whatever the
                 // debug setting.
                 RemoveFileData(formFile);
-                Trace("视频上传，地址：" + url + "，表单：" + JsonExt.SerializeObject(formFile) + " 返回内容：" + ret);
+                TraceLog("视频上传，地址：" + url + "，表单：" + JsonExt.SerializeObject(formFile) + " 返回内容：" + ret);
                 int result = (int)UploadState.Failed;
                 // The response is parsed before the emptiness check; an empty reply leaves result
                 // as Failed.
@@ -277,7 +277,7 @@ namespace Customize.misatec
             catch (Exception e)
             {
                 bll.UpdateZCVideoStatus(sn, (int)UploadState.Failed, string.Empty);
-                Error("视频上传失败" + e.Message);
+                ErrorLog("视频上传失败" + e.Message);
             }
         }
 
@@ -286,7 +286,7 @@ namespace Customize.misatec
             string uploadSn = sn;
             weight_informationEntity wi = bll.Get(item => item.serial_number == uploadSn);
             //计量信息上传
-            Trace("基本数据上传============================");
+            TraceLog("基本数据上传============================");
 
             // Photos and videos are sent only after the weight record is accepted; if the record
             // fails, none of its media is sent in this call and the record is marked Failed for a
@@ -294,7 +294,7 @@ namespace Customize.misatec
             if (GetDataUpload(wi))
             {
                 bll.UpdateZCStatus(uploadSn, (int)UploadState.Complete, string.Empty);
-                Trace("过磅信息及抓拍，称重信息：" + uploadSn);
+                TraceLog("过磅信息及抓拍，称重信息：" + uploadSn);
 
                 string[] imgs = PictureManager.GetPicturesBySerialNumber(uploadSn);
                 int count = 0;
@@ -321,21 +321,21 @@ namespace Customize.misatec
                     if(path?.Length > 0)
                         GetPicUpload(img, pictureSn, uploadSn);
                     else
-                        Trace($"{uploadSn}图片无效:{path}");
+                        TraceLog($"{uploadSn}图片无效:{path}");
                 }
-                Trace($"称重信息：{uploadSn}图片上传完成,数量：{count}");
+                TraceLog($"称重信息：{uploadSn}图片上传完成,数量：{count}");
 
                 //视频信息
                 var videoPath = VideoManager.GetVideoBySerialNumber(uploadSn);
                 
-                Trace($"称重信息：{uploadSn}图片上传完成,数量：{videoPath?.Count()}");
+                TraceLog($"称重信息：{uploadSn}图片上传完成,数量：{videoPath?.Count()}");
                 
                 foreach (var vpath in videoPath)
                 { 
                     // Every video of a record gets the same upload name, so several videos for one
                     // record are sent under one file name.
                     var videoSn = eut + "_jg_video" + ".mp4";
-                    Trace($"上传视频路径==={vpath}");
+                    TraceLog($"上传视频路径==={vpath}");
                     // A missing video file throws here and stops the remaining videos of this
                     // record; the caller logs it as a failure.
                     byte[] video = File.ReadAllBytes(vpath);
@@ -345,7 +345,7 @@ namespace Customize.misatec
             else
             {
                 bll.UpdateZCStatus(uploadSn, (int)UploadState.Failed, string.Empty);
-                Trace("内蒙治超过磅基础信息上传失败" + uploadSn + "过磅信息上传失败");
+                TraceLog("内蒙治超过磅基础信息上传失败" + uploadSn + "过磅信息上传失败");
             }
         }
 
@@ -379,12 +379,12 @@ namespace Customize.misatec
         {
             var wd = bll.Get(it => it.serial_number == sn);
             var videoPaths = VideoManager.GetVideoBySerialNumber(sn);
-            Trace($"称重信息：{sn}图片上传完成,数量：{videoPaths?.Count()}");
+            TraceLog($"称重信息：{sn}图片上传完成,数量：{videoPaths?.Count()}");
             foreach (var p in videoPaths)
             {
                 // wd may be null here, which gives a name that starts with "_jg_video".
                 var videoPath = wd?.id + "_jg_video" + ".mp4";
-                Trace($"上传视频路径==={p}");
+                TraceLog($"上传视频路径==={p}");
                 byte[] video = File.ReadAllBytes(p);
                 GetVideoUpload(video, videoPath, sn); 
             }
@@ -401,7 +401,7 @@ namespace Customize.misatec
             {
                 state_reset_time = DateTime.Now;
                 int reset_count = bll.ResetErrorZcUploadState();
-                Trace($"重置错误中的治超上传状态：{reset_count}片");
+                TraceLog($"重置错误中的治超上传状态：{reset_count}片");
             }
         }
 

@@ -58,7 +58,7 @@ namespace Customize.nordemex
                     if (dic.ContainsKey(key))
                     {
                         dic.Remove(key);
-                        Trace($"{key}进行系统控制,不可传入，已被{CustomizerName}删除！");
+                        TraceLog($"{key}进行系统控制,不可传入，已被{CustomizerName}删除！");
                     }
                 }
             }
@@ -215,7 +215,7 @@ namespace Customize.nordemex
                                 { "net_weight",weightInfo.net_weight},
                                 { "weigh_time",weightInfo.weighing_time}
                             };
-                            Trace("地磅返回数据：" + uploadData.SerializeObject(false, "TIME"));
+                            TraceLog("地磅返回数据：" + uploadData.SerializeObject(false, "TIME"));
                             {
                                 BELDETOCheckData cd = new BELDETOCheckData()
                                 {
@@ -262,7 +262,7 @@ namespace Customize.nordemex
                                     SetZcUploadState(sn, (ThirdUploadState)2);
                                 }
                                 string successMsg = result ? "成功" : "失败";
-                                Trace($"{sn},上传平台{successMsg}");
+                                TraceLog($"{sn},上传平台{successMsg}");
                             }
                         }
                         else
@@ -275,7 +275,7 @@ namespace Customize.nordemex
             }
             catch (System.Exception ex)
             {
-                Error($"调用东莞固废上传数据异常：" + ex.Message + "，" + sn);
+                ErrorLog($"调用东莞固废上传数据异常：" + ex.Message + "，" + sn);
             }
             return result;
         }
@@ -298,12 +298,12 @@ namespace Customize.nordemex
                     string postTextUrl = ApiDomain.Trim('/') + ApiSolcCheckWeight;
                     postText = weight.SerializeObject(false, "TIME");
                     resText = HttpHelper.PostText(postTextUrl, postText, "application/json");
-                    Trace($"调用东莞固废上传数据完成，参数：{postText}，结果：{resText}");
+                    TraceLog($"调用东莞固废上传数据完成，参数：{postText}，结果：{resText}");
                 }
             }
             catch (Exception ex)
             {
-                Error($"调用东莞固废上传数据异常：{ex.Message}，{postText}");
+                ErrorLog($"调用东莞固废上传数据异常：{ex.Message}，{postText}");
             }
             return resText;
         }

@@ -117,7 +117,7 @@ namespace Customize.norrenia
             int? count = re?.Count();
             if (count > 0)
             {
-                Trace($"获取到{count}条待上传数据");
+                TraceLog($"获取到{count}条待上传数据");
                 if (IsConfigOk())
                 {
                     foreach (var no in re)
@@ -127,7 +127,7 @@ namespace Customize.norrenia
                 }
                 else
                 {
-                    Trace("参数配置不正确或者不完整，请检查配置");
+                    TraceLog("参数配置不正确或者不完整，请检查配置");
                 }
             }
         }
@@ -148,7 +148,7 @@ namespace Customize.norrenia
                 // dt stays DateTime.MinValue and the check passes.
                 if (DateTime.Now < dt.AddSeconds(15))
                 {
-                    Trace($"{sn} 时间未到，将时间明细的15秒后上传，if (DateTime.Now < weighing_time.AddSeconds(15))");
+                    TraceLog($"{sn} 时间未到，将时间明细的15秒后上传，if (DateTime.Now < weighing_time.AddSeconds(15))");
                     return;
                 }
 
@@ -164,7 +164,7 @@ namespace Customize.norrenia
                         // changed, so the record stays in the retry query.
                         if (data != null)
                         {
-                            Trace(
+                            TraceLog(
                                 $"待上传{sn},集装箱数量{data.containerInfoList?.Count()},图片数量{data.imageList?.Count()},集装箱图片数量{data.containerInfoList?.Sum(q => q.imageList?.Count ?? 0)},视频数量{data.videoList?.Count()}");
                             UploadGateData(sn, data);
                         }
@@ -178,7 +178,7 @@ namespace Customize.norrenia
             }
             catch (Exception ex)
             {
-                Error("上传过磅记录错误:" + sn + ",error:" + ex.Message);
+                ErrorLog("上传过磅记录错误:" + sn + ",error:" + ex.Message);
             }
         }
 
@@ -196,7 +196,7 @@ namespace Customize.norrenia
                     LogData(data);
                     // This second serialization happens after LogData, so the trace shows only
                     // base64 lengths, not the images and videos.
-                    Trace($"{url}{Environment.NewLine}data:{(data != null ? data.SerializeObject(false, "yyyy-MM-dd HH:mm:ss") : null)}{Environment.NewLine}{re}");
+                    TraceLog($"{url}{Environment.NewLine}data:{(data != null ? data.SerializeObject(false, "yyyy-MM-dd HH:mm:ss") : null)}{Environment.NewLine}{re}");
                     // A reply with code 200 marks the record Completed; any other code marks it
                     // Error, which ClearZcState resets every 5 minutes. An unreadable reply sets
                     // Waiting for retry.
@@ -205,24 +205,24 @@ namespace Customize.norrenia
                     {
                         if (obj.code == 200)
                         {
-                            Trace($"{b}上传成功");
+                            TraceLog($"{b}上传成功");
                             SetZcUploadState(b, UploadState.Completed);
                         }
                         else
                         {
-                            Trace(b + "上传失败");
+                            TraceLog(b + "上传失败");
                             SetZcUploadState(b, UploadState.Error);
                         }
                     }
                     else
                     {
-                        Trace($"{b}上传异常，等待重传");
+                        TraceLog($"{b}上传异常，等待重传");
                         SetZcUploadState(b, UploadState.Waiting);
                     }
                 }
                 else
                 {
-                    Trace("参数配置不正确或者不完整，请检查配置");
+                    TraceLog("参数配置不正确或者不完整，请检查配置");
                 }
             }
         }
@@ -252,24 +252,24 @@ namespace Customize.norrenia
                         // and the trace inside does not fire in the shown flow.
                         if ((DateTime.Now - _heartBeatTime).TotalMinutes > 30)
                         {
-                            Trace($"{url}{Environment.NewLine}data:{str}{Environment.NewLine}{re}");
+                            TraceLog($"{url}{Environment.NewLine}data:{str}{Environment.NewLine}{re}");
                         }
 
                         var obj = re?.DeserializeObject<Response>(false);
                         if (obj?.code == 200)
                         {
-                            Trace("心跳正常");
+                            TraceLog("心跳正常");
                         }
                         else
                         {
-                            Trace("心跳异常");
+                            TraceLog("心跳异常");
                         }
                     }
                 }
             }
             catch (Exception err)
             {
-                Error("上传心跳错误: " + err.Message);
+                ErrorLog("上传心跳错误: " + err.Message);
             }
         }
 
@@ -283,17 +283,17 @@ namespace Customize.norrenia
             if (string.IsNullOrWhiteSpace(ApiDomain))
             {
                 result = false;
-                Trace("接口地址为空");
+                TraceLog("接口地址为空");
             }
             else if (string.IsNullOrWhiteSpace(ApiToken))
             {
                 result = false;
-                Trace("Token为空");
+                TraceLog("Token为空");
             }
             else if (string.IsNullOrWhiteSpace(GateCode))
             {
                 result = false;
-                Trace("道口编码为空");
+                TraceLog("道口编码为空");
             }
 
             return result;
@@ -372,13 +372,13 @@ namespace Customize.norrenia
                         }
                     }
 
-                    Trace($"待上传{model.serial_number}，图片数量{result.imageList?.Count() ?? 0}");
+                    TraceLog($"待上传{model.serial_number}，图片数量{result.imageList?.Count() ?? 0}");
 
                     //视频
                     var videos = PictureManager.GetFileListBySerial(model.serial_number, Options.VideoPath);
                     if (videos != null && videos.Count() > 0)
                     {
-                        Trace($"获取到{model.serial_number}视频数量 {videos?.Count()}");
+                        TraceLog($"获取到{model.serial_number}视频数量 {videos?.Count()}");
                         var tareMilliSeconds =
                             model.weighing_time.ToDateTime();
                         // Each video is stamped with a fixed 30-second window starting at the
@@ -405,7 +405,7 @@ namespace Customize.norrenia
             }
             catch (Exception ex)
             {
-                Error("获取集装箱录入数据发生错误:" + ex.Message);
+                ErrorLog("获取集装箱录入数据发生错误:" + ex.Message);
             }
 
             return result;
@@ -426,7 +426,7 @@ namespace Customize.norrenia
             }
             catch (Exception ex)
             {
-                Error("文件转Base64错误:" + path + ",error:" + ex.Message);
+                ErrorLog("文件转Base64错误:" + path + ",error:" + ex.Message);
             }
 
             return result;
@@ -476,7 +476,7 @@ namespace Customize.norrenia
                 }
                 catch (Exception err)
                 {
-                    Error("Trace Data:" + err.Message);
+                    ErrorLog("Trace Data:" + err.Message);
                 }
             }
         }

@@ -281,7 +281,7 @@ namespace Customize.ralvavik
             catch (Exception ex)
             {
                 // One failing row stops the loop. Rows after it stay unmarked for this pass.
-                Error(ay.va(521804811) + ex.Message);
+                ErrorLog(ay.va(521804811) + ex.Message);
             }
         }
     }

@@ -117,7 +117,7 @@ namespace Customize.renmerix
                 int? cou = sns?.Count();
                 if (cou > 0)
                 {
-                    Trace($"重上传【{cou}】流水记录");
+                    TraceLog($"重上传【{cou}】流水记录");
                     foreach (var sn in sns)
                     {
                         UploadWeighInfo(sn);
@@ -130,7 +130,7 @@ namespace Customize.renmerix
                 cou = sns?.Count();
                 if (cou > 0)
                 {
-                    Trace($"上传图片【脱皮上传】【共{cou}张】");
+                    TraceLog($"上传图片【脱皮上传】【共{cou}张】");
                     foreach (var sn in sns)
                     {
                         var wi = _wiBll.GetModelByNo(sn);
@@ -140,7 +140,7 @@ namespace Customize.renmerix
             }
             catch (Exception e)
             {
-                Error($"【上传异常】" + e.Message);
+                ErrorLog($"【上传异常】" + e.Message);
             }
         }
 
@@ -156,13 +156,13 @@ namespace Customize.renmerix
 
             if (!Validate())
             {
-                Trace($"上传数据失败：接口配置校验未通过");
+                TraceLog($"上传数据失败：接口配置校验未通过");
                 return;
             }
 
             if (string.IsNullOrWhiteSpace(ApiUploadWeigh))
             {
-                Trace($"上传数据失败：未配置过磅数据上传路由");
+                TraceLog($"上传数据失败：未配置过磅数据上传路由");
                 return;
             }
 
@@ -187,7 +187,7 @@ namespace Customize.renmerix
                 var rm = r.DeserializeObject<BhrsrResponse>(false);
                 if (rm?.success == true)
                 {
-                    Trace($"{sn}【上传成功】");
+                    TraceLog($"{sn}【上传成功】");
                     this.SetZcUploadState(sn, UploadStatus.UploadSuccessful);
 
                     // Photos go out only after the weighing data is accepted, and only while the
@@ -200,7 +200,7 @@ namespace Customize.renmerix
                 }
                 else
                 {
-                    Trace($"{sn}【上传失败】失败原因：" + rm?.msg);
+                    TraceLog($"{sn}【上传失败】失败原因：" + rm?.msg);
                     this.SetZcUploadState(sn, UploadStatus.UploadError);
                 }
             }
@@ -209,7 +209,7 @@ namespace Customize.renmerix
                 // An empty reply is stored as a separate state from a rejection, so the two can be
                 // told apart when states are reset or retried.
                 this.SetZcUploadState(sn, UploadStatus.UploadFreshmanError);
-                Trace($"{sn}【上传失败】" + "失败原因：对接方无响应");
+                TraceLog($"{sn}【上传失败】" + "失败原因：对接方无响应");
             }
         }
 
@@ -263,14 +263,14 @@ namespace Customize.renmerix
                     }
 
 
-                    Trace($"["
+                    TraceLog($"["
                         + url?.Split('/').LastOrDefault()
                         + $"] 请求参数：{data}\r\n响应结果：{resp}");
                 }
             }
             catch (Exception e)
             {
-                Error($"【请求异常】" + e.Message);
+                ErrorLog($"【请求异常】" + e.Message);
             }
             // Returns null when items is null or any step throws; callers treat null or blank as
             // no response.
@@ -346,7 +346,7 @@ namespace Customize.renmerix
                 }
                 catch (Exception e)
                 {
-                    Error($"【转换请求体错误】" + e.Message);
+                    ErrorLog($"【转换请求体错误】" + e.Message);
                 }
             }
 
@@ -362,23 +362,23 @@ namespace Customize.renmerix
             if (string.IsNullOrWhiteSpace(ApiDomain))
             {
                 r = false;
-                Trace($"请求请求失败：未配置上传接口域名");
+                TraceLog($"请求请求失败：未配置上传接口域名");
             }
             else if (string.IsNullOrWhiteSpace(ApiAccount))
             {
                 r = false;
-                Trace($"请求请求失败：未配置上传接口账户");
+                TraceLog($"请求请求失败：未配置上传接口账户");
 
             }
             else if (string.IsNullOrWhiteSpace(ApiSecret))
             {
                 r = false;
-                Trace($"请求请求失败：未配置上传接口密码");
+                TraceLog($"请求请求失败：未配置上传接口密码");
             }
             else if (string.IsNullOrWhiteSpace(ApiClientTicketId))
             {
                 r = false;
-                Trace($"请求请求失败：接口客户唯一编码ID【账户-电子地磅编号】");
+                TraceLog($"请求请求失败：接口客户唯一编码ID【账户-电子地磅编号】");
             }
             return r;
         }
@@ -460,7 +460,7 @@ namespace Customize.renmerix
                 }
                 catch (Exception e)
                 {
-                    Error(sn + "【转换图片错误】" + e.Message);
+                    ErrorLog(sn + "【转换图片错误】" + e.Message);
                 }
             }
 
@@ -502,7 +502,7 @@ namespace Customize.renmerix
 
             if (string.IsNullOrWhiteSpace(ApiUploadPicture))
             {
-                Trace($"上传图片失败：未配置图片路由");
+                TraceLog($"上传图片失败：未配置图片路由");
                 return;
             }
 
@@ -519,19 +519,19 @@ namespace Customize.renmerix
                         var rm = r.DeserializeObject<BhrsrResponse>(false);
                         if (rm?.success == true)
                         {
-                            Trace($"{sn} 【图片上传完成】");
+                            TraceLog($"{sn} 【图片上传完成】");
                             SetPictureUploadState(sn, UploadStatus.UploadSuccessful.ToInt32());
                         }
                         else
                         {
-                            Trace($"{sn}【图片上传】失败原因：" + rm?.msg);
+                            TraceLog($"{sn}【图片上传】失败原因：" + rm?.msg);
                             this.SetZcUploadState(sn, UploadStatus.UploadError);
                         }
                     }
                     else
                     {
                         SetPictureUploadState(sn, UploadStatus.UploadFreshmanError.ToInt32());
-                        Trace($"{sn}【图片上传失败】" + "失败原因：对接方无响应");
+                        TraceLog($"{sn}【图片上传失败】" + "失败原因：对接方无响应");
                     }
                 }
                 else
@@ -539,7 +539,7 @@ namespace Customize.renmerix
                     // Marks the record as having no photos, so it is not picked up again as
                     // UploadNot.
                     SetPictureUploadState(sn, UploadStatus.NotPicture.ToInt32());
-                    Trace($"{sn}【解析无图片数据】" + "失败原因：未找到二次称重图片");
+                    TraceLog($"{sn}【解析无图片数据】" + "失败原因：未找到二次称重图片");
                 }
             }
         }

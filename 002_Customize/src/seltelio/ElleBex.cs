@@ -78,7 +78,7 @@ namespace Customize.seltelio
                 var snList = bll.GetZcUploadSerialNumbers(100,true);
                 if(snList != null && snList.Count() >0)
                 {
-                    Trace($"seltelio：加载{snList?.Count()}条称重数据进行推送");
+                    TraceLog($"seltelio：加载{snList?.Count()}条称重数据进行推送");
                 }
                 foreach (var sn in snList)
                 {
@@ -87,7 +87,7 @@ namespace Customize.seltelio
             }
             catch (Exception e)
             {
-                Error(CustomizerName  + @"：获取称重数据异常，" + e.Message);
+                ErrorLog(CustomizerName  + @"：获取称重数据异常，" + e.Message);
             }
         }
 
@@ -113,30 +113,30 @@ namespace Customize.seltelio
                         {
                             if (respModel.code == 200)
                             {
-                                Trace(sn + @"：重量信息保存成功");
+                                TraceLog(sn + @"：重量信息保存成功");
                                 SetZcUploadState(sn, (ThirdUploadState)1);
                             }
                             else
                             {
-                                Trace(sn + @"：重量信息保存失败");
+                                TraceLog(sn + @"：重量信息保存失败");
                                 SetZcUploadState(sn, (ThirdUploadState)3);
                             }
                         }
                         else
                         {
-                            Trace(sn + @"：重量信息保存失败");
+                            TraceLog(sn + @"：重量信息保存失败");
                             SetZcUploadState(sn, (ThirdUploadState)2);
                         }
                     }
                     else
                     {
-                        Trace(sn + @"：重量信息保存失败");
+                        TraceLog(sn + @"：重量信息保存失败");
                         SetZcUploadState(sn, (ThirdUploadState)2);
                     }
                 }
                 catch(Exception e)
                 {
-                    Error(sn + @"：重量信息保存异常，" + e.Message);
+                    ErrorLog(sn + @"：重量信息保存异常，" + e.Message);
                 }
             }
         }
@@ -155,7 +155,7 @@ namespace Customize.seltelio
                 string data = Weighing.JsonExt.SerializeObject(b);
                 txt = HttpHelper.PostText(url, data, "application/json");
                 string logData = string.IsNullOrEmpty(b.secret) ? data : data.Replace(b.secret, "***");
-                Trace($@"seltelio：上传称重数据{url}，数据{logData}，返回{txt}");
+                TraceLog($@"seltelio：上传称重数据{url}，数据{logData}，返回{txt}");
             }
             return txt;
         }
@@ -171,7 +171,7 @@ namespace Customize.seltelio
                 var n = bll.ResetErrorZcUploadState();
                 if (n > 0)
                 {
-                    Trace(string.Format("seltelio：更新5分钟仍失败的{0}条记录状态为待推送", n));
+                    TraceLog(string.Format("seltelio：更新5分钟仍失败的{0}条记录状态为待推送", n));
                 }
                 _lastClearErrSnTime = DateTime.Now;
             }

@@ -107,7 +107,7 @@ namespace Customize.sollavan
             // uploads nothing.
             var count = rt1?.Count();
             if (count > 0) {
-                this.Trace($"上传重车数量：{count}。");
+                this.TraceLog($"上传重车数量：{count}。");
                 foreach (var wi in rt1) {
                     UploadWeight(wi);
                 }
@@ -135,15 +135,15 @@ namespace Customize.sollavan
                 var para = "api_user=" + ApiUser + "&api_password=" + ApiPassword;
                 var resp = HttpHelper.Get(url + para);
                 var rt = resp.DeserializeObject<Response>();
-                Trace("登录：" + url + "，响应：" + rt?.code + "，" + rt?.msg);
+                TraceLog("登录：" + url + "，响应：" + rt?.code + "，" + rt?.msg);
                 code = rt?.data?.ToString();
                 // Reports failure only when both the code is non-zero and data is empty; the code
                 // itself is returned either way, possibly empty.
                 if (rt?.code != 0 && string.IsNullOrWhiteSpace(code)) {
-                    Trace("获取Token失败。");
+                    TraceLog("获取Token失败。");
                 }
                 else {
-                    Trace("获取Token成功。");
+                    TraceLog("获取Token成功。");
                 }
             }
             return code;
@@ -157,7 +157,7 @@ namespace Customize.sollavan
             if (model != null) {
                 this.UploadWeight(model);
             } else {
-                Trace("重车：" + sn + "不存在。");
+                TraceLog("重车：" + sn + "不存在。");
             }
         }
 
@@ -179,29 +179,29 @@ namespace Customize.sollavan
                         // the query string and in the header.
                         string json = wi.ToDordadorWeightDic().SerializeObject(false, "yyyy-MM-dd HH:mm:ss");
                         string resp = HttpHelper.PostText(url, json, "application/json", header);
-                        Trace("请求：" + json + "，响应：" + resp);
+                        TraceLog("请求：" + json + "，响应：" + resp);
                         Response rt = resp.DeserializeObject<Response>();
                         if ( rt != null ) { 
                             if (rt.code == 0) {
-                                Trace(sn + "，上传成功。");
+                                TraceLog(sn + "，上传成功。");
                                 this.SetZcUploadState(sn, (ThirdUploadState)1);
                             }
                             else {
-                                Trace(sn + "，上传失败Q101。");
+                                TraceLog(sn + "，上传失败Q101。");
                                 this.SetZcUploadState(sn, (ThirdUploadState)2);
                             }
                         }
                         else {
-                            Trace(sn + "，上传失败C102。");
+                            TraceLog(sn + "，上传失败C102。");
                             this.SetZcUploadState(sn, (ThirdUploadState)2);
                         }
                     }
                 } else {
-                    Trace("域名不能为空。");
+                    TraceLog("域名不能为空。");
                 }
             }
             catch (Exception ex) {
-                Error(CustomizerName + "上传重车" + sn + "错误：" + ex.Message);
+                ErrorLog(CustomizerName + "上传重车" + sn + "错误：" + ex.Message);
             }
 
         }
@@ -214,7 +214,7 @@ namespace Customize.sollavan
             if (plan != null) {
                 this.UploadCarPlan(plan);
             } else {
-                Trace("派车编号：" + keyId + "不存在。");
+                TraceLog("派车编号：" + keyId + "不存在。");
             }
         }
 
@@ -234,29 +234,29 @@ namespace Customize.sollavan
                         header["token"] = _token.Code;
                         string json = plan.ToDordadorCarPlanDic().SerializeObject(false, "yyyy-MM-dd HH:mm:ss");
                         string resp = HttpHelper.PostText(url, json, "application/json", header);
-                        Trace("请求：" + json + "，响应：" + resp);
+                        TraceLog("请求：" + json + "，响应：" + resp);
                         Response rt = resp.DeserializeObject<Response>();
                         if ( rt != null ) { 
                             if (rt.code == 0) {
-                                Trace(keyId + "，上传成功。");
+                                TraceLog(keyId + "，上传成功。");
                                 this.SetUploadStateByKeyId(keyId, 1);
                             }
                             else {
-                                Trace(keyId + "，上传失败Q101。");
+                                TraceLog(keyId + "，上传失败Q101。");
                                 this.SetUploadStateByKeyId(keyId, 3);
                             }
                         }
                         else {
-                            Trace(keyId + "，上传失败C102。");
+                            TraceLog(keyId + "，上传失败C102。");
                             this.SetUploadStateByKeyId(keyId, 2);
                         }
                     }
                 } else {
-                    Trace("域名不能为空。");
+                    TraceLog("域名不能为空。");
                 }
             } 
             catch (Exception ex) {
-                Error("上传派车单" + keyId + "错误：" + ex.Message);
+                ErrorLog("上传派车单" + keyId + "错误：" + ex.Message);
             }
         }
 

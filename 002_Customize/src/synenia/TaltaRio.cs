@@ -73,7 +73,7 @@ namespace Customize.synenia
 					if (data.ContainsKey(key))
 					{
 						data.Remove(key);
-						Trace(key + "验证不传参数：");
+						TraceLog(key + "验证不传参数：");
 					}
 				}
 			}
@@ -113,7 +113,7 @@ namespace Customize.synenia
 			}
 			catch (Exception ex)
 			{
-				Error("重新上传出错：" + ex.Message);
+				ErrorLog("重新上传出错：" + ex.Message);
 			}
 		}
 		#endregion
@@ -129,7 +129,7 @@ namespace Customize.synenia
 				var effected2 = _weighInfoBLL.ResetErrorZcUploadState2();
 				if (effected1 + effected2 > 0)
 				{
-					Trace($"ResetFailedRecords：重置（{effected1}、{effected2}）条");
+					TraceLog($"ResetFailedRecords：重置（{effected1}、{effected2}）条");
 				}
 				_lastCleanTime = DateTime.Now;
 			}
@@ -197,7 +197,7 @@ namespace Customize.synenia
 					var paraDic = new Dictionary<string, object>() { { "appKey", AppKey }, { "appSecret", AppSecret } };
 					string request = paraDic.SerializeObject(encoding: IsoEncoding.UTF8);
 					string result = HttpHelper.PostText(url, request, encoding: ReqEncoding.UTF8);
-					Trace("GetTokenResult：" + (string.IsNullOrWhiteSpace(result) ? "空" : "已返回"));
+					TraceLog("GetTokenResult：" + (string.IsNullOrWhiteSpace(result) ? "空" : "已返回"));
 					if (!string.IsNullOrWhiteSpace(result))
 					{
 						var model = result.DeserializeObject<TokenResponse>();
@@ -208,17 +208,17 @@ namespace Customize.synenia
 					}
 					else
 					{
-						Trace("获取token：请求出错");
+						TraceLog("获取token：请求出错");
 					}
 				}
 				else
 				{
-					Error("bravovia：缺少配置参数【域名、AppKey、AppSecret】");
+					ErrorLog("bravovia：缺少配置参数【域名、AppKey、AppSecret】");
 				}
 			}
 			catch (Exception ex)
 			{
-				Error("获取token：请求出错" + ex.Message);
+				ErrorLog("获取token：请求出错" + ex.Message);
 			}
 			return token;
 		}
@@ -242,13 +242,13 @@ namespace Customize.synenia
 						serial = model.serialNumber;
 						string request = model.SerializeObject(encoding: IsoEncoding.UTF8);
 						string response = PostRequest(url, request);
-						Trace("创建过磅记录请求数据:" + request + ",返回值：" + response);
+						TraceLog("创建过磅记录请求数据:" + request + ",返回值：" + response);
 						var rsp = response != null ? response.DeserializeObject<RkResponse>() : null;
 						if (rsp != null)
 						{
 							if (rsp.code == 200)
 							{
-								Trace("创建过磅记录" + serial + "：成功");
+								TraceLog("创建过磅记录" + serial + "：成功");
 								SetMemo19_20(serial, 1);
 								SetMemo19(serial, true);
 							}
@@ -256,20 +256,20 @@ namespace Customize.synenia
 							{
 								SetMemo19_20(serial, 3);
 								SetMemo19(serial, true);
-								Trace("创建过磅记录" + serial + "：失败");
+								TraceLog("创建过磅记录" + serial + "：失败");
 							}
 						}
 						else
 						{
 							SetMemo19_20(serial, 2);
-							Trace("创建过磅记录" + serial + "：请求出错");
+							TraceLog("创建过磅记录" + serial + "：请求出错");
 						}
 					}
 				}
 			}
 			catch (Exception ex)
 			{
-				Error("创建过磅记录" + serial + "：请求出错" + ex.Message);
+				ErrorLog("创建过磅记录" + serial + "：请求出错" + ex.Message);
 			}
 			return result;
 		}
@@ -290,31 +290,31 @@ namespace Customize.synenia
 
 					string request = model.SerializeObject(encoding: IsoEncoding.UTF8);
 					string response = PostRequest(url, request);
-					Trace("更新过磅记录请求数据:" + request + ",返回值：" + response);
+					TraceLog("更新过磅记录请求数据:" + request + ",返回值：" + response);
 					var rsp = response != null ? response.DeserializeObject<RkResponse>() : null;
 					if (rsp != null)
 					{
 						if (rsp.code == 200)
 						{
 							SetMemo19_20(serial, 1);
-							Trace("更新过磅记录" + serial + "：成功");
+							TraceLog("更新过磅记录" + serial + "：成功");
 						}
 						else
 						{
 							SetMemo19_20(serial, 3);
-							Trace("更新过磅记录" + serial + "：失败");
+							TraceLog("更新过磅记录" + serial + "：失败");
 						}
 					}
 					else
 					{
 						SetMemo19_20(serial, 2);
-						Trace("创建过磅记录" + serial + "：请求出错");
+						TraceLog("创建过磅记录" + serial + "：请求出错");
 					}
 				}
 			}
 			catch (Exception ex)
 			{
-				Error("更新过磅记录" + serial + "：请求出错" + ex.Message);
+				ErrorLog("更新过磅记录" + serial + "：请求出错" + ex.Message);
 			}
 			return result;
 		}
@@ -341,31 +341,31 @@ namespace Customize.synenia
 					};
 					string request = paraDic.SerializeObject(encoding: IsoEncoding.UTF8);
 					string response = PostRequest(url, request);
-					Trace("取消过磅记录请求数据:" + request + ",返回值：" + response);
+					TraceLog("取消过磅记录请求数据:" + request + ",返回值：" + response);
 					if (!string.IsNullOrWhiteSpace(response))
 					{
 						var rsp = response.DeserializeObject<RkResponse>();
 						if (rsp?.code == 200)
 						{
 							SetMemo19_20(serial, 1);
-							Trace("取消过磅记录" + serial + "：成功");
+							TraceLog("取消过磅记录" + serial + "：成功");
 						}
 						else
 						{
 							SetMemo19_20(serial, 3);
-							Trace("取消过磅记录" + serial + "：失败");
+							TraceLog("取消过磅记录" + serial + "：失败");
 						}
 					}
 					else
 					{
 						SetMemo19_20(serial, 2);
-						Trace("创建过磅记录" + serial + "：请求出错");
+						TraceLog("创建过磅记录" + serial + "：请求出错");
 					}
 				}
 			}
 			catch (Exception ex)
 			{
-				Error("取消过磅记录：请求出错" + ex.Message);
+				ErrorLog("取消过磅记录：请求出错" + ex.Message);
 			}
 			return result;
 		}
@@ -392,31 +392,31 @@ namespace Customize.synenia
 					};
 					string request = paraDic.SerializeObject(encoding: IsoEncoding.UTF8);
 					string response = PostRequest(url, request);
-					Trace("删除过磅记录请求数据:" + request + ",返回值：" + response);
+					TraceLog("删除过磅记录请求数据:" + request + ",返回值：" + response);
 					if (!string.IsNullOrWhiteSpace(response))
 					{
 						var rsp = response.DeserializeObject<RkResponse>();
 						if (rsp?.code == 200)
 						{
 							SetMemo19_20(serial, 1);
-							Trace("删除过磅记录" + serial + "：成功");
+							TraceLog("删除过磅记录" + serial + "：成功");
 						}
 						else
 						{
 							SetMemo19_20(serial, 3);
-							Trace("删除过磅记录" + serial + "：失败");
+							TraceLog("删除过磅记录" + serial + "：失败");
 						}
 					}
 					else
 					{
 						SetMemo19_20(serial, 2);
-						Trace("创建过磅记录" + serial + "：请求出错");
+						TraceLog("创建过磅记录" + serial + "：请求出错");
 					}
 				}
 			}
 			catch (Exception ex)
 			{
-				Error("删除过磅记录" + serial + "：请求出错" + ex.Message);
+				ErrorLog("删除过磅记录" + serial + "：请求出错" + ex.Message);
 			}
 			return result;
 		}
@@ -454,7 +454,7 @@ namespace Customize.synenia
 						if (count > 0)//去掉已经上传成功的
 						{
 							picPaths = picPaths.Where(p => !_pictureSet.GetValue(p).ToInt().ToBoolean());
-							Trace($"去掉已上传成功的图片：共取消上传{picPaths?.Count()}张，剩余{picPaths?.Count()}张待上传");
+							TraceLog($"去掉已上传成功的图片：共取消上传{picPaths?.Count()}张，剩余{picPaths?.Count()}张待上传");
 						}
 						int num = picPaths.Count();
 						if (num > 0)
@@ -465,7 +465,7 @@ namespace Customize.synenia
 							string request = param.SerializeObject(encoding: IsoEncoding.UTF8);
 							string request2 = param2.SerializeObject(encoding: IsoEncoding.UTF8);
 							string response = PostRequest(url, request);
-							Trace("上传图片" + request2 + ",返回值：" + response);
+							TraceLog("上传图片" + request2 + ",返回值：" + response);
 							var rsp = response?.DeserializeObject<RkResponse>();
 							if (rsp != null)
 							{
@@ -474,18 +474,18 @@ namespace Customize.synenia
 									result = true;
 									SetMemo20(serial, count + num);
 									SetMemo21MemoByNo(serial, 1);
-									Trace($"{serial}上传图片：成功");
+									TraceLog($"{serial}上传图片：成功");
 								}
 								else
 								{
 									SetMemo21MemoByNo(serial, 3);
-									Trace($"{serial}上传图片：失败");
+									TraceLog($"{serial}上传图片：失败");
 								}
 							}
 							else
 							{
 								SetMemo21MemoByNo(serial, 2);
-								Trace($"{serial}上传图片：失败");
+								TraceLog($"{serial}上传图片：失败");
 							}
 						}
 						else
@@ -498,7 +498,7 @@ namespace Customize.synenia
 			}
 			catch (Exception ex)
 			{
-				Error("上传图片：请求出错" + ex.Message);
+				ErrorLog("上传图片：请求出错" + ex.Message);
 			}
 			return result;
 		}
@@ -525,7 +525,7 @@ namespace Customize.synenia
 				}
 				else
 				{
-					Trace("获取Token：无效" + _myToken?.Code);
+					TraceLog("获取Token：无效" + _myToken?.Code);
 				}
 			}
 			return result;
@@ -601,7 +601,7 @@ namespace Customize.synenia
 				}
 				catch (Exception ex)
 				{
-					Error("转换过磅记录出错：" + model?.SerializeObject(encoding: IsoEncoding.UTF8) + ",Exception:" + ex.Message);
+					ErrorLog("转换过磅记录出错：" + model?.SerializeObject(encoding: IsoEncoding.UTF8) + ",Exception:" + ex.Message);
 				}
 			}
 			return result;

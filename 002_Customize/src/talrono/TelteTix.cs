@@ -80,7 +80,7 @@ namespace Customize.talrono
                 IEnumerable<string> list = this.BLL.GetZcUploadSerialNumbers(100, false, true);
                 if (list != null && list.Count() > 0)
                 {
-                    Trace($"待重传的数量：{list?.Count()}");
+                    TraceLog($"待重传的数量：{list?.Count()}");
                     foreach (string no in list)
                     {
                         ReUploadByWI(no);
@@ -89,7 +89,7 @@ namespace Customize.talrono
             }
             catch (Exception ex)
             {
-                Error($"{CustomizerName} 补传磅单失败，异常：{ex.Message}");
+                ErrorLog($"{CustomizerName} 补传磅单失败，异常：{ex.Message}");
             }
         }
         private void ReUploadByWI(string no)
@@ -116,7 +116,7 @@ namespace Customize.talrono
             }
             catch (Exception ex)
             {
-                Error($"{no} 补传失败，异常：{ex}");
+                ErrorLog($"{no} 补传失败，异常：{ex}");
             }
         }
 
@@ -139,25 +139,25 @@ namespace Customize.talrono
                     if (txt.code == 200)
                     {
                         rt = true;
-                        Trace($"{no} {method}成功");
+                        TraceLog($"{no} {method}成功");
                         SetZcUploadState(no, (ThirdUploadState)1);
                         this.BLL.IncreaseUploadCount(no);
                     }
                     else
                     {
-                        Trace($"{no} {method}失败，原因：{txt?.msg}");
+                        TraceLog($"{no} {method}失败，原因：{txt?.msg}");
                         SetZcUploadState(no, (ThirdUploadState)3);
                     }
                 }
                 else
                 {
-                    Trace($"{no} {method}失败：请求无响应");
+                    TraceLog($"{no} {method}失败：请求无响应");
                     SetZcUploadState(no, (ThirdUploadState)2);
                 }
             }
             catch (Exception ex)
             {
-                Error($"{no} {method}异常：{ex.Message}");
+                ErrorLog($"{no} {method}异常：{ex.Message}");
             }
 
             return rt;
@@ -185,25 +185,25 @@ namespace Customize.talrono
                 {
                     if (txt.code == 200)
                     {
-                        Trace(no + " " + method + "成功");
+                        TraceLog(no + " " + method + "成功");
                         SetZcUploadState(no, (ThirdUploadState)1);
                         this.BLL.IncreaseUploadCount(no);
                     }
                     else
                     {
-                        Trace(no + " " + method + "失败");
+                        TraceLog(no + " " + method + "失败");
                         SetZcUploadState(no, (ThirdUploadState)3);
                     }
                 }
                 else
                 {
-                    Trace(no + " " + method + "失败：请求无响应");
+                    TraceLog(no + " " + method + "失败：请求无响应");
                     SetZcUploadState(no, (ThirdUploadState)2);
                 }
             }
             catch (Exception ex)
             {
-                Error(no + " " + method + "异常：" + ex.Message);
+                ErrorLog(no + " " + method + "异常：" + ex.Message);
             }
         }
 
@@ -229,25 +229,25 @@ namespace Customize.talrono
                 {
                     if (txt.code == 200)
                     {
-                        Trace($"{no} {method}成功");
+                        TraceLog($"{no} {method}成功");
                         SetZcUploadState(no, (ThirdUploadState)1);
                         this.BLL.IncreaseUploadCount(no);
                     }
                     else
                     {
-                        Trace($"{no} {method}失败，原因：{txt?.msg}");
+                        TraceLog($"{no} {method}失败，原因：{txt?.msg}");
                         SetZcUploadState(no, (ThirdUploadState)3);
                     }
                 }
                 else
                 {
-                    Trace($"{no} {method}失败：请求无响应");
+                    TraceLog($"{no} {method}失败：请求无响应");
                     SetZcUploadState(no, (ThirdUploadState)2);
                 }
             }
             catch (Exception ex)
             {
-                Error($"{method}异常：{ex}");
+                ErrorLog($"{method}异常：{ex}");
             }
         }
 
@@ -332,7 +332,7 @@ namespace Customize.talrono
             if ((DateTime.Now - timeOfClearZCErr).TotalSeconds > 300)
             {
                 int c = this.BLL.ResetErrorZcUploadState();
-                if (c > 0) Trace($"已初始化传输失败的数据 {c} 条");
+                if (c > 0) TraceLog($"已初始化传输失败的数据 {c} 条");
 
                 timeOfClearZCErr = DateTime.Now;
             }

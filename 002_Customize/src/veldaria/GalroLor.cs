@@ -48,7 +48,7 @@ namespace Customize.veldaria
             this.GetToken();
             if (!token.IsValid)
             {
-                Trace($"没有获取有效令牌 不能上传数据");
+                TraceLog($"没有获取有效令牌 不能上传数据");
                 return;
             }
 
@@ -69,7 +69,7 @@ namespace Customize.veldaria
                 }
                 catch (Exception ex)
                 {
-                    Error("上传异常=>" + ex.Message);
+                    ErrorLog("上传异常=>" + ex.Message);
                 }
             }
         }
@@ -81,14 +81,14 @@ namespace Customize.veldaria
             {
                 LastReUploadTime = DateTime.Now;
                 var c = wiBll.ResetErrorZcUploadState();
-                Trace($"重置称重数据上传状态 {c}");
+                TraceLog($"重置称重数据上传状态 {c}");
             }
         }
         internal Token GetToken()
         {
             if (!token.IsValid)
             {
-                Trace($"获取Token");
+                TraceLog($"获取Token");
                 if (!string.IsNullOrWhiteSpace(ApiDomain) && !string.IsNullOrWhiteSpace(ApiGetToken) && !string.IsNullOrWhiteSpace(ApiClientId))
                 {
                     var url = ApiDomain + ApiGetToken + ApiClientId;
@@ -104,16 +104,16 @@ namespace Customize.veldaria
                     if (!string.IsNullOrWhiteSpace(code))
                     {
                         token.Code = code;
-                        Trace($"获取到有效令牌 {token.Code} 有效期至{token.ExpireTime}");
+                        TraceLog($"获取到有效令牌 {token.Code} 有效期至{token.ExpireTime}");
                     }
                     else
                     {
-                        Trace($"上传失败 URL={url} RESPONSE={tj}");
+                        TraceLog($"上传失败 URL={url} RESPONSE={tj}");
                     }
                 }
                 else
                 {
-                    Trace($"无效域名 获取令牌失败");
+                    TraceLog($"无效域名 获取令牌失败");
                 }
             }
             return token;
@@ -202,18 +202,18 @@ namespace Customize.veldaria
                     if (wi?.is_upload == del)
                     {
                         wiBll.UpdateZCStatus(wi.serial_number, 1);
-                        Trace(wi.serial_number + " 已上传");
+                        TraceLog(wi.serial_number + " 已上传");
                         return;
                     }
                     
-                    Trace($"开始上传数据 {wi?.serial_number}");
+                    TraceLog($"开始上传数据 {wi?.serial_number}");
 
                     if (wi.tare_weight == null || wi.net_weight == null)
                     {
                         // Status 3 marks a failure that needs the data changed; it is only retried
                         // after the periodic reset.
                         wiBll.UpdateZCStatus(wi.serial_number, 3);
-                        Trace($"皮重或净重为空 无法上传 {wi.SerializeObject(false, "无数据")} 已标记为 上传失败");
+                        TraceLog($"皮重或净重为空 无法上传 {wi.SerializeObject(false, "无数据")} 已标记为 上传失败");
                         return;
                     }
 
@@ -221,13 +221,13 @@ namespace Customize.veldaria
 
                     if (string.IsNullOrWhiteSpace(orderId))
                     {
-                        Trace($"称重未绑定采购计划 无法上传 {wi.serial_number} 采购计划Id={orderId} {wi.SerializeObject(true)}");
+                        TraceLog($"称重未绑定采购计划 无法上传 {wi.serial_number} 采购计划Id={orderId} {wi.SerializeObject(true)}");
                         wiBll.UpdateZCStatus(wi.serial_number, 3);
                         return;
                     }
 
                     var order = viewBll.GetOrderById(orderId);
-                    Trace($"查找结果 {order?.SerializeObject(false, "无数据")}");
+                    TraceLog($"查找结果 {order?.SerializeObject(false, "无数据")}");
                     var uobj = new WeighRecord
                     {
                         WeighInCode = wi.serial_number,
@@ -263,7 +263,7 @@ namespace Customize.veldaria
 
                     var ret = r.DeserializeObject<ErpResponse>();
 
-                    Trace($"数据上传 格式=POST=>{jsonString} REQUEST=>{r}");
+                    TraceLog($"数据上传 格式=POST=>{jsonString} REQUEST=>{r}");
 
                     // An unreadable reply gives status 2; a reply with a non-1 code gives status
                     // 3.
@@ -274,24 +274,24 @@ namespace Customize.veldaria
                             //标记上传成功
                             wiBll.UpdateZCStatus(wi.serial_number, 1);
                             wiBll.UpdateIsUploadFlag(wi.serial_number);
-                            Trace($"数据 {wi.serial_number} 已上传");
+                            TraceLog($"数据 {wi.serial_number} 已上传");
                         }
                         else
                         {
                             wiBll.UpdateZCStatus(wi.serial_number, 3);
-                            Trace($"数据 {wi.serial_number} 上传失败 {ret?.message}");
+                            TraceLog($"数据 {wi.serial_number} 上传失败 {ret?.message}");
                         }
                     }
                     else
                     {
                         wiBll.UpdateZCStatus(wi.serial_number, 2);
-                        Trace($"数据 {wi.serial_number} 上传失败 {ret?.message}");
+                        TraceLog($"数据 {wi.serial_number} 上传失败 {ret?.message}");
                     }
                 }
             }
             catch (Exception ex)
             {
-                Error($"上传数据异常=>{ex.Message} 数据=>{wi?.SerializeObject()}");
+                ErrorLog($"上传数据异常=>{ex.Message} 数据=>{wi?.SerializeObject()}");
             }
         }
 
@@ -306,12 +306,12 @@ namespace Customize.veldaria
                     if (string.IsNullOrWhiteSpace(orderId))
                     {
                         wiBll.UpdateZCStatus(wi.serial_number, 3);
-                        Trace($"称重未绑定采购计划 无法上传 {wi.serial_number} 采购计划Id={orderId} {wi.SerializeObject(true)}");
+                        TraceLog($"称重未绑定采购计划 无法上传 {wi.serial_number} 采购计划Id={orderId} {wi.SerializeObject(true)}");
                         return;
                     }
 
                     var order = viewBll.GetOrderById(orderId);
-                    Trace($"查找结果 {order?.SerializeObject(false, "无数据")}");
+                    TraceLog($"查找结果 {order?.SerializeObject(false, "无数据")}");
 
                     var planNumber = order?.plan_number;
 
@@ -329,7 +329,7 @@ namespace Customize.veldaria
 
                     var r = HttpHelper.PostText(url, jsonString, body_param: param);
 
-                    Trace($"复检开始上传数据 WeighInCode={wi.serial_number} planNumber={planNumber} Response={r}");
+                    TraceLog($"复检开始上传数据 WeighInCode={wi.serial_number} planNumber={planNumber} Response={r}");
 
                     var ret = r.DeserializeObject<ErpResponse>();
 
@@ -338,24 +338,24 @@ namespace Customize.veldaria
                         if (ret?.code == 1)
                         {
                             wiBll.UpdateZCStatus(wi.serial_number, 1);
-                            Trace($"复检数据 {wi.serial_number} 已上传");
+                            TraceLog($"复检数据 {wi.serial_number} 已上传");
                         }
                         else
                         {
                             wiBll.UpdateZCStatus(wi.serial_number, 3);
-                            Trace($"复检数据 {wi.serial_number} 上传失败 {r}");
+                            TraceLog($"复检数据 {wi.serial_number} 上传失败 {r}");
                         }
                     }
                     else
                     {
                         wiBll.UpdateZCStatus(wi.serial_number, 2);
-                        Trace($"复检数据 {wi.serial_number} 上传失败 {r}");
+                        TraceLog($"复检数据 {wi.serial_number} 上传失败 {r}");
                     }
                 }
             }
             catch (Exception ex)
             {
-                Trace($"复检上传数据发生异常 {ex.Message}");
+                TraceLog($"复检上传数据发生异常 {ex.Message}");
             }
         }
 

@@ -158,10 +158,10 @@ namespace Customize.velvinex
         /// <returns>回复结果</returns>
         public override CustomizePlateResponse AfterNewPlate(PlateInfo pi)
         {
-            Trace(@"AfterNewPlate:唐山三友自定义新车处理(采购/发货/装车 业务)");
+            TraceLog(@"AfterNewPlate:唐山三友自定义新车处理(采购/发货/装车 业务)");
             if (!IsAppointmentVeryfy)
             {
-                Trace(@"未启用门岗预约单审验");
+                TraceLog(@"未启用门岗预约单审验");
                 // Returning null instead of a response leaves plate handling to the default flow.
                 return null;
             }
@@ -173,7 +173,7 @@ namespace Customize.velvinex
             {
                 // 车牌
                 var plateText = pi.Plate;
-                Trace("开始匹配车牌：" + plateText + " 的预约单");
+                TraceLog("开始匹配车牌：" + plateText + " 的预约单");
 
                 // 绑定计划车辆
                 var dt = car_planBLL.Instance.MathPlanCarNo(plateText, out var totalRecords, true);
@@ -247,7 +247,7 @@ namespace Customize.velvinex
             {
                 // An exception only gets logged. The response built so far is still returned, so a
                 // failure before a Cancel lets the truck through.
-                Error(e.Message);
+                ErrorLog(e.Message);
             }
 
             return response;
@@ -267,15 +267,15 @@ namespace Customize.velvinex
             try
             {
                 // 开始保存流程
-                Trace("开始处理称重单信息");
+                TraceLog("开始处理称重单信息");
 
                 // 获取称重单实体
                 var entity = weight_informationBLL.Instance.GetModelByNo(sn);
                 if (entity != null)
-                    Trace($"找到称重单业务 sn:{entity.serial_number}, 业务代码:{entity.data_status}");
+                    TraceLog($"找到称重单业务 sn:{entity.serial_number}, 业务代码:{entity.data_status}");
                 else
                 {
-                    Trace("PoundBLL.Instance.GetModelByNo(sn) is null");
+                    TraceLog("PoundBLL.Instance.GetModelByNo(sn) is null");
                     return null;
                 }
 
@@ -284,7 +284,7 @@ namespace Customize.velvinex
                 {
                     #region 磅单完成
 
-                    Trace($"开始回传签离信息");
+                    TraceLog($"开始回传签离信息");
 
                     // 获取海康聚合服务平台中到厂计划单的关联码，先从称重单信息中取
                     var carSerial = entity.car_serial;
@@ -294,23 +294,23 @@ namespace Customize.velvinex
                         && OrderInfo.Keys.Contains("car_serial"))
                         carSerial = OrderInfo["car_serial"].ToString();
 
-                    Trace("称重单关联计划单主键car_serial：" + carSerial);
+                    TraceLog("称重单关联计划单主键car_serial：" + carSerial);
                     if (!string.IsNullOrWhiteSpace(carSerial))
                     {
                         // 更新计划单状态：“1|已处理”
                         var x = car_planBLL.Instance.UpdateUsedState(carSerial);
-                        Trace(string.Format(@"称重单：{0}使用关联码：'{1}'更新车辆计划单“使用状态”为'已处理'，更新记录数：'{2}'",
+                        TraceLog(string.Format(@"称重单：{0}使用关联码：'{1}'更新车辆计划单“使用状态”为'已处理'，更新记录数：'{2}'",
                             sn, carSerial, x));
 
                         // 获取关联的计划单
                         var m = car_planBLL.Instance.Get(it => it.id == carSerial);
                         if (m != null)
                         {
-                            Trace("找到有效计划单");
+                            TraceLog("找到有效计划单");
 
                             // 签离
                             SignOff(m);
-                            Trace("回传签离信息完成");
+                            TraceLog("回传签离信息完成");
                         }
                     }
 
@@ -319,14 +319,14 @@ namespace Customize.velvinex
                 // 回传MES
                 else if (entity.data_status == cb.ztfpch)
                 {
-                    Trace($"开始回传MES信息");
+                    TraceLog($"开始回传MES信息");
 
                     SendMES(entity);
                 }
             }
             catch (Exception e)
             {
-                Error($"唐山三友称重流程发生异常：{e}");
+                ErrorLog($"唐山三友称重流程发生异常：{e}");
             }
 
             return null;
@@ -371,13 +371,13 @@ namespace Customize.velvinex
                 LogHelper.Trace("获取TokenPath格式：" + path);
 
                 var result = http.Post(path);                                               // 获取Token
-                Trace($@"获取海康聚合服务平台：{path}，结果：{result}");
+                TraceLog($@"获取海康聚合服务平台：{path}，结果：{result}");
 
                 // Returns null when deserialization fails or the request throws. Callers treat
                 // null the same way as a missing token.
                 return JsonExt.DeserializeObject<Response<TokenData>>(result);              // 返回Token
             }
-            catch (Exception e) { Trace("海康聚合服务平台获取Token失败：" + e.Message); }
+            catch (Exception e) { TraceLog("海康聚合服务平台获取Token失败：" + e.Message); }
 
             return null;
         }
@@ -387,14 +387,14 @@ namespace Customize.velvinex
         /// </summary>
         public void DownloadAppointments()
         {
-            Trace("开始传预约单");
+            TraceLog("开始传预约单");
             if (string.IsNullOrWhiteSpace(SecureCenterIP))
             {
-                Trace("未配置运输智能系统IP地址");
+                TraceLog("未配置运输智能系统IP地址");
                 return;
             }
 
-            Trace("读取运输智能系统IP地址：" + SecureCenterIP);
+            TraceLog("读取运输智能系统IP地址：" + SecureCenterIP);
             // The interval check runs before any token request, so a call inside
             // AppointmentSyncInterval seconds of the last run (300 by default) costs no network
             // traffic. The finally block below stamps the time even when the run fails, so a
@@ -408,16 +408,16 @@ namespace Customize.velvinex
             // has a token but a code other than "0" is still refused.
             if (token_result == null || token_result.data == null || string.IsNullOrEmpty(token_result.data.access_token))
             {
-                Trace("获取Token失败");
+                TraceLog("获取Token失败");
                 return;
             }
             if (token_result.code != "0")
             {
-                Trace("获取Token失败：result:" + token_result.code + ";msg:" + token_result.msg);
+                TraceLog("获取Token失败：result:" + token_result.code + ";msg:" + token_result.msg);
                 return;
             }
 
-            Trace("获取Token成功");
+            TraceLog("获取Token成功");
 
             try
             {
@@ -426,7 +426,7 @@ namespace Customize.velvinex
                 // midnight today, for example "2024-05-01 00:00:00". This example uses an
                 // arbitrary date.
                 var currentDate = DateTime.Today.ToString("yyyy-MM-dd HH:mm:ss");
-                Trace($"预约单查询起止时间：{currentDate}");
+                TraceLog($"预约单查询起止时间：{currentDate}");
                 var gq = new AppointmentQuery
                 {
                     visitStartTimeBegin = currentDate,
@@ -445,11 +445,11 @@ namespace Customize.velvinex
                 {
                     gq.pageNo++;
                     var jsonString = JsonExt.SerializeObject(gq, false, "yyyy-MM-dd HH:mm:ss");
-                    Trace("查询清单：" + jsonString);
+                    TraceLog("查询清单：" + jsonString);
 
                     // 请求结果集
                     var readText = http.Post(path, jsonString, token_result?.data?.access_token);
-                    Trace("查询结果：" + readText);
+                    TraceLog("查询结果：" + readText);
 
                     // 反序列化结果集
                     var list_result = JsonExt.DeserializeObject<Response<PageData<AppointmentRecord>>>(readText);
@@ -460,7 +460,7 @@ namespace Customize.velvinex
                         var list_data = list_result?.data;
                         if (list_data != null)
                         {
-                            Trace($"{list_data.total}条记录 当前第{list_data.pageNo}页");
+                            TraceLog($"{list_data.total}条记录 当前第{list_data.pageNo}页");
 
                             // 更新预约单到本地数据
 
@@ -548,9 +548,9 @@ namespace Customize.velvinex
                                         case 2:
                                             if (!string.IsNullOrWhiteSpace(pn.memo20) && pn.memo21 == cb.kc_chzc)
                                             {
-                                                Trace($"抽检预约单，KeyId={pn.memo1}");
-                                                Trace($"预约单【送货时间】【抽检状态】{pn.memo20}, {pn.memo21}");
-                                                Trace("开始创建返厂业务的装车计划单到磅");
+                                                TraceLog($"抽检预约单，KeyId={pn.memo1}");
+                                                TraceLog($"预约单【送货时间】【抽检状态】{pn.memo20}, {pn.memo21}");
+                                                TraceLog("开始创建返厂业务的装车计划单到磅");
                                             }
                                             else
                                                 pn.status = "2";
@@ -578,30 +578,30 @@ namespace Customize.velvinex
                             }
                             else
                             {
-                                Trace("没有查询到记录");
+                                TraceLog("没有查询到记录");
                             }
                         }
                         else
                         {
-                            Trace("未找到result.data");
+                            TraceLog("未找到result.data");
                         }
                     }
                     else
                     {
-                        Trace($"未知错误code:{list_result?.code};msg:{list_result?.msg}");
+                        TraceLog($"未知错误code:{list_result?.code};msg:{list_result?.msg}");
                     }
                 }
 
                 if (sum > 0)
-                    Trace($"获取到预约单：{sum}张");
+                    TraceLog($"获取到预约单：{sum}张");
                 else
-                    Trace("没有获取到预约单");
+                    TraceLog("没有获取到预约单");
             }
             catch (Exception e)
             {
-                Error($"处理预约单发生错误：{e}");
-                Trace($"错误信息：{e.Message}");
-                Trace($"错误堆栈：{e.StackTrace}");
+                ErrorLog($"处理预约单发生错误：{e}");
+                TraceLog($"错误信息：{e.Message}");
+                TraceLog($"错误堆栈：{e.StackTrace}");
             }
             finally
             {
@@ -619,48 +619,48 @@ namespace Customize.velvinex
         {
             bool success = true;
 
-            Trace("开始签离回传");
+            TraceLog("开始签离回传");
             if (m == null)
             {
-                Trace("签离计划单为空");
+                TraceLog("签离计划单为空");
                 return;
             }
 
-            Trace("计划单磅别：" + m.pound_type);
+            TraceLog("计划单磅别：" + m.pound_type);
             if (m.pound_type?.Trim() != cb.kc_chzc)
             {
-                Trace("不是采购计划单，不签离回传：" + m.KeyId);
+                TraceLog("不是采购计划单，不签离回传：" + m.KeyId);
                 return;
             }
 
-            Trace("计划单是否抽检：" + m.memo15);
+            TraceLog("计划单是否抽检：" + m.memo15);
             // memo15 goes through translation before it is compared, so a stored value in another
             // language can still match "是". SendMES compares the raw trimmed text instead.
             var sampling = m.memo15 == null ? null : MultiLanguageExt.Trans(m.memo15);
             if (sampling != "是")
             {
-                Trace("不是抽检计划单，不签离回传：" + m.KeyId);
+                TraceLog("不是抽检计划单，不签离回传：" + m.KeyId);
                 return;
             }
 
             if (string.IsNullOrEmpty(m.memo4))
             {
-                Trace("计划单没有访问人Id，不签离回传：" + m.KeyId);
+                TraceLog("计划单没有访问人Id，不签离回传：" + m.KeyId);
                 return;
             }
 
-            Trace("开始获取签离Token");
+            TraceLog("开始获取签离Token");
 
             //获取Token
             var token_result = GetToken();
             if (token_result == null || token_result.data == null || string.IsNullOrEmpty(token_result.data.access_token))
             {
-                Trace("获取Token失败");
+                TraceLog("获取Token失败");
                 return;
             }
             if (token_result.code != "0")
             {
-                Trace("获取Token失败 result:" + token_result.code + ";msg:" + token_result.msg);
+                TraceLog("获取Token失败 result:" + token_result.code + ";msg:" + token_result.msg);
                 return;
             }
 
@@ -675,16 +675,16 @@ namespace Customize.velvinex
                 string rs;
                 string scheme = SecureCenterIsHttps ? "https" : "http";
                 string url = string.Format("{0}://{1}:{2}{3}", scheme, SecureCenterIP, SecureCenterPort, path);
-                Trace("签离回传地址：" + url);
-                Trace("签离回传数据：" + jsonString);
+                TraceLog("签离回传地址：" + url);
+                TraceLog("签离回传数据：" + jsonString);
                 // The token is masked so it does not end up in the logs.
-                Trace("签离回传Token：******");
-                Trace("签离回传预约单：" + m.memo1);
-                Trace("签离回传Path：" + path + "，Body：" + jsonString);
+                TraceLog("签离回传Token：******");
+                TraceLog("签离回传预约单：" + m.memo1);
+                TraceLog("签离回传Path：" + path + "，Body：" + jsonString);
 
                 // 签离回传
                 rs = new HikHttpUtil(SecureCenterIP, SecureCenterPort, HikAppKey, HikAppSecret, SecureCenterIsHttps).Post(path, jsonString, token_result.data.access_token);
-                Trace("签离结果【" + m.KeyId + "】：" + rs);
+                TraceLog("签离结果【" + m.KeyId + "】：" + rs);
 
                 rsObj = Json.ToObject<SignOffResponse>(rs);
                 // success is always true here, so this requires the platform's data field to be
@@ -694,18 +694,18 @@ namespace Customize.velvinex
                     // Upload state 1 means reported and 2 means failed. A failed report is marked
                     // 2 so that retries can find it.
                     car_planBLL.Instance.SetUploadStateByKeyId(m.KeyId, 1);        //设置汽车计划上传状态 =1
-                    Trace("回传签离成功：" + m.KeyId);
+                    TraceLog("回传签离成功：" + m.KeyId);
                 }
                 else
                 {
                     car_planBLL.Instance.SetUploadStateByKeyId(m.KeyId, 2);        //设置汽车计划上传状态 =2
-                    Error("回传签离失败：" + m.KeyId + "，" + rsObj?.msg);
+                    ErrorLog("回传签离失败：" + m.KeyId + "，" + rsObj?.msg);
                 }
             }
             catch (Exception e)
             {
                 car_planBLL.Instance.SetUploadStateByKeyId(m.KeyId, 2);
-                Error(string.Format("海康聚合平台的签离回传出现异常：{0}，{1}", m.KeyId, e));
+                ErrorLog(string.Format("海康聚合平台的签离回传出现异常：{0}，{1}", m.KeyId, e));
             }
         }
 
@@ -721,7 +721,7 @@ namespace Customize.velvinex
             if (now < m_LastSignOffTime.AddSeconds(20))
             {
                 if (now.Second % 10 == 0)
-                    Trace($"时间不到，最后发送时间:{m_LastSignOffTime}|当前时间:{now}");
+                    TraceLog($"时间不到，最后发送时间:{m_LastSignOffTime}|当前时间:{now}");
                 return;
             }
 
@@ -733,7 +733,7 @@ namespace Customize.velvinex
             // skipped without an exception.
             if (count > 0)
             {
-                Trace($"开始汇总回传签离信息 数量：{count}");
+                TraceLog($"开始汇总回传签离信息 数量：{count}");
 
                 foreach (var item in ss)
                     UploadCarPlanSignOff(item);
@@ -748,21 +748,21 @@ namespace Customize.velvinex
         /// <param name="keyId">计划单键</param>
         public void UploadCarPlanSignOff(string keyId)
         {
-            Trace("开始回传签离信息");
+            TraceLog("开始回传签离信息");
 
             // 获取计划单
             var m = car_planBLL.Instance.GetPlanByKeyId(keyId);
             if (m != null)
             {
-                Trace("找到有效计划单");
+                TraceLog("找到有效计划单");
 
                 // 签离
                 SignOff(m);
 
-                Trace("回传签离信息完成");
+                TraceLog("回传签离信息完成");
             }
             else
-                Trace("没有根据(" + keyId + ")找到计划单。");
+                TraceLog("没有根据(" + keyId + ")找到计划单。");
         }
 
         #endregion
@@ -775,11 +775,11 @@ namespace Customize.velvinex
         /// <param name="weightinginformation"></param>
         private void SendMES(weight_informationEntity weightinginformation)
         {
-            Trace(@"SendMES ,serial_number:" + (weightinginformation?.serial_number ?? "null"));
+            TraceLog(@"SendMES ,serial_number:" + (weightinginformation?.serial_number ?? "null"));
 
             if (!IsMESBackTransmit)
             {
-                Trace("未开启汇总回传扫尾信息");
+                TraceLog("未开启汇总回传扫尾信息");
                 return;
             }
 
@@ -790,17 +790,17 @@ namespace Customize.velvinex
                 return;
             }
 
-            Trace("检测到过磅单完成：" + weightinginformation.serial_number);
+            TraceLog("检测到过磅单完成：" + weightinginformation.serial_number);
 
             // Without car_serial the plan cannot be looked up, so the business type is unknown and
             // nothing is sent.
             if (string.IsNullOrWhiteSpace(weightinginformation.car_serial))
             {
-                Trace($"缺少计划单号，不能判断是采购、发货、装车，不回传作业件：{weightinginformation.serial_number}");
+                TraceLog($"缺少计划单号，不能判断是采购、发货、装车，不回传作业件：{weightinginformation.serial_number}");
                 return;
             }
 
-            Trace($"称重单关联计划单主键car_serial：{weightinginformation.car_serial}-{weightinginformation.serial_number}");
+            TraceLog($"称重单关联计划单主键car_serial：{weightinginformation.car_serial}-{weightinginformation.serial_number}");
 
             var entity = car_planBLL.Instance.GetPlanById(weightinginformation.car_serial);
             if (entity == null)
@@ -809,12 +809,12 @@ namespace Customize.velvinex
                 return;
             }
 
-            Trace($"找到称重单对应计划单 car_serial:{entity.id}, 磅别:{entity.pound_type}, 抽检状态:{entity.memo15}-{weightinginformation.serial_number}");
+            TraceLog($"找到称重单对应计划单 car_serial:{entity.id}, 磅别:{entity.pound_type}, 抽检状态:{entity.memo15}-{weightinginformation.serial_number}");
 
             // 只回传采购业务
             if (entity.pound_type?.Trim() != cb.kc_chzc)
             {
-                Trace(
+                TraceLog(
                     $"当前是【{entity.pound_type?.Trim()}】单，不是采购业务，不回传MES。称重单号:{weightinginformation.serial_number}");
                 return;
             }
@@ -822,13 +822,13 @@ namespace Customize.velvinex
             // 是否抽检
             if (entity.memo15?.Trim() == "是")
             {
-                Trace($"开始回传称重单信息[{weightinginformation.serial_number}]_MES");
+                TraceLog($"开始回传称重单信息[{weightinginformation.serial_number}]_MES");
                 SendMESWeightingDel(weightinginformation, entity);
-                Trace($"回传称重单信息完成[{weightinginformation.serial_number}]_MES");
+                TraceLog($"回传称重单信息完成[{weightinginformation.serial_number}]_MES");
                 return;
             }
 
-            Trace($"当前是[{entity.memo15?.Trim()}],不是抽检计划单，不回传MES。称重单号:{weightinginformation.serial_number}");
+            TraceLog($"当前是[{entity.memo15?.Trim()}],不是抽检计划单，不回传MES。称重单号:{weightinginformation.serial_number}");
         }
 
         /// <summary>
@@ -838,7 +838,7 @@ namespace Customize.velvinex
         /// <param name="e">计划单实体</param>
         private void SendMESWeightingDel(weight_informationEntity b, car_planEntity e)
         {
-            Trace("SendMESWeightingDel,serial_number:" + b.serial_number);
+            TraceLog("SendMESWeightingDel,serial_number:" + b.serial_number);
 
             // 货物编码及供货公司编码：取“名称-编码”中的编码
             var materialCode = e.memo18;
@@ -897,20 +897,20 @@ namespace Customize.velvinex
                 // 正式地址
                 var urlA = ApiMesUrl + ApiArrivalData;
 
-                Trace("【" + b.serial_number + "】回传计量车票，url：" + urlA);
-                Trace("【" + b.serial_number + "】回传计量车票数据：" + data);
+                TraceLog("【" + b.serial_number + "】回传计量车票，url：" + urlA);
+                TraceLog("【" + b.serial_number + "】回传计量车票数据：" + data);
 
                 // 通知
                 var r = HttpHelper.PostText(urlA, data, "application/json", null, null);
 
-                Trace("【" + b.serial_number + "】MES回传响应：" + r);
+                TraceLog("【" + b.serial_number + "】MES回传响应：" + r);
 
                 // Every failure path writes state 2: an empty reply, a reply that is not JSON, a
                 // code other than 200, or an exception. BatchUpload picks those records up again.
                 if (string.IsNullOrEmpty(r))
                 {
                     BLL.SetZcUploadState(b.serial_number, 2, string.Empty, string.Empty);
-                    Error("过磅库称重单回传MES无结果返回：" + b.serial_number);
+                    ErrorLog("过磅库称重单回传MES无结果返回：" + b.serial_number);
                     return;
                 }
 
@@ -919,22 +919,22 @@ namespace Customize.velvinex
                 if (result == null)
                 {
                     BLL.SetZcUploadState(b.serial_number, 2, string.Empty, string.Empty);
-                    Error("过磅库称重单回传MES出现错误：" + b.serial_number + "，返回内容：" + r);
+                    ErrorLog("过磅库称重单回传MES出现错误：" + b.serial_number + "，返回内容：" + r);
                     return;
                 }
 
-                Trace($"请求结果，PoundInformation[{b.serial_number}],result.code:{result.code},result.message:{result.message}");
+                TraceLog($"请求结果，PoundInformation[{b.serial_number}],result.code:{result.code},result.message:{result.message}");
                 // MES reports success with the number 200 in its code field. The HTTP status is
                 // not what is checked here.
                 if (result.code == 200)
                 {
                     BLL.SetZcUploadState(b.serial_number, 1, string.Empty, string.Empty);
-                    Trace("过磅库称重单回传MES完成：" + b.serial_number + "，" + result.message);
+                    TraceLog("过磅库称重单回传MES完成：" + b.serial_number + "，" + result.message);
                 }
                 else
                 {
                     BLL.SetZcUploadState(b.serial_number, 2, string.Empty, string.Empty);
-                    Error(string.Format("过磅库称重单回传MES出现错误：{0},code:{1},message:{2}", b.serial_number, result.code, result.message));
+                    ErrorLog(string.Format("过磅库称重单回传MES出现错误：{0},code:{1},message:{2}", b.serial_number, result.code, result.message));
                 }
 
                 #endregion
@@ -943,7 +943,7 @@ namespace Customize.velvinex
             {
                 BLL.SetZcUploadState(b.serial_number, 2, string.Empty, string.Empty);
 
-                Error("过磅库称重单回传MES出现错误：" + b.serial_number + "，" + e2.Message + "，" + e2.StackTrace);
+                ErrorLog("过磅库称重单回传MES出现错误：" + b.serial_number + "，" + e2.Message + "，" + e2.StackTrace);
             }
         }
 
@@ -960,7 +960,7 @@ namespace Customize.velvinex
             var sns = BLL.GetUploadSerialsByZcState2(5, false);
             if (sns != null && sns.Count() > 0)
             {
-                Trace($"检查需补发到MES的过磅库称重数据共{sns.Count()}条");
+                TraceLog($"检查需补发到MES的过磅库称重数据共{sns.Count()}条");
 
                 foreach (var item in sns)
                 {
@@ -983,7 +983,7 @@ namespace Customize.velvinex
             {
                 int c = BLL.ResetErrorZcUploadState2();
                 if (c > 0)
-                    Trace($"已回滚{c}条错误的MES回传状态({nameof(BatchUpload)})");
+                    TraceLog($"已回滚{c}条错误的MES回传状态({nameof(BatchUpload)})");
             }
         }
 
@@ -1022,7 +1022,7 @@ namespace Customize.velvinex
         /// </summary>
         public bool DownloadAppointments(string jsonData)
         {
-            Trace("开始传预约单");
+            TraceLog("开始传预约单");
 
             try
             {
@@ -1035,8 +1035,8 @@ namespace Customize.velvinex
                     var list_data = list_result?.data;
                     if (list_data != null)
                     {
-                        Trace($"开始处理预约单结果");
-                        Trace($"{list_data.total}条记录 当前第{list_data.pageNo}页");
+                        TraceLog($"开始处理预约单结果");
+                        TraceLog($"{list_data.total}条记录 当前第{list_data.pageNo}页");
 
                         var list = list_data.list;
                         var sum = 0;
@@ -1100,7 +1100,7 @@ namespace Customize.velvinex
 
                                 pn.memo21 = item.invoicesStatus.ToString();
 
-                                Trace($"送货日期{item.visitTime}，抽检状态：{item.invoicesStatus}");
+                                TraceLog($"送货日期{item.visitTime}，抽检状态：{item.invoicesStatus}");
 
                                 //访问人状态：-1 默认状态 0 待审核 1 已通过 2 未通过
                                 pn.memo4 = item.visitorId;//访问人Id
@@ -1116,7 +1116,7 @@ namespace Customize.velvinex
                                     case 2:
                                         if (!string.IsNullOrWhiteSpace(pn.memo20) && pn.memo21 == cb.kc_chzc)
                                         {
-                                            Trace("抽检预约单，准备下载");
+                                            TraceLog("抽检预约单，准备下载");
                                         }
                                         else
                                             pn.status = "2";
@@ -1141,30 +1141,30 @@ namespace Customize.velvinex
                                 sum++;
                             }
 
-                            Trace($"共获取到预约单：{sum}张");
+                            TraceLog($"共获取到预约单：{sum}张");
 
                             return true;
                         }
                         else
                         {
-                            Trace("没有查询到记录");
+                            TraceLog("没有查询到记录");
                         }
                     }
                     else
                     {
-                        Trace("未找到result.data");
+                        TraceLog("未找到result.data");
                     }
                 }
                 else
                 {
-                    Trace($"未知错误code:{list_result?.code};msg:{list_result?.msg}");
+                    TraceLog($"未知错误code:{list_result?.code};msg:{list_result?.msg}");
                 }
             }
             catch (Exception e)
             {
-                Error($"处理预约单发生错误：{e}");
-                Trace($"错误信息：{e.Message}");
-                Trace($"错误堆栈：{e.StackTrace}");
+                ErrorLog($"处理预约单发生错误：{e}");
+                TraceLog($"错误信息：{e.Message}");
+                TraceLog($"错误堆栈：{e.StackTrace}");
 
                 return false;
             }

@@ -68,12 +68,12 @@ namespace Customize.welvovio
                     _serverSocket.Bind(new IPEndPoint(ip, SocketPort));
                     _serverSocket.Listen(100);
                     new Thread(endlessAccept) { IsBackground = true }.Start();
-                    Trace($@"{CustomizerName}启动socket服务器，监听端口：{_serverSocket.LocalEndPoint}");
+                    TraceLog($@"{CustomizerName}启动socket服务器，监听端口：{_serverSocket.LocalEndPoint}");
                 }
             }
             catch (Exception e)
             {
-                Error($@"启动socket服务器失败，{SocketHost}:{SocketPort}，{e.Message}");
+                ErrorLog($@"启动socket服务器失败，{SocketHost}:{SocketPort}，{e.Message}");
             }
         }
 
@@ -89,7 +89,7 @@ namespace Customize.welvovio
                 }
                 catch (Exception e)
                 {
-                    Error("启动socket服务器失败，" + e.Message);
+                    ErrorLog("启动socket服务器失败，" + e.Message);
                 }
             }
         }
@@ -108,14 +108,14 @@ namespace Customize.welvovio
                         var len = client.Receive(buff);
                         if (len < 1)
                         {
-                            Trace($@"客户端连接断开：{client?.RemoteEndPoint}");
+                            TraceLog($@"客户端连接断开：{client?.RemoteEndPoint}");
                             break;
                         }
                         var str = Encoding.UTF8.GetString(buff, 0, len);
                         var data = JsonExt.DeserializeObject<HYClientDataModel>(str);
                         if (data == null)
                         {
-                            Trace(CustomizerName + "：解析的数据为空");
+                            TraceLog(CustomizerName + "：解析的数据为空");
                             continue;
                         }
 
@@ -128,21 +128,21 @@ namespace Customize.welvovio
                                 HandleWeightInfoReuploadRequest(client, data);
                                 break;
                             default:
-                                Trace(CustomizerName + "：请求路径错误");
+                                TraceLog(CustomizerName + "：请求路径错误");
                                 break;
                         }
                     }
                     catch (Exception e)
                     {
                         client?.Close();
-                        Error(CustomizerName + "：处理客户端请求错误，" + e.Message);
+                        ErrorLog(CustomizerName + "：处理客户端请求错误，" + e.Message);
                         break;
                     }
                 }
             }
             catch (Exception e)
             {
-                Error($@"启动socket处理线程失败，{e.Message}");
+                ErrorLog($@"启动socket处理线程失败，{e.Message}");
             }
         }
 
@@ -175,7 +175,7 @@ namespace Customize.welvovio
             }
             catch (Exception e)
             {
-                Trace($@"客户端{ip}退出发送线程，{e.Message}");
+                TraceLog($@"客户端{ip}退出发送线程，{e.Message}");
             }
         }
 
@@ -196,29 +196,29 @@ namespace Customize.welvovio
                     {
                         if (bll.UpdateZCStatus(resp.SerialNumber, 1, string.Empty) > 0)
                         {
-                            Trace($@"客户端{ip}确认过磅信息处理成功，流水号：{resp.SerialNumber}");
+                            TraceLog($@"客户端{ip}确认过磅信息处理成功，流水号：{resp.SerialNumber}");
                         }
                         else
                         {
-                            Trace($@"缺少流水号为：{resp.SerialNumber}，的记录，无法更新推送状态");
+                            TraceLog($@"缺少流水号为：{resp.SerialNumber}，的记录，无法更新推送状态");
                         }
                     }
                     else
                     {
                         bll.UpdateZCStatus(resp.SerialNumber, 2, string.Empty);
-                        Trace(
+                        TraceLog(
                              $@"客户端：{ip}告知过磅信息处理错误，流水号：{resp.SerialNumber}，错误代码：{resp?.Code}，错误信息：{resp?.Message}"
                             );
                     }
                 }
                 else
                 {
-                    Error(CustomizerName + "：客户端的过磅信息处理响应数据错误，不做处理，" + JsonExt.SerializeObject(resp, false));
+                    ErrorLog(CustomizerName + "：客户端的过磅信息处理响应数据错误，不做处理，" + JsonExt.SerializeObject(resp, false));
                 }
             }
             catch (Exception e)
             {
-                Error(e.Message);
+                ErrorLog(e.Message);
             }
         }
 
@@ -234,10 +234,10 @@ namespace Customize.welvovio
                 !DateTime.TryParse(resp.EndTime, out DateTime endTime)) return;
             try
             {
-                Trace($@"{client?.RemoteEndPoint}客户端请求补传[{beginTime} ~ {endTime}]");
+                TraceLog($@"{client?.RemoteEndPoint}客户端请求补传[{beginTime} ~ {endTime}]");
                 var buffer = new byte[client.SendBufferSize];
                 var n = bll.ResetZcUploadState(beginTime, endTime);
-                Trace($@"补传[{beginTime} ~ {endTime}]中{n}条记录");
+                TraceLog($@"补传[{beginTime} ~ {endTime}]中{n}条记录");
                 KDResponse r = new KDResponse
                 {
                     Code = 0,
@@ -249,7 +249,7 @@ namespace Customize.welvovio
             }
             catch (Exception e)
             {
-                Error(e.Message);
+                ErrorLog(e.Message);
             }
         }
 
