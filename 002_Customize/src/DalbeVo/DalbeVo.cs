@@ -52,7 +52,7 @@ namespace Customize.DalbeVo
                 "car_number",           "variety",             "gross_weight",         "tare_weight",          "net_weight",
                 "memo11",               "memo12",              "memo13",               "memo14",               "memo15", "memo16","memo17"
             };
-            var affectRows = SetFieldDefinition(fields);
+            var affectRows = FieldDefinitionBLL.Instance.SetDisplay(fields);
 
             Dictionary<string, string> dicRename = new Dictionary<string, string>
             {

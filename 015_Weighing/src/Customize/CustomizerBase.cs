@@ -483,6 +483,14 @@ namespace Customize
 		public virtual void AfterWeighDataDeleted(string serialNumber)
 		{
 		}
+		// Called before the weigh record is written; the settings dialog defaults to SettingForm.
+		public virtual void DataProcessBeforSaving(Dictionary<string, object> dic)
+		{
+		}
+		public virtual void ShowSettingDialog()
+		{
+			SettingForm?.ShowDialog();
+		}
 		/// <summary>
 		/// 处理称重数据事件
 		/// </summary>
