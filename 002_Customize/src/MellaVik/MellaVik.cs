@@ -278,12 +278,12 @@ namespace Customize.MellaVik
                             }
                             else
                             {
-                                return base.ErrorLog(msg);
+                                return base.Error(msg);
                             }
                         }
                         else
                         {
-                            return base.ErrorLog(model?.message);
+                            return base.Error(model?.message);
                         }
                     }                    
                 }
@@ -292,7 +292,7 @@ namespace Customize.MellaVik
                     LogHelper.Error("API工单生成异常", ex);
                 }
                 // Reached after an exception or an empty response body.
-                return base.ErrorLog("api工单生成异常");
+                return base.Error("api工单生成异常");
             }
             /// <summary>
             /// 查询考勤工号对应的通行结果
@@ -337,17 +337,17 @@ namespace Customize.MellaVik
                                 }
                                 else
                                 {
-                                    return base.ErrorLog(msg);
+                                    return base.Error(msg);
                                 }
                             }                            
                             // Also reached when data mentions varietyCode but does not parse. The
                             // result is then an error with the service message.
-                            return base.ErrorLog(model?.message);
+                            return base.Error(model?.message);
                         }
                     }
                     else
                     {
-                        return base.ErrorLog("无对应的车牌预设");
+                        return base.Error("无对应的车牌预设");
                     }
 
                 }
@@ -356,7 +356,7 @@ namespace Customize.MellaVik
                     LogHelper.Error("请求考勤API异常", ex);
                 }
 
-                return base.ErrorLog($"api网络异常");
+                return base.Error($"api网络异常");
             }
            
            

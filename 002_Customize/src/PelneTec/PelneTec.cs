@@ -527,7 +527,7 @@ namespace Customize.PelneTec
                         }
                         else
                         {
-                            return ErrorLog(r.Stat);
+                            return Error(r.Stat);
                         }
                     }
                 }
@@ -537,7 +537,7 @@ namespace Customize.PelneTec
                 }
                 // Reached when the reply is empty or an exception was thrown; both are reported as
                 // a failed connection to the order server.
-                return ErrorLog("订单服务器连接失败");
+                return Error("订单服务器连接失败");
             }
 
             /// <summary>
@@ -567,7 +567,7 @@ namespace Customize.PelneTec
                         }
                         else
                         {
-                            return ErrorLog(r.Stat);
+                            return Error(r.Stat);
                         }
                     }
                 }
@@ -576,7 +576,7 @@ namespace Customize.PelneTec
                     LogHelper.Error("订单信息：", ex);
                 }
 
-                return ErrorLog("订单服务器连接失败");
+                return Error("订单服务器连接失败");
             }
 
             /// <summary>
@@ -611,7 +611,7 @@ namespace Customize.PelneTec
                         }
                         else
                         {
-                            return ErrorLog($"事件发送失败:{result}");
+                            return Error($"事件发送失败:{result}");
                         }
                     }
                 }
@@ -620,7 +620,7 @@ namespace Customize.PelneTec
                     LogHelper.Error("上下磅事件发送异常", ex);
                 }
 
-                return ErrorLog("上下事件发送失败");
+                return Error("上下事件发送失败");
             }
 
 
@@ -638,7 +638,7 @@ namespace Customize.PelneTec
                     var w = weight_informationBLL.Instance.Get(_ => _.serial_number == serialNumber);
                     if (w == null)
                     {
-                        return ErrorLog("称重记录不存在");
+                        return Error("称重记录不存在");
                     }
 
                     WeightModel model = new WeightModel();
@@ -691,7 +691,7 @@ namespace Customize.PelneTec
                         }
                         else
                         {
-                            return ErrorLog($"称重结果发送失败:({r.Stat})");
+                            return Error($"称重结果发送失败:({r.Stat})");
                         }
                     }
                 }
@@ -700,7 +700,7 @@ namespace Customize.PelneTec
                     LogHelper.Error("过磅完成事件发送异常", ex);
                 }
 
-                return ErrorLog("过磅完成事件发送失败");
+                return Error("过磅完成事件发送失败");
             }
 
 

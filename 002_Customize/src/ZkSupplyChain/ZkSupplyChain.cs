@@ -119,7 +119,7 @@ namespace Customize.ZkSupplyChain
                         }
                         else
                         {
-                            return ErrorLog(returnModel?.message);
+                            return Error(returnModel?.message);
                         }
                     }
                 }
@@ -127,7 +127,7 @@ namespace Customize.ZkSupplyChain
                 {
                     LogHelper.Error($"中控供应链-获取任务id", e);
                 }
-                return ErrorLog("获取任务id失败");
+                return Error("获取任务id失败");
             }
             /// <summary>
             /// 计量成功后调用
@@ -141,7 +141,7 @@ namespace Customize.ZkSupplyChain
                     // The weighing record is found by serial number. Without it nothing is sent.
                     var flowEntity = weight_informationBLL.Instance.Get(item => item.serial_number == serialNumber);
                     if (flowEntity == null)
-                        return ErrorLog("称重记录不存在");
+                        return Error("称重记录不存在");
 
                     // The defaults describe the first weighing: gross pound number, first weight,
                     // actionId "1" and the "上磅" event.
@@ -187,7 +187,7 @@ namespace Customize.ZkSupplyChain
                         }
                         else
                         {
-                            return ErrorLog(returnModel?.message);
+                            return Error(returnModel?.message);
                         }
                     }
                 }
@@ -195,7 +195,7 @@ namespace Customize.ZkSupplyChain
                 {
                     LogHelper.Error($"中控供应链-进厂批次订单校验失败", e);
                 }
-                return ErrorLog("进厂出场申请推送信息失败");
+                return Error("进厂出场申请推送信息失败");
             }
         }
 

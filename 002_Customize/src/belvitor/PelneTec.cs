@@ -342,7 +342,7 @@ namespace Customize.belvitor
 
                         }
 
-                        return ErrorLog(retModel.Stat, null);
+                        return Error(retModel.Stat, null);
                     }
 
 
@@ -352,7 +352,7 @@ namespace Customize.belvitor
                     LogHelper.Error("获取任务失败:", ex);
                 }
 
-                return ErrorLog("获取任务失败:", null);
+                return Error("获取任务失败:", null);
             }
             #endregion
             /// <summary>
@@ -377,7 +377,7 @@ namespace Customize.belvitor
 
                         }
 
-                        return ErrorLog(retModel.Stat, null);
+                        return Error(retModel.Stat, null);
                     }
                 }
                 catch (Exception ex)
@@ -385,7 +385,7 @@ namespace Customize.belvitor
                     LogHelper.Error("检验车辆任务失败!", ex);
                 }
 
-                return ErrorLog("获取任务失败:", null);
+                return Error("获取任务失败:", null);
             }
 
 
@@ -418,7 +418,7 @@ namespace Customize.belvitor
 
                         }
 
-                        return ErrorLog("请求失败,返回失败的数据为" + result, null);
+                        return Error("请求失败,返回失败的数据为" + result, null);
                     }
                 }
                 catch (Exception ex)
@@ -426,7 +426,7 @@ namespace Customize.belvitor
                     LogHelper.Error("上传出现异常:", ex);
                 }
 
-                return ErrorLog("请求失败!", null);
+                return Error("请求失败!", null);
             }
 
 
@@ -437,7 +437,7 @@ namespace Customize.belvitor
                 {
                     weight_informationEntity data = weight_informationBLL.Instance.Get(w => w.serial_number == serialNumber);
                     if (data == null)
-                        return ErrorLog("流水号为空,不能上传!", null);
+                        return Error("流水号为空,不能上传!", null);
 
                     var weightModel = new WeightModel();
 
@@ -478,7 +478,7 @@ namespace Customize.belvitor
                             return Success("请求成功!", retModel.Job);
                         }
 
-                        return ErrorLog(retModel.Stat, null);
+                        return Error(retModel.Stat, null);
                     }
 
 
@@ -488,7 +488,7 @@ namespace Customize.belvitor
                     LogHelper.Error("上传出现异常:", ex);
                 }
 
-                return ErrorLog("上传失败", null);
+                return Error("上传失败", null);
             }
 
 
