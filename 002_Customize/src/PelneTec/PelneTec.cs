@@ -141,7 +141,7 @@ namespace Customize.PelneTec
                     return res;
                 }
 
-                var maxValue = Options.MeterWeight;
+                float maxValue = Options.MeterWeight;
                 // The meter limit is kept in the scale's base unit; when the bridge reports tonnes
                 // it is scaled by 0.001, for example 60000 becomes 60 t, before comparing.
                 if (IMain.BridgeUnit == "t")
@@ -206,7 +206,7 @@ namespace Customize.PelneTec
         {
             var res = new CustomizePlateResponse();
             // Swiping with no card read blocks and prompts the driver to swipe.
-            if (IsEmpty(cardId))
+            if (cardId.IsEmpty())
             {
                 var exmsg = "没有读卡";
                 res.Cancel = true;

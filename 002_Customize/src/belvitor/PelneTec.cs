@@ -123,7 +123,7 @@ namespace Customize.belvitor
                 response.Cancel = false;
                 response.LEDMessage = $"{carNumber}任务下发成功";
                 response.NotifyMessage = $"{carNumber}任务下发成功";
-                TraceLog($"是否为毛重:{first},返回数据:{Json.ToJson(ret.Data, DateTimeFormatInfo.FullDateTime)}");
+                TraceLog($"是否为毛重:{first},返回数据:{Json.ToJson(ret.Data, DateTimeHelper.FullDateTimeFormatString)}");
             }
             else
             {
@@ -329,7 +329,7 @@ namespace Customize.belvitor
                     jobModel.DeviceId = "Device-Zero";
                     jobModel.ActionId = isFirst ? "OutFactory" : "InFactory"; //OutFactory/出厂;InFactory/入厂
                     jobModel.TractorId = carNumber;
-                    var data = Json.ToJson(jobModel, DateTimeFormatInfo.FullDateTime);
+                    var data = Json.ToJson(jobModel, DateTimeHelper.FullDateTimeFormatString);
                     string result = HttpHelper.PostText(PelneTec.Instance.ApiUrl.TrimEnd('/') + "/MuYinSvc/Job/Get", data, "application/json", null, null);
                     LogHelper.Debug($"来车任务:{carNumber},{jobModel.ActionId}=={result},{data}");
                     if (!result.IsEmpty())
@@ -364,7 +364,7 @@ namespace Customize.belvitor
             {
                 try
                 {
-                    var data = Json.ToJson(new CheckModel() { DeviceId = "Device-Zero", ActionId = "CheckJob", DriverUid = cardId, EventType = "ReadCard" }, DateTimeFormatInfo.FullDateTime);
+                    var data = Json.ToJson(new CheckModel() { DeviceId = "Device-Zero", ActionId = "CheckJob", DriverUid = cardId, EventType = "ReadCard" }, DateTimeHelper.FullDateTimeFormatString);
                     string result = HttpHelper.PostText(PelneTec.Instance.ApiUrl.TrimEnd('/') + "/MuYinSvc/JobDriver/Event", data, "application/json", null, null);
                     LogHelper.Debug($"检验司机任务:{cardId}=={result},{data}");
                     if (!result.IsEmpty())
@@ -405,7 +405,7 @@ namespace Customize.belvitor
                     jobParamModel.TractorId = carNumber;
                     jobParamModel.EventType = isUp ? "ReadCard" : "SendOut";
                     jobParamModel.Operator = UserLoginManager.UserName;
-                    var data = Json.ToJson(jobParamModel, DateTimeFormatInfo.FullDateTime);
+                    var data = Json.ToJson(jobParamModel, DateTimeHelper.FullDateTimeFormatString);
                     string result = HttpHelper.PostText(PelneTec.Instance.ApiUrl.TrimEnd('/') + "/MuYinSvc/JobDriver/Event", data, "application/json", null, null);
                     LogHelper.Debug($"进/出厂记录:{carNumber},{jobParamModel.ActionId}=={result},{data}");
                     if (!result.IsEmpty())
@@ -466,7 +466,7 @@ namespace Customize.belvitor
                         weightModel.Stat = "Net";
                     }
 
-                    var textData = Json.ToJson(weightModel, DateTimeFormatInfo.FullDateTime);
+                    var textData = Json.ToJson(weightModel, DateTimeHelper.FullDateTimeFormatString);
                     string result = HttpHelper.PostText(PelneTec.Instance.ApiUrl.TrimEnd('/') + "/MuYinSvc/JobWeighInfo/Update", textData, "application/json", null, null);
                     LogHelper.Debug($"上传重量信息-上传结果为:{serialNumber}=={result},{textData}");
                     if (!result.IsEmpty())
@@ -514,7 +514,7 @@ namespace Customize.belvitor
             /// <summary>
             /// 事件时间，格式yyyy-MM-dd HH:mm:ss
             /// </summary>
-            private string eventTime = DateTime.Now.ToString(DateTimeFormatInfo.FullDateTime);
+            private string eventTime = DateTime.Now.ToString(DateTimeHelper.FullDateTimeFormatString);
             /// <summary>
             /// 操作类型。下井：ReadCard，送出：SendOut
             /// </summary>
@@ -540,7 +540,7 @@ namespace Customize.belvitor
             private string driverUId;
             private string deviceId;
             private string actionId;
-            private string eventTime = DateTime.Now.ToString(DateTimeFormatInfo.FullDateTime);
+            private string eventTime = DateTime.Now.ToString(DateTimeHelper.FullDateTimeFormatString);
             /// <summary>
             /// 设备ID
             /// </summary>
