@@ -831,12 +831,12 @@ namespace Customize.QuavaVan
             var wi = dal.Get(p => p.serial_number == serialNumber);
             if (type == "Video")
             {
-                getFile1.file = file.FileToByte();
+                getFile1.file = StaticClass.FileToByte(file);
                 getFile1.gFileName = wi.weighing_time.ToDateTime().ToString("yyyyMMddHHmmss") + "_" + string.Format("{0}_{1}$全景视频.mp4", LaneNum, sid);
             }
             else
             {
-                getFile1.file = file.DecodeToBytes();
+                getFile1.file = KDImage.DecodeToBytes(file);
                 // Picture names use the type tag, for example "<time>_2_S1$3DPic.jpg".
                 getFile1.gFileName = wi.weighing_time.ToDateTime().ToString("yyyyMMddHHmmss") + "_" + string.Format("{0}_{1}${2}.jpg", LaneNum, sid, type);
             }
