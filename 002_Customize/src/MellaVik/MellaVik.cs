@@ -171,7 +171,7 @@ namespace Customize.MellaVik
                     if (provider != null)
                     {
 
-                        Trace($"身份验证-是否首次={isFirst},地磅允许流向={provider.toWeightStateText()}");
+                        TraceLog($"身份验证-是否首次={isFirst},地磅允许流向={provider.toWeightStateText()}");
 
                         var toWeightState = provider.toWeightStateText();
                         // Only a flow text that differs from this literal returns early with the

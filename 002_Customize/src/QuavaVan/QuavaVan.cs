@@ -419,7 +419,7 @@ namespace Customize.QuavaVan
                 if (string.IsNullOrWhiteSpace(model.sV1Video))
                 {
                     dal.UpdateZCStatus(serialNumber, 4, string.Empty);
-                    Trace(serialNumber + "数据上传失败，上传视频地址为空，停止上传");
+                    TraceLog(serialNumber + "数据上传失败，上传视频地址为空，停止上传");
                     return false;
                 }
                 sendData.sid = sid;
@@ -653,7 +653,7 @@ namespace Customize.QuavaVan
             }
             catch (Exception ex)
             {
-                base.Error("上传失败" + ex.Message);
+                base.ErrorLog("上传失败" + ex.Message);
             }
             return isSuccess;
         }
@@ -831,12 +831,12 @@ namespace Customize.QuavaVan
             var wi = dal.Get(p => p.serial_number == serialNumber);
             if (type == "Video")
             {
-                getFile1.file = file.FileToByte();
+                getFile1.file = StaticClass.FileToByte(file);
                 getFile1.gFileName = wi.weighing_time.ToDateTime().ToString("yyyyMMddHHmmss") + "_" + string.Format("{0}_{1}$全景视频.mp4", LaneNum, sid);
             }
             else
             {
-                getFile1.file = file.DecodeToBytes();
+                getFile1.file = KDImage.DecodeToBytes(file);
                 // Picture names use the type tag, for example "<time>_2_S1$3DPic.jpg".
                 getFile1.gFileName = wi.weighing_time.ToDateTime().ToString("yyyyMMddHHmmss") + "_" + string.Format("{0}_{1}${2}.jpg", LaneNum, sid, type);
             }

@@ -74,7 +74,7 @@ namespace Customize.belvitor
             }
             catch (Exception ex)
             {
-                Error(ex.Message);
+                ErrorLog(ex.Message);
             }
             return response;
         }
@@ -123,7 +123,7 @@ namespace Customize.belvitor
                 response.Cancel = false;
                 response.LEDMessage = $"{carNumber}任务下发成功";
                 response.NotifyMessage = $"{carNumber}任务下发成功";
-                Trace($"是否为毛重:{first},返回数据:{Json.ToJson(ret.Data, DateTimeFormatInfo.FullDateTime)}");
+                TraceLog($"是否为毛重:{first},返回数据:{Json.ToJson(ret.Data, DateTimeHelper.FullDateTimeFormatString)}");
             }
             else
             {
@@ -168,7 +168,7 @@ namespace Customize.belvitor
                         response.Cancel = false;
                         response.CarPlate = job.TractorId;
                         SetJobInfo(job);
-                        Trace("任务号:" + job.TractorId + ",车站" + job.DriverId + "司机卡" + job.JobId);
+                        TraceLog("任务号:" + job.TractorId + ",车站" + job.DriverId + "司机卡" + job.JobId);
                     }
                     response.LEDMessage = msg ?? String.Empty;
                     response.VoiceMessage = msg ?? String.Empty;
@@ -263,11 +263,11 @@ namespace Customize.belvitor
                 if (ret.Type == ResultType.Success)
                 {
                     weight_informationBLL.Instance.UpdateZCStatus(serialNumber, status: 1, "");
-                    Trace($"流水号:{serialNumber}称重数据上传数据中台成功!");
+                    TraceLog($"流水号:{serialNumber}称重数据上传数据中台成功!");
                     var job = ret.Data as JobParamModel;
                     if (job != null && !job.SecondWeighVoice.IsEmpty())
                     {
-                        Trace($"流水号:{serialNumber}-第二次称重:{job.SecondWeighVoice}");
+                        TraceLog($"流水号:{serialNumber}-第二次称重:{job.SecondWeighVoice}");
                         response.NotifyMessage = job.SecondWeighVoice;
                         response.VoiceMessage = job.SecondWeighVoice;
                     }
@@ -275,14 +275,14 @@ namespace Customize.belvitor
                 else
                 {
                     weight_informationBLL.Instance.UpdateZCStatus(serialNumber, status: 2, "");
-                    Trace($"流水号:{serialNumber}称重数据上传数据中台失败!{ret.Message}");
+                    TraceLog($"流水号:{serialNumber}称重数据上传数据中台失败!{ret.Message}");
                     response.NotifyMessage = $"{serialNumber}称重数据上传数据中台失败!{ret.Message}";
                     response.VoiceMessage = ret.Message;
                 }
             }
             catch (Exception ex)
             {
-                Error("上传出现异常数据:" + ex.Message);
+                ErrorLog("上传出现异常数据:" + ex.Message);
             }
             return response;
         }
@@ -299,12 +299,12 @@ namespace Customize.belvitor
                     if (ret.Type == ResultType.Success)
                     {
                         weight_informationBLL.Instance.UpdateZCStatus(serialNumber, status: 1, "");
-                        Trace($"流水号:{serialNumber}上传数据完成");
+                        TraceLog($"流水号:{serialNumber}上传数据完成");
                     }
                     else
                     {
                         weight_informationBLL.Instance.UpdateZCStatus(serialNumber, status: 2, "");
-                        Trace($"流水号:{serialNumber}上传数据失败,失败原因:{ret.Message}");
+                        TraceLog($"流水号:{serialNumber}上传数据失败,失败原因:{ret.Message}");
                     }
                 }
                 catch (Exception ex)
@@ -329,7 +329,7 @@ namespace Customize.belvitor
                     jobModel.DeviceId = "Device-Zero";
                     jobModel.ActionId = isFirst ? "OutFactory" : "InFactory"; //OutFactory/出厂;InFactory/入厂
                     jobModel.TractorId = carNumber;
-                    var data = Json.ToJson(jobModel, DateTimeFormatInfo.FullDateTime);
+                    var data = Json.ToJson(jobModel, DateTimeHelper.FullDateTimeFormatString);
                     string result = HttpHelper.PostText(PelneTec.Instance.ApiUrl.TrimEnd('/') + "/MuYinSvc/Job/Get", data, "application/json", null, null);
                     LogHelper.Debug($"来车任务:{carNumber},{jobModel.ActionId}=={result},{data}");
                     if (!result.IsEmpty())
@@ -364,7 +364,7 @@ namespace Customize.belvitor
             {
                 try
                 {
-                    var data = Json.ToJson(new CheckModel() { DeviceId = "Device-Zero", ActionId = "CheckJob", DriverUid = cardId, EventType = "ReadCard" }, DateTimeFormatInfo.FullDateTime);
+                    var data = Json.ToJson(new CheckModel() { DeviceId = "Device-Zero", ActionId = "CheckJob", DriverUid = cardId, EventType = "ReadCard" }, DateTimeHelper.FullDateTimeFormatString);
                     string result = HttpHelper.PostText(PelneTec.Instance.ApiUrl.TrimEnd('/') + "/MuYinSvc/JobDriver/Event", data, "application/json", null, null);
                     LogHelper.Debug($"检验司机任务:{cardId}=={result},{data}");
                     if (!result.IsEmpty())
@@ -405,7 +405,7 @@ namespace Customize.belvitor
                     jobParamModel.TractorId = carNumber;
                     jobParamModel.EventType = isUp ? "ReadCard" : "SendOut";
                     jobParamModel.Operator = UserLoginManager.UserName;
-                    var data = Json.ToJson(jobParamModel, DateTimeFormatInfo.FullDateTime);
+                    var data = Json.ToJson(jobParamModel, DateTimeHelper.FullDateTimeFormatString);
                     string result = HttpHelper.PostText(PelneTec.Instance.ApiUrl.TrimEnd('/') + "/MuYinSvc/JobDriver/Event", data, "application/json", null, null);
                     LogHelper.Debug($"进/出厂记录:{carNumber},{jobParamModel.ActionId}=={result},{data}");
                     if (!result.IsEmpty())
@@ -466,7 +466,7 @@ namespace Customize.belvitor
                         weightModel.Stat = "Net";
                     }
 
-                    var textData = Json.ToJson(weightModel, DateTimeFormatInfo.FullDateTime);
+                    var textData = Json.ToJson(weightModel, DateTimeHelper.FullDateTimeFormatString);
                     string result = HttpHelper.PostText(PelneTec.Instance.ApiUrl.TrimEnd('/') + "/MuYinSvc/JobWeighInfo/Update", textData, "application/json", null, null);
                     LogHelper.Debug($"上传重量信息-上传结果为:{serialNumber}=={result},{textData}");
                     if (!result.IsEmpty())
@@ -514,7 +514,7 @@ namespace Customize.belvitor
             /// <summary>
             /// 事件时间，格式yyyy-MM-dd HH:mm:ss
             /// </summary>
-            private string eventTime = DateTime.Now.ToString(DateTimeFormatInfo.FullDateTime);
+            private string eventTime = DateTime.Now.ToString(DateTimeHelper.FullDateTimeFormatString);
             /// <summary>
             /// 操作类型。下井：ReadCard，送出：SendOut
             /// </summary>
@@ -540,7 +540,7 @@ namespace Customize.belvitor
             private string driverUId;
             private string deviceId;
             private string actionId;
-            private string eventTime = DateTime.Now.ToString(DateTimeFormatInfo.FullDateTime);
+            private string eventTime = DateTime.Now.ToString(DateTimeHelper.FullDateTimeFormatString);
             /// <summary>
             /// 设备ID
             /// </summary>
