@@ -162,7 +162,7 @@ namespace DeviceKit.Device
                 {
                     Thread.Sleep(200);
                     var frame = new byte[] { address, 4, 0, (byte)startAddress, 0, 6, 0, 0 };
-                    ushort crc = Crc(frame, 6);
+                    ushort crc = IOmodule.IOmodule.Crc16(frame, 6);
                     frame[6] = (byte)crc;
                     frame[7] = (byte)(crc >> 8);
                     sp.Write(frame, 0, frame.Length);
@@ -175,16 +175,5 @@ namespace DeviceKit.Device
             }
         }
 
-        private static ushort Crc(byte[] data, int length)
-        {
-            ushort crc = 0xFFFF;
-            for (int i = 0; i < length; i++)
-            {
-                crc ^= data[i];
-                for (int bit = 0; bit < 8; bit++)
-                    crc = (crc & 1) != 0 ? (ushort)((crc >> 1) ^ 0xA001) : (ushort)(crc >> 1);
-            }
-            return crc;
-        }
     }
 }

@@ -35,14 +35,20 @@ namespace IOmodule
         /// <summary>Modbus CRC-16 (polynomial 0xA001, start 0xFFFF); the low byte is sent first.</summary>
         public UInt32 Crc16Bit(byte[] data)
         {
+            return Crc16(data, data.Length);
+        }
+
+        /// <summary>The Modbus CRC-16 of the first bytes of data, which the other Modbus stand-ins use too.</summary>
+        public static ushort Crc16(byte[] data, int length)
+        {
             uint crc = 0xFFFF;
-            foreach (byte b in data)
+            for (int n = 0; n < length; n++)
             {
-                crc ^= b;
+                crc ^= data[n];
                 for (int i = 0; i < 8; i++)
                     crc = (crc & 1) != 0 ? (crc >> 1) ^ 0xA001 : crc >> 1;
             }
-            return crc;
+            return (ushort)crc;
         }
 
         /// <summary>

@@ -95,28 +95,15 @@ namespace IoDevice
             }
         }
 
-        /// <summary>Modbus CRC-16 (polynomial 0xA001, start 0xFFFF) of all bytes but the last two.</summary>
-        public static ushort Crc(byte[] frame, int length)
-        {
-            uint crc = 0xFFFF;
-            for (int n = 0; n < length; n++)
-            {
-                crc ^= frame[n];
-                for (int i = 0; i < 8; i++)
-                    crc = (crc & 1) != 0 ? (crc >> 1) ^ 0xA001 : crc >> 1;
-            }
-            return (ushort)crc;
-        }
-
         private static bool CrcMatches(byte[] frame)
         {
-            ushort crc = Crc(frame, frame.Length - 2);
+            ushort crc = IOmodule.IOmodule.Crc16(frame, frame.Length - 2);
             return frame[frame.Length - 2] == (byte)crc && frame[frame.Length - 1] == (byte)(crc >> 8);
         }
 
         private static byte[] WithCrc(byte[] frame)
         {
-            ushort crc = Crc(frame, frame.Length - 2);
+            ushort crc = IOmodule.IOmodule.Crc16(frame, frame.Length - 2);
             frame[frame.Length - 2] = (byte)crc;
             frame[frame.Length - 1] = (byte)(crc >> 8);
             return frame;

@@ -113,7 +113,7 @@ namespace Modbus.Device
                 rest = Read(6);
             }
             byte[] frame = head.Concat(rest).ToArray();
-            ushort crc = Crc(frame, frame.Length - 2);
+            ushort crc = IOmodule.IOmodule.Crc16(frame, frame.Length - 2);
             return frame[frame.Length - 2] == (byte)crc && frame[frame.Length - 1] == (byte)(crc >> 8) ? frame : null;
         }
 
@@ -172,21 +172,9 @@ namespace Modbus.Device
 
         private static byte[] WithCrc(byte[] frame)
         {
-            ushort crc = Crc(frame, frame.Length);
+            ushort crc = IOmodule.IOmodule.Crc16(frame, frame.Length);
             return frame.Concat(new[] { (byte)crc, (byte)(crc >> 8) }).ToArray();
         }
 
-        /// <summary>Modbus CRC-16 (polynomial 0xA001, start 0xFFFF), sent low byte first.</summary>
-        private static ushort Crc(byte[] data, int length)
-        {
-            ushort crc = 0xFFFF;
-            for (int i = 0; i < length; i++)
-            {
-                crc ^= data[i];
-                for (int bit = 0; bit < 8; bit++)
-                    crc = (crc & 1) != 0 ? (ushort)((crc >> 1) ^ 0xA001) : (ushort)(crc >> 1);
-            }
-            return crc;
-        }
     }
 }
