@@ -52,13 +52,15 @@ namespace IOmodule
         }
 
         /// <summary>
-        /// Reads a reply: { address, "in" | "out" | "allout", register, value }, or { "Error" }
-        /// when the frame is short, its CRC is wrong or its function is unknown.
+        /// Reads the reply at the start of data: { address, "in" | "out" | "allout", register, value },
+        /// or { "Error" } when the frame is short, its CRC is wrong or its function is unknown.
+        /// Bytes after the first frame (a later reply that ran into it) are not read.
         /// </summary>
         public string[] EquipmentStatus(byte[] data, string protocol)
         {
             if (data == null || data.Length < 5) return new[] { "Error" };
-            int length = data.Length - 2;
+            int length = (data[1] == 0x01 || data[1] == 0x02 ? 3 + data[2] : 6);
+            if (data.Length < length + 2) return new[] { "Error" };
             byte[] body = new byte[length];
             Array.Copy(data, body, length);
             uint crc = Crc16Bit(body);

@@ -31,8 +31,8 @@ namespace Weighing.Tests
                 Assert.True(harness.Until(() => module.Writes.Count >= 3, 30000));
                 Assert.True(module.Coils[1285]);
                 Assert.False(module.Coils[1281]);
-                // The module's echoes set the step flags; a reply that runs into the next one on
-                // the line is dropped, so the steps repeat a command while its flag is unset.
+                // The module's echoes set the step flags; a reply that runs in after another one on
+                // the line is not read, so the steps repeat a command while its flag is unset.
                 var watch = Stopwatch.StartNew();
                 Assert.True(harness.Until(() =>
                 {
