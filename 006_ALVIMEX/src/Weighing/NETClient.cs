@@ -9,7 +9,7 @@ namespace Weighing
     /// IntPtr.Zero means failure, and GetLastError describes it. The SDK is initialised on first
     /// use. The DLL is Windows-only.
     /// </summary>
-    public static class NETClient
+    public static partial class NETClient
     {
         private const string Dll = "dhnetsdk.dll";
 

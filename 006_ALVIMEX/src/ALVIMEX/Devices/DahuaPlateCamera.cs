@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Runtime.InteropServices;
-using ALVIMEX.PellaRix.Weighing.Entity;
 using Weighing;
-using ALVIMEX.PellaRix.Weighing;
 
 namespace ALVIMEX.Devices
 {
