@@ -21,7 +21,7 @@ namespace Weighing
         static readonly object _lock = new object();
         SysOptions opt = SysOptions.Instance;
 
-        PresetInfoBLL _bll15 = new PresetInfoBLL(PresetType.PRESETTYPE15);
+        PresetInfoBLL _bll15 = new PresetInfoBLL(PresetType.PresetInfo15);
         public RegionUploadJob()
         {
             
@@ -90,7 +90,7 @@ namespace Weighing
         }
         public void UploadPot()
         {
-            var _bll = new PresetInfoBLL(PresetType.PRESETTYPE16);
+            var _bll = new PresetInfoBLL(PresetType.PresetInfo16);
             var list = _bll.GetList();
             try
             {
@@ -118,12 +118,12 @@ namespace Weighing
                         var result = HttpHelper.Post(url, json, headers);
                         if (Json.ToObject<DyResult>(result).code == 200)
                         {
-                            bool ret = _bll.SetFieldValue("Field20", "1", item.ID.ToString());
+                            bool ret = _bll.SetFieldValue("Field20", "1", item.ID.ToString()) > 0;
 
                         }
                         else
                         {
-                            bool ret = _bll.SetFieldValue("Field20", "0", item.ID.ToString());
+                            bool ret = _bll.SetFieldValue("Field20", "0", item.ID.ToString()) > 0;
                         }
                         LogHelper.Debug("上传鹤位：", result);
                     }
