@@ -92,6 +92,23 @@ namespace Weighing
             return null;
         }
 
+        /// <summary>
+        /// 扫码结果：扫到的码是授权（车辆计划）编号，授权可用时显示车牌、发货、收货、品种、规格
+        /// </summary>
+        /// <param name="codes"></param>
+        private void CodeScanListener_ScanerEvent(SydaDor.Plugin.CodeScanListener.CodeScanEventArgs codes)
+        {
+            var plan = CheckCarPlan(Utils.StrToInt(codes.Code, 0));
+            if (plan != null)
+            {
+                txtPlateNumber.Text = plan.car_number;
+                txtSender.Text = plan.consigner;
+                txtReceiver.Text = plan.consignee;
+                txtVariety.Text = plan.variety;
+                txtSpec.Text = plan.specification;
+            }
+        }
+
 
         /// <summary>
         /// 窗体加载 开始扫码监听
