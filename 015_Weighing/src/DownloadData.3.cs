@@ -55,7 +55,7 @@ namespace Weighing
             dnx();
         }
 
-        private void dkc(my b)
+        private void dkc(StationDownSignRequest b)
         {
             dkd(b);
         }
@@ -263,12 +263,6 @@ namespace Weighing
 
         // Public entries of the download jobs (004 SydaDor/Upload/DorsaNex): each runs the same
         // work as the matching DownloadType step of _Execute (DownloadData.8.cs).
-
-        /// <summary>The station's authorize key that the requests carry (see _Authorize).</summary>
-        public string AuthorizeKey
-        {
-            get { return _Authorize(); }
-        }
 
         public void OrderDownLoad(bool b)
         {

@@ -548,7 +548,7 @@ namespace Weighing
 				System.Collections.Generic.Dictionary<string, object> data;
 				string result;
 				bool isNew;
-				DownloadData.my sign;
+				DownloadData.StationDownSignRequest sign;
 				int saved;
 				string url = string.Format("{0}/{1}", dgu.TrimEnd('/'), dhv);
 				data = new System.Collections.Generic.Dictionary<string, object>();
@@ -570,7 +570,7 @@ namespace Weighing
 							return;
 						}
 						LogHelper.Download("预设客户更新：" + result, new object[0]);
-						sign = new DownloadData.my();
+						sign = new DownloadData.StationDownSignRequest();
 						foreach (PresetInfo2Model? item in download.data)
 						{
 							isNew = true;

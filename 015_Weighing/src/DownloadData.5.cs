@@ -53,7 +53,7 @@ namespace Weighing
                             return;
                         }
 
-                        var modelback = new DownloadData.my();
+                        var modelback = new DownloadData.StationDownSignRequest();
                         foreach (var item in devicedata.data)
                         {
                             // Local rows are matched by the server ID stored as a string in
