@@ -105,7 +105,7 @@ namespace Weighing
 							dka.Save(ent, ent.ID);
 						}
 						else
-							HandleResponseMessage(returnMsg.msg);
+							HandleResponseMessage(returnMsg.msg, false);
 					}
 
 				}
@@ -451,7 +451,7 @@ namespace Weighing
 				}
 				else
 				{
-					HandleResponseMessage(reJson?.msg);
+					HandleResponseMessage(reJson?.msg, false);
 					djp.Trace(CLOUDRECHARGEPICFAIL + reJson.msg);
 				}
 			}
@@ -478,7 +478,7 @@ namespace Weighing
 				}
 				else
 				{
-					HandleResponseMessage(model?.msg);
+					HandleResponseMessage(model?.msg, false);
 					djp.Trace(CLOUDNETFAIL + model.msg);
 				}
 
@@ -542,7 +542,7 @@ namespace Weighing
 		[Description("变更顾客余额")]
 		public void UploadCustMoney(Entity.RechangeInfoHisEntity entity)
 		{
-			if (Extensions.IsEmpty(GetTokenForHeader())) GetToken();
+			if (Weighing.Comm.Extensions.IsEmpty(GetTokenForHeader())) GetToken();
 			PresetInfoBLL presetInfoBLL = dgr;
 			PresetInfoEntity presetInfo = presetInfoBLL.Get(a => a.Field2 == entity.CustName);
 
@@ -635,7 +635,7 @@ namespace Weighing
 			post.Add("guid", carNum);
 			CheckTokenV1();
 			string result = HttpHelper.Post(curUrl, GetTokenForHeader(), post, false);
-			if (Extensions.IsEmpty(result)) { LogHelper.Error("正在下载远程视频,远程服务器访问失败,请检查远程连接:", curUrl); return; }
+			if (Weighing.Comm.Extensions.IsEmpty(result)) { LogHelper.Error("正在下载远程视频,远程服务器访问失败,请检查远程连接:", curUrl); return; }
 			LogHelper.Debug("下载计划照片返回：" + result);
 			if (result.Contains("token"))
 			{

@@ -231,7 +231,7 @@ namespace Weighing
 				CheckTokenV1();
 				djo.Trace("发送计划请求" + url + "，token=***");
 				string result = this.Post(url, this.dkc(), data);
-				if (Extensions.IsEmpty(result))
+				if (Weighing.Comm.Extensions.IsEmpty(result))
 				{
 					LogHelper.Trace("计划下载返回数据为空");
 					return;
@@ -265,7 +265,7 @@ namespace Weighing
 				{
 					// Any non-zero code, or a reply that did not deserialize, goes to
 					// HandleResponseMessage with the server message.
-					HandleResponseMessage(plan?.msg);
+					HandleResponseMessage(plan?.msg, false);
 					djp.Trace("下载计划失败，" + plan?.msg);
 				}
 			}
@@ -338,7 +338,7 @@ namespace Weighing
 				string url = string.Format("{0}/{1}", dgu.TrimEnd('/'), dhl);
 				result = this.Post(url, this.dkc(), data);
 				LogHelper.Trace("开始请求修改为计划状态" + billNumber + "  data-" + result);
-				if (!Extensions.IsEmpty(result))
+				if (!Weighing.Comm.Extensions.IsEmpty(result))
 				{
 					json = Json.ToJObject(result);
 					if (json["Code"].ToString() == "0")
@@ -360,7 +360,7 @@ namespace Weighing
 					}
 					else if (json.ContainsKey("Message"))
 					{
-						HandleResponseMessage(json["Message"]?.ToString());
+						HandleResponseMessage(json["Message"]?.ToString(), false);
 					}
 				}
 			}
@@ -408,7 +408,7 @@ namespace Weighing
 				{
 					return;
 				}
-				if (Extensions.IsEmpty(this.dkc()))
+				if (Weighing.Comm.Extensions.IsEmpty(this.dkc()))
 				{
 					GetToken();
 				}
@@ -422,7 +422,7 @@ namespace Weighing
 					// A record with no F_HisId is given a new GUID only if a weighing record with
 					// its serial number exists. Otherwise it is skipped, because there is nothing
 					// to report yet.
-					if (Extensions.IsEmpty(hisId))
+					if (Weighing.Comm.Extensions.IsEmpty(hisId))
 					{
 						if (Weighing.BLL.weight_informationBLL.Instance.Get((Weighing.Entity.weight_informationEntity x) => x.serial_number == record.SerialNumber) != null)
 						{
@@ -453,7 +453,7 @@ namespace Weighing
 					// Field9 holds the cloud ID set during the preset download. Field1 is the
 					// fallback when Field9 is empty.
 					string customerCode = preset.Field9;
-					if (Extensions.IsEmpty(customerCode))
+					if (Weighing.Comm.Extensions.IsEmpty(customerCode))
 					{
 						customerCode = preset.Field1;
 					}

@@ -32,7 +32,7 @@ namespace Weighing
                 djb = true;
                 try
                 {
-                    if (Extensions.IsEmpty(Token))
+                    if (Weighing.Comm.Extensions.IsEmpty(Token))
                     {
                         GetToken();
                     }
@@ -426,7 +426,7 @@ namespace Weighing
                     datas["syncVersion"] = dgq.GetSyncVersion();
                     // This endpoint is called with GET while the others use POST.
                     string ret = Get(api_url, Token, datas);
-                    if (Extensions.IsEmpty(ret))
+                    if (Weighing.Comm.Extensions.IsEmpty(ret))
                     {
                         return;
                     }
@@ -536,7 +536,7 @@ namespace Weighing
 
                 try
                 {
-                    if (Extensions.IsEmpty(Token))
+                    if (Weighing.Comm.Extensions.IsEmpty(Token))
                     {
                         GetToken();
                     }

@@ -31,7 +31,7 @@ namespace Weighing
                 {
                     // Fetch a token only when none is held. A rejected token is replaced in the
                     // failure and exception branches below.
-                    if (Extensions.IsEmpty(Token))
+                    if (Weighing.Comm.Extensions.IsEmpty(Token))
                     {
                         GetToken();
                     }
@@ -342,7 +342,7 @@ namespace Weighing
         {
             try
             {
-                if (Extensions.IsEmpty(Token))
+                if (Weighing.Comm.Extensions.IsEmpty(Token))
                 {
                     djp.Trace("token为空，去获取一次token");
                     GetToken();
@@ -581,7 +581,7 @@ namespace Weighing
                 // code. No token is sent.
                 var sCheck = Weighing.Comm.HttpHelper.HttpGet(Options.DordadorURL.TrimEnd('/') + "/weigh/base/station/getRebootCode/" + Options.DordadorStationId + "/" + Options.LaneNum, null);
 
-                if (!Extensions.IsEmpty(sCheck))
+                if (!Weighing.Comm.Extensions.IsEmpty(sCheck))
                 {
                     JObject obj = Json.ToJObject(sCheck);
                     if (((object)obj["code"]).ToString() == "0")
@@ -627,7 +627,7 @@ namespace Weighing
 
                 // Posted with the extra false argument, unlike the other requests.
                 var ret = Post(url, Token, dictionary, false);
-                if (Extensions.IsEmpty(ret))
+                if (Weighing.Comm.Extensions.IsEmpty(ret))
                 {
                     return;
                 }

@@ -68,6 +68,41 @@ namespace Weighing
             set { _SessionId = value; }
         }
 
+        /// <summary>V1 令牌（SyraLixBase.TokenV1）; DownloadData.6/.7 read and clear it as Token.</summary>
+        private string Token
+        {
+            get { return _Code; }
+            set { _Code = value; }
+        }
+
+        /// <summary>V1 令牌，请求头用 (DownloadData.4/.5/.9, and .10 as GetTokenForHeader).</summary>
+        private string dkc()
+        {
+            return _Code;
+        }
+
+        private string GetTokenForHeader()
+        {
+            return _Code;
+        }
+
+        /// <summary>V2 令牌 (DownloadData.9 reads it after CheckTokenV2).</summary>
+        private string dkd()
+        {
+            return _CodeV2;
+        }
+
+        private void SetToken(string value)
+        {
+            _Code = value;
+        }
+
+        /// <summary>重新获取 V1 令牌（请求失败后）.</summary>
+        private void GetToken()
+        {
+            GetTokenV1();
+        }
+
         /// <summary>The station's authorize key that the requests carry (see _Authorize).</summary>
         public string AuthorizeKey
         {
