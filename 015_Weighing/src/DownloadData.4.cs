@@ -182,10 +182,10 @@ namespace Weighing
 		{
 			DownloadData.nv state = new DownloadData.nv();
 			state.drq = this;
-			state.drr = new DownloadData.mv();
+			state.drr = new DownloadData.StationDownSignRequest();
 			state.drr.authorizeKey = AuthorizeKey;
 			state.drr.stationId = Options.DordadorStationId;
-			state.drr.downSign.Add(new DownloadData.nk
+			state.drr.downSign.Add(new DownloadData.StationDownSignItem
 			{
 				sid = sid,
 				isDownload = 1
@@ -594,7 +594,7 @@ namespace Weighing
 							if (item.isDelete != 0)
 							{
 								int deleted = dgr.Delete((Weighing.Entity.PresetInfoEntity x) => x.Field9 == item.ID.ToString());
-								sign.downSign.Add(new DownloadData.nk
+								sign.downSign.Add(new DownloadData.StationDownSignItem
 								{
 									id = item.ID,
 									isDownload = 1
@@ -627,7 +627,7 @@ namespace Weighing
 								}
 								if (saved > 0)
 								{
-									sign.downSign.Add(new DownloadData.nk
+									sign.downSign.Add(new DownloadData.StationDownSignItem
 									{
 										id = item.ID,
 										isDownload = 1

@@ -72,7 +72,7 @@ namespace Weighing
 
                                     // Deleted records are acknowledged as well, so the server
                                     // learns that the delete was applied.
-                                    modelback.downSign.Add(new BackSign()
+                                    modelback.downSign.Add(new StationDownSignItem()
                                     {
                                         id = item.ID,
                                         isDownload = 1
@@ -100,7 +100,7 @@ namespace Weighing
                             // record that fails to save is left out of the feedback list.
                             if (dgq.Save(item_r, "Field9", "预置信息", item_r.Field9) > 0)
                             {
-                                modelback.downSign.Add(new BackSign()
+                                modelback.downSign.Add(new StationDownSignItem()
                                 {
                                     id = item.ID,
                                     isDownload = 1 //对服务器数据状态

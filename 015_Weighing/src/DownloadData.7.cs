@@ -60,7 +60,7 @@ namespace Weighing
                             return;
                         }
 
-                        var down = new DownData();
+                        var down = new StationDownSignRequest();
                         foreach (var info in pd.data.list)
                         {
                             // A local record is keyed by customer code, goods code and effect time
@@ -150,7 +150,7 @@ namespace Weighing
                             // downSign.
                             if (flag > 0)
                             {
-                                down.downSign.Add(new DownSign() { id = info.id.ToInt32(), isDownload = 1 });
+                                down.downSign.Add(new StationDownSignItem() { id = info.id.ToInt32(), isDownload = 1 });
                             }
                         }
 

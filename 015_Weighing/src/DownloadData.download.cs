@@ -42,6 +42,7 @@ namespace Weighing
         private string body_ReceiveUrl;
         private string dha, dhb, dhc, dhd, dhe, dhf, dhg, dhh, dhi, dhk, dhl, dhm, dhn, dho, dhp, dhq, dhr, dhs, dht, dhu, dhv, dhw, dhx, dhy, dhz;
         private string dia, dib, did, die, dif, dig, dih, dii, dij, dik, dil, djt;
+        private string Uploadordersummaryurl, GetToken_V1;
 
         private Logger djo;
         private Logger djp;
@@ -61,6 +62,7 @@ namespace Weighing
         private PresetInfoBLL dgr = new PresetInfoBLL();
         private PresetInfoBLL dgs = new PresetInfoBLL();
         private PresetInfoBLL djv = new PresetInfoBLL();
+        private PresetInfo<PresetInfo10Entity> dka = new PresetInfo<PresetInfo10Entity>();
 
         private string SessionId
         {
