@@ -31,7 +31,7 @@ namespace Weighing
         {
             // When files is omitted it is passed on as null, so the alarm is sent with details
             // only.
-            return dkc(type, details, files);
+            return UploadAlarm(type, details, files);
         }
 
         /// <summary>
@@ -42,7 +42,7 @@ namespace Weighing
         {
             // This overload has no return value, so the caller cannot tell whether the alarm was
             // sent; use the three-argument overload to get the bool.
-            dkc(type, details);
+            UploadAlarm(type, details);
         }
 
         private void dky()
@@ -57,7 +57,7 @@ namespace Weighing
 
         private void dkc(StationDownSignRequest b)
         {
-            dkd(b);
+            UploadCameraDownloadStatus(b);
         }
 
         private void dla()
@@ -120,12 +120,12 @@ namespace Weighing
 
         private OrderSummaryDto dkc(string b, int e, IEnumerable<WeightSummaryData> k)
         {
-            return dkd(b, e, k);
+            return BuildOrderSummary(b, e, k);
         }
 
         private void dkc(OrderSummaryDto b)
         {
-            dkd(b);
+            UploadOrderSummary(b);
         }
 
         /// <summary>
@@ -144,7 +144,7 @@ namespace Weighing
         public CloudWeighInfo GetWeighInfo(string serialNumber)
         {
             // Returns htu's result unchanged, including null if htu returns null.
-            return htu(serialNumber);
+            return GetCloudWeighing(serialNumber);
         }
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace Weighing
         /// <param name="cloudWeigh"></param>
         public void UpdateLoadingStatus(CloudWeighInfo cloudWeigh)
         {
-            dkd(cloudWeigh);
+            UploadLoadingStatus(cloudWeigh);
         }
 
         /// <summary>
@@ -276,12 +276,12 @@ namespace Weighing
 
         public void ConsignerDownLoad()
         {
-            downLoadConsignerData();
+            DownloadPresetInfo();
         }
 
         public void ConsigneeDownLoad()
         {
-            downLoadConsigneeData();
+            DownloadPresetCustomers();
         }
 
         public void DownloadConsignerPriceData()
@@ -296,7 +296,7 @@ namespace Weighing
 
         public void DownLoadRechargeRecord()
         {
-            downLoadRechargeRecord();
+            startDownLoadCustomerRecharge();
         }
 
         public void DownLoadGoods()
@@ -306,7 +306,7 @@ namespace Weighing
 
         public void DownLoadSpec()
         {
-            downLoadSpec();
+            startDownLoadDeliveryOrder();
         }
     }
 }

@@ -48,7 +48,7 @@ namespace Weighing
                 if (!dip)
                 {
                     djf = 0;
-                    queryQrCoding();
+                    startDownLoadBalance();
                 }
                 // Watchdog for the busy flag. If dip stays set for more than 10 scheduled passes
                 // (about 11 × 60 ticks), it is cleared so a stuck run cannot block queries for
@@ -93,7 +93,7 @@ namespace Weighing
                     if (!dis)
                     {
                         djh = 0;
-                        downLoadCarplanData();
+                        DownloadCarPlan();
                     }
 
                     if (djh > 10)
@@ -112,7 +112,7 @@ namespace Weighing
                     if (!dit)
                     {
                         dji = 0;
-                        downLoadConsignerData();
+                        DownloadPresetInfo();
                     }
 
                     if (dji > 10)
@@ -131,7 +131,7 @@ namespace Weighing
                     if (!diu)
                     {
                         djj = 0;
-                        downLoadConsigneeData();
+                        DownloadPresetCustomers();
                     }
 
                     if (djj > 10)
@@ -216,7 +216,7 @@ namespace Weighing
                 #region 划账记录下载
                 if (din[DownloadType.RechargeRecord])
                 {
-                    downLoadRechargeRecord();
+                    startDownLoadCustomerRecharge();
                 }
                 #endregion
 
@@ -230,7 +230,7 @@ namespace Weighing
                 #region 规格下载
                 if (din[DownloadType.Spec])
                 {
-                    downLoadSpec();
+                    startDownLoadDeliveryOrder();
                 }
                 #endregion
 
@@ -259,7 +259,7 @@ namespace Weighing
                     if (!dje)
                     {
                         djn = 0;
-                        downLoadIsOverload();
+                        GetWeightMode();
                     }
 
                     if (djn > 10)
