@@ -26,8 +26,16 @@ namespace Weighing
             }
         }
 
+        /// <summary>
+        /// dgu and dgy stand where DorsaNexUpload (the other SyraLixBase class) uses
+        /// Options.DordadorURL and Options.DordadorStationId; DownloadData.4.cs sets the same
+        /// stationId of a StationDownSignRequest from dgy in one place and from
+        /// Options.DordadorStationId in another.
+        /// </summary>
         private DownloadData()
         {
+            dgu = Options.DordadorURL;
+            dgy = Options.DordadorStationId;
         }
 
         /// <summary>平台地址</summary>
