@@ -301,7 +301,7 @@ namespace Weighing
             try
             {
                 //需要更改下载状态
-                DownLoadSign downLoadSign = new DownLoadSign();
+                UseStateRequest downLoadSign = new UseStateRequest();
                 downLoadSign.authorizeKey = AuthorizeKey;
                 downLoadSign.id = id;
                 // isUsed is always sent as "1"; this call only marks an order as used.
@@ -567,7 +567,7 @@ namespace Weighing
             try
             {
                 //需要更改下载状态
-                DownLoadSign downLoadSign = new DownLoadSign();
+                UseStateRequest downLoadSign = new UseStateRequest();
                 downLoadSign.authorizeKey = AuthorizeKey;
                 downLoadSign.id = id;
                 downLoadSign.isUsed = "1";
