@@ -9,8 +9,8 @@ namespace Weighing
     /// <summary>
     /// The part of DownloadData (the SyraLixBase version, DownloadData.3.cs to .11.cs) that no file
     /// holds: the fields those files use, the singleton, and the entries that forward to the
-    /// [Execution] bodies of DownloadData.11.cs. Endpoint paths and logger names are hidden in the
-    /// original code and are left unset here.
+    /// [Execution] bodies of DownloadData.11.cs. Endpoint paths are hidden in the original code and
+    /// are left unset here; the two loggers write to the program's trace log.
     /// </summary>
     public partial class DownloadData
     {
@@ -52,8 +52,8 @@ namespace Weighing
         private string dia, dib, did, die, dif, dig, dih, dii, dij, dik, dil, djt;
         private string Uploadordersummaryurl, GetToken_V1;
 
-        private Logger djo;
-        private Logger djp;
+        private Logger djo = LogManager.GetLogger("Trace_Nlog");
+        private Logger djp = LogManager.GetLogger("Trace_Nlog");
 
         /// <summary>各下载项是否开启</summary>
         private Dictionary<DownloadType, bool> din = new Dictionary<DownloadType, bool>();
