@@ -232,19 +232,19 @@ namespace Customize.LanreLix
                 {
                     if (resp?.Code == 0)
                     {
-                        var r = _weightbll.UpdateZCStatus(resp.SerialNumber, (int)ThirdUploadState.Upload, string.Empty);
+                        var r = _weightbll.UpdateZCStatus(resp.SerialNumber, (int)ThirdUploadState.Success, string.Empty);
                         if (r > 0)
                         {
                             TraceLog($"中存汽车衡客户端 {clientEndPoint} 确认 {resp.SerialNumber} 上传成功");
                         }
                         else
                         {
-                            TraceLog($"中存汽车衡客户端 {resp.SerialNumber} 上传结果无法更新为 {resp.SerialNumber} {ThirdUploadState.Upload}");
+                            TraceLog($"中存汽车衡客户端 {resp.SerialNumber} 上传结果无法更新为 {resp.SerialNumber} {ThirdUploadState.Success}");
                         }
                     }
                     else
                     {
-                        var r = _weightbll.UpdateZCStatus(resp.SerialNumber, (int)ThirdUploadState.Error, string.Empty);
+                        var r = _weightbll.UpdateZCStatus(resp.SerialNumber, (int)ThirdUploadState.Rejected, string.Empty);
                         TraceLog($"中存汽车衡客户端 {clientEndPoint} 确认 {resp.SerialNumber} 上传失败：{resp?.Code} {resp?.Message}");
                     }
                 }

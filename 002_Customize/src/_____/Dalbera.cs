@@ -33,10 +33,10 @@ namespace Customize.美的小地磅
             try
             {
                 // Only an empty plate field is filled; a plate the user typed is kept.
-                if (string.IsNullOrEmpty(((IDataForm)IMain).GetFieldText(FormFieldName.CarNumber)))
+                if (string.IsNullOrEmpty(((IDataForm)IMain).GetFieldText(nameof(weight_informationEntity.car_number))))
                 {
                     //设置默认车牌
-                    ((IDataForm)IMain).SetFieldText(FormFieldName.CarNumber, Options.DefaultCarNumber);
+                    ((IDataForm)IMain).SetFieldText(nameof(weight_informationEntity.car_number), Options.DefaultCarNumber);
                 }
             }
             catch (Exception ex)

@@ -36,6 +36,17 @@ namespace Customize.bridatix
 			textBox1.Text = zhjg.ApiZHJGSendWeight;
 		}
 
+		void btnOK_Click(object sender, EventArgs e)
+		{
+			zhjg.ApiZHJGSendWeight = textBox1.Text;
+			var result = zhjg.SaveDBOptions() > 0;
+			MessageBox.Show(result ? "保存成功" : "保存失败");
+			if (result)
+			{
+				Close();
+			}
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && components != null)

@@ -165,7 +165,7 @@ namespace Customize.dalrira
                 response.message = "保存物料单信息异常：" + ex.Message;
                 LogHelper.Error("保存物料单信息时出现异常：" + ex.Message);
             }
-            LogHelper.Customize("返回中间件保存完物料单响应：" + response?.SerializeObject(ignoreNullValues: false));
+            LogHelper.Customize("返回中间件保存完物料单响应：" + response?.SerializeObject(ignoreNull: false));
             return response;
         }
 
@@ -196,7 +196,7 @@ namespace Customize.dalrira
                     barcodeNumber
                 };
 
-                LogHelper.Customize("接收到中间件请求参数：" + reqParam?.SerializeObject(ignoreNullValues: false));
+                LogHelper.Customize("接收到中间件请求参数：" + reqParam?.SerializeObject(ignoreNull: false));
 
                 if (string.IsNullOrEmpty(stationId) || string.IsNullOrEmpty(docNumber))
                 {
@@ -311,7 +311,7 @@ namespace Customize.dalrira
                 string materialCode = reqParam.materialCode?.Trim();
                 string barcodeNumber = reqParam.barcodeNumber?.Trim();
 
-                LogHelper.Customize("接收到中间件请求参数：" + reqParam?.SerializeObject(ignoreNullValues: false));
+                LogHelper.Customize("接收到中间件请求参数：" + reqParam?.SerializeObject(ignoreNull: false));
 
                 //过磅信息查询
 
