@@ -199,7 +199,7 @@ namespace Customize.DalnoTia
             {
                 // Only records in the ConfirmReceive state are sent, compared without regard to
                 // case. Any other state returns without touching the upload state.
-                if (tempWeight.data_status.ToLower() != DataStatus.ConfirmReceive.ToString().ToLower()) //若记录状态非已确认状态（即已第二次过磅）
+                if (tempWeight.data_status.ToLower() != "ConfirmReceive".ToLower()) //若记录状态非已确认状态（即已第二次过磅）
                 {
                     Weighing.LogHelper.Debug(h9 + "未到第二次过磅" + tempWeight.data_status);
                     return;
@@ -274,12 +274,12 @@ namespace Customize.DalnoTia
             if (i > 0)
             {
                 Weighing.LogHelper.Debug($"{h9}插入成功" );
-                SetZcUploadState(h9, (int)ZcUploadStatus.Yes);
+                SetZcUploadState(h9, ThirdUploadState.Success);
             }
             else
             {
                 Weighing.LogHelper.Debug($"{h9}插入失败" );
-                SetZcUploadState(h9, (int)ZcUploadStatus.Error);
+                SetZcUploadState(h9, ThirdUploadState.Rejected);
             }
         }
         #endregion

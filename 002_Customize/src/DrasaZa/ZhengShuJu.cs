@@ -162,19 +162,19 @@ namespace Customize.DrasaZa
                 TraceLog($"{sn}{action}的政数结果返回：null");
 
                 // A null reply is marked with a different state from an explicit failure code.
-                SetZcUploadState(sn, ThirdUploadState.InitialIsSuccess_ThirdIsFailed);
+                SetZcUploadState(sn, ThirdUploadState.NoAnswer);
                 return;
             }
             if (response?.code == 200 )
             {
                 TraceLog($"{sn}{action}的政数结果返回：成功 {response?.msg}");
-                SetZcUploadState(sn, ThirdUploadState.AllSuccess);
+                SetZcUploadState(sn, ThirdUploadState.Success);
 
             }
             else
             {
                 TraceLog($"{sn}{action}的政数结果返回：失败 {response?.msg}");
-                SetZcUploadState(sn, ThirdUploadState.ThirdIsFailed);
+                SetZcUploadState(sn, ThirdUploadState.Rejected);
             }
         }
 
