@@ -185,18 +185,18 @@ namespace Customize.Cyrolio
                             if (resp.code == 0)
                             {
                                 TraceLog(sn + " 上传称重记录成功");
-                                SetZcUploadState(sn, ThirdUploadState.Upload);
+                                SetZcUploadState(sn, ThirdUploadState.Success);
                             }
                             else
                             {
                                 TraceLog(sn + " 上传称重记录异常");
-                                SetZcUploadState(sn, ThirdUploadState.Error);
+                                SetZcUploadState(sn, ThirdUploadState.Rejected);
                             }
                         }
                         else
                         {
                             TraceLog(sn + " 上传称重记录错误：接口无响应");
-                            SetZcUploadState(sn, ThirdUploadState.Exception);
+                            SetZcUploadState(sn, ThirdUploadState.NoAnswer);
                         }
                     }
                 }
@@ -249,18 +249,18 @@ namespace Customize.Cyrolio
                             if (resp.code == 0)
                             {
                                 TraceLog(planId + " 上传计划成功");
-                                SetCarPlanUploadState(planId, ThirdUploadState.Upload);
+                                SetCarPlanUploadState(planId, ThirdUploadState.Success);
                             }
                             else
                             {
                                 TraceLog(planId + " 上传计划异常");
-                                SetCarPlanUploadState(planId, ThirdUploadState.Error);
+                                SetCarPlanUploadState(planId, ThirdUploadState.Rejected);
                             }
                         }
                         else
                         {
                             TraceLog(planId + " 上传计划错误：接口无响应");
-                            SetCarPlanUploadState(planId, ThirdUploadState.Exception);
+                            SetCarPlanUploadState(planId, ThirdUploadState.NoAnswer);
                         }
                     }
                 }
