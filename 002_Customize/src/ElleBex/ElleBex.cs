@@ -170,12 +170,12 @@ namespace Customize.ElleBex
                             if (resp.code == 200)
                             {
                                 TraceLog(sn + az.sf(333103521));
-                                SetZcUploadState(sn, ThirdUploadState.UploadSuccess);
+                                SetZcUploadState(sn, ThirdUploadState.Success);
                             }
                             else
                             {
                                 TraceLog(sn + az.sf(333170107));
-                                SetZcUploadState(sn, ThirdUploadState.UploadFail);
+                                SetZcUploadState(sn, ThirdUploadState.Rejected);
                             }
                         }
                         else
@@ -183,13 +183,13 @@ namespace Customize.ElleBex
                             // A body that cannot be parsed is treated the same as an empty reply:
                             // the result is NoResult, not a failure.
                             TraceLog(sn + az.sf(333103521));
-                            SetZcUploadState(sn, ThirdUploadState.NoResult);
+                            SetZcUploadState(sn, ThirdUploadState.NoAnswer);
                         }
                     }
                     else
                     {
                         TraceLog(sn + az.sf(333103521));
-                        SetZcUploadState(sn, ThirdUploadState.NoResult);
+                        SetZcUploadState(sn, ThirdUploadState.NoAnswer);
                     }
                 }
                 catch (Exception ex)

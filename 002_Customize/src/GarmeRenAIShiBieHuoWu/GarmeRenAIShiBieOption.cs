@@ -50,12 +50,12 @@ namespace Customize.GarmeRenAIShiBieHuoWu
             // open with the entered values.
             if (CustomizedBase.SaveDBOptions() > 0)
             {
-                TipHelper.Show("保存标定设置成功");
+                TipHelper.ShowOk("保存标定设置成功");
                 this.Close();
             }
             else
             {
-                TipHelper.Error("保存标定设置失败");
+                TipHelper.ShowError("保存标定设置失败");
             }
         }
 

@@ -55,7 +55,7 @@ namespace Customize.德高
             }
             else
             {
-                TipHelper.Error("系统选项保存失败");
+                TipHelper.ShowError("系统选项保存失败");
             }
         }
 

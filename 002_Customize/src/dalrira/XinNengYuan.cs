@@ -487,7 +487,7 @@ namespace Customize.dalrira
             }
             catch (Exception exc)
             {
-                TipHelper.Error(exc.Message);
+                TipHelper.ShowError(exc.Message);
             }
         }
 
@@ -512,7 +512,7 @@ namespace Customize.dalrira
             }
             catch (Exception exc)
             {
-                TipHelper.Error(exc.Message);
+                TipHelper.ShowError(exc.Message);
             }
         }
 

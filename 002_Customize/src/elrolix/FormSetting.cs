@@ -41,13 +41,13 @@ namespace Customize.elrolix
             var affect = OptionsHelper.SaveAllOptions(_Service);
             if (affect > 0)
             {
-                TipHelper.Show("保存成功！");
+                TipHelper.ShowOk("保存成功！");
                 _Service.ResetToken();
                 Close();
             }
             else
             {
-                TipHelper.Error("保存失败，请检查！");
+                TipHelper.ShowError("保存失败，请检查！");
             }
         }
     }
