@@ -121,7 +121,7 @@ namespace Customize.DorteRex
             // Only goods whose upstate is '是' are included. These are the values the options form
             // writes as 是 or 否.
             var sql = "SELECT name  FROM  preset_info  pi  WHERE pi.upstate = '是' and pi.preset_type = 3 ";
-            return new PresetInfoBLL(PresetType.Good).Dapper.Query<string>(sql);
+            return new PresetInfoBLL(PresetType.GoodPresetInfo).Dapper.Query<string>(sql);
         }
 
         public List<weight_informationEntity> GetNeedUploadList()
@@ -150,7 +150,7 @@ AND second_weighing_time !=''";
             {
                 // Records whose status is exactly 废弃数据 are dropped here without any state change.
                 // The deleteFlag case below can therefore only be reached by 明细废弃.
-                if ((m != null && m.data_status != DataStatus.废弃数据))
+                if ((m != null && m.data_status != "废弃数据"))
                 {
                     var serial_number = m.serial_number;
                     var goodsName = m.variety ?? string.Empty;
