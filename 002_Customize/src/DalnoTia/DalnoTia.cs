@@ -274,12 +274,12 @@ namespace Customize.DalnoTia
             if (i > 0)
             {
                 Weighing.LogHelper.Debug($"{h9}插入成功" );
-                SetZcUploadState(h9, (int)ZcUploadStatus.Yes);
+                SetZcUploadState(h9, ThirdUploadState.Success);
             }
             else
             {
                 Weighing.LogHelper.Debug($"{h9}插入失败" );
-                SetZcUploadState(h9, (int)ZcUploadStatus.Error);
+                SetZcUploadState(h9, ThirdUploadState.Rejected);
             }
         }
         #endregion
