@@ -268,14 +268,14 @@ public sealed class RfidConfigForm : System.Windows.Forms.Form
         }
     }
 
-    private void Reader_CardIDRead(object sender, string cardId)
+    private void Reader_CardIDRead(object sender, CardIDventArgs e)
     {
         // The reader raises this event off the UI thread, so the text box update is marshalled
         // through Invoke.
         this.Invoke((Action)(() =>
         {
             // hh is a 12-hour clock with no AM/PM marker, so 13:05 shows as 01:05.
-            cardIdTextBox.AppendText(cardId + " " + DateTime.Now.ToString("hh:mm:ss.fff") + "\r\n"); ;
+            cardIdTextBox.AppendText(e.CardID + " " + DateTime.Now.ToString("hh:mm:ss.fff") + "\r\n"); ;
         }));
     }
 
@@ -366,10 +366,10 @@ public sealed class RfidConfigForm : System.Windows.Forms.Form
 
         // Removing the handler before adding it means a handler is never attached twice.
         this.GetReader()
-        .CardIDRead -= Reader_CardIDRead;
+        .CardIDReceived -= Reader_CardIDRead;
 
         this.GetReader()
-        .CardIDRead += Reader_CardIDRead;
+        .CardIDReceived += Reader_CardIDRead;
 
         this.GetReader()
         .Run();
