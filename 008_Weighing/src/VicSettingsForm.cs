@@ -47,8 +47,8 @@ public sealed class VicSettingsForm : Form
             }
             // Removing before adding keeps one subscription when Load runs again; removing a
             // handler that is not attached does nothing.
-            vic.OnReceiveDeviceMsg -= new AbstractVICService.ReceiveDeviceMsgHandler(RecvVICMsg);
-            vic.OnReceiveDeviceMsg += new AbstractVICService.ReceiveDeviceMsgHandler(RecvVICMsg);
+            vic.OnReceiveDeviceMsg -= RecvVICMsg;
+            vic.OnReceiveDeviceMsg += RecvVICMsg;
             
         }
         catch (Exception ex)
@@ -89,7 +89,7 @@ public sealed class VicSettingsForm : Form
                 }
             }
 
-            if (VICServiceFactory.Create(vicModel).SetSettings(ip, port, exist,vicModel))
+            if (VICServiceFactory.Create(vicModel).SetSettings(ip, port, exist,vicModel, mSysOptions.ReceptJson))
             {
                 MessageBox.Show("设置车辆信息采集参数成功");
             }
@@ -104,7 +104,7 @@ public sealed class VicSettingsForm : Form
         }
     }
 
-    private void RecvVICMsg(string data)
+    private void RecvVICMsg(object sender, string data)
     {
         Action act = delegate () {
             textBox_VIC_String.AppendText(data+"\r\n");
@@ -124,7 +124,7 @@ public sealed class VicSettingsForm : Form
     /// Detaches the handler so the service stops appending to this form after it closes.
     /// </summary>
     private void LPF_FormClosing(object sender, FormClosingEventArgs e) {
-        ((AbstractVICService)VICService.Instance).OnReceiveDeviceMsg -= new AbstractVICService.ReceiveDeviceMsgHandler(RecvVICMsg);
+        ((AbstractVICService)VICService.Instance).OnReceiveDeviceMsg -= RecvVICMsg;
     }
 
     private void VicSettingsForm_KeyDown(object sender, KeyEventArgs e)
