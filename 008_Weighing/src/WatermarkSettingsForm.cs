@@ -149,7 +149,7 @@ public sealed partial class WatermarkSettingsForm : Form
 			options.VideoOverlayText = txtOverlay.Text;
 			options.EnableVideoWaterMark = chkEnableOverlayWaterMark.Checked;
 		}
-		OptionsHelper.SaveAllOptions();
+		options.SaveAllOptions();
 		KDImage.OverlayFields = null;
 		TimeoutMessageBox.Show(MultiLanguage.Translate("Component.Save.Succeeds", "保存成功。"), null, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, 5000);
 		Close();
@@ -230,7 +230,7 @@ public sealed partial class WatermarkSettingsForm : Form
 		{
 			query += " and Depart = 8";
 		}
-		DataTable dataTable = BLL.FieldDefinitionBLL.Instance.GetDataTable(query, Array.Empty<object>());
+		DataTable dataTable = Weighing.BLL.FieldDefinitionBLL.Instance.GetDataTable(query, Array.Empty<object>());
 		for (i = 0; i < dataTable.Rows.Count; i++)
 		{
 			string text2 = dataTable.Rows[i]["TextContent"].ToString();
@@ -542,5 +542,10 @@ public sealed partial class WatermarkSettingsForm : Form
 		public static Func<string, string> VideoLineMapper;
 
 		public static readonly DelegateCache Instance = new DelegateCache();
+
+		// Each line of the overlay text is stored trimmed.
+		internal string MapOverlayLine(string line) => line.Trim();
+
+		internal string MapVideoLine(string line) => line.Trim();
 	}
 }
