@@ -31,7 +31,7 @@ public partial class FieldSettingsForm : Form
         dgView.Rows.Clear();
         string[] fieldsNames
             = ShowFieldsViewBLL.Instance.GetShowFieldList()
-                .Select(static x => x.FieldName).ToArray();
+                .Select(static x => x.FieldsName).ToArray();
 
         // Rows are added before reading row 0, so the combo column's item list is taken from an
         // existing cell.
@@ -127,6 +127,6 @@ public partial class FieldSettingsForm : Form
 
 
         OptionsHelper.Options.GridSumOption = string.Join(@";", assembler);
-        OptionsHelper.SaveOption(new string[] { @"GridSumOption" });
+        OptionsHelper.Options.SaveOption(o => o.GridSumOption);
     }
 }
