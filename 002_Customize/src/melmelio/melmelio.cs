@@ -331,7 +331,7 @@ namespace Customize.melmelio
                 this.SetPics(ao, mt); //设置照片
 
                 var url = this.ApiUpload;
-                var json = ao.SerializeObject(assemblyQualified: false, null);
+                var json = Weighing.JsonExt.SerializeObject(ao);
                 this.TraceLog("开始上传记录" + sn);
                 // Posts the JSON as UTF-8 text. A null or blank reply is treated below as no
                 // response, not as a rejection.
@@ -342,11 +342,11 @@ namespace Customize.melmelio
                 // trace, so photo data is never written to the log.
                 this.ClearPics(ao); //清理照片数据
 
-                json = ao.SerializeObject(assemblyQualified: false, null);
+                json = Weighing.JsonExt.SerializeObject(ao);
                 this.TraceLog($"{sn}信息{json}上传结果 " + r);
                 // A non-null reply that is not valid JSON can throw here. That lands in the catch
                 // below and marks the record state 2.
-                var res = r == null ? null : r.DeserializeObject<Response>();
+                var res = r == null ? null : Weighing.JsonExt.DeserializeObject<Response>(r);
                 if (!string.IsNullOrWhiteSpace(r))
                 {
                     // Only code 1 counts as accepted (state 1). Any other code marks the record
@@ -400,7 +400,7 @@ namespace Customize.melmelio
             // loop, and j counts only the slots actually filled.
             for (i = 0; i < p1.Length; i++)
             {
-                json = p1[i].DecodeToBase64();
+                json = Weighing.KDImage.DecodeToBase64(p1[i]);
                 var n = $"grossImage{i + 1}";
                 var p = t.GetProperty(n);
                 if (p != null)
@@ -419,7 +419,7 @@ namespace Customize.melmelio
             j = 0;
             for (i = 0; i < p2.Length; i++)
             {
-                json = p2[i].DecodeToBase64();
+                json = Weighing.KDImage.DecodeToBase64(p2[i]);
                 var n = $"tareImage{i + 1}";
                 var p = t.GetProperty(n);
                 if (p != null)

@@ -253,7 +253,7 @@ namespace Customize.veldaria
                         { "token", token.Code }
                     };
 
-                    var r = HttpHelper.PostText(url, jsonString, body_param: param);
+                    var r = HttpHelper.PostText(url, jsonString, headers: param);
 
                     if (string.IsNullOrWhiteSpace(r))
                     {
@@ -327,7 +327,7 @@ namespace Customize.veldaria
                         { "token", token.Code }
                     };
 
-                    var r = HttpHelper.PostText(url, jsonString, body_param: param);
+                    var r = HttpHelper.PostText(url, jsonString, headers: param);
 
                     TraceLog($"复检开始上传数据 WeighInCode={wi.serial_number} planNumber={planNumber} Response={r}");
 
