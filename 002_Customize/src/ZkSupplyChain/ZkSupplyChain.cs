@@ -355,7 +355,7 @@ namespace Customize.ZkSupplyChain
                     {
                         // Data comes back as an untyped object. It is turned back into JSON text
                         // and parsed as a list of jobs.
-                        var siteParam = Json.ToList<JobParamModel>(((ApiResult)getJobResult).Data.ToString());
+                        var siteParam = Json.ToList<JobParamModel>(getJobResult.Data.ToString());
                         if (siteParam?.Count > 0)
                         {
                             // Only the first job supplies the order fields. The others contribute
@@ -365,7 +365,7 @@ namespace Customize.ZkSupplyChain
                             if (!param.needWeigh)
                             {
                                 TraceLog(string.Format(ay.va(521918875), isFirstWeight, jobId, param.needWeigh));
-                                result.NotifyMessage = $"{plate},{((ApiResult)getJobResult).Message},不需要称重小票";
+                                result.NotifyMessage = $"{plate},{getJobResult.Message},不需要称重小票";
                             }
                             else
                             {
@@ -412,7 +412,7 @@ namespace Customize.ZkSupplyChain
                     {
                         // A failed lookup leaves Cancel true, so in automatic mode the truck is
                         // refused and told why on the LED, by voice and by notification.
-                        var msg = ((ApiResult)getJobResult).Message;
+                        var msg = getJobResult.Message;
                         result.LEDMessage = $"{plate}{ay.va(521867859)}{msg}{ay.va(521919181)}";
                         result.VoiceMessage = $"{plate},{msg}";
                         result.NotifyMessage = $"{plate},{msg},不允许进桥";
@@ -551,8 +551,8 @@ namespace Customize.ZkSupplyChain
                 else
                 {
                     weight_informationBLL.Instance.UpdateZCStatus(serialNumber, 2, String.Empty);
-                    TraceLog(ay.va(521885402) + serialNumber + ay.va(521919543) + ((ApiResult)result).Message);
-                    resp.NotifyMessage = $"{serialNumber},{((ApiResult)result).Message}";
+                    TraceLog(ay.va(521885402) + serialNumber + ay.va(521919543) + result.Message);
+                    resp.NotifyMessage = $"{serialNumber},{result.Message}";
                 }
             }
             catch (Exception ex)
