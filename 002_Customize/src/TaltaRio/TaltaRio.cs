@@ -155,7 +155,7 @@ namespace Customize.TaltaRio
         /// </summary>
         private void Process(string sn)
         {
-            _wd.SetZcUploadState(sn, (int)ThirdUploadState.NotUpload, string.Empty);
+            _wd.SetZcUploadState(sn, (int)ThirdUploadState.None, string.Empty);
             UploadWeighInfo(sn);
         }
 
@@ -460,20 +460,20 @@ namespace Customize.TaltaRio
                             {
                                 success = true;
                                 TraceLog("上传单号" + sn + "称重数据成功");
-                                SetWeighInfoRkUploadStateBySn(sn, ThirdUploadState.UploadSuccess);
+                                SetWeighInfoRkUploadStateBySn(sn, ThirdUploadState.Success);
                                 // is_upload is set to true on success and also on a rejected add.
                                 SetWeighInfoUpdateFlagBySn(sn, true);
                             }
                             else
                             {
-                                SetWeighInfoRkUploadStateBySn(sn, ThirdUploadState.UploadFail);
+                                SetWeighInfoRkUploadStateBySn(sn, ThirdUploadState.Rejected);
                                 SetWeighInfoUpdateFlagBySn(sn, true);
                                 TraceLog("上传单号" + sn + "称重数据失败");
                             }
                         }
                         else
                         {
-                            SetWeighInfoRkUploadStateBySn(sn, ThirdUploadState.NotUpload);
+                            SetWeighInfoRkUploadStateBySn(sn, ThirdUploadState.None);
                             TraceLog("上传单号" + sn + "称重数据失败，未收到响应");
                         }
                     }
@@ -505,18 +505,18 @@ namespace Customize.TaltaRio
                         if (response.code == 200)
                         {
                             success = true;
-                            SetWeighInfoRkUploadStateBySn(sn, ThirdUploadState.UploadSuccess);
+                            SetWeighInfoRkUploadStateBySn(sn, ThirdUploadState.Success);
                             TraceLog("更新单号" + sn + "称重数据成功");
                         }
                         else
                         {
-                            SetWeighInfoRkUploadStateBySn(sn, ThirdUploadState.UploadFail);
+                            SetWeighInfoRkUploadStateBySn(sn, ThirdUploadState.Rejected);
                             TraceLog("更新单号" + sn + "称重数据失败");
                         }
                     }
                     else
                     {
-                        SetWeighInfoRkUploadStateBySn(sn, ThirdUploadState.NotUpload);
+                        SetWeighInfoRkUploadStateBySn(sn, ThirdUploadState.None);
                         TraceLog("上传单号" + sn + "称重数据失败，未收到响应");
                     }
                 }
@@ -555,18 +555,18 @@ namespace Customize.TaltaRio
                         if (response?.code == 200)
                         {
                             success = true;
-                            SetWeighInfoRkUploadStateBySn(sn, ThirdUploadState.UploadSuccess);
+                            SetWeighInfoRkUploadStateBySn(sn, ThirdUploadState.Success);
                             TraceLog("取消单号" + sn + "称重数据成功");
                         }
                         else
                         {
-                            SetWeighInfoRkUploadStateBySn(sn, ThirdUploadState.UploadFail);
+                            SetWeighInfoRkUploadStateBySn(sn, ThirdUploadState.Rejected);
                             TraceLog("取消单号" + sn + "称重数据失败");
                         }
                     }
                     else
                     {
-                        SetWeighInfoRkUploadStateBySn(sn, ThirdUploadState.NotUpload);
+                        SetWeighInfoRkUploadStateBySn(sn, ThirdUploadState.None);
                         TraceLog("上传单号" + sn + "称重数据失败，未收到响应");
                     }
                 }
@@ -600,18 +600,18 @@ namespace Customize.TaltaRio
                         if (response?.code == 200)
                         {
                             success = true;
-                            SetWeighInfoRkUploadStateBySn(sn, ThirdUploadState.UploadSuccess);
+                            SetWeighInfoRkUploadStateBySn(sn, ThirdUploadState.Success);
                             TraceLog("物理删除单号" + sn + "称重数据成功");
                         }
                         else
                         {
-                            SetWeighInfoRkUploadStateBySn(sn, ThirdUploadState.UploadFail);
+                            SetWeighInfoRkUploadStateBySn(sn, ThirdUploadState.Rejected);
                             TraceLog("物理删除单号" + sn + "称重数据失败");
                         }
                     }
                     else
                     {
-                        SetWeighInfoRkUploadStateBySn(sn, ThirdUploadState.NotUpload);
+                        SetWeighInfoRkUploadStateBySn(sn, ThirdUploadState.None);
                         TraceLog("上传单号" + sn + "称重数据失败，未收到响应");
                     }
                 }
@@ -656,7 +656,7 @@ namespace Customize.TaltaRio
                 if (uploadedPicCount >= urls.Count())
                 {
                     //上传成功
-                    SetWeighInfoRkPicUploadStateBySn(serialNumbers, ThirdUploadState.UploadSuccess);
+                    SetWeighInfoRkPicUploadStateBySn(serialNumbers, ThirdUploadState.Success);
                     return success;
                 }
 
@@ -664,7 +664,7 @@ namespace Customize.TaltaRio
                 {
                     // On later passes only non-blank entries containing "http" are kept. The log
                     // prints this filtered count twice.
-                    urls = urls.Where(m => !string.IsNullOrWhiteSpace(m) && m.Contains("http")).ToList();
+                    urls = urls.Where(m => !string.IsNullOrWhiteSpace(m) && m.Contains("http")).ToArray();
                     TraceLog(string.Format("serialNumbers:{0},拼接图片数量为{1}，有效地址数量{2}", serialNumbers,
                         urls?.ToList()?.Count, urls?.ToList()?.Count));
                 }
@@ -673,7 +673,7 @@ namespace Customize.TaltaRio
                 // If nothing is left to send, the record is marked done and false is returned.
                 if (count <= 0)
                 {
-                    SetWeighInfoRkPicUploadStateBySn(serialNumbers, ThirdUploadState.UploadSuccess);
+                    SetWeighInfoRkPicUploadStateBySn(serialNumbers, ThirdUploadState.Success);
                     return success;
                 }
 
@@ -701,18 +701,18 @@ namespace Customize.TaltaRio
                         success = true;
                         //保存上传成功图片数量
                         SetWeighInfoUploadPicCount(serialNumbers, count + uploadedPicCount);
-                        SetWeighInfoRkPicUploadStateBySn(serialNumbers, ThirdUploadState.UploadSuccess);
+                        SetWeighInfoRkPicUploadStateBySn(serialNumbers, ThirdUploadState.Success);
                         TraceLog($"{serialNumbers}" + $"上传图片成功");
                     }
                     else
                     {
-                        SetWeighInfoRkPicUploadStateBySn(serialNumbers, ThirdUploadState.UploadFail);
+                        SetWeighInfoRkPicUploadStateBySn(serialNumbers, ThirdUploadState.Rejected);
                         TraceLog($"{serialNumbers}" + $"上传图片失败");
                     }
                 }
                 else
                 {
-                    SetWeighInfoRkPicUploadStateBySn(serialNumbers, ThirdUploadState.NotUpload);
+                    SetWeighInfoRkPicUploadStateBySn(serialNumbers, ThirdUploadState.None);
                     TraceLog($"{serialNumbers}" + $"上传图片失败");
                 }
             }
