@@ -150,7 +150,7 @@ namespace Customize.MelsaVia
         /// <summary>
         /// 定义系统设置实例
         /// </summary>
-        protected DeviceKit.Device.WeighParams weighParams = ALVIMEX.Device.WeighParams.MainParams;
+        protected DeviceKit.Device.WeighParams weighParams = DeviceKit.Device.WeighParams.MainParams;
 
         #region 静态
         /// <summary>
