@@ -20,10 +20,10 @@ namespace Customize.VelleLia
             string r = string.Empty;
             switch (direction)
             {
-                case InOutDirection.Enter:
+                case InOutDirection.Entry:
                     r = "in";
                     break;
-                case InOutDirection.Leave:
+                case InOutDirection.Exit:
                     r = "out";
                     break;
             }

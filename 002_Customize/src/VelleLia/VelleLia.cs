@@ -247,7 +247,7 @@ namespace Customize.VelleLia
                     // On the way out, tare and line data come from the local open record. On the
                     // way in, they come from the tare file. Only the inbound branch writes the ERP
                     // vehicle fields into the form.
-                    if (e.Direction == Weighing.InOutDirection.Out)
+                    if (e.Direction == Weighing.InOutDirection.Exit)
                     {
                         // 出磅时直接按车牌查找当前上磅的记录，投料线和皮重都从记录中获取
                         weight_informationEntity wei = BLLWeighInfo.GetUndoneWeighByPlate(plate);

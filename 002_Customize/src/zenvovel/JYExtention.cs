@@ -19,8 +19,8 @@ namespace Customize.zenvovel
             string text = string.Empty;
             switch (direction)
             {
-                case InOutDirection.IN: text = "进厂"; break;
-                case InOutDirection.OUT: text = "出厂"; break;
+                case InOutDirection.Entry: text = "进厂"; break;
+                case InOutDirection.Exit: text = "出厂"; break;
             }
             return text;
         }

@@ -126,7 +126,7 @@ namespace Customize.zenvovel
                     response.Cancel = true;
                     return response;
                 }
-                else if (e.Direction == Weighing.InOutDirection.驶出)
+                else if (e.Direction == Weighing.InOutDirection.Exit)
                 {
                     // Leaving requires an unfinished first weighing for the plate. Its first
                     // weighing time and vin_number are the keys used to fetch the yield record.
