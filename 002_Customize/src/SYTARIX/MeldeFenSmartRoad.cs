@@ -232,7 +232,7 @@ namespace Customize.SYTARIX
                             if (rp?.success == true)
                             {
                                 TraceLog(sn + /* 数据上传成功 */global::az.sf(333113838), false);
-                                SetZcUploadState(sn, ThirdUploadState.OK);
+                                SetZcUploadState(sn, ThirdUploadState.Success);
                                 // Photos follow straight away only when their state is still 0.
                                 // Records whose photo state is already set are left to the timer
                                 // pass or skipped.
@@ -244,12 +244,12 @@ namespace Customize.SYTARIX
                             else
                             {
                                 TraceLog(sn + /* 数据上传发生错误 */global::az.sf(333113841) + rp?.msg, false);
-                                SetZcUploadState(sn, ThirdUploadState.RequestError);
+                                SetZcUploadState(sn, ThirdUploadState.Rejected);
                             }
                         }
                         else
                         {
-                            SetZcUploadState(sn, ThirdUploadState.InvokeFail);
+                            SetZcUploadState(sn, ThirdUploadState.NoAnswer);
                             TraceLog(sn + /* 接口上传失败 */global::az.sf(333113818), false);
                         }
                     }
@@ -293,19 +293,19 @@ namespace Customize.SYTARIX
                                 if (rp?.success == true)
                                 {
                                     TraceLog(sn + /*图片同步上传成功*/global::az.sf(333113443), false);
-                                    SetPictureUploadState(sn, ThirdUploadState.OK);
+                                    SetPictureUploadState(sn, ThirdUploadState.Success);
                                     return;
                                 }
                                 else
                                 {
                                     TraceLog(sn + /*图片同步上传失败：*/ global::az.sf(333113462) + rp?.msg, false);
-                                    SetZcUploadState(sn, ThirdUploadState.RequestError);
+                                    SetZcUploadState(sn, ThirdUploadState.Rejected);
                                     return;
                                 }
                             }
                             else
                             {
-                                SetPictureUploadState(sn, ThirdUploadState.InvokeFail);
+                                SetPictureUploadState(sn, ThirdUploadState.NoAnswer);
                                 TraceLog(sn + global::az.sf(333113439), false);
                                 return;
                             }
