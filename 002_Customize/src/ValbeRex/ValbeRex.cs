@@ -177,7 +177,7 @@ namespace Customize.ValbeRex
 
 		public int InitFieldDefinition()
 		{
-			return SetFieldDefinition(new[] { "variety", "consignee", "consigner", "memo3", "memo4", "memo5" });
+			return Weighing.BLL.FieldDefinitionBLL.Instance.SetDisplay(new[] { "variety", "consignee", "consigner", "memo3", "memo4", "memo5" });
 		}
 
 		public override void Reset()
