@@ -585,8 +585,8 @@ namespace Customize.RentaLia
                 var painsCn = memo1_cn.Split(',');
                 var pains_pick = memo6.Split(',');
                 var pains_count = memo7.Split(',');
-                var seens = memo9.Split(',').Select(_ => _.ToFloat()).ToArray();
-                var pains_pickCount = memo10.Split(',').Select(_ => _.ToFloat()).ToArray();
+                var seens = memo9.Split(',').Select(_ => _.ToSingle()).ToArray();
+                var pains_pickCount = memo10.Split(',').Select(_ => _.ToSingle()).ToArray();
                 //数据转换
                 for (i = 0; i < pains.Length; i++)
                 {
