@@ -257,7 +257,7 @@ namespace Customize.MiveNex
             catch (Exception e)
             {
                 if (ftpClient != null && ftpClient.IsConnected) ftpClient.Disconnect();
-                this.ErrorLog($"{this.Name}-{e.Message}");
+                this.ErrorLog($"{this.CustomizerName}-{e.Message}");
             }
         }
 
@@ -283,7 +283,7 @@ namespace Customize.MiveNex
             }
             catch (Exception e)
             {
-                this.ErrorLog($"{this.Name}-{e.Message}");
+                this.ErrorLog($"{this.CustomizerName}-{e.Message}");
             }
         }
 
