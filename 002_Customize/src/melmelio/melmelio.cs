@@ -335,8 +335,8 @@ namespace Customize.melmelio
                 this.TraceLog("开始上传记录" + sn);
                 // Posts the JSON as UTF-8 text. A null or blank reply is treated below as no
                 // response, not as a rejection.
-                var r = HttpHelper.PostText(url, json, System.Text.Encoding.UTF8.WebName,
-                    null, null);
+                var r = HttpHelper.PostText(url, json, null,
+                    null, System.Text.Encoding.UTF8);
 
                 // Empties the base64 image fields before the payload is serialized again for the
                 // trace, so photo data is never written to the log.
