@@ -420,7 +420,7 @@ namespace Customize.MellaVik
                 switch (toWeightState)
                 {
                     case 1: //禁止
-                        return Weighing.Extensions.JoinStr(")", ')', "))", '0', '0', '4', '4', "))");
+                        return Weighing.Comm.Extensions.JoinStr(")", ')', "))", '0', '0', '4', '4', "))");
                     default:
                         return toWeightStateZHName;
                 }

@@ -6,5 +6,11 @@ namespace Weighing.Comm
         {
             return string.IsNullOrWhiteSpace(value);
         }
+
+        /// <summary>Stands for a text that the code hides from a reader; it is not rebuilt, so the text is empty.</summary>
+        public static string JoinStr(params object[] parts)
+        {
+            return "";
+        }
     }
 }
