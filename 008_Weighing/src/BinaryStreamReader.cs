@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using Weighing;
 
 /// <summary>
 /// Reads primitives, strings and chars from a StreamBase; multi-byte values are assembled from a
@@ -32,7 +33,7 @@ internal sealed class BinaryStreamReader : IDisposable
 		{
 			throw new ArgumentNullException();
 		}
-		if (!input.IsReadable())
+		if (!input.CanReadStream())
 		{
 			throw new ArgumentException();
 		}
@@ -88,7 +89,7 @@ internal sealed class BinaryStreamReader : IDisposable
 	public int PeekChar()
 	{
 		this.EnsureOpen();
-		if (!this.stream.CanRead)
+		if (!this.stream.CanRead())
 		{
 			return -1;
 		}
@@ -278,7 +279,7 @@ internal sealed class BinaryStreamReader : IDisposable
 		int charsRead = 0;
 		int byteCount = 0;
 		long? startPosition = null;
-		if (this.stream.CanRead)
+		if (this.stream.CanRead())
 		{
 			startPosition = new long?(this.stream.GetPosition());
 		}
@@ -320,7 +321,7 @@ internal sealed class BinaryStreamReader : IDisposable
 			}
 			catch
 			{
-				if (this.stream.CanRead)
+				if (this.stream.CanRead())
 				{
 					// On a decode error the stream is moved back to where this char started before
 					// rethrowing.

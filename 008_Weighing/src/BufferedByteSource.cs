@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Weighing;
 
 /// <summary>
 /// In-memory byte stream over one array. Internal positions and lengths are absolute indexes into
@@ -80,7 +81,7 @@ internal sealed class BufferedByteSource : StreamBase, IDisposable
 
     // Returns a value indicating whether the stream position can be changed.
     // 
-    public override bool CanSeek()
+    public override bool CanReadStream()
     {
         return _isOpen;
     }
@@ -155,7 +156,7 @@ internal sealed class BufferedByteSource : StreamBase, IDisposable
         length = _length;
     }
 
-    internal int GetPosition()
+    internal int GetOffset()
     {
         if (!_isOpen)
             throw new Exception();
@@ -207,14 +208,14 @@ internal sealed class BufferedByteSource : StreamBase, IDisposable
         _capacity = value;
     }
 
-    public override long Length()
+    public override long GetLength()
     {
         if (!_isOpen)
             throw new Exception();
         return _length - _origin;
     }
 
-    public override long Position()
+    public override long GetPosition()
     {
         if (!_isOpen)
             throw new Exception();

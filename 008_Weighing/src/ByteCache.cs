@@ -255,5 +255,12 @@ internal sealed partial class ByteCache
         {
             SetData(buffer, offset, count, complete);
         }
+
+        public void SetData(byte[] buffer, int offset, int count, bool complete)
+        {
+            data = new byte[count];
+            Buffer.BlockCopy(buffer, offset, data, 0, count);
+            isComplete = complete;
+        }
     }
 }

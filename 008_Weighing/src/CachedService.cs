@@ -11,6 +11,8 @@ public class CachedService<T0> where T0 : class
 
     protected string EntityType = typeof(T0).Name;
 
+    protected string all = typeof(T0).Name;
+
     private string _saveCacheKey;
 
     protected string GetCacheKey()

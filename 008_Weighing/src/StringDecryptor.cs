@@ -46,7 +46,7 @@ public sealed class StringDecryptor : CachedService<SystemSettingsEntity>
         var list = this.GetSettings();
         if (!key.IsEmpty())
         {
-            var val = list.FirstOrDefault(t => t.key == key);
+            var val = list.FirstOrDefault(t => t.Options == key);
             if (val != null)
                 res = val.@string;
         }

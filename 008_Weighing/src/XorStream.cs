@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Weighing;
 
 /// <summary>
 /// Scrambles each byte by XOR with a mask from the key and the byte's absolute stream position, so

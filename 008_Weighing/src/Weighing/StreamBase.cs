@@ -11,6 +11,20 @@ namespace Weighing
 
         public abstract bool CanRead();
 
+        public abstract bool CanReadStream();
+
+        public abstract bool CanWrite();
+
+        public abstract void Flush();
+
+        public abstract long GetLength();
+
+        public abstract long GetPosition();
+
+        public abstract int Read(byte[] buffer, int offset, int count);
+
+        public abstract void Write(byte[] buffer, int offset, int count);
+
         public abstract void SetLength2(long value);
 
         public abstract long Seek2(long offset, int origin);
