@@ -67,6 +67,11 @@ public static partial class LocalizationHelper
         new EnvironmentSettings().ReportSettings.ShowProgress = false;
     }
 
+    private static string DescribeHandler(Delegate handler)
+    {
+        return handler.Method.DeclaringType + "." + handler.Method.Name;
+    }
+
     public static ButtonItem FindButton(Bar bar, string name)
     {
         return bar.Items[name] as ButtonItem;
@@ -80,7 +85,7 @@ public static partial class LocalizationHelper
     public static void BindButtonClick(Bar bar, string name, EventHandler handler)
     {
         ButtonItem button = bar.Items[name] as ButtonItem;
-        ReflectionHelper.RemoveEvenhandler(button, StringResources.GetString(1031725654));
+        ReflectionHelper.RemoveEvenhandlerV2(button, StringResources.GetString(1031725654));
         button.Click += handler;
     }
 

@@ -23,7 +23,7 @@ internal static class TrustChecker
             // Runtimes before version 4 are always reported as not partially trusted.
             if (Environment.Version.Major < 4)
                 return false;
-            Assembly assembly1 = typeof(CommandInvoker).Assembly;
+            Assembly assembly1 = typeof(TrustChecker).Assembly;
             Assembly assembly2 = typeof(SecurityCriticalAttribute).Assembly;
             bool flag = false;
             foreach (object obj in assembly1.GetCustomAttributes(false))

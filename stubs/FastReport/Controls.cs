@@ -10,7 +10,7 @@ namespace FastReport.Preview
     {
         public Report Report { get; set; }
         public Point PageOffset { get; set; }
-        public ToolStrip ToolBar { get; } = new ToolStrip();
+        public FastReport.DevComponents.DotNetBar.Bar ToolBar { get; } = new FastReport.DevComponents.DotNetBar.Bar();
         public UIStyle UIStyle { get; set; }
         public void Clear() { Report = null; }
     }
