@@ -189,7 +189,7 @@ public sealed class WeighingDataService
         try
         {
             string presetValue = FindPresetValueByKey(key);
-            if (!Extensions.IsEmpty(presetValue))
+            if (!Weighing.Comm.Extensions.IsEmpty(presetValue))
             {
                 Dictionary<string, object> dictionary = new Dictionary<string, object>();
                 dictionary[StringResources.gwx(1031705073)] = presetValue;
@@ -348,18 +348,18 @@ public sealed class WeighingDataService
         float.TryParse(dataRow[StringResources.gwx(1031707339)].ToString(), out outsideValue);
         if (record.GetModified().AddHours(-1d * hours) < record.GetCreated())
         {
-            result.Height(withinValue);
+            result.Height = withinValue;
         }
         else
         {
-            result.Height(outsideValue);
+            result.Height = outsideValue;
         }
-        result.Description(record.GetPath());
+        result.Description = record.GetPath();
         float width;
         float.TryParse(dataRow[StringResources.gwx(1031707315)].ToString(), out width);
-        result.Width(width);
+        result.Width = width;
         string label = dataRow[StringResources.gwx(1031708064)].ToString();
-        result.Label(label);
+        result.Label = label;
         return result;
     }
 
