@@ -14,7 +14,7 @@ public sealed class CacheRefreshJob : IJob
     {
         lock (Do_here)
         {
-            WeighingBackupManager.GetInstance().BackupOldRecords();
+            Maintenance.Backup();
         }
         return System.Threading.Tasks.Task.CompletedTask;
     }

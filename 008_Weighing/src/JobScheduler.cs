@@ -12,11 +12,11 @@ public sealed class JobScheduler
 {
     private SysOptions options = Weighing.OptionsHelper.Options;
     private string schedulerName = StringResources.gwx(1031705532);
-    private string cronDordador = StringDecryptor.auf().auf(StringResources.gwx(1031560667));
-    private string cronLock = StringDecryptor.auf().auf(StringResources.gwx(1031560640));
-    private string cronAlarm = StringDecryptor.auf().auf(StringResources.gwx(1031560630));
-    private string cronDataSync = StringDecryptor.auf().auf(StringResources.gwx(1031560606));
-    private string cronUpload = StringDecryptor.auf().auf(StringResources.gwx(1031560582));
+    private string cronDordador = StringDecryptor.Instance().GetSettingValue(StringResources.gwx(1031560667));
+    private string cronLock = StringDecryptor.Instance().GetSettingValue(StringResources.gwx(1031560640));
+    private string cronAlarm = StringDecryptor.Instance().GetSettingValue(StringResources.gwx(1031560630));
+    private string cronDataSync = StringDecryptor.Instance().GetSettingValue(StringResources.gwx(1031560606));
+    private string cronUpload = StringDecryptor.Instance().GetSettingValue(StringResources.gwx(1031560582));
     private static JobScheduler instance = null;
     private static readonly object syncRoot = new object();
 
