@@ -18,7 +18,7 @@ namespace Weighing
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Appointment));
-            this.viewer = new WeightViewer();
+            this.viewer = new UserControls.WeightViewer();
             this.footer = new SydaDor.Controls.FooterControl();
             this.header = new SydaDor.Controls.HeaderControl();
             this.panel1 = new System.Windows.Forms.Panel();
@@ -51,7 +51,7 @@ namespace Weighing
             // 
             // viewer
             // 
-            this.viewer.SetCaption(null);
+            this.viewer.ShowMessage(null);
             this.viewer.Location = new System.Drawing.Point(140, 0);
             this.viewer.Name = "viewer";
             this.viewer.Size = new System.Drawing.Size(1000, 190);
@@ -68,7 +68,7 @@ namespace Weighing
             // 
             // header
             // 
-            this.header.BackgroundImage = global::Weighing.Properties.Resources.HeaderBackground;
+            this.header.BackgroundImage = global::SydaDor.Properties.Resources.HeaderBackground;
             this.header.Location = new System.Drawing.Point(0, 0);
             this.header.Margin = new System.Windows.Forms.Padding(0);
             this.header.Name = "header";
@@ -420,7 +420,7 @@ namespace Weighing
 
         private SydaDor.Controls.HeaderControl header;
         private SydaDor.Controls.FooterControl footer;
-        private WeightViewer viewer;
+        private UserControls.WeightViewer viewer;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Panel panel2;
         private Sunny.UI.UITextBox txtPlateNumber;

@@ -1,4 +1,4 @@
-using SydaDor.WeighingBasic;
+using Weighing.UserControls;
 using Sunny.UI;
 using System;
 using System.Windows.Forms;
@@ -34,7 +34,7 @@ namespace Weighing
         {
             base.InitForm();
 
-            this.viewer.Init(ClientData.WeightMessage);
+            this.viewer.ShowMessage(ClientData.WeightMessage);
 
             // The plan fields are copied into the text boxes once, at init. Edits made in these
             // boxes are never written back to weightInfo.

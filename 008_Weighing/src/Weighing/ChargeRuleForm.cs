@@ -97,7 +97,7 @@ namespace Weighing
                 string menuName = this.txtField1.Text.Trim();
                 if (menuName.IsEmpty())
                 {
-                    UiTool.ToastError("请输入规则名称");
+                    TipHelper.ShowError("请输入规则名称");
                     return;
                 }
                 PresetInfo12Entity entity = new PresetInfo12Entity
@@ -123,11 +123,11 @@ namespace Weighing
                 string menuKey = entity.Field1;
                 this.leftMenu.Nodes.Add(entity.ID.ToString(), menuKey);
                 this.loadData();
-                UiTool.ToastSuccess("添加成功");
+                TipHelper.ShowOk("添加成功");
             }
             catch (Exception ex)
             {
-                UiTool.ToastError("添加失败");
+                TipHelper.ShowError("添加失败");
                 LogHelper.Error("添加规则", ex);
             }
         }
@@ -163,11 +163,11 @@ namespace Weighing
                 entity.ID = keyIndex;
                 this.t12.Save(entity);
                 this.loadData();
-                UiTool.ToastSuccess("保存成功");
+                TipHelper.ShowOk("保存成功");
             }
             catch (Exception ex)
             {
-                UiTool.ToastError("保存失败");
+                TipHelper.ShowError("保存失败");
                 LogHelper.Error("保存规则", ex);
             }
         }
@@ -179,11 +179,11 @@ namespace Weighing
             {
                 leftMenu.Nodes.RemoveByKey(keyIndex.ToString());
                 loadData();
-                UiTool.ToastSuccess("删除成功");
+                TipHelper.ShowOk("删除成功");
             }
             else
             {
-                UiTool.ToastError("删除失败");
+                TipHelper.ShowError("删除失败");
             }
         }
         /// <summary>

@@ -30,7 +30,7 @@ namespace Weighing
 
         private void InitControl()
         {
-            enumList = EnumModel.EnumList<DataStatusEnum>();
+            enumList = EnumHelper.EnumToList<DataStatusEnum>();
             // The designer fills this box with fixed status texts. They are replaced by the enum
             // descriptions so that a selected text always maps back to an enum Name.
             cbStatus.Items.Clear();
@@ -103,11 +103,11 @@ namespace Weighing
                     // loading, shows the failure message.
                     if (weight_informationBLL.Instance.Update.SetDto(data).Where(a => a.serial_number == this._sn).ExecuteAffrows() > 0)
                     {
-                        Msg.Tip("修改成功");
+                        TipHelper.ShowOk("修改成功");
                     }
                     else
                     {
-                        Msg.Err("修改失败");
+                        TipHelper.ShowError("修改失败");
                     }
                 }
             }
@@ -116,7 +116,7 @@ namespace Weighing
                 // An exception gives the operator the same message as a zero-row update; only the
                 // log tells them apart.
                 LogHelper.Error("编辑记录时发生异常", ex);
-                Msg.Err("修改失败");
+                TipHelper.ShowError("修改失败");
             }
         }
 
