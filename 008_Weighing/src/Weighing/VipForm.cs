@@ -43,7 +43,7 @@ namespace Weighing
 
             // Plates are stored as one string joined by "|", so a plate must not contain "|" or it
             // splits into two on reload.
-            List<string> carNumberList = model.F_CarNumber.SplitToList("|");
+            List<string> carNumberList = Utils.SplitToList(model.F_CarNumber, "|");
             this.listCarNumber.Items.Clear();
             foreach (string item in carNumberList)
             {
