@@ -1,7 +1,7 @@
 using Weighing;
 
 /// <summary>
-/// Short messages of the back-office forms (VipForm) that show
+/// Short messages of the back-office forms (VipForm, UploadForm) that show
 /// and close by themselves, as TipHelper shows them.
 /// </summary>
 public static class MessageHelper
@@ -14,5 +14,10 @@ public static class MessageHelper
     public static void MsgError(string msg)
     {
         TipHelper.ShowError(msg);
+    }
+
+    public static void ShowTip(string msg)
+    {
+        TipHelper.ShowOk(msg);
     }
 }

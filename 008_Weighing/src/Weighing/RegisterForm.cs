@@ -17,7 +17,7 @@ namespace Weighing
     {
         #region 全局
 
-        private SysOptions opt = OptionsHelper.Options;
+        private SydaDor.BLL.SysOptions opt = SydaDor.BLL.OptionsHelper.Options;
 
         #endregion
 
@@ -67,13 +67,13 @@ namespace Weighing
 
             LogHelper.Trace("医院注册工作开始");
 
-            LicenseManage licene = new LicenseManage();
+            SydaDor.Common.LicenseManage licene = new SydaDor.Common.LicenseManage();
 
             string dordador = string.Empty;
             string key = string.Empty;
             try
             {
-                key = LicenseManage.DESEnCode(LicenseManage.GetauthorizeKey());
+                key = SydaDor.Common.LicenseManage.DESEnCode(SydaDor.Common.LicenseManage.GetauthorizeKey());
 
                 RegistryKey loca = Registry.CurrentUser;
                 RegistryKey key1 = loca.CreateSubKey("SoftWare\\MyHospital");
@@ -81,7 +81,7 @@ namespace Weighing
 
                 LogHelper.Debug("key 加密{0}", key);
 
-                if (LicenseManage.checkout(key, key, "", ""))
+                if (SydaDor.Common.LicenseManage.checkout(key, key, "", ""))
                 {
                     LogHelper.Debug("LocaKey已存在 {0}", key);
                     if (loca.GetValue("OrgCode") == null && !string.IsNullOrWhiteSpace(txtOrgCode.Text))
@@ -111,7 +111,7 @@ namespace Weighing
                 //获取Key
                 string url = licene.JalleLixUrl + "/org?OrgCredNum=" + licene.JalleLixUsername + "&OrgPsw=" + licene.JalleLixPwd;
 
-                string apiJson = LicenseManage.GetWebContent(url, "");
+                string apiJson = SydaDor.Common.LicenseManage.GetWebContent(url, "");
 
                 RootObject root = JsonConvert.DeserializeObject<RootObject>(apiJson);
 
@@ -127,7 +127,7 @@ namespace Weighing
 
                     LogHelper.Debug("示例平台环境：{0}", url);
 
-                    apiJson = LicenseManage.GetWebContent(url, encodeKey);
+                    apiJson = SydaDor.Common.LicenseManage.GetWebContent(url, encodeKey);
 
                     LogHelper.Debug(apiJson);
 
@@ -156,7 +156,7 @@ namespace Weighing
                     {
                         try
                         {
-                            string dordadorDecode = LicenseManage.DESDeCode(dordador);
+                            string dordadorDecode = SydaDor.Common.LicenseManage.DESDeCode(dordador);
 
                             //医院代码解密
                             //获取有效数据
@@ -167,7 +167,7 @@ namespace Weighing
                             string dtime = Convert.ToString(Convert.ToInt32(dordadorDecode.Substring(startIndex + 1, endIndex - startIndex - 1), 16));
                             dtime = $@"{dtime.Substring(0, 4)}-{dtime.Substring(4, 2)}-{dtime.Substring(6, 2)} 00:00:00"; //厂家提供天
 
-                            key1.SetValue("exptime", LicenseManage.DESEnCode(dtime.ToString()));
+                            key1.SetValue("exptime", SydaDor.Common.LicenseManage.DESEnCode(dtime.ToString()));
                             //站点代码
                             var startIndexType = dordadorDecode.Substring(0, startIndex - 1).LastIndexOf("_");
                             //站点代码
@@ -182,7 +182,7 @@ namespace Weighing
 
                             opt.StationName = txtSiteName.Text;
                             opt.DordadorStationId = typeCode;
-                            OptionsHelper.SaveOption(new[] { "SiteName", "DordadorStationId" });
+                            SydaDor.BLL.OptionsHelper.SaveOption(new[] { "SiteName", "DordadorStationId" });
                         }
                         catch (Exception ex)
                         {
@@ -234,12 +234,12 @@ namespace Weighing
                 return;
             }
 
-            LicenseManage licene = new LicenseManage();
+            SydaDor.Common.LicenseManage licene = new SydaDor.Common.LicenseManage();
 
             //获取Key
             string url = licene.JalleLixUrl + "/org?OrgCredNum=" + licene.JalleLixUsername + "&OrgPsw=" + licene.JalleLixPwd;
 
-            string apiJson = LicenseManage.GetWebContent(url, "");
+            string apiJson = SydaDor.Common.LicenseManage.GetWebContent(url, "");
 
             RootObject root = JsonConvert.DeserializeObject<RootObject>(apiJson);
             if (root.code == "500")
@@ -251,7 +251,7 @@ namespace Weighing
                 //获取服务器地址
                 url = licene.JalleLixUrl + "/org/list?name=" + orgName;
 
-                apiJson = LicenseManage.GetWebContent(url, encodeKey);
+                apiJson = SydaDor.Common.LicenseManage.GetWebContent(url, encodeKey);
 
                 //解析返回值
                 JObject jo = JObject.Parse(apiJson);
@@ -296,12 +296,12 @@ namespace Weighing
 
             try
             {
-                LicenseManage licene = new LicenseManage();
+                SydaDor.Common.LicenseManage licene = new SydaDor.Common.LicenseManage();
 
                 //获取服务器地址
                 string url = licene.JalleLixUrl + "/codeVerify/sendcode?mobile=" + txtMobile.Text;
 
-                string apiJson = LicenseManage.GetWebContent(url, "");
+                string apiJson = SydaDor.Common.LicenseManage.GetWebContent(url, "");
 
                 LogHelper.Debug(apiJson);
 
