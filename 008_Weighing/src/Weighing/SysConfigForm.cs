@@ -75,7 +75,7 @@ namespace Weighing {
         /// Captured once when the form is created. InitControl reads from this object and
         /// btnSave_Click writes to it before calling OptionsHelper.SaveAllOptions.
         /// </summary>
-        SysOptions opt = OptionsHelper.Options;
+        SydaDor.BLL.SysOptions opt = SydaDor.BLL.OptionsHelper.Options;
         public SysConfigForm() {
             InitializeComponent();
             // Must run after InitializeComponent, because the controls it fills are created there
@@ -130,7 +130,7 @@ namespace Weighing {
         }
 
         private void btnClose_Click(object sender, EventArgs e) {
-            this.Close(null);
+            this.Close();
         }
 
         /// <summary>
@@ -184,7 +184,7 @@ namespace Weighing {
 
             // Runs only after every field is assigned, so the whole set is stored together. The
             // "OK" tip appears only once SaveAllOptions returns.
-            OptionsHelper.SaveAllOptions();
+            SydaDor.BLL.OptionsHelper.SaveAllOptions();
             UIHelper.ShowTip("OK");
         }
 
