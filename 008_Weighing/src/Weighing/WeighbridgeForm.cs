@@ -56,7 +56,7 @@ namespace Weighing
 
         private void btnClose_Click(object sender, EventArgs e)
         {
-            this.CloseForm();
+            this.Close();
         }
 
         /// <summary>
