@@ -23,7 +23,7 @@ namespace Weighing
 
         private string printRpt { get; set; }
 
-        SysOptions opt = OptionsHelper.Options;
+        SydaDor.BLL.SysOptions opt = SydaDor.BLL.OptionsHelper.Options;
         private static PrintHelper _print = null;
         private static readonly object _lock = new object();
         /// <summary>
