@@ -5,5 +5,6 @@ namespace Weighing.BLL
     /// </summary>
     public class AutoVer:StandardVer
     {
+        public AutoVer(DogVerType dogVerType) : base(dogVerType) { }
     }
 }

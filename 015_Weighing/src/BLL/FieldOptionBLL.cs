@@ -776,7 +776,7 @@ namespace Weighing.BLL
                     {
                         // Only types differing from the String name are written, so an option
                         // keeps its stored type unless a preset sets another.
-                        var ll = list.Where(p => p.FieldType != FieldDataType.String.ToString());
+                        var ll = list.Where(p => p.FieldType != FieldDataType.StringType.ToString());
                         result = SetFieldType(ll);
                     }
 

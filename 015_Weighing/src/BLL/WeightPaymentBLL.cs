@@ -65,7 +65,7 @@ namespace Weighing.BLL
             catch (Exception ex)
             {
                 LogHelper.Error(nameof(CodePayment), ex);
-                result.Code = ResultCode.Failure;
+                result.Code = ResultCode.error;
                 result.Msg = ex.Message;
             }
             return result;
@@ -77,12 +77,12 @@ namespace Weighing.BLL
         /// </summary>
         public PaymentStatusEnum QueryPaymentStatus(string paymentSerialNumber)
         {
-            var jobj = WoSaiPayUtil.Query(opt.PaymentApiSecret,
+            var jobj = SydaDor.BLL.WoSaiPayUtil.Query(opt.PaymentApiSecret,
                     opt.PaymentApiSN, string.Empty, paymentSerialNumber, string.Empty);
 
             LogHelper.Debug("查询支付结果:" + Json.ToJson(jobj));
 
-            var paidStatus = PaymentStatusEnum.Pending;
+            var paidStatus = PaymentStatusEnum.Paying;
             // The null-conditional keeps a reply without result_code from throwing; it then falls
             // into the Fail branch.
             var state = jobj["result_code"]?.ToString();
@@ -94,17 +94,17 @@ namespace Weighing.BLL
                     var dataStatus = data["data_status"]?.ToString();
                     if (dataStatus == "FINISH")
                     {
-                        paidStatus = PaymentStatusEnum.Success;
+                        paidStatus = PaymentStatusEnum.Successed;
                     }
                     else if (dataStatus == "CLOSED" || dataStatus == "SYS_ERROR" || dataStatus == "REVOCED" || dataStatus == "PAY_ERROR")
                     {
-                        paidStatus = PaymentStatusEnum.Fail;
+                        paidStatus = PaymentStatusEnum.Failed;
                     }
                 }
             }
             else
             {
-                paidStatus = PaymentStatusEnum.Fail;
+                paidStatus = PaymentStatusEnum.Failed;
             }
 
             return paidStatus;
@@ -129,14 +129,14 @@ namespace Weighing.BLL
                 var paidStatus = Pay(weightPayment, paymentCode);
                 weightPayment.PaidStatus = (int)paidStatus;
                 UpdatePayStatus(weightPayment);
-                result.Code = ResultCode.Success;
+                result.Code = ResultCode.success;
                 result.Msg = "支付请求成功";
                 result.Data = weightPayment;
             }
             catch (Exception ex)
             {
                 LogHelper.Error("CodePayment", ex);
-                result.Code = ResultCode.Failure;
+                result.Code = ResultCode.error;
                 result.Msg = ex.Message;
             }
             return result;
@@ -168,8 +168,8 @@ namespace Weighing.BLL
                 notify_url = string.Empty,
             };
 
-            var jobj = WoSaiPayUtil.Pay(request.terminal_key, request.terminal_sn, request.client_sn,
-                    request.total_amount, request.dynamic_id, request.subject, request._operator, request.payWay.GetValue(), request.description, request.notify_url);
+            var jobj = SydaDor.BLL.WoSaiPayUtil.Pay(request.terminal_key, request.terminal_sn, request.client_sn,
+                    request.total_amount, request.dynamic_id, request.subject, request._operator, global::Weighing.BLL.Payment.EnumHelper.GetValue(request.payWay), request.description, request.notify_url);
 
             // Unlike the query path this indexer has no null check, so a reply without result_code
             // throws and the caller reports Failure.
@@ -177,7 +177,7 @@ namespace Weighing.BLL
             if (state == "SUCCESS")
             {
                 //支付成功
-                return PaymentStatusEnum.Success;
+                return PaymentStatusEnum.Successed;
             }
 
             // An explicit FAIL or ERROR decides the result before data is looked at; any other
@@ -185,7 +185,7 @@ namespace Weighing.BLL
             if (state == "FAIL" || state == "ERROR")
             {
                 //支付失败
-                return PaymentStatusEnum.Fail;
+                return PaymentStatusEnum.Failed;
             }
 
             var data = jobj["data"];
@@ -196,18 +196,18 @@ namespace Weighing.BLL
                 if (dataStatus == "FINISH")
                 {
                     //支付成功
-                    return PaymentStatusEnum.Success;
+                    return PaymentStatusEnum.Successed;
                 }
 
                 if (dataStatus == "CLOSED" || dataStatus == "SYS_ERROR" || dataStatus == "REVOCED" || dataStatus == "PAY_ERROR")
                 {
                     //支付失败
-                    return PaymentStatusEnum.Fail;
+                    return PaymentStatusEnum.Failed;
                 }
             }
 
             // 正在支付
-            return PaymentStatusEnum.Pending;
+            return PaymentStatusEnum.Paying;
         }
 
 

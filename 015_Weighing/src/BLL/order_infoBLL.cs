@@ -134,6 +134,14 @@ namespace Weighing.BLL
             return db.Execute($"UPDATE order_info SET load_count = isnull(load_count,0) + 1 WHERE order_code=@0",orderCode)>0;
         }
 
+        /// <summary>
+        /// A column of the copied table as the view selects it: order_info is read under alias s.
+        /// </summary>
+        private string getSelectFile(string table, string field)
+        {
+            return "s." + field;
+        }
+
         private void InitOrderView()
         {
             try

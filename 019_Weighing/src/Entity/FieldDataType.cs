@@ -13,5 +13,9 @@ namespace Weighing.Entity
         /// 日期
         /// </summary>
         TimeType = 2,
+        /// <summary>
+        /// 整数 (callers store only the member name)
+        /// </summary>
+        Int,
     }
 }

@@ -8,7 +8,7 @@ namespace Weighing.Entity
     /// </summary>
     [TableAttribute("FieldOption")]
     [PrimaryKey("Id", AutoIncrement = true)]
-    public class FieldOptionEntity : BaseEntity
+    public partial class FieldOptionEntity : BaseEntity
     {
         #region Attributes
 

@@ -8,7 +8,7 @@ namespace Weighing.Entity
     /// </summary>
     [Table("weight_information")]
     [PrimaryKey("id", AutoIncrement = false)]
-    public class weight_informationEntity : MemoModel
+    public partial class weight_informationEntity : MemoModel
     {
         /// <summary>
         /// Most mapped properties read and write these private fields and nothing more. No setter
