@@ -135,13 +135,13 @@ namespace Weighing.BLL.Process
                     return;
                 }
                 //如果支付状态是未支付，才能继续支付
-                if (this.PaymentStatus == PaymentStatusEnum.noPaid)
+                if (this.PaymentStatus == PaymentStatusEnum.Closed)
                 {
                     _paymentInfo = paymentInfo;
 
                     _qty = 0;
 
-                    this.PaymentStatus = PaymentStatusEnum.paying;
+                    this.PaymentStatus = PaymentStatusEnum.Paying;
 
                     // In automatic mode the prompt shows the amount to scan, for example "...
                     // 12.50" followed by the currency word.
@@ -167,12 +167,12 @@ namespace Weighing.BLL.Process
             {
                 // Each call that has not yet reached paid adds one tick; after 180 ticks the
                 // payment is marked payFail.
-                if (PaymentStatus != PaymentStatusEnum.paid)
+                if (PaymentStatus != PaymentStatusEnum.Successed)
                 {
                     _qty += 1;
                     if (_qty > _paymentQueryTimeout)
                     {
-                        PaymentStatus = PaymentStatusEnum.payFail;
+                        PaymentStatus = PaymentStatusEnum.Failed;
                     }
                 }
             }
@@ -193,26 +193,26 @@ namespace Weighing.BLL.Process
                 }
                 // The status is changed before the remote call, so a second scan during the call
                 // finds paying_paycode_return and is ignored.
-                if (this.PaymentStatus == PaymentStatusEnum.paying)
+                if (this.PaymentStatus == PaymentStatusEnum.Paying)
                 {
-                    this.PaymentStatus = PaymentStatusEnum.paying_paycode_return;
+                    this.PaymentStatus = PaymentStatusEnum.CodeScan;
                     _paymentInfo.paymentCode = payCode;
                     var actionResult = global::Weighing.BLL.WeightPaymentBLL.Instance.CodePayment(_paymentInfo);
                     if (actionResult.Code == ResultCode.success)
                     {
-                        if (actionResult.Data.PaidStatus == (int)PaymentStatusEnum.paid)
+                        if (actionResult.Data.PaidStatus == (int)PaymentStatusEnum.Successed)
                         {
                             //缴费成功
-                            this.PaymentStatus = PaymentStatusEnum.paid;
+                            this.PaymentStatus = PaymentStatusEnum.Successed;
 
                         }
-                        else if (actionResult.Data.PaidStatus == (int)PaymentStatusEnum.payFail)
+                        else if (actionResult.Data.PaidStatus == (int)PaymentStatusEnum.Failed)
                         {
                             //缴费失败
                             SetProgressBar(_multiLanguage.Trans("Paymentfailed", "缴费失败，请扫码重试。") ?? string.Empty, true);
                             // A failed payment goes back to paying so that the customer can scan
                             // again.
-                            this.PaymentStatus = PaymentStatusEnum.paying;
+                            this.PaymentStatus = PaymentStatusEnum.Paying;
                         }
                         else
                         {
@@ -224,7 +224,7 @@ namespace Weighing.BLL.Process
                     {
                         //整个提交到服务器过程中发生异常
                         SetProgressBar(_multiLanguage.Trans("Paymentfailed", "缴费失败，请扫码重试。") ?? string.Empty, true);
-                        this.PaymentStatus = PaymentStatusEnum.paying;
+                        this.PaymentStatus = PaymentStatusEnum.Paying;
                     }
                 }
 
@@ -246,7 +246,7 @@ namespace Weighing.BLL.Process
             _clientCarPlanDic.Clear();
             _qty = 0;
             _paymentInfo = null;
-            this.PaymentStatus = PaymentStatusEnum.noPaid;
+            this.PaymentStatus = PaymentStatusEnum.Closed;
             if (_processMessage != null)
             {
                 _processMessage.HideProcessMsg();
@@ -303,25 +303,25 @@ namespace Weighing.BLL.Process
                         if (model.OrderStatus == 3) //支付成功
                         {
                             planModel.amount = model.Amount;
-                            this.PaymentStatus = PaymentStatusEnum.paid;
+                            this.PaymentStatus = PaymentStatusEnum.Successed;
                             SetProgressBar(_multiLanguage.Trans("Paysuccess", "缴费成功!") ?? string.Empty, true);
                             return;
                         }
-                        else if (model.OrderStatus == (int)PaymentStatusEnum.payFail)//支付失败
+                        else if (model.OrderStatus == (int)PaymentStatusEnum.Failed)//支付失败
                         {
                             SetProgressBar(_multiLanguage.Trans("Paymentfailed", "缴费失败，请扫码重试。") ?? string.Empty, true);
-                            this.PaymentStatus = PaymentStatusEnum.payFail;
+                            this.PaymentStatus = PaymentStatusEnum.Failed;
                             return; // 支付失败的话 退出查询
                         }
                         else if (model.OrderStatus == 2)//支付中 查询超时
                         {
                             SetProgressBar(_multiLanguage.Trans("PaymentTimeout", "查询支付超时") + " ", true);
-                            this.PaymentStatus = PaymentStatusEnum.payFail;
+                            this.PaymentStatus = PaymentStatusEnum.Failed;
                             return;
                         }
                         else
                         {
-                            this.PaymentStatus = PaymentStatusEnum.paying;//恢复为支付中  等待下次查询
+                            this.PaymentStatus = PaymentStatusEnum.Paying;//恢复为支付中  等待下次查询
                         }
                     }
                 }
@@ -336,7 +336,7 @@ namespace Weighing.BLL.Process
             // and the customer may retry.
             if (i >= qty)
             {
-                this.PaymentStatus = PaymentStatusEnum.paying;
+                this.PaymentStatus = PaymentStatusEnum.Paying;
                 SetProgressBar(_multiLanguage.Trans("Querypaymentresultstimeout", "缴费结果确认超时。") ?? string.Empty, true);
             }
         }
@@ -353,18 +353,18 @@ namespace Weighing.BLL.Process
                 SetProgressBar(_multiLanguage.Trans("ConfrimResult", "正在确认结果...") ?? string.Empty, true);
 
                 var result = global::Weighing.BLL.WeightPaymentBLL.Instance.QueryPaymentStatus(paymentCode);
-                if (result == PaymentStatusEnum.paid)
+                if (result == PaymentStatusEnum.Successed)
                 {
-                    this.PaymentStatus = PaymentStatusEnum.paid;
+                    this.PaymentStatus = PaymentStatusEnum.Successed;
                     SetProgressBar(_multiLanguage.Trans("Paysuccess", "缴费成功!") ?? string.Empty, true);
                     break;
                 }
-                else if (result == PaymentStatusEnum.payFail)
+                else if (result == PaymentStatusEnum.Failed)
                 {
                     SetProgressBar(_multiLanguage.Trans("Paymentfailed", "缴费失败，请重试。") ?? string.Empty, true);
                     // Unlike GetPaymentResult, a failure here goes back to paying so that a new
                     // scan is accepted.
-                    this.PaymentStatus = PaymentStatusEnum.paying;
+                    this.PaymentStatus = PaymentStatusEnum.Paying;
                     break; // 支付失败的话 退出查询
                 }
                 if (i + 1 < retrys)
@@ -374,7 +374,7 @@ namespace Weighing.BLL.Process
             }
             if (i >= retrys)
             {
-                this.PaymentStatus = PaymentStatusEnum.paying;
+                this.PaymentStatus = PaymentStatusEnum.Paying;
                 SetProgressBar(_multiLanguage.Trans("Querypaymentresultstimeout", "结果确认超时。") ?? string.Empty, true);
             }
         }
