@@ -48,14 +48,14 @@ namespace Weighing.BLL
         public ActionResult UpdateDeductionTransWithSql(CustDeductionModel data, string sqlStr )
         {
             var cm = db.BeginTrans();
-            ActionResult result = new ActionResult() { Code = ResultCode.Failed };
+            ActionResult result = new ActionResult() { Code = ResultCode.error };
             try
             {
                 var res = UpdateDeductionTrans(data);
-                if (res.Code == ResultCode.Success)
+                if (res.Code == ResultCode.success)
                 { 
                     // sqlStr runs only after the deduction has succeeded.
-                    result.Code = Execute(sqlStr)>0? ResultCode.Success : ResultCode.Failed;
+                    result.Code = Execute(sqlStr)>0? ResultCode.success : ResultCode.error;
                 }
             }
             catch (Exception ex)
@@ -76,16 +76,16 @@ namespace Weighing.BLL
         public ActionResult UpdateDeductionTransWithModel(CustDeductionModel data , weight_informationEntity model,string modelId)
         {
             var cm = db.BeginTrans();
-            ActionResult result = new ActionResult() { Code = ResultCode.Failed };
+            ActionResult result = new ActionResult() { Code = ResultCode.error };
             try
             {
                 var res = Instance.UpdateDeductionTrans(data);
-                if (res.Code == ResultCode.Success)
+                if (res.Code == ResultCode.success)
                 {
                     // The weighing record is saved only after the deduction has succeeded; a save
                     // affecting 0 rows reports Failed.
                     int meetingMode_out_update = weight_informationBLL.Instance.Save(model, modelId);
-                    result.Code = meetingMode_out_update > 0 ? ResultCode.Success : ResultCode.Failed;
+                    result.Code = meetingMode_out_update > 0 ? ResultCode.success : ResultCode.error;
                 }
             }
             catch (Exception ex)
@@ -104,14 +104,14 @@ namespace Weighing.BLL
         public ActionResult UpdateDeductionTransWithDic(CustDeductionModel data, Dictionary<string,object> valDic)
         {
             var cm = db.BeginTrans();
-            ActionResult result = new ActionResult() { Code = ResultCode.Failed };
+            ActionResult result = new ActionResult() { Code = ResultCode.error };
             try
             {
                 var res = UpdateDeductionTrans(data);
-                if (res.Code == ResultCode.Success)
+                if (res.Code == ResultCode.success)
                 {
                     int meetingMode_out_update = weight_informationBLL.Instance.SaveDict(valDic);
-                    result.Code = meetingMode_out_update > 0 ? ResultCode.Success : ResultCode.Failed;
+                    result.Code = meetingMode_out_update > 0 ? ResultCode.success : ResultCode.error;
                 }
             }
             catch (Exception ex)
@@ -128,12 +128,12 @@ namespace Weighing.BLL
         public ActionResult UpdateDeductionTransWith2Sql(string custName,string updateDeductionSql, string updateRechangeInfoHisSql)
         {
             var cm = db.BeginTrans();
-            ActionResult result = new ActionResult() { Code = ResultCode.Failed };
+            ActionResult result = new ActionResult() { Code = ResultCode.error };
             try
             {
                 var res = Instance.Execute(updateDeductionSql, custName);
                 var res1 = RechangeInfoHisBLL.Instance.Execute(updateRechangeInfoHisSql, custName);
-                result.Code = (res > 0 && res1 > 0) ? ResultCode.Success : ResultCode.Failed;
+                result.Code = (res > 0 && res1 > 0) ? ResultCode.success : ResultCode.error;
             }
             catch (Exception ex)
             {
@@ -156,7 +156,7 @@ namespace Weighing.BLL
             if (!opt.HasDeductionTable)
             {
                 LogHelper.Trace("未开启预付款,不需要执行扣减数据" + Json.ToJson(data, "yyyy-MM-dd HH:mm") + "");
-                actionResult.Code = ResultCode.Success;
+                actionResult.Code = ResultCode.success;
                 return actionResult;
             }
             #endregion
@@ -167,7 +167,7 @@ namespace Weighing.BLL
                 var cust = cmpBLL.GetCustInfoByName(data.CustName);
                 if (cust == null)
                 {
-                    actionResult.Code = ResultCode.CustomerUnExists;
+                    actionResult.Code = ResultCode.NotCust;
                     actionResult.Msg = string.Format("账户内无[{0}],请先充值", data.CustName);
                     return actionResult;
                 }
@@ -213,7 +213,7 @@ namespace Weighing.BLL
                         }
                         else
                         {
-                            actionResult.Code = ResultCode.Failed;
+                            actionResult.Code = ResultCode.error;
                             actionResult.Msg = $"该客户[{data.CustName}]当前余额不够扣减,请先充值...";
                             return actionResult;
                         }
@@ -277,7 +277,7 @@ namespace Weighing.BLL
                         }
                     }
 
-                    actionResult.Code = ResultCode.Success;
+                    actionResult.Code = ResultCode.success;
                     actionResult.Msg = "预付款操作完成!";
                     trans.Commit();
 
@@ -285,7 +285,7 @@ namespace Weighing.BLL
                 catch (Exception ex)
                 {
                     LogHelper.Error("修改预付款记录", ex);
-                    actionResult.Code = ResultCode.Failed;
+                    actionResult.Code = ResultCode.error;
                     actionResult.Msg = "系统异常," + ex.Message;
                     trans.Rollback();
                 }
