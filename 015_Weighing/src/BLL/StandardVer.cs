@@ -29,7 +29,7 @@ namespace Weighing.BLL
         /// </summary>
         public StandardVer(DogVerType dogVerType)
         {
-
+            this.AddPrivilegeBtn();
             this.AddFieldDefinition();
             this.AddShowFieldsView();
         }
