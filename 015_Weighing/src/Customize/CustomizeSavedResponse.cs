@@ -15,5 +15,10 @@ namespace Customize
         /// 提示预约成功
         /// </summary>
         public bool TurnGreenLight { get; set; }
+
+        /// <summary>
+        /// 定制规则给出的结果代码（如平台返回的合规状态）
+        /// </summary>
+        public int Code { get; set; }
     }
 }
