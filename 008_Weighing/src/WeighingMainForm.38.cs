@@ -18,7 +18,7 @@ using Customize;
 /// </summary>
 public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProcessMessage
 {
-    private partial struct CaptureStateMachine : IAsyncStateMachine
+    private partial struct AsyncCoilWriter : IAsyncStateMachine
     {
         [DebuggerHidden]
         void IAsyncStateMachine.SetStateMachine(IAsyncStateMachine stateMachine)

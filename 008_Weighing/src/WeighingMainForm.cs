@@ -170,7 +170,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
     private int failureCount;
     private bool isHoldingWeight;
     private bool isAlarmRaised;
-    private SoftKeyPWD passwordKeyboard;
+    private SoftKey.softkey passwordKeyboard;
     public static string LicenseKey;
     private float scaleWeight;
     private float scaleTare;

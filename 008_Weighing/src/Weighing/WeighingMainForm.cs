@@ -8,8 +8,8 @@ using Weighing.BLL.Process;
 using Weighing.Comm;
 using Weighing.Entity;
 
-namespace Weighing
-{
+using Weighing;
+
     public sealed partial class WeighingMainForm : IProcessMessage
     {
         /// <summary>
@@ -989,4 +989,3 @@ namespace Weighing
             #endregion
         }
     }
-}
