@@ -24,7 +24,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
     public void BuildMainLayout(Size softSize, bool leftMenuDisplay)
     {
         IniFile iniFile = new IniFile(GlobalVars.IniFilePath, 10240);
-        if (WeighingSettings.IsShowNineRows)
+        if (sysOptions.IsShowNineRows)
         {
             cycleCount = 130;
         }
@@ -118,28 +118,28 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     switch (weighbridgeSettingEntity.WeighbridgeNum)
                     {
                         case 1:
-                            WeighingSettings2.WeightUnit1 = weighbridgeSettingEntity.unit;
-                            WeighingSettings2.Morethan1 = Weighing.Utils.StrToFloat(weighbridgeSettingEntity.Morethan, 10f);
-                            WeighingSettings2.Lessthan1 = Weighing.Utils.StrToFloat(weighbridgeSettingEntity.Lessthan, 10f);
-                            WeighingSettings2.Oscillation1 = Weighing.Utils.StrToFloat(weighbridgeSettingEntity.Oscillation, 10f);
+                            weighParams.WeightUnit1 = weighbridgeSettingEntity.unit;
+                            weighParams.Morethan1 = Weighing.Utils.StrToFloat(weighbridgeSettingEntity.Morethan, 10f);
+                            weighParams.Lessthan1 = Weighing.Utils.StrToFloat(weighbridgeSettingEntity.Lessthan, 10f);
+                            weighParams.Oscillation1 = Weighing.Utils.StrToFloat(weighbridgeSettingEntity.Oscillation, 10f);
                             break;
                         case 2:
-                            WeighingSettings2.WeightUnit2 = weighbridgeSettingEntity.unit;
-                            WeighingSettings2.Morethan2 = Weighing.Utils.StrToFloat(weighbridgeSettingEntity.Morethan, 10f);
-                            WeighingSettings2.Lessthan2 = Weighing.Utils.StrToFloat(weighbridgeSettingEntity.Lessthan, 10f);
-                            WeighingSettings2.Oscillation2 = Weighing.Utils.StrToFloat(weighbridgeSettingEntity.Oscillation, 10f);
+                            weighParams.WeightUnit2 = weighbridgeSettingEntity.unit;
+                            weighParams.Morethan2 = Weighing.Utils.StrToFloat(weighbridgeSettingEntity.Morethan, 10f);
+                            weighParams.Lessthan2 = Weighing.Utils.StrToFloat(weighbridgeSettingEntity.Lessthan, 10f);
+                            weighParams.Oscillation2 = Weighing.Utils.StrToFloat(weighbridgeSettingEntity.Oscillation, 10f);
                             break;
                         case 3:
-                            WeighingSettings2.WeightUnit3 = weighbridgeSettingEntity.unit;
-                            WeighingSettings2.Morethan3 = Weighing.Utils.StrToFloat(weighbridgeSettingEntity.Morethan, 10f);
-                            WeighingSettings2.Lessthan3 = Weighing.Utils.StrToFloat(weighbridgeSettingEntity.Lessthan, 10f);
-                            WeighingSettings2.Oscillation3 = Weighing.Utils.StrToFloat(weighbridgeSettingEntity.Oscillation, 10f);
+                            weighParams.WeightUnit3 = weighbridgeSettingEntity.unit;
+                            weighParams.Morethan3 = Weighing.Utils.StrToFloat(weighbridgeSettingEntity.Morethan, 10f);
+                            weighParams.Lessthan3 = Weighing.Utils.StrToFloat(weighbridgeSettingEntity.Lessthan, 10f);
+                            weighParams.Oscillation3 = Weighing.Utils.StrToFloat(weighbridgeSettingEntity.Oscillation, 10f);
                             break;
                         case 4:
-                            WeighingSettings2.WeightUnit4 = weighbridgeSettingEntity.unit;
-                            WeighingSettings2.Morethan4 = Weighing.Utils.StrToFloat(weighbridgeSettingEntity.Morethan, 10f);
-                            WeighingSettings2.Lessthan4 = Weighing.Utils.StrToFloat(weighbridgeSettingEntity.Lessthan, 10f);
-                            WeighingSettings2.Oscillation4 = Weighing.Utils.StrToFloat(weighbridgeSettingEntity.Oscillation, 10f);
+                            weighParams.WeightUnit4 = weighbridgeSettingEntity.unit;
+                            weighParams.Morethan4 = Weighing.Utils.StrToFloat(weighbridgeSettingEntity.Morethan, 10f);
+                            weighParams.Lessthan4 = Weighing.Utils.StrToFloat(weighbridgeSettingEntity.Lessthan, 10f);
+                            weighParams.Oscillation4 = Weighing.Utils.StrToFloat(weighbridgeSettingEntity.Oscillation, 10f);
                             break;
                     }
                     string[] panelInfo = new string[]
@@ -259,7 +259,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         // Checking a radio raises OnModeRadioChanged, so the handler also runs during
         // construction. An unknown WeighingType falls back to the first radio even when that radio
         // is hidden for the user.
-        switch (WeighingSettings.WeighingType)
+        switch (sysOptions.WeighingType)
         {
             case 1:
                 firstModeRadio.Checked = true;
@@ -359,7 +359,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         rightPanel.Controls.Add(outRadio);
         outRadio.BringToFront();
         // An unknown Weighingmode falls back to autoRadio.
-        switch (WeighingSettings.Weighingmode)
+        switch (sysOptions.Weighingmode)
         {
             case 1:
                 autoRadio.Checked = true;
@@ -431,14 +431,14 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             Text = autoModeTexts[1],
             ForeColor = SkinManager.GetColorMap()[StringResources.gwx(1031743097)],
             AutoSize = true,
-            Visible = (UserPrivilegesHelper.CurrentUserPrivileges).AutoWighing || (WeighingSettings.IsAutoWeighing)
+            Visible = (UserPrivilegesHelper.CurrentUserPrivileges).AutoWighing || (sysOptions.IsAutoWeighing)
         };
         cardRadio.Location = new Point(topPanel.Width * 3 / 4 - cardRadio.Width / 2 + topPanel.Height, topPanel.Height / 2 - cardRadio.Height / 2);
         cardRadio.CheckedChanged += new EventHandler(OnModeRadioChanged);
         topPanel.Controls.Add(cardRadio);
         cardRadio.BringToFront();
         // An unknown AutoMode falls back to plateRadio.
-        switch (WeighingSettings.AutoMode)
+        switch (sysOptions.AutoMode)
         {
             case 1:
                 plateRadio.Checked = true;
@@ -453,7 +453,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         // With the main grid hidden, the field area takes the full height, since the grid's space
         // is not needed.
         int fieldPanelHeight = shortHeight;
-        if (!WeighingSettings.ShowMainGrid)
+        if (!sysOptions.ShowMainGrid)
         {
             fieldPanelHeight = fullHeight;
         }
@@ -510,7 +510,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         // In save-and-print mode the lane holds only the single combined button, instead of the
         // six standard actions. The buttons, texts and handlers lists must stay index-aligned,
         // because the layout loop pairs them by position.
-        if (WeighingSettings.WeighingSavePrint)
+        if (sysOptions.WeighingSavePrint)
         {
             buttonTexts.Add(Weighing.MultiLanguage.Translate(StringResources.gwx(1031745517), StringResources.gwx(1031745493)));
             buttons.Add(savePrintButton);
@@ -567,7 +567,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         }
         if (hasWeightInformation)
         {
-            if (WeighingSettings.SpeakEnable || WeighingSettings.LEDSpeakEnable)
+            if (sysOptions.SpeakEnable || sysOptions.LEDSpeakEnable)
             {
                 modeButton = new Button();
                 buttonTexts.Add(Weighing.MultiLanguage.Translate(StringResources.gwx(1031745077), string.Empty));
@@ -575,9 +575,9 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 buttonHandlers.Add(new EventHandler(ShowRecordMenu));
             }
         }
-        if (WeighingSettings.PaymentEnabled)
+        if (sysOptions.PaymentEnabled)
         {
-            if (!WeighingSettings.HiddenPaymentButton)
+            if (!sysOptions.HiddenPaymentButton)
             {
                 saveButton = new Button();
                 buttonTexts.Add(Weighing.MultiLanguage.Translate(StringResources.gwx(1031745057), StringResources.gwx(1031794538)));
@@ -605,7 +605,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             buttons.Add(exitButton);
             buttonHandlers.Add(new EventHandler(OnOpenGateTwoClick));
         }
-        if (WeighingSettings.ShowTareSavingButton)
+        if (sysOptions.ShowTareSavingButton)
         {
             buttonTexts.Add(Weighing.MultiLanguage.Translate(StringResources.gwx(1031745251), StringResources.gwx(1031745232)));
             // helpButton is created above in every case but is only added to the lane here.
@@ -613,7 +613,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             buttonHandlers.Add(new EventHandler(SaveWeightPreset));
         }
         int columns = 2;
-        if (WeighingSettings.WeighingSavePrint)
+        if (sysOptions.WeighingSavePrint)
         {
             columns = 1;
             font = new Font(StringResources.gwx(1031728082), 36f, FontStyle.Bold);
@@ -700,7 +700,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             Location = new Point(0, centerLanePanel.Height * 65 / 556),
             BackColor = SkinManager.GetColorMap()[StringResources.gwx(1031741917)],
             ContextMenuStrip = contextMenuStrip,
-            Visible = !WeighingSettings.HideSumPanel
+            Visible = !sysOptions.HideSumPanel
         };
         bottomPanel.Paint += new PaintEventHandler(FitPanelLabels);
         centerLanePanel.Controls.Add(bottomPanel);
@@ -727,7 +727,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             Location = new Point(centerLanePanel.Width * 135 / 386, centerLanePanel.Height * 65 / 556),
             BackColor = SkinManager.GetColorMap()[StringResources.gwx(1031741917)],
             ContextMenuStrip = contextMenuStrip,
-            Visible = !WeighingSettings.HideSumPanel
+            Visible = !sysOptions.HideSumPanel
         };
         sidePanel.Paint += new PaintEventHandler(FitPanelLabels);
         centerLanePanel.Controls.Add(sidePanel);
@@ -754,7 +754,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             Location = new Point(centerLanePanel.Width * 268 / 386, centerLanePanel.Height * 65 / 556),
             BackColor = SkinManager.GetColorMap()[StringResources.gwx(1031741917)],
             ContextMenuStrip = contextMenuStrip,
-            Visible = !WeighingSettings.HideSumPanel
+            Visible = !sysOptions.HideSumPanel
         };
         footerPanel.Paint += new PaintEventHandler(FitPanelLabels);
         centerLanePanel.Controls.Add(footerPanel);
@@ -779,14 +779,14 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         RefreshStatistics(sidePanel);
         RefreshStatistics(footerPanel);
         int totalRowHeight = 0;
-        if (WeighingSettings.ShowTotalInMainGrid)
+        if (sysOptions.ShowTotalInMainGrid)
         {
             totalRowHeight = 20;
         }
         // The toolbar and status line are built only together with the grid. Without the grid,
         // RecordGrid is an empty unattached DataGridView, so later code can use it without a null
         // check.
-        if (WeighingSettings.ShowMainGrid)
+        if (sysOptions.ShowMainGrid)
         {
             RecordGrid = new DataGridView
             {
@@ -817,7 +817,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             RecordGrid.GridColor = SkinManager.GetColorMap()[StringResources.gwx(1031744522)];
             // Columns auto-size unless totals are shown with a unit other than that one value. In
             // that case the widths stay fixed.
-            if (!WeighingSettings.ShowTotalInMainGrid || WeighingSettings2.WeightUnit1 == StringResources.gwx(1031704896))
+            if (!sysOptions.ShowTotalInMainGrid || weighParams.WeightUnit1 == StringResources.gwx(1031704896))
             {
                 RecordGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
             }
@@ -848,7 +848,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 Size = new Size(contentPanel.Width * 1573 / 1632, 25),
                 ForeColor = SkinManager.GetColorMap()[StringResources.gwx(1031745197)],
                 Location = new Point(contentPanel.Width * 18 / 1632, totalLabelTop),
-                Visible = WeighingSettings.ShowTotalInMainGrid
+                Visible = sysOptions.ShowTotalInMainGrid
             };
             titleLabel.Font = new Font(StringResources.gwx(1031706560), 12f, FontStyle.Regular, GraphicsUnit.Point, 134);
             contentPanel.Controls.Add(titleLabel);
@@ -884,9 +884,9 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             customerComboBox.Items.AddRange(dateItems);
             // The check allows an index equal to Items.Count, and an index of 3 throws because
             // only indices 0 to 2 exist. A negative value selects the last item, index 2.
-            if (WeighingSettings.DataDateSelected <= customerComboBox.Items.Count)
+            if (sysOptions.DataDateSelected <= customerComboBox.Items.Count)
             {
-                customerComboBox.SelectedIndex = ((WeighingSettings.DataDateSelected < 0) ? 2 : WeighingSettings.DataDateSelected);
+                customerComboBox.SelectedIndex = ((sysOptions.DataDateSelected < 0) ? 2 : sysOptions.DataDateSelected);
             }
             else
             {
@@ -915,7 +915,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             filterCombo.Items.AddRange(typeItems);
             // A negative setting selects index 1. This value is not range-checked against the six
             // items.
-            filterCombo.SelectedIndex = ((WeighingSettings.DataTypeSelected < 0) ? 1 : WeighingSettings.DataTypeSelected);
+            filterCombo.SelectedIndex = ((sysOptions.DataTypeSelected < 0) ? 1 : sysOptions.DataTypeSelected);
             filterCombo.SelectedIndexChanged += new EventHandler(OnDataTypeChanged);
             toolbarControls.Add(filterCombo);
             // Both combos get a second handler, LaunchWorkerThread, which runs after the date or
@@ -1080,7 +1080,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             statusLabel = new Label
             {
                 Name = StringResources.gwx(1031744055),
-                Text = StringResources.gwx(1031712603) + Weighing.MultiLanguage.Translate(WeighingSettings2.NetworkMode, string.Empty) + StringResources.gwx(1031712595),
+                Text = StringResources.gwx(1031712603) + Weighing.MultiLanguage.Translate(weighParams.NetworkMode, string.Empty) + StringResources.gwx(1031712595),
                 AutoSize = true,
                 Location = new Point(contentPanel.Width * 18 / 1632, contentPanel.Height * 883 / 938),
                 ForeColor = SkinManager.GetColorMap()[StringResources.gwx(1031743097)],
@@ -1090,7 +1090,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             // network-mode parts.
             if (UserLoginManager.CurrentDogInfo != null)
             {
-                statusLabel.Text = StringResources.gwx(1031712603) + Weighing.MultiLanguage.Translate(WeighingSettings2.NetworkMode, string.Empty) + StringResources.gwx(1031744018) + UserLoginManager.CurrentDogInfo.DogVerName + StringResources.gwx(1031712595);
+                statusLabel.Text = StringResources.gwx(1031712603) + Weighing.MultiLanguage.Translate(weighParams.NetworkMode, string.Empty) + StringResources.gwx(1031744018) + UserLoginManager.CurrentDogInfo.DogVerName + StringResources.gwx(1031712595);
             }
             for (int i = 0; i < 100; i++)
             {
@@ -1126,7 +1126,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             remarkLabel = new Label
             {
                 Name = StringResources.gwx(1031744198),
-                Text = Weighing.MultiLanguage.Translate(StringResources.gwx(1031728650), string.Empty) + StringResources.gwx(1031699144) + WeighingSettings2.ExpireDate,
+                Text = Weighing.MultiLanguage.Translate(StringResources.gwx(1031728650), string.Empty) + StringResources.gwx(1031699144) + weighParams.ExpireDate,
                 AutoSize = true,
                 Location = new Point(statusLabel.Right + unitLabel.Right + contentPanel.Width * 20 / 1632, contentPanel.Height * 883 / 938),
                 ForeColor = SkinManager.GetColorMap()[StringResources.gwx(1031743097)],
@@ -1138,7 +1138,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             priceLabel = new Label
             {
                 Name = StringResources.gwx(1031744173),
-                Text = Weighing.MultiLanguage.Translate(StringResources.gwx(1031744155), string.Empty) + StringResources.gwx(1031699431) + WeighingSettings.Telephone,
+                Text = Weighing.MultiLanguage.Translate(StringResources.gwx(1031744155), string.Empty) + StringResources.gwx(1031699431) + sysOptions.Telephone,
                 AutoSize = true,
                 ForeColor = SkinManager.GetColorMap()[StringResources.gwx(1031743097)],
                 BackColor = Color.Transparent
@@ -1166,11 +1166,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         {
             RecordGrid = new DataGridView();
         }
-        if (WeighingSettings.EnablePaperNotification)
+        if (sysOptions.EnablePaperNotification)
         {
             ticketPrinter = new PaperCountControl
             {
-                Visible = WeighingSettings.EnablePaperNotification,
+                Visible = sysOptions.EnablePaperNotification,
                 Size = new Size(sidePanel.Right - bottomPanel.Left, bottomPanel.Top - 5),
                 Name = StringResources.gwx(1031743871),
                 Location = new Point(bottomPanel.Left, 0)

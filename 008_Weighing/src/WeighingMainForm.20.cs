@@ -358,43 +358,43 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 		{
 			if (sender.Equals(Port1))
 			{
-				DeviceStatusReporter.GetInstance().PublishDeviceStatus(weighParams.sp1_DataParam[8], DeviceStatusEnum.异常, "端口没有打开");
+				DeviceStatusReporter.GetInstance().PublishDeviceStatus(weighParams.sp1_DataParam[8], DeviceStatusEnum.Exception, "端口没有打开");
 				downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, $"端口没有打开: {serialPort?.PortName}");
 				return;
 			}
 			if (sender.Equals(Port2))
 			{
-				DeviceStatusReporter.GetInstance().PublishDeviceStatus(weighParams.sp2_DataParam[8], DeviceStatusEnum.异常, "端口没有打开");
+				DeviceStatusReporter.GetInstance().PublishDeviceStatus(weighParams.sp2_DataParam[8], DeviceStatusEnum.Exception, "端口没有打开");
 				downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, $"端口没有打开: {serialPort?.PortName}");
 				return;
 			}
 			if (sender.Equals(BarcodePort))
 			{
-				DeviceStatusReporter.GetInstance().PublishDeviceStatus(weighParams.sp3_DataParam[8], DeviceStatusEnum.异常, "端口没有打开");
+				DeviceStatusReporter.GetInstance().PublishDeviceStatus(weighParams.sp3_DataParam[8], DeviceStatusEnum.Exception, "端口没有打开");
 				downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, $"端口没有打开: {serialPort?.PortName}");
 				return;
 			}
 			if (sender.Equals(FourthSerialPort))
 			{
-				DeviceStatusReporter.GetInstance().PublishDeviceStatus(weighParams.sp4_DataParam[8], DeviceStatusEnum.异常, "端口没有打开");
+				DeviceStatusReporter.GetInstance().PublishDeviceStatus(weighParams.sp4_DataParam[8], DeviceStatusEnum.Exception, "端口没有打开");
 				downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, $"端口没有打开: {serialPort?.PortName}");
 				return;
 			}
 			if (sender.Equals(CardPort))
 			{
-				DeviceStatusReporter.GetInstance().PublishDeviceStatus("身份证阅读器", DeviceStatusEnum.异常, "端口没有打开");
+				DeviceStatusReporter.GetInstance().PublishDeviceStatus("身份证阅读器", DeviceStatusEnum.Exception, "端口没有打开");
 				downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, $"端口没有打开: {serialPort?.PortName}");
 				return;
 			}
 			if (sender.Equals(CardReaderPort))
 			{
-				DeviceStatusReporter.GetInstance().PublishDeviceStatus("主机UHF阅读器", DeviceStatusEnum.异常, "端口没有打开");
+				DeviceStatusReporter.GetInstance().PublishDeviceStatus("主机UHF阅读器", DeviceStatusEnum.Exception, "端口没有打开");
 				downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, $"端口没有打开: {serialPort?.PortName}");
 				return;
 			}
 			if (sender.Equals(BarrierPort))
 			{
-				DeviceStatusReporter.GetInstance().PublishDeviceStatus("外接UHF阅读器", DeviceStatusEnum.异常, "端口没有打开");
+				DeviceStatusReporter.GetInstance().PublishDeviceStatus("外接UHF阅读器", DeviceStatusEnum.Exception, "端口没有打开");
 				downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, $"端口没有打开: {serialPort?.PortName}");
 			}
 		}

@@ -82,6 +82,7 @@ namespace DeviceKit.Device
         public DataTable CaptureCamera;
         public string IniFilePath;
         public string ExpireDate;
+        public string NetworkMode;
         public string WebServiceURL;
         public string ReportCmdstr;
 
