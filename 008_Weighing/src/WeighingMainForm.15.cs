@@ -741,7 +741,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
                 // The lower bound is applied first, then the upper bound. Each applies only when
                 // its text is non-empty and matches the numeric pattern.
-                if (!Extensions.IsEmpty(defaultValue) && Regex.IsMatch(defaultValue, StringResources.GetString(1031746229)))
+                if (!Weighing.Comm.Extensions.IsEmpty(defaultValue) && Regex.IsMatch(defaultValue, StringResources.GetString(1031746229)))
                 {
                     if (retun < float.Parse(defaultValue))
                     {
@@ -749,7 +749,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     }
                 }
 
-                if (!Extensions.IsEmpty(maxValue) && Regex.IsMatch(maxValue, StringResources.GetString(1031746229)))
+                if (!Weighing.Comm.Extensions.IsEmpty(maxValue) && Regex.IsMatch(maxValue, StringResources.GetString(1031746229)))
                 {
                     if (retun > float.Parse(maxValue))
                     {
@@ -763,7 +763,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             {
                 LogHelper.Error("计算公式转换错误", ex);
                 // On failure the lower bound is returned as the value, or 0 when it is empty.
-                if (Extensions.IsEmpty(defaultValue))
+                if (Weighing.Comm.Extensions.IsEmpty(defaultValue))
                 {
                     return 0;
                 }

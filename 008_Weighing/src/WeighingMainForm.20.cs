@@ -510,7 +510,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 			return array;
 		}
 		// The CRC covers every byte except the last two.
-		int crc = this.ComputeCrc16(frame.Take(frame.Length - 2).ToArray<byte>());
+		int crc = ComputeCrc16(frame.Take(frame.Length - 2).ToArray<byte>());
 		// This CRC is read big-endian, high byte first, which is the reverse of the UHF reader
 		// frames.
 		if ((int)((frame[frame.Length - 2] << 8) + frame[frame.Length - 1]) != crc)
@@ -582,7 +582,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 					0,
 					0
 				};
-				crc = this.ComputeCrc16(array.Take(array.Length - 2).ToArray<byte>());
+				crc = ComputeCrc16(array.Take(array.Length - 2).ToArray<byte>());
 				array[4] = (byte)((65280 & crc) >> 8);
 				array[5] = (byte)crc;
 				break;
@@ -641,7 +641,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 					0,
 					0
 				};
-				crc = this.ComputeCrc16(array.Take(array.Length - 2).ToArray<byte>());
+				crc = ComputeCrc16(array.Take(array.Length - 2).ToArray<byte>());
 				array[4] = (byte)((65280 & crc) >> 8);
 				array[5] = (byte)crc;
 				break;
@@ -673,7 +673,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 					0,
 					0
 				};
-				crc = this.ComputeCrc16(array.Take(array.Length - 2).ToArray<byte>());
+				crc = ComputeCrc16(array.Take(array.Length - 2).ToArray<byte>());
 				array[4] = (byte)((65280 & crc) >> 8);
 				array[5] = (byte)crc;
 				break;
@@ -717,7 +717,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 					0,
 					0
 				};
-				crc = this.ComputeCrc16(array.Take(array.Length - 2).ToArray<byte>());
+				crc = ComputeCrc16(array.Take(array.Length - 2).ToArray<byte>());
 				array[4] = (byte)((65280 & crc) >> 8);
 				array[5] = (byte)crc;
 				break;
@@ -749,7 +749,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 					0,
 					0
 				};
-				crc = this.ComputeCrc16(array.Take(array.Length - 2).ToArray<byte>());
+				crc = ComputeCrc16(array.Take(array.Length - 2).ToArray<byte>());
 				array[4] = (byte)((65280 & crc) >> 8);
 				array[5] = (byte)crc;
 				break;
@@ -787,7 +787,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 				0,
 				0
 			};
-			int crc = this.ComputeCrc16(array.Take(array.Length - 2).ToArray<byte>());
+			int crc = ComputeCrc16(array.Take(array.Length - 2).ToArray<byte>());
 			array[3] = (byte)((65280 & crc) >> 8);
 			array[4] = (byte)crc;
 			this.Port1.Write(array, 0, array.Length);

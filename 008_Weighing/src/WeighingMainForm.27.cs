@@ -295,7 +295,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
     private bool ApplyPresetFields(string plateNumber)
     {
-        if (Extensions.IsEmpty(plateNumber))
+        if (Weighing.Comm.Extensions.IsEmpty(plateNumber))
         {
             return false;
         }
@@ -336,7 +336,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                         fieldValue = preModel.Field10;
                     }
 
-                    if (!Extensions.IsEmpty(fieldValue))
+                    if (!Weighing.Comm.Extensions.IsEmpty(fieldValue))
                     {
                         SetControlProperty(cb, "CarNo", fieldValue);
                     }

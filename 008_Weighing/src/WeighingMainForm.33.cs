@@ -686,7 +686,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			}
 			else
 			{
-				if (!Extensions.IsEmpty(message2))
+				if (!Weighing.Comm.Extensions.IsEmpty(message2))
 				{
 					// A message containing OverLoad_Skip is stored as empty.
 					dictionary["gravityLogText"] = ((message2.IndexOf("OverLoad_Skip") > -1) ? string.Empty : message2);
@@ -768,7 +768,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					this.paymentProcess.BeginPayment(order);
 					return true;
 				}
-				if (this.sysOptions.IsRechangeDeduct && !Extensions.IsEmpty(text3))
+				if (this.sysOptions.IsRechangeDeduct && !Weighing.Comm.Extensions.IsEmpty(text3))
 				{
 					CustDeductionModel deduct = new CustDeductionModel
 					{
@@ -801,7 +801,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 						LogHelper.Error(string.Format("[{0}]的皮重{1}同步到车辆附件失败,详细原因:{2}", context.Remark, d4, ex.Message));
 					}
 				}
-				if (this.sysOptions.SaveAxleToCarFile && !Extensions.IsEmpty(text12))
+				if (this.sysOptions.SaveAxleToCarFile && !Weighing.Comm.Extensions.IsEmpty(text12))
 				{
 					try
 					{
@@ -827,7 +827,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				}
 				// When the order progress update fails, the method returns true before printing,
 				// the uploads and the background save threads.
-				if (this.sysOptions.IsOrderMaintain && !Extensions.IsEmpty(text6) && !this.UpdateOrderProgress(text6, num10, context.Content))
+				if (this.sysOptions.IsOrderMaintain && !Weighing.Comm.Extensions.IsEmpty(text6) && !this.UpdateOrderProgress(text6, num10, context.Content))
 				{
 					return true;
 				}
@@ -1346,7 +1346,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					dictionary["only_make_card_card"] = "本次月结车辆允许扣钱";
 				}
 			}
-			if (this.sysOptions.DownloadCarPlan && model != null && !Extensions.IsEmpty(model.CarSerial))
+			if (this.sysOptions.DownloadCarPlan && model != null && !Weighing.Comm.Extensions.IsEmpty(model.CarSerial))
 			{
 				dictionary["WebOrderGuid"] = model.CarSerial;
 			}
@@ -1406,7 +1406,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			this.NotifyBeforeSaving(dictionary);
 			int num32 = 0;
 			// The deduction runs only after SaveDict, and its result is not checked.
-			if (this.sysOptions.IsRechangeDeduct && !Extensions.IsEmpty(text3) && payment_sound == StringResources.GetString(1031716297))
+			if (this.sysOptions.IsRechangeDeduct && !Weighing.Comm.Extensions.IsEmpty(text3) && payment_sound == StringResources.GetString(1031716297))
 			{
 				num32 = weight_informationBLL.Instance.SaveDict(dictionary);
 				CustDeductionModel deduct2 = new CustDeductionModel
@@ -1494,7 +1494,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					{
 						this.HandleGateSignalAsync(context.Content, this.isPriceEditable);
 					}
-					if (this.sysOptions.IsOrderMaintain && this.IsWeighingModeOneSelected() && !Extensions.IsEmpty(text6) && !this.UpdateOrderProgress(text6, num10, context.Content))
+					if (this.sysOptions.IsOrderMaintain && this.IsWeighingModeOneSelected() && !Weighing.Comm.Extensions.IsEmpty(text6) && !this.UpdateOrderProgress(text6, num10, context.Content))
 					{
 						return true;
 					}

@@ -137,7 +137,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                         value = row[key].ToString();
                     }
 
-                    if (!Extensions.IsEmpty(value))
+                    if (!Weighing.Comm.Extensions.IsEmpty(value))
                     {
                         Form.SetControlProperty(control, StringResources.Get(1031705348), value);
                     }
@@ -252,42 +252,42 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
         internal void ApplyChannel8()
         {
-            Form.OpenCameraChannel(ref Form.cameraUserIds[8], ref Form.channelSlots[8], ref Form.deviceHandles[8], ref Form.deviceIndexes[8], ref Form.channelActive[8], ref GlobalChannelIds[8], Group8Rows, ref Form.CurrentOperator, 8);
+            Form.ConnectDeviceRow(ref Form.cameraUserIds[8], ref Form.channelSlots[8], ref Form.deviceHandles[8], ref Form.deviceIndexes[8], ref Form.channelActive[8], ref GlobalChannelIds[8], Group8Rows, ref Form.CurrentOperator, 8);
         }
 
         internal void ApplyChannel9()
         {
-            Form.OpenCameraChannel(ref Form.cameraUserIds[9], ref Form.channelSlots[9], ref Form.deviceHandles[9], ref Form.deviceIndexes[9], ref Form.channelActive[9], ref GlobalChannelIds[9], Group9Rows, ref Form.CurrentGoods, 9);
+            Form.ConnectDeviceRow(ref Form.cameraUserIds[9], ref Form.channelSlots[9], ref Form.deviceHandles[9], ref Form.deviceIndexes[9], ref Form.channelActive[9], ref GlobalChannelIds[9], Group9Rows, ref Form.CurrentGoods, 9);
         }
 
         internal void ApplyChannel10()
         {
-            Form.OpenCameraChannel(ref Form.cameraUserIds[10], ref Form.channelSlots[10], ref Form.deviceHandles[10], ref Form.deviceIndexes[10], ref Form.channelActive[10], ref GlobalChannelIds[10], Group10Rows, ref Form.CurrentVehicle, 10);
+            Form.ConnectDeviceRow(ref Form.cameraUserIds[10], ref Form.channelSlots[10], ref Form.deviceHandles[10], ref Form.deviceIndexes[10], ref Form.channelActive[10], ref GlobalChannelIds[10], Group10Rows, ref Form.CurrentVehicle, 10);
         }
 
         internal void ApplyChannel11()
         {
-            Form.OpenCameraChannel(ref Form.cameraUserIds[11], ref Form.channelSlots[11], ref Form.deviceHandles[11], ref Form.deviceIndexes[11], ref Form.channelActive[11], ref GlobalChannelIds[11], Group11Rows, ref Form.CurrentDriver, 11);
+            Form.ConnectDeviceRow(ref Form.cameraUserIds[11], ref Form.channelSlots[11], ref Form.deviceHandles[11], ref Form.deviceIndexes[11], ref Form.channelActive[11], ref GlobalChannelIds[11], Group11Rows, ref Form.CurrentDriver, 11);
         }
 
         internal void ApplyChannel12()
         {
-            Form.OpenCameraChannel(ref Form.cameraUserIds[12], ref Form.channelSlots[12], ref Form.deviceHandles[12], ref Form.deviceIndexes[12], ref Form.channelActive[12], ref GlobalChannelIds[12], Group12Rows, ref Form.CurrentCustomer, 12);
+            Form.ConnectDeviceRow(ref Form.cameraUserIds[12], ref Form.channelSlots[12], ref Form.deviceHandles[12], ref Form.deviceIndexes[12], ref Form.channelActive[12], ref GlobalChannelIds[12], Group12Rows, ref Form.CurrentCustomer, 12);
         }
 
         internal void ApplyChannel13()
         {
-            Form.OpenCameraChannel(ref Form.cameraUserIds[13], ref Form.channelSlots[13], ref Form.deviceHandles[13], ref Form.deviceIndexes[13], ref Form.channelActive[13], ref GlobalChannelIds[13], Group13Rows, ref Form.CurrentTicket, 13);
+            Form.ConnectDeviceRow(ref Form.cameraUserIds[13], ref Form.channelSlots[13], ref Form.deviceHandles[13], ref Form.deviceIndexes[13], ref Form.channelActive[13], ref GlobalChannelIds[13], Group13Rows, ref Form.CurrentTicket, 13);
         }
 
         internal void ApplyChannel14()
         {
-            Form.OpenCameraChannel(ref Form.cameraUserIds[14], ref Form.channelSlots[14], ref Form.deviceHandles[14], ref Form.deviceIndexes[14], ref Form.channelActive[14], ref GlobalChannelIds[14], Group14Rows, ref Form.CurrentRecord, 14);
+            Form.ConnectDeviceRow(ref Form.cameraUserIds[14], ref Form.channelSlots[14], ref Form.deviceHandles[14], ref Form.deviceIndexes[14], ref Form.channelActive[14], ref GlobalChannelIds[14], Group14Rows, ref Form.CurrentRecord, 14);
         }
 
         internal void ApplyChannel15()
         {
-            Form.OpenCameraChannel(ref Form.cameraUserIds[15], ref Form.channelSlots[15], ref Form.deviceHandles[15], ref Form.deviceIndexes[15], ref Form.channelActive[15], ref GlobalChannelIds[15], Group15Rows, ref Form.CurrentNote, 15);
+            Form.ConnectDeviceRow(ref Form.cameraUserIds[15], ref Form.channelSlots[15], ref Form.deviceHandles[15], ref Form.deviceIndexes[15], ref Form.channelActive[15], ref GlobalChannelIds[15], Group15Rows, ref Form.CurrentNote, 15);
         }
 
         internal void ApplyExtraRowsA()

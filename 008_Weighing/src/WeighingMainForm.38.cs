@@ -143,42 +143,42 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
         {
             // Channels come in pairs per lane: indexes 0 and 1 are lane 1 cameras A and B, up to 6
             // and 7 for lane 4. Each index must line up across all the per-channel arrays.
-            Owner.Form.InitChannelDevice(ref Owner.Form.cameraUserIds[0], ref Owner.Form.channelSlots[0], ref Owner.Form.deviceHandles[0], ref Owner.Form.deviceIndexes[0], ref Owner.Form.channelActive[0], ref WeighingMainForm.GlobalChannelIds[0], ChannelRows0, ref Owner.Form.Lane1CameraIpA, 0);
+            Owner.Form.ConnectDeviceRow(ref Owner.Form.cameraUserIds[0], ref Owner.Form.channelSlots[0], ref Owner.Form.deviceHandles[0], ref Owner.Form.deviceIndexes[0], ref Owner.Form.channelActive[0], ref WeighingMainForm.GlobalChannelIds[0], ChannelRows0, ref Owner.Form.Lane1CameraIpA, 0);
         }
 
         internal void UpdateChannel1()
         {
-            Owner.Form.InitChannelDevice(ref Owner.Form.cameraUserIds[1], ref Owner.Form.channelSlots[1], ref Owner.Form.deviceHandles[1], ref Owner.Form.deviceIndexes[1], ref Owner.Form.channelActive[1], ref WeighingMainForm.GlobalChannelIds[1], ChannelRows1, ref Owner.Form.Lane1CameraIpB, 1);
+            Owner.Form.ConnectDeviceRow(ref Owner.Form.cameraUserIds[1], ref Owner.Form.channelSlots[1], ref Owner.Form.deviceHandles[1], ref Owner.Form.deviceIndexes[1], ref Owner.Form.channelActive[1], ref WeighingMainForm.GlobalChannelIds[1], ChannelRows1, ref Owner.Form.Lane1CameraIpB, 1);
         }
 
         internal void UpdateChannel2()
         {
-            Owner.Form.InitChannelDevice(ref Owner.Form.cameraUserIds[2], ref Owner.Form.channelSlots[2], ref Owner.Form.deviceHandles[2], ref Owner.Form.deviceIndexes[2], ref Owner.Form.channelActive[2], ref WeighingMainForm.GlobalChannelIds[2], ChannelRows2, ref Owner.Form.Lane2CameraIpA, 2);
+            Owner.Form.ConnectDeviceRow(ref Owner.Form.cameraUserIds[2], ref Owner.Form.channelSlots[2], ref Owner.Form.deviceHandles[2], ref Owner.Form.deviceIndexes[2], ref Owner.Form.channelActive[2], ref WeighingMainForm.GlobalChannelIds[2], ChannelRows2, ref Owner.Form.Lane2CameraIpA, 2);
         }
 
         internal void UpdateChannel3()
         {
-            Owner.Form.InitChannelDevice(ref Owner.Form.cameraUserIds[3], ref Owner.Form.channelSlots[3], ref Owner.Form.deviceHandles[3], ref Owner.Form.deviceIndexes[3], ref Owner.Form.channelActive[3], ref WeighingMainForm.GlobalChannelIds[3], ChannelRows3, ref Owner.Form.Lane2CameraIpB, 3);
+            Owner.Form.ConnectDeviceRow(ref Owner.Form.cameraUserIds[3], ref Owner.Form.channelSlots[3], ref Owner.Form.deviceHandles[3], ref Owner.Form.deviceIndexes[3], ref Owner.Form.channelActive[3], ref WeighingMainForm.GlobalChannelIds[3], ChannelRows3, ref Owner.Form.Lane2CameraIpB, 3);
         }
 
         internal void UpdateChannel4()
         {
-            Owner.Form.InitChannelDevice(ref Owner.Form.cameraUserIds[4], ref Owner.Form.channelSlots[4], ref Owner.Form.deviceHandles[4], ref Owner.Form.deviceIndexes[4], ref Owner.Form.channelActive[4], ref WeighingMainForm.GlobalChannelIds[4], ChannelRows4, ref Owner.Form.Lane3CameraIpA, 4);
+            Owner.Form.ConnectDeviceRow(ref Owner.Form.cameraUserIds[4], ref Owner.Form.channelSlots[4], ref Owner.Form.deviceHandles[4], ref Owner.Form.deviceIndexes[4], ref Owner.Form.channelActive[4], ref WeighingMainForm.GlobalChannelIds[4], ChannelRows4, ref Owner.Form.Lane3CameraIpA, 4);
         }
 
         internal void UpdateChannel5()
         {
-            Owner.Form.InitChannelDevice(ref Owner.Form.cameraUserIds[5], ref Owner.Form.channelSlots[5], ref Owner.Form.deviceHandles[5], ref Owner.Form.deviceIndexes[5], ref Owner.Form.channelActive[5], ref WeighingMainForm.GlobalChannelIds[5], ChannelRows5, ref Owner.Form.Lane3CameraIpB, 5);
+            Owner.Form.ConnectDeviceRow(ref Owner.Form.cameraUserIds[5], ref Owner.Form.channelSlots[5], ref Owner.Form.deviceHandles[5], ref Owner.Form.deviceIndexes[5], ref Owner.Form.channelActive[5], ref WeighingMainForm.GlobalChannelIds[5], ChannelRows5, ref Owner.Form.Lane3CameraIpB, 5);
         }
 
         internal void UpdateChannel6()
         {
-            Owner.Form.InitChannelDevice(ref Owner.Form.cameraUserIds[6], ref Owner.Form.channelSlots[6], ref Owner.Form.deviceHandles[6], ref Owner.Form.deviceIndexes[6], ref Owner.Form.channelActive[6], ref WeighingMainForm.GlobalChannelIds[6], ChannelRows6, ref Owner.Form.Lane4CameraIpA, 6);
+            Owner.Form.ConnectDeviceRow(ref Owner.Form.cameraUserIds[6], ref Owner.Form.channelSlots[6], ref Owner.Form.deviceHandles[6], ref Owner.Form.deviceIndexes[6], ref Owner.Form.channelActive[6], ref WeighingMainForm.GlobalChannelIds[6], ChannelRows6, ref Owner.Form.Lane4CameraIpA, 6);
         }
 
         internal void UpdateChannel7()
         {
-            Owner.Form.InitChannelDevice(ref Owner.Form.cameraUserIds[7], ref Owner.Form.channelSlots[7], ref Owner.Form.deviceHandles[7], ref Owner.Form.deviceIndexes[7], ref Owner.Form.channelActive[7], ref WeighingMainForm.GlobalChannelIds[7], ChannelRows7, ref Owner.Form.Lane4CameraIpB, 7);
+            Owner.Form.ConnectDeviceRow(ref Owner.Form.cameraUserIds[7], ref Owner.Form.channelSlots[7], ref Owner.Form.deviceHandles[7], ref Owner.Form.deviceIndexes[7], ref Owner.Form.channelActive[7], ref WeighingMainForm.GlobalChannelIds[7], ChannelRows7, ref Owner.Form.Lane4CameraIpB, 7);
         }
     }
 
