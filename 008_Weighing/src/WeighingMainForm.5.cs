@@ -44,7 +44,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 moreThan = weighParams.Morethan2;
                 weighbridge = weighbridgeTwo;
                 tracker = axleTracker;
-                tracker.SetWeightUnit(weighParams.WeightUnit2);
+                tracker.SetUnit(weighParams.WeightUnit2);
                 syncStatus = weeklyCounter;
                 signals = Lane2Signals;
                 break;
@@ -53,7 +53,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 moreThan = weighParams.Morethan3;
                 weighbridge = weighbridgeThree;
                 tracker = weightTracker;
-                tracker.SetWeightUnit(weighParams.WeightUnit3);
+                tracker.SetUnit(weighParams.WeightUnit3);
                 syncStatus = monthlyCounter;
                 signals = AlarmStates;
                 break;
@@ -62,7 +62,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 moreThan = weighParams.Morethan4;
                 weighbridge = weighbridgeFour;
                 tracker = cardTracker;
-                tracker.SetWeightUnit(weighParams.WeightUnit4);
+                tracker.SetUnit(weighParams.WeightUnit4);
                 syncStatus = yearlyCounter;
                 signals = DoorStates;
                 break;
@@ -71,7 +71,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 moreThan = weighParams.Morethan1;
                 weighbridge = weighbridgeOne;
                 tracker = plateTracker;
-                tracker.SetWeightUnit(weighParams.WeightUnit1);
+                tracker.SetUnit(weighParams.WeightUnit1);
                 syncStatus = dailyCounter;
                 signals = InputStates;
                 break;
@@ -599,7 +599,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             tracker.SetLowWeightCount(0);
             if (!isQuantityEditable && step < 3)
             {
-                if (tracker.GetMaxWeight() == 0f
+                if (tracker.GetPeakWeight() == 0f
                     || (tracker.GetStableWeight() > 0f && Math.Abs(weight - tracker.GetStableWeight()) > 1000f && weighbridge.WeighbridgeUnit == StringResources.Get(1031699561))
                     || (tracker.GetStableWeight() > 0f && Math.Abs(weight - tracker.GetStableWeight()) > 1f && weighbridge.WeighbridgeUnit == StringResources.Get(1031704896)))
                 {
@@ -617,27 +617,27 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             if (!isDirty)
             {
                 isDirty = true;
-                zoomFactor = tracker.GetMaxWeight();
+                zoomFactor = tracker.GetPeakWeight();
                 StartBackgroundWork(tracker, DefaultPlate, true);
             }
             if (tracker.GetStableCount() >= tracker.GetStableThreshold() && !isBusy)
             {
                 isBusy = true;
-                zoomFactor = tracker.GetMaxWeight();
+                zoomFactor = tracker.GetPeakWeight();
                 StartBackgroundWork(tracker, DefaultPlate, true);
             }
         }
         else
         {
             isQuantityEditable = false;
-            zoomFactor = tracker.GetMaxWeight();
+            zoomFactor = tracker.GetPeakWeight();
             tracker.SetLowWeightCount(tracker.GetLowWeightCount() + 1);
             // The tracker is reset only after more than five consecutive light passes, so a brief
             // dip does not discard the samples.
             if (tracker.GetLowWeightCount() > 5)
             {
                 isQuantityEditable = false;
-                if (tracker.GetMaxWeight() > 0f)
+                if (tracker.GetPeakWeight() > 0f)
                 {
                     tracker.Reset();
                 }
@@ -666,7 +666,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             {
                 autoPrint = false;
                 zoomFactor = 0f;
-                if (tracker.GetMaxWeight() > 0f)
+                if (tracker.GetPeakWeight() > 0f)
                 {
                     tracker.Reset();
                 }
@@ -1094,13 +1094,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                             logger.Trace(StringResources.Get(1031736319) + tracker.GetAverageWeight()
                                 + StringResources.Get(1031736280) + tracker.GetStableWeight()
                                 + StringResources.Get(1031736261) + tracker.GetLatestWeight()
-                                + StringResources.Get(1031736238) + tracker.GetMaxWeight()
+                                + StringResources.Get(1031736238) + tracker.GetPeakWeight()
                                 + StringResources.Get(1031736211) + tracker.GetTotalCount()
                                 + StringResources.Get(1031735930) + tracker.GetStableCount()
                                 + StringResources.Get(1031735919) + tracker.GetSampleCount());
                             // A drop of more than 200 from the peak to a positive latest reading
                             // is reported as a device fault.
-                            if (sysOptions.IsEquipmentAbnormalAlarm && tracker.GetMaxWeight() > tracker.GetLatestWeight() && tracker.GetLatestWeight() > 0f && tracker.GetMaxWeight() - tracker.GetLatestWeight() > 200f)
+                            if (sysOptions.IsEquipmentAbnormalAlarm && tracker.GetPeakWeight() > tracker.GetLatestWeight() && tracker.GetLatestWeight() > 0f && tracker.GetPeakWeight() - tracker.GetLatestWeight() > 200f)
                             {
                                 downloadData.AlarmMessageUpload(AlarmTypeEnum.DeviceFault, StringResources.Get(1031735902));
                             }
@@ -1145,7 +1145,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                             }
                             // Down-to-save confirms once the weight falls below the peak times
                             // ScaleRatio.
-                            if (sysOptions.IsDownToSave && weight < tracker.GetMaxWeight() * ScaleRatio && !isAutoConfirmPending)
+                            if (sysOptions.IsDownToSave && weight < tracker.GetPeakWeight() * ScaleRatio && !isAutoConfirmPending)
                             {
                                 isAutoConfirmPending = true;
                                 logger.Trace(StringResources.Get(1031735628));
@@ -1282,13 +1282,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                         }
                         if (tracker.GetSaveWeight() <= 0f)
                         {
-                            tracker.SetSaveWeight(tracker.GetMaxWeight());
+                            tracker.SetSaveWeight(tracker.GetPeakWeight());
                         }
                         zoomFactor = 0f;
                         logger.Trace(StringResources.Get(1031735412) + tracker.GetAverageWeight()
                             + StringResources.Get(1031736280) + tracker.GetStableWeight()
                             + StringResources.Get(1031736261) + tracker.GetLatestWeight()
-                            + StringResources.Get(1031736238) + tracker.GetMaxWeight()
+                            + StringResources.Get(1031736238) + tracker.GetPeakWeight()
                             + StringResources.Get(1031735369) + tracker.GetSaveWeight());
                         DateTime saveStart = DateTime.Now;
                         logger.Trace(StringResources.Get(1031735358) + saveStart.ToString(StringResources.Get(1031709531)));
@@ -1469,7 +1469,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     {
                         // Example: with a peak of 30000 and 20 percent, step 3 ends below 6000.
                         // The session's peak is checked as well.
-                        if (weight < tracker.GetMaxWeight() * sysOptions.WeightAfterDownPercent / 100f
+                        if (weight < tracker.GetPeakWeight() * sysOptions.WeightAfterDownPercent / 100f
                             || session != null && session.GetCarInfo() != null && weight < session.GetCarInfo().MaxWeight * sysOptions.WeightAfterDownPercent / 100f)
                         {
                             step = step + 1;

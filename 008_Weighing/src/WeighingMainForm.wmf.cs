@@ -16,8 +16,9 @@ public sealed partial class WeighingMainForm
 
     private partial struct AsyncCoilWriter
     {
-        // The async method this machine was generated for is not in the sources and nothing
-        // starts this struct, so MoveNext only completes it.
+        // By its fields this is the state machine of ProcessPermissionsAsync(int channel, string
+        // key, Dictionary<string, bool> conditions), which WeighingMainForm.5.cs calls; that
+        // method and the body of MoveNext are not in the sources, so MoveNext only completes it.
         void IAsyncStateMachine.MoveNext()
         {
             State = -2;
