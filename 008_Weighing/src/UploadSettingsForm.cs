@@ -76,7 +76,7 @@ public sealed class UploadSettingsForm : Form
             // matching platform controls in groupBox3 from the saved options. The list is a
             // DropDownList holding only "柯大智能地衡" and "珠海地上衡", so a name not in that list leaves
             // nothing selected.
-            cbCloudPlatform.SelectedItem = (Extensions.IsEmpty(sysOptions.CloudUploadPlatform) ? "通用调用平台模式" : sysOptions.CloudUploadPlatform);
+            cbCloudPlatform.SelectedItem = (Weighing.Comm.Extensions.IsEmpty(sysOptions.CloudUploadPlatform) ? "通用调用平台模式" : sysOptions.CloudUploadPlatform);
             cbCloudPlatform.Text = sysOptions.CloudUploadPlatform;
             // The items must already be added at this point. Selecting one raises
             // CobCallPlatform_SelectedIndexChanged, which resets and re-shows the fields for that
