@@ -9,7 +9,7 @@ namespace Weighing
     /// called only through CVRSDKv2; each signature is the one that wrapper passes. The DLL is
     /// Windows-only.
     /// </summary>
-    public static class CVR64v2
+    public class CVR64v2
     {
         [DllImport("termb.dll", CallingConvention = CallingConvention.StdCall)]
         public static extern int CVR_SetComBaudrate(int nBaudRate);

@@ -8,7 +8,7 @@ namespace ArcSoft.Free
     /// processes, called only through ArcSoft.Free.ArcSdk; each signature is the one that wrapper passes.
     /// The DLL is Windows-only.
     /// </summary>
-    public static class ArcSdk64
+    public class ArcSdk64
     {
         [DllImport("libarcsoft_face_engine.dll", CallingConvention = CallingConvention.Cdecl)]
         public static extern int ASFActivation(string appId, string sdkKey);

@@ -8,7 +8,7 @@ namespace ArcSoft.Pro
     /// processes, called only through ArcSoft.Pro.ArcSdk; each signature is the one that wrapper passes.
     /// The DLL is Windows-only.
     /// </summary>
-    public static class ArcSdk64
+    public class ArcSdk64
     {
         [DllImport("libarcsoft_face_engine.dll", CallingConvention = CallingConvention.Cdecl)]
         public static extern int ASFOnlineActivation(string appId, string sdkKey, string activeKey);
