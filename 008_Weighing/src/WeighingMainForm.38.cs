@@ -850,7 +850,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 
     private sealed class WeightHolder
     {
-        public Weighing.Entity.T_WeightInformation Weight;
+        public SydaDor.Entity.QRCodeWeightModel Weight;
     }
 
     private sealed class ControlInvokeContext

@@ -114,7 +114,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
         // Plain QR text does not deserialize to an entity, so for it everything inside the block
         // below is skipped.
-        T_WeightInformation entity = ConvertHelper.DeserializeJsonToObject<T_WeightInformation>(data);
+        SydaDor.Entity.QRCodeWeightModel entity = ConvertHelper.DeserializeJsonToObject<SydaDor.Entity.QRCodeWeightModel>(data);
         //如果串口没转化为功能数据则不处理下面的代码防止产生空值、异常信息
         if (entity != null)
         {
