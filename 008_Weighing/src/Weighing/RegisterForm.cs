@@ -182,7 +182,7 @@ namespace Weighing
 
                             opt.StationName = txtSiteName.Text;
                             opt.DordadorStationId = typeCode;
-                            SydaDor.BLL.OptionsHelper.SaveOption(new[] { "SiteName", "DordadorStationId" });
+                            SydaDor.BLL.OptionsHelper.SaveOption(new[] { "StationName", "DordadorStationId" });
                         }
                         catch (Exception ex)
                         {
