@@ -123,8 +123,8 @@ namespace Customize.卓成自助机
                     var paymentBySn = paymentBLL.GetPaymentBySn(sn);
                     if (paymentBySn != null && paymentBySn.Count() > 0)
                     {
-                        var paySum = paymentBySn?.Where(p => p.pay_status == PAY_SUCCESS)
-                            ?.Sum(p => p.pay_amount);
+                        var paySum = paymentBySn?.Where(p => p.PaidStatus == PAY_SUCCESS)
+                            ?.Sum(p => p.PayAmount);
                         var sum = paySum;
                         isPaid = sum >= modelByNo.money;
                     }
