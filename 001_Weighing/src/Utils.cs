@@ -9,7 +9,7 @@ namespace Weighing
     /// <summary>
     /// 公共方法
     /// </summary>
-    public static class Utils
+    public static partial class Utils
     {
         /// <summary>
         /// 默认日期时间格式

@@ -71,7 +71,7 @@ namespace Weighing
             opt.PlatformPaymentMode = cbPlatformPaymentMode.Checked;
             opt.SecondPayPrint = cbSecondPayPrint.Checked;
             opt.PayNetWeight = cbPayNetWeight.Checked;
-            OptionsHelper.SaveAllOptions();
+            SydaDor.BLL.OptionsHelper.SaveAllOptions();
             this.ShowSuccessTip("保存成功");
         }
 
@@ -174,7 +174,7 @@ namespace Weighing
                 opt.PaymentTerminalSN = txtClientSN.Text.Trim();
                 opt.PaymentTerminalName = txtClientName.Text.Trim();
                 opt.PaymentActivate = true;
-                OptionsHelper.SaveAllOptions();
+                SydaDor.BLL.OptionsHelper.SaveAllOptions();
                 this.ShowSuccessTip("激活成功");
             }
             catch (Exception ex)
