@@ -21,7 +21,7 @@ namespace Weighing
         public DataTable dt;
         public DataSet FDataSet;
         public string wherestr;
-        private SysOptions opt = OptionsHelper.Options;
+        private SydaDor.BLL.SysOptions opt = SydaDor.BLL.OptionsHelper.Options;
         private string templetName;   
 
         public PrintForm()
@@ -57,7 +57,7 @@ namespace Weighing
             // The preview toolbar's save button is removed, so it does not appear in the preview
             // here.
             Pvc_PoundPreview.ToolBar.Items.Remove("buttonSave");
-            Text = LanguageHelper.GetLanguageText("过磅单打印", string.Empty);
+            Text = MultiLanguage.Translate("过磅单打印", string.Empty);
             // Only one weighing record is loaded, so every step below works on row 0.
             dt = weight_informationBLL.Instance.Select.WithSql("select * from weight_information").Limit(1).ToDataTable("*");
     
@@ -113,12 +113,12 @@ namespace Weighing
                 List<string> imgFileList = Directory.GetFiles(opt.PicturePath, "*" + dt.Rows[0]["Id"].ToString() + "z.jpg").ToList();//过磅流水号图片z
                 if (imgFileList.Count>0)
                 {
-                    dt.Rows[0]["whbpicture"] = imgFileList[0].KDToByte();
+                    dt.Rows[0]["whbpicture"] = KDImage.DecodeToBytes(imgFileList[0]);
                 }                
                 imgFileList = Directory.GetFiles(opt.PicturePath, "*" + dt.Rows[0]["Id"].ToString() + "w.jpg").ToList();
                 if (imgFileList.Count > 0)
                 {
-                    dt.Rows[0]["wrrpicture"] = imgFileList[0].KDToByte();
+                    dt.Rows[0]["wrrpicture"] = KDImage.DecodeToBytes(imgFileList[0]);
                 }
                 // Walk backwards so removing an entry does not shift the next one past the index.
                 // Any path containing "-" is dropped before the photos are sorted into slots.
@@ -141,7 +141,7 @@ namespace Weighing
                         // are ignored, in the order Directory.GetFiles returned them.
                         if (iTruckPictureIndex1<=4)
                         {
-                            dt.Rows[0]["SecondDoorSquarePicture" + iTruckPictureIndex1.ToString()] = file.KDToByte();
+                            dt.Rows[0]["SecondDoorSquarePicture" + iTruckPictureIndex1.ToString()] = KDImage.DecodeToBytes(file);
                             iTruckPictureIndex1 = iTruckPictureIndex1 + 1;
                         }               
                     }                     
@@ -149,7 +149,7 @@ namespace Weighing
                     {
                         if (iTruckPictureIndex2 <= 4)
                         {
-                            dt.Rows[0]["SecondDirectionPicture" + iTruckPictureIndex2.ToString()] = file.KDToByte();
+                            dt.Rows[0]["SecondDirectionPicture" + iTruckPictureIndex2.ToString()] = KDImage.DecodeToBytes(file);
                             iTruckPictureIndex2 = iTruckPictureIndex2 + 1;
                         }                        
                     } 
@@ -160,7 +160,7 @@ namespace Weighing
                     {
                         if (iTruckPictureIndex3 <= 4)
                         {
-                            dt.Rows[0]["SecondTruckPicture" + iTruckPictureIndex3.ToString()] = file.KDToByte();
+                            dt.Rows[0]["SecondTruckPicture" + iTruckPictureIndex3.ToString()] = KDImage.DecodeToBytes(file);
                             iTruckPictureIndex3 = iTruckPictureIndex3 + 1;
                         }
                     }
@@ -168,7 +168,7 @@ namespace Weighing
                     {
                         if (iTruckPictureIndex4 <= 4)
                         {
-                            dt.Rows[0]["FirstTruckPicture" + iTruckPictureIndex4.ToString()] = file.KDToByte();
+                            dt.Rows[0]["FirstTruckPicture" + iTruckPictureIndex4.ToString()] = KDImage.DecodeToBytes(file);
                             iTruckPictureIndex4 = iTruckPictureIndex4 + 1;
                         }                       
                     }    
@@ -211,7 +211,7 @@ namespace Weighing
             FDataSet.Tables.Add(dt);
             
             txtNumber.Text = opt.PrintCopies.ToString();
-            LanguageHelper.CreateLanguageCtrl(Name, this, true); //加载多语言                                                
+            MultiLanguage.Translate(Name, this, true); //加载多语言                                                
         }
 
         /// <summary>
@@ -306,7 +306,7 @@ namespace Weighing
             }
             catch (Exception ex)
             {
-                ("报表显示失败：" + ex.Message).ShowErrorMessage();
+                App.ErrorTip("报表显示失败：" + ex.Message);
                 LogHelper.Error("报表显示失败：", ex);
             }
             
@@ -346,8 +346,8 @@ namespace Weighing
                 // Text that is not a number is saved as 1 copy.
                 opt.PrintCopies = Utils.StrToInt(txtNumber.Text.Trim(),1);
                 //保存 设置
-                OptionsHelper.SaveAllOptions();
-                "打印设置成功".ShowSuccessMessage();
+                SydaDor.BLL.OptionsHelper.SaveAllOptions();
+                App.SuccessTip("打印设置成功");
             }
             catch (Exception ex)
             {
@@ -365,13 +365,13 @@ namespace Weighing
             // templetName.
             if (templetName.IsEmpty())
             {
-                "打印模板文件不能为空！".ShowErrorMessage();
+                App.ErrorTip("打印模板文件不能为空！");
                 return;
             }
             // The designer works on the same loaded table, so it sees the photo and money columns
             // added at load.
-            ReportForm fastreport = new ReportForm("TEMPLET\\" + templetName) { dtTable = dt, Language = "地磅" };
-            this.ShowChildForm(fastreport, false);
+            ReportDesignerForm fastreport = new ReportDesignerForm("TEMPLET\\" + templetName, FDataSet);
+            fastreport.ShowDialog(this);
         }
 
 
@@ -401,7 +401,7 @@ namespace Weighing
         {
             if (templetName.IsEmpty())
             {
-                "打印模板文件不能为空！".ShowErrorMessage();
+                App.ErrorTip("打印模板文件不能为空！");
                 return;
             }
             Preview();
