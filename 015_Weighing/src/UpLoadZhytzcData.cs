@@ -5,6 +5,8 @@ using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using NLog;
+using Weighing.DB;
+using UpLoadRalvolinDataModel = Weighing.Pribera.UpLoadRalvolinDataModel;
 
 namespace Weighing
 {
@@ -150,13 +152,13 @@ namespace Weighing
                     plateNo = plateNo,
                     plateColor = EnumHelper.GetEnumModelValue<UpLoadRalvolinDataModel.PlateColor>(plateColor),
                     plateType = 99,
-                    vehicleColor = _vehicleColor,
-                    vehicleType = _vehicleType,
+                    vehicleColor = WF.Bt(),
+                    vehicleType = WF.Rg,
                     vehicleBrand = "其他",
                     laneNo = _laneNum.PadLeft(2, '0'),
                     isDangerous = 0,
                     axleNum = axleNum,
-                    axleModel = _vehicleAxleModel,
+                    axleModel = WF.It,
                     tyreNums = tyreNums,
                     limitWeight = limitWeight,
                     vehicleWeight = vehicleWeight,
@@ -423,13 +425,13 @@ namespace Weighing
                     plateNo = plateNo,
                     plateColor = EnumHelper.GetEnumModelValue<UpLoadRalvolinDataModel.PlateColor>(plateColor),
                     plateType = 99,
-                    vehicleColor = _vehicleColor,
-                    vehicleType = _vehicleType,
+                    vehicleColor = WF.Bt(),
+                    vehicleType = WF.Rg,
                     vehicleBrand = "其他",
                     laneNo = _laneNum.PadLeft(2, '0'),
                     isDangerous = 0,
                     axleNum = axleNum,
-                    axleModel = _vehicleAxleModel,
+                    axleModel = WF.It,
                     tyreNums = tyreNums,
                     limitWeight = limitWeight,
                     vehicleWeight = vehicleWeight,
