@@ -102,7 +102,7 @@ namespace Weighing.Pribera
             }
             catch (Exception ex)
             {
-                logNLog.Trace("图片视频文件读取异常 " + serialNumber + ",exception:" + ex.Message);
+                _processLogger.Trace("图片视频文件读取异常 " + serialNumber + ",exception:" + ex.Message);
             }
             return false;
         }
@@ -278,13 +278,13 @@ namespace Weighing.Pribera
 
                 if (_isWritePriberaLog)
                 {
-                    logNLog.Trace("单号：" + xlh + "，【入厂】接口参数，{postUrlIn}：" + PostUrlIn + "，参数：" + sJson + "，");
+                    _processLogger.Trace("单号：" + xlh + "，【入厂】接口参数，{postUrlIn}：" + _uploadUrl + "，参数：" + sJson + "，");
                 }
                 // A null or empty response falls through to the generic failure update below.
-                var rRes = PostJson(PostUrlIn, json, true, true, _zcReqTimeout);
+                var rRes = PostJson(_uploadUrl, json, true, true, _zcReqTimeout);
                 if (_isWritePriberaLog)
                 {
-                    logNLog.Trace("单号：" + xlh + "，【入厂】接口返回值，{postUrlIn}：" + PostUrlIn + "，" + rRes);
+                    _processLogger.Trace("单号：" + xlh + "，【入厂】接口返回值，{postUrlIn}：" + _uploadUrl + "，" + rRes);
                 }
                 if (!string.IsNullOrEmpty(rRes))
                 {
@@ -297,24 +297,24 @@ namespace Weighing.Pribera
                         string sql = $"update ZCBA.Data_Weight SET upload_flag = 1,remark='{timestamp}，【入厂】上传成功，上传时间：{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff")}' WHERE Weighing_Number='{sqlXlh}'";
                         if (weight_informationBLL.Instance.Execute(sql) > 0)
                         {
-                            logNLog.Trace($"入厂上传成功，单号：{xlh}，返回状态码：{zcRe.code}");
+                            _processLogger.Trace($"入厂上传成功，单号：{xlh}，返回状态码：{zcRe.code}");
                             return true;
                         }
                         else
                         {
-                            logNLog.Trace($"入厂上传成功，单号：{xlh}，修改数据状态失败");
+                            _processLogger.Trace($"入厂上传成功，单号：{xlh}，修改数据状态失败");
                         }
                     }
                     else
                     {
-                        logNLog.Trace($"入厂上传失败code={zcRe.code}，message={zcRe.message}");
+                        _processLogger.Trace($"入厂上传失败code={zcRe.code}，message={zcRe.message}");
                     }
                 }
 
             }
             catch (Exception ex)
             {
-                logNLog.Trace("入厂上传失败 单号：" + xlh + "，exception:" + ex.Message);
+                _processLogger.Trace("入厂上传失败 单号：" + xlh + "，exception:" + ex.Message);
             }
 
             // Every non-success path, including exceptions, ends here and leaves upload_flag at 1
@@ -326,7 +326,7 @@ namespace Weighing.Pribera
             }
             catch (Exception ex)
             {
-                logNLog.Trace("入厂上传失败异常 " + ex.Message);
+                _processLogger.Trace("入厂上传失败异常 " + ex.Message);
             }
 
             return false;
