@@ -70,25 +70,25 @@ namespace Weighing.Pribera
 
         public  UpLoadRalvolinData_SZ()
         {
-            this.isWriteLog = Convert.ToBoolean(XContainer.ShareInstance["IsWriteInfo"]);
+            this.isWriteLog = Convert.ToBoolean(ConfigHelper.GetAppConfig("IsWriteInfo"));
             // 获取配置文件中的数据
-            this.czChSoapUrl = (ConfigurationManager.GetValue("CzChSoapUrl") ?? "").Trim();
-            this.czCkSoapUrl = (ConfigurationManager.GetValue("CzCkSoapUrl") ?? "").Trim();
-            this.hbDataSoapUrl = (ConfigurationManager.GetValue("HbDataSoapUrl") ?? "").Trim();
+            this.czChSoapUrl = (ConfigHelper.GetAppConfig("CzChSoapUrl") ?? "").Trim();
+            this.czCkSoapUrl = (ConfigHelper.GetAppConfig("CzCkSoapUrl") ?? "").Trim();
+            this.hbDataSoapUrl = (ConfigHelper.GetAppConfig("HbDataSoapUrl") ?? "").Trim();
 
-            this.czAuthorizeId = (ConfigurationManager.GetValue("CzAuthorizeId") ?? "").Trim();
+            this.czAuthorizeId = (ConfigHelper.GetAppConfig("CzAuthorizeId") ?? "").Trim();
 
-            this.cloudImagePath = (ConfigurationManager.GetValue("CloudImagePath") ?? "").Trim();
-            this.worklocalVideoDir = (ConfigurationManager.GetValue("WorkLocalVideoDir") ?? "").Trim();
-            this.laneNo = (ConfigurationManager.GetValue("LaneNo") ?? "").Trim();
-            this.cloudImagePathCK = (ConfigurationManager.GetValue("CloudImagePathCK") ?? "").Trim();
-            this.returnlocalVideoDir = (ConfigurationManager.GetValue("ReturnLocalVideoDir") ?? "").Trim();
+            this.cloudImagePath = (ConfigHelper.GetAppConfig("CloudImagePath") ?? "").Trim();
+            this.worklocalVideoDir = (ConfigHelper.GetAppConfig("WorkLocalVideoDir") ?? "").Trim();
+            this.laneNo = (ConfigHelper.GetAppConfig("LaneNo") ?? "").Trim();
+            this.cloudImagePathCK = (ConfigHelper.GetAppConfig("CloudImagePathCK") ?? "").Trim();
+            this.returnlocalVideoDir = (ConfigHelper.GetAppConfig("ReturnLocalVideoDir") ?? "").Trim();
 
-            deviceCode = (ConfigurationManager.GetValue("DeviceCode") ?? "").Trim();
-            indexCode = (ConfigurationManager.GetValue("IndexCode") ?? "").Trim();
-            checkId = (ConfigurationManager.GetValue("BoundCode") ?? "").Trim();
+            deviceCode = (ConfigHelper.GetAppConfig("DeviceCode") ?? "").Trim();
+            indexCode = (ConfigHelper.GetAppConfig("IndexCode") ?? "").Trim();
+            checkId = (ConfigHelper.GetAppConfig("BoundCode") ?? "").Trim();
 
-            this.cz_RejectCacheday = ConvertHelper.GetInt(ConfigurationManager.GetValue("CzRejectCacheday")) > 0 ? ConvertHelper.GetInt(ConfigurationManager.GetValue("CzRejectCacheday")) : (ConfigurationManager.GetValue("CzRejectCacheday") == "0" ? 0 : 30);
+            this.cz_RejectCacheday = ConvertHelper.GetInt(ConfigHelper.GetAppConfig("CzRejectCacheday")) > 0 ? ConvertHelper.GetInt(ConfigHelper.GetAppConfig("CzRejectCacheday")) : (ConfigHelper.GetAppConfig("CzRejectCacheday") == "0" ? 0 : 30);
 
             logger_UpLoad = LogManager.GetLogger("UpLoad");
             logger_UpLoadExCp = LogManager.GetLogger("UpLoadExCp");
