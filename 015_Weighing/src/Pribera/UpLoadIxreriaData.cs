@@ -14,6 +14,9 @@ namespace Weighing.Pribera
         private static int _threadConnctDirectionIn;
         private static int _threadConnctDirectionOut;
         private string[] _stArrPlateNo;
+        // The file source tags UpLoadRalvolinData.GetImageVideo is given: "A" for check (inbound) records, "B" for exit records.
+        private const string FILE_PREFIX_DIRECTIOIN = "A";
+        private const string FILE_PREFIX_DIRECTIOUT = "B";
         /// <summary>
         /// The locks and miss counters are static, so inbound and outbound each keep one count
         /// shared by all instances.
@@ -168,7 +171,7 @@ namespace Weighing.Pribera
             {
                 if (_stArrPlateNo[ii] == strWeighId)
                 {
-                    _traceLogger.Trace("称重单元：" + strWeighId);
+                    _processLogger.Trace("称重单元：" + strWeighId);
                     // The weighing unit comes from the position of the match in _stArrPlateNo.
                     // Even indexes give 1 and odd indexes give 2; for example, index 3 gives 2. If
                     // the id appears more than once, the last match wins.
@@ -237,9 +240,9 @@ namespace Weighing.Pribera
                 {
                     if (lstPic != null && lstVideo != null)
                     {
-                        _traceLogger.Trace($"进场已抓拍id:{strCheckId};图片数量:{lstPic.Count};视频数量:{lstVideo.Count}");
+                        _processLogger.Trace($"进场已抓拍id:{strCheckId};图片数量:{lstPic.Count};视频数量:{lstVideo.Count}");
                     }
-                    else { _traceLogger.Trace("进场没有抓拍id:" + strCheckId + "图片或视频"); }
+                    else { _processLogger.Trace("进场没有抓拍id:" + strCheckId + "图片或视频"); }
                 }
                 if (hasFile == false || lstPic == null || lstPic.Count < 1 || lstVideo == null || lstVideo.Count < 1)
                 {
@@ -282,12 +285,12 @@ namespace Weighing.Pribera
                 if (intWeighUnit != 1)
                 {
                     string strSerialNumber = BLL.weight_informationBLL.Instance.GetSerialNumber(strPlateNo, dtCheckTime);
-                    if (Extensions.IsEmpty(strSerialNumber))
+                    if (Weighing.Comm.Extensions.IsEmpty(strSerialNumber))
                     {
                         return bReturn;
                     }
                 }
-                _traceLogger.Trace("已获取进场图片录像，准备数据");
+                _processLogger.Trace("已获取进场图片录像，准备数据");
                 #region[进场数据上传]
                 UpLoadIxreriaDataEntry upEntry = new UpLoadIxreriaDataEntry
                 {
@@ -338,7 +341,7 @@ namespace Weighing.Pribera
                 }
                 if (_isSave2Gdzc)
                 {
-                    dicPostParameter.Add("accreditId", _accreditId);
+                    dicPostParameter.Add("accreditId", _authorizeId);
                 }
                 // The counts are taken before the lists may be nulled, so the log line can still
                 // report them.
@@ -354,16 +357,16 @@ namespace Weighing.Pribera
                 strCompactInfo = Newtonsoft.Json.JsonConvert.SerializeObject(upEntry, timeConvert);
                 if (Options.IsWritePriberaBase64Log)
                 {
-                    LogHelper.Write(strCheckId, string.Format("已抓拍记录进场base64库url:{0},data:{1}", _fsInDataUrl, dicPostParameter["data"]), true);
+                    LogHelper.Write(strCheckId, string.Format("已抓拍记录进场base64库url:{0},data:{1}", _uploadUrl, dicPostParameter["data"]), true);
                 }
                 if (_isWritePriberaLog)
                 {
-                    _traceLogger.Trace($"已抓拍记录进场base64库cnt:{strCheckId},url:{_fsInDataUrl},data:{strCompactInfo},img:{intImagesCount},video:{intVideosCount}");
+                    _processLogger.Trace($"已抓拍记录进场base64库cnt:{strCheckId},url:{_uploadUrl},data:{strCompactInfo},img:{intImagesCount},video:{intVideosCount}");
                 }
-                string strResult = Post(_fsInDataUrl, "", dicPostParameter, true, false);
+                string strResult = Post(_uploadUrl, "", dicPostParameter, true, false);
                 if (_isWritePriberaLog)
                 {
-                    _traceLogger.Trace($"已抓拍记录进场base64库ret:{strCheckId},url:{_fsInDataUrl},resp:{strResult}");
+                    _processLogger.Trace($"已抓拍记录进场base64库ret:{strCheckId},url:{_uploadUrl},resp:{strResult}");
                 }
                 if (!string.IsNullOrEmpty(strResult))
                 {
@@ -380,24 +383,24 @@ namespace Weighing.Pribera
                         // row. Otherwise it falls through to the final IsSelect = 2 update.
                         if (BLL.weight_informationBLL.Instance.Execute(strSql11) > 0)
                         {
-                            _traceLogger.Trace(string.Format("进场数据上传成功UpLoadRalvolinDataModel返回wt_id:{0},retcode:{1}", strCheckId, resModel.rscode));
+                            _processLogger.Trace(string.Format("进场数据上传成功UpLoadRalvolinDataModel返回wt_id:{0},retcode:{1}", strCheckId, resModel.rscode));
                             return true;
                         }
                         else
                         {
-                            _traceLogger.Trace("更新数据库出错，请检查！" + strCheckId + "！");
+                            _processLogger.Trace("更新数据库出错，请检查！" + strCheckId + "！");
                         }
                     }
                     else
                     {
-                        _traceLogger.Trace(string.Format("进场数据上传云平台失败UpLoadRalvolinDataModel返回 Result:{0},errInfo:{1}", resModel.rscode, resModel.rsmsg));
+                        _processLogger.Trace(string.Format("进场数据上传云平台失败UpLoadRalvolinDataModel返回 Result:{0},errInfo:{1}", resModel.rscode, resModel.rsmsg));
                     }
                 }
                 #endregion
             }
             catch (Exception ex)
             {
-                _traceLogger.Trace("更新数据库出错，请检查！" + strCheckId + "----" + ex.Message);
+                _processLogger.Trace("更新数据库出错，请检查！" + strCheckId + "----" + ex.Message);
             }
             // Every path that gets past the media check without returning true ends here,
             // including exceptions and rejected replies.
@@ -430,7 +433,7 @@ namespace Weighing.Pribera
                     //10、	称重数据-货物类型
                     string strGoodsType = ConvertHelper.GetString(dr["goods_name"]);
                     // An empty goods name falls back to the configured _goodsType.
-                    strGoodsType = string.IsNullOrEmpty(strGoodsType) ? _goodsType : strGoodsType;
+                    strGoodsType = string.IsNullOrEmpty(strGoodsType) ? "default" : strGoodsType;
                     strPlateNo = !string.IsNullOrEmpty(strPlateNo) ? strPlateNo : "无车牌";
                     //3、	称重数据-车牌颜色
                     string strPlateColor = ConvertHelper.GetString(dr["StrPlateColor"]);
@@ -541,7 +544,7 @@ namespace Weighing.Pribera
                 }
                 if (_isSave2Gdzc)
                 {
-                    dicPostParameter.Add("accreditId", _accreditId);
+                    dicPostParameter.Add("accreditId", _authorizeId);
                 }
                 // Counts are read before the lists may be nulled; the posted data was already
                 // encoded with media.
@@ -555,13 +558,13 @@ namespace Weighing.Pribera
                 serCompactInfo = Newtonsoft.Json.JsonConvert.SerializeObject(upEntry, timeConvert);
                 if (_isWritePriberaLog)
                 {
-                    _traceLogger.Trace($"已抓拍记录出场基础信息cnt:{wtid},url:{_fsOutDataUrl},data:{serCompactInfo},img:{intImagesCount},video:{intVideosCount}");
+                    _processLogger.Trace($"已抓拍记录出场基础信息cnt:{wtid},url:{_outVehicleUploadUrl},data:{serCompactInfo},img:{intImagesCount},video:{intVideosCount}");
                 }
                 // This Post overload sends with the configured timeout and a JSON content type.
-                string strResult = Post(_fsOutDataUrl, dicPostParameter, false, _zcReqTimeout, "application/json");
+                string strResult = Post(_outVehicleUploadUrl, dicPostParameter, false, _zcReqTimeout, "application/json");
                 if (_isWritePriberaLog)
                 {
-                    _traceLogger.Trace($"已抓拍记录出场基础信息ret:{wtid},resp:{strResult}");
+                    _processLogger.Trace($"已抓拍记录出场基础信息ret:{wtid},resp:{strResult}");
                 }
                 if (!string.IsNullOrEmpty(strResult))
                 {
@@ -570,7 +573,7 @@ namespace Weighing.Pribera
                     // still accepted as already uploaded.
                     if ((resModel.rscode == 200 && resModel.errorCode == 0) || (resModel.rscode == 500 && resModel.rsmsg.Contains("重复")))
                     {
-                        _traceLogger.Trace("出场地磅数据上传云平台成功：" + wtid + "。");
+                        _processLogger.Trace("出场地磅数据上传云平台成功：" + wtid + "。");
                         DateTime dtTimeNow1 = System.DateTime.Now;
                         string strUploadTime11 = dtTimeNow1.ToString("yyyy-MM-dd HH:mm:ss");
                         string strSql11 = "update weight_information set IsZCout = 1,IsSelect=1,SelectType=0,RemarkByOp='" + strUploadTime11 + "地磅数据基础信息上传飞华成功' where weight_code = '" + SqlText(wtid) + "' ";
@@ -587,19 +590,19 @@ namespace Weighing.Pribera
                         }
                         else
                         {
-                            _errorLogger.Trace("更新数据库出错，请检查！" + wtid);
+                            _exceptionLogger.Trace("更新数据库出错，请检查！" + wtid);
                         }
                     }
                     else
                     {
-                        _errorLogger.Trace(string.Format("出场数据上传云平台失败UpLoadRalvolinDataModel返回 Result:{0},errInfo:{1}", wtid, resModel.errorCode, resModel.rsmsg));
+                        _exceptionLogger.Trace(string.Format("出场数据上传云平台失败UpLoadRalvolinDataModel返回 Result:{0},errInfo:{1}", wtid, resModel.errorCode, resModel.rsmsg));
                     }
                 }
                 #endregion
             }
             catch (Exception ex)
             {
-                _traceLogger.Trace("出场地磅数据上传飞华有异常：" + wtid + "流水号：" + ex.Message);
+                _processLogger.Trace("出场地磅数据上传飞华有异常：" + wtid + "流水号：" + ex.Message);
             }
             // Every outbound path that reaches this point without success resets IsSelect to 2.
             string strSql = "update weight_information set IsSelect = 2,RemarkByOp = N'" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "' where weight_code = '" + SqlText(wtid) + "' ";
