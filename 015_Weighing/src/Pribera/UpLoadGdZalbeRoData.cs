@@ -171,7 +171,7 @@ namespace Weighing.Pribera
                     outPlateNo = outPlateNo,//出场车辆车牌号
                     isOverTime = isOverTime,//是否超时入场（0：未超时，1：超时）
                     costTime = costTime,//入场用时（单位：分）
-                    outTime = outTime.ToString(Json.DateFmt),//出场时间
+                    outTime = outTime.ToString("yyyy-MM-dd HH:mm:ss"),//出场时间
                     checkDataId = gdZalbeRo_DataId + checkSN,//对应入场记录dataId
                     checkTime = checkTime,//入场时间
                     goodsType = goodsType,//货物类型
@@ -196,7 +196,7 @@ namespace Weighing.Pribera
                     videoArray = videoArray,
                 };
 
-                var jsonData = Json.ToJson(model, Json.DateFmt);
+                var jsonData = Json.ToJson(model, "yyyy-MM-dd HH:mm:ss");
 
                 Dictionary<string, object> postData = new Dictionary<string, object>()
                 {
@@ -206,7 +206,7 @@ namespace Weighing.Pribera
 
                 Dictionary<string, object> data = new Dictionary<string, object>()
                 {
-                    { "params", Json.ToJson(postData, Json.DateFmt) }
+                    { "params", Json.ToJson(postData, "yyyy-MM-dd HH:mm:ss") }
                 };
 
                 int imageCount = model.imageArray.Count;
@@ -217,7 +217,7 @@ namespace Weighing.Pribera
 
                 model.videoArray = null;
 
-                string logJson = Json.ToJson(model, Json.DateFmt);
+                string logJson = Json.ToJson(model, "yyyy-MM-dd HH:mm:ss");
 
                 if (IsDebug)
                 {
@@ -399,7 +399,7 @@ namespace Weighing.Pribera
                     videoArray = videoArray
                 };
 
-                var jsonData = Json.ToJson(model, Json.DateFmt);
+                var jsonData = Json.ToJson(model, "yyyy-MM-dd HH:mm:ss");
 
                 string postData = Newtonsoft.Json.JsonConvert.SerializeObject(new Dictionary<string, object>()
                 {
@@ -420,7 +420,7 @@ namespace Weighing.Pribera
 
                 model.videoArray = null;
 
-                string logJson = Json.ToJson(model, Json.DateFmt);
+                string logJson = Json.ToJson(model, "yyyy-MM-dd HH:mm:ss");
 
                 if (IsDebug)
                 {
@@ -659,12 +659,12 @@ namespace Weighing.Pribera
                 var headersData = new Dictionary<string, object>()
                 {
                       {"APICD",gdZalbeRo_IndexCode },
-                      {"UpLoadTime",DateTime.Now.ToString(Json.DateFmt)}
+                      {"UpLoadTime",DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}
                 };
 
                 var dt = new Dictionary<string, object>()
                 {
-                    {"data",(Json.ToJson(headersData,Json.DateFmt))}
+                    {"data",(Json.ToJson(headersData,"yyyy-MM-dd HH:mm:ss"))}
                 };
 
                 var post = new Dictionary<string, string>();
