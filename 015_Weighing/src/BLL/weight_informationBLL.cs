@@ -2197,6 +2197,16 @@ update weight_information set data_status='1',EepCardId='' where serial_number=@
         }
 
         /// <summary>
+        /// The latest completed weighing of any car (GetLastCompletedWeighByPlate without the plate).
+        /// </summary>
+        public weight_informationEntity GetLastCompleted()
+        {
+            var sql = $";select {TOP1} * from {TableName} where data_status=1 and net_weight>0 order by serial_number desc {LIMIT1}";
+
+            return this.db.FirstOrDefault<weight_informationEntity>(sql);
+        }
+
+        /// <summary>
         /// Obsoletes the dup undone record.
         /// </summary>
         /// <param name="carNumber">The car number.</param>

@@ -27,7 +27,11 @@ namespace Customize
         /// <summary>
         /// The platform answered but judged the submitted data invalid.
         /// </summary>
-        DataInvalid
+        DataInvalid,
+        /// <summary>
+        /// No local pictures were found for the record, so its pictures are not retried.
+        /// </summary>
+        NoPictureOnServer
     }
 
     public enum UploadResponseType

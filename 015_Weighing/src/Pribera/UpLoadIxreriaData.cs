@@ -432,7 +432,7 @@ namespace Weighing.Pribera
                     int intEnterTime = ConvertHelper.GetInt(Math.Floor(dtOutTime.Subtract(dtEnterTime).TotalMinutes));
                     //10、	称重数据-货物类型
                     string strGoodsType = ConvertHelper.GetString(dr["goods_name"]);
-                    // An empty goods name falls back to the configured _goodsType.
+                    // An empty goods name falls back to "default", as the base class does.
                     strGoodsType = string.IsNullOrEmpty(strGoodsType) ? "default" : strGoodsType;
                     strPlateNo = !string.IsNullOrEmpty(strPlateNo) ? strPlateNo : "无车牌";
                     //3、	称重数据-车牌颜色
