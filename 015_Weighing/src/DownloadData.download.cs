@@ -50,6 +50,9 @@ namespace Weighing
             get { return _Authorize(); }
         }
 
+        /// <summary>货单下载 (the car plan path that a customization sets, e.g. RentaLia)</summary>
+        public string CarPlanUrl { get; set; }
+
         /// <summary>
         /// 下载计划图片（code 为磅单号，planId 为计划编号）; the body is DownImage in DownloadData.11.cs.
         /// </summary>
