@@ -118,7 +118,7 @@ public class MainForm : BaseForm
 		// Port text is converted with ToInt32 before saving.
 		OptionsHelper.Options.CobranetUdpServerPort = this.textBoxPort.Text.ToInt32();
 		// Form closes only when the save reports at least one option written.
-		if (OptionsHelper.SaveAllOptions() > 0)
+		if (OptionsHelper.SaveAllOptions(OptionsHelper.Options) > 0)
 		{
 			MessageBox.Show(MultiLanguage.Translate(StringResources.Get(1031709264), StringResources.Get(1031709243)));
 			base.Close();

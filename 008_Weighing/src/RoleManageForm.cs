@@ -123,7 +123,7 @@ public sealed class RoleManageForm : Form
         List<FunctionButtonEntity> buttonList = FunctionButtonBLL.Instance.GetList();
         // The edition's list of button names is mapped by English name; a name with no matching
         // button yields null, and the loop below would throw on it.
-        List<FunctionButtonEntity> list = manageButtonString.Select<string, FunctionButtonEntity>(name => buttonList.FirstOrDefault<FunctionButtonEntity>(t => t.ButtonNameEn == name)).ToList<FunctionButtonEntity>();
+        List<FunctionButtonEntity> list = manageButtonString.Select<string, FunctionButtonEntity>(name => buttonList.FirstOrDefault<FunctionButtonEntity>(t => t.ButtonName == name)).ToList<FunctionButtonEntity>();
         RoleButtonBLL bll2 = RoleButtonBLL.Instance;
         List<RoleButtonEntity> list2 = bll2.GetList(t => t.RoleId == this.currentRoleId);
         foreach (FunctionButtonEntity entity2 in list)
