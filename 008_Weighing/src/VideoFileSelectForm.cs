@@ -13,7 +13,7 @@ public sealed class VideoFileSelectForm : Form
 
     private IContainer components;
 
-    private PlayerHost mediaPlayer;
+    private AxWMPLib.AxWindowsMediaPlayer mediaPlayer;
 
     private FlowLayoutPanel flowLayoutPanelVideo;
 
@@ -61,7 +61,7 @@ public sealed class VideoFileSelectForm : Form
             // A failure is logged and shown to the user instead of being thrown, so a bad file
             // does not close the form.
             string fullPath = Path.GetFullPath(((Button)sender).Tag.ToString());
-            this.mediaPlayer.Url = fullPath;
+            this.mediaPlayer.URL = fullPath;
         }
         catch (Exception ex)
         {
@@ -83,7 +83,7 @@ public sealed class VideoFileSelectForm : Form
     private void InitializeComponent()
     {
         ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(VideoFileSelectForm));
-        this.mediaPlayer = new PlayerHost();
+        this.mediaPlayer = new AxWMPLib.AxWindowsMediaPlayer();
         this.flowLayoutPanelVideo = new FlowLayoutPanel();
         ((ISupportInitialize)this.mediaPlayer).BeginInit();
         this.SuspendLayout();
