@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using NotificationEventHandler = System.EventHandler;
 
 /// <summary>
 /// 监视用户的点击界面行为!
