@@ -24,7 +24,7 @@ namespace KDDevice
 
         protected SerialPort Serial;
 
-        protected AsyncSocketTCPServer Server;
+        protected Weighing.AsyncSocketTCPServer Server;
 
         protected Weighing.SocketUtil.SocketClient Client;
 
@@ -204,7 +204,7 @@ namespace KDDevice
                         {
                             // comOrIP must be a literal IP address here. IPAddress.Parse throws on
                             // anything else, and the catch below logs it.
-                            Server = new AsyncSocketTCPServer(IPAddress.Parse(comOrIP), baudOrPort, 100);
+                            Server = new Weighing.AsyncSocketTCPServer(IPAddress.Parse(comOrIP), baudOrPort, 100);
                             if (!Server.IsRunning)
                             {
                                 Server.Start();
@@ -430,7 +430,7 @@ namespace KDDevice
         /// Peers are registered only when they first send data. A client that connects but never
         /// sends gets nothing from SendData.
         /// </summary>
-        private void Server_DataReceived(object sender, AsyncSocketEventArgs e)
+        private void Server_DataReceived(object sender, Weighing.AsyncSocketEventArgs e)
         {
             string ip = e._state.ClientSocket.RemoteEndPoint.ToString();
             if (!ClientConnDict.ContainsKey(ip))
