@@ -122,15 +122,7 @@ namespace TouchSocket.Http
 
         public HttpService Start()
         {
-            IPHost[] hosts = config.ListenIPHosts ?? new IPHost[0];
-            listeners = new TcpListener[hosts.Length];
-            for (int i = 0; i < hosts.Length; i++)
-            {
-                var listener = new TcpListener(hosts[i].Address, hosts[i].Port);
-                listener.Start();
-                listeners[i] = listener;
-                new Thread(() => Accept(listener)) { IsBackground = true, Name = "HttpService " + hosts[i].Port }.Start();
-            }
+            listeners = TcpService.Listen(config, "HttpService", Accept);
             return this;
         }
 

@@ -155,16 +155,26 @@ namespace TouchSocket.Sockets
 
         public TcpService Start()
         {
+            listeners = Listen(config, "TcpService", Accept);
+            return this;
+        }
+
+        /// <summary>
+        /// Starts a listener on each of the config's hosts and accepts on each with a background
+        /// thread of its own (TcpService and HttpService).
+        /// </summary>
+        internal static TcpListener[] Listen(TouchSocketConfig config, string name, Action<TcpListener> accept)
+        {
             IPHost[] hosts = config.ListenIPHosts ?? new IPHost[0];
-            listeners = new TcpListener[hosts.Length];
+            var listeners = new TcpListener[hosts.Length];
             for (int i = 0; i < hosts.Length; i++)
             {
                 var listener = new TcpListener(hosts[i].Address, hosts[i].Port);
                 listener.Start();
                 listeners[i] = listener;
-                new Thread(() => Accept(listener)) { IsBackground = true, Name = "TcpService " + hosts[i].Port }.Start();
+                new Thread(() => accept(listener)) { IsBackground = true, Name = name + " " + hosts[i].Port }.Start();
             }
-            return this;
+            return listeners;
         }
 
         public TcpService Stop()
