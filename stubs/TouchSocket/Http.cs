@@ -138,22 +138,10 @@ namespace TouchSocket.Http
             get { return config.PluginsManager.Plugins.OfType<WebSockets.WebSocketPluginBase<HttpSocketClient>>(); }
         }
 
-        private void Accept(TcpListener listener)
+        private void Accept(Socket socket)
         {
-            while (true)
-            {
-                Socket socket;
-                try
-                {
-                    socket = listener.AcceptSocket();
-                }
-                catch (Exception)
-                {
-                    return;
-                }
-                var client = new HttpSocketClient(socket, (Interlocked.Increment(ref nextId) + 9999).ToString(), config.Container.Logger);
-                new Thread(() => Serve(client)) { IsBackground = true, Name = "HttpService client" }.Start();
-            }
+            var client = new HttpSocketClient(socket, (Interlocked.Increment(ref nextId) + 9999).ToString(), config.Container.Logger);
+            new Thread(() => Serve(client)) { IsBackground = true, Name = "HttpService client" }.Start();
         }
 
         private void Serve(HttpSocketClient client)

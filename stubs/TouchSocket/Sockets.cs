@@ -160,10 +160,10 @@ namespace TouchSocket.Sockets
         }
 
         /// <summary>
-        /// Starts a listener on each of the config's hosts and accepts on each with a background
-        /// thread of its own (TcpService and HttpService).
+        /// Starts a listener on each of the config's hosts; a background thread of its own hands
+        /// each accepted socket to accept until the listener stops (TcpService and HttpService).
         /// </summary>
-        internal static TcpListener[] Listen(TouchSocketConfig config, string name, Action<TcpListener> accept)
+        internal static TcpListener[] Listen(TouchSocketConfig config, string name, Action<Socket> accept)
         {
             IPHost[] hosts = config.ListenIPHosts ?? new IPHost[0];
             var listeners = new TcpListener[hosts.Length];
@@ -172,21 +172,12 @@ namespace TouchSocket.Sockets
                 var listener = new TcpListener(hosts[i].Address, hosts[i].Port);
                 listener.Start();
                 listeners[i] = listener;
-                new Thread(() => accept(listener)) { IsBackground = true, Name = name + " " + hosts[i].Port }.Start();
+                new Thread(() => AcceptAll(listener, accept)) { IsBackground = true, Name = name + " " + hosts[i].Port }.Start();
             }
             return listeners;
         }
 
-        public TcpService Stop()
-        {
-            foreach (TcpListener listener in listeners)
-                listener.Stop();
-            foreach (SocketClient client in clients.Values)
-                client.Close();
-            return this;
-        }
-
-        private void Accept(TcpListener listener)
+        private static void AcceptAll(TcpListener listener, Action<Socket> accept)
         {
             while (true)
             {
@@ -199,24 +190,37 @@ namespace TouchSocket.Sockets
                 {
                     return;
                 }
-
-                var client = new SocketClient(socket, (Interlocked.Increment(ref nextId) + 9999).ToString(), config.Container.Logger);
-                var connecting = new OperationEventArgs();
-                Connecting?.Invoke(client, connecting);
-                if (!connecting.IsPermitOperation)
-                {
-                    client.Close();
-                    continue;
-                }
-                clients[client.ID] = client;
-                Connected?.Invoke(client, new TouchSocketEventArgs());
-                SocketReader.Run(socket, block => Received?.Invoke(client, block, null), reason =>
-                {
-                    SocketClient gone;
-                    if (clients.TryRemove(client.ID, out gone))
-                        Disconnected?.Invoke(client, new DisconnectEventArgs(false, reason));
-                });
+                accept(socket);
             }
+        }
+
+        public TcpService Stop()
+        {
+            foreach (TcpListener listener in listeners)
+                listener.Stop();
+            foreach (SocketClient client in clients.Values)
+                client.Close();
+            return this;
+        }
+
+        private void Accept(Socket socket)
+        {
+            var client = new SocketClient(socket, (Interlocked.Increment(ref nextId) + 9999).ToString(), config.Container.Logger);
+            var connecting = new OperationEventArgs();
+            Connecting?.Invoke(client, connecting);
+            if (!connecting.IsPermitOperation)
+            {
+                client.Close();
+                return;
+            }
+            clients[client.ID] = client;
+            Connected?.Invoke(client, new TouchSocketEventArgs());
+            SocketReader.Run(socket, block => Received?.Invoke(client, block, null), reason =>
+            {
+                SocketClient gone;
+                if (clients.TryRemove(client.ID, out gone))
+                    Disconnected?.Invoke(client, new DisconnectEventArgs(false, reason));
+            });
         }
     }
 
