@@ -12,7 +12,7 @@ namespace SydaDor.Common
         /// </summary>
         public static bool IsEmpty(this object value)
         {
-            return value == null || value is DBNull || string.IsNullOrWhiteSpace(value.ToString());
+            return Weighing.ObjectExtensions.IsEmpty(value);
         }
 
         public static bool IsEmpty(this string value)
@@ -49,9 +49,7 @@ namespace SydaDor.Common
 
         public static DateTime ToDateTime(this object value)
         {
-            if (value is DateTime dt) return dt;
-            if (value.IsEmpty()) return DateTime.MinValue;
-            return DateTime.TryParse(value.ToString(), out dt) ? dt : DateTime.MinValue;
+            return Weighing.BaseTypeExt.ToDateTime(value);
         }
 
         public static T ToEnum<T>(this string value, bool ignoreCase = true) where T : struct
