@@ -488,7 +488,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             //检查方向相关打印机状态
             if (!IsPrinterAvailable(printer) && sysOptions.IsEquipmentAbnormalAlarm)
             {
-                this.downloadData.AlarmMessageUpload(AlarmTypeEnum.Equipment, "设备：" + printer + "，不存在");
+                this.downloadData.AlarmMessageUpload(AlarmTypeEnum.Printer, "设备：" + printer + "，不存在");
             }
 
             LogHelper.Trace(string.Format("方向：{0}", type));
@@ -500,7 +500,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             {
                 if (!IsPrinterAvailable(printerSettings.WeighingRoomPrinter) && sysOptions.IsEquipmentAbnormalAlarm)
                 {
-                    this.downloadData.AlarmMessageUpload(AlarmTypeEnum.Equipment, "设备：" + printerSettings.WeighingRoomPrinter + "，不存在");
+                    this.downloadData.AlarmMessageUpload(AlarmTypeEnum.Printer, "设备：" + printerSettings.WeighingRoomPrinter + "，不存在");
                 }
 
                 LogHelper.Trace("打印地磅间报表");

@@ -903,7 +903,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 	private void OnClearClick(object sender, EventArgs e)
 	{
 		// Once payment is finished, a reset is refused before the privilege check runs.
-		bool finished = this.paymentProcess.PaymentStatus == PaymentStatusEnum.Finish;
+		bool finished = this.paymentProcess.PaymentStatus == PaymentStatusEnum.Successed;
 		if (finished)
 		{
 			this.ShowMsg("密度测量完成。");

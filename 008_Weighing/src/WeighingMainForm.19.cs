@@ -1006,7 +1006,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, IProce
                 alarmPending = true;
             }
             else if (alarmThing.ExceptionType == ExceptionTypeEnum.TFDown || alarmThing.ExceptionType == ExceptionTypeEnum.ZhaCheng ||
-               alarmThing.ExceptionType == ExceptionTypeEnum.SenValue || alarmThing.ExceptionType == ExceptionTypeEnum.SensorDown)
+               alarmThing.ExceptionType == ExceptionTypeEnum.SenValue || alarmThing.ExceptionType == ExceptionTypeEnum.LostConnect)
             {
                 alarmPending = false;
             }

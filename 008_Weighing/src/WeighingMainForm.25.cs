@@ -44,14 +44,14 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 if (pingReply.Status != IPStatus.Success)
                 {
                     //设置设备状态为测试异常
-                    DeviceStatusReporter.GetInstance().PublishDeviceStatus(token, DeviceStatusEnum.Error, "连接失败");
+                    DeviceStatusReporter.GetInstance().PublishDeviceStatus(token, DeviceStatusEnum.Exception, "连接失败");
                     LogHelper.Error($@"设备{ip}网络断开，请检查IP与网络连接!");
                     return;
                 }
             }
             catch (Exception ex)
             {
-                DeviceStatusReporter.GetInstance().PublishDeviceStatus(token, DeviceStatusEnum.Error, "连接失败");
+                DeviceStatusReporter.GetInstance().PublishDeviceStatus(token, DeviceStatusEnum.Exception, "连接失败");
                 LogHelper.Error($@"设备{ip}网络断开:{ex.Message}");
                 return;
             }
@@ -75,7 +75,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 if (num < 0)
                 {
                     //设置设备状态为测试异常
-                    DeviceStatusReporter.GetInstance().PublishDeviceStatus(token, DeviceStatusEnum.Error, "连接失败");
+                    DeviceStatusReporter.GetInstance().PublishDeviceStatus(token, DeviceStatusEnum.Exception, "连接失败");
                     LastErrorCode = CHCNetSDK.NET_DVR_GetLastError();
                     CurrentPlate = ip + "摄像头" + LastErrorCode.ToString();
                     LogHelper.Error(i.ToString() + "位置的摄像头" + CurrentPlate);
@@ -96,12 +96,12 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 if (h_w < 0)
                 {
                     //设置设备状态为测试异常
-                    DeviceStatusReporter.GetInstance().PublishDeviceStatus(token, DeviceStatusEnum.Error, "连接失败");
+                    DeviceStatusReporter.GetInstance().PublishDeviceStatus(token, DeviceStatusEnum.Exception, "连接失败");
                     LastErrorCode = CHCNetSDK.NET_DVR_GetLastError();
                     CurrentPlate = dt[0]["Ipconnect"].ToString() + "摄像头" + LastErrorCode.ToString();
                     if (sysOptions.IsEquipmentAbnormalAlarm == true)
                     {
-                        downloadData.AlarmMessageUpload(AlarmTypeEnum.DevicError, i.ToString() + " 号 位置的摄像头" + CurrentPlate);
+                        downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, i.ToString() + " 号 位置的摄像头" + CurrentPlate);
                     }
                     LogHelper.Error(i.ToString() + " 号 位置的摄像头" + CurrentPlate);
                     return;
@@ -121,14 +121,14 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 num = CHCNetSDK.NET_DVR_StartListen_V30(null, listenPort, ListenCallback, IntPtr.Zero);
                 if (num < 0)
                 {
-                    DeviceStatusReporter.GetInstance().PublishDeviceStatus(token, DeviceStatusEnum.Error, "连接失败");
+                    DeviceStatusReporter.GetInstance().PublishDeviceStatus(token, DeviceStatusEnum.Exception, "连接失败");
                     LastErrorCode = CHCNetSDK.NET_DVR_GetLastError();
                     CurrentPlate = dt[0]["Ipconnect"].ToString() + StringResources.gwx(1031763689) + LastErrorCode.ToString();
                     LogHelper.Error(i.ToString() + StringResources.gwx(1031763670) + CurrentPlate);
                     MessageBox.Show(i.ToString() + StringResources.gwx(1031763670) + CurrentPlate);
                     if (sysOptions.IsEquipmentAbnormalAlarm == true)
                     {
-                        downloadData.AlarmMessageUpload(AlarmTypeEnum.DevicError, i.ToString() + StringResources.gwx(1031763670) + CurrentPlate);
+                        downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, i.ToString() + StringResources.gwx(1031763670) + CurrentPlate);
                     }
                     return;
                 }
@@ -154,10 +154,10 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 if (cameraPort == 0)
                 {
                     //设置设备状态为测试异常
-                    DeviceStatusReporter.GetInstance().PublishDeviceStatus(token, DeviceStatusEnum.Error, "连接失败");
+                    DeviceStatusReporter.GetInstance().PublishDeviceStatus(token, DeviceStatusEnum.Exception, "连接失败");
                     if (sysOptions.IsEquipmentAbnormalAlarm == true)
                     {
-                        downloadData.AlarmMessageUpload(AlarmTypeEnum.DevicError, URL + StringResources.gwx(1031763617));
+                        downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, URL + StringResources.gwx(1031763617));
                     }
                     return;
                 }
@@ -175,11 +175,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 userId = VehicleDev.Net_AddCamera(IPAdress);
                 if (userId == -1)
                 {
-                    DeviceStatusReporter.GetInstance().PublishDeviceStatus(token, DeviceStatusEnum.Error, "连接失败");
+                    DeviceStatusReporter.GetInstance().PublishDeviceStatus(token, DeviceStatusEnum.Exception, "连接失败");
                     LogHelper.Error(i + "号位置添加IP摄像头失败");
                     if (sysOptions.IsEquipmentAbnormalAlarm == true)
                     {
-                        downloadData.AlarmMessageUpload(AlarmTypeEnum.DevicError, string.Format(StringResources.gwx(1031763594), i));
+                        downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, string.Format(StringResources.gwx(1031763594), i));
                     }
                     MessageBox.Show(dt[0]["Ipconnect"].ToString() + "摄像机初始化失败!请检查摄像机连接状态!", "警示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
@@ -188,10 +188,10 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 var ret = VehicleDev.Net_ConnCamera(userId, port, 10);
                 if (ret != 0)
                 {
-                    DeviceStatusReporter.GetInstance().PublishDeviceStatus(token, DeviceStatusEnum.Error, "连接失败");
+                    DeviceStatusReporter.GetInstance().PublishDeviceStatus(token, DeviceStatusEnum.Exception, "连接失败");
                     if (sysOptions.IsEquipmentAbnormalAlarm == true)
                     {
-                        downloadData.AlarmMessageUpload(AlarmTypeEnum.DevicError, string.Format(StringResources.gwx(1031763594), i));
+                        downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, string.Format(StringResources.gwx(1031763594), i));
                     }
                     MessageBox.Show(dt[0]["Ipconnect"].ToString() + "摄像机初始化失败!请检查摄像机连接状态!", "警示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
@@ -245,7 +245,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             }
 
             // Reached only when no branch returned early, and also when no branch matched.
-            DeviceStatusReporter.GetInstance().PublishDeviceStatus(token, DeviceStatusEnum.Normal, string.Empty);
+            DeviceStatusReporter.GetInstance().PublishDeviceStatus(token, DeviceStatusEnum.Online, string.Empty);
         }
         catch (Exception ex)
         {
@@ -294,7 +294,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             LogHelper.Error(StringResources.gwx(1031763425) + ex);
             if (sysOptions.IsEquipmentAbnormalAlarm == true)
             {
-                downloadData.AlarmMessageUpload(AlarmTypeEnum.DevicError, StringResources.gwx(1031763425) + ex.Message);
+                downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, StringResources.gwx(1031763425) + ex.Message);
             }
             return;
         }
@@ -332,7 +332,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 LogHelper.Error(ip + StringResources.gwx(1031763369) + playError);
                 if (sysOptions.IsEquipmentAbnormalAlarm == true)
                 {
-                    downloadData.AlarmMessageUpload(AlarmTypeEnum.DevicError, ip + StringResources.gwx(1031763336) + playError);
+                    downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, ip + StringResources.gwx(1031763336) + playError);
                 }
                 MessageBox.Show(ip + playError);
                 return;
@@ -355,7 +355,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 MessageBox.Show(StringResources.gwx(1031763026));
                 if (sysOptions.IsEquipmentAbnormalAlarm == true)
                 {
-                    downloadData.AlarmMessageUpload(AlarmTypeEnum.DevicError, StringResources.gwx(1031763011));
+                    downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, StringResources.gwx(1031763011));
                 }
                 return;
             }
@@ -369,7 +369,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 LogHelper.Error(StringResources.gwx(1031762986));
                 if (sysOptions.IsEquipmentAbnormalAlarm == true)
                 {
-                    downloadData.AlarmMessageUpload(AlarmTypeEnum.DevicError, ip + StringResources.gwx(1031762965));
+                    downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, ip + StringResources.gwx(1031762965));
                 }
                 MessageBox.Show(ip + "摄像机初始化失败!请检查摄像机连接状态!", "警示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -380,7 +380,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 VehicleDev.Net_DelCamera(userId);
                 if (sysOptions.IsEquipmentAbnormalAlarm == true)
                 {
-                    downloadData.AlarmMessageUpload(AlarmTypeEnum.DevicError, ip + StringResources.gwx(1031762965));
+                    downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, ip + StringResources.gwx(1031762965));
                 }
                 LogHelper.Error(StringResources.gwx(1031763198));
                 MessageBox.Show(ip + "摄像机初始化失败!请检查摄像机连接状态!", "警示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -397,7 +397,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 MessageBox.Show(StringResources.gwx(1031678384), "警示");
                 if (sysOptions.IsEquipmentAbnormalAlarm == true)
                 {
-                    downloadData.AlarmMessageUpload(AlarmTypeEnum.DevicError, StringResources.gwx(1031763120));
+                    downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, StringResources.gwx(1031763120));
                 }
             }
         }
@@ -410,7 +410,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 LogHelper.Error(StringResources.gwx(1031763099));
                 if (sysOptions.IsEquipmentAbnormalAlarm == true)
                 {
-                    downloadData.AlarmMessageUpload(AlarmTypeEnum.DevicError, ip + StringResources.gwx(1031762796));
+                    downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, ip + StringResources.gwx(1031762796));
                 }
                 MessageBox.Show(ip + StringResources.gwx(1031762753), "警示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -420,7 +420,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 QYFaceSDK.Qfn_DelCamera(userId);
                 if (sysOptions.IsEquipmentAbnormalAlarm == true)
                 {
-                    downloadData.AlarmMessageUpload(AlarmTypeEnum.DevicError, ip + StringResources.gwx(1031762796));
+                    downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, ip + StringResources.gwx(1031762796));
                 }
                 LogHelper.Error(StringResources.gwx(1031762714));
                 MessageBox.Show(ip + StringResources.gwx(1031762901), "警示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -436,7 +436,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 MessageBox.Show(StringResources.gwx(1031678384), "警示");
                 if (sysOptions.IsEquipmentAbnormalAlarm == true)
                 {
-                    downloadData.AlarmMessageUpload(AlarmTypeEnum.DevicError, StringResources.gwx(1031762838));
+                    downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, StringResources.gwx(1031762838));
                 }
             }
         }
@@ -463,7 +463,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 LogHelper.Error(StringResources.gwx(1031762551) + ex);
                 if (sysOptions.IsEquipmentAbnormalAlarm == true)
                 {
-                    downloadData.AlarmMessageUpload(AlarmTypeEnum.DevicError, StringResources.gwx(1031762551) + ex.Message);
+                    downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, StringResources.gwx(1031762551) + ex.Message);
                 }
                 return;
             }
@@ -477,7 +477,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             LogHelper.Error(ip + StringResources.gwx(1031785700) + ex.Message);
             if (sysOptions.IsEquipmentAbnormalAlarm == true)
             {
-                downloadData.AlarmMessageUpload(AlarmTypeEnum.DevicError, ip + "摄像机初始化失败!请检查摄像机连接状态!" + ex.Message);
+                downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, ip + "摄像机初始化失败!请检查摄像机连接状态!" + ex.Message);
             }
         }
     }
@@ -495,7 +495,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 LogHelper.Error(ip + StringResources.gwx(1031785700) + NETClient.GetLastError());
                 if (sysOptions.IsEquipmentAbnormalAlarm == true)
                 {
-                    downloadData.AlarmMessageUpload(AlarmTypeEnum.DevicError, StringResources.gwx(1031762514));
+                    downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, StringResources.gwx(1031762514));
                 }
                 return;
             }
@@ -513,7 +513,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             LogHelper.Error(ip + StringResources.gwx(1031762503) + NETClient.GetLastError());
             if (sysOptions.IsEquipmentAbnormalAlarm == true)
             {
-                downloadData.AlarmMessageUpload(AlarmTypeEnum.DevicError, StringResources.gwx(1031762474));
+                downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, StringResources.gwx(1031762474));
             }
         }
     }

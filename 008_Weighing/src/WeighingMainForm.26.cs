@@ -245,7 +245,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
                             // enabled; otherwise they are just traced.
                             if (sysOptions.IsEquipmentAbnormalAlarm)
                             {
-                                downloadData.AlarmMessageUpload(AlarmTypeEnum.DeviceException, message);
+                                downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, message);
                             }
                             CaptureBusy[channel] = false;
                         }
@@ -276,7 +276,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
                             LogHelper.Trace(message);
                             if (sysOptions.IsEquipmentAbnormalAlarm)
                             {
-                                downloadData.AlarmMessageUpload(AlarmTypeEnum.DeviceException, message);
+                                downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, message);
                             }
                             CaptureBusy[channel] = false;
                         }
@@ -494,7 +494,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
                         LogHelper.Error(StringResources.gwx(1031765991) + channel.ToString() + StringResources.gwx(1031765968) + NETClient.GetLastError());
                         if (sysOptions.IsEquipmentAbnormalAlarm)
                         {
-                            downloadData.AlarmMessageUpload(AlarmTypeEnum.DeviceException, StringResources.gwx(1031765991) + channel.ToString() + StringResources.gwx(1031765968) + NETClient.GetLastError());
+                            downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, StringResources.gwx(1031765991) + channel.ToString() + StringResources.gwx(1031765968) + NETClient.GetLastError());
                         }
                         return;
                     }
@@ -514,7 +514,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
                     LogHelper.Error(StringResources.gwx(1031765991) + channel.ToString() + StringResources.gwx(1031765955) + NETClient.GetLastError());
                     if (sysOptions.IsEquipmentAbnormalAlarm)
                     {
-                        downloadData.AlarmMessageUpload(AlarmTypeEnum.DeviceException, StringResources.gwx(1031765991) + channel.ToString() + StringResources.gwx(1031765955) + NETClient.GetLastError());
+                        downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, StringResources.gwx(1031765991) + channel.ToString() + StringResources.gwx(1031765955) + NETClient.GetLastError());
                     }
                     return;
                 }

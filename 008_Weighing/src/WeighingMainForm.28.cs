@@ -274,7 +274,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, Weighi
 		if(opened == System.IntPtr.Zero) {
 			Weighing.LogHelper.Error(ip + StringResources.gwx(1031785530));
 			if(this.sysOptions.IsEquipmentAbnormalAlarm) {
-				this.downloadData.AlarmMessageUpload(Weighing.AlarmTypeEnum.摄像头异常,ip + StringResources.gwx(1031763990));
+				this.downloadData.AlarmMessageUpload(Weighing.AlarmTypeEnum.Vidicon,ip + StringResources.gwx(1031763990));
 			}
 
 			return;

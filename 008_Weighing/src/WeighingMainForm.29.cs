@@ -468,23 +468,23 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
         //下载文件
         downloadData = DownloadData.Instance;
-        downloadData.SetDownloadConfig(DownloadType.March, sysOptions.DownLoadOrder);
+        downloadData.SetDownloadConfig(DownloadType.Order, sysOptions.DownLoadOrder);
         downloadData.SetDownloadConfig(DownloadType.OrderIsLoading, sysOptions.IsOrificeLoading);
-        downloadData.SetDownloadConfig(DownloadType.DownloadQRCode, sysOptions.DownloadQRCode);
-        downloadData.SetDownloadConfig(DownloadType.DownloadCarPlan, sysOptions.DownloadCarPlan);
-        downloadData.SetDownloadConfig(DownloadType.DownloadConsigner, sysOptions.DownloadConsigner);
-        downloadData.SetDownloadConfig(DownloadType.DownloadConsignee, sysOptions.DownloadConsignee);
-        downloadData.SetDownloadConfig(DownloadType.DownloadDeduction, sysOptions.DownloadConsigneeDeduction);
-        downloadData.SetDownloadConfig(DownloadType.DownloadOrderSummary, sysOptions.IsUploadOrderSummary);
-        downloadData.SetDownloadConfig(DownloadType.DownloadCustomerGoodsPrice, sysOptions.DownloadCustomerGoodsPrice);
-        downloadData.SetDownloadConfig(DownloadType.DownloadConsignerPrice, sysOptions.DownloadConsignerPrice);
-        downloadData.SetDownloadConfig(DownloadType.DownloadCarNumbers, sysOptions.DownloadCarNumbers);
-        downloadData.SetDownloadConfig(DownloadType.DownloadRechargeRecord, sysOptions.DownloadRechargeRecord);
-        downloadData.SetDownloadConfig(DownloadType.DownloadGoods, sysOptions.DownloadGoods);
+        downloadData.SetDownloadConfig(DownloadType.QrCode, sysOptions.DownloadQRCode);
+        downloadData.SetDownloadConfig(DownloadType.CarPlan, sysOptions.DownloadCarPlan);
+        downloadData.SetDownloadConfig(DownloadType.Consigner, sysOptions.DownloadConsigner);
+        downloadData.SetDownloadConfig(DownloadType.Consignee, sysOptions.DownloadConsignee);
+        downloadData.SetDownloadConfig(DownloadType.ConsigneeDeduction, sysOptions.DownloadConsigneeDeduction);
+        downloadData.SetDownloadConfig(DownloadType.OrderSummary, sysOptions.IsUploadOrderSummary);
+        downloadData.SetDownloadConfig(DownloadType.CustomerGoodsPrice, sysOptions.DownloadCustomerGoodsPrice);
+        downloadData.SetDownloadConfig(DownloadType.ConsignerPrice, sysOptions.DownloadConsignerPrice);
+        downloadData.SetDownloadConfig(DownloadType.CarNumbers, sysOptions.DownloadCarNumbers);
+        downloadData.SetDownloadConfig(DownloadType.RechargeRecord, sysOptions.DownloadRechargeRecord);
+        downloadData.SetDownloadConfig(DownloadType.Goods, sysOptions.DownloadGoods);
         downloadData.SetDownloadConfig(DownloadType.DownloadGoodsCategory, sysOptions.DownloadGoods);
-        downloadData.SetDownloadConfig(DownloadType.DownLoadOrderCarNum, sysOptions.IsDownLoadOrderCarNum);
+        downloadData.SetDownloadConfig(DownloadType.OrderCarNum, sysOptions.IsDownLoadOrderCarNum);
         // DownloadGoods drives both the goods download and the goods-category download above.
-        downloadData.SetDownloadConfig(DownloadType.DownLoadSecondWeighOverload, sysOptions.IsDownLoadSecondWeighOverload);//同步二次称重超限提示数        
+        downloadData.SetDownloadConfig(DownloadType.IsOverload, sysOptions.IsDownLoadSecondWeighOverload);//同步二次称重超限提示数        
         netPorts = NetPortManage.GetNetPortList();
 
         #region 初始化Socket通讯服务端

@@ -70,7 +70,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
     private void OnReweighClick(object sender, EventArgs e)
     {
         // Acts only while a payment is under way.
-        if (paymentProcess.PaymentStatus != PaymentStatusEnum.None)
+        if (paymentProcess.PaymentStatus != PaymentStatusEnum.Closed)
         {
             if (MessageBox.Show("您确认产生欠款吗？", "操作确认", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
@@ -233,7 +233,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         {
             paymentProcess.Reset();
         }
-        if (paymentProcess.PaymentStatus != PaymentStatusEnum.None)
+        if (paymentProcess.PaymentStatus != PaymentStatusEnum.Closed)
         {
             ShowMsg("有尚未完成的交易，请检查是否是上次未完结的交易");
             return;

@@ -290,7 +290,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     logger.Trace(message);
                     if (sysOptions.IsEquipmentAbnormalAlarm)
                     {
-                        downloadData.AlarmMessageUpload(AlarmTypeEnum.EquipmentAbnormal, message);
+                        downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, message);
                     }
                     // The port is closed before it is opened. Opening a port that is already open
                     // throws.
@@ -364,7 +364,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     logger.Trace(message);
                     if (sysOptions.IsEquipmentAbnormalAlarm)
                     {
-                        downloadData.AlarmMessageUpload(AlarmTypeEnum.EquipmentAbnormal, message);
+                        downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, message);
                     }
                     Port1.Close();
                     Port1.Open();
@@ -429,7 +429,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     logger.Trace(message);
                     if (sysOptions.IsEquipmentAbnormalAlarm)
                     {
-                        downloadData.AlarmMessageUpload(AlarmTypeEnum.EquipmentAbnormal, message);
+                        downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, message);
                     }
                     Port1.Close();
                     Port1.Open();
@@ -492,7 +492,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     logger.Trace(message);
                     if (sysOptions.IsEquipmentAbnormalAlarm)
                     {
-                        downloadData.AlarmMessageUpload(AlarmTypeEnum.EquipmentAbnormal, message);
+                        downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, message);
                     }
                     Port1.Close();
                     Port1.Open();

@@ -1164,7 +1164,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 							}
 							else if (this.sysOptions.IsEquipmentAbnormalAlarm)
 							{
-								this.downloadData.AlarmMessageUpload(AlarmTypeEnum.EmptyOverflowAlarm, "该车辆超出可称重范围，请尽快和管理员反映");
+								this.downloadData.AlarmMessageUpload(AlarmTypeEnum.WeightException, "该车辆超出可称重范围，请尽快和管理员反映");
 							}
 							new Thread(new ThreadStart(context.ConfirmOpenGate))
 							{

@@ -447,7 +447,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 logger.Trace(logPrefix + StringResources.Get(1031733283));
                 if (FieldDefinitionCache.CheckStatus())
                 {
-                    SendTextAsync(string.Empty, StepEnum.Enter);
+                    SendTextAsync(string.Empty, StepEnum.In);
                 }
             }
         }
@@ -505,7 +505,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 logger.Trace(logPrefix + StringResources.Get(1031733457));
                 if (FieldDefinitionCache.CheckStatus())
                 {
-                    SendTextAsync(string.Empty, StepEnum.Enter);
+                    SendTextAsync(string.Empty, StepEnum.In);
                 }
             }
         }
@@ -543,7 +543,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             }
             if (FieldDefinitionCache.CheckStatus())
             {
-                SendTextAsync(string.Empty, StepEnum.Enter);
+                SendTextAsync(string.Empty, StepEnum.In);
             }
         }
 
@@ -702,7 +702,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     alarm.Warning.GateName = ((Control)weighbridge).Name;
                     alarm.Warning.Weight = (decimal)zoomFactor;
                     alarm.Warning.ExceptionType = ExceptionTypeEnum.Weighing;
-                    alarm.Warning.AlarmTypeName = AlarmTypeEnum.VehicleEscape;
+                    alarm.Warning.AlarmTypeName = AlarmTypeEnum.UnweighedVehicles;
                     alarm.Warning.AlarmContent = string.Format(StringResources.Get(1031737268), session.GetCarInfo().CarNumber, zoomFactor);
                     WaringBll.Instance.Insert(alarm.Warning);
                     zoomFactor = 0f;
@@ -880,7 +880,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                         lastAlarm = DateTime.Now;
                         if (FieldDefinitionCache.CheckStatus())
                         {
-                            SendTextAsync(carNumber, StepEnum.Enter);
+                            SendTextAsync(carNumber, StepEnum.In);
                         }
                     }
                     if (sysOptions.ManualPay)
@@ -1102,7 +1102,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                             // is reported as a device fault.
                             if (sysOptions.IsEquipmentAbnormalAlarm && tracker.GetPeakWeight() > tracker.GetLatestWeight() && tracker.GetLatestWeight() > 0f && tracker.GetPeakWeight() - tracker.GetLatestWeight() > 200f)
                             {
-                                downloadData.AlarmMessageUpload(AlarmTypeEnum.DeviceFault, StringResources.Get(1031735902));
+                                downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, StringResources.Get(1031735902));
                             }
                             if (session.GetCarInfo() == null)
                             {
@@ -1442,7 +1442,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                         logger.Trace(logPrefix + StringResources.Get(1031739221));
                         if (FieldDefinitionCache.CheckStatus() && weight < lessThan)
                         {
-                            SendTextAsync(string.Empty, StepEnum.Leave);
+                            SendTextAsync(string.Empty, StepEnum.Out);
                         }
                     }
                     waitCycles = waitCycles + 1;

@@ -331,7 +331,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             bool flag17 = this.sysOptions.IsEquipmentAbnormalAlarm && this.sysOptions.WeiXinMessage;
             if (flag17)
             {
-                this.downloadData.AlarmMessageUpload(AlarmTypeEnum.DevExceptionAlarm, "串口通信异常");
+                this.downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, "串口通信异常");
             }
         }
         logger.Trace("ExitProcessQuery-->memSetParameter");

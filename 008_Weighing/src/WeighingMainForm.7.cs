@@ -84,12 +84,12 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             string[] fields = data?.Replace("\r", "").Split('|');
             // A pay code is taken only as an 18-character first field, and only while no payment
             // is in progress, so a second scan during payment is ignored.
-            if (fields.Length != 0 && fields[0].Length == 18 && paymentProcess.PaymentStatus == PaymentStatusEnum._0_not_paying)
+            if (fields.Length != 0 && fields[0].Length == 18 && paymentProcess.PaymentStatus == PaymentStatusEnum.Closed)
             {
                 paymentProcess.ReceivePayCode(fields[0]);
                 // The weight payment starts only when ReceivePayCode has moved the status to
                 // start-pay; otherwise the code is received but nothing is charged.
-                if (paymentProcess.PaymentStatus == PaymentStatusEnum._2_start_pay)
+                if (paymentProcess.PaymentStatus == PaymentStatusEnum.Paying)
                 {
                     ProcessWeightPayment(paymentProcess.PayingWeight, true);
                 }

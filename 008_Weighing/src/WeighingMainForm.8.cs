@@ -367,7 +367,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                         {
                             // The alarm is raised only when the option is on, and this branch
                             // still returns true.
-                            downloadData.AlarmMessageUpload(AlarmTypeEnum.Device, "LED屏串口没有打开！");
+                            downloadData.AlarmMessageUpload(AlarmTypeEnum.Led, "LED屏串口没有打开！");
                         }
                     }
                     return true;
@@ -616,7 +616,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                         }
                         else if (sysOptions.IsEquipmentAbnormalAlarm)
                         {
-                            downloadData.AlarmMessageUpload(AlarmTypeEnum.Device, "LED屏串口没有打开！");
+                            downloadData.AlarmMessageUpload(AlarmTypeEnum.Led, "LED屏串口没有打开！");
                         }
                     }
                     return true;
@@ -677,7 +677,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                         }
                         else if (sysOptions.IsEquipmentAbnormalAlarm)
                         {
-                            downloadData.AlarmMessageUpload(AlarmTypeEnum.Device, "LED屏串口没有打开！");
+                            downloadData.AlarmMessageUpload(AlarmTypeEnum.Led, "LED屏串口没有打开！");
                         }
                     }
                     return true;

@@ -579,11 +579,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                                 // the result call below can observe the change to paid. A plan is
                                 // created only on success, and the processor is reset only in that
                                 // case.
-                                paymentProcess.PaymentStatus = PaymentStatusEnum.等待收款;//等待收款
+                                paymentProcess.PaymentStatus = PaymentStatusEnum.CodeScan;//等待收款
                                 paymentProcess.AddClient(model.clientSn, model);
                                 paymentProcess.GetPaymentResult(model, sysOptions.PaymentTimeout);
                                 LogHelper.Debug("小程序操作完成后返回信息：{0}，process.PaymentStatus:{1}", model.ToJson(), paymentProcess.PaymentStatus);
-                                if (paymentProcess.PaymentStatus == PaymentStatusEnum.付款成功)
+                                if (paymentProcess.PaymentStatus == PaymentStatusEnum.Successed)
                                 {
                                     isFirstRun = false;
                                     // minWeight receives the payment amount from the message, not

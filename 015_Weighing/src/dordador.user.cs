@@ -19,7 +19,8 @@ namespace Weighing
     public enum DownloadType
     {
         Heartbeat, QrCode, Order, CarPlan, Consigner, Consignee, ConsigneeDeduction, PlateResult, OrderSummary, CustomerGoodsPrice, ConsignerPrice,
-        CarNumbers,RechargeRecord,Goods,Spec,OrderCarNum,IsOverload,CheckStatus
+        CarNumbers,RechargeRecord,Goods,Spec,OrderCarNum,IsOverload,CheckStatus,
+        OrderIsLoading,DownloadGoodsCategory
     }
 
     /// <summary>

@@ -60,5 +60,11 @@ namespace Weighing
         ICReader = 19,
         [Description("人脸识别机")]
         FaceRecognition = 20,
+        [Description("设备故障")]
+        设备故障 = 21,
+        [Description("车辆超定额")]
+        车辆超定额 = 22,
+        [Description("警告提示")]
+        警告提示 = 23,
     }
 }

@@ -8,5 +8,8 @@ namespace Weighing
         OnlyManual = 1,
         OnlyAuto = 2,
         All = 3,
+        Directional = 4,
+        DisabledDirectional = 5,
+        PossibleDirectional = 6,
     }
 }

@@ -11,5 +11,7 @@ namespace Weighing
         Successed,
         Failed,
         TimeOut,
+        Voiced,
+        ContinuePayment,
     }
 }

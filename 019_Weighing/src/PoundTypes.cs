@@ -17,6 +17,12 @@ namespace Weighing
         系统默认,
         未知,
         WeighingWarning,
-        SmartReceiving
+        SmartReceiving,
+        None,
+        Type1,
+        Type2,
+        Type3,
+        Type4,
+        货物重量,
     }
 }

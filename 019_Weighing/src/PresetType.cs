@@ -27,6 +27,15 @@ namespace Weighing
         PresetInfo19,
         PresetInfo20,
         PresetInfo21,
-        GoodPresetInfo
+        GoodPresetInfo,
+        Weight,
+        RemoteCard,
+        孔板漏粮,
+        Card,
+        Bill,
+        ArchLimit,
+        Arch,
+        Axle,
+        General,
     }
 }

@@ -32,6 +32,11 @@ namespace Weighing
         In,
         Weight,
         WeightSaved,
-        Out
+        Out,
+        Arrival,
+        Reset,
+        Step1,
+        Step2,
+        Step3,
     }
 }

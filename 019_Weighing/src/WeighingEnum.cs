@@ -12,5 +12,9 @@ namespace Weighing
         full = 3,
         secondary = 4,
         empty = 5,
+        In = 6,
+        Out = 7,
+        Auto = 8,
+        pizhongdoubled = 9,
     }
 }

@@ -35,7 +35,7 @@ using Weighing;
             }
             // A read is refused while a payment is in progress. This check comes after the fields
             // are cleared, so the form is emptied even though nothing new is read.
-            if (paymentProcess.PaymentStatus == PaymentStatusEnum.支付中)
+            if (paymentProcess.PaymentStatus == PaymentStatusEnum.Paying)
             {
                 ShowMsg(paymentPendingText);
                 return;
@@ -730,7 +730,7 @@ using Weighing;
                         // equals price times the difference; for example, 2.5 × 4 = 10.
                         if (serNo < carWeight)
                         {
-                            if (sysOptions.MqttUploadWeightInfo && paymentProcess.PaymentStatus == PaymentStatusEnum.失败) //仅在支付失败才发送本次重量进行支付，防止重复支付
+                            if (sysOptions.MqttUploadWeightInfo && paymentProcess.PaymentStatus == PaymentStatusEnum.Failed) //仅在支付失败才发送本次重量进行支付，防止重复支付
                             {
                                 decimal modifyWeight = carWeight - serNo;
                                 WeightPaymentModel obj = new WeightPaymentModel()

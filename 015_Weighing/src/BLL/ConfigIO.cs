@@ -13,7 +13,8 @@ namespace Weighing.BLL
         /// <summary>
         /// 开闸动作
         /// </summary>
-        Doing
+        Doing,
+        Selecting
     }
     /// <summary>
     /// 导入导出配置

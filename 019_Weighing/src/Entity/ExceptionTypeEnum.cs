@@ -24,6 +24,11 @@ namespace Weighing.Entity
         [Description("稳定状态")]
         Steady=7,
         [Description("置零状态")]
-        Zero=8
+        Zero=8,
+        SenValue = 9,
+        TFDown = 10,
+        ZhaCheng = 11,
+        现场设备故障 = 12,
+        Weighing = 13,
     }
 }
