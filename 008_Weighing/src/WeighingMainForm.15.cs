@@ -1019,6 +1019,15 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         return true;
     }
     /// <summary>
+    /// The text of the field control of that name on the weighing panel; empty when the panel has
+    /// no such control.
+    /// </summary>
+    public string GetFieldText(string name)
+    {
+        Control[] found = contentPanel2.Controls.Find(name, false);
+        return found.Length == 0 ? string.Empty : GetControlProperty(found[0], "Text");
+    }
+    /// <summary>
     /// 获得或设置控件的值
     /// </summary>
     public string GetControlProperty(Control c, string attr)

@@ -804,7 +804,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
         // The gates open before the status message is shown.
         OpenGate(openFirst, openSecond);
 
-        string prefix = mpc(StringResources.gwx(1031676983));
+        string prefix = GetFieldText(StringResources.gwx(1031676983));
         string message = string.Empty;
         if (!sysOptions.IsOverloadGateOpen)
         {

@@ -111,7 +111,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		// The overload check runs only in card mode with manual overload checking on. Both the
 		// gross weight and the limit field must parse. When the gross is above the limit, nothing
 		// is saved.
-		if (decimal.TryParse(this.GetInputText("TxtMaoZhong"), out currentGross) && this.sysOptions.IsOverloadManualCheck && this.cardRadio.Checked && decimal.TryParse(this.GetInputText(StringResources.GetString(1031792067)), out overloadLimit) && currentGross > overloadLimit)
+		if (decimal.TryParse(this.GetFieldText("TxtMaoZhong"), out currentGross) && this.sysOptions.IsOverloadManualCheck && this.cardRadio.Checked && decimal.TryParse(this.GetFieldText(StringResources.GetString(1031792067)), out overloadLimit) && currentGross > overloadLimit)
 		{
 			ShowMsg(currentGross.ToString(StringResources.GetString(1031573888)) + StringResources.GetString(1031712587) + this.weighParams.WeightUnit1 + StringResources.GetString(1031573628));
 			LedSpeak(StringResources.GetString(1031573579));
@@ -704,14 +704,14 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				this.AppendLog(context.Remark + "已保存，单号为:" + context.Content);
 				this.axleAnalyzer1.Reset();
 				this.axleAnalyzer2.Reset();
-				decimal d3 = Utils.StrToDecimal(this.GetInputText("TxtMaoZhong"), 0m);
-				decimal d4 = Utils.StrToDecimal(this.GetInputText("txtPiZhong"), 0m);
-				context.Remark = this.GetInputText("TxtCarNo");
-				string text12 = this.GetInputText(StringResources.GetString(1031792127));
-				string text17 = this.GetInputText(StringResources.GetString(1031677810));
-				string text19 = this.GetInputText("cust_name");
-				string text18 = this.GetInputText("sp21");
-				string text20 = this.GetInputText(StringResources.GetString(1031674526));
+				decimal d3 = Utils.StrToDecimal(this.GetFieldText("TxtMaoZhong"), 0m);
+				decimal d4 = Utils.StrToDecimal(this.GetFieldText("txtPiZhong"), 0m);
+				context.Remark = this.GetFieldText("TxtCarNo");
+				string text12 = this.GetFieldText(StringResources.GetString(1031792127));
+				string text17 = this.GetFieldText(StringResources.GetString(1031677810));
+				string text19 = this.GetFieldText("cust_name");
+				string text18 = this.GetFieldText("sp21");
+				string text20 = this.GetFieldText(StringResources.GetString(1031674526));
 				string text5 = context.ItemNames[num2];
 				// Car plan update: in mixed cargo it goes by pending count. Otherwise it runs
 				// unless the reweighing amount is locked.
@@ -1429,10 +1429,10 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			{
 				this.axleAnalyzer1.Reset();
 				this.axleAnalyzer2.Reset();
-				decimal d6 = Utils.StrToDecimal(this.GetInputText("txtPiZhong"), 0m);
-				decimal d7 = Utils.StrToDecimal(this.GetInputText("TxtMaoZhong"), 0m);
-				context.Remark = this.GetInputText("TxtCarNo");
-				string text32 = this.GetInputText(StringResources.GetString(1031792127));
+				decimal d6 = Utils.StrToDecimal(this.GetFieldText("txtPiZhong"), 0m);
+				decimal d7 = Utils.StrToDecimal(this.GetFieldText("TxtMaoZhong"), 0m);
+				context.Remark = this.GetFieldText("TxtCarNo");
+				string text32 = this.GetFieldText(StringResources.GetString(1031792127));
 				this.AppendLog(context.Remark + "已保存，单号为:" + context.Content);
 				if (this.sysOptions.IsWeightShortTime)
 				{

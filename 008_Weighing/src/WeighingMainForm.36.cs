@@ -151,12 +151,12 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         {
             // If the limit field does not parse, the limit is 0. A limit entered in the unit that
             // this comparison matches is multiplied by 1000, so 49 becomes 49000.
-            decimal.TryParse(mpc(StringResources.gwx(1031674148)), out var limit);
+            decimal.TryParse(GetFieldText(StringResources.gwx(1031674148)), out var limit);
             if (weighParams.WeightUnit1.ToLower() == StringResources.gwx(1031704896))
             {
                 limit *= 1000m;
             }
-            var carNumber = mpc(StringResources.gwx(1031676983));
+            var carNumber = GetFieldText(StringResources.gwx(1031676983));
             if (sysOptions.OverloadLimit && OverloadLimitHelper.IsOverload(carNumber, limit))
             {
                 LogHelper.Track(carNumber + StringResources.gwx(1031786712) + limit.ToString() + StringResources.gwx(1031712587));
@@ -177,13 +177,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
         if (sysOptions.IsLoadingAreaWeight)
         {
-            decimal.TryParse(mpc(StringResources.gwx(1031674055)), out var loadingLimit);
-            decimal.TryParse(mpc(StringResources.gwx(1031674081)), out var loadingArea);
+            decimal.TryParse(GetFieldText(StringResources.gwx(1031674055)), out var loadingLimit);
+            decimal.TryParse(GetFieldText(StringResources.gwx(1031674081)), out var loadingArea);
             if (weighParams.WeightUnit1.ToLower() == StringResources.gwx(1031704896))
             {
                 loadingLimit *= 1000m;
             }
-            var carNumber = mpc(StringResources.gwx(1031676983));
+            var carNumber = GetFieldText(StringResources.gwx(1031676983));
             var allowedWeight = 0m;
             // The check applies only when a loading area above zero is entered; allowedWeight is
             // filled in by the helper and used only in the log line.

@@ -1214,4 +1214,54 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 
         public int DeviceAddress;
     }
+
+    /// <summary>
+    /// The delegates of the form that use nothing of an instance, made once and kept.
+    /// </summary>
+    [Serializable]
+    private sealed class DelegateCache
+    {
+        public static readonly DelegateCache Instance = new DelegateCache();
+
+        public static Func<string, bool> StringIsValid;
+
+        public static Func<DropDownListModel, string> DropDownLabelSelector;
+
+        public static Func<CommPortEntity, bool> CommPortEnabledFilter;
+
+        /// <summary>A file name that is not empty.</summary>
+        internal bool mqf(string file)
+        {
+            return !string.IsNullOrEmpty(file);
+        }
+
+        /// <summary>The text a drop-down item shows: its field name.</summary>
+        internal string lba(DropDownListModel item)
+        {
+            return item.FieldName;
+        }
+
+        /// <summary>The serial device of weighbridge 1: the one with port 1's data-format settings.</summary>
+        internal bool IsPrimarySerialDevice(SerialDeviceInfo device)
+        {
+            return device.DataParam != null && device.DataParam == WeighParams.MainParams.sp1_DataParam;
+        }
+
+        /// <summary>A picture more than one hour old by its creation time, as the snapshot folder is cleaned.</summary>
+        internal bool IsExpiredFile(string file)
+        {
+            return new System.IO.FileInfo(file).CreationTime.AddHours(1d) < DateTime.Now;
+        }
+
+        /// <summary>Uploads again the records that the platform has not taken.</summary>
+        internal void ReUploadPlatformData()
+        {
+            Weighing.UploadValraTra.Instance.ReUpLoadThread();
+        }
+
+        internal bool IsCommPortEnabled(CommPortEntity port)
+        {
+            return port.Enble;
+        }
+    }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
@@ -14,11 +15,42 @@ public sealed partial class WeighingMainForm
         public WeighingMainForm owner;
     }
 
+    /// <summary>
+    /// Applies the permissions of a weighing step to a channel (async void: the caller does not
+    /// wait); its work is AsyncCoilWriter's.
+    /// </summary>
+    [AsyncStateMachine(typeof(AsyncCoilWriter))]
+    private void ProcessPermissionsAsync(int channel, string key, Dictionary<string, bool> conditions)
+    {
+        AsyncCoilWriter stateMachine = default(AsyncCoilWriter);
+        stateMachine.Builder = AsyncVoidMethodBuilder.Create();
+        stateMachine.Owner = this;
+        stateMachine.DeviceAddress = channel;
+        stateMachine.Key = key;
+        stateMachine.CompletedTags = conditions;
+        stateMachine.State = -1;
+        stateMachine.Builder.Start(ref stateMachine);
+    }
+
+    /// <summary>
+    /// Hands a saved record's plate to the customizer's after-save processing (async void: the
+    /// caller does not wait); its work is PostProcessState's.
+    /// </summary>
+    [AsyncStateMachine(typeof(PostProcessState))]
+    private void PostProcessAsync(string plateNumber)
+    {
+        PostProcessState stateMachine = default(PostProcessState);
+        stateMachine.Builder = AsyncVoidMethodBuilder.Create();
+        stateMachine.Owner = this;
+        stateMachine.PlateNumber = plateNumber;
+        stateMachine.State = -1;
+        stateMachine.Builder.Start(ref stateMachine);
+    }
+
     private partial struct AsyncCoilWriter
     {
-        // By its fields this is the state machine of ProcessPermissionsAsync(int channel, string
-        // key, Dictionary<string, bool> conditions), which WeighingMainForm.5.cs calls; that
-        // method and the body of MoveNext are not in the sources, so MoveNext only completes it.
+        // The body of ProcessPermissionsAsync's state machine is not in the sources, so MoveNext
+        // only completes it.
         void IAsyncStateMachine.MoveNext()
         {
             State = -2;

@@ -12,6 +12,52 @@ using Weighing;
 
     public sealed partial class WeighingMainForm : IProcessMessage
     {
+        // Hidden strings of this part: control and property names, field names and texts. Their ids
+        // are not in the code, so each reads through the hidden-string table (an empty string).
+        private static readonly string propValue = StringResources.gwx(0);
+        private static readonly string propChecked = StringResources.gwx(0);
+        private static readonly string propAction = StringResources.gwx(0);
+        private static readonly string propName = StringResources.gwx(0);
+        private static readonly string flagOn = StringResources.gwx(0);
+        private static readonly string namePrefix = StringResources.gwx(0);
+        private static readonly string weightField = StringResources.gwx(0);
+        private static readonly string weightUnitBase = StringResources.gwx(0);
+        private static readonly string dataParamKeyword = StringResources.gwx(0);
+        private static readonly string topicPrefix = StringResources.gwx(0);
+        private static readonly string topicSuffix = StringResources.gwx(0);
+        private static readonly string tb_car = StringResources.gwx(0);
+        private static readonly string tb_car2 = StringResources.gwx(0);
+        private static readonly string tb_realWeight = StringResources.gwx(0);
+        private static readonly string tb_realWeight2 = StringResources.gwx(0);
+        private static readonly string tb_tareWeight = StringResources.gwx(0);
+        private static readonly string tb_defectiveWeight = StringResources.gwx(0);
+        private static readonly string tb_paymentAmount = StringResources.gwx(0);
+        private static readonly string tb_paymentUnitPrice = StringResources.gwx(0);
+        private static readonly string tb_blacklist = StringResources.gwx(0);
+        private static readonly string tb_specialStrain = StringResources.gwx(0);
+        private static readonly string tb_specialStrains = StringResources.gwx(0);
+        private static readonly string tb_orificeNo = StringResources.gwx(0);
+        private static readonly string tb_orificeNos = StringResources.gwx(0);
+        private static readonly string tb_tareOrificeNo = StringResources.gwx(0);
+        private static readonly string tb_refDataNo = StringResources.gwx(0);
+        private static readonly string tb_recoveryTare = StringResources.gwx(0);
+        private static readonly string tb_vehicleInformation = StringResources.gwx(0);
+        private static readonly string tb_overloadRatio2 = StringResources.gwx(0);
+        private static readonly string recoveryTareText = StringResources.gwx(0);
+        private static readonly string overloadWarningText = StringResources.gwx(0);
+        private static readonly string overloadVoiceText = StringResources.gwx(0);
+        private static readonly string overloadLedLine1 = StringResources.gwx(0);
+        private static readonly string overloadLedLine2 = StringResources.gwx(0);
+        private static readonly string tonOverRangeText = StringResources.gwx(0);
+        private static readonly string kgOverRangeText = StringResources.gwx(0);
+        private static readonly string noCarText = StringResources.gwx(0);
+        private static readonly string paymentPendingText = StringResources.gwx(0);
+        private static readonly string ledPaymentLine1 = StringResources.gwx(0);
+        private static readonly string ledPaymentLine2 = StringResources.gwx(0);
+        private static readonly string equipmentTroubleshooting = StringResources.gwx(0);
+        private static readonly string equipmentTroubleshootingText = StringResources.gwx(0);
+        private static readonly string[] tb_tareWeightS = { StringResources.gwx(0), StringResources.gwx(0), StringResources.gwx(0), StringResources.gwx(0) };
+
         /// <summary>
         /// Handles one manual read of the selected scale. Any failed check returns early with
         /// fields already cleared, so a partial read leaves the form reset rather than holding
