@@ -484,14 +484,14 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, IProce
                 {
                     Name = MainFormButtonName.TextSpeakSetting1,
                     Text = MultiLanguage.Translate("语音设置1"),
-                    Visible = UserPrivilegesHelper.CurrentUserPrivileges.SpeakSetting
+                    Visible = UserPrivilegesHelper.CurrentUserPrivileges.LEDAndVoice
                 };
                 TextVoice1.Click += new System.EventHandler(OnMenuItemClick);
                 ToolStripMenuItem TextVoice2 = new ToolStripMenuItem()//语音设置
                 {
                     Name = MainFormButtonName.TextSpeakSetting2,
                     Text = MultiLanguage.Translate("语音设置2"),
-                    Visible = UserPrivilegesHelper.CurrentUserPrivileges.SpeakSetting
+                    Visible = UserPrivilegesHelper.CurrentUserPrivileges.LEDAndVoice
                 };
                 TextVoice2.Click += new System.EventHandler(OnMenuItemClick);
 
@@ -510,7 +510,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, IProce
                 {
                     Name = MainFormButtonName.TextSystemCard,
                     Text = MultiLanguage.Translate("器材设置", "CardRead1"),
-                    Visible = UserPrivilegesHelper.CurrentUserPrivileges.CardRead1
+                    Visible = UserPrivilegesHelper.CurrentUserPrivileges.CardReader
                 };
                 CARD.Click += new System.EventHandler(OnMenuItemClick);
                 ToolStripMenuItem Face = new ToolStripMenuItem()
@@ -524,14 +524,14 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, IProce
                 {
                     Name = MainFormButtonName.TextIsPLC,
                     Text = MultiLanguage.Translate(MessageTagText.PLCControl),
-                    Visible = UserPrivilegesHelper.CurrentUserPrivileges.IsPlc
+                    Visible = UserPrivilegesHelper.CurrentUserPrivileges.PLC
                 };
                 TextPLC.Click += new System.EventHandler(OnMenuItemClick);
                 ToolStripMenuItem TextCobranetControl = new ToolStripMenuItem()//对讲机
                 {
                     Name = MainFormButtonName.TextIsCobranet,
                     Text = MultiLanguage.Translate("对讲机", MessageTagText.BroadcastConfig),
-                    Visible = UserPrivilegesHelper.CurrentUserPrivileges.IsCobranet
+                    Visible = UserPrivilegesHelper.CurrentUserPrivileges.Cobranet
                 };
                 TextCobranetControl.Click += new System.EventHandler(OnMenuItemClick);
 
@@ -539,7 +539,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, IProce
                 {
                     Name = MainFormButtonName.TextIsSocketConfig,
                     Text = MultiLanguage.Translate("SOCKET", MessageTagText.SOCKETConfig),
-                    Visible = UserPrivilegesHelper.CurrentUserPrivileges.IsSocketConfig
+                    Visible = UserPrivilegesHelper.CurrentUserPrivileges.SocketConfig
                 };
                 TextSocketControl.Click += new System.EventHandler(OnMenuItemClick);
 
@@ -547,7 +547,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, IProce
                 {
                     Name = MainFormButtonName.TextIsVICConfig,
                     Text = MultiLanguage.Translate("大华对讲机", MessageTagText.VICConfig),
-                    Visible = UserPrivilegesHelper.CurrentUserPrivileges.IsVICConfig
+                    Visible = UserPrivilegesHelper.CurrentUserPrivileges.VICConfig
                 };
                 TextVICControl.Click += new System.EventHandler(OnMenuItemClick);
                 // This order is the display order. camera and TextLedAndVoice carry their own
@@ -666,7 +666,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, IProce
                     Text = MultiLanguage.Translate("历史数据"),
                     BackColor = SkinManager.GetColorMap()["DeleteOnMouseLeave"],
                     ForeColor = SkinManager.GetColorMap()["DeleteOnMouseEnter"],
-                    Visible = UserPrivilegesHelper.CurrentUserPrivileges.IsDbSync
+                    Visible = UserPrivilegesHelper.CurrentUserPrivileges.DbSync
                 };
                 TextWeigth2.Click += new System.EventHandler(OnMenuItemClick);
 
@@ -676,7 +676,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, IProce
                     Text = MultiLanguage.Translate("操作记录"),
                     BackColor = SkinManager.GetColorMap()["DeleteOnMouseLeave"],
                     ForeColor = SkinManager.GetColorMap()["DeleteOnMouseEnter"],
-                    Visible = UserPrivilegesHelper.CurrentUserPrivileges.IsUpgrade
+                    Visible = UserPrivilegesHelper.CurrentUserPrivileges.Upgrade
                 };
                 TextWeigth3.Click += new System.EventHandler(OnMenuItemClick);
                 // The layout submenu is built by BuildLayoutMenu and placed last.

@@ -180,7 +180,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     break;
                 }
             case "aDayLog":
-                if (!UserPrivilegesHelper.CurrentUserPrivileges.ViewDataLog)
+                if (!UserPrivilegesHelper.CurrentUserPrivileges.DayLog)
                 {
                     MessageBox.Show(MultiLanguage.Translate("没有进行该操作的权限"));
                 }

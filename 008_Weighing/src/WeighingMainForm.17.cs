@@ -925,7 +925,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				if (openGateOnSignal)
 				{
 					float weight;
-					float.TryParse(this.weighbridgeOne.WeighbridgeWeight, out weight);
+					float.TryParse(this.weighbridgeOne.InstrumentSignal[0], out weight);
 					// A weight that fails to parse is read as 0, so it counts as an empty scale
 					// and clears the gate model.
 					bool clearGate = weight <= this.weighParams.Lessthan1 && this.CarContextOne != null && this.CarContextOne.mgk() != null;

@@ -897,7 +897,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             {
                 filterdata = new ActivityTracker();
             }
-            filterdata.Filte(weighbridge, item, flt);
+            filterdata.ProcessReading(weighbridge, item, flt);
             if (filterdata.GetACount() < 12)
             {
                 return;

@@ -27,7 +27,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         bool xbusy = false;
         if (tracker != null)
         {
-            xbusy = tracker.mcg();
+            xbusy = tracker.IsActive();
         }
         string xsql = StringResources.gwx(1031793016);
         xcontext.Table = NetPortBLL.Instance.GetDataTable(xsql);
@@ -44,7 +44,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             // the excluded one, and the context flag is off.
             if (tracker != null && source != StringResources.gwx(1031786894) && !xcontext.Flag)
             {
-                tracker.auz(true);
+                tracker.SetActive(true);
             }
         }
     }

@@ -52,6 +52,44 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         ConfigureAndOpenPort(Port1);
     }
 
+    /// <summary>
+    /// Sets a serial port up from its CommPort row and opens it when the row is enabled. The meter
+    /// ports and the ID-card port take the row of their device id (as OnSerialDataReceived pairs
+    /// them); any other port takes the row of its COM name. An open port is left as it is.
+    /// </summary>
+    public void ConfigureAndOpenPort(System.IO.Ports.SerialPort port)
+    {
+        if (port == null || port.IsOpen)
+        {
+            return;
+        }
+        int id = port == Port1 ? (int)CommPortDeviceID.一次表
+            : port == Port2 ? (int)CommPortDeviceID.二次表
+            : port == BarcodePort ? (int)CommPortDeviceID.LED大屏
+            : port == FourthSerialPort ? (int)CommPortDeviceID.OCX语音播报
+            : port == CardPort ? (int)CommPortDeviceID.身份证阅读器
+            : 0;
+        string comName = port.PortName;
+        CommPortEntity row = id > 0 ? CommPortBLL.Instance.Get(c => c.ID == id) : CommPortBLL.Instance.Get(c => c.ComName == comName);
+        if (row == null || !row.Enble)
+        {
+            return;
+        }
+        try
+        {
+            port.PortName = row.ComName;
+            port.BaudRate = Convert.ToInt32(row.ComBaudrate);
+            port.DataBits = Convert.ToInt32(row.ComDatabits);
+            port.Parity = (System.IO.Ports.Parity)Convert.ToInt32(row.ComParity);
+            port.StopBits = (System.IO.Ports.StopBits)Convert.ToInt32(row.ComStopbits);
+            port.Open();
+        }
+        catch (Exception ex)
+        {
+            LogHelper.Error(row.ComName + " 串口打开失败：" + ex.Message);
+        }
+    }
+
     private void UpdateTitleLabel()
     {
         titleLabel2.Text = $"{MultiLanguage.Translate("当前时间", string.Empty)}： {DateTime.Now.ToString(StringResources.gwx(1031703269))}";

@@ -384,8 +384,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 IsSpeaking = false;
                 stepConditions = new string[] { string.Empty, string.Empty, string.Empty, string.Empty, string.Empty };
                 activeBridge = 1;
-                LeftAxleChannel.currentState.IsEntering = true;
-                RightAxleChannel.currentState.IsEntering = true;
+                LeftAxleChannel.currentState.IsComplete = true;
+                RightAxleChannel.currentState.IsComplete = true;
                 LoadColumnSettings(StringResources.Get(1031705532), conditions, ref stepConditions);
                 step = 0;
                 statusText = MultiLanguage.Translate(StringResources.Get(1031733674), string.Empty);
@@ -462,8 +462,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 IsMuted = false;
                 stepConditions = new string[] { string.Empty, string.Empty, string.Empty, string.Empty, string.Empty };
                 activeBridge = 2;
-                LeftAxleChannel.currentState.IsEntering = false;
-                RightAxleChannel.currentState.IsEntering = false;
+                LeftAxleChannel.currentState.IsComplete = false;
+                RightAxleChannel.currentState.IsComplete = false;
                 LoadColumnSettings(StringResources.Get(1031669008), conditions, ref stepConditions);
                 statusText = MultiLanguage.Translate(StringResources.Get(1031733674), string.Empty);
                 string outCarNumber = GetCarNumber(session);
@@ -600,8 +600,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             if (!isQuantityEditable && step < 3)
             {
                 if (tracker.GetPeakWeight() == 0f
-                    || (tracker.GetStableWeight() > 0f && Math.Abs(weight - tracker.GetStableWeight()) > 1000f && weighbridge.WeighbridgeUnit == StringResources.Get(1031699561))
-                    || (tracker.GetStableWeight() > 0f && Math.Abs(weight - tracker.GetStableWeight()) > 1f && weighbridge.WeighbridgeUnit == StringResources.Get(1031704896)))
+                    || (tracker.GetStableWeight() > 0f && Math.Abs(weight - tracker.GetStableWeight()) > 1000f && weighbridge.WeightUnit == StringResources.Get(1031699561))
+                    || (tracker.GetStableWeight() > 0f && Math.Abs(weight - tracker.GetStableWeight()) > 1f && weighbridge.WeightUnit == StringResources.Get(1031704896)))
                 {
                     tracker.SetStableThreshold(sysOptions.StableMinTimes);
                     isQuantityEditable = true;
@@ -761,13 +761,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                                 session.GetCarInfo().WeighType = netPort.InOut;
                                 switch (netPort.InOut)
                                 {
-                                    case InOutWeighType.In:
-                                    case InOutWeighType.InOnly:
+                                    case InOutDirection.Entry:
                                         SetRadioCheckedSafe(cardRadio, true);
                                         SetRadioCheckedSafe(plateRadio, false);
                                         break;
-                                    case InOutWeighType.Out:
-                                    case InOutWeighType.OutOnly:
+                                    case InOutDirection.Exit:
                                         SetRadioCheckedSafe(cardRadio, false);
                                         SetRadioCheckedSafe(plateRadio, true);
                                         break;
@@ -990,16 +988,16 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                                 // channels and the analysers is used. The right channel counts
                                 // only on exit. The left counts on entry or for a protocol-parser
                                 // channel.
-                                if (RightAxleChannel.enabled && RightAxleChannel.targetState.AxleCount > axleCount && activeBridge == 2)
+                                if (RightAxleChannel.enabled && RightAxleChannel.targetState.ChunkCount > axleCount && activeBridge == 2)
                                 {
-                                    axleCount = BaseTypeExt.ToInt32(RightAxleChannel.targetState.AxleCount, null, null);
+                                    axleCount = BaseTypeExt.ToInt32(RightAxleChannel.targetState.ChunkCount, null, null);
                                 }
                                 ScaleProtocolParser protocolParser = LeftAxleChannel as ScaleProtocolParser;
-                                if (LeftAxleChannel.enabled && LeftAxleChannel.targetState.AxleCount > axleCount)
+                                if (LeftAxleChannel.enabled && LeftAxleChannel.targetState.ChunkCount > axleCount)
                                 {
                                     if (activeBridge == 1 || protocolParser != null)
                                     {
-                                        axleCount = BaseTypeExt.ToInt32(LeftAxleChannel.targetState.AxleCount, null, null);
+                                        axleCount = BaseTypeExt.ToInt32(LeftAxleChannel.targetState.ChunkCount, null, null);
                                     }
                                 }
                                 int? lastAxleNum = axleAnalyzer1.LastAxleNum;

@@ -182,10 +182,10 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         {
             // ResetStates runs only when either stored weight is above zero, while the sync on the
             // other channel always runs.
-            bool flag6 = this.RightAxleChannel.targetState.hla > 0U || this.RightAxleChannel.currentState.hla > 0U;
+            bool flag6 = this.RightAxleChannel.targetState.ChunkCount > 0U || this.RightAxleChannel.currentState.ChunkCount > 0U;
             if (flag6)
             {
-                logger.Trace("ExitProcessQuery-->地磅对象1重量归零_Weighbridge1.ZeroNoCommit1--data1:" + this.RightAxleChannel.targetState.hla.ToString() + "--data2:" + this.RightAxleChannel.currentState.hla.ToString());
+                logger.Trace("ExitProcessQuery-->地磅对象1重量归零_Weighbridge1.ZeroNoCommit1--data1:" + this.RightAxleChannel.targetState.ChunkCount.ToString() + "--data2:" + this.RightAxleChannel.currentState.ChunkCount.ToString());
                 this.RightAxleChannel.ResetStates();
             }
             this.LeftAxleChannel.SyncPendingState();
@@ -195,10 +195,10 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             bool flag7 = this.activeBridge == 2;
             if (flag7)
             {
-                bool flag8 = this.LeftAxleChannel.targetState.hla > 0U || this.LeftAxleChannel.currentState.hla > 0U;
+                bool flag8 = this.LeftAxleChannel.targetState.ChunkCount > 0U || this.LeftAxleChannel.currentState.ChunkCount > 0U;
                 if (flag8)
                 {
-                    logger.Trace("ExitProcessQuery-->地磅对象1重量归零_Weighbridge1.ZeroNoCommit1--data1:" + this.LeftAxleChannel.targetState.hla.ToString() + "--data2:" + this.LeftAxleChannel.currentState.hla.ToString());
+                    logger.Trace("ExitProcessQuery-->地磅对象1重量归零_Weighbridge1.ZeroNoCommit1--data1:" + this.LeftAxleChannel.targetState.ChunkCount.ToString() + "--data2:" + this.LeftAxleChannel.currentState.ChunkCount.ToString());
                     this.LeftAxleChannel.ResetStates();
                 }
                 this.RightAxleChannel.SyncPendingState();

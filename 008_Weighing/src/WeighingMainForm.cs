@@ -740,8 +740,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             string text = e.AxleNum.ToString() + qw.gwx(1031793358);
             if (contentPanel2.Controls.Find(qw.gwx(1031792127), false).Length != 0)
             {
-                LeftAxleChannel.targetState.hla = (uint)e.AxleNum;
-                RightAxleChannel.targetState.hla = (uint)e.AxleNum;
+                LeftAxleChannel.targetState.ChunkCount = (uint)e.AxleNum;
+                RightAxleChannel.targetState.ChunkCount = (uint)e.AxleNum;
                 NetPortSettingsForm.AppendLogToOpenForm(1, text);
             }
         }

@@ -84,4 +84,15 @@ public sealed class WeighingSession
 
     public string Getweightid() { return weightId; }
     public string GetSerialNumber() { return serialNumber; }
+
+    /// <summary>The plate of the current car; null when there is none.</summary>
+    public string GetPlateNumber() { return carInfo?.CarNumber; }
+
+    /// <summary>The highest weight read for the current car; 0 when there is none.</summary>
+    public float GetMaxOverWeight() { return carInfo?.MaxWeight ?? 0f; }
+
+    /// <summary>The lowest weight recorded for the current car (nothing records it yet, so 0).</summary>
+    public float GetMinOverWeight() { return minOverWeight; }
+
+    private float minOverWeight;
 }

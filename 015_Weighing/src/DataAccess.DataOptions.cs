@@ -965,6 +965,12 @@ namespace Weighing
     private bool _enableAccessWhiteList;
 
     private bool _isWriteComLog;
+    private bool _iRAlarmVoice = true;
+    private bool _isDayLog = true;
+    private bool _isSetNoNumber;
+    private int _setNoNumberSeconds = 5;
+    private bool _overloadNotSaved;
+    private bool _hasCarPlanOpenGate;
 
     private bool _isWritePriberaLog;
 
@@ -7342,6 +7348,90 @@ namespace Weighing
       set
       {
         _isWriteComLog = value;
+      }
+    }
+
+    [Option("IRAlarmVoice")]
+    public bool IRAlarmVoice
+    {
+      get
+      {
+        return _iRAlarmVoice;
+      }
+
+      set
+      {
+        _iRAlarmVoice = value;
+      }
+    }
+
+    [Option("IsDayLog")]
+    public bool IsDayLog
+    {
+      get
+      {
+        return _isDayLog;
+      }
+
+      set
+      {
+        _isDayLog = value;
+      }
+    }
+
+    [Option("IsSetNoNumber")]
+    public bool IsSetNoNumber
+    {
+      get
+      {
+        return _isSetNoNumber;
+      }
+
+      set
+      {
+        _isSetNoNumber = value;
+      }
+    }
+
+    [Option("SetNoNumberSeconds")]
+    public int SetNoNumberSeconds
+    {
+      get
+      {
+        return _setNoNumberSeconds;
+      }
+
+      set
+      {
+        _setNoNumberSeconds = value;
+      }
+    }
+
+    [Option("OverloadNotSaved")]
+    public bool OverloadNotSaved
+    {
+      get
+      {
+        return _overloadNotSaved;
+      }
+
+      set
+      {
+        _overloadNotSaved = value;
+      }
+    }
+
+    [Option("HasCarPlanOpenGate")]
+    public bool HasCarPlanOpenGate
+    {
+      get
+      {
+        return _hasCarPlanOpenGate;
+      }
+
+      set
+      {
+        _hasCarPlanOpenGate = value;
       }
     }
 

@@ -1512,6 +1512,30 @@ namespace Weighing
             set { _CreateDataBase = value; }
         }
 
+    
+        bool _SystemSceneLoad;
+        bool _Prepared;
+
+        /// <summary>
+        /// The flag of WeighingMainForm's charging_configuration button. It carries no edition
+        /// attribute, so no role is granted it.
+        /// </summary>
+        public bool SystemSceneLoad
+        {
+            get { return _SystemSceneLoad; }
+            set { _SystemSceneLoad = value; }
+        }
+
+        /// <summary>
+        /// The flag of WeighingMainForm's pre-zeroing and deal-record pages. It carries no edition
+        /// attribute, so no role is granted it.
+        /// </summary>
+        public bool Prepared
+        {
+            get { return _Prepared; }
+            set { _Prepared = value; }
+        }
+
     }
 
 }

@@ -10,6 +10,7 @@ namespace Weighing
         Second = 2,
         Entry,
         Exit,
-        TheEntryAndExit
+        TheEntryAndExit,
+        PoundWeight
     }
 }

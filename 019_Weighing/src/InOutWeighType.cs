@@ -10,12 +10,7 @@ namespace Weighing
         InAuto=1,
         InManu=2,
         OutAuto=3,
-        OutManu=4,
+        OutManu=4
 
-        In = 5,
-        InOnly = 6,
-        Out = 7,
-        OutOnly = 8,
-        PoundWeight = 9,
     }
 }

@@ -839,7 +839,7 @@ using Weighing;
             // 超限核查-磅1称量毛重
             if (sysOptions.IsStandardAndOverload && activeBridge == 2 && contentPanel2.Controls.Find(tb_tareWeightS[0], false).Length != 0 && contentPanel2.Controls.Find(tb_realWeight2, false).Length != 0)
             {
-                decimal.TryParse(weighbridgeOne.WeighbridgeWeight, out decimal grossWeightHenan);
+                decimal.TryParse(weighbridgeOne.InstrumentSignal[0], out decimal grossWeightHenan);
                 // 称重值
                 decimal.TryParse(GetFieldText(tb_tareWeightS[0]), out var weightValue);
                 // 差值计算

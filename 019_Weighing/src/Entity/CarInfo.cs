@@ -155,6 +155,16 @@ namespace Weighing.Entity
         /// </summary>
         public Dictionary<string, byte[]> Images { get; set; } = new Dictionary<string, byte[]>();
 
+        /// <summary>
+        /// 逃逸: the car left the weighbridge before its weighing was saved
+        /// </summary>
+        public bool IsTaoyi { get; set; }
+
+        /// <summary>
+        /// How the car weighs on its net port (entry or exit), as the port's InOut gives it
+        /// </summary>
+        public InOutDirection WeighType { get; set; }
+
     }
 
     /// <summary>
