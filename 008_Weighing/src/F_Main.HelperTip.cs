@@ -2,6 +2,7 @@ using DeviceKit.Device;
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Data.Entity.Core.EntityClient;
 using System.Drawing;
 using System.Threading;
@@ -332,5 +333,24 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
     private void ForwardWeight(Weighbridge.Weighbridge wb, double weight, int signal)
     {
         SetScaleSignal(weight, signal);
+    }
+
+    private delegate void MessageInvoker(string message);
+
+    private delegate void PaymentHideInvoker();
+
+    /// <summary>Shows a process message in a notice window.</summary>
+    private void ShowMessagePanel(string message)
+    {
+        ShowNoticeWindow(message);
+    }
+
+    /// <summary>Closes the notice windows that process messages opened.</summary>
+    private void HidePaymentPanel()
+    {
+        foreach (NotificationPopup popup in Application.OpenForms.OfType<NotificationPopup>().ToList())
+        {
+            popup.Close();
+        }
     }
 }

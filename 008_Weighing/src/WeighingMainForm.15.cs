@@ -1117,4 +1117,10 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         }
     }
     #endregion
+
+    private delegate int ComboBoxIndexHandler(ComboBox control);
+
+    private delegate void ControlPropertySetter(Control c, string attr, string data);
+
+    private delegate string ControlPropertyGetter(Control c, string attr);
 }

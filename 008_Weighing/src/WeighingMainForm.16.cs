@@ -400,17 +400,17 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
 	private void FilterDropDown(object sender, KeyEventArgs e)
 	{
-		ComboKeyState state = new ComboKeyState();
-		state.FilterCombo = (ComboBox)sender;
-		if (state.FilterCombo == null)
+		ComboBoxFillContext state = new ComboBoxFillContext();
+		state.Combo = (ComboBox)sender;
+		if (state.Combo == null)
 		{
 			return;
 		}
-		state.FilterCode = state.FilterCombo.Text;
-		if (string.IsNullOrEmpty(state.FilterCode))
+		state.Code = state.Combo.Text;
+		if (string.IsNullOrEmpty(state.Code))
 		{
 			e.Handled = false;
-			state.FilterCombo.DroppedDown = false;
+			state.Combo.DroppedDown = false;
 			return;
 		}
 		FieldDefinitionModel model = FieldDefinitionCache.GetFieldDefinitions().FirstOrDefault(state.MatchesFieldName);
@@ -423,27 +423,27 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		{
 			return;
 		}
-		DropDownListModel match = dropDownList.FirstOrDefault(state.MatchesFieldCode);
+		DropDownListModel match = dropDownList.FirstOrDefault(state.MatchesCode);
 		if (match != null)
 		{
-			state.FilterCombo.Tag = match.FieldName;
+			state.Combo.Tag = match.FieldName;
 		}
 		else
 		{
-			state.FilterCombo.Tag = null;
+			state.Combo.Tag = null;
 		}
-		string[] array = dropDownList.Where(state.ContainsFilterText).Select((DropDownListModel m) => m.FieldName).ToArray();
+		string[] array = dropDownList.Where(state.MatchesAnyText).Select((DropDownListModel m) => m.FieldName).ToArray();
 		if (array.Length != 0)
 		{
-			state.FilterCombo.Items.Clear();
-			state.FilterCombo.Items.AddRange(array);
+			state.Combo.Items.Clear();
+			state.Combo.Items.AddRange(array);
 			Cursor = Cursors.Default;
-			state.FilterCombo.DroppedDown = true;
-			state.FilterCombo.Text = state.FilterCode;
-			state.FilterCombo.SelectionStart = state.FilterCombo.Text.Length;
+			state.Combo.DroppedDown = true;
+			state.Combo.Text = state.Code;
+			state.Combo.SelectionStart = state.Combo.Text.Length;
 			return;
 		}
-		state.FilterCombo.DroppedDown = false;
+		state.Combo.DroppedDown = false;
 	}
 
 	private void RefreshComboItems(object sender, EventArgs e)
@@ -453,9 +453,9 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		{
 			return;
 		}
-		CarNumberState state = new CarNumberState();
-		state.FieldName = comboBox.Name;
-		state.FieldName = state.FieldName.Replace("txt", string.Empty);
+		FieldKeyFilter state = new FieldKeyFilter();
+		state.FieldKey = comboBox.Name;
+		state.FieldKey = state.FieldKey.Replace("txt", string.Empty);
 		FieldDefinitionModel model = FieldDefinitionCache.GetFieldDefinitions().FirstOrDefault(state.MatchesFieldName);
 		if (model == null)
 		{

@@ -727,7 +727,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				bool invokeRequired = slotContext.Target.InvokeRequired;
 				if (invokeRequired)
 				{
-					Action<string> action = new Action<string>(slotContext.SetText);
+					Action<string> action = new Action<string>(slotContext.SetControlText);
 					slotContext.Target.Invoke(action, new object[]
 					{
 						packet[0]
@@ -772,13 +772,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			bool showBarcode = this.contentPanel2.Controls.Find("lblBarcode", false).Length != 0 && this.AckPackets.Count > 0;
 			if (showBarcode)
 			{
-				WeighingMainForm.ButtonTextSetter textSetter = new WeighingMainForm.ButtonTextSetter();
+				WeighingMainForm.ControlTextSetter textSetter = new WeighingMainForm.ControlTextSetter();
 				string[] packet = this.AckPackets.Peek();
 				textSetter.TargetControl = this.contentPanel2.Controls.Find("lblBarcode", false)[0];
 				bool invokeRequired = textSetter.TargetControl.InvokeRequired;
 				if (invokeRequired)
 				{
-					Action<string> action = new Action<string>(textSetter.SetText);
+					Action<string> action = new Action<string>(textSetter.SetControlText);
 					textSetter.TargetControl.Invoke(action, new object[]
 					{
 						packet[0]
@@ -823,13 +823,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			bool showBarcode = this.contentPanel2.Controls.Find("lblBarcode", false).Length != 0 && this.CommandPackets.Count > 0;
 			if (showBarcode)
 			{
-				WeighingMainForm.ThirdSlotContext slotContext = new WeighingMainForm.ThirdSlotContext();
+				WeighingMainForm.ControlTextSetter slotContext = new WeighingMainForm.ControlTextSetter();
 				string[] packet = this.CommandPackets.Peek();
 				slotContext.TargetControl = this.contentPanel2.Controls.Find("lblBarcode", false)[0];
 				bool invokeRequired = slotContext.TargetControl.InvokeRequired;
 				if (invokeRequired)
 				{
-					Action<string> action = new Action<string>(slotContext.SetText);
+					Action<string> action = new Action<string>(slotContext.SetControlText);
 					slotContext.TargetControl.Invoke(action, new object[]
 					{
 						packet[0]

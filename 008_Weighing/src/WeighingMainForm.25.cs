@@ -638,4 +638,24 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             LogHelper.Error("保存截屏异常", ex);
         }
     }
+
+    /// <summary>Saves a picture of the weighing screen (mainFrame) as a JPEG file.</summary>
+    private sealed class ControlSnapshotSaver
+    {
+        public WeighingMainForm Owner;
+
+        public string FilePath;
+
+        public string ControlName;
+
+        internal void SaveSnapshot()
+        {
+            Control control = Owner.mainFrame;
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(control.Width, control.Height))
+            {
+                control.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, control.Width, control.Height));
+                bitmap.Save(FilePath, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+        }
+    }
 }

@@ -710,4 +710,17 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
     private void OnWeighingGridMouse(object sender, DataGridViewCellMouseEventArgs e)
     {
     }
+
+    /// <summary>Speaks a message on a worker thread.</summary>
+    private sealed class MessageWorker
+    {
+        public WeighingMainForm Owner;
+
+        public string Message;
+
+        internal void Announce()
+        {
+            Owner.Speak(Message);
+        }
+    }
 }

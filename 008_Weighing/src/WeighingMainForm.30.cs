@@ -1038,4 +1038,17 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 		};
 		thread.Start();
 	}
+
+    private sealed class ControlRemover2
+    {
+        public WeighingMainForm Owner;
+
+        public Control TargetControl;
+
+        internal void RemoveControl()
+        {
+            Owner.contentPanel.Controls.Remove(TargetControl);
+            TargetControl.Dispose();
+        }
+    }
 }

@@ -328,4 +328,19 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		}
 	}
 	#endregion
+
+    private delegate void NoArgHandler();
+
+    /// <summary>Loads the page of the record grid that ChangePage picked, on a worker thread.</summary>
+    private sealed class MessageWriter
+    {
+        public WeighingMainForm Owner;
+
+        public string log;
+
+        internal void FlushMessage()
+        {
+            Owner.LoadMainGrid(log);
+        }
+    }
 }

@@ -55,7 +55,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
     /// </summary>
     private void LaunchNetPortTask(string fieldName)
     {
-        NetPortContext xcontext = new NetPortContext() { Owner = this };
+        BackgroundContext xcontext = new BackgroundContext() { Owner = this };
         string xsql = StringResources.gwx(1031793016);
         xcontext.Table = NetPortBLL.Instance.GetDataTable(xsql);
         xcontext.FieldName = fieldName + StringResources.gwx(1031578727);
@@ -967,5 +967,26 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 break;
         }
         TriggerNetPortCapture(xchannel);
+    }
+
+    /// <summary>
+    /// Takes the snapshots of the cameras in Table on a worker thread, named after FieldName; Flag
+    /// picks the alternate snapshot folder.
+    /// </summary>
+    private sealed class BackgroundContext
+    {
+        public WeighingMainForm Owner;
+
+        public bool Flag;
+
+        public DataTable Table;
+
+        public string FieldName;
+
+        internal void RefreshTable()
+        {
+            // Quality 0 is the camera SDK's best JPEG quality.
+            Owner.ProcessCaptureRecords(Table, FieldName, 0, Flag);
+        }
     }
 }

@@ -640,6 +640,14 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
         public DataTable Table;
 
         public WeighingMainForm Owner;
+
+        /// <summary>Prints the record in Table, as PrintJob prints a saved one.</summary>
+        internal void ljc()
+        {
+            DataSet data = new DataSet();
+            data.Tables.Add(Table);
+            Owner.PrintDirectionally(data, Owner.activeBridge);
+        }
     }
 
     private sealed class CheckedSetter
