@@ -311,5 +311,26 @@ namespace Weighing
                 File.Delete(filename);
             }
         }
+
+        /// <summary>
+        /// Stores the image, re-encoded as JPEG, as gzip-compressed Base64 text in a "kd" file
+        /// named after filename. No file is deleted.
+        /// </summary>
+        public static void ImageToBase64(string filename, System.Drawing.Image image)
+        {
+            string base64Str;
+            using (MemoryStream srcStream = new MemoryStream())
+            {
+                image.Save(srcStream, System.Drawing.Imaging.ImageFormat.Jpeg);
+                base64Str = Convert.ToBase64String(srcStream.ToArray());
+            }
+            string fileTo = Path.ChangeExtension(filename, "kd");
+            using (FileStream toFs = new FileStream(fileTo, FileMode.Create, FileAccess.Write))
+            using (GZipStream kds = new GZipStream(toFs, CompressionMode.Compress))
+            using (StreamWriter writer = new StreamWriter(kds))
+            {
+                writer.Write(base64Str);
+            }
+        }
     }
 }
