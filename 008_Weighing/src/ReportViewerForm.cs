@@ -37,7 +37,7 @@ public sealed partial class ReportViewerForm : Form
         /*Toolbar override*/
         LocalizationHelper.AddToolButton(preview.ToolBar, ToolBar_Click);
         /*When opening*/
-        this.Name.Translate(this, true);
+        MultiLanguage.Translate(this.Name, this, true);
         /*EscapeQuit*/
         this.EscapeToQuit();
         CopyIfNotExist();
@@ -120,7 +120,7 @@ public sealed partial class ReportViewerForm : Form
 
     private void ReportViewerForm_Load(object sender, EventArgs e)
     {
-        this.Name.Translate(this, true);
+        MultiLanguage.Translate(this.Name, this, true);
     }
 
     private void ReportViewerForm_FormClosed(object sender, FormClosedEventArgs e)
@@ -134,7 +134,7 @@ public sealed partial class ReportViewerForm : Form
     private void ReportTemplate_Changed(object sender, EventArgs e)
     {
         OptionsHelper.Options.ReportTemplate = cmb.Text;
-        OptionsHelper.SaveOption(nameof(OptionsHelper.Options.ReportTemplate));
+        OptionsHelper.Options.SaveOption(o => o.ReportTemplate);
     }
 
     /// <summary>
@@ -259,7 +259,7 @@ public sealed partial class ReportViewerForm : Form
                 //代码翻译转换
                 for (int i = 0; i < dataSource.Rows.Count; i++)
                 {
-                    dataSource.Rows[i]["MEMO1"] = (dataSource.Rows[i]["MEMO1"].ToString()).Translate();
+                    dataSource.Rows[i]["MEMO1"] = MultiLanguage.Translate(dataSource.Rows[i]["MEMO1"].ToString());
                 }
             }
 
@@ -393,7 +393,7 @@ public sealed partial class ReportViewerForm : Form
         Dictionary<string, string> extDict =
         FileHelper.GetFiles(_reportDir, "*.rpx", SearchOption.TopDirectoryOnly).ToDictionary(
             item => item,
-            item => item.Translate());
+            item => MultiLanguage.Translate(item));
         cmb.SetDataSouce(extDict);
 
         cmb.Text = OptionsHelper.Options.ReportTemplate;

@@ -24,5 +24,14 @@ namespace Weighing
         public static DateTime ExpireDate { get; set; }
 
         public static Icon AppIcon { get; set; }
+
+        /// <summary>The ini file the forms keep their choices in (the one SydaDor.Common.GlobalVars names).</summary>
+        public static string IniFilePath => SydaDor.Common.GlobalVars.IniFilePath;
+
+        /// <summary>Folder of the statistical report templates (*.rpx); its path is a hidden string.</summary>
+        public static string StatisticalReportDir { get; } = Weighing.Comm.Extensions.JoinStr();
+
+        /// <summary>Folder of the detail report templates (*.rpx); its path is a hidden string.</summary>
+        public static string DetailReportDir { get; } = Weighing.Comm.Extensions.JoinStr();
     }
 }
