@@ -27,6 +27,11 @@ namespace Weighing
         PresetInfo19,
         PresetInfo20,
         PresetInfo21,
-        GoodPresetInfo
+        GoodPresetInfo,
+        GateVehicle,
+        DataRelation,
+        DriverInfo,
+        CardBinding,
+        KeyMapping
     }
 }
