@@ -151,8 +151,8 @@ public sealed class MainForm3 : Form
     }
     private void InitGrid(DataGridView a)
     {
-        a.ShowRowNumberInHeader();
-        a.SetManualScrollMode();
+        DataGridViewExt.ShowRowNumberInHeader(a);
+        DataGridViewExt.SetManualScrollMode(a);
 
         a.AllowUserToAddRows = false;
         a.AllowUserToDeleteRows = false;
@@ -190,7 +190,7 @@ public sealed class MainForm3 : Form
     {
         _reader?.Close();
         _reader = RFIDReaderHelper.LoadCardWriter();
-        _reader.CardIDRead += Reader_CardIDRead;
+        _reader.CardIDReceived += (sender, e) => Reader_CardIDRead(sender, e.CardID);
         _reader.Run();
     }
     /// <summary>

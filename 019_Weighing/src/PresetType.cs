@@ -32,6 +32,8 @@ namespace Weighing
         DataRelation,
         DriverInfo,
         CardBinding,
-        KeyMapping
+        KeyMapping,
+        HZXX,
+        OutFactory
     }
 }
