@@ -51,8 +51,8 @@ public sealed class InstrumentMonitor : IService
 	{
 		LogHelper.Trace(StringResources.gwx(1031705448));
 		this.instrumentUtil = new BRIDATIXInstrumentUtil();
-		this.instrumentUtil.Ip = this.options.SocketIp;
-		this.instrumentUtil.Port = this.options.SocketPort;
+		this.instrumentUtil.Ip = this.options.SensorUploadIP;
+		this.instrumentUtil.Port = this.options.SensorUploadPort;
 		this.instrumentUtil.Open();
 		// Handlers are attached only after Open, so a message raised during Open itself is not
 		// seen here.
@@ -90,7 +90,7 @@ public sealed class InstrumentMonitor : IService
 		if (this.lastNetWeight != weighBridge.NetWeight)
 		{
 			this.lastNetWeight = weighBridge.NetWeight;
-			ScaleStatus<string, string, string, string, string, string, string, string, List<SensorModel>> arg = new ScaleStatus<string, string, string, string, string, string, string, string, List<SensorModel>>(weighBridge.SensorStatus, weighBridge.LockStatus, weighBridge.SealStatus, weighBridge.OverloadStatus, weighBridge.SteadyStatus, weighBridge.ZeroStatus, weighBridge.NetWeight, weighBridge.RtcClock, weighBridge.Sensors);
+			var arg = new { weighBridge.SensorStatus, weighBridge.LockStatus, weighBridge.SealStatus, weighBridge.OverloadStatus, weighBridge.SteadyStatus, weighBridge.ZeroStatus, weighBridge.NetWeight, weighBridge.RtcClock, weighBridge.Sensors };
 			// Topic is a prefix plus station id plus lane number plus a suffix; the full reading
 			// and the status tuple go to two sibling topics.
 			MqttBuilder.Instance.Publish(StringResources.gwx(1031705410) + this.options.stationid + this.options.LaneNum + StringResources.gwx(1031705406), Json.ToJson(weighBridge));
