@@ -34,6 +34,9 @@ namespace Weighing
         CardBinding,
         KeyMapping,
         HZXX,
-        OutFactory
+        OutFactory,
+        站场参数,
+        HpType,
+        载货清单品种
     }
 }

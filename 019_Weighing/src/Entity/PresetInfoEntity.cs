@@ -286,5 +286,17 @@ namespace Weighing.Entity
             get { return field30; }
             set { field30 = value; }
         }
+
+        //varchar(50);null; name of the preset (the PresetInfo table of other versions)
+        public string PresetName { get; set; }
+
+        //varchar(50);null; code of the preset's group (the PresetInfo table of other versions)
+        public string PresetCode { get; set; }
+
+        //varchar(50);null; code of the preset within its group (the PresetInfo table of other versions)
+        public string Code { get; set; }
+
+        //varchar(50);null; in use ("1") or not (the PresetInfo table of other versions)
+        public string IsUse { get; set; }
     }
 }
