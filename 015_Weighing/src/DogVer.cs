@@ -51,35 +51,35 @@ namespace Weighing
             switch (dogInfo.Customer)
             {
                 case "00":
-                    dogInfo.dogVerType = dogVerType = DogVerType.标准版;
+                    dogInfo.dogVerType = dogVerType = DogVerType.Standard;
                     dogInfo.DogVerName = "标准版";
                     dogInfo.IsOutSide = false;
                     dogInfo.AddLangVer(LanguageVer.自定义);
-                    ver = new StandardVer(DogVerType.标准版);
+                    ver = new StandardVer(DogVerType.Standard);
                     LogHelper.Trace("创建标准版");
                     break;
                 case "01":
-                    dogInfo.dogVerType = dogVerType = DogVerType.进出车辆已定;
+                    dogInfo.dogVerType = dogVerType = DogVerType.Auto;
                     dogInfo.DogVerName = "进出车辆已定";
                     dogInfo.IsOutSide = false;
                     dogInfo.AddLangVer(LanguageVer.自定义);
-                    ver = new AutoVer(DogVerType.进出车辆已定);
+                    ver = new AutoVer(DogVerType.Auto);
                     LogHelper.Trace("创建进出车辆已定");
                     break;
                 case "02":
-                    dogInfo.dogVerType = dogVerType = DogVerType.超限超载版;
+                    dogInfo.dogVerType = dogVerType = DogVerType.Overload;
                     dogInfo.DogVerName = "超限超载版";
                     dogInfo.IsOutSide = false;
                     dogInfo.AddLangVer(LanguageVer.中文);
-                    ver = new OverloadVer(DogVerType.超限超载版);
+                    ver = new OverloadVer(DogVerType.Overload);
                     LogHelper.Trace("创建超限超载版");
                     break;
                 case "03":
-                    dogInfo.dogVerType = dogVerType = DogVerType.刷卡无人值守版;
+                    dogInfo.dogVerType = dogVerType = DogVerType.Card;
                     dogInfo.DogVerName = "刷卡无人值守版";
                     dogInfo.IsOutSide = false;
                     dogInfo.AddLangVer(LanguageVer.自定义);
-                    ver = new CardVer(DogVerType.刷卡无人值守版);
+                    ver = new CardVer(DogVerType.Card);
                     LogHelper.Trace("创建刷卡无人值守版");
                     break;
                 case "zl":
@@ -102,28 +102,28 @@ namespace Weighing
                     // An unlisted customer code runs as an "outside" licence. Its edition comes
                     // from OutSizeDogVerType, and only when IsOutSideAuto is set; anything else
                     // falls back to the standard edition.
-                    if (dogInfo.IsOutSideAuto && dogInfo.OutSizeDogVerType == DogVerType.进出车辆已定)
+                    if (dogInfo.IsOutSideAuto && dogInfo.OutSizeDogVerType == DogVerType.Auto)
                     {
-                        dogInfo.dogVerType = dogVerType = DogVerType.进出车辆已定;
+                        dogInfo.dogVerType = dogVerType = DogVerType.Auto;
                         dogInfo.DogVerName = "进出车辆已定";
                         dogInfo.AddLangVer(LanguageVer.中文);
-                        ver = new AutoVer(DogVerType.进出车辆已定);
+                        ver = new AutoVer(DogVerType.Auto);
                         LogHelper.Trace("创建锁外进出车辆已定");
                     }
-                    else if (dogInfo.IsOutSideAuto && dogInfo.OutSizeDogVerType == DogVerType.超限超载版)
+                    else if (dogInfo.IsOutSideAuto && dogInfo.OutSizeDogVerType == DogVerType.Overload)
                     {
-                        dogInfo.dogVerType = dogVerType = DogVerType.超限超载版;
+                        dogInfo.dogVerType = dogVerType = DogVerType.Overload;
                         dogInfo.DogVerName = "超限超载版";
                         dogInfo.AddLangVer(LanguageVer.中文);
-                        ver = new OverloadVer(DogVerType.超限超载版);
+                        ver = new OverloadVer(DogVerType.Overload);
                         LogHelper.Trace("创建锁外超限超载版");
                     }
                     else
                     {
-                        dogInfo.dogVerType = dogVerType = DogVerType.标准版;
+                        dogInfo.dogVerType = dogVerType = DogVerType.Standard;
                         dogInfo.DogVerName = "标准版";
                         dogInfo.AddLangVer(LanguageVer.中文);
-                        ver = new StandardVer(DogVerType.标准版);
+                        ver = new StandardVer(DogVerType.Standard);
                         LogHelper.Trace("创建标准版");
                     }
                     // Reads the language list from the licence on UserLoginManager.CurrentDogInfo,
@@ -414,20 +414,20 @@ namespace Weighing
             //自动版需要初始化称重模式 方便查看实时数据
             switch (dogVerType)
             {
-                case DogVerType.标准版:
+                case DogVerType.Standard:
                     options.AutoMode = 1;
                     break;
-                case DogVerType.进出车辆已定:
+                case DogVerType.Auto:
                     options.AutoMode = 2;
                     break;
 
-                case DogVerType.刷卡无人值守版:
+                case DogVerType.Card:
                     options.AutoMode = 2;
                     // Runs the stored procedure sp_CommPort_Init for port id 1, which this edition
                     // uses for its card reader.
                     InitCommPort(1);//刷卡无人值守--连接读卡器
                     break;
-                case DogVerType.超限超载版:
+                case DogVerType.Overload:
                     options.AutoMode = 2;
                     options.Weighingmode = 3;
                     PresetInfoBLL presetInfoBLL = new PresetInfoBLL(PresetType.限重报警);

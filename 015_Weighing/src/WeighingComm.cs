@@ -114,4 +114,63 @@ namespace WeighingComm
             }
         }
     }
+
+    /// <summary>
+    /// The parts of a weighing protocol frame that a field definition belongs to.
+    /// </summary>
+    public enum ProtocolPartEnum
+    {
+        Common
+    }
+
+    /// <summary>
+    /// The value type of a protocol field.
+    /// </summary>
+    public enum FieldValueType
+    {
+        String
+    }
+
+    /// <summary>
+    /// One field of a protocol part: its part, its letter code, its value type, its length and
+    /// decimal places, and its name (OverloadVer's 'C' 超重标志).
+    /// </summary>
+    public class PartDefinition
+    {
+        public PartDefinition(ProtocolPartEnum part, char code, FieldValueType valueType, int length, int decimals, string name)
+        {
+            Part = part;
+            Code = code;
+            ValueType = valueType;
+            Length = length;
+            Decimals = decimals;
+            Name = name;
+        }
+
+        public ProtocolPartEnum Part { get; }
+        public char Code { get; }
+        public FieldValueType ValueType { get; }
+        public int Length { get; }
+        public int Decimals { get; }
+        public string Name { get; }
+    }
+
+    /// <summary>
+    /// A record-list field of an edition: whether the list filters by it, and its positions in the
+    /// list and in the ticket.
+    /// </summary>
+    public class ShowItemDefEntity
+    {
+        public bool FilterBy { get; set; }
+        public int Listindex { get; set; }
+        public int SterilIndex { get; set; }
+    }
+
+    /// <summary>
+    /// The user-facing log (NLog target named UserLog).
+    /// </summary>
+    public static class UserLog
+    {
+        public static readonly NLog.Logger Instance = NLog.LogManager.GetLogger("UserLog");
+    }
 }

@@ -27,6 +27,7 @@ namespace Weighing
         PresetInfo19,
         PresetInfo20,
         PresetInfo21,
-        GoodPresetInfo
+        GoodPresetInfo,
+        限重报警
     }
 }

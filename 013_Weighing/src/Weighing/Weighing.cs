@@ -163,7 +163,9 @@ namespace Weighing
 		// Token: 0x0400007E RID: 126
 		Card,
 		// Token: 0x0400007F RID: 127
-		Query
+		Query,
+		中粮定制2023,
+		DogVerTypeLpr
 	}
 
 	/// <summary>

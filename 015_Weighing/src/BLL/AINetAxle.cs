@@ -14,6 +14,9 @@ namespace Weighing.BLL
     public class AINetAxle:PortDevice
     {
         private readonly object obj = new object();
+        private static readonly string DEVICEID_RECVICE_BOARD1 = global::Weighing.Comm.Extensions.JoinStr();
+        private static readonly string DEVICEID_RECVICE_BOARD2 = global::Weighing.Comm.Extensions.JoinStr();
+        private static readonly string PORTMODEL_SERVER = global::Weighing.Comm.Extensions.JoinStr();
         private DateTime heartTime;
         private System.Timers.Timer timer;
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using WeighingComm;
 
 namespace Weighing.BLL
@@ -8,6 +9,11 @@ namespace Weighing.BLL
     /// </summary>
     public class OverloadVer : StandardVer
     {
+        private Dictionary<ProtocolPartEnum, PartDefinition> fieldDefinition = new Dictionary<ProtocolPartEnum, PartDefinition>();
+        private List<ShowItemDefEntity> showFields = new List<ShowItemDefEntity>();
+
+        public OverloadVer(DogVerType dogVerType) : base(dogVerType) { }
+
         /// <summary>
         /// 添加字段定义
         /// </summary>

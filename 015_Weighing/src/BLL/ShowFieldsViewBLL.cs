@@ -434,7 +434,7 @@ namespace Weighing.BLL
         /// </summary>
         public void UpdateDefaultShowFieldList()
         {
-            var writed_fields = weight_informationBLL.Instance.GetFields();
+            var writed_fields = weight_informationBLL.Instance.GetFields(weight_informationBLL.Instance.TableName);
             // The base table is reconciled with the record field list. Names are compared
             // case-insensitively so that a change in case alone does not cause a delete followed
             // by an insert.
@@ -464,7 +464,7 @@ namespace Weighing.BLL
         {
             // GetFields comes from the weight_informationBLL cache, so that cache must already
             // reflect current fields, or valid rows may be deleted here.
-            var db_fields = weight_informationBLL.Instance.GetFields();// 注意此时，采用的是 weight_informationBLL.arrFieldBaseList的缓存方式（缓存方式获取性能优于db方式），所以weight_informationBLL.arrFieldBaseList 要与db_fields 同步
+            var db_fields = weight_informationBLL.Instance.GetFields(weight_informationBLL.Instance.TableName);// 注意此时，采用的是 weight_informationBLL.arrFieldBaseList的缓存方式（缓存方式获取性能优于db方式），所以weight_informationBLL.arrFieldBaseList 要与db_fields 同步
             string sql = $"Select Distinct V_PoundType From {strfv_tablename_ext}";
             var dt = db.GetDataTable(sql);
             //遍历所有 个人显示类型
@@ -592,7 +592,7 @@ namespace Weighing.BLL
                     {
                         // Fallback when no field is marked used: only the key, weight id and pound
                         // type are shown.
-                        arrFieldBaseList = new string[] { nameof(weight_informationEntity.PrimaryKey), nameof(weight_informationEntity.WeightID), nameof(weight_informationEntity.PoundType) };
+                        arrFieldBaseList = new string[] { nameof(weight_informationEntity.id), nameof(weight_informationEntity.serial_number), nameof(weight_informationEntity.pound_type) };
 
                         var sql = $"Select C_DataItem From {strfv_tablename_base}  Where N_UseFlag=1";
                         if (pt != PoundTypes.未知)
@@ -605,8 +605,8 @@ namespace Weighing.BLL
                         if (dt != null && dt.Rows.Count > 0)
                         {
                             List<string> fields = dt.AsEnumerable().Select(dr => dr.Field<string>("C_DataItem")).ToList();
-                            if (!fields.Contains(nameof(weight_informationEntity.PrimaryKey)))
-                                fields.Insert(0, nameof(weight_informationEntity.PrimaryKey));
+                            if (!fields.Contains(nameof(weight_informationEntity.id)))
+                                fields.Insert(0, nameof(weight_informationEntity.id));
 
                             arrFieldBaseList = fields.ToArray();
                         }

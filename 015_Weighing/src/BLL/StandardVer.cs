@@ -20,8 +20,8 @@ namespace Weighing.BLL
         private DogVerType _dogVerType;//DogVerType 的详细信息
         private List<string> _weighingButtonList;//称重页面按钮
         private List<string> _manageButtonList;//管理界面按钮
-        private List<FieldDefinitionEntity> fieldDefinitionList;//参数配置
-        private List<ShowFieldsViewEntity> showFieldsViewList;//界面字段
+        private List<FieldDefinitionEntity> fieldDefinitionList = new List<FieldDefinitionEntity>();//参数配置
+        private List<ShowFieldsViewEntity> showFieldsViewList = new List<ShowFieldsViewEntity>();//界面字段
 
         /// <summary>
         /// The two virtual hooks run during construction, before any derived constructor body, so

@@ -151,6 +151,20 @@ namespace Weighing.Entity
         /// </summary>
         [ColumnAttribute("DropdownDeduplication")]
         public bool DropdownDeduplication { get; set; }
+        [ColumnAttribute("Description")]
+        public string Description { get; set; }
+        [ColumnAttribute("Category")]
+        public string Category { get; set; }
+        [ColumnAttribute("Section")]
+        public string Section { get; set; }
+        [ColumnAttribute("Label")]
+        public string Label { get; set; }
+        [ColumnAttribute("Remark")]
+        public string Remark { get; set; }
+        [ColumnAttribute("ControlType")]
+        public string ControlType { get; set; }
+        [ColumnAttribute("ValueArea")]
+        public string ValueArea { get; set; }
         /// <summary>
         /// Intentionally sets no key on create, unlike entities that generate their own ID.
         /// </summary>

@@ -22,6 +22,8 @@ namespace Weighing.Entity
         public string App { get; set; } = "Button";
         [ColumnAttribute("ButtonName")]
         public string ButtonName { get; set; }
+        [ColumnAttribute("Icon")]
+        public string Icon { get; set; }
         [ColumnAttribute("Updator")]
         public string Updator { get; set; }
         [ColumnAttribute("UpdateTime")]

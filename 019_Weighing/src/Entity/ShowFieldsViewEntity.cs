@@ -85,6 +85,21 @@ namespace Weighing.Entity
             }
         }
 
+        [ColumnAttribute("PrimaryKey")]
+        public int PrimaryKey { get; set; }
+
+        [ColumnAttribute("C_DataItem")]
+        public string C_DataItem { get; set; }
+
+        [ColumnAttribute("N_UseFlag")]
+        public int UseFlag { get; set; }
+
+        [ColumnAttribute("N_Inch")]
+        public int Inch { get; set; }
+
+        [ColumnAttribute("CurrentPoundType")]
+        public string CurrentPoundType { get; set; }
+
         /// <summary>
         /// The key is FieldsName with AutoIncrement false, so the caller must set it; Create does
         /// not generate one.
