@@ -61,6 +61,11 @@ namespace Weighing
         public string Description { get; set; }
 
         /// <summary>
+        /// 所在表名
+        /// </summary>
+        public string TableName { get; set; }
+
+        /// <summary>
         /// 对应的实体属性 (set by PocoData)
         /// </summary>
         public PropertyInfo PropertyInfo { get; set; }

@@ -21,9 +21,19 @@ namespace Weighing
         public bool IsConfig { get; set; }
 
         /// <summary>
+        /// 开发商
+        /// </summary>
+        public string DevCoName { get; set; }
+
+        /// <summary>
+        /// 云部署的公司才建
+        /// </summary>
+        public bool Limited { get; set; }
+
+        /// <summary>
         /// 数据表名称
         /// </summary>
-        public string TableName { get; set; }
+        public new string TableName { get; set; }
 
         /// <summary>
         /// 版本

@@ -1,12 +1,31 @@
+using System.Collections.Generic;
 using System.Configuration;
+using System.Linq;
 
 namespace Weighing
 {
     /// <summary>
     /// 读取程序配置文件（appSettings）；没有该键时为 null
     /// </summary>
-    public static class ConfigHelper
+    public class ConfigHelper
     {
+        public static readonly ConfigHelper Instance = new ConfigHelper();
+
+        /// <summary>
+        /// 字段目录表名（appSettings 的 tablesName）
+        /// </summary>
+        public string tablesName => GetAppConfig("tablesName");
+
+        /// <summary>
+        /// 程序要求的数据库版本（appSettings 的 DatabaseVer）
+        /// </summary>
+        public string DatabaseVer => GetAppConfig("DatabaseVer");
+
+        /// <summary>
+        /// 全部 appSettings 键值
+        /// </summary>
+        public Dictionary<string, string> getConfig => ConfigurationManager.AppSettings.AllKeys.ToDictionary(k => k, k => ConfigurationManager.AppSettings[k]);
+
         public static string GetAppConfig(string key)
         {
             return ConfigurationManager.AppSettings[key];

@@ -225,6 +225,7 @@ namespace Weighing
     private bool _showThisStationDataOnly;
 
     private string _appVersion;
+    private string _databaseVer;
 
     private bool _chargeByNetWeight;
 
@@ -2781,6 +2782,20 @@ namespace Weighing
       set
       {
         _appVersion = value;
+      }
+    }
+
+    [Option("DatabaseVer")]
+    public string DatabaseVer
+    {
+      get
+      {
+        return _databaseVer;
+      }
+
+      set
+      {
+        _databaseVer = value;
       }
     }
 

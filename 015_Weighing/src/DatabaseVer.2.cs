@@ -427,7 +427,7 @@ namespace Weighing
             var column2 = new ColumnInfo { ColumnName = bf.afp(1907857467), ColumnType = ColumnType.String, Length = 100, NotNull = false };
             // This runs unconditionally on each startup, outside the version tracking used for
             // AddColumn.
-            dataContext.AlterColumn(bf.afp(1907857493), column2);
+            weightInfo.AlterColumn(bf.afp(1907857493), column2);
             tableList2.Add(new TableStruct { TableName = bf.afp(1907855910), VerDate = new DateTime(2022, 8, 29), ColumnName = bf.afp(1907857479), ColumnType = ColumnType.Decimal, Length = 18, Precision = 3, NotNull = false });
 
 
@@ -468,7 +468,7 @@ namespace Weighing
                 ColumnType = ColumnType.Int
             }));
             // This is read before the update that stores the config version further down, so it
-            // still holds the previous run's version when configContext.AddColumn uses it.
+            // still holds the previous run's version when SysInfo.AddColumn uses it.
             var sysVer = SystemSettingsBLL.Instance.GetLocalVer(bf.afp(1907877353));
             var vers = weight_informationBLL.Instance.GetLocalVer(bf.afp(1907877124));
             // This sort is required because entries are appended in no date order; for example,
@@ -477,7 +477,7 @@ namespace Weighing
             tableList2 = tableList2.OrderBy(v => v.VerDate).ToList();
             // The stored data-database version, read just before this call, goes in with the
             // sorted list so AddColumn can compare each entry's VerDate against it.
-            dataContext.AddColumn(tableList2, vers);
+            weightInfo.AddColumn(tableList2, vers);
             // Stores the newest VerDate in the list, not today's date. Max throws on an empty
             // sequence, but this list is never empty here because many entries are added
             // unconditionally above.
@@ -495,9 +495,9 @@ namespace Weighing
                     // This checks first so the primary-key and auto-increment change is applied
                     // only to tables that do not have it yet. The call would otherwise run on
                     // every table each time the step is entered.
-                    if (!dataContext.ExistIdentity(tableName, bf.afp(1907810543)))
+                    if (!weightInfo.ExistIdentity(tableName, bf.afp(1907810543)))
                     {
-                        dataContext.AlterColumn(tableName, new ColumnInfo
+                        weightInfo.AlterColumn(tableName, new ColumnInfo
                         {
                             ColumnName = bf.afp(1907810543),
                             ColumnType = ColumnType.Int,
@@ -513,7 +513,7 @@ namespace Weighing
             // The same date-ordering rule applies to the config database list before its columns
             // are added.
             tableList = tableList.OrderBy(v => v.VerDate).ToList();
-            configContext.AddColumn(tableList, sysVer);
+            SysInfo.AddColumn(tableList, sysVer);
             // Records the newest config entry date. The 30 entries built from the stored version
             // are not in this list, so they do not affect this value.
             SystemSettingsBLL.Instance.UpdateDbVer(bf.afp(1907877353), tableList.Max(v => v.VerDate).ToShortDateString());

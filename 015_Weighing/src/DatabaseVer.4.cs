@@ -12,7 +12,7 @@ namespace Weighing
         /// <summary>
         /// The execution-point attribute marks this method for the MrAdvice aspect weaving used
         /// elsewhere in the program. It runs once at startup and builds every table the business
-        /// layer reads, in two stores: mainDb and dataDb.
+        /// layer reads, in two stores: SysInfo and weightInfo.
         /// </summary>
         [ExecutionPoint]
         private void CreateTables()
@@ -35,7 +35,7 @@ namespace Weighing
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907778070), ColumnType = ColumnType.Varchar, Length = 100, Description = StringPool.Get(1907876819) });
             // Columns are created in list order. Code that reads columns by position depends on
             // this order, so add new columns at the end.
-            mainDb.CreateTable(StringPool.Get(1907876800), columns);
+            SysInfo.CreateTable(StringPool.Get(1907876800), columns);
 
             // Starts a fresh list for the next table. Reusing the previous list here would carry
             // its five columns into this table.
@@ -45,7 +45,7 @@ namespace Weighing
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907877651), ColumnType = ColumnType.Varchar, Length = 100, Description = StringPool.Get(1907856967) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907778070), ColumnType = ColumnType.Varchar, Length = 100, Description = StringPool.Get(1907876819) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907876631), ColumnType = ColumnType.Varchar, Length = 100, Description = StringPool.Get(1907876612) });
-            mainDb.CreateTable(StringPool.Get(1907876661), columns);
+            SysInfo.CreateTable(StringPool.Get(1907876661), columns);
 
             columns = new List<ColumnInfo>();
             // Integer key that the database numbers itself. Inserts into this table must leave
@@ -62,7 +62,7 @@ namespace Weighing
             // the row is text up to 50 characters.
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907876595), ColumnType = ColumnType.Int, Description = StringPool.Get(1907876577) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907778070), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907876819) });
-            mainDb.CreateTable(StringPool.Get(1907855440), columns);
+            SysInfo.CreateTable(StringPool.Get(1907855440), columns);
 
             columns = new List<ColumnInfo>();
             // This table uses a different pooled key name from the common one, so joins against it
@@ -85,7 +85,7 @@ namespace Weighing
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907876208), ColumnType = ColumnType.Varchar, Length = 400, Description = StringPool.Get(1907876204) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907875999), ColumnType = ColumnType.Varchar, Length = 200, Description = StringPool.Get(1907875977) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907876024), ColumnType = ColumnType.Varchar, Length = 4000, Description = StringPool.Get(1907876052) });
-            mainDb.CreateTable(StringPool.Get(1907856672), columns);
+            SysInfo.CreateTable(StringPool.Get(1907856672), columns);
 
             columns = new List<ColumnInfo>();
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907876586), ColumnType = ColumnType.Varchar, Length = 50, IsPk = true, AutoIncrement = false, Description = StringPool.Get(1907876758) });
@@ -110,14 +110,14 @@ namespace Weighing
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907879674), ColumnType = ColumnType.Varchar, Length = 100, Description = StringPool.Get(1907879659) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907879454), ColumnType = ColumnType.Varchar, Length = 100, Description = StringPool.Get(1907879436) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907879485), ColumnType = ColumnType.Varchar, Length = 500, Description = StringPool.Get(1907879469) });
-            // AppendCommonColumns returns the list that gets created, so its result must be
+            // AddColumnInfo returns the list that gets created, so its result must be
             // assigned back. Dropping the assignment would create the table without whatever
             // columns it adds. It is called only after the table's own columns, so the shared
             // columns always come last.
-            columns = this.AppendCommonColumns(columns);
-            mainDb.CreateTable(StringPool.Get(1907879506), columns);
+            columns = this.AddColumnInfo(columns);
+            SysInfo.CreateTable(StringPool.Get(1907879506), columns);
 
-            // Builds twenty tables in dataDb with the same shape. The pooled format string
+            // Builds twenty tables in weightInfo with the same shape. The pooled format string
             // receives the table number, giving one name per value 1 through 20.
             for (int table = 1; table <= 20; table++)
             {
@@ -142,26 +142,26 @@ namespace Weighing
                 }
                 // Table names come from one format string, so renumbering the loop bounds changes
                 // which table names exist.
-                dataDb.CreateTable(string.Format(StringPool.Get(1907857071), table), columns);
+                weightInfo.CreateTable(string.Format(StringPool.Get(1907857071), table), columns);
             }
 
-            // From here on, tables go to dataDb instead of mainDb. Callers must look in the
+            // From here on, tables go to weightInfo instead of SysInfo. Callers must look in the
             // matching store.
             columns = new List<ColumnInfo>();
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907777648), ColumnType = ColumnType.Varchar, Length = 50, IsPk = true, AutoIncrement = false, Description = StringPool.Get(1907876758) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907879538), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907879533) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907879314), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907879296) });
             // Tables 110–138 share their last two columns with the same pooled names. The shared
-            // description id here is also used in mainDb tables above.
+            // description id here is also used in SysInfo tables above.
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907879351), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907876819) });
-            dataDb.CreateTable(StringPool.Get(1907879334), columns);
+            weightInfo.CreateTable(StringPool.Get(1907879334), columns);
 
             columns = new List<ColumnInfo>();
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907777648), ColumnType = ColumnType.Varchar, Length = 50, IsPk = true, AutoIncrement = false, Description = StringPool.Get(1907876758) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907879389), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907879362) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907879314), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907879296) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907879351), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907876819) });
-            dataDb.CreateTable(StringPool.Get(1907879411), columns);
+            weightInfo.CreateTable(StringPool.Get(1907879411), columns);
 
             columns = new List<ColumnInfo>();
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907777648), ColumnType = ColumnType.Varchar, Length = 50, IsPk = true, AutoIncrement = false, Description = StringPool.Get(1907876758) });
@@ -169,7 +169,7 @@ namespace Weighing
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907879192), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907879177) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907879314), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907879296) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907879351), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907876819) });
-            dataDb.CreateTable(StringPool.Get(1907879230), columns);
+            weightInfo.CreateTable(StringPool.Get(1907879230), columns);
 
             columns = new List<ColumnInfo>();
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907777648), ColumnType = ColumnType.Varchar, Length = 50, IsPk = true, AutoIncrement = false, Description = StringPool.Get(1907876758) });
@@ -177,7 +177,7 @@ namespace Weighing
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907879209), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907879260) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907879314), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907879296) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907879351), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907876819) });
-            dataDb.CreateTable(StringPool.Get(1907879245), columns);
+            weightInfo.CreateTable(StringPool.Get(1907879245), columns);
 
             columns = new List<ColumnInfo>();
             // In this table each column's description uses the same pooled id as its name.
@@ -198,7 +198,7 @@ namespace Weighing
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907879282), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907879282) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907879264), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907879264) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907879062), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907879062) });
-            dataDb.CreateTable(StringPool.Get(1907815739), columns);
+            weightInfo.CreateTable(StringPool.Get(1907815739), columns);
 
             columns = new List<ColumnInfo>();
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907777648), ColumnType = ColumnType.Int, IsPk = true, AutoIncrement = true, Description = StringPool.Get(1907876758) });
@@ -215,7 +215,7 @@ namespace Weighing
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907879116), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907879116) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907879152), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907879152) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907879140), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907879140) });
-            dataDb.CreateTable(StringPool.Get(1907879144), columns);
+            weightInfo.CreateTable(StringPool.Get(1907879144), columns);
 
             columns = new List<ColumnInfo>();
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907777648), ColumnType = ColumnType.Int, IsPk = true, AutoIncrement = true, Description = StringPool.Get(1907876758) });
@@ -231,7 +231,7 @@ namespace Weighing
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907879128), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907879128) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907879116), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907879116) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907879152), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907879152) });
-            dataDb.CreateTable(StringPool.Get(1907858855), columns);
+            weightInfo.CreateTable(StringPool.Get(1907858855), columns);
 
             columns = new List<ColumnInfo>();
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907777648), ColumnType = ColumnType.Int, IsPk = true, AutoIncrement = true, Description = StringPool.Get(1907876758) });
@@ -245,7 +245,7 @@ namespace Weighing
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907878845), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907878829) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907878864), ColumnType = ColumnType.DateTime, Description = StringPool.Get(1907878851) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907878896), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907878883) });
-            dataDb.CreateTable(StringPool.Get(1907878678), columns);
+            weightInfo.CreateTable(StringPool.Get(1907878678), columns);
 
             columns = new List<ColumnInfo>();
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907777648), ColumnType = ColumnType.Int, IsPk = true, AutoIncrement = true, Description = StringPool.Get(1907876758) });
@@ -259,7 +259,7 @@ namespace Weighing
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907877651), ColumnType = ColumnType.Varchar, Length = 200, Description = StringPool.Get(1907856967) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907878864), ColumnType = ColumnType.DateTime, Description = StringPool.Get(1907878851) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907878896), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907878883) });
-            dataDb.CreateTable(StringPool.Get(1907878587), columns);
+            weightInfo.CreateTable(StringPool.Get(1907878587), columns);
 
             columns = new List<ColumnInfo>();
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907777648), ColumnType = ColumnType.Int, IsPk = true, AutoIncrement = true, Description = StringPool.Get(1907876758) });
@@ -271,7 +271,7 @@ namespace Weighing
             // Bit column for a yes/no value. No default is given, so rows that omit it rely on the
             // database's default behaviour for that column.
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907856109), ColumnType = ColumnType.Bit, Description = StringPool.Get(1907878652) });
-            dataDb.CreateTable(StringPool.Get(1907858743), columns);
+            weightInfo.CreateTable(StringPool.Get(1907858743), columns);
 
             columns = new List<ColumnInfo>();
             // This table's auto-numbered key uses a pooled name that the table at line 384 uses as
@@ -287,7 +287,7 @@ namespace Weighing
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907878511), ColumnType = ColumnType.Decimal, Length = 18, Precision = 6, Description = StringPool.Get(1907878290) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907878273), ColumnType = ColumnType.Decimal, Length = 18, Precision = 6, Description = StringPool.Get(1907878324) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907878331), ColumnType = ColumnType.Decimal, Length = 18, Precision = 6, Description = StringPool.Get(1907878318) });
-            dataDb.CreateTable(StringPool.Get(1907803194), columns);
+            weightInfo.CreateTable(StringPool.Get(1907803194), columns);
 
             columns = new List<ColumnInfo>();
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907777648), ColumnType = ColumnType.Int, IsPk = true, AutoIncrement = true, Description = StringPool.Get(1907876758) });
@@ -295,7 +295,7 @@ namespace Weighing
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907878365), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907878349) });
             // A bit flag. Elsewhere, similar flags at lines 304–306 are Int with a default of 0.
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907878384), ColumnType = ColumnType.Bit, Description = StringPool.Get(1907878375) });
-            dataDb.CreateTable(StringPool.Get(1907857619), columns);
+            weightInfo.CreateTable(StringPool.Get(1907857619), columns);
 
             columns = new List<ColumnInfo>();
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907777648), ColumnType = ColumnType.Varchar, IsPk = true, AutoIncrement = false, Description = StringPool.Get(1907876758) });
@@ -387,14 +387,14 @@ namespace Weighing
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907880609), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907880670) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907880649), ColumnType = ColumnType.Int, Description = StringPool.Get(1907880676) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907880471), ColumnType = ColumnType.Int, Description = StringPool.Get(1907880452) });
-            dataDb.CreateTable(StringPool.Get(1907880501), columns);
+            weightInfo.CreateTable(StringPool.Get(1907880501), columns);
 
             columns = new List<ColumnInfo>();
             // Two text columns with no key and no length given. Their size therefore comes from
             // whatever CreateTable uses when Length is unset.
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907880533), ColumnType = ColumnType.Varchar, Description = StringPool.Get(1907880517) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907857467), ColumnType = ColumnType.Varchar, Description = StringPool.Get(1907880526) });
-            dataDb.CreateTable(StringPool.Get(1907857493), columns);
+            weightInfo.CreateTable(StringPool.Get(1907857493), columns);
 
             columns = new List<ColumnInfo>();
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907777648), ColumnType = ColumnType.Varchar, Length = 50, IsPk = true, AutoIncrement = false, Description = StringPool.Get(1907876758) });
@@ -426,7 +426,7 @@ namespace Weighing
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907799684), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907880120) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907778279), ColumnType = ColumnType.Int, Description = StringPool.Get(1907880105) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907880158), ColumnType = ColumnType.Int, Description = StringPool.Get(1907880139) });
-            dataDb.CreateTable(StringPool.Get(1907857697), columns);
+            weightInfo.CreateTable(StringPool.Get(1907857697), columns);
 
             columns = new List<ColumnInfo>();
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907777648), ColumnType = ColumnType.Varchar, IsPk = true, AutoIncrement = false, Description = StringPool.Get(1907876758) });
@@ -443,7 +443,7 @@ namespace Weighing
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907880061), ColumnType = ColumnType.DateTime, Length = 75, Description = StringPool.Get(1907880035) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907883920), ColumnType = ColumnType.Varchar, Length = 75, Description = StringPool.Get(1907883904) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907857787), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907856967) });
-            dataDb.CreateTable(StringPool.Get(1907883959), columns);
+            weightInfo.CreateTable(StringPool.Get(1907883959), columns);
 
             columns = new List<ColumnInfo>();
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907876586), ColumnType = ColumnType.Varchar, Length = 50, IsPk = true, AutoIncrement = false, Description = StringPool.Get(1907876758) });
@@ -454,7 +454,7 @@ namespace Weighing
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907883869), ColumnType = ColumnType.Varchar, Length = 500, Description = StringPool.Get(1907883849) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907883902), ColumnType = ColumnType.DateTime, Description = StringPool.Get(1907880833) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907883883), ColumnType = ColumnType.DateTime, Description = StringPool.Get(1907881369) });
-            dataDb.CreateTable(StringPool.Get(1907883652), columns);
+            weightInfo.CreateTable(StringPool.Get(1907883652), columns);
 
             columns = new List<ColumnInfo>();
             // Auto-numbered integer key with its own pooled name, distinct from the common key
@@ -470,7 +470,7 @@ namespace Weighing
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907883767), ColumnType = ColumnType.DateTime, Description = StringPool.Get(1907883767) });
             // The default of 0 means a missing value reads as 0 rather than empty.
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907883748), ColumnType = ColumnType.Int, DefaultValue = 0, Description = StringPool.Get(1907883542) });
-            dataDb.CreateTable(StringPool.Get(1907883583), columns);
+            weightInfo.CreateTable(StringPool.Get(1907883583), columns);
 
             columns = new List<ColumnInfo>();
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907777648), ColumnType = ColumnType.Int, IsPk = true, AutoIncrement = true, Description = StringPool.Get(1907876758) });
@@ -494,7 +494,7 @@ namespace Weighing
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907883299), ColumnType = ColumnType.Varchar, Length = 25, Description = StringPool.Get(1907881592) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907879351), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907881369) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907877651), ColumnType = ColumnType.Varchar, Length = 150, Description = StringPool.Get(1907856967) });
-            dataDb.CreateTable(StringPool.Get(1907883356), columns);
+            weightInfo.CreateTable(StringPool.Get(1907883356), columns);
 
             columns = new List<ColumnInfo>();
             // Repeats the column layout of line 141, then extends it. The first fifteen text
@@ -534,7 +534,7 @@ namespace Weighing
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907883042), ColumnType = ColumnType.Bit, Length = 1, Description = StringPool.Get(1907883042) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907883089), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907883089) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907883076), ColumnType = ColumnType.DateTime, Description = StringPool.Get(1907883076) });
-            dataDb.CreateTable(StringPool.Get(1907883127), columns);
+            weightInfo.CreateTable(StringPool.Get(1907883127), columns);
 
             columns = new List<ColumnInfo>();
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907876586), ColumnType = ColumnType.Varchar, Length = 50, IsPk = true, AutoIncrement = false, Description = StringPool.Get(1907876758) });
@@ -544,10 +544,10 @@ namespace Weighing
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907882957), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907883004) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907882989), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907882780) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907882765), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907882815) });
-            // As at line 90, the list returned by AppendCommonColumns is what gets created, with
+            // As at line 90, the list returned by AddColumnInfo is what gets created, with
             // the shared columns placed after this table's own.
-            columns = this.AppendCommonColumns(columns);
-            dataDb.CreateTable(StringPool.Get(1907857514), columns);
+            columns = this.AddColumnInfo(columns);
+            weightInfo.CreateTable(StringPool.Get(1907857514), columns);
 
             columns = new List<ColumnInfo>();
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907876586), ColumnType = ColumnType.Varchar, Length = 50, IsPk = true, AutoIncrement = false, Description = StringPool.Get(1907876758) });
@@ -558,9 +558,9 @@ namespace Weighing
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907857148), ColumnType = ColumnType.Int, NotNull = false, DefaultValue = 99, Description = StringPool.Get(1907882827) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907882876), ColumnType = ColumnType.Int, NotNull = false, DefaultValue = 1, Description = StringPool.Get(1907882861) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907856982), ColumnType = ColumnType.Varchar, Length = 200, Description = StringPool.Get(1907856967) });
-            // This table goes back to mainDb even though it comes after the dataDb tables.
+            // This table goes back to SysInfo even though it comes after the weightInfo tables.
             // Placement in the method does not decide the store.
-            mainDb.CreateTable(StringPool.Get(1907882642), columns);
+            SysInfo.CreateTable(StringPool.Get(1907882642), columns);
 
             columns = new List<ColumnInfo>();
             // Another string-keyed table, using a different pooled key name. The caller supplies
@@ -578,7 +578,7 @@ namespace Weighing
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907882581), ColumnType = ColumnType.Varchar, Length = 200, Description = StringPool.Get(1907856967) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907882584), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907881592) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907792154), ColumnType = ColumnType.DateTime, Description = StringPool.Get(1907881369) });
-            dataDb.CreateTable(StringPool.Get(1907882574), columns);
+            weightInfo.CreateTable(StringPool.Get(1907882574), columns);
 
             columns = new List<ColumnInfo>();
             // This table shares its key name and several column definitions (lines 485–487) with
@@ -594,7 +594,7 @@ namespace Weighing
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907882581), ColumnType = ColumnType.Varchar, Length = 200, Description = StringPool.Get(1907856967) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907882584), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907881592) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907792154), ColumnType = ColumnType.DateTime, Description = StringPool.Get(1907881369) });
-            dataDb.CreateTable(StringPool.Get(1907882242), columns);
+            weightInfo.CreateTable(StringPool.Get(1907882242), columns);
         }
     }
 }

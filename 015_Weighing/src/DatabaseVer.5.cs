@@ -58,7 +58,7 @@ ALTER TABLE ext_temp       ALTER COLUMN  col_logtime_temp   RENAME TO col_logtim
 ";
 
                         // 开启备份则处理备份库的表日期类型
-                        if (ddz.IsBackupWeighingData)
+                        if (mOpt.IsBackupWeighingData)
                         {
                             // The backup database is handled before the main one, and only when
                             // weighing data backup is turned on.
@@ -114,7 +114,7 @@ ALTER TABLE [ext_temp]                  ALTER COLUMN [col_logtime]   nvarchar(30
 ";
 
                         // 开启备份则处理备份库的表日期类型
-                        if (ddz.IsBackupWeighingData)
+                        if (mOpt.IsBackupWeighingData)
                         {
                             weight_informationBLL.Instance.Execute(string.Format(sqlStr_UpdateTable, DbSyncBase.WeighingBackupName));
                         }
@@ -139,7 +139,7 @@ ALTER TABLE [ext_temp]                  ALTER COLUMN [col_logtime]   nvarchar(30
                         // Only one table name is used: the backup name replaces the main name
                         // whenever backup is enabled.
                         string tableName = DbSyncBase.WeighingName;
-                        if (ddz.IsBackupWeighingData)
+                        if (mOpt.IsBackupWeighingData)
                         {
                             tableName = DbSyncBase.WeighingBackupName;
                         }
@@ -199,9 +199,9 @@ ALTER TABLE [ext_temp]                  ALTER COLUMN [col_logtime]   nvarchar(30
             string sqlStr = string.Empty;
             try
             {
-                CreateDatabaseBase();
+                CreateTables();
                 CreateDefaultLanguage();
-                CreateMainDatabase();
+                UpgradeTables();
                 CreateDatabasePart0_9();
                 CreateDatabase_SecondVer();
                 weight_informationBLL.Instance.FixCharacterset();

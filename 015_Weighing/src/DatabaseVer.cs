@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Weighing.BLL;
 using Weighing.Entity;
 using WeighingComm;
@@ -18,6 +19,15 @@ namespace Weighing
         private List<TableStruct> newTableStructList = new List<TableStruct>();
 
         private List<TableStruct> existingTableStructList = new List<TableStruct>();
+
+        // 配置库（SysInfo）要添加的字段
+        private List<TableStruct> tableList = new List<TableStruct>();
+
+        // 数据库（weightInfo）要添加的字段
+        private List<TableStruct> tableList2 = new List<TableStruct>();
+
+        // 当前升级步骤的版本日期
+        private DateTime ver;
 
         private SysOptions mOpt = SysOptions.Instance;
 
@@ -91,7 +101,7 @@ namespace Weighing
             {
                 // A table absent from the database is queued whole, with every column; only tables
                 // that already exist are checked column by column.
-                if (weightInfo.CheckTableExists(ts.TableName) == false)
+                if (weightInfo.ExistTable(ts.TableName) == false)
                 {
                     existingTableStructList.Add(ts);
                     return;
@@ -104,7 +114,7 @@ namespace Weighing
                     // the SQL text as is.
                     var sqlStr = $" ( select count(*) from [ ... ] where column_name = '...' )".Replace("[ ... ]", ConfigHelper.Instance.tablesName)
                         .Replace("...", ci.ColumnName);
-                    int count = SysInfo.QueryForObject(sqlStr, null).ToInt();
+                    int count = SysInfo.ExecuteScalar<int>(sqlStr);
 
                     // Each missing column becomes its own single-column entry carrying the parent
                     // table name, so one table can appear several times in the list passed to
@@ -115,7 +125,7 @@ namespace Weighing
             });
 
             // 执行字段添加
-            weightInfo.AddColumn(existingTableStructList, ConfigHelper.Instance.tablesName);
+            existingTableStructList.ForEach(ts => { if (weightInfo.ExistTable(ts.TableName)) ts.columnInfo.ForEach(ci => weightInfo.AddColumn(ts.TableName, ci)); else weightInfo.CreateTable(ts.TableName, ts.columnInfo); });
 
             // Columns are added on every start; only the data fix-ups and the version stamp below
             // are skipped when the stored version already matches the configured one.
@@ -195,6 +205,19 @@ namespace Weighing
         }
 
         /// <summary>
+        /// Gathers the column entries of tableList and tableList2 (UpgradeTables) into one
+        /// TableStruct per table, appended to the given list, and returns that same list instance.
+        /// </summary>
+        private List<TableStruct> AddTableStruct(List<TableStruct> list)
+        {
+            foreach (var g in tableList.Concat(tableList2).GroupBy(t => t.TableName))
+            {
+                list.Add(new TableStruct { TableName = g.Key, columnInfo = g.Cast<ColumnInfo>().ToList() });
+            }
+            return list;
+        }
+
+        /// <summary>
         /// Appends the PLC and lane columns to the given list and returns that same list instance.
         /// </summary>
         private List<ColumnInfo> AddColumnInfo(List<ColumnInfo> b)
@@ -211,6 +234,14 @@ namespace Weighing
             b.Add(new ColumnInfo { ColumnName = "OtherWorkDirection", ColumnType = ColumnType.String, Length = 50, Description = "备用字段1" });
             b.Add(new ColumnInfo { ColumnName = "IsCheck", ColumnType = ColumnType.Bit, Description = "备用字段2" });
             return b;
+        }
+
+        /// <summary>
+        /// 写入数据库版本号
+        /// </summary>
+        private void UpdateDatabaseVersion()
+        {
+            SysInfo.Execute("update sys_options set DatabaseVer = @0", ConfigHelper.Instance.DatabaseVer);
         }
 
         [MrAdvice7.Execute]

@@ -17,6 +17,7 @@ namespace Weighing
         系统默认,
         未知,
         WeighingWarning,
-        SmartReceiving
+        SmartReceiving,
+        Client
     }
 }
