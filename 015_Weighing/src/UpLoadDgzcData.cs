@@ -512,7 +512,7 @@ namespace Weighing
                         ftypename = ftype.ToString();
                         break;
                 }
-                bt = StaticClass.KDToByte(file);
+                bt = KDImage.DecodeToBytes(file);
                 picname = SN + String.Format("_{0}_{1}_{2}_{3}.jpg", sDateTime, "4", laneNum, ftypename);
             }
 

@@ -167,7 +167,7 @@ namespace Weighing
 
                 LogHelper.Debug("收到返回：", resMsg);
                 // An empty reply is neither logged as a failure nor marked as reported.
-                if (!Weighing.Extensions.IsEmpty(resMsg))
+                if (!Weighing.Comm.Extensions.IsEmpty(resMsg))
                 {
                     var obj = Json.ToJObject(resMsg);
 

@@ -45,7 +45,7 @@ namespace Weighing
         {
             imageName = string.Empty;
             imageData = string.Empty;
-            var headers = images.Where(x => imageType == x.imageType).ToList();
+            var headers = images.Where(x => imageType == x.imageFeature).ToList();
             if (headers.Count > 0)
             {
                 var head = headers[0];
@@ -150,7 +150,7 @@ namespace Weighing
                         // first three only return false.
                         if (_TimeOutErrCnt > 3)
                         {
-                            string upLoadPriberaInfoSql = $"update {DbDefine.TB_weight_information} set {DbDefine.CL_DealZcTimes}=1,{DbDefine.CL_deal_zc_time}='{DateTime.Now.ToString(BLL.weight_informationBLL.DATE_TIME_FILTER)}',{DbDefine.CL_ZCResult}=4 where {DbDefine.CL_WeighingRecordId}='{id}'";
+                            string upLoadPriberaInfoSql = $"update {DbDefine.TB_weight_information} set {DbDefine.CL_DealZcTimes}=1,{DbDefine.CL_deal_zc_time}='{DateTime.Now.ToString(DbDefine.DATE_TIME_FILTER)}',{DbDefine.CL_ZCResult}=4 where {DbDefine.CL_WeighingRecordId}='{id}'";
                             Weighing.BLL.weight_informationBLL.Instance.Execute(upLoadPriberaInfoSql);
                         }
                     }
@@ -164,7 +164,7 @@ namespace Weighing
                 }
                 // DealZcTimes is set back to 0 before the upload is sent, so a crash or failure
                 // past this point leaves the row at 0.
-                string upLoadPriberaInfoSqlTmp = $"update {DbDefine.TB_weight_information} set {DbDefine.CL_DealZcTimes}=0,{DbDefine.CL_deal_zc_time}='{DateTime.Now.ToString(BLL.weight_informationBLL.DATE_TIME_FILTER)}' where {DbDefine.CL_WeighingRecordId}='{id}'";
+                string upLoadPriberaInfoSqlTmp = $"update {DbDefine.TB_weight_information} set {DbDefine.CL_DealZcTimes}=0,{DbDefine.CL_deal_zc_time}='{DateTime.Now.ToString(DbDefine.DATE_TIME_FILTER)}' where {DbDefine.CL_WeighingRecordId}='{id}'";
                 Weighing.BLL.weight_informationBLL.Instance.Execute(upLoadPriberaInfoSqlTmp);
 
                 string strHeadName = string.Empty;
@@ -270,12 +270,12 @@ namespace Weighing
 
                 if (_isWritePriberaLog)
                 {
-                    Logger.PriberaLog.Trace($"开始处理记录ID:【{id}】 上传接口：{UploadDataUrl},授权号:{_authorizeId},头部信息:{plateDataStrLog}");
+                    Logger.PriberaLog.Trace($"开始处理记录ID:【{id}】 上传接口：{_uploadUrl},授权号:{_authorizeId},头部信息:{plateDataStrLog}");
                 }
-                string result = HttpHelper.PostJson(UploadDataUrl, plateDataStr, true, true, _zcReqTimeout);
+                string result = HttpHelper.PostJson(_uploadUrl, plateDataStr, true, true, _zcReqTimeout);
                 if (_isWritePriberaLog)
                 {
-                    Logger.PriberaLog.Trace($"开始处理记录ID:【{id}】 上传接口：{UploadDataUrl},返回结果：{result}");
+                    Logger.PriberaLog.Trace($"开始处理记录ID:【{id}】 上传接口：{_uploadUrl},返回结果：{result}");
                 }
                 if (!string.IsNullOrEmpty(result))
                 {
@@ -310,7 +310,7 @@ namespace Weighing
             try
             {
 
-                string upLoadPriberaInfoSql = $"update {DbDefine.TB_weight_information} set {DbDefine.CL_DealZcTimes}=0,{DbDefine.CL_deal_zc_time}='{DateTime.Now.ToString(BLL.weight_informationBLL.DATE_TIME_FILTER)}' where {DbDefine.CL_WeighingRecordId}='{id}'";
+                string upLoadPriberaInfoSql = $"update {DbDefine.TB_weight_information} set {DbDefine.CL_DealZcTimes}=0,{DbDefine.CL_deal_zc_time}='{DateTime.Now.ToString(DbDefine.DATE_TIME_FILTER)}' where {DbDefine.CL_WeighingRecordId}='{id}'";
                 Weighing.BLL.weight_informationBLL.Instance.Execute(upLoadPriberaInfoSql);
             }
             catch (Exception ex)

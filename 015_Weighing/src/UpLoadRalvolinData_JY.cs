@@ -399,7 +399,7 @@ namespace Weighing
                         uploadLogger.Trace("空车上传成功");
                         if (EntranceGuardInfoBLL.Instance.UploadStatus(sn, 1, ts, delayTime) > 0)
                         {
-                            string strsql = "update " + DatabaseTableHelper.QH32StringTable + " set weighIsUp=1 where sn=@0 or sn=@1";
+                            string strsql = "update " + weight_informationBLL.Instance.TableName + " set weighIsUp=1 where sn=@0 or sn=@1";
                             weight_informationBLL.Instance.Execute(strsql, sn, weighSn);
                             return true;
                         }
@@ -442,7 +442,7 @@ namespace Weighing
         /// <param name="sn"></param>
         private void ResetUploadStatus(string sn)
         {
-            string strsql = "update " + DatabaseTableHelper.QH32StringTable + " set weighIsUp = -1, updateTime = @0 where sn = @1";
+            string strsql = "update " + weight_informationBLL.Instance.TableName + " set weighIsUp = -1, updateTime = @0 where sn = @1";
             weight_informationBLL.Instance.Execute(strsql, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), sn);
         }
 

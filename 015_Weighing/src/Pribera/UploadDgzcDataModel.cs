@@ -98,6 +98,8 @@ namespace Weighing.Pribera
                     _FilePath = value;
                 }
             }
+
+            public int Hook { get; set; }
         }
 
 

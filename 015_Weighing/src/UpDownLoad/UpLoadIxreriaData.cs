@@ -388,7 +388,7 @@ namespace Weighing.UpDownLoad
             else
             {
                 //抓拍图片和全景图片------
-                byteArray = StaticClass.KDToByte(path);
+                byteArray = KDImage.DecodeToBytes(path);
                 fileName = SN + string.Format("_{0}.jpg", fileEnum.ToString());
             }
             // A null reply means the post failed or returned empty text.
