@@ -28,6 +28,7 @@ namespace Weighing
         PresetInfo20,
         PresetInfo21,
         GoodPresetInfo,
+        限重报警,
         GateVehicle,
         DataRelation,
         DriverInfo,
