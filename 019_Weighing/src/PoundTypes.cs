@@ -18,6 +18,12 @@ namespace Weighing
         未知,
         WeighingWarning,
         SmartReceiving,
-        Client
+        Client,
+        None,
+        Type1,
+        Type2,
+        Type3,
+        Type4,
+        货物重量
     }
 }

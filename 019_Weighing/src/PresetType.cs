@@ -38,6 +38,15 @@ namespace Weighing
         OutFactory,
         站场参数,
         HpType,
-        载货清单品种
+        载货清单品种,
+        Weight,
+        RemoteCard,
+        孔板漏粮,
+        Card,
+        Bill,
+        ArchLimit,
+        Arch,
+        Axle,
+        General
     }
 }
