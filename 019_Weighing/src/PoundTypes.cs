@@ -18,11 +18,12 @@ namespace Weighing
         未知,
         WeighingWarning,
         SmartReceiving,
+        Client,
         None,
         Type1,
         Type2,
         Type3,
         Type4,
-        货物重量,
+        货物重量
     }
 }

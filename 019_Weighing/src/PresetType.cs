@@ -28,6 +28,17 @@ namespace Weighing
         PresetInfo20,
         PresetInfo21,
         GoodPresetInfo,
+        限重报警,
+        GateVehicle,
+        DataRelation,
+        DriverInfo,
+        CardBinding,
+        KeyMapping,
+        HZXX,
+        OutFactory,
+        站场参数,
+        HpType,
+        载货清单品种,
         Weight,
         RemoteCard,
         孔板漏粮,
@@ -36,6 +47,6 @@ namespace Weighing
         ArchLimit,
         Arch,
         Axle,
-        General,
+        General
     }
 }
