@@ -147,6 +147,8 @@ namespace Weighing
 
     private bool _saveDebugLog;
 
+    private bool _kLmplcDebugLogEnabled;
+
     private bool _obsoleteUndoneDataFromInlet;
 
     private bool _isUploadVideoDelay;
@@ -2232,6 +2234,21 @@ namespace Weighing
       set
       {
         _saveDebugLog = value;
+      }
+    }
+
+    /// <summary>Writes the KL-MPLC control board's debug messages (KlMplcHelper.DebugLog) to the log.</summary>
+    [Option("KLmplcDebugLogEnabled")]
+    public bool KLmplcDebugLogEnabled
+    {
+      get
+      {
+        return _kLmplcDebugLogEnabled;
+      }
+
+      set
+      {
+        _kLmplcDebugLogEnabled = value;
       }
     }
 

@@ -64,5 +64,19 @@ namespace SydaDor.Entity
         /// </summary>
         [Description("作废")]
         obsolete = 50,
+        // Statuses that other versions' kiosk pages store (data_status holds the name): appended in
+        // the tens after the last member, so that no stored value shifts.
+        Settlemented = 60,
+        PrintNotPayment = 70,
+        待审批 = 80,
+        等待打印 = 90,
+        审批完毕 = 100,
+        OffWeighed = 110,
+        Transshiped = 120,
+        出毛皮重 = 130,
+        出皮重 = 140,
+        Unloaded = 150,
+        已出门 = 160,
+        完成缴费 = 170,
     }
 }

@@ -4,6 +4,7 @@ using SydaDor.Entity;
 using System;
 using System.Windows.Forms;
 using Weighing.UserControls;
+using Weighing.Properties;
 
 namespace Weighing
 {

@@ -9,6 +9,7 @@ using System.Drawing.Printing;
 using System.Threading;
 using System.Windows.Forms;
 using Weighing.UserControls;
+using Weighing.Properties;
 
 namespace Weighing
 {
@@ -322,7 +323,7 @@ namespace Weighing
                 // The order of these checks sets the route. Cab weighing always finishes without
                 // payment, and the net-weight and print options only skip payment when no pre-tare
                 // was typed.
-                if (opt.PayNetWeight && ClientData.WeighingMode == WeighingModeEnum.普通过磅 && ClientData.WeightInfo.InputWeight.ToDecimal() == 0)
+                if (opt.PayNetWeight && ClientData.WeighingMode == WeighingModeEnum.StandardMode && ClientData.WeightInfo.InputWeight.ToDecimal() == 0)
                 {
                     CopyData();
                     SydaDor.Plugin.App.OpenForm(this, new First_Step5(), true);
@@ -482,7 +483,7 @@ namespace Weighing
             // 
             // print
             // 
-            this.print.BackgroundImage = global::Weighing.Resources.背景3;
+            this.print.BackgroundImage = global::Weighing.Properties.Resources.背景3;
             this.print.Location = new System.Drawing.Point(0, 0);
             this.print.Margin = new System.Windows.Forms.Padding(0);
             this.print.Name = "printControl1";

@@ -9,6 +9,7 @@ using SydaDor.Common;
 using SydaDor.Controls;
 using SydaDor.Entity;
 using Weighing.UserControls;
+using Weighing.Properties;
 
 namespace Weighing
 {
@@ -177,13 +178,13 @@ namespace Weighing
                 if (result.Code == ResultCode.OK)
                 {
                     //已经成功支付
-                    if (result.Data.PaidStatus == (int)PaidStatusEnum.Complete)
+                    if (result.Data.PaidStatus == (int)PaymentStatusEnum.Successed)
                     {
                         isReleasePayStatus = true;
                         OnPaySuccessed(result.Data);
                     }
                     //支付失败
-                    else if (result.Data.PaidStatus == (int)PaidStatusEnum.Failed)
+                    else if (result.Data.PaidStatus == (int)PaymentStatusEnum.Failed)
                     {
                         isReleasePayStatus = true;
                         OnPayFailed();
@@ -415,7 +416,7 @@ namespace Weighing
 
                 if (data != null)
                 {
-                    data.PaidStatus = (int)PaidStatusEnum.Complete;
+                    data.PaidStatus = (int)PaymentStatusEnum.Successed;
                     WeightPaymentBLL.Instance.UpdatePaymentStatus(data);
                     //更新显示
                     ClientData.IsShow = true;

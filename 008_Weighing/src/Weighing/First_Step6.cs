@@ -10,6 +10,7 @@ using SydaDor.Controls;
 using SydaDor.Entity;
 using SydaDor.Plugin;
 using Weighing.UserControls;
+using SydaDor.Res;
 
 namespace Weighing
 {

@@ -154,7 +154,7 @@ namespace Weighing
             // Each weighing entry point turns off automatic communication that the constructor
             // turned on, then sets the mode before switching forms.
             ClientData.Uploading = false;//开始称重时停止自动通讯
-            ClientData.WeighingMode = WeighingModeEnum.FaceBrush;//称重模式 按人脸称重
+            ClientData.WeighingMode = WeighingModeEnum.FaceMode;//称重模式 按人脸称重
             ClientData.WeightMessage = "按住下面的开关称重";
             ClientData.IsShow = false;
             ChangeForm(this, new FaceAuthentication());
@@ -165,7 +165,7 @@ namespace Weighing
         private void btnCarPlan_Click(object sender, EventArgs e)
         {
             ClientData.Uploading = false;//开始称重时停止自动通讯
-            ClientData.WeighingMode = WeighingModeEnum.ScanCarPlan;//称重模式 车辆预约
+            ClientData.WeighingMode = WeighingModeEnum.AppointmentMode;//称重模式 车辆预约
             ClientData.WeightMessage = "扫一扫";
             ClientData.IsShow = false;
             // Scan mode starts with a fresh weight record. The other modes don't reset WeightInfo

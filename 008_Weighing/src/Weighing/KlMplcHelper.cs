@@ -8,7 +8,7 @@ using System.IO.Ports;
 using System.Threading;
 using Weighing.Entity;
 using Weighting;
-using Weighting.Entity;
+using WeighParams = DeviceKit.Device.WeighParams;
 
 namespace Weighing
 {

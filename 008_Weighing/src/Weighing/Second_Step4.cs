@@ -107,7 +107,7 @@ namespace Weighing
 
 
                         var charge = CommonHelper.GetWeightCharge(ClientData.WeightInfo.gross_weight.ToDecimal());
-                        if (opt.PayNetWeight && ClientData.WeighingMode == WeighingModeEnum.Default)
+                        if (opt.PayNetWeight && ClientData.WeighingMode == WeighingModeEnum.StandardMode)
                         {
                             decimal netWeight = 0M;
                             needPay = true;
@@ -332,7 +332,7 @@ namespace Weighing
                 else
                 {
                     ClientData.IsShow = true;
-                    ClientData.WeightInfo.data_status = DataStatusEnum.FINISH.ToString();
+                    ClientData.WeightInfo.data_status = DataStatusEnum.completed.ToString();
                     Bus_WeightBLL.Instance.Update.SetDto(ClientData.WeightInfo).Where(i => i.id == ClientData.WeightInfo.id).ExecuteAffrows();
                     int addRecord = weight_informationBLL.Instance.CopyTable(ClientData.WeightInfo.serial_number);
                     if (addRecord > 0)

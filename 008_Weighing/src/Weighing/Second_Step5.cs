@@ -5,6 +5,7 @@ using SydaDor.Common;
 using SydaDor.Controls;
 using SydaDor.Entity;
 using Weighing.UserControls;
+using Weighing.Properties;
 
 namespace Weighing
 {
@@ -65,7 +66,7 @@ namespace Weighing
             {
                 // The status is set before the update so the saved row already carries the
                 // completed state.
-                ClientData.WeightInfo.data_status = DataStatusEnum.复磅完成.ToString();
+                ClientData.WeightInfo.data_status = DataStatusEnum.completed.ToString();
                 // The update is matched on id; the return count is not checked, so a missing row
                 // goes unnoticed and the flow still continues.
                 Bus_WeightBLL.Instance.Update.SetDto(ClientData.WeightInfo).Where(dt => dt.id == ClientData.WeightInfo.id).ExecuteAffrows();
@@ -184,7 +185,7 @@ namespace Weighing
             // 
             // panelPrint
             // 
-            this.panelPrint.BackgroundImage = global::Weighing.Resources.viewer;
+            this.panelPrint.BackgroundImage = global::Weighing.Properties.Resources.viewer;
             this.panelPrint.Controls.Add(this.print);
             this.panelPrint.Location = new System.Drawing.Point(260, 360);
             this.panelPrint.Margin = new System.Windows.Forms.Padding(0);
@@ -194,7 +195,7 @@ namespace Weighing
             // 
             // print
             // 
-            this.print.BackgroundImage = global::Weighing.Resources.viewer;
+            this.print.BackgroundImage = global::Weighing.Properties.Resources.viewer;
             this.print.Location = new System.Drawing.Point(0, 0);
             this.print.Margin = new System.Windows.Forms.Padding(0);
             this.print.Name = "print";

@@ -11,7 +11,7 @@ namespace Weighing.Properties
         internal static Bitmap ReportPrinting => Load("ReportPrinting");
         internal static Bitmap SimpleReport => Load("SimpleReport");
 
-        private static Bitmap Load(string name)
+        internal static Bitmap Load(string name)
         {
             return new Bitmap(typeof(Resources).Assembly.GetManifestResourceStream("Weighing.Properties." + name + ".png"));
         }
