@@ -50,13 +50,13 @@ namespace Weighing
                                 var wi = weight_informationBLL.Instance.GetModelByCardId(cardNum);
                                 if (null != wi)
                                 {
-                                    presetInfo.SettlementRecord(cardNum, wi.id);
+                                    presetInfo.SettlementRecord(cardNum, wi.id, false);
                                 }
                                 else
                                 {
                                     // A released card is still settled when no weighing record is
                                     // found, with an empty record id.
-                                    presetInfo.SettlementRecord(cardNum, string.Empty);
+                                    presetInfo.SettlementRecord(cardNum, string.Empty, false);
                                 }
                             }
                         }

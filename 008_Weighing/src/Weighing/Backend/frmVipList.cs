@@ -5,6 +5,7 @@ using Sunny.UI;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Weighing.Backend
@@ -34,7 +35,7 @@ namespace Weighing.Backend
             pagination.page = 1;
             pagination.rows = 50;
 
-            var list = Bus_VipBLL.Instance.GetPageList(pagination);
+            var list = (List<Bus_Vip>)Bus_VipBLL.Instance.GetPageList(pagination);
             
             page.TotalCount = list.Count;
             page.PageSize = 20;
@@ -59,7 +60,7 @@ namespace Weighing.Backend
             dataGrid.Columns[3].Width = width;
             dataGrid.Columns[4].Width = width;
             dataGrid.Columns[5].Width = width;
-            DataTable dt = list.rawData as DataTable;
+            DataTable dt = ToTable(list);
             // The grid binds to a copy held in rowData, not to the table the BLL returned.
             rowData = dt.Copy();
             dataGrid.DataSource = rowData;
@@ -74,11 +75,27 @@ namespace Weighing.Backend
             loadData(pagination);
         }
 
+        /// <summary>The page's members as a table, one column per plain property of Bus_Vip.</summary>
+        private static DataTable ToTable(List<Bus_Vip> list)
+        {
+            var table = new DataTable();
+            var props = typeof(Bus_Vip).GetProperties().Where(p => p.PropertyType == typeof(string) || (p.PropertyType.IsValueType && p.PropertyType != typeof(IntPtr))).ToList();
+            foreach (var p in props)
+            {
+                table.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
+            }
+            foreach (var item in list)
+            {
+                table.Rows.Add(props.Select(p => p.GetValue(item) ?? DBNull.Value).ToArray());
+            }
+            return table;
+        }
+
         private void loadData(Pagination pagination)
         {
             var word = txtKeyword.Text.Trim();
-            var list = Bus_VipBLL.Instance.GetPageList(pagination);
-            DataTable dt = list.rawData as DataTable;
+            var list = (List<Bus_Vip>)Bus_VipBLL.Instance.GetPageList(pagination);
+            DataTable dt = ToTable(list);
             rowData = dt.Copy();
             dataGrid.DataSource = rowData;
         }
