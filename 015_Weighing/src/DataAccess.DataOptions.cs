@@ -147,6 +147,8 @@ namespace Weighing
 
     private bool _saveDebugLog;
 
+    private bool _kLmplcDebugLogEnabled;
+
     private bool _obsoleteUndoneDataFromInlet;
 
     private bool _isUploadVideoDelay;
@@ -2239,6 +2241,21 @@ namespace Weighing
       set
       {
         _saveDebugLog = value;
+      }
+    }
+
+    /// <summary>Writes the KL-MPLC control board's debug messages (KlMplcHelper.DebugLog) to the log.</summary>
+    [Option("KLmplcDebugLogEnabled")]
+    public bool KLmplcDebugLogEnabled
+    {
+      get
+      {
+        return _kLmplcDebugLogEnabled;
+      }
+
+      set
+      {
+        _kLmplcDebugLogEnabled = value;
       }
     }
 
