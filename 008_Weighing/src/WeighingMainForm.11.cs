@@ -396,7 +396,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                             ActionUser = UserLoginManager.UserName
                         };
                         ActionResult<T_ConsigneeDeductionRecordEntity> actionResult = T_ConsigneeDeductionRecordBLL.Instance.UpdateAccDeduction(customerInfo);
-                        if (actionResult.Code == ResultCode.Succeed)
+                        if (actionResult.Code == ResultCode.success)
                         {
                             T_ConsigneeDeductionRecordBLL.Instance.Execute(text3);
                             MessageBox.Show(MultiLanguage.Translate("作废记录成功！"));

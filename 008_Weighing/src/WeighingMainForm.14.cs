@@ -614,12 +614,12 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 string vehFullPath = fileNames.FirstOrDefault(x => x.Contains(@"\" + ReportVehPhoto));
                 if (vehFullPath != null)
                 {
-                    ds.Tables[0].Rows[0]["String5"] = StaticClass.KDToByte(vehFullPath);
+                    ds.Tables[0].Rows[0]["String5"] = KDImage.DecodeToBytes(vehFullPath);
                 }
                 string captureFullPath = fileNames.FirstOrDefault(x => x.Contains(@"\" + ReportCapturePhoto));
                 if (captureFullPath != null)
                 {
-                    ds.Tables[0].Rows[0]["BitmapIndex5"] = StaticClass.KDToByte(captureFullPath);
+                    ds.Tables[0].Rows[0]["BitmapIndex5"] = KDImage.DecodeToBytes(captureFullPath);
                 }
                 //过磅抓拍，磅单抓拍 END
 
@@ -641,11 +641,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     {
                         if (i <= 4)
                         {
-                            ds.Tables[0].Rows[0]["BitmapIndex" + i.ToString()] = StaticClass.KDToByte(str25);
+                            ds.Tables[0].Rows[0]["BitmapIndex" + i.ToString()] = KDImage.DecodeToBytes(str25);
                         }
                         else
                         {
-                            ds.Tables[0].Rows[0]["BitmapIndex" + (i - 4).ToString()] = StaticClass.KDToByte(str25);
+                            ds.Tables[0].Rows[0]["BitmapIndex" + (i - 4).ToString()] = KDImage.DecodeToBytes(str25);
                         }
                     }
                     // Signature images use the same 1–8 to 1–4 folding, but fill the String1 to
@@ -655,11 +655,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     {
                         if (i <= 4)
                         {
-                            ds.Tables[0].Rows[0]["String" + i.ToString()] = StaticClass.KDToByte(str26);
+                            ds.Tables[0].Rows[0]["String" + i.ToString()] = KDImage.DecodeToBytes(str26);
                         }
                         else
                         {
-                            ds.Tables[0].Rows[0]["String" + (i - 4).ToString()] = StaticClass.KDToByte(str26);
+                            ds.Tables[0].Rows[0]["String" + (i - 4).ToString()] = KDImage.DecodeToBytes(str26);
                         }
                     }
                 }

@@ -972,7 +972,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         {
             if (item is System.Windows.Forms.ComboBox)
             {
-                var query = FieldDefinitionCache.GetFieldDefinitions().FirstOrDefault(p => p.Id == item.Name.Replace("cbx", string.Empty));
+                var query = FieldDefinitionCache.GetFieldDefinitions().FirstOrDefault(p => p.ID.ToString() == item.Name.Replace("cbx", string.Empty));
                 // A combo is cleared only when its field definition exists and is_autoclear is
                 // false. Combos without a definition keep their text.
                 if (query != null && (query.is_autoclear == false))
@@ -994,7 +994,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         {
             if (item is ComboBox)
             {
-                var temp = FieldDefinitionCache.GetFieldDefinitions().FirstOrDefault(p => p.Id == item.Name.Replace("cbx", String.Empty));
+                var temp = FieldDefinitionCache.GetFieldDefinitions().FirstOrDefault(p => p.ID.ToString() == item.Name.Replace("cbx", String.Empty));
                 if (temp != null && temp.is_required)
                 {
                     //如果为空

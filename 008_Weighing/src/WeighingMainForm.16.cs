@@ -27,7 +27,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		{
 			return;
 		}
-		PoundTypes arg = EnumHelper.StrToEnum<PoundTypes>(poundTypeName, ignoreCase: true);
+		PoundTypes arg = EnumHelper.GetEnumModel<PoundTypes>(poundTypeName);
 		List<FieldDefinitionEntity> list = FieldDefinitionBLL.Instance.GetList(arg, DispalyIsTrue: false);
 		if (list.Count == 0)
 		{

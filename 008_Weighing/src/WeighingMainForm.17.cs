@@ -36,7 +36,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 	{
 		WeighingMainForm.FieldKeyFilter filter = new WeighingMainForm.FieldKeyFilter();
 		ComboBox comboBox = (ComboBox)sender;
-		PoundTypes poundType = EnumHelper.StrToEnum<PoundTypes>(this.poundTypeName, true);
+		PoundTypes poundType = EnumHelper.GetEnumModel<PoundTypes>(this.poundTypeName);
 		List<FieldDefinitionEntity> fields = FieldDefinitionBLL.Instance.GetList(poundType, false, null);
 		if (fields.Count == 0)
 		{
@@ -727,7 +727,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				bool invokeRequired = slotContext.Target.InvokeRequired;
 				if (invokeRequired)
 				{
-					Action<string> action = new Action<string>(slotContext.SetControlText);
+					Action<string> action = new Action<string>(slotContext.SetText);
 					slotContext.Target.Invoke(action, new object[]
 					{
 						packet[0]

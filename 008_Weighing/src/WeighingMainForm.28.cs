@@ -536,7 +536,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, Weighi
 			return passed;
 		}
 
-		Weighing.Entity.weight_informationEntity lastRecord = Weighing.BLL.weight_informationBLL.Instance.GetLasCompletedWeightInfo(carNumber);
+		Weighing.Entity.weight_informationEntity lastRecord = Weighing.BLL.weight_informationBLL.Instance.GetLastCompletedWeightInfo(carNumber);
 		if(lastRecord != null) {
 			if(lastRecord.tare_weight.HasValue) {
 				decimal lastTare = lastRecord.tare_weight.Value;

@@ -333,7 +333,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
     {
         var result = T_ConsigneeDeductionRecordBLL.Instance.UpdateAccDeduction(deductionModel);
         // On success, only a weighing settlement moves the weighing status forward.
-        if (result.Code == ResultCode.Success)
+        if (result.Code == ResultCode.success)
         {
             if (isWeighing)
             {
@@ -741,7 +741,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     SetControlProperty(contentPanel2.Controls.Find("textSurplusQuantityTonnageWSF", false)[0], "Text", string.Empty);
                 }
 
-                var fieldDefinition = FieldDefinitionCache.GetFieldDefinitions().FirstOrDefault(g => g.FiledName == "@processing_status" && g.FormName == "订装管理控制");
+                var fieldDefinition = FieldDefinitionCache.GetFieldDefinitions().FirstOrDefault(g => g.FieldName == "@processing_status" && g.FormName == "订装管理控制");
                 if (fieldDefinition != null)
                 {
                     fieldDefinition.IsRefresh = true;

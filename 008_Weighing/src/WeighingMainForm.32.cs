@@ -553,7 +553,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             if (isKeyOnline && (DateTime.Now - lastDataTime).TotalSeconds > 3d && PlcClient != null)
             {
                 LogHelper.Track(StringResources.Get(1031574747) + DateTime.Now.ToString(timeFormat) + StringResources.Get(1031728674) + lastDataTime.ToString(timeFormat));
-                ((MyTCPclient)PlcClient).disconnect();
+                ((MyTCPclient)PlcClient).Disconnect();
             }
             if (PlcClient != null && !((MyTCPclient)PlcClient).IsConnected)
             {

@@ -146,7 +146,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
     public void ApplyFormulaFields(string _categoryname, bool _bcalculate)
     {
 
-        PoundTypes xenumtype = EnumHelper.StrToEnum<PoundTypes>(poundTypeName, true);
+        PoundTypes xenumtype = EnumHelper.GetEnumModel<PoundTypes>(poundTypeName);
         List<FieldDefinitionEntity> xfield_list = FieldDefinitionBLL.Instance.GetList(xenumtype);
         // No field definitions for this weighing type means nothing to calculate, so the error is
         // logged and the method stops.

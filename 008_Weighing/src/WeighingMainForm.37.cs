@@ -14,6 +14,10 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
     #region 订单信息
     private sealed partial class BridgeContext
     {
+        public string CarNo;
+
+        public WeighingMainForm Form;
+
         /// <summary>
         /// 按车号读取订单并填充界面控件
         /// </summary>

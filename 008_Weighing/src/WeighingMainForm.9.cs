@@ -564,7 +564,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         {
             if (message.Topic.IndexOf("scheduling") > -1)
             {
-                string[] topics = message.Topic.SplitString("/");
+                string[] topics = Utils.SplitString(message.Topic, "/");
                 // The topic is split on "/" and the action is read from the third segment. For
                 // example, "scheduling/x/modifyCarPlan" gives "modifyCarPlan".
                 if (topics.Length > 2)
@@ -810,7 +810,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 config.AddMessageHandler(OnConfigDownloaded);
                 config.Apply(config.Load());
                 LogHelper.Debug("应用布局成功", new object[] { });
-                OptionsHelper.Refresh();
+                OptionsHelper.Options.LoadOptions();
             }
         }
         catch (Exception ex)

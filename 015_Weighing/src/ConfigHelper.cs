@@ -35,5 +35,24 @@ namespace Weighing
         {
             return ConfigurationManager.AppSettings[key];
         }
+
+        /// <summary>
+        /// Sets an appSettings value in the program's config file (adding the key when missing) and
+        /// reloads the section, so later reads see it.
+        /// </summary>
+        public static void SetConfigValue(string key, string value)
+        {
+            Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            if (config.AppSettings.Settings[key] == null)
+            {
+                config.AppSettings.Settings.Add(key, value);
+            }
+            else
+            {
+                config.AppSettings.Settings[key].Value = value;
+            }
+            config.Save(ConfigurationSaveMode.Modified);
+            ConfigurationManager.RefreshSection("appSettings");
+        }
     }
 }

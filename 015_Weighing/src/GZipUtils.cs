@@ -9,6 +9,19 @@ namespace Weighing
     public static class GZipUtils
     {
         /// <summary>
+        /// Writes the GZip-compressed bytes of the source file to the target file.
+        /// </summary>
+        public static void Compress(string sourceFile, string targetFile)
+        {
+            using (FileStream input = File.OpenRead(sourceFile))
+            using (FileStream output = File.Create(targetFile))
+            using (GZipStream zip = new GZipStream(output, CompressionMode.Compress))
+            {
+                input.CopyTo(zip);
+            }
+        }
+
+        /// <summary>
         /// Returns the decompressed bytes of GZip data.
         /// </summary>
         public static byte[] Decompress(byte[] data)

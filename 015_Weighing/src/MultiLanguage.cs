@@ -386,6 +386,15 @@ namespace Weighing
         }
         private static Dictionary<string, string> MultiLanguageDict;
 
+        /// <summary>The folder of the language resource files (Resources, as EnsureReady reads them).</summary>
+        public static string LanguageResourceDir => Path.GetFullPath("Resources");
+
+        /// <summary>The file pattern of the language resource files.</summary>
+        public static string LanguageResourceSuffix => "*.resx";
+
+        /// <summary>The part of a language file's name that is not the language; a hidden string.</summary>
+        public static string LanguageResourceDicKey => Weighing.Comm.Extensions.JoinStr();
+
         #endregion
 
         private readonly string LangPath = @"Resources\";

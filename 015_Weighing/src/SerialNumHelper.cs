@@ -65,6 +65,24 @@ namespace Weighing
         }
 
 
+        /// <summary>
+        /// The prefix of an extended serial number: each [field] of the prefix format replaced by
+        /// that field's value in the record; a field the record lacks stays as written.
+        /// </summary>
+        public static string GenExtSerialNum(Dictionary<string, object> data, string prefixFormat)
+        {
+            string result = prefixFormat;
+            foreach (string word in prefixFormat.ExtractPairSignWords('[', ']'))
+            {
+                object value;
+                if (data.TryGetValue(word, out value))
+                {
+                    result = result.Replace("[" + word + "]", value?.ToString());
+                }
+            }
+            return result;
+        }
+
         #region Obsolete
 
         /// <summary>

@@ -33,5 +33,8 @@ namespace Weighing
 
         /// <summary>Folder of the detail report templates (*.rpx); its path is a hidden string.</summary>
         public static string DetailReportDir { get; } = Weighing.Comm.Extensions.JoinStr();
+
+        /// <summary>Folder of the print report templates (*.frx); its path is a hidden string.</summary>
+        public static string PrintReportDir { get; } = Weighing.Comm.Extensions.JoinStr();
     }
 }

@@ -30,5 +30,13 @@ namespace Weighing
                 return new Bitmap(Image.FromStream(memstream));
             }
         }
+
+        /// <summary>
+        /// Writes the file that a stored text file of Base64 holds (a photo or a video) to target.
+        /// </summary>
+        public static void Base64ToImageSave(string path, string target)
+        {
+            File.WriteAllBytes(target, System.Convert.FromBase64String(File.ReadAllText(path)));
+        }
     }
 }

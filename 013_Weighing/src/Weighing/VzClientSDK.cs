@@ -23,13 +23,16 @@ namespace Weighing
 
         /// <summary>
         /// Start of the native plate result (read with Marshal.PtrToStructure); license holds the
-        /// plate text, NUL-padded.
+        /// plate text and color the plate colour text, NUL-padded.
         /// </summary>
         [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
         public struct TH_PlateResult
         {
             [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
             public char[] license;
+
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
+            public char[] color;
         }
 
         [UnmanagedFunctionPointer(CallingConvention.StdCall)]

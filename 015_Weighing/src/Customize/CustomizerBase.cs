@@ -576,6 +576,30 @@ namespace Customize
 			return null;
 		}
 
+		/// <summary>
+		/// IsOpenGateAfterSaved for callers that await it.
+		/// </summary>
+		public virtual Task<bool> IsOpenGateAfterSavedAsync(string serialNumber)
+		{
+			return Task.FromResult(IsOpenGateAfterSaved(serialNumber));
+		}
+
+		/// <summary>
+		/// ProcessAfterSaving for callers that await it.
+		/// </summary>
+		public virtual Task<CustomizeSavedResponse> ProcessAfterSavedAsync(string serialNumber)
+		{
+			return Task.FromResult(ProcessAfterSaving(serialNumber));
+		}
+
+		/// <summary>
+		/// AfterNewPlate, for a plate given as text, for callers that await it.
+		/// </summary>
+		public virtual Task<CustomizePlateResponse> ProcessAfterNewPlateAsync(string plate)
+		{
+			return Task.FromResult(AfterNewPlate(new PlateInfo { Plate = plate }));
+		}
+
 		public virtual CustomizeResponse BeforeLeaving(string sn)
 		{
 			return null;
