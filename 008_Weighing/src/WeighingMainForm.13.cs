@@ -591,14 +591,14 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         }
         // DeviceConfiguration entries 4 and 5 control the two gate buttons. They are read by
         // index, so the array must hold at least six entries.
-        if (DeviceSettings.DeviceConfiguration[4])
+        if (weighbridgeOne.DeviceConfiguration[4])
         {
             queryButton = new Button();
             buttonTexts.Add(Weighing.MultiLanguage.Translate(StringResources.gwx(1031745027), string.Empty));
             buttons.Add(queryButton);
             buttonHandlers.Add(new EventHandler(OnOpenGateOneClick));
         }
-        if (DeviceSettings.DeviceConfiguration[5])
+        if (weighbridgeOne.DeviceConfiguration[5])
         {
             exitButton = new Button();
             buttonTexts.Add(Weighing.MultiLanguage.Translate(StringResources.gwx(1031745267), string.Empty));

@@ -357,7 +357,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         if (sysOptions.DownloadCarPlan && !isCalibrating)
         {
             int hopperNo = 0;
-            DataTable dt = car_planBLL.Instance.MathPlanCarNo(inRecogsNumber, ref hopperNo);
+            DataTable dt = car_planBLL.Instance.MathPlanCarNo(inRecogsNumber, out hopperNo);
             if (dt.Rows.Count <= 0)
             {
                 LogHelper.Trace("[" + inRecogsNumber + "]无定量配置信息");

@@ -573,12 +573,12 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         axleAnalyzer2.DataReceived += HandleVoiceTwoBytes;
 
         // The handlers are attached before InitAndRun, so the first readings are not missed.
-        axleAnalyzer1.InitAndRun(PortName.红外轮轴1);
-        axleAnalyzer2.InitAndRun(PortName.红外轮轴2);
+        axleAnalyzer1.InitAndRun((int)PortName.红外轮轴1);
+        axleAnalyzer2.InitAndRun((int)PortName.红外轮轴2);
 
         IoHelper.DataReceived -= OnDataReceived;
         IoHelper.DataReceived += OnDataReceived;
-        IoHelper.InitAndRun(PortName.平台IO);
+        IoHelper.InitAndRun((int)PortName.平台IO);
 
         if (sysOptions.CzUploadPlatform.Contains("QJXXP") || sysOptions.CzUploadPlatform.Contains("HBSJYTYKJ") || sysOptions.CzUploadPlatform.Contains("SJZXHGY"))
         {

@@ -31,7 +31,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         float actualWeight;
         // A reading that does not parse as a float is skipped. The history therefore holds only
         // numeric values.
-        if (float.TryParse(weighbridgeOne.ActualWeight, out actualWeight))
+        if (float.TryParse(weighbridgeOne.ActualWeight.ToString(), out actualWeight))
         {
             WeightQueue.Enqueue(actualWeight);
         }

@@ -275,7 +275,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                                 // MathPlanCarNo is called only after the cheaper option and order
                                 // checks pass. Its count is written into inPlanCount, which
                                 // nothing below reads.
-                                if (sysOptions.DownloadCarPlan && !weight_informationBLL.Instance.ExistsIncompletedOrder(session.GetCarInfo().CarNumber) && car_planBLL.Instance.MathPlanCarNo(session.GetCarInfo().CarNumber, ref inPlanCount).Rows.Count > 0)
+                                if (sysOptions.DownloadCarPlan && !weight_informationBLL.Instance.ExistsIncompletedOrder(session.GetCarInfo().CarNumber) && car_planBLL.Instance.MathPlanCarNo(session.GetCarInfo().CarNumber, out inPlanCount).Rows.Count > 0)
                                 {
                                     conditions[StringResources.Get(1031733589)] = true;
                                 }
@@ -305,7 +305,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                         {
                             if (!outPaid && !outReady)
                             {
-                                if (sysOptions.DownloadCarPlan && !weight_informationBLL.Instance.ExistsIncompletedOrder(session.GetCarInfo().CarNumber) && car_planBLL.Instance.MathPlanCarNo(session.GetCarInfo().CarNumber, ref outPlanCount).Rows.Count > 0)
+                                if (sysOptions.DownloadCarPlan && !weight_informationBLL.Instance.ExistsIncompletedOrder(session.GetCarInfo().CarNumber) && car_planBLL.Instance.MathPlanCarNo(session.GetCarInfo().CarNumber, out outPlanCount).Rows.Count > 0)
                                 {
                                     conditions[StringResources.Get(1031733508)] = true;
                                 }
@@ -789,7 +789,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                         if (sysOptions.HasCarPlanOpenGate)
                         {
                             int planCount = 0;
-                            if (car_planBLL.Instance.MathPlanCarNo(carNumber, ref planCount).Rows.Count <= 0)
+                            if (car_planBLL.Instance.MathPlanCarNo(carNumber, out planCount).Rows.Count <= 0)
                             {
                                 LogHelper.Trace(StringResources.Get(1031736869) + carNumber + StringResources.Get(1031736852));
                                 // Plan-gated opening blocks a car without a plan unless the manual
@@ -944,7 +944,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                             return;
                         }
                         float actualWeight;
-                        float.TryParse(weighbridge.ActualWeight, out actualWeight);
+                        float.TryParse(weighbridge.ActualWeight.ToString(), out actualWeight);
                         tracker.AddSample(actualWeight);
                         if (infraredAlarm)
                         {

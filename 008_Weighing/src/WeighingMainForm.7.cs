@@ -542,11 +542,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     // A port of -1 means no PLC port is set up for that model.
                     if (port > -1)
                     {
-                        PlcClient.PenetrateSend(port, frame, true);
+                        PlcClient.PenetrateSend(port, frame);
                     }
                     if (portAlt > -1)
                     {
-                        PlcClient.PenetrateSend(portAlt, frame, true);
+                        PlcClient.PenetrateSend(portAlt, frame);
                     }
                 }
             }

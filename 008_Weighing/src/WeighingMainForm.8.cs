@@ -451,7 +451,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                             {
                                 for (int i = 0; i < lstBytes.Count; i++)
                                 {
-                                    PlcClient.PenetrateSend(serialPortIndex, lstBytes[i], true);
+                                    PlcClient.PenetrateSend(serialPortIndex, lstBytes[i]);
                                     Thread.Sleep(100);
                                 }
                             }
@@ -529,7 +529,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                             {
                                 for (int i = 0; i < lstBytes.Count; i++)
                                 {
-                                    PlcClient.PenetrateSend(serialPortIndex, lstBytes[i], true);
+                                    PlcClient.PenetrateSend(serialPortIndex, lstBytes[i]);
                                     Thread.Sleep(100);
                                 }
                             }

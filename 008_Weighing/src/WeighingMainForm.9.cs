@@ -313,7 +313,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                             {
                                 for (int typeIndex = 0; typeIndex < commandItems.Count; typeIndex++)
                                 {
-                                    PlcClient.PenetrateSend(bit, commandItems[typeIndex], true);
+                                    PlcClient.PenetrateSend(bit, commandItems[typeIndex]);
                                     Thread.Sleep(100);
                                 }
                             }
@@ -386,7 +386,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                             {
                                 for (int i = 0; i < commandItems.Count; i++)
                                 {
-                                    PlcClient.PenetrateSend(bit, commandItems[i], true);
+                                    PlcClient.PenetrateSend(bit, commandItems[i]);
                                     Thread.Sleep(100);
                                 }
                             }

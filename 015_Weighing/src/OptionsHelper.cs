@@ -345,6 +345,22 @@ namespace Weighing
         }
 
         /// <summary>
+        /// Saves the named options of Options with their current values (names as the Option
+        /// attributes give them, as GetOption reads them); unknown names save nothing.
+        /// </summary>
+        public static void SaveOption(params string[] optNames)
+        {
+            foreach (string optName in optNames)
+            {
+                object value = Options.GetOption(optName);
+                if (value != null)
+                {
+                    SaveOption(optName, value);
+                }
+            }
+        }
+
+        /// <summary>
         /// 保存具体的项
         /// </summary>
         /// <param name="optionName"></param>

@@ -212,7 +212,7 @@ using Weighing;
             float weight;
             // ActualWeight is the raw device text. A read that does not parse aborts before any
             // field is written.
-            bool flag = float.TryParse(dev.ActualWeight, out weight);
+            bool flag = float.TryParse(dev.ActualWeight.ToString(), out weight);
             if (!flag)
             {
                 LogHelper.Error($"重量解析错误！");
