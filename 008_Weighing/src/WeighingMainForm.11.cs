@@ -541,7 +541,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 {
                     var options = sysOptions;
                     string skinFormula = by.Tag.ToString();
-                    SkinManager.SkinName(skinFormula);
+                    SkinManager.SkinName = skinFormula;
                     options.SkinFormula = skinFormula;
                     OptionsHelper.SaveOption(StringResources.gwx(1031742359));
                     SkinManager.Reset();

@@ -138,8 +138,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         // The language files are scanned on a worker thread, and one menu item is added per file.
         Task.Run(() =>
         {
-            var files = FileHelper.GetFiles(MultiLanguage.LanguageResourceDir, MultiLanguage.LanguageResourceSuffix);
-            if (files.Count > 0)
+            var files = FileHelper.GetFiles(MultiLanguage.LanguageResourceDir, MultiLanguage.LanguageResourceSuffix, SearchOption.TopDirectoryOnly);
+            if (files.Length > 0)
             {
                 foreach (var file in files)
                 {

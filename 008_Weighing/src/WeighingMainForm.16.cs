@@ -28,7 +28,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			return;
 		}
 		PoundTypes arg = EnumHelper.GetEnumModel<PoundTypes>(poundTypeName);
-		List<FieldDefinitionEntity> list = FieldDefinitionBLL.Instance.GetList(arg, DispalyIsTrue: false);
+		List<FieldDefinitionEntity> list = FieldDefinitionBLL.Instance.GetList(arg, showAll: true);
 		if (list.Count == 0)
 		{
 			return;

@@ -673,7 +673,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
                     string response;
                     try
                     {
-                        var vehicle = new VehicleInfo
+                        var vehicle = new Weighing.GovernanceOverload.VehicleInfo
                         {
                             dd_Detectionid = sysOptions.stationid + sysOptions.LaneNum + detectTime.ToString(StringResources.Get(1031747827)) + recordKey.Substring(recordKey.Length - 4, 4),
                             dd_stationId = sysOptions.stationid,

@@ -748,7 +748,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 			IsBackground = true
 		}.Start();
 
-		if (SkinManager.SkinName().ToUpper().Equals(StringResources.gwx(1031575538)))
+		if (SkinManager.SkinName.ToUpper().Equals(StringResources.gwx(1031575538)))
 		{
 			var skinControls =
 				navigationBar.SubControls(false)

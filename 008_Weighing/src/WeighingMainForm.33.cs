@@ -360,7 +360,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			}));
 			// A difference at or above OutRangeValue only triggers a snapshot. The weighing itself
 			// continues.
-			if (this.sysOptions.OutRangeReWeighing && diff >= this.sysOptions.OutRangeValue)
+			if (this.sysOptions.OutRangeReWeighing && diff >= (decimal)this.sysOptions.OutRangeValue)
 			{
 				LogHelper.Trace(string.Format("与过称时头车重量偏差超过设置范围重，使用磅单皮重{0}覆盖当前流程皮重{1}", num7, modelZhongChe));
 				this.ExecuteSnapshotAsync(null, false);
@@ -718,7 +718,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				if (this.sysOptions.IsMixedCargo)
 				{
 					LogHelper.Trace(string.Format("当前流程为混装流程，已完成混装车辆数：{0}", this.pendingCount));
-					car_planBLL.Instance.UpdateCarPlanById(text5, this.pendingCount);
+					car_planBLL.Instance.UpdateCarPlanById(text5, this.pendingCount.ToString());
 				}
 				else if (!this.sysOptions.IsOverloadReweighing)
 				{
@@ -793,7 +793,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				{
 					try
 					{
-						this.archPresets.ResetTareWeight(context.Remark, d4);
+						this.archPresets.ResetTareWeight(context.Remark, (float)d4);
 						LogHelper.Trace(string.Format("将刚保存的[{0}]的皮重{1}同步到车辆附件中", context.Remark, d4));
 					}
 					catch (Exception ex)
@@ -817,7 +817,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				{
 					try
 					{
-						this.archPresets.SaveToCarFile(context.Remark, text17, text19, text18, text20, d4, text12);
+						this.archPresets.SaveToCarFile(context.Remark, text17, text19, text18, text20, (float)d4, text12);
 						LogHelper.Trace(context.Remark + "将刚保存的称重信息更新到车辆附件中");
 					}
 					catch (Exception ex3)
@@ -857,7 +857,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				}
 				if (this.sysOptions.IsMixedCargo)
 				{
-					flag = car_planBLL.Instance.IsNeedPrint(this.pendingCount, context.Content);
+					flag = car_planBLL.Instance.IsNeedPrint(this.pendingCount.ToString(), context.Content);
 				}
 				else
 				{
@@ -917,7 +917,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				return false;
 			}
 			decimal num18 = Math.Abs(modelZhongChe.ToDecimal() - value8);
-			if (this.sysOptions.OutRangeReWeighing && num18 >= this.sysOptions.OutRangeValue)
+			if (this.sysOptions.OutRangeReWeighing && num18 >= (decimal)this.sysOptions.OutRangeValue)
 			{
 				LogHelper.Trace(string.Format("与过称时头车重量偏差超过设置范围重，使用磅单皮重{0}覆盖当前流程皮重{1}", value8, modelZhongChe));
 				this.ExecuteSnapshotAsync(null, false);
@@ -1473,7 +1473,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				string text5 = context.ItemNames[num2];
 				if (this.sysOptions.IsMixedCargo)
 				{
-					car_planBLL.Instance.UpdateCarPlanById(text5, this.pendingCount);
+					car_planBLL.Instance.UpdateCarPlanById(text5, this.pendingCount.ToString());
 				}
 				else if (this.IsWeighingModeOneSelected())
 				{
@@ -1507,7 +1507,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 						{
 							try
 							{
-								this.archPresets.ResetTareWeight(context.Remark, d7);
+								this.archPresets.ResetTareWeight(context.Remark, (float)d7);
 								LogHelper.Trace(string.Format(StringResources.GetString(1031578955), context.Remark, d7));
 							}
 							catch (Exception ex4)
@@ -1584,7 +1584,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		this.DefaultPlate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss:fff");
 		if (this.sysOptions.CarPlanPrint)
 		{
-			flag = car_planBLL.Instance.IsNeedPrint(this.pendingCount, context.Content);
+			flag = car_planBLL.Instance.IsNeedPrint(this.pendingCount.ToString(), context.Content);
 		}
 		else if (flag)
 		{

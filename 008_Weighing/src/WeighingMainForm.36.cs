@@ -225,7 +225,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             var allowedWeight = 0m;
             // The check applies only when a loading area above zero is entered; allowedWeight is
             // filled in by the helper and used only in the log line.
-            if (sysOptions.IsLoadingAreaWeight && loadingArea > 0m && LoadingAreaWeightHelper.IsOverload(carNumber, currentWeight, ref allowedWeight))
+            if (sysOptions.IsLoadingAreaWeight && loadingArea > 0m && LoadingAreaWeightHelper.IsOverload(carNumber, currentWeight, out allowedWeight))
             {
                 LogHelper.Track(carNumber + StringResources.gwx(1031790411) + currentWeight.ToString() + StringResources.gwx(1031790406) + allowedWeight.ToString() + StringResources.gwx(1031712587));
                 if (MessageBox.Show(StringResources.gwx(1031771593) + carNumber + StringResources.gwx(1031790373), StringResources.gwx(1031786660), MessageBoxButtons.YesNo) != DialogResult.Yes)

@@ -237,7 +237,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     ShowCarBlockedNotice();
                 }
 
-                var model = car_planBLL.Instance.Get(a => a.id == car_serial);
+                var model = car_planBLL.Instance.Get(a => a.id == car_serial.ToString());
                 if (model != null)
                 {
                     // A plan flagged is_used == 1 also only raises the notice without returning.
@@ -360,7 +360,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             {
                 // The square brackets are stripped so a single-item array in content deserializes
                 // as one record.
-                WeighingRecord record = JsonConvert.DeserializeObject<WeighingRecord>(CommonHelper.ClearChars(content, new char[] { '[' }, new char[] { ']' }));
+                WeighingRecord record = JsonConvert.DeserializeObject<WeighingRecord>(Weighing.Comm.CommonHelper.ClearChars(content, new char[] { '[' }, new char[] { ']' }));
                 // Weight information is refreshed before the lookup by serial number.
                 downloadData.WeightInfoThread();
                 weight_informationEntity info = weight_informationBLL.Instance.Get(a => a.serial_number == record.serialNumber);

@@ -170,7 +170,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         // Only boards with F_Enable == 1 are sent. Each result is ignored, so one failing board
         // does not stop the rest. Boards are sent one after another on the caller's thread,
         // including every 100 ms pause.
-        foreach (var item in bll.GetList(x => x.F_Enable == 1))
+        foreach (var item in bll.GetList(x => x.F_Enable))
         {
             SendDeviceContent(value, item.F_Id, step);
         }
@@ -736,7 +736,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         Device_LedBLL bll = Device_LedBLL.Instance;
         // Every enabled board gets the same four values. The method returns true whatever
         // PushLedDisplay does.
-        foreach (var item in bll.GetList(x => x.F_Enable == 1))
+        foreach (var item in bll.GetList(x => x.F_Enable))
         {
             PushLedDisplay(item.F_Id, value3, value4, value5, value6);
         }

@@ -47,6 +47,22 @@ public sealed partial class WeighingMainForm
         stateMachine.Builder.Start(ref stateMachine);
     }
 
+    /// <summary>
+    /// Whether a plate read is taken: the customizer's after-new-plate processing decides (true when
+    /// there is none); its work is AcceptPlateStateMachine's.
+    /// </summary>
+    [AsyncStateMachine(typeof(AcceptPlateStateMachine))]
+    private System.Threading.Tasks.Task<bool> FindControlOnUi(string plateNumber)
+    {
+        AcceptPlateStateMachine stateMachine = default(AcceptPlateStateMachine);
+        stateMachine.Builder = AsyncTaskMethodBuilder<bool>.Create();
+        stateMachine.Owner = this;
+        stateMachine.PlateNumber = plateNumber;
+        stateMachine.State = -1;
+        stateMachine.Builder.Start(ref stateMachine);
+        return stateMachine.Builder.Task;
+    }
+
     private partial struct AsyncCoilWriter
     {
         // The body of ProcessPermissionsAsync's state machine is not in the sources, so MoveNext

@@ -59,6 +59,7 @@ public sealed class WeighingSession
     public List<CarInfo> mgh() { return PreweightedCarList; }
 
     public CarInfo ffx() { return InputWeightServer; }
+    public void ffx(CarInfo value) { InputWeightServer = value; }
 
     /// <summary>Opens and closes the lane gates from weight and signals (OpenGateInfo).</summary>
     public OpenGateInfo mgk() { return gateController; }

@@ -9,6 +9,14 @@ namespace Weighing
     public static class GZipUtils
     {
         /// <summary>
+        /// Writes the decompressed bytes of a GZip file to the target file.
+        /// </summary>
+        public static void Decompress(string sourceFile, string targetFile)
+        {
+            File.WriteAllBytes(targetFile, Decompress(File.ReadAllBytes(sourceFile)));
+        }
+
+        /// <summary>
         /// Writes the GZip-compressed bytes of the source file to the target file.
         /// </summary>
         public static void Compress(string sourceFile, string targetFile)

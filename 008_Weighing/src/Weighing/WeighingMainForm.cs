@@ -574,7 +574,7 @@ using Weighing;
                 var PlatformType = data_row[$"isSecondWeighing"].ToString();
                 pendingCount = Utils.ObjToInt(weighingCarList.Rows[0][$"plan_number"], 0);//车辆计划号
 
-                car_planEntity cp = car_planBLL.Instance.Get(t => t.id == pendingCount);
+                car_planEntity cp = car_planBLL.Instance.Get(t => t.id == pendingCount.ToString());
                 if (cp != null)
                 {
                     //对混料次数进行修正
@@ -879,7 +879,7 @@ using Weighing;
                 {
                     // 超装预警A点
                     decimal overWeight = 0;
-                    if (sysOptions.IsLoadingAreaWeight && LoadingAreaWeightHelper.IsOverload(tempCarNo, (decimal)weight, ref overWeight))
+                    if (sysOptions.IsLoadingAreaWeight && LoadingAreaWeightHelper.IsOverload(tempCarNo, (decimal)weight, out overWeight))
                     {
                         // The overload voice and LED are throttled to once every 5 seconds. In
                         // scale-6 mode an overload always ends the read.
