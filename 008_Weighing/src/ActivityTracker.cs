@@ -321,8 +321,96 @@ public sealed class ActivityTracker
             SetPeakWeight(data);
     }
 
+    // The samples of the vehicle now on the bridge (AddSample), apart from the grouped readings.
+    private readonly List<float> _samples = new List<float>();
+    private float _latestWeight;
+    private int _totalCount;
+    private int _stableCount;
+    private int _stableThreshold;
+    private int _lowWeightCount;
+    private float _saveWeight;
+
     /// <summary>
-    /// The minimum group size, group size and unit survive a reset.
+    /// Adds one reading of the vehicle on the bridge. A reading equal to the one before adds to the
+    /// stable count; any other starts it again.
+    /// </summary>
+    public void AddSample(float weight)
+    {
+        lock (_locker)
+        {
+            _stableCount = _samples.Count > 0 && weight == _latestWeight ? _stableCount + 1 : 0;
+            _samples.Add(weight);
+            _latestWeight = weight;
+            _totalCount++;
+            UpdatePeak(weight);
+        }
+    }
+
+    public float GetLatestWeight()
+    {
+        return _latestWeight;
+    }
+
+    public float GetAverageWeight()
+    {
+        lock (_locker)
+        {
+            return _samples.Count > 0 ? _samples.Average() : 0f;
+        }
+    }
+
+    public int GetSampleCount()
+    {
+        return _samples.Count;
+    }
+
+    /// <summary>Readings added since the last Reset.</summary>
+    public int GetTotalCount()
+    {
+        return _totalCount;
+    }
+
+    /// <summary>Readings in a row equal to the one before.</summary>
+    public int GetStableCount()
+    {
+        return _stableCount;
+    }
+
+    /// <summary>How many equal readings in a row make the weight stable.</summary>
+    public int GetStableThreshold()
+    {
+        return _stableThreshold;
+    }
+
+    public void SetStableThreshold(int value)
+    {
+        _stableThreshold = value;
+    }
+
+    /// <summary>Passes in a row with the weight below the on-bridge threshold.</summary>
+    public int GetLowWeightCount()
+    {
+        return _lowWeightCount;
+    }
+
+    public void SetLowWeightCount(int value)
+    {
+        _lowWeightCount = value;
+    }
+
+    /// <summary>The weight chosen to be saved for the vehicle.</summary>
+    public float GetSaveWeight()
+    {
+        return _saveWeight;
+    }
+
+    public void SetSaveWeight(float value)
+    {
+        _saveWeight = value;
+    }
+
+    /// <summary>
+    /// The minimum group size, group size, unit and stable threshold survive a reset.
     /// </summary>
     public void Reset()
     {
@@ -338,5 +426,14 @@ public sealed class ActivityTracker
         SetSecondaryGroupCount(0);
         SetLastGroupCount(0);
         SetActive(false);
+        lock (_locker)
+        {
+            _samples.Clear();
+        }
+        _latestWeight = 0f;
+        _totalCount = 0;
+        _stableCount = 0;
+        _lowWeightCount = 0;
+        _saveWeight = 0f;
     }
 }

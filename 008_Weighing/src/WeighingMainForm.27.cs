@@ -24,6 +24,18 @@ using Weighing.Entity;
 
 public sealed partial class WeighingMainForm : Form, IProcessMessage
 {
+    /// <summary>
+    /// The gate signal after a record is saved: the gates open when the customizer lets them
+    /// (QueryShouldOpenGate). The caller does not wait.
+    /// </summary>
+    private async void HandleGateSignalAsync(string serialNumber, bool priceEditable)
+    {
+        if (await QueryShouldOpenGate(serialNumber))
+        {
+            OpenGate(true, true);
+        }
+    }
+
     public void OpenGate(bool openDown, bool openUp)
     {
         switch (MaxRetries)

@@ -15,6 +15,15 @@ using System.Windows.Forms;
 public sealed partial class WeighingMainForm : Form, IProcessMessage
 {
     /// <summary>
+    /// Takes the camera snapshots of the vehicle on the bridge on a worker thread, as
+    /// StartBackgroundWork does for the current plate.
+    /// </summary>
+    private void ExecuteSnapshotAsync(ActivityTracker tracker, bool flag)
+    {
+        StartBackgroundWork(tracker, DefaultPlate, flag);
+    }
+
+    /// <summary>
     /// Starts the background table refresh only when the tracker is not already busy. With no
     /// tracker the work always starts.
     /// </summary>

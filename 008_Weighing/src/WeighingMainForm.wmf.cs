@@ -63,6 +63,22 @@ public sealed partial class WeighingMainForm
         return stateMachine.Builder.Task;
     }
 
+    /// <summary>
+    /// Whether the gate may open after a record is saved: the customizer decides (true when there
+    /// is none or it fails); its work is OpenGateAfterSaveStateMachine's.
+    /// </summary>
+    [AsyncStateMachine(typeof(OpenGateAfterSaveStateMachine))]
+    private System.Threading.Tasks.Task<bool> QueryShouldOpenGate(string serialNumber)
+    {
+        OpenGateAfterSaveStateMachine stateMachine = default(OpenGateAfterSaveStateMachine);
+        stateMachine.Builder = AsyncTaskMethodBuilder<bool>.Create();
+        stateMachine.Owner = this;
+        stateMachine.PlateNumber = serialNumber;
+        stateMachine.State = -1;
+        stateMachine.Builder.Start(ref stateMachine);
+        return stateMachine.Builder.Task;
+    }
+
     private partial struct AsyncCoilWriter
     {
         // The body of ProcessPermissionsAsync's state machine is not in the sources, so MoveNext
