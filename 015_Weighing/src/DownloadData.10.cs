@@ -36,7 +36,7 @@ namespace Weighing
 			post["authorizeKey"] = AuthorizeKey;
 			post["spec_proportion"] = specArray;
 			string data = JsonConvert.SerializeObject(post);
-			var result = this.Post(url, GetTokenForHeader(), data, logError: true);
+			var result = this.Post(url, GetTokenForHeader(), data, false);
 		}
 
 		[Execution(When.After)]
@@ -77,15 +77,15 @@ namespace Weighing
 				data.Add("stationId", Options.DordadorStationId);
 				//数据类型(0:已使用 1:未使用)
 				data.Add("type", 1);
-				data.Add("amount", ent.Field9.StrToDecimal());
+				data.Add("amount", Utils.StrToDecimal(ent.Field9, 0));
 				data.Add("sourceId", 1);
 				data.Add("commission_no", ent.Field19);
-				data.Add("serialNumber", ent.Field10.Replace("Temp", string.Empty).StrToInt(0));
+				data.Add("serialNumber", Utils.StrToInt(ent.Field10.Replace("Temp", string.Empty), 0));
 				data.Add("roundTripLineCd", ent.Field5);
 				data.Add("originPlace", ent.Field4);
 				data.Add("speciesCd", ent.Field6);
 				data.Add("custCd", ent.Field7);
-				string result = HttpHelper.Post(urlDownData, GetTokenForHeader(), data, false);
+				string result = HttpHelper.Post(urlDownData, GetTokenForHeader(), data, false, false);
 				LogHelper.Debug("上传换卡信息到管理平台：", Json.ToJson(data), result);
 				if (!result.IsEmpty())
 				{
@@ -177,7 +177,7 @@ namespace Weighing
 		{
 			if (string.IsNullOrEmpty(this.GetTokenForHeader()))
 			{
-				GetToken();
+				RefreshTokenV1();
 			}
 			var cars = string.Empty;
 			if (request.carNumberList != null && request.carNumberList.Any())
@@ -198,7 +198,7 @@ namespace Weighing
 				LogHelper.Error("上传订单累计信息失败{" + data + "} 结果 " + res);
 
 				//标记为需要重新获取token
-				GetToken();
+				RefreshTokenV1();
 			}
 		}
 
@@ -221,7 +221,7 @@ namespace Weighing
 
 						for (int j = 1; j <= 6; j++)
 						{
-							var q = GetOrderSummaryDto(i, j, allLineWeight);
+							var q = BuildOrderSummary(i, j, allLineWeight);
 
 							UploadOrderSummary(q);
 						}
@@ -306,7 +306,7 @@ namespace Weighing
 					parameter.Add("carNumberList", carNumbers);
 				}
 
-				string resuletB = HttpHelper.Post(urlUploadBalance, string.Empty, parameter, false);
+				string resuletB = HttpHelper.Post(urlUploadBalance, string.Empty, parameter, false, false);
 				if (!resuletB.IsEmpty())
 				{
 					JObject jsonObject = Json.ToJObject(resuletB);
@@ -352,7 +352,7 @@ namespace Weighing
 					["stationId"] = dgy
 				};
 				/*  遍历特定编号的过磅信息 */
-				string result = Post(curUrl, GetTokenForHeader(), post);
+				string result = Post(curUrl, GetTokenForHeader(), post, false);
 
 				if (string.IsNullOrEmpty(result))
 				{
@@ -363,12 +363,12 @@ namespace Weighing
 				weightInfoDownLoad = JsonConvert.DeserializeObject<WeightInfoDownLoad>(result);
 				if (weightInfoDownLoad.code != 0)
 				{
-					GetToken();
+					RefreshTokenV1();
 					djp.Trace(SALEWEIGHERROR + weightInfoDownLoad.msg);
 					return;
 				}
 				if (weightInfoDownLoad.data.Count == 0) { djp.Trace(CLOUDNOWEIGHT); return; }
-				BaseDownloadPicture down = new BaseDownloadPicture();
+				DownSignRequest down = new DownSignRequest();
 				foreach (WeightInfoModel w in weightInfoDownLoad.data)
 				{
 					int v = 0;
@@ -388,7 +388,7 @@ namespace Weighing
 					}
 					if (v > 0)
 					{
-						down.downSign.Add(new NewDownloadModel { id = w.id, isDownload = 1 });
+						down.downSign.Add(new DownSignItem { id = w.id, isDownload = 1 });
 					}
 				}
 				#endregion 将数据保存进数据库
@@ -396,7 +396,7 @@ namespace Weighing
 				{
 					down.authorizeKey = AuthorizeKey;
 					string postResultJson = JsonConvert.SerializeObject(down);
-					Thread thread = new Thread(() => DownLoadMessageUploadServer(postResultJson))
+					Thread thread = new Thread(() => downloadUploadMsg(postResultJson))
 					{
 						IsBackground = true
 					};
@@ -405,7 +405,7 @@ namespace Weighing
 			}
 			catch (Exception ex)
 			{
-				GetToken();
+				RefreshTokenV1();
 				djp.Trace(SALEWEIGHERROR + ex.Message);
 			}
 		}
@@ -415,11 +415,11 @@ namespace Weighing
 			{
 				string curUrl = $"{dgu.TrimEnd('/')}/{dhr}";
 
-				this.Post(curUrl, GetTokenForHeader(), jsonStr, logError: true);
+				this.Post(curUrl, GetTokenForHeader(), jsonStr, false);
 			}
 			catch (Exception ex)
 			{
-				GetToken();
+				RefreshTokenV1();
 				djp.Trace(DOWNLOADSUCC + ex.Message);
 			}
 		}
@@ -469,7 +469,7 @@ namespace Weighing
 			try
 			{
 				string curUrl = $"{dgu.TrimEnd('/')}/{ApiUploadWeight}";
-				ReturnMsg model = JsonConvert.DeserializeObject<ReturnMsg>(this.Post(curUrl, GetTokenForHeader(), post, logError: true));
+				ReturnMsg model = JsonConvert.DeserializeObject<ReturnMsg>(this.Post(curUrl, GetTokenForHeader(), post, false));
 				if (model?.code == 0)
 				{
 					djo.Trace(CLOUDNETSUCC);
@@ -485,7 +485,7 @@ namespace Weighing
 			}
 			catch (Exception ex)
 			{
-				GetToken();
+				RefreshTokenV1();
 				djp.Trace(CLOUDNETFAIL + ex.Message);
 
 			}
@@ -500,7 +500,7 @@ namespace Weighing
 		{
 			List<AlarmFileModel> files = new List<AlarmFileModel>();
 			string dateDir = serialNumber.Substring(0, 4) + @"\" + serialNumber.Substring(0, 6) + @"\" + serialNumber.Substring(0, 8) + @"\";
-			string[] paths = FileHelper.GetFiles(Path.GetFullPath(Options.BrivenexFileDir + @"\" + dateDir), serialNumber + "*", SearchOption.TopDirectoryOnly);
+			string[] paths = FileHelper.GetFiles(Path.GetFullPath(Options.TaoyiFileDir + @"\" + dateDir), serialNumber + "*", SearchOption.TopDirectoryOnly);
 
 			foreach (string path in paths.Where(p => !p.EndsWith(".mp4", StringComparison.OrdinalIgnoreCase)))
 			{
@@ -542,7 +542,7 @@ namespace Weighing
 		[Description("变更顾客余额")]
 		public void UploadCustMoney(Entity.RechangeInfoHisEntity entity)
 		{
-			if (Weighing.Comm.Extensions.IsEmpty(GetTokenForHeader())) GetToken();
+			if (Weighing.Comm.Extensions.IsEmpty(GetTokenForHeader())) RefreshTokenV1();
 			PresetInfoBLL presetInfoBLL = dgr;
 			PresetInfoEntity presetInfo = presetInfoBLL.Get(a => a.Field2 == entity.CustName);
 
@@ -573,7 +573,7 @@ namespace Weighing
 			{
 				string url = $"{dgu.TrimEnd('/')}/{dig}";
 
-				string result = this.Post(url, GetTokenForHeader(), post3);
+				string result = this.Post(url, GetTokenForHeader(), post3, false);
 
 
 				if (string.IsNullOrEmpty(result)) return;
@@ -586,13 +586,13 @@ namespace Weighing
 				}
 				else
 				{
-					GetToken();
+					RefreshTokenV1();
 					djp.Trace("换卡信息上传TaoYun失败:" + reJson["msg"]?.ToString());
 				}
 			}
 			catch (Exception ex)
 			{
-				GetToken();
+				RefreshTokenV1();
 				djp.Trace("换卡信息上传TaoYun失败:" + ex.Message);
 			}
 		}
@@ -634,7 +634,7 @@ namespace Weighing
 			Dictionary<string, object> post = new Dictionary<string, object>();
 			post.Add("guid", carNum);
 			CheckTokenV1();
-			string result = HttpHelper.Post(curUrl, GetTokenForHeader(), post, false);
+			string result = HttpHelper.Post(curUrl, GetTokenForHeader(), post, false, false);
 			if (Weighing.Comm.Extensions.IsEmpty(result)) { LogHelper.Error("正在下载远程视频,远程服务器访问失败,请检查远程连接:", curUrl); return; }
 			LogHelper.Debug("下载计划照片返回：" + result);
 			if (result.Contains("token"))
@@ -668,7 +668,7 @@ namespace Weighing
 						if (!File.Exists(pathName))
 						{
 							LogHelper.Debug($"正在下载磅站图片：远程文件路径{item.url},下载至路径", pathName);
-							Task t = Task.Run(() => Networkfileloader.Download(item.url, pathName));
+							Task t = Task.Run(() => Weighing.Comm.HttpHelper.Download(item.url, pathName));
 						}
 
 						//如果下载完毕

@@ -84,15 +84,15 @@ namespace Weighing
                 #endregion
 
                 #region 更新基础数据
-                LogHelper.WriteInfo($"下载的基础数据：客户：{customerList.Count} 收货人：{consigneeList.Count} 物品：{goodsList.Count}");
-                LogHelper.WriteInfo($"下载的打印数据：直接打印模板：{printModelList.Count} 纸箱：{specList.Count} 客户使用小票：{customerUseTicketList.Count}");
-                LogHelper.WriteInfo($"下载的HTML小票：{printFileList.Count}");
-                LogHelper.WriteInfo($"走表单【标签编辑器】制作的模板数据：{printModelIfTableList.Count}");
-                LogHelper.WriteInfo($"语音播报模板：{textToSpeechTemplateList.Count} 文字播报模板数据：{textBroadcastList.Count}");
-                LogHelper.WriteInfo($"系统首尾配置数据：{pmHeadFootConfigList.Count}");
-                LogHelper.WriteInfo($"下载的大屏数据：屏播放主模板：{displayModelAreasList.Count} 广告图片数据：{printModelImageList.Count}");
-                LogHelper.WriteInfo($"下载的大屏数据：实时称重数据：{pushStatusModelList.Count} 2主动广告文字等数据：{backgroundDisplayRegionTextList.Count}");
-                LogHelper.WriteInfo($"下载的大屏数据：背景图模板布局：{backgroundDisplayModelList.Count}");
+                LogHelper.Info($"下载的基础数据：客户：{customerList.Count} 收货人：{consigneeList.Count} 物品：{goodsList.Count}");
+                LogHelper.Info($"下载的打印数据：直接打印模板：{printModelList.Count} 纸箱：{specList.Count} 客户使用小票：{customerUseTicketList.Count}");
+                LogHelper.Info($"下载的HTML小票：{printFileList.Count}");
+                LogHelper.Info($"走表单【标签编辑器】制作的模板数据：{printModelIfTableList.Count}");
+                LogHelper.Info($"语音播报模板：{textToSpeechTemplateList.Count} 文字播报模板数据：{textBroadcastList.Count}");
+                LogHelper.Info($"系统首尾配置数据：{pmHeadFootConfigList.Count}");
+                LogHelper.Info($"下载的大屏数据：屏播放主模板：{displayModelAreasList.Count} 广告图片数据：{printModelImageList.Count}");
+                LogHelper.Info($"下载的大屏数据：实时称重数据：{pushStatusModelList.Count} 2主动广告文字等数据：{backgroundDisplayRegionTextList.Count}");
+                LogHelper.Info($"下载的大屏数据：背景图模板布局：{backgroundDisplayModelList.Count}");
 
                 // A null or empty download skips the update, so local rows of that kind stay as
                 // they are. An empty result never clears the table.
@@ -383,7 +383,7 @@ namespace Weighing
             }
             catch (Exception ex)
             {
-                LogHelper.WriteError("从接口下载的基础数据进行更新操作失败：" + ex.Message, ex);
+                LogHelper.Error("从接口下载的基础数据进行更新操作失败：" + ex.Message, ex);
                 // The error is logged and then rethrown, so the caller sees the failure as well.
                 throw;
             }
@@ -425,7 +425,7 @@ namespace Weighing
             catch (Exception e)
             {
 
-                LogHelper.WriteError(e);
+                LogHelper.Error(e);
                 return;
             }
         }
@@ -436,11 +436,11 @@ namespace Weighing
             try
             {
                 var returnStr = PostOrderUsed(id);
-                LogHelper.WriteInfo($"{id},{returnStr}");
+                LogHelper.Info($"{id},{returnStr}");
             }
             catch (Exception e)
             {
-                LogHelper.WriteError(e);
+                LogHelper.Error(e);
             }
         }
 
@@ -471,8 +471,8 @@ namespace Weighing
             catch (Exception ex)
             {
 
-                LogHelper.WriteInfo($"获取云平台数据失败：{ex.Message}");
-                LogHelper.WriteError(ex);
+                LogHelper.Info($"获取云平台数据失败：{ex.Message}");
+                LogHelper.Error(ex);
 
             }
         }
@@ -487,12 +487,12 @@ namespace Weighing
             {
                 // The platform reply is logged as returned. Errors are logged and swallowed.
                 var returnStr = UploadCarPlanUsedFromAPI(id, used_qty);
-                LogHelper.WriteInfo(returnStr);
+                LogHelper.Info(returnStr);
             }
             catch (Exception ex)
             {
-                LogHelper.WriteInfo($"获取云平台数据失败：{ex.Message}");
-                LogHelper.WriteError(ex);
+                LogHelper.Info($"获取云平台数据失败：{ex.Message}");
+                LogHelper.Error(ex);
             }
         }
 
@@ -605,8 +605,8 @@ namespace Weighing
             }
             catch (Exception ex)
             {
-                LogHelper.WriteInfo($"下载小票信息失败：" + ex.Message);
-                LogHelper.WriteError(ex);
+                LogHelper.Info($"下载小票信息失败：" + ex.Message);
+                LogHelper.Error(ex);
                 return null;
             }
         }
@@ -669,7 +669,7 @@ namespace Weighing
             }
             catch (Exception ex)
             {
-                LogHelper.WriteError("重量信息 上传失败：" + ex.Message, ex);
+                LogHelper.Error("重量信息 上传失败：" + ex.Message, ex);
                 // Rethrown, but CurrentWeighingThread catches it, so it stops only the pool work
                 // from being queued.
                 throw;
@@ -689,11 +689,11 @@ namespace Weighing
                 var model = JsonConvert.DeserializeObject<ReturnObject<string>>(returnStr);
                 // Logs the raw reply next to the deserialized data field. A reply that is not JSON
                 // throws and is logged by the catch.
-                LogHelper.WriteInfo($"返回解密前数据{returnStr},解密后{model?.data}");
+                LogHelper.Info($"返回解密前数据{returnStr},解密后{model?.data}");
             }
             catch (Exception e)
             {
-                LogHelper.WriteError(e);
+                LogHelper.Error(e);
             }
         }
 
@@ -745,7 +745,7 @@ namespace Weighing
                 // the reply body.
                 var res = client.PostAsync(apiPath, formData).Result;
                 var jsonStr = res.Content.ReadAsStringAsync().Result;
-                LogHelper.WriteInfo($"上传打印返回的参数:{jsonStr}");
+                LogHelper.Info($"上传打印返回的参数:{jsonStr}");
             }, "jpeg");
         }
         #endregion
@@ -769,8 +769,8 @@ namespace Weighing
             // The result is only logged. The caller gets no success flag.
             HttpHelper.Upload(url, file, fileName, dic, (success, tips) =>
             {
-                if (success) LogHelper.WriteInfo($"上传成功：{tips}");
-                else LogHelper.WriteInfo($"上传失败：{tips}");
+                if (success) LogHelper.Info($"上传成功：{tips}");
+                else LogHelper.Info($"上传失败：{tips}");
             });
         }
         #endregion
@@ -797,12 +797,12 @@ namespace Weighing
                 // posted.
                 GetReportTaskDatasWithB(taskList);
                 var reqModel = JsonConvert.DeserializeObject<cloudDownMessage>(HttpHelper.Post(status, JsonConvert.SerializeObject(taskList)));
-                LogHelper.WriteInfo("报警数据上传成功：" + reqModel?.errorContent);
+                LogHelper.Info("报警数据上传成功：" + reqModel?.errorContent);
             }
             catch (Exception ex)
             {
-                LogHelper.WriteError(ex);
-                LogHelper.WriteInfo("报警数据上传失败：" + ex.Message);
+                LogHelper.Error(ex);
+                LogHelper.Info("报警数据上传失败：" + ex.Message);
             }
         }
 

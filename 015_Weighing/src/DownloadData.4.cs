@@ -27,7 +27,7 @@ namespace Weighing
 			{
 				["EquipmentCode"] = equipmentCode,
 				["CurrentDataDateTime"] = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
-				["Status"] = EnumHelper.GetValue<AlarmStatus>(AlarmStatus.打开),
+				["Status"] = EnumHelper.GetValue<AlarmStatus>(AlarmStatus.UnHandle),
 				["StationID"] = ConvertHelper.GetInt(dgy),
 				["Type"] = EnumHelper.GetValue<AlarmTypeEnum>(type)
 			};
@@ -37,7 +37,7 @@ namespace Weighing
 				// through GetToken below.
 				if (this.dkc() == string.Empty)
 				{
-					GetToken();
+					RefreshTokenV1();
 				}
 				string url = string.Format("{0}/{1}", dgu.TrimEnd('/'), dhs);
 				string result = string.Empty;
@@ -49,7 +49,7 @@ namespace Weighing
 				}
 				else
 				{
-					result = this.Post(url, this.dkc(), data);
+					result = this.Post(url, this.dkc(), data, false);
 				}
 				if (string.IsNullOrEmpty(result))
 				{
@@ -74,12 +74,12 @@ namespace Weighing
 				}
 				// Any other code is treated as a possible token problem, so a new token is fetched
 				// before the failure is logged.
-				GetToken();
+				RefreshTokenV1();
 				djp.Trace("同步报警信息失败:" + json["Message"]?.ToString());
 			}
 			catch (System.Exception ex)
 			{
-				GetToken();
+				RefreshTokenV1();
 				djp.Trace("同步报警信息失败:" + ex.Message);
 			}
 			return false;
@@ -112,14 +112,14 @@ namespace Weighing
 			{
 				["EquipmentCode"] = equipmentCode,
 				["CurrentDataDateTime"] = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
-				["Status"] = EnumHelper.GetValue<AlarmStatus>(AlarmStatus.打开),
-				["StationID"] = Utils.StrToInt(dgy),
+				["Status"] = EnumHelper.GetValue<AlarmStatus>(AlarmStatus.UnHandle),
+				["StationID"] = Utils.StrToInt(dgy, 0),
 				["Type"] = EnumHelper.GetValue<AlarmTypeEnum>(type)
 			};
 			try
 			{
 				string url = string.Format("{0}/{1}", dgu.TrimEnd('/'), dhs);
-				string result = this.Post(url, this.dkc(), data);
+				string result = this.Post(url, this.dkc(), data, false);
 				if (string.IsNullOrEmpty(result))
 				{
 					return;
@@ -132,13 +132,13 @@ namespace Weighing
 				}
 				else
 				{
-					GetToken();
+					RefreshTokenV1();
 					LogHelper.Trace("同步报警信息失败:" + json["Message"]?.ToString());
 				}
 			}
 			catch (System.Exception ex)
 			{
-				GetToken();
+				RefreshTokenV1();
 				LogHelper.Trace("同步报警信息失败:" + ex.Message);
 			}
 		}
@@ -230,7 +230,7 @@ namespace Weighing
 				data["Token"] = AuthorizeKey;
 				CheckTokenV1();
 				djo.Trace("发送计划请求" + url + "，token=***");
-				string result = this.Post(url, this.dkc(), data);
+				string result = this.Post(url, this.dkc(), data, false);
 				if (Weighing.Comm.Extensions.IsEmpty(result))
 				{
 					LogHelper.Trace("计划下载返回数据为空");
@@ -336,7 +336,7 @@ namespace Weighing
 				string logData = Newtonsoft.Json.JsonConvert.SerializeObject(data.Where(p => p.Key != "Token").ToDictionary(p => p.Key, p => p.Value));
 				LogHelper.Trace("开始请求修改为计划状态" + billNumber + "  data-" + logData);
 				string url = string.Format("{0}/{1}", dgu.TrimEnd('/'), dhl);
-				result = this.Post(url, this.dkc(), data);
+				result = this.Post(url, this.dkc(), data, false);
 				LogHelper.Trace("开始请求修改为计划状态" + billNumber + "  data-" + result);
 				if (!Weighing.Comm.Extensions.IsEmpty(result))
 				{
@@ -410,7 +410,7 @@ namespace Weighing
 				}
 				if (Weighing.Comm.Extensions.IsEmpty(this.dkc()))
 				{
-					GetToken();
+					RefreshTokenV1();
 				}
 				djx = true;
 				LogHelper.Download(string.Format("微信网页端需要更新余额的数量:{0}", records.Count));
@@ -465,13 +465,13 @@ namespace Weighing
 						["F_HisId"] = hisId,
 						["Type"] = 0,
 						["CurrentAmount"] = record.CurrentAmount - changeAmount,
-						["CreateDate"] = Extensions.ToDate(record.CreateDate).ToString("yyyy-MM-dd HH:mm:ss")
+						["CreateDate"] = BaseTypeExt.ToDateTime(record.CreateDate).ToString("yyyy-MM-dd HH:mm:ss")
 					};
 					try
 					{
 						string url = string.Format("{0}/{1}", dgu.TrimEnd('/'), dhz);
 						// This call is made without a token, unlike the other endpoints here.
-						string result = this.Post(url, null, data);
+						string result = this.Post(url, null, data, false);
 						if (string.IsNullOrEmpty(result))
 						{
 							// An empty reply ends the whole loop, not just this record. Remaining
@@ -492,12 +492,12 @@ namespace Weighing
 							}
 							continue;
 						}
-						GetToken();
+						RefreshTokenV1();
 						djp.Trace("客户:" + customerCode + "更新客户上秤后余额失败:" + json["Message"]?.ToString());
 					}
 					catch (System.Exception ex)
 					{
-						GetToken();
+						RefreshTokenV1();
 						djp.Trace("客户:" + customerCode + "更新客户上秤后余额失败:" + ex.Message);
 					}
 				}
@@ -554,7 +554,7 @@ namespace Weighing
 				data = new System.Collections.Generic.Dictionary<string, object>();
 				data["Token"] = AuthorizeKey;
 				data["StationID"] = dgy;
-				result = this.Post(url, this.dkc(), data);
+				result = this.Post(url, this.dkc(), data, false);
 				if (string.IsNullOrEmpty(result))
 				{
 					return;
@@ -652,13 +652,13 @@ namespace Weighing
 				}
 				else
 				{
-					GetToken();
+					RefreshTokenV1();
 					djp.Trace("预设客户下载失败:" + download.msg);
 				}
 			}
 			catch (System.Exception ex)
 			{
-				GetToken();
+				RefreshTokenV1();
 				djp.Trace("预设客户下载失败:" + ex.Message);
 			}
 			diu = false;
@@ -681,7 +681,7 @@ namespace Weighing
 			}
 			catch (System.Exception ex)
 			{
-				GetToken();
+				RefreshTokenV1();
 				djp.Trace("更新预设客户已下载状态异常:" + ex.Message);
 			}
 		}
@@ -703,7 +703,7 @@ namespace Weighing
 			}
 			catch (System.Exception ex)
 			{
-				GetToken();
+				RefreshTokenV1();
 				djp.Trace("推送异常:" + ex.Message);
 			}
 		}
@@ -754,14 +754,14 @@ namespace Weighing
 					response = Newtonsoft.Json.JsonConvert.DeserializeObject<ConsigneeTransRecordDownLoad>(result);
 					if (response.code != 0)
 					{
-						GetToken();
+						RefreshTokenV1();
 						djp.Trace("更新消费记录异常" + response.msg);
 					}
 				}
 			}
 			catch (System.Exception ex)
 			{
-				GetToken();
+				RefreshTokenV1();
 				djp.Trace("更新消费记录异常" + ex.Message);
 			}
 		}

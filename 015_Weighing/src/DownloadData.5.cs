@@ -131,13 +131,13 @@ namespace Weighing
                 {
                     // Every failure path refreshes the token, on the assumption that an expired
                     // token may be the cause.
-                    GetToken();
+                    RefreshTokenV1();
                     djp.Trace("下载预置信息失败:" + devicedata.msg);
                 }
             }
             catch (Exception ex)
             {
-                GetToken();
+                RefreshTokenV1();
                 djp.Trace("下载预置信息失败:" + ex.Message);
             }
             dit = false;
@@ -161,7 +161,7 @@ namespace Weighing
             {
                 // A failed acknowledgement is only logged. These records are not acknowledged
                 // again from this method.
-                GetToken();
+                RefreshTokenV1();
                 djp.Trace("反馈服务器已下载成功出错:" + ex.Message);
             }
         }
@@ -239,7 +239,7 @@ namespace Weighing
                     dictPara1.Add("stationId", dgy);
                     dictPara1.Add("weight", v);
                     dictPara1.Add("date", DateTime.Now);
-                    var json = Post(requestUlr, dkc(), dictPara1);
+                    var json = Post(requestUlr, dkc(), dictPara1, false);
                     // An empty response exits without logging and without a token refresh.
                     if (string.IsNullOrEmpty(json)) return;
 
@@ -250,13 +250,13 @@ namespace Weighing
                     }
                     else
                     {
-                        GetToken();
+                        RefreshTokenV1();
                         djp.Trace("上传皮毛率结果失败:" + myreturn.msg);
                     }
                 }
                 catch (Exception ex)
                 {
-                    GetToken();
+                    RefreshTokenV1();
                     djp.Trace("上传皮毛率结果失败:" + ex.Message);
                 }
             });
@@ -289,13 +289,13 @@ namespace Weighing
                 }
                 else
                 {
-                    GetToken();
+                    RefreshTokenV1();
                     djp.Trace("上传日结果失败:" + myreturn.msg);
                 }
             }
             catch (Exception ex)
             {
-                GetToken();
+                RefreshTokenV1();
                 djp.Trace("上传日结果失败:" + ex.Message);
             }
         }
@@ -328,7 +328,7 @@ namespace Weighing
                 // is used.
                 if (dkc().IsEmpty())
                 {
-                    GetToken();
+                    RefreshTokenV1();
                 }
 
                 // The flag is raised only after the early exits, just before the loop that sends
@@ -378,7 +378,7 @@ namespace Weighing
                     dicjo.Add("oldValue", item.CurrentAmount - changeAmount);
                     // The creation date is sent in a fixed 24-hour format so the server receives a
                     // parseable timestamp.
-                    dicjo.Add("updateTime", item.CreateDate.ToDate().ToString("yyyy-MM-dd HH:mm:ss"));
+                    dicjo.Add("updateTime", item.CreateDate.ToDateTime().ToString("yyyy-MM-dd HH:mm:ss"));
 
                     try
                     {
@@ -412,7 +412,7 @@ namespace Weighing
                         }
                         else
                         {
-                            GetToken();
+                            RefreshTokenV1();
                             djp.Trace("过磅客户扣减余额记录上传服务器失败," + model["msg"]?.ToString());
                         }
                     }
@@ -420,7 +420,7 @@ namespace Weighing
                     {
                         // A failure on one record is caught here so the loop goes on with the next
                         // record.
-                        GetToken();
+                        RefreshTokenV1();
                         djp.Trace("过磅客户扣减余额记录上传服务器失败," + ex.Message);
                     }
                 }
@@ -486,7 +486,7 @@ namespace Weighing
                     var netWeight = 0.00;
                     double.TryParse(m.NetWeight, out netWeight);
 
-                    var placeNum = m.DecimalPlace.StrToInt(0);
+                    var placeNum = Utils.StrToInt(m.DecimalPlace, 0);
                     if (Options.IsWriteAlarmLog)
                     {
                         LogHelper.Debug("SDK转化前分度数据", m.GrossWeight, m.TareWeight, m.NetWeight);

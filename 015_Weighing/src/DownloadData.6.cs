@@ -34,13 +34,13 @@ namespace Weighing
                 {
                     if (Weighing.Comm.Extensions.IsEmpty(Token))
                     {
-                        GetToken();
+                        RefreshTokenV1();
                     }
                     string url = string.Format(@"{0}/{1}", dgu.TrimEnd('/'), API.BasicData.product_list);
                     Dictionary<string, object> datas = new Dictionary<string, object>();
                     datas["deptId"] = dgy;
                     datas["joinId"] = AuthorizeKey;
-                    string ret = Post(url, Token, datas);
+                    string ret = Post(url, Token, datas, false);
                     if (string.IsNullOrEmpty(ret))
                     {
                         return;
@@ -106,7 +106,7 @@ namespace Weighing
                     {
                         // A non-zero code is treated as a possibly expired token; refreshing here
                         // lets the next scheduled run use a new token.
-                        GetToken();
+                        RefreshTokenV1();
                         djp.Trace("下载客户插入的商品信息数据错误：" + re.msg);
                     }
                 }
@@ -114,7 +114,7 @@ namespace Weighing
                 {
                     // Any failure, including a JSON error or a null data list, also refreshes the
                     // token and is only traced, so the thread never throws.
-                    GetToken();
+                    RefreshTokenV1();
                     djp.Trace($@"下载客户插入的商品信息数据错误：{ex.Message}");
                 }
             }
@@ -160,7 +160,7 @@ namespace Weighing
                 string api_url = string.Format(@"{0}/{1}", dgu.TrimEnd('/'), dhc);
                 Dictionary<string, object> datas = new Dictionary<string, object>();
                 datas["joinId"] = AuthorizeKey;
-                string ret = Post(api_url, Token, datas);
+                string ret = Post(api_url, Token, datas, false);
                 if (string.IsNullOrEmpty(ret))
                 {
                     return;
@@ -305,7 +305,7 @@ namespace Weighing
                     Dictionary<string, object> datas = new Dictionary<string, object>();
                     datas["deptId"] = dgy;
                     datas["joinId"] = AuthorizeKey;
-                    string ret = Post(url, Token, datas);
+                    string ret = Post(url, Token, datas, false);
                     if (string.IsNullOrEmpty(ret))
                     {
                         return;
@@ -315,7 +315,7 @@ namespace Weighing
                     {
                         // HasItems is used here rather than Any, with the same result for an empty
                         // list: loadSpecData is not called.
-                        if (!re.data.HasItems())
+                        if (!re.data.Any())
                         {
                             djp.Trace("下载合约品种完成");
                             return;
@@ -362,13 +362,13 @@ namespace Weighing
                     {
                         // An error code refreshes the token so the next run can retry with a new
                         // one.
-                        GetToken();
+                        RefreshTokenV1();
                         djp.Error("下载客户提货单错误：" + re.msg);
                     }
                 }
                 catch (Exception ex)
                 {
-                    GetToken();
+                    RefreshTokenV1();
                     djp.Error("下载客户提货单错误：" + ex.Message);
                 }
             }
@@ -415,7 +415,7 @@ namespace Weighing
                     // a null Token does not trigger GetToken here.
                     if (Token == string.Empty)
                     {
-                        GetToken();
+                        RefreshTokenV1();
                     }
                     string api_url = string.Format(@"{0}/{1}", dgu.TrimEnd('/'), API.BasicData.car_number);
                     Dictionary<string, object> datas = new Dictionary<string, object>();
@@ -454,13 +454,13 @@ namespace Weighing
                     }
                     else
                     {
-                        GetToken();
+                        RefreshTokenV1();
                         djp.Trace("下载客户车辆档案错误：" + re.msg);
                     }
                 }
                 catch (Exception ex)
                 {
-                    GetToken();
+                    RefreshTokenV1();
                     djp.Trace("下载客户车辆档案错误：" + ex.Message);
                 }
             }
@@ -538,7 +538,7 @@ namespace Weighing
                 {
                     if (Weighing.Comm.Extensions.IsEmpty(Token))
                     {
-                        GetToken();
+                        RefreshTokenV1();
                     }
                     string url = string.Format(@"{0}/{1}", dgu.TrimEnd('/'), API.BasicData.consigner_price);
 
@@ -546,7 +546,7 @@ namespace Weighing
                     Dictionary<string, object> datas = new Dictionary<string, object>();
                     datas["deptId"] = dgy;
                     // Only deptId is sent for contract prices; joinId is not included.
-                    string ret = Post(url, Token, datas);
+                    string ret = Post(url, Token, datas, false);
 
                     if (string.IsNullOrEmpty(ret))
                     {
@@ -623,13 +623,13 @@ namespace Weighing
                     }
                     else
                     {
-                        GetToken();
+                        RefreshTokenV1();
                         djp.Trace("下载客户插入的商品信息数据错误：" + re.msg);
                     }
                 }
                 catch (Exception ex)
                 {
-                    GetToken();
+                    RefreshTokenV1();
                     djp.Trace($@"下载客户插入的商品信息数据错误：{ex.Message}");
                 }
             }

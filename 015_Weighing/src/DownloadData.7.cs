@@ -33,7 +33,7 @@ namespace Weighing
                     // failure and exception branches below.
                     if (Weighing.Comm.Extensions.IsEmpty(Token))
                     {
-                        GetToken();
+                        RefreshTokenV1();
                     }
                     // TrimEnd avoids a double slash when the base URL ends with '/' and the path
                     // starts with one.
@@ -42,7 +42,7 @@ namespace Weighing
                     dictionary["stationCode"] = dgy;
                     dictionary["authorizeKey"] = AuthorizeKey;
 
-                    var ret = Post(url, Token, dictionary);
+                    var ret = Post(url, Token, dictionary, false);
                     // An empty response ends the run without refreshing the token. The busy flag
                     // is still cleared by finally.
                     if (string.IsNullOrEmpty(ret))
@@ -54,7 +54,7 @@ namespace Weighing
                     {
                         // An empty or missing list is only traced. Nothing is saved and no
                         // acknowledgement is sent.
-                        if (!pd.data.list.CountInt())
+                        if (!(pd.data.list.Count > 0))
                         {
                             djp.Trace("未查询到客户商品信息");
                             return;
@@ -176,13 +176,13 @@ namespace Weighing
                     {
                         // A non-zero code is handled as a token problem: request a new token, then
                         // log the server message.
-                        GetToken();
+                        RefreshTokenV1();
                         djp.Trace("下载客户商品信息失败:" + pd.msg);
                     }
                 }
                 catch (Exception ex)
                 {
-                    GetToken();
+                    RefreshTokenV1();
                     djp.Trace("下载客户商品信息异常:" + ex.Message);
                 }
                 #endregion
@@ -217,7 +217,7 @@ namespace Weighing
                     // held locally.
                     dictionary["syncVersion"] = CustGoodsInfoBLL.Instance.GetSyncVersion();
 
-                    var ret = Post(url, Token, dictionary);
+                    var ret = Post(url, Token, dictionary, false);
                     if (string.IsNullOrEmpty(ret))
                         return;
 
@@ -225,7 +225,7 @@ namespace Weighing
                     var pd = Json.ToObject<CustGoodsPriceResult>(ret);
                     if (pd.code == 0)
                     {
-                        if (!pd.data.list.CountInt())
+                        if (!(pd.data.list.Count > 0))
                         {
                             djp.Trace("未查询到客户商品信息");
                             return;
@@ -296,13 +296,13 @@ namespace Weighing
                     }
                     else
                     {
-                        GetToken();
+                        RefreshTokenV1();
                         djp.Trace("下载客户商品信息失败:" + pd.msg);
                     }
                 }
                 catch (Exception ex)
                 {
-                    GetToken();
+                    RefreshTokenV1();
                     djp.Trace("下载客户商品信息异常:" + ex.Message);
                 }
                 #endregion
@@ -345,7 +345,7 @@ namespace Weighing
                 if (Weighing.Comm.Extensions.IsEmpty(Token))
                 {
                     djp.Trace("token为空，去获取一次token");
-                    GetToken();
+                    RefreshTokenV1();
                 }
 
                 // opType is passed through unchanged. The server decides which documents of that
@@ -356,7 +356,7 @@ namespace Weighing
                 dictionary["opType"] = opType;
                 dictionary["stationCode"] = dgy;
 
-                var ret = Post(url, Token, dictionary);
+                var ret = Post(url, Token, dictionary, false);
                 LogHelper.Debug($"请求单据接口：{url}\n参数：{Json.ToJson(dictionary, "yyyy-MM-dd HH:mm:ss")}\n结果:{ret}");
 
                 if (string.IsNullOrEmpty(ret))
@@ -369,7 +369,7 @@ namespace Weighing
                 // Any non-zero code triggers a token refresh, and processing stops for this call.
                 if (obj.code != 0)
                 {
-                    GetToken();
+                    RefreshTokenV1();
                     djp.Trace("请求单据接口结果:" + ret);
                     return;
                 }
@@ -385,7 +385,7 @@ namespace Weighing
             }
             catch (Exception ex)
             {
-                GetToken();
+                RefreshTokenV1();
                 djp.Trace("请求单据接口异常:" + ex.ToString());
             }
         }
@@ -498,7 +498,7 @@ namespace Weighing
             {
                 if (string.IsNullOrWhiteSpace(Token))
                 {
-                    GetToken();
+                    RefreshTokenV1();
                 }
 
                 string url = Options.DordadorURL + ApiGetWeighInfo;
@@ -507,7 +507,7 @@ namespace Weighing
                 // This endpoint takes the weighing serial number in the userName field.
                 multipartForm["userName"] = serial_number;
 
-                var response = Post(url, Token, multipartForm);
+                var response = Post(url, Token, multipartForm, false);
 
                 if (!string.IsNullOrWhiteSpace(response))
                 {
@@ -542,7 +542,7 @@ namespace Weighing
                 dictionary.Add("stationIndex", Options.LaneNum);
                 dictionary.Add("dealTime", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 
-                var response = Post(url, Token, dictionary);
+                var response = Post(url, Token, dictionary, false);
                 LogHelper.Debug("请求单据检查接口URL：" + (dictionary != null ? JsonExt.SerializeObject(dictionary, false, "yyyy-MM-dd HH:mm:ss") : null) + " 结果：" + response);
                 if (!string.IsNullOrEmpty(response))
                 {
@@ -651,13 +651,13 @@ namespace Weighing
                 {
                     // As with the other downloads, a non-zero code is handled as a token problem
                     // and a new token is requested.
-                    GetToken();
+                    RefreshTokenV1();
                     djp.Trace($"请求下载是否超载检测异常:{obj.msg}");
                 }
             }
             catch (Exception ex)
             {
-                GetToken();
+                RefreshTokenV1();
                 djp.Trace($"请求下载是否超载检测异常:{ex.Message}");
             }
 

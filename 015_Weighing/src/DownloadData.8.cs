@@ -377,7 +377,7 @@ namespace Weighing
                 {
                     // A non-zero code is treated as a possible token problem. A new token is
                     // requested, and the download retries on a later pass.
-                    GetToken();
+                    RefreshTokenV1();
                     djp.Trace("获取车次返回数据:" + oreder_carnum_sync.msg);
                 }
             }
@@ -386,7 +386,7 @@ namespace Weighing
                 // Any failure, including bad JSON or a null list, also refreshes the token. Rows
                 // already written before the failure stay written, and the version is not
                 // advanced.
-                GetToken();
+                RefreshTokenV1();
                 djp.Trace("获取车次返回数据:" + ex.Message);
             }
 
@@ -448,7 +448,7 @@ namespace Weighing
                             // clears it.
                             return;
                         }
-                        OrderDowmSign sign = new OrderDowmSign();
+                        StationDownSignRequest sign = new StationDownSignRequest();
 
                         LogHelper.Download($"下载到的订单数：{downdata.data.list.Count()}，请求URL：{url}，获取结果：{result}");
                         foreach (var item in downdata.data.list)
@@ -496,10 +496,10 @@ namespace Weighing
                                 // completed_carCount 3 gives 7. This can go negative if the total
                                 // drops below the completed count.
                                 updatedata.Add("surplus_carCount", item.totalAmount.ToInt32() - order_detail.completed_carCount);
-                                updatedata.Add("price", item.unitPrice.StrToDecimal());
+                                updatedata.Add("price", Utils.StrToDecimal(item.unitPrice, 0));
                                 // price holds the unit price, while amount takes the remote
                                 // "price" field as the total amount.
-                                updatedata.Add("amount", item.price.StrToDecimal());
+                                updatedata.Add("amount", Utils.StrToDecimal(item.price, 0));
                                 row = order_infoBLL.Instance.Update(updatedata, d => d.id == item.id.ToInt32());
                             }
                             else
@@ -534,8 +534,8 @@ namespace Weighing
                                 // A new order starts with all its trips remaining, because nothing
                                 // has been completed locally yet.
                                 order_detail.surplus_carCount = item.totalAmount.ToInt32();
-                                order_detail.price = item.unitPrice.StrToDecimal();
-                                order_detail.amount = item.price.StrToDecimal();
+                                order_detail.price = Utils.StrToDecimal(item.unitPrice, 0);
+                                order_detail.amount = Utils.StrToDecimal(item.price, 0);
                                 item.KeyId = Guid.NewGuid().ToString();
                                 row = order_infoBLL.Instance.Save(order_detail, item.KeyId);
                             }
@@ -544,7 +544,7 @@ namespace Weighing
                             // reported back as downloaded. Failed writes will be sent again by the
                             // server.
                             if (row > 0)
-                                sign.downSign.Add(new orderDown_sign()
+                                sign.downSign.Add(new StationDownSignItem()
                                 {
                                     id = item.id.ToInt32(),
                                     isDownload = 1
@@ -567,14 +567,14 @@ namespace Weighing
                     }
                     else
                     {
-                        GetToken();
+                        RefreshTokenV1();
                         djp.Trace("下载订单返回数据:" + downdata.msg);
                     }
 
                 }
                 catch (Exception ex)
                 {
-                    GetToken();
+                    RefreshTokenV1();
                     djp.Trace("下载订单返回数据:" + ex.Message);
                 }
 

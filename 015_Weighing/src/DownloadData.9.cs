@@ -199,14 +199,14 @@ namespace Weighing
                 else
                 {
                     //code返回结果非200出错，重新登录再尝试
-                    GetToken();
+                    RefreshTokenV1();
                     djp.Trace("下载厂家单出错：" + orderDownLoad.message);
                 }
             }
             catch (Exception exc)
             {
                 //出现异常
-                GetToken();
+                RefreshTokenV1();
                 djp.Trace("下载厂家单出错：" + exc.Message);
             }
             diq = false;
@@ -317,7 +317,7 @@ namespace Weighing
             catch (Exception exc)
             {
                 //出现异常
-                GetToken();
+                RefreshTokenV1();
                 djp.Trace("更新订单状态失败：" + exc.Message);
             }
         }
@@ -362,7 +362,7 @@ namespace Weighing
                 else
                 {
                     //获取数据出错，登录后再尝试一次
-                    GetToken();
+                    RefreshTokenV1();
                     djp = LogManager.GetLogger("LogError");
                     djp.Trace("下载打印地址出错：" + printDownLoad.msg);
                 }
@@ -371,7 +371,7 @@ namespace Weighing
             catch (Exception exc)
             {
                 //出现异常
-                GetToken();
+                RefreshTokenV1();
                 //log
                 djp.Trace("下载打印地址出错：" + exc.Message);
             }
@@ -469,7 +469,7 @@ namespace Weighing
                 else
                 {
                     //获取数据出错，登录后再尝试一次
-                    GetToken();
+                    RefreshTokenV1();
                     //log
                     djp.Trace("下载摄像头信息出错：" + cameraDownLoad.msg);
                 }
@@ -477,7 +477,7 @@ namespace Weighing
             catch (Exception exc)
             {
                 //出现异常
-                GetToken();
+                RefreshTokenV1();
                 //log
                 djp.Trace("下载摄像头信息出错：" + exc.Message);
             }
@@ -511,7 +511,7 @@ namespace Weighing
             catch (Exception exc)
             {
                 //出现异常
-                GetToken();
+                RefreshTokenV1();
                 //log
                 djp.Trace("上传摄像头下载状态出错：" + exc.Message);
             }
@@ -547,7 +547,7 @@ namespace Weighing
                 else
                 {
                     //获取数据出错，登录后再尝试一次
-                    GetToken();
+                    RefreshTokenV1();
                     //log
                     djp.Trace("更新打印地址状态 出错：" + returnMsg.msg);
                 }
@@ -556,7 +556,7 @@ namespace Weighing
             catch (Exception exc)
             {
                 //出现异常
-                GetToken();
+                RefreshTokenV1();
                 //log
                 djp.Trace("更新打印地址状态出错：" + exc.Message);
             }
@@ -582,7 +582,7 @@ namespace Weighing
             catch (Exception exc)
             {
                 //出现异常
-                GetToken();
+                RefreshTokenV1();
                 djp.Trace("更新繁琐订单状态失败：" + exc.Message);
             }
         }
@@ -759,7 +759,7 @@ namespace Weighing
                 // An empty token triggers a login, but the pass continues either way.
                 if (dkc().IsEmpty())
                 {
-                    GetToken();
+                    RefreshTokenV1();
                 }
 
 
@@ -789,7 +789,7 @@ namespace Weighing
                     }
                     else
                     {
-                        this.client_recharge(item);
+                        this.UploadCustMoney(item);
                     }
 
                 }
@@ -821,7 +821,7 @@ namespace Weighing
             var activeCount = din.Values.Where(i => i == true).Count();
             if (dio.Enabled == false && activeCount > 0)
             {
-                Start();
+                StartTimer();
             }
 
         }
@@ -833,7 +833,7 @@ namespace Weighing
         {
             try
             {
-                hto();
+                _Execute();
             }
             catch (Exception exc)
             {
@@ -884,7 +884,7 @@ namespace Weighing
             }
 
             // Only weighingInfoId and uploadStatus of each item are sent.
-            var goodsStatus = goods.Select(x => new c<long, int> { c = x.weighingInfoId, d = x.uploadStatus }).ToList();
+            var goodsStatus = goods.Select(x => new { c = x.weighingInfoId, d = x.uploadStatus }).ToList();
 
             var url = $"{dgu.TrimEnd('/')}/{"updateStockStatus"}";
 

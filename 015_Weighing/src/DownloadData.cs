@@ -98,7 +98,7 @@ namespace Weighing
         {
             get
             {
-                string apiUrl = ConfigurationHelper.AppSettings["ApiUrl"];
+                string apiUrl = ConfigHelper.GetAppConfig("ApiUrl");
                 return apiUrl;
             }
 
@@ -229,7 +229,7 @@ namespace Weighing
             parms.Append($"&status=1");
             parms.Append($"&access_token={accessToken}");
             ResopnseInfo result = new ResopnseInfo();
-            string addr = ConfigurationHelper.AppSetting("webDotNetUrl") + _authorizeUrl;
+            string addr = ConfigHelper.GetAppConfig("webDotNetUrl") + _authorizeUrl;
             string postData = parms.ToString();
 
             try
@@ -249,7 +249,7 @@ namespace Weighing
             catch (Exception ep)
             {
 
-                LJLog.WriteFileAndConsle("haert:" + ep, LogType.Error);
+                LogHelper.Error("haert:" + ep);
             }
         }
 
@@ -277,7 +277,7 @@ namespace Weighing
 
 
             ResopnseInfo result = new ResopnseInfo();
-            string addr = ConfigurationHelper.AppSetting("webDotNetUrl") +"/api/cloud/fresh_device_state";
+            string addr = ConfigHelper.GetAppConfig("webDotNetUrl") +"/api/cloud/fresh_device_state";
             string postData = JsonConvert.SerializeObject(postModel);
 
             // Returns true only when the server replies with code 0; network errors are logged and
@@ -296,7 +296,7 @@ namespace Weighing
             catch (Exception ep)
             {
 
-                LJLog.WriteFileAndConsle("devInfo:" + ep, LogType.Error);
+                LogHelper.Error("devInfo:" + ep);
             }
             return false;
         }
@@ -573,12 +573,12 @@ namespace Weighing
                 }
                 catch (Exception ep)
                 {
-                    LJLog.WriteFileAndConsle("plan_download_01 中：" + ep, LogType.Error);
+                    LogHelper.Error("plan_download_01 中：" + ep);
                 }
             }
             else
             {
-                LJLog.WriteFileAndConsle("plan_download_01:" + response.message, LogType.Error);
+                LogHelper.Error("plan_download_01:" + response.message);
             }
         }
 
@@ -597,8 +597,8 @@ namespace Weighing
             var response = _httpManager.SendPost(ApiUrl + "/carplan/simple", new
             {
                 sn = model.piRFID + "_" + model.piCarNumber,
-                stationSn = ConfigHelper.Read("PresetInfo"),
-                weighBridgeSn = ConfigHelper.Read("station"),
+                stationSn = ConfigHelper.GetAppConfig("PresetInfo"),
+                weighBridgeSn = ConfigHelper.GetAppConfig("station"),
                 ownerId = NEWCONTROLCLASS.GetOwnerId(),
                 planNo = model.piOrderNumber,
                 contractNumber = model.piContractNumber,
@@ -627,7 +627,7 @@ namespace Weighing
             }
             else
             {
-                LJLog.WriteFileAndConsle("plan_download_02:" + response.message, LogType.Error);
+                LogHelper.Error("plan_download_02:" + response.message);
             }
         }
 
@@ -649,7 +649,7 @@ namespace Weighing
             command.serialNumber = serial_number;
             request.command = command;
             string RequestUrl = ApiUrl + "/carplan/querycars";
-            var result = HttpHelper.PostResponse<Raldano.Biz.Car.GetCarPlanResponse>(RequestUrl, request);
+            var result = WeighingComm.HttpHelper.PostResponse<Raldano.Biz.Car.GetCarPlanResponse>(RequestUrl, request);
             string downPic = "downPics";
             if (result != null)
             {
@@ -748,7 +748,7 @@ namespace Weighing
             command.RFID = planId;
             request.command = command;
             string RequestUrl = ApiUrl + "/carplan/querycars";
-            var result = HttpHelper.PostResponse<Raldano.Biz.DownLoadPic.GetPicSetResponse>(RequestUrl, request);
+            var result = WeighingComm.HttpHelper.PostResponse<Raldano.Biz.DownLoadPic.GetPicSetResponse>(RequestUrl, request);
             if (result != null)
             {
                 if (result.list != null && result.code == 0)
@@ -787,7 +787,7 @@ namespace Weighing
                         }
                         catch (Exception ep)
                         {
-                            WriteFile("DownloadData", "AddPreSetInfo", "Download_Pic", ep);
+                            LogHelper.Error("DownloadData.AddPreSetInfo Download_Pic", ep);
                         }
                     }
                 }
@@ -814,7 +814,7 @@ namespace Weighing
             command.serialNumber = serial_number;
             request.command = command;
             string RequestUrl = ApiUrl + "/carplan/downpic3";
-            var result = HttpHelper.PostResponse<Raldano.Biz.Car.GetPicResponse>(RequestUrl, request);
+            var result = WeighingComm.HttpHelper.PostResponse<Raldano.Biz.Car.GetPicResponse>(RequestUrl, request);
             if (result != null)
             {
                 if (result.jpg != null && result.code == 0)
@@ -902,14 +902,14 @@ namespace Weighing
                     }
                     catch (Exception ep)
                     {
-                        WriteFile("DownloadData", "downloadPic", "Download_Pic", ep);
-                        LogFileHelper.Instance.WriteLog("从图片子线程中抛出" + ep.Message);
+                        LogHelper.Error("DownloadData.downloadPic Download_Pic", ep);
+                        LogHelper.Info("从图片子线程中抛出" + ep.Message);
                     }
                 }
             }
             catch (Exception ep)
             {
-                LJLog.WriteFileAndConsle("plan_download_05 中：" + ep, LogType.Error);
+                LogHelper.Error("plan_download_05 中：" + ep);
             }
         }
 

@@ -1,42 +1,119 @@
 using System;
+using Newtonsoft.Json;
+using System.Collections.Generic;
+using Weighing.Entity;
 using NLog;
 using Weighing.BLL;
 
 namespace Weighing
 {
     /// <summary>
-    /// The part of DownloadData (the SyraLixBase version; DownloadData.11.cs is in the build) that no
-    /// file holds: the fields .11 uses, the singleton, and the entries that forward to the
-    /// [Execution] bodies of DownloadData.11.cs. Endpoint paths are hidden in the original code and
+    /// The part of DownloadData (the SyraLixBase version, DownloadData.2.cs to .11.cs) that no
+    /// file holds: the fields those parts use and the entries that forward to the [Execution]
+    /// bodies of DownloadData.11.cs. Endpoint paths are hidden in the original code and
     /// are left unset here; the logger writes to the program's trace log.
     /// </summary>
     public partial class DownloadData
     {
-        private static DownloadData _instance;
-        public static DownloadData Instance
-        {
-            get
-            {
-                return _instance = _instance ?? new DownloadData();
-            }
-        }
-
         /// <summary>
-        /// dgu stands where DorsaNexUpload (the other SyraLixBase class) uses Options.DordadorURL.
+        /// 平台地址: dgu and dgy stand where DorsaNexUpload (the other SyraLixBase class) uses
+        /// Options.DordadorURL and Options.DordadorStationId; they are set here because the
+        /// constructor is the one of DownloadData.cs.
         /// </summary>
-        private DownloadData()
-        {
-            dgu = Options.DordadorURL;
-        }
-
-        /// <summary>平台地址</summary>
-        private string dgu;
+        private string dgu = SysOptions.Instance.DordadorURL;
+        /// <summary>磅站编号</summary>
+        private string dgy = SysOptions.Instance.DordadorStationId;
+        /// <summary>上次取到的重启码 (DownloadData.7)</summary>
+        private string dgt;
         private string dim;
         private string dju;
         private string dhj;
         private string djt;
 
+        // Endpoint paths and the request-address pattern: hidden strings of the original code.
+        private string body_ReceiveUrl = Weighing.Comm.Extensions.JoinStr();
+        private string dha = Weighing.Comm.Extensions.JoinStr(), dhb = Weighing.Comm.Extensions.JoinStr(), dhc = Weighing.Comm.Extensions.JoinStr(),
+            dhd = Weighing.Comm.Extensions.JoinStr(), dhe = Weighing.Comm.Extensions.JoinStr(), dhf = Weighing.Comm.Extensions.JoinStr(),
+            dhg = Weighing.Comm.Extensions.JoinStr(), dhh = Weighing.Comm.Extensions.JoinStr(), dhi = Weighing.Comm.Extensions.JoinStr(),
+            dhk = Weighing.Comm.Extensions.JoinStr(), dhl = Weighing.Comm.Extensions.JoinStr(), dhm = Weighing.Comm.Extensions.JoinStr(),
+            dhn = Weighing.Comm.Extensions.JoinStr(), dho = Weighing.Comm.Extensions.JoinStr(), dhp = Weighing.Comm.Extensions.JoinStr(),
+            dhq = Weighing.Comm.Extensions.JoinStr(), dhr = Weighing.Comm.Extensions.JoinStr(), dhs = Weighing.Comm.Extensions.JoinStr(),
+            dht = Weighing.Comm.Extensions.JoinStr(), dhu = Weighing.Comm.Extensions.JoinStr(), dhv = Weighing.Comm.Extensions.JoinStr(),
+            dhw = Weighing.Comm.Extensions.JoinStr(), dhx = Weighing.Comm.Extensions.JoinStr(), dhy = Weighing.Comm.Extensions.JoinStr(),
+            dhz = Weighing.Comm.Extensions.JoinStr(), dia = Weighing.Comm.Extensions.JoinStr(), dib = Weighing.Comm.Extensions.JoinStr(),
+            did = Weighing.Comm.Extensions.JoinStr(), die = Weighing.Comm.Extensions.JoinStr(), dif = Weighing.Comm.Extensions.JoinStr(),
+            dig = Weighing.Comm.Extensions.JoinStr(), dih = Weighing.Comm.Extensions.JoinStr(), dii = Weighing.Comm.Extensions.JoinStr(),
+            dij = Weighing.Comm.Extensions.JoinStr(), dik = Weighing.Comm.Extensions.JoinStr(), dil = Weighing.Comm.Extensions.JoinStr();
+        private string Uploadordersummaryurl = Weighing.Comm.Extensions.JoinStr();
+        private string GetToken_V1 = Weighing.Comm.Extensions.JoinStr();
+
+        // Log messages: hidden strings of the original code.
+        private static readonly string SALEWEIGHERROR = Weighing.Comm.Extensions.JoinStr(), CLOUDNOWEIGHT = Weighing.Comm.Extensions.JoinStr(),
+            DOWNLOADSUCC = Weighing.Comm.Extensions.JoinStr(), CLOUDRECHARGEPICSUCC = Weighing.Comm.Extensions.JoinStr(),
+            CLOUDRECHARGEPICFAIL = Weighing.Comm.Extensions.JoinStr(), CLOUDNETSUCC = Weighing.Comm.Extensions.JoinStr(),
+            CLOUDNETFAIL = Weighing.Comm.Extensions.JoinStr();
+
+        /// <summary>过程日志</summary>
         private Logger djo = LogManager.GetLogger("Trace_Nlog");
+        /// <summary>错误日志</summary>
+        private Logger djp = LogManager.GetLogger("Trace_Nlog");
+
+        private static object djq;
+        private static object djr;
+
+        /// <summary>各下载项是否开启 (SetDownloadState)</summary>
+        private Dictionary<DownloadType, bool> din = new Dictionary<DownloadType, bool>();
+        /// <summary>各设备最后一次报警上传成功的时间</summary>
+        private Dictionary<string, DateTime> djz = new Dictionary<string, DateTime>();
+        /// <summary>下载定时器 (StartTimer/StopTimer)</summary>
+        private System.Windows.Forms.Timer dio = new System.Windows.Forms.Timer();
+
+        /// <summary>下载进行中标志</summary>
+        private bool dip, diq, dis, dit, diu, div, diw, dix, diy, diz, dja, djb, djc, djd, dje, djw, djx, djy, dkb;
+        /// <summary>_Execute 的计数与各下载的看门狗计数</summary>
+        private int djf, djg, djh, dji, djj, djk, djl, djm, djn, djs;
+
+        private PresetInfoBLL dgq = new PresetInfoBLL();
+        private PresetInfoBLL dgr = new PresetInfoBLL();
+        private PresetInfoBLL dgs = new PresetInfoBLL();
+        private PresetInfoBLL djv = new PresetInfoBLL();
+        private PresetInfo<PresetInfo10Entity> dka = new PresetInfo<PresetInfo10Entity>();
+
+        /// <summary>V1 令牌（SyraLixBase.TokenV1）; DownloadData.6/.7 read and clear it as Token.</summary>
+        private string Token
+        {
+            get { return _Code; }
+            set { _Code = value; }
+        }
+
+        /// <summary>V1 令牌，请求头用 (DownloadData.4/.5/.9).</summary>
+        private string dkc()
+        {
+            return _Code;
+        }
+
+        /// <summary>V1 令牌，请求头用 (DownloadData.10).</summary>
+        private string GetTokenForHeader()
+        {
+            return _Code;
+        }
+
+        /// <summary>V1 令牌，请求头用 (DownloadData.8).</summary>
+        private string downloadOrderdata()
+        {
+            return _Code;
+        }
+
+        /// <summary>V2 令牌 (DownloadData.9).</summary>
+        private string dkd()
+        {
+            return _CodeV2;
+        }
+
+        private void SetToken(string value)
+        {
+            _Code = value;
+        }
 
         private string SessionId
         {
@@ -48,17 +125,6 @@ namespace Weighing
         public string AuthorizeKey
         {
             get { return _Authorize(); }
-        }
-
-        /// <summary>货单下载 (the car plan path that a customization sets, e.g. RentaLia)</summary>
-        public string CarPlanUrl { get; set; }
-
-        /// <summary>
-        /// 下载计划图片（code 为磅单号，planId 为计划编号）; the body is DownImage in DownloadData.11.cs.
-        /// </summary>
-        public void downloadPic(string code, string planId)
-        {
-            DownImage(code, planId);
         }
 
         /// <summary>
@@ -80,6 +146,711 @@ namespace Weighing
             {
                 LogHelper.Error("下载图片失败", url, ex);
             }
+        }
+
+        // ---- Steps and forwarders that the parts call under names no part declares. Where a part
+        // holds the body (shown by its busy flag, endpoint, summary or overload pair), the name
+        // forwards to it; the bodies of the rest are in no part and nothing shows what they do,
+        // so they do nothing.
+
+        /// <summary>计划下载 by URL (DownOrderList, 下载厂家单列表, shares diq with downLoadOrderData).</summary>
+        private void downLoadOrderUrlData()
+        {
+            DownOrderList();
+        }
+
+        /// <summary>订单下载状态回传 (UpdateOrderState with the download-state endpoint dhg).</summary>
+        private void ayscdownDataResult(string json)
+        {
+            UpdateOrderState(json, false);
+        }
+
+        /// <summary>货物下载 (startDownLoadCustomerGoodsInfoCustom, API.BasicData.product_list).</summary>
+        private void downLoadGoods()
+        {
+            startDownLoadCustomerGoodsInfoCustom();
+        }
+
+        /// <summary>销售车次下载 (startDownLoadCarNumber, API.BasicData.car_number).</summary>
+        private void downLoadCarNumbers()
+        {
+            startDownLoadCarNumber();
+        }
+
+        /// <summary>发货单位商品类型定价下载 (startCustGoodsInfoCustom, API.BasicData.consigner_price).</summary>
+        private void adminConsignerPrice()
+        {
+            startCustGoodsInfoCustom();
+        }
+
+        /// <summary>客户商品类型定价下载 (TimerDownloadCustGoods, 定时下载客户商品单价信息).</summary>
+        private void adminCustomerGoodsPrice()
+        {
+            TimerDownloadCustGoods();
+        }
+
+        /// <summary>下载客户指定商品单价数据 (DownloadCustGoodsPricesData).</summary>
+        private void dnm()
+        {
+            TimerDownloadCustGoods();
+        }
+
+        /// <summary>车牌识别结果下载: DownCameras, the download that sets its busy flag diw.</summary>
+        private void downLoadPlateResultData()
+        {
+            DownCameras();
+        }
+
+        /// <summary>后台下载 (StartBackgroundDownload, beside the camera download status upload).</summary>
+        private void dnx()
+        {
+            DownCameras();
+        }
+
+        /// <summary>汇总出磅记录数据上传 (PullAndSaveWeightInfoForThread: builds and uploads the order summaries).</summary>
+        private void doe()
+        {
+            PullAndSaveWeightInfoForThread();
+        }
+
+        /// <summary>出磅记录查询 (DownloadWeightInfoForThread).</summary>
+        private void dnz()
+        {
+            DownloadWeightInfoForThread();
+        }
+
+        /// <summary>车辆安检审核 (AnalyseFirstCheck stores the check status of the weighing).</summary>
+        private void dkc(CloudWeighInfo cloudWeigh)
+        {
+            AnalyseFirstCheck(cloudWeigh);
+        }
+
+        /// <summary>自定义数据上传 (UploadWeightInfo, 上传磅单).</summary>
+        private bool dkc(Dictionary<string, object> dic)
+        {
+            return UploadWeightInfo(dic);
+        }
+
+        /// <summary>UploadEscapingRecords (the no-argument half of the dkm overload pair in DownloadData.4).</summary>
+        private void dkm()
+        {
+            UploadEscapingRecords();
+        }
+
+        /// <summary>UpdatePlanDownloadSign (the string half of the dkm overload pair in DownloadData.4).</summary>
+        private void dkm(string b)
+        {
+            UpdatePlanDownloadSign(b);
+        }
+
+        /// <summary>UpdateWeChatBalance, the work that StartBackgroundWork2 starts (dlr).</summary>
+        private void dkx()
+        {
+            UpdateWeChatBalance();
+        }
+
+        /// <summary>扣杂信息下载: its body (the one that sets div) is in no part.</summary>
+        private void downLoadConsigneeDeductionData()
+        {
+        }
+
+        /// <summary>排队汇总下载: its body is in no part.</summary>
+        private void downLoadOrderSummary()
+        {
+        }
+
+        /// <summary>车次下载结果回传: its body is in no part.</summary>
+        private void execOrderCarNumResult()
+        {
+        }
+
+        private void dny() { }
+        private void dno() { }
+        private void dnn() { }
+        private void dnl() { }
+        private void dnk() { }
+        private void dnj() { }
+        private void dni() { }
+        private void dof() { }
+        private void dke() { }
+        private void dkh() { }
+        private void dkj() { }
+        private void dko() { }
+        private void dkq() { }
+        private void dks() { }
+        private void dkv() { }
+
+        /// <summary>请求参数名 (the key that the sibling requests write as "authorizeKey").</summary>
+        private static class syralix
+        {
+            public static class ReqKey
+            {
+                public const string authorizeKey = "authorizeKey";
+            }
+        }
+
+        /// <summary>基础数据接口路径 (hidden strings of the original code).</summary>
+        private static class API
+        {
+            public static class BasicData
+            {
+                public static readonly string product_list = Weighing.Comm.Extensions.JoinStr();
+                public static readonly string car_number = Weighing.Comm.Extensions.JoinStr();
+                public static readonly string consigner_price = Weighing.Comm.Extensions.JoinStr();
+            }
+        }
+
+        /// <summary>订单下载/使用状态 (SetDownloadSign).</summary>
+        private sealed class DownLoadSign
+        {
+            public string authorizeKey { get; set; }
+            public int id { get; set; }
+            public string stationId { get; set; }
+            public string status { get; set; }
+        }
+
+        /// <summary>下载到的订单的下载标记 (SetDownloadSign reports its first entry).</summary>
+        private StationDownSignRequest downloadInfo = new StationDownSignRequest();
+
+        /// <summary>The state of UpdatePlanDownloadSign's background report.</summary>
+        private sealed class nv
+        {
+            public DownloadData drq;
+            public StationDownSignRequest drr;
+
+            /// <summary>Reports the download mark (the StationDownSignRequest overload of dkc).</summary>
+            public void drs()
+            {
+                drq.dkc(drr);
+            }
+        }
+
+        /// <summary>The state of DownloadPresetCustomers' background report.</summary>
+        private sealed class ns
+        {
+            public DownloadData drj;
+            public string drk;
+
+            /// <summary>Reports the download marks (更新预设客户已下载状态).</summary>
+            public void drl()
+            {
+                drj.UpdatePresetDownloadState(drk);
+            }
+        }
+
+        /// <summary>GET with the parameters in the query string and the token in the Authorization header.</summary>
+        private string Get(string url, string token, Dictionary<string, object> pars)
+        {
+            Dictionary<string, string> header = new Dictionary<string, string>();
+            if (!string.IsNullOrEmpty(token))
+            {
+                header["Authorization"] = token;
+            }
+            return global::Customize.HttpHelper.Get(url, pars ?? new Dictionary<string, object>(), header);
+        }
+
+        /// <summary>Posts a prepared JSON text with the token (UploadOrderSummary).</summary>
+        private string PostData(string url, string data, string token)
+        {
+            return Post(url, token, data, true);
+        }
+
+        /// <summary>货物下载后 (UploadStockStatus, the part that takes the downloaded goods).</summary>
+        private void loadData(List<CloudGoodsModel> goods)
+        {
+            UploadStockStatus(goods);
+        }
+
+        /// <summary>规格下载后 (UploadSpecToCloud, 上传规格监控信息).</summary>
+        private void loadSpecData(List<CloudSpecModel> specs)
+        {
+            UploadSpecToCloud(specs);
+        }
+
+        /// <summary>保存下载的单据 (SaveConsigneeTransRecords).</summary>
+        private void ConsigneeTransRecord(ConsigneeTransRecordDownLoad model)
+        {
+            SaveConsigneeTransRecords(model);
+        }
+
+        /// <summary>回传已处理的客户交易记录 (UpdateConsumeRecordState).</summary>
+        private void ConsigneeUpdateContent(List<ConsigneeTransRecordModel> records)
+        {
+            UpdateConsumeRecordState(records);
+        }
+
+        /// <summary>充值记录上传 (UploadOfflineRecharge, 充值).</summary>
+        private void RechargeAmount()
+        {
+            UploadOfflineRecharge();
+        }
+
+        /// <summary>抵扣记录上传 (UploadConsigneeDeductions, 上传客户扣减余额数据).</summary>
+        private void ConsigneeDeductionAmount()
+        {
+            UploadConsigneeDeductions();
+        }
+
+        /// <summary>退收记录上传: its body is in no part.</summary>
+        private void CustRefundAmount()
+        {
+        }
+
+        /// <summary>是否允许称重: its body is in no part.</summary>
+        private void GetIsCanWeigh()
+        {
+        }
+
+        /// <summary>客户充值记录下载地址 (hidden string of the original code).</summary>
+        private string djc_url = Weighing.Comm.Extensions.JoinStr();
+        /// <summary>单据下载回执地址 (hidden string of the original code).</summary>
+        private string dhx_done = Weighing.Comm.Extensions.JoinStr();
+
+        /// <summary>
+        /// 下载一个客户的充值记录 ("0": every customer) and saves them as SaveConsigneeTransRecords
+        /// saves the downloaded documents.
+        /// </summary>
+        private void DownloadCustomerRecharge(string code)
+        {
+            try
+            {
+                if (Weighing.Comm.Extensions.IsEmpty(Token))
+                {
+                    RefreshTokenV1();
+                }
+                var url = string.Format("{0}{1}", dgu.TrimEnd('/'), djc_url);
+                var dictionary = new Dictionary<string, object>();
+                dictionary["consigneeId"] = code;
+                dictionary["stationCode"] = dgy;
+                var ret = Post(url, Token, dictionary, false);
+                if (string.IsNullOrEmpty(ret))
+                {
+                    return;
+                }
+                var obj = Newtonsoft.Json.JsonConvert.DeserializeObject<ConsigneeTransRecordDownLoad>(ret);
+                if (obj.code != 0)
+                {
+                    RefreshTokenV1();
+                    djp.Trace("下载充值记录结果:" + ret);
+                    return;
+                }
+                if (obj.data != null && obj.data.Count > 0)
+                {
+                    SaveConsigneeTransRecords(obj);
+                }
+            }
+            catch (Exception ex)
+            {
+                RefreshTokenV1();
+                djp.Trace("下载充值记录异常:" + ex.Message);
+            }
+        }
+
+        /// <summary>单据已下载回执 (posts the prepared JSON, as FeedbackDownloaded does).</summary>
+        private void ConsigneeTransRecordDone(string json)
+        {
+            try
+            {
+                var url = string.Format("{0}{1}", dgu.TrimEnd('/'), dhx_done);
+                var result = Post(url, dkc(), json, true);
+                LogHelper.Trace("单据已下载回执：" + json + "Result" + result);
+            }
+            catch (Exception ex)
+            {
+                RefreshTokenV1();
+                djp.Trace("单据已下载回执出错:" + ex.Message);
+            }
+        }
+
+        // ---- Members that DownloadData.cs (the cloud plan version) uses and no part declares.
+
+        /// <summary>登录状态 (set false by the constructor).</summary>
+        private bool isLoginStatus;
+        /// <summary>服务监听中</summary>
+        private bool IsListening;
+        /// <summary>配置4已启动</summary>
+        private bool isStart4Config;
+
+        /// <summary>System 节的设置（UniqueKey、AccessToken）与下载日志</summary>
+        private readonly SectionLogFile _logFile = new SectionLogFile();
+        /// <summary>云平台称重控制（是否允许称重、支付）</summary>
+        private readonly WesignControl wesignControl = new WesignControl();
+        /// <summary>云平台 API 请求</summary>
+        private readonly HttpManager _httpManager = new HttpManager();
+        /// <summary>地磅仪表信息</summary>
+        private readonly WeighBridgeQuery dma = new WeighBridgeQuery();
+
+        /// <summary>结果日志的报头 (hidden string of the original code).</summary>
+        private static readonly string CommonHead = Weighing.Comm.Extensions.JoinStr();
+
+        /// <summary>记录一次下载结果 (head, action, what was received, result, detail).</summary>
+        private void SendResultLog(string head, string action, View.SocketClient.ReceiveType type, int result, string detail = null)
+        {
+            LogHelper.Download(head + action + " " + type + " " + result + " " + detail);
+        }
+
+        /// <summary>
+        /// The settings file that holds the System section (UniqueKey, AccessToken) and the
+        /// download log. Its file name is a hidden string of the original code.
+        /// </summary>
+        private sealed class SectionLogFile
+        {
+            private readonly IniFile ini = new IniFile(Weighing.Comm.Extensions.JoinStr());
+
+            public string GetSectionValue(string section, string key)
+            {
+                return ini.Read(section, key);
+            }
+
+            public void SetSectionValue(string section, string key, string value)
+            {
+                ini.Write(section, key, value);
+            }
+
+            public void WriteLog(string message)
+            {
+                LogHelper.Download(message);
+            }
+        }
+
+        /// <summary>
+        /// The cloud weighing control (a platform; plain stand-in): it blocks no weighing, keeps no
+        /// weighing information and knows no payment.
+        /// </summary>
+        private sealed class WesignControl
+        {
+            public bool IsAllowWeighing()
+            {
+                return true;
+            }
+
+            public void WeighingInfo(string carNumber, decimal weight, int enter, int leave, List<string> contentList)
+            {
+            }
+
+            public PaymentModel QueryPayment(string client_sn)
+            {
+                return null;
+            }
+
+            public string GetClientSN(string carNumber, string stationId, string serialNumber, decimal weight, decimal amount)
+            {
+                return string.Empty;
+            }
+        }
+
+        /// <summary>Posts a request object as JSON and reads the cloud reply (code, message, result).</summary>
+        private sealed class HttpManager
+        {
+            public ResopnseInfo SendPost(string url, object body)
+            {
+                return WeighingComm.HttpHelper.PostResponse<ResopnseInfo>(url, body);
+            }
+        }
+
+        /// <summary>地磅仪表 (the weighbridges that a queued plan is bound to; none are known here).</summary>
+        private sealed class WeighBridgeQuery
+        {
+            public List<WeighBridge> QueryList_()
+            {
+                return new List<WeighBridge>();
+            }
+        }
+
+        // ---- Members that DownloadData.2.cs (the cloud price-scale version) uses and no part
+        // declares. Its cloud paths are hidden strings of the original code.
+
+        /// <summary>
+        /// 基础数据下载: asks the cloud for the rows of one base-data set changed since dateBegin
+        /// and gives them as they come (each is read into its table type by ConvertListType).
+        /// </summary>
+        private List<object> GetCloudBaseData(string path, string dateBegin)
+        {
+            string url = apiPath.DataCloudApi + path;
+            string reply = Weighing.Comm.HttpHelper.Post(url, JsonConvert.SerializeObject(new { updateTime = dateBegin }));
+            if (string.IsNullOrEmpty(reply))
+            {
+                return new List<object>();
+            }
+            return JsonConvert.DeserializeObject<ReturnObject<List<object>>>(reply)?.data ?? new List<object>();
+        }
+
+        private List<object> GetCategory(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetAuthority(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetCustomer(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetCustomerUseTicket(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetConsignee(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetGoodsContent(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetSpec(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetPrintModel(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetPrintModelGoods(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetPrintModelCustomer(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetPrintModelConsignee(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetPrintModelImage(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetPrintModelArea(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetPrintModelAreaField(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetPrintModelAreaData(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetPmHeadFootConfig(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetTextToSpeechTemplate(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetPrintModelIfTable(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetPrintModelIfField(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetIfFieldMergeDetail(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetBackgroundDisplayModel(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetBackgroundDisplayRegion(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetBackgroundDisplayRegionText(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetModelAdvertising(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetPackageSpec(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetDeviceType(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetMeasuringTool(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetWeighingScale(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetStore(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetPrintFile(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetTextBroadcast(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetPmAreaFile(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetPmAreaFileData(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetDisplayModelAreas(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetPushStatusModel(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetAdvertisingRelation(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetAlarmRecordConfig(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetAlarmRecordConfigSecurity(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        private List<object> GetCustomerConsigneeGoods(string dateBegin)
+        {
+            return GetCloudBaseData(Weighing.Comm.Extensions.JoinStr(), dateBegin);
+        }
+
+        /// <summary>更新接口地址 (the cloud addresses of apiPath).</summary>
+        private void UpdateDownLoadAPI()
+        {
+            apiPath.SetApiInfo();
+        }
+
+        /// <summary>订单使用状态上传: posts the ids and returns the reply.</summary>
+        private string PostOrderUsed(string id)
+        {
+            return Weighing.Comm.HttpHelper.Post(apiPath.DataCloudApi + Weighing.Comm.Extensions.JoinStr(), id);
+        }
+
+        /// <summary>车辆计划回调: tells the platform the plan was taken.</summary>
+        private void CarPlanCallbackFromAPI(string planId)
+        {
+            string reply = Weighing.Comm.HttpHelper.Post(apiPath.DataCloudApi + Weighing.Comm.Extensions.JoinStr(), JsonConvert.SerializeObject(new { planId }));
+            LogHelper.Info("车辆计划回调：" + planId + "," + reply);
+        }
+
+        /// <summary>车辆计划已使用量回调: posts the used quantity and returns the reply.</summary>
+        private string UploadCarPlanUsedFromAPI(string id, int used_qty)
+        {
+            return Weighing.Comm.HttpHelper.Post(apiPath.DataCloudApi + Weighing.Comm.Extensions.JoinStr(), JsonConvert.SerializeObject(new { id, used_qty }));
+        }
+
+        /// <summary>
+        /// 车辆计划数量已达上限: the limit of the local plans is not shown by any part, so nothing
+        /// limits the download.
+        /// </summary>
+        private bool HaveLimitDatas()
+        {
+            return false;
+        }
+
+        /// <summary>从云平台读取车辆计划.</summary>
+        private List<car_planEntity> LoadCarPlanFromCloud()
+        {
+            string reply = Weighing.Comm.HttpHelper.Post(apiPath.DataCloudApi + Weighing.Comm.Extensions.JoinStr(), JsonConvert.SerializeObject(new { stationId = dgy }));
+            if (string.IsNullOrEmpty(reply))
+            {
+                return new List<car_planEntity>();
+            }
+            return JsonConvert.DeserializeObject<ReturnObject<List<car_planEntity>>>(reply)?.data ?? new List<car_planEntity>();
+        }
+
+        /// <summary>车辆计划写入本地 car_plan 表 (a plan with the same KeyId is replaced).</summary>
+        private void dbWriteToTable(List<car_planEntity> plans)
+        {
+            foreach (car_planEntity plan in plans ?? new List<car_planEntity>())
+            {
+                car_planBLL.Instance.Save(plan, plan.KeyId);
+            }
+        }
+
+        /// <summary>小票模板路径 (hidden string of the original code).</summary>
+        private string GetPrintPath(string marketID, int kind, string prefix)
+        {
+            return Weighing.Comm.Extensions.JoinStr(marketID, kind, prefix);
+        }
+
+        /// <summary>当前物品和收货人信息推送: its body is in no part.</summary>
+        private void WeighingInfoThread()
+        {
+        }
+
+        /// <summary>违规记录的图片: its body is in no part.</summary>
+        private void GetReportTaskDatasWithB(List<TS_EXP_ILLEGAL_RECORD> taskList)
+        {
+        }
+
+        /// <summary>报警任务的关联文件 (the SQL is a hidden string of the original code).</summary>
+        private System.Data.DataTable readRelatedPath(string taskId)
+        {
+            return WaringBll.Instance.GetDataTable(Weighing.Comm.Extensions.JoinStr(), taskId);
+        }
+
+        private decimal ConvertStrToDecimal(string value)
+        {
+            decimal result;
+            decimal.TryParse(value, out result);
+            return result;
         }
     }
 }

@@ -122,6 +122,30 @@ namespace Weighing {
                 _weight = value;
             }
         }
+
+        // The ticket values of the cloud price-scale version (DownloadData.PaymentPrintDownLoad).
+        public int PaymentKind { get; set; }
+        public string VehicleNo { get; set; }
+        public string PaymentSerial { get; set; }
+        public System.DateTime PaymentDate { get; set; }
+        public float VAmount { get; set; }
+        public float Luogg { get; set; }
+        public string Jzbilie { get; set; }
+        public float Hsl { get; set; }
+        public float ChangShen { get; set; }
+        public float CarTare { get; set; }
+        public float VTare { get; set; }
+        public int LuoNum { get; set; }
+        public string CompanyName { get; set; }
+        public string PerName { get; set; }
+        public string GoodsName { get; set; }
+        public float Price { get; set; }
+        public string UintType { get; set; }
+        public string Buyer { get; set; }
+        public float Fee { get; set; }
+        public string Fy { get; set; }
+        public string Newm { get; set; }
+        public string Kg { get; set; }
     }
     /// <summary>
     /// Wrapper for a downloaded list of payment records. The code and msg fields carry the reply

@@ -70,5 +70,40 @@ namespace Weighing
                 LogError(errorMessage + ex.Message);
             }
         }
+
+        /// <summary>
+        /// Posts the fields of data and the files (each as a "files" part) as multipart/form-data;
+        /// token, when given, goes in the Authorization header (DownloadData's alarm upload).
+        /// </summary>
+        protected static string Post(string url, string token, List<Weighing.Entity.AlarmFileModel> files, Dictionary<string, object> data)
+        {
+            string boundary = "----------" + DateTime.Now.Ticks.ToString("x");
+            using (System.IO.MemoryStream body = new System.IO.MemoryStream())
+            {
+                if (data != null)
+                {
+                    foreach (KeyValuePair<string, object> item in data)
+                    {
+                        Write(body, "--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + item.Key + "\"\r\n\r\n" + item.Value + "\r\n");
+                    }
+                }
+                foreach (Weighing.Entity.AlarmFileModel file in files ?? new List<Weighing.Entity.AlarmFileModel>())
+                {
+                    Write(body, "--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + (file.Name ?? "files") + "\"; filename=\"" + file.FileName + "\"\r\nContent-Type: " + (file.ContentType ?? "application/octet-stream") + "\r\n\r\n");
+                    if (file.FileBytes != null)
+                    {
+                        body.Write(file.FileBytes, 0, file.FileBytes.Length);
+                    }
+                    Write(body, "\r\n");
+                }
+                Write(body, "--" + boundary + "--\r\n");
+                Dictionary<string, string> headers = new Dictionary<string, string>();
+                if (!string.IsNullOrEmpty(token))
+                {
+                    headers["Authorization"] = token;
+                }
+                return Send(url, body.ToArray(), "multipart/form-data; boundary=" + boundary, headers, 0);
+            }
+        }
     }
 }

@@ -79,6 +79,15 @@ namespace WeighingComm
     public static class HttpHelper
     {
         /// <summary>
+        /// Posts request as JSON and reads the reply as T (default(T) when there is no reply).
+        /// </summary>
+        public static T PostResponse<T>(string url, object request)
+        {
+            string reply = PostJson(url, Newtonsoft.Json.JsonConvert.SerializeObject(request), true, false, 0);
+            return string.IsNullOrEmpty(reply) ? default(T) : Newtonsoft.Json.JsonConvert.DeserializeObject<T>(reply);
+        }
+
+        /// <summary>
         /// Posts data as a JSON body (an empty body when hasData is false) and returns the reply
         /// text, or an empty string when the request fails. With keepAlive false the connection is
         /// closed after the call. timeoutSeconds of 0 or less leaves the default timeout.

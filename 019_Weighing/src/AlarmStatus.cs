@@ -60,5 +60,7 @@ namespace Weighing
         ICReader = 19,
         [Description("人脸识别机")]
         FaceRecognition = 20,
+        其它,
+        手动报警,
     }
 }

@@ -27,6 +27,14 @@ namespace Weighing
         PresetInfo19,
         PresetInfo20,
         PresetInfo21,
-        GoodPresetInfo
+        GoodPresetInfo,
+        删除,
+        Update,
+        Qrcode,
+        Specification,
+        NumberPlate,
+        GoodsInfo,
+        称重摄像头,
+        发货单位
     }
 }

@@ -15,5 +15,13 @@ namespace Weighing
         public weight_information_waring()
         {
         }
+
+        // The alarm values of the cloud price-scale version (DownloadData.2). They are fields, not
+        // properties, so that the table mapping takes none of them as a column.
+        public System.DateTime startAlarmTime;
+        public System.DateTime endAlarmTime;
+        public string category;
+        public string alarmType;
+        public string deviceCode;
     }
 }

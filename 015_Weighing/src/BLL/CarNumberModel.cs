@@ -24,5 +24,6 @@ namespace Weighing.BLL
         /// 运载量（车辆限载）
         /// </summary>
         public string carLimit { get; set; }
+        public string updateTime { get; set; }
     }
 }

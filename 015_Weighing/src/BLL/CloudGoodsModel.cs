@@ -14,5 +14,8 @@ namespace Weighing.BLL
 		public string price { get; set; }
 		public int isDelete { get; set; }
 		public string varietyNo { get; set; }
+		/// <summary>磅单 id and its stock upload status (DownloadData.UploadStockStatus)</summary>
+		public long weighingInfoId { get; set; }
+		public int uploadStatus { get; set; }
 	}
 }

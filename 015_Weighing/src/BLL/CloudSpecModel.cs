@@ -10,5 +10,9 @@ namespace Weighing.BLL
 		public string updateTime { get; set; }
 		public string specification { get; set; }
 		public int isDelete { get; set; }
+		/// <summary>料仓 (uploaded with its proportion by DownloadData.UploadSpecToCloud)</summary>
+		public string hopper { get; set; }
+		/// <summary>配比</summary>
+		public string proportion { get; set; }
     }
 }

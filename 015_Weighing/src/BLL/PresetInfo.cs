@@ -11,6 +11,27 @@ namespace Weighing.BLL
         {
         }
 
+        /// <summary>预置队列 (DownloadData.cs queues downloaded plans here and reads the head).</summary>
+        private readonly List<T> queue = new List<T>();
+
+        /// <summary>队首的预置, null when the queue is empty.</summary>
+        public T QueryPreset()
+        {
+            lock (queue)
+            {
+                return queue.Count > 0 ? queue[0] : null;
+            }
+        }
+
+        /// <summary>加入预置队列.</summary>
+        public void Add(T model)
+        {
+            lock (queue)
+            {
+                queue.Add(model);
+            }
+        }
+
         /// <summary>
         /// 保存数据到指定的表（动态添加字段）
         /// </summary>

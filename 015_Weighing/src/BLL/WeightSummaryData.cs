@@ -32,5 +32,13 @@ namespace Weighing.BLL
             set { _qty = value; }
         }
 
+        // The per-station, per-cargo sums that DownloadData builds the order summaries from.
+        public string stationId { get; set; }
+        public string Cargo { get; set; }
+        public int Actual_loss { get; set; }
+        public int NetWeight { get; set; }
+        public int Settle_Weight { get; set; }
+        public int TotalSettle_Weight { get; set; }
+
     }
 }

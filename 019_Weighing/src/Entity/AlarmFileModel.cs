@@ -24,5 +24,9 @@ namespace Weighing.Entity
         /// 文件byte
         /// </summary>
         public byte[] FileBytes { get; set; }
+
+        /// <summary>数据来源 and 重量 of the weighing the file belongs to (DownloadData.readPicName).</summary>
+        public decimal dataSource { get; set; }
+        public decimal weight { get; set; }
     }
 }

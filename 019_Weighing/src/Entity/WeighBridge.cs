@@ -56,6 +56,10 @@ namespace Weighing.Entity
 
         public string Remark { get; set; }
 
+        /// <summary>视频/设备故障状态 (null: unknown), reported by DownloadData.DeviceInfo.</summary>
+        public bool? VideoErrorState { get; set; }
+        public bool? DeviceErrorState { get; set; }
+
         /// <summary>
         /// These short-named members are plain strings with no meaning given in this class. Keep
         /// their names as they are for any code that reads them by name.

@@ -281,6 +281,23 @@ namespace Weighing.Entity
         /// use. A plan built at 10:00 today gets tomorrow's date at 10:00, written as text in the
         /// short format, so expire_time is a string, not a DateTime.
         /// </summary>
+        // The plan values of the cloud plan version (DownloadData.DownloadCarPlanPic). They are
+        // fields, not properties, so that the table mapping takes none of them as a column of
+        // car_plan.
+        public string serial_no;
+        public string license_number;
+        public string contract;
+        public string serial_number;
+        public string weigh_in_date;
+        public string goods_name;
+        public decimal? predict_put_weight;
+        public string client_name;
+        public decimal? predict_tare_weight;
+        public string target_name;
+        public int attach1644;
+        public int attach2256;
+        public decimal? predict_bulk_rate;
+
         public car_planEntity()
         {
             // DateTime.Now is local machine time, so the expiry follows the station clock's time

@@ -92,6 +92,32 @@ namespace Weighing.Comm
         }
 
 
+        /// <summary>
+        /// Uploads file as multipart/form-data ("file" part, with the fields of dic) and reports
+        /// the outcome to done (success, the reply or the error text).
+        /// </summary>
+        public static void Upload(string url, byte[] file, string fileName, Dictionary<string, string> dic, Action<bool, string> done)
+        {
+            try
+            {
+                using (var client = new System.Net.Http.HttpClient())
+                using (var form = new System.Net.Http.MultipartFormDataContent())
+                {
+                    foreach (var item in dic ?? new Dictionary<string, string>())
+                    {
+                        form.Add(new System.Net.Http.StringContent(item.Value ?? string.Empty), item.Key);
+                    }
+                    form.Add(new System.Net.Http.ByteArrayContent(file ?? new byte[0]), "file", fileName);
+                    var response = client.PostAsync(url, form).Result;
+                    done?.Invoke(response.IsSuccessStatusCode, response.Content.ReadAsStringAsync().Result);
+                }
+            }
+            catch (Exception ex)
+            {
+                done?.Invoke(false, ex.Message);
+            }
+        }
+
         public static string Download(string url, string path)
         {
             var stream = ((WebRequest.Create(url) as HttpWebRequest).GetResponse() as HttpWebResponse).GetResponseStream();
