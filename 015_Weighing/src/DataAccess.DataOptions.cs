@@ -18,6 +18,8 @@ namespace Weighing
 
     private bool _isUploadGateAlarm;
 
+    private bool _isUploadDeviceStatus;
+
     private bool _carPlanEntryTimeControl;
 
     private bool _isFileService;
@@ -1462,6 +1464,23 @@ namespace Weighing
       set
       {
         _isUploadGateAlarm = value;
+      }
+    }
+
+    /// <summary>
+    /// 是否上传设备状态 (DeviceHelper pings the devices and reports their state only when set).
+    /// </summary>
+    [Option("IsUploadDeviceStatus")]
+    public bool IsUploadDeviceStatus
+    {
+      get
+      {
+        return _isUploadDeviceStatus;
+      }
+
+      set
+      {
+        _isUploadDeviceStatus = value;
       }
     }
 

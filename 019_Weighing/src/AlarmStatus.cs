@@ -62,5 +62,10 @@ namespace Weighing
         FaceRecognition = 20,
         其它,
         手动报警,
+        通网,
+        软件错误,
+        软件登录,
+        长时间停留,
+        数据异常,
     }
 }
