@@ -111,6 +111,14 @@ namespace Weighing
         }
 
         /// <summary>
+        /// 时间转换为UTC时间文本（ISO 8601，如 2024-05-10T01:02:03Z）
+        /// </summary>
+        public static string UtcTime(DateTime time)
+        {
+            return time.ToUniversalTime().ToString("yyyy-MM-dd'T'HH:mm:ss'Z'");
+        }
+
+        /// <summary>
         /// 按分隔字符串拆分, keeping empty items; text without the separator gives itself, null or empty text an empty array
         /// </summary>
         public static string[] SplitString(string strContent, string strSplit)

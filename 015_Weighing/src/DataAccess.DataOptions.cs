@@ -790,6 +790,8 @@ namespace Weighing
     private string _czUploadPlatform = string.Empty;
 
     private string _czUploadUrl;
+    private string _uploadDGCTUrl;
+    private string _wJStorePath;
 
     private string _zcAuthorizeId;
 
@@ -1374,6 +1376,15 @@ namespace Weighing
     private string _hikIoTDevCode;
 
     private bool _hikIoTUpLoadData;
+    private string _cmc;
+    private string _cmh;
+    private string _cmi;
+    private string _cmj;
+    private string _cmk;
+    private string _cmn;
+    private string _cms;
+    private string _cmt;
+    private string _cmu;
 
     private bool _isNetIntervene;
 
@@ -6257,6 +6268,34 @@ namespace Weighing
       }
     }
 
+    [Option("UploadDGCTUrl")]
+    public string UploadDGCTUrl
+    {
+      get
+      {
+        return _uploadDGCTUrl;
+      }
+
+      set
+      {
+        _uploadDGCTUrl = value;
+      }
+    }
+
+    [Option("WJStorePath")]
+    public string WJStorePath
+    {
+      get
+      {
+        return _wJStorePath;
+      }
+
+      set
+      {
+        _wJStorePath = value;
+      }
+    }
+
     [Option("AuthorizeId")]
     public string ZCAuthorizeId
     {
@@ -9949,6 +9988,132 @@ namespace Weighing
       set
       {
         _hikIoTUpLoadData = value;
+      }
+    }
+
+    [Option("cmc")]
+    public string cmc
+    {
+      get
+      {
+        return _cmc;
+      }
+
+      set
+      {
+        _cmc = value;
+      }
+    }
+
+    [Option("cmh")]
+    public string cmh
+    {
+      get
+      {
+        return _cmh;
+      }
+
+      set
+      {
+        _cmh = value;
+      }
+    }
+
+    [Option("cmi")]
+    public string cmi
+    {
+      get
+      {
+        return _cmi;
+      }
+
+      set
+      {
+        _cmi = value;
+      }
+    }
+
+    [Option("cmj")]
+    public string cmj
+    {
+      get
+      {
+        return _cmj;
+      }
+
+      set
+      {
+        _cmj = value;
+      }
+    }
+
+    [Option("cmk")]
+    public string cmk
+    {
+      get
+      {
+        return _cmk;
+      }
+
+      set
+      {
+        _cmk = value;
+      }
+    }
+
+    [Option("cmn")]
+    public string cmn
+    {
+      get
+      {
+        return _cmn;
+      }
+
+      set
+      {
+        _cmn = value;
+      }
+    }
+
+    [Option("cms")]
+    public string cms
+    {
+      get
+      {
+        return _cms;
+      }
+
+      set
+      {
+        _cms = value;
+      }
+    }
+
+    [Option("cmt")]
+    public string cmt
+    {
+      get
+      {
+        return _cmt;
+      }
+
+      set
+      {
+        _cmt = value;
+      }
+    }
+
+    [Option("cmu")]
+    public string cmu
+    {
+      get
+      {
+        return _cmu;
+      }
+
+      set
+      {
+        _cmu = value;
       }
     }
 

@@ -22,13 +22,13 @@ namespace Weighing.Overload
     {
         protected Logger logTrace = LogManager.GetLogger("actionTrace");
         protected Logger logError = LogManager.GetLogger("logerror");
-        private readonly SysOptions options = BackInfo.Options;
+        private readonly SysOptions options = OptionsHelper.Options;
         private string authUrl => options.cmj;
         private string deviceId => options.cmk;
-        private string captureDeviceIndexCode = BackInfo.Options.cmh;
-        private string captureDeviceName = BackInfo.Options.cmi;
-        private string captureDeviceRegionIndexCode = BackInfo.Options.cmj;
-        private string laneDescription = BackInfo.Options.cmn;
+        private string captureDeviceIndexCode = OptionsHelper.Options.cmh;
+        private string captureDeviceName = OptionsHelper.Options.cmi;
+        private string captureDeviceRegionIndexCode = OptionsHelper.Options.cmj;
+        private string laneDescription = OptionsHelper.Options.cmn;
         private string digestUri => options.cms;
         private string userName => options.cmt;
         private string password => options.cmu;
@@ -51,7 +51,7 @@ namespace Weighing.Overload
         {
             uploadUrl = BuildAuthorization();
             aliveUrl = BuildAuthorization();
-            redirectUrl = BackInfo.Options.cmc + uploadUrl;
+            redirectUrl = OptionsHelper.Options.cmc + uploadUrl;
         }
 
         /// <summary>
@@ -160,10 +160,10 @@ namespace Weighing.Overload
                     // Splitting on "=" keeps only the text before the second "=", so a parameter
                     // value that itself contains "=" is cut short. Quotes are stripped from the
                     // value.
-                    var headers = resHeaders.Parameter.SplitString(",");
+                    var headers = Utils.SplitString(resHeaders.Parameter, ",");
                     foreach (var header in headers)
                     {
-                        var h = header.SplitString("=");
+                        var h = Utils.SplitString(header, "=");
                         if (h.Length <= 1) continue;
                         var kay = h[0];
                         var val = h[1].Replace("\"", String.Empty);
@@ -423,7 +423,7 @@ namespace Weighing.Overload
             Target target = new Target();
             if (target.vehicle == null) target.vehicle = new Vehicle();
             {
-                var str = storage.memo1.GetEnumModel<PlateColor>().GetDescription();
+                var str = EnumHelper.GetEnumModel<PlateColor>(storage.memo1).GetDescription();
                 target.vehicle.plateNo = new VehicleInfo
                 {
                     value = storage.car_number,
@@ -448,12 +448,12 @@ namespace Weighing.Overload
                 var vehicleWeight = new VehicleWeight();
                 // Axle text such as "6轴" becomes 6. If the text is not a number, StrToInt falls
                 // back to 2.
-                vehicleWeight.axleNum = (storage?.memo2.Replace("轴", string.Empty)).StrToInt(2);
+                vehicleWeight.axleNum = Utils.StrToInt(storage?.memo2.Replace("轴", string.Empty), 2);
                 // Weights are scaled by 0.001, for example 49000 becomes 49.0. A record counts as
                 // overweight only when memo4 parses to more than zero.
-                vehicleWeight.overWeight = (storage.memo4.StrToInt(0)) * 0.001;
+                vehicleWeight.overWeight = Utils.StrToInt(storage.memo4, 0) * 0.001;
                 vehicleWeight.weight = storage.gross_weight.ToDouble() * 0.001;
-                vehicleWeight.limitWeight = storage.memo3.StrToInt(0) * 0.001;
+                vehicleWeight.limitWeight = Utils.StrToInt(storage.memo3, 0) * 0.001;
                 vehicleWeight.isOverWeight = (vehicleWeight.overWeight > 0 ? "true" : "false");
                 var captureImage = list.FirstOrDefault(a => a.imageName == storage.car_number + ".jpg");
                 recogResult.Add(new VehicleRcogResult

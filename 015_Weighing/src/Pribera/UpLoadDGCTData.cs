@@ -55,7 +55,7 @@ namespace Weighing.Pribera
                 platenumber = "苏K66009",
                 levtime = "2021-03-09 09:00:00",
             };
-            string strPostData = Json.ToJson(dataObj, DateTimeFormat);
+            string strPostData = Json.ToJson(dataObj, Weighing.Comm.DateTimeHelper.FullDateTimeFormatString);
 
             string sendMsg = Post(this.url, strPostData, true);
             // The reply must be JSON with status_code and message, or the lookups throw.
@@ -94,7 +94,7 @@ namespace Weighing.Pribera
                 overrate = overrate,
                 levtime = levtime//过磅时间
             };
-            string strPostData = Json.ToJson(dataObj, DateTimeFormat);
+            string strPostData = Json.ToJson(dataObj, Weighing.Comm.DateTimeHelper.FullDateTimeFormatString);
 
             string sendMsg = Post(this.url, strPostData,true);
             // Success is judged only by status_code equal to Constant.DataTrue. An empty reply is

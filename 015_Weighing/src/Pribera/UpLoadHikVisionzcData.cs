@@ -21,8 +21,8 @@ namespace Weighing.Pribera
     [Aop]
     public class UpLoadHikVisionzcData : PostBase
     {
-        protected Logger logTrace = LogHelper.GetLogger("UpLoadHikVisionzcDataTrace");
-        protected Logger logError = LogHelper.GetLogger("UpLoadHikVisionzcDataError");
+        protected Logger logTrace = LogManager.GetLogger("UpLoadHikVisionzcDataTrace");
+        protected Logger logError = LogManager.GetLogger("UpLoadHikVisionzcDataError");
         private string URL_PostWeightInfo;
         private string URL_GetSessions;
         private string URL_PostAuth;
@@ -245,9 +245,9 @@ namespace Weighing.Pribera
             // The token is three MD5 steps: hash of snr:alg:Signature, hash of "POST:" plus the
             // auth URL, then hash of the first:Nonce:second. Nonce and alg come from the challenge
             // parsed in PostAuth, so this must run after a successful PostAuth.
-            string text = Md5Helper.Md5(snr + ":" + alg + ":" + Signature);
-            string text2 = Md5Helper.Md5("POST:" + URL_PostAuth);
-            string text3 = Md5Helper.Md5(text + ":" + Nonce + ":" + text2);
+            string text = Weighing.Comm.Md5Helper.Md5(snr + ":" + alg + ":" + Signature);
+            string text2 = Weighing.Comm.Md5Helper.Md5("POST:" + URL_PostAuth);
+            string text3 = Weighing.Comm.Md5Helper.Md5(text + ":" + Nonce + ":" + text2);
             return string.Concat(new string[]
             {
                 "OPERATEID=",
@@ -271,7 +271,7 @@ namespace Weighing.Pribera
                 {
                     return false;
                 }
-                string[] files = FileHelper.GetFiles(dir, serial_number + "(*).jpg");
+                string[] files = FileHelper.GetFiles(dir, serial_number + "(*).jpg", SearchOption.TopDirectoryOnly);
                 if (files == null || files.Length < 1)
                 {
                     return false;
@@ -505,7 +505,7 @@ namespace Weighing.Pribera
                 {
                     target.vehicle = new Vehicle();
                 }
-                string plateColor = weight.memo1.GetEnumModel<PlateColor>().GetDescription();
+                string plateColor = EnumHelper.GetEnumModel<PlateColor>(weight.memo1).GetDescription();
                 target.vehicle.plateNo = new VehicleInfo { value = weight.car_number, confidence = 100 };
                 target.vehicle.plateType = new VehicleInfo { value = "canCarry", confidence = 100 };//车辆号牌类型：取值范围：calssA：A类车号牌 classB：B类车号牌 canCarry：载客汽车号牌 lightCar：轻便摩托车号牌 twoWheel：两轮摩托车号牌 threeWheel：三轮摩托车号牌 tractor：拖拉机号牌 other：其他号码 none：无车牌。
                 target.vehicle.plateColor = new VehicleInfo { value = plateColor, confidence = 100 };
