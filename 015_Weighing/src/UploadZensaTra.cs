@@ -18,6 +18,21 @@ namespace Weighing
 
         private static readonly object locker = new object();
 
+        /// <summary>
+        /// 配置
+        /// </summary>
+        private ZensaTraModel _SettingModel = OptionsHelper<ZensaTraModel>.Options;
+
+        /// <summary>
+        /// 预置信息保存的主键字段
+        /// </summary>
+        private string sqlWhere = "Field1";
+
+        /// <summary>
+        /// 物料预置信息
+        /// </summary>
+        private PresetInfoBLL presetInfoBLL = new PresetInfoBLL(PresetType.原材料);
+
         private static UploadZensaTra _Instance = null;
         /// <summary>
         /// 单一实例
@@ -125,7 +140,7 @@ namespace Weighing
                     if (jsonobj["success"].ToString().ToLower() == "true")
                     {
                         var data = jsonobj["data"];
-                        var dal = new PresetInfoBLL(PresetType.DefSupplierList);
+                        var dal = new PresetInfoBLL(PresetType.供应商);
                         foreach (var item in data)
                         {
                             var model = new PresetInfoEntity();
@@ -145,11 +160,11 @@ namespace Weighing
                         // The watermark is the local clock at the end of the sync, not the newest
                         // ts in the data. Records the server stamps between the request and this
                         // line may be missed on the next incremental fetch.
-                        _SettingModel.ZD_Supplier_LastTime = System.DateTime.Now.ToString(BusinessConst.DATE_TIME_EX_SHORT);
+                        _SettingModel.ZD_Supplier_LastTime = System.DateTime.Now.ToString(Comm.DateTimeHelper.FullDateTimeFormatString);
                         // Persists the new watermark so the next sync, even after a restart, only
                         // asks for changes since now. It is only reached when every item was saved
                         // without throwing.
-                        OptionsHelper.SaveOption("ZD_Supplier_LastTime");
+                        OptionsHelper<ZensaTraModel>.SaveOption("ZD_Supplier_LastTime");
                     }
                 }
             }
@@ -179,7 +194,7 @@ namespace Weighing
                     if (jsonobj["success"]?.ToString().ToLower() == "true")
                     {
                         var data = jsonobj["data"];
-                        var dal = new PresetInfoBLL(PresetType.DefMaterialList);
+                        var dal = new PresetInfoBLL(PresetType.原材料);
                         // IDs are taken from GetMaxId and increase by one per item. For example,
                         // with 40 returned and 3 items, the IDs are 40, 41 and 42. Whether an
                         // existing row keeps its ID depends on Save, which matches on Field1.
@@ -205,8 +220,8 @@ namespace Weighing
                             dal.Save(model, sqlWhere, model.Field1, true);
                             newindex++;
                         }
-                        _SettingModel.ZD_Material_LastTime = System.DateTime.Now.ToString(BusinessConst.DATE_TIME_EX_SHORT);
-                        OptionsHelper.SaveOption("ZD_Material_LastTime");
+                        _SettingModel.ZD_Material_LastTime = System.DateTime.Now.ToString(Comm.DateTimeHelper.FullDateTimeFormatString);
+                        OptionsHelper<ZensaTraModel>.SaveOption("ZD_Material_LastTime");
                     }
                 }
             }
@@ -273,8 +288,8 @@ namespace Weighing
                             OutTaskBLL.Instance.Save(model);
 
                         }
-                        _SettingModel.ZD_Task_LastTime = System.DateTime.Now.ToString(BusinessConst.DATE_TIME_EX_SHORT);
-                        OptionsHelper.SaveOption("ZD_Task_LastTime");
+                        _SettingModel.ZD_Task_LastTime = System.DateTime.Now.ToString(Comm.DateTimeHelper.FullDateTimeFormatString);
+                        OptionsHelper<ZensaTraModel>.SaveOption("ZD_Task_LastTime");
                     }
                     else
                     {
@@ -342,8 +357,8 @@ namespace Weighing
                             InTaskBLL.Instance.Save(model);
 
                         }
-                        _SettingModel.ZD_Order_LastTime = System.DateTime.Now.ToString(BusinessConst.DATE_TIME_EX_SHORT);
-                        OptionsHelper.SaveOption("ZD_Order_LastTime");
+                        _SettingModel.ZD_Order_LastTime = System.DateTime.Now.ToString(Comm.DateTimeHelper.FullDateTimeFormatString);
+                        OptionsHelper<ZensaTraModel>.SaveOption("ZD_Order_LastTime");
                     }
                     else
                     {

@@ -28,6 +28,8 @@ namespace Weighing
         PresetInfo20,
         PresetInfo21,
         GoodPresetInfo,
-        限重报警
+        限重报警,
+        供应商,
+        原材料
     }
 }

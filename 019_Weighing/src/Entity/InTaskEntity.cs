@@ -44,5 +44,38 @@ namespace Weighing.Entity
         /// 创建时间
         /// </summary>
         public DateTime? createDate { get; set; }
+
+        public DateTime dbilldate { get; set; }
+
+        public string suppliercode { get; set; }
+
+        public string pk_supplier { get; set; }
+
+        public string pk_material { get; set; }
+
+        public string matercode { get; set; }
+
+        public string unitname { get; set; }
+
+        public int nnum { get; set; }
+
+        public int price { get; set; }
+
+        public int taxprice { get; set; }
+
+        public int ntaxrate { get; set; }
+
+        public int norigmny { get; set; }
+
+        public int norigtaxmny { get; set; }
+
+        public string ts { get; set; }
+
+        public int ntax { get; set; }
+
+        /// <summary>
+        /// 使用状态;0-数据有效，未使用。1-数据无效，已经失效或者已使用
+        /// </summary>
+        public int used { get; set; }
     }
 }

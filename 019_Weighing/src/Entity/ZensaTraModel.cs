@@ -30,5 +30,26 @@ namespace Weighing.Entity
         private string zd_Order_LastTime;
         [Option("ZD_Order_LastTime")]
         public string ZD_Order_LastTime { get => zd_Order_LastTime; set => zd_Order_LastTime = value; }
+
+        /// <summary>
+        /// 服务地址
+        /// </summary>
+        private string zd_SERVERURL;
+        [Option("ZD_SERVERURL")]
+        public string ZD_SERVERURL { get => zd_SERVERURL; set => zd_SERVERURL = value; }
+
+        /// <summary>
+        /// 地磅编码
+        /// </summary>
+        private string zd_StationCode;
+        [Option("ZD_StationCode")]
+        public string ZD_StationCode { get => zd_StationCode; set => zd_StationCode = value; }
+
+        /// <summary>
+        /// 站点编号
+        /// </summary>
+        private string dordadorStationId;
+        [Option("DordadorStationId")]
+        public string DordadorStationId { get => dordadorStationId; set => dordadorStationId = value; }
     }
 }
