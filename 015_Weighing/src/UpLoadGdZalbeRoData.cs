@@ -110,7 +110,7 @@ namespace Weighing
                         iFailCount++;
                         if (iFailCount > 3)
                         {
-                            string sql = "UPDATE " + Weighing.Entity.weight_information.TABLE_NAME + " SET " + Weighing.Entity.weight_information.IS_UPLOAD + "='" + DateTime.Now.ToString(Sys_Constant.DATE_TIME_FORMAT) + "',ZalbeRo_state=-1 WHERE " + Weighing.Entity.weight_information.TICKET_NUMBER + "='" + ticketNumber + "'";
+                            string sql = "UPDATE " + Weighing.Entity.weight_informationEntity.TABLE_NAME + " SET " + Weighing.Entity.weight_informationEntity.IS_UPLOAD + "='" + DateTime.Now.ToString(Sys_Constant.DATE_TIME_FORMAT) + "',ZalbeRo_state=-1 WHERE " + Weighing.Entity.weight_informationEntity.TICKET_NUMBER + "='" + ticketNumber + "'";
                             weight_informationBLL.Instance.Execute(sql);
                         }
                     }
@@ -122,7 +122,7 @@ namespace Weighing
                     iFailCount = 0;
                 }
                 
-                string sql1 = "UPDATE " + Weighing.Entity.weight_information.TABLE_NAME + " SET " + Weighing.Entity.weight_information.IS_UPLOAD + "='" + DateTime.Now.ToString(Sys_Constant.DATE_TIME_FORMAT) + "' WHERE " + Weighing.Entity.weight_information.TICKET_NUMBER + "='" + ticketNumber + "'";
+                string sql1 = "UPDATE " + Weighing.Entity.weight_informationEntity.TABLE_NAME + " SET " + Weighing.Entity.weight_informationEntity.IS_UPLOAD + "='" + DateTime.Now.ToString(Sys_Constant.DATE_TIME_FORMAT) + "' WHERE " + Weighing.Entity.weight_informationEntity.TICKET_NUMBER + "='" + ticketNumber + "'";
                 weight_informationBLL.Instance.Execute(sql1);
                 
                 string timestamp = Getimestamp();
@@ -192,7 +192,7 @@ namespace Weighing
                     {
                         log.Trace($"************上传模块 上传成功: {ticketNumber}, retcode:${returnCode}*************");
                         //更新上传时间
-                        string sql = string.Format("UPDATE " + Weighing.Entity.weight_information.TABLE_NAME + " SET " + Weighing.Entity.weight_information.IS_UPLOAD + "='{2}', " + Weighing.Entity.weight_information.ZalbeRo_state + "={1}", timestamp, 1, DateTime.Now.ToString(Sys_Constant.DATE_TIME_FORMAT)) + " WHERE " + Weighing.Entity.weight_information.TICKET_NUMBER + "='" + ticketNumber + "'";
+                        string sql = string.Format("UPDATE " + Weighing.Entity.weight_informationEntity.TABLE_NAME + " SET " + Weighing.Entity.weight_informationEntity.IS_UPLOAD + "='{2}', " + Weighing.Entity.weight_informationEntity.ZalbeRo_state + "={1}", timestamp, 1, DateTime.Now.ToString(Sys_Constant.DATE_TIME_FORMAT)) + " WHERE " + Weighing.Entity.weight_informationEntity.TICKET_NUMBER + "='" + ticketNumber + "'";
                         int row = weight_informationBLL.Instance.Execute(sql);
                         if (row > 0)
                         {
@@ -214,7 +214,7 @@ namespace Weighing
                 log.Trace($"************上传出错:{ex.Message}");
 
             }
-            string s = $"UPDATE {Weighing.Entity.weight_information.TABLE_NAME} SET {Weighing.Entity.weight_information.IS_UPLOAD}='{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff")}', {Weighing.Entity.weight_information.ZalbeRo_state}=-2 WHERE {Weighing.Entity.weight_information.TICKET_NUMBER}='{ticketNumber}'";
+            string s = $"UPDATE {Weighing.Entity.weight_informationEntity.TABLE_NAME} SET {Weighing.Entity.weight_informationEntity.IS_UPLOAD}='{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff")}', {Weighing.Entity.weight_informationEntity.ZalbeRo_state}=-2 WHERE {Weighing.Entity.weight_informationEntity.TICKET_NUMBER}='{ticketNumber}'";
             weight_informationBLL.Instance.Execute(s);
             return false;
         }
@@ -284,7 +284,7 @@ namespace Weighing
                         iFailCount2++;
                         if (iFailCount2 > 3)
                         {
-                            string sql = "UPDATE " + Weighing.Entity.weight_information.TABLE_NAME + " SET " + Weighing.Entity.weight_information.IS_UPLOAD_STATE + "='" + DateTime.Now.ToString(Sys_Constant.DATE_TIME_FORMAT) + "',"+ Weighing.Entity.weight_information.ZalbeRo_state + "=-1 WHERE " + Weighing.Entity.weight_information.TICKET_NUMBER + "='" + ticketNumber + "'";
+                            string sql = "UPDATE " + Weighing.Entity.weight_informationEntity.TABLE_NAME + " SET " + Weighing.Entity.weight_informationEntity.IS_UPLOAD_STATE + "='" + DateTime.Now.ToString(Sys_Constant.DATE_TIME_FORMAT) + "',"+ Weighing.Entity.weight_informationEntity.ZalbeRo_state + "=-1 WHERE " + Weighing.Entity.weight_informationEntity.TICKET_NUMBER + "='" + ticketNumber + "'";
                             weight_informationBLL.Instance.Execute(sql);
                         }
                     }
@@ -296,7 +296,7 @@ namespace Weighing
                     iFailCount2 = 0;
                 }
                 
-                string sql1 = "update " + Weighing.Entity.weight_information.TABLE_NAME + " set " + Weighing.Entity.weight_information.IS_UPLOAD_STATE + "='" + DateTime.Now.ToString(Sys_Constant.DATE_TIME_FORMAT) + "'," + Weighing.Entity.weight_information.ZalbeRo_state + "=2 where " + Weighing.Entity.weight_information.TICKET_NUMBER + "='" + ticketNumber + "'";
+                string sql1 = "update " + Weighing.Entity.weight_informationEntity.TABLE_NAME + " set " + Weighing.Entity.weight_informationEntity.IS_UPLOAD_STATE + "='" + DateTime.Now.ToString(Sys_Constant.DATE_TIME_FORMAT) + "'," + Weighing.Entity.weight_informationEntity.ZalbeRo_state + "=2 where " + Weighing.Entity.weight_informationEntity.TICKET_NUMBER + "='" + ticketNumber + "'";
                     weight_informationBLL.Instance.Execute(sql1);
                 string timestamp = Getimestamp();
                 UpLoadRalvolinDataModel.ZalbeRoOutVehicleData vehicleData = new UpLoadRalvolinDataModel.ZalbeRoOutVehicleData()
@@ -370,10 +370,10 @@ namespace Weighing
                     {
                         log.Trace("************上传模块 上传成功*************");
                         //更新上传时间
-                        string sql = string.Format("update " + Weighing.Entity.weight_information.TABLE_NAME + " set " + Weighing.Entity.weight_information.IS_UPLOAD_STATE + "='{2}', " + Weighing.Entity.weight_information.ZalbeRo_state + "={1}", timestamp, 1, DateTime.Now.ToString(Sys_Constant.DATE_TIME_FORMAT)) + " where " + Weighing.Entity.weight_information.TICKET_NUMBER + "='" + ticketNumber + "'";
+                        string sql = string.Format("update " + Weighing.Entity.weight_informationEntity.TABLE_NAME + " set " + Weighing.Entity.weight_informationEntity.IS_UPLOAD_STATE + "='{2}', " + Weighing.Entity.weight_informationEntity.ZalbeRo_state + "={1}", timestamp, 1, DateTime.Now.ToString(Sys_Constant.DATE_TIME_FORMAT)) + " where " + Weighing.Entity.weight_informationEntity.TICKET_NUMBER + "='" + ticketNumber + "'";
                         if (weight_informationBLL.Instance.Execute(sql) > 0)
                         {
-                            sql1 = $"update {Weighing.Entity.weight_information.TABLE_NAME} set {Weighing.Entity.weight_information.ZalbeRo_state} = 3 where {Weighing.Entity.weight_information.TICKET_NUMBER}='{ticketNumber}'";
+                            sql1 = $"update {Weighing.Entity.weight_informationEntity.TABLE_NAME} set {Weighing.Entity.weight_informationEntity.ZalbeRo_state} = 3 where {Weighing.Entity.weight_informationEntity.TICKET_NUMBER}='{ticketNumber}'";
                             weight_informationBLL.Instance.Execute(sql1);
                             return true;
                         }
@@ -391,7 +391,7 @@ namespace Weighing
                 log.Trace($"上传失败:{ticketNumber}, 上传出错:{ex.Message}");
 
             }
-            string s = $"update {Weighing.Entity.weight_information.TABLE_NAME} set {Weighing.Entity.weight_information.IS_UPLOAD_STATE}='{DateTime.Now.ToString(Sys_Constant.DATE_TIME_FORMAT)}', {Weighing.Entity.weight_information.ZalbeRo_state}=-3 where {Weighing.Entity.weight_information.TICKET_NUMBER}='{ticketNumber}'";
+            string s = $"update {Weighing.Entity.weight_informationEntity.TABLE_NAME} set {Weighing.Entity.weight_informationEntity.IS_UPLOAD_STATE}='{DateTime.Now.ToString(Sys_Constant.DATE_TIME_FORMAT)}', {Weighing.Entity.weight_informationEntity.ZalbeRo_state}=-3 where {Weighing.Entity.weight_informationEntity.TICKET_NUMBER}='{ticketNumber}'";
             weight_informationBLL.Instance.Execute(s);
             return false;
         }
@@ -622,7 +622,7 @@ namespace Weighing
         /// <returns></returns>
         public bool UploadText(string SN)
         {
-            string strSql = $"select * from {Entity.weight_information.TABLE_NAME} where weight_information.ticket_number='{SN?.Replace("'", "''")}'";
+            string strSql = $"select * from {Entity.weight_informationEntity.TABLE_NAME} where weight_information.ticket_number='{SN?.Replace("'", "''")}'";
 
             DataTable dt = Weighing.BLL.weight_informationBLL.Instance.GetDataTable(strSql);
             if (dt.Rows.Count < 1)
@@ -639,7 +639,7 @@ namespace Weighing
 
         public bool UploadOut(string SN)
         {
-            string strSql = $"select * from {Entity.weight_information.TABLE_NAME} where weight_information.ticket_number='{SN?.Replace("'", "''")}'";
+            string strSql = $"select * from {Entity.weight_informationEntity.TABLE_NAME} where weight_information.ticket_number='{SN?.Replace("'", "''")}'";
 
             DataTable dt = Weighing.BLL.weight_informationBLL.Instance.GetDataTable(strSql);
             if (dt.Rows.Count < 1)
