@@ -2249,5 +2249,38 @@ update weight_information set data_status='1',EepCardId='' where serial_number=@
                 sn
             });
         }
+
+        /// <summary>
+        /// Column names of weight_information under the names the platform uploads use
+        /// (Pribera/UpLoadJyptData); each is the column its upload field is read from.
+        /// </summary>
+        public static class Field
+        {
+            public const string Weighnum = "serial_number";
+            public const string Truckno = "car_number";
+            public const string weight_type = "pound_type";
+            public const string Suppliername = "consigner";
+            public const string goodsname = "variety";
+            public const string Gunmodel = "specification";
+            public const string firstweight = "gross_weight";
+            public const string secondweight = "tare_weight";
+            public const string Netweight = "net_weight";
+            public const string weight_price = "price";
+            public const string amount = "money";
+            public const string temperature = "coefficient";
+            public const string Carriage = "capacity";
+            public const string charges2 = "weighing_charges";
+            public const string Recordingoperator = "gross_weighman";
+            public const string weightman = "tare_weighman";
+            public const string Firstoperator = "gross_weight_time";
+            public const string FirstDate = "tare_weight_time";
+            public const string FirstTime = "first_weighing_time";
+            public const string Overdate = "second_weighing_time";
+            public const string endtime = "weighing_time";
+            public const string weight_update = "update_time";
+            public const string Secondoperator = "update_user";
+            public const string jian_qiao_ping_tai_ji_si = "times_of_prints";
+            public const string oneweighttype = "weighing_mode";
+        }
     }
 }

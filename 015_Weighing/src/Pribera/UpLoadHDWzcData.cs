@@ -19,6 +19,15 @@ namespace Weighing.Pribera
     public class UpLoadHDWzcData : UpLoadRalvolinData
     {
         private static object lockObj = new object();
+        // 无车牌、无车牌类型时上报的默认值，以及各照片的图片特征码（隐藏字符串）
+        private static readonly string DefaultPlateNo = Weighing.Comm.Extensions.JoinStr();
+        private static readonly string DefauleCardType = Weighing.Comm.Extensions.JoinStr();
+        private static readonly string LPR10 = Weighing.Comm.Extensions.JoinStr();
+        private static readonly string LPR17 = Weighing.Comm.Extensions.JoinStr();
+        private static readonly string VideoCodehline = Weighing.Comm.Extensions.JoinStr();
+        private static readonly string VideoCodeEsn = Weighing.Comm.Extensions.JoinStr();
+        private static readonly string VideoCodeLic = Weighing.Comm.Extensions.JoinStr();
+        private static readonly string VideoCodeScan = Weighing.Comm.Extensions.JoinStr();
         /// <summary>
         /// Shared by every instance and every record, so three consecutive media failures on
         /// different records also trip the limit.
@@ -111,7 +120,7 @@ namespace Weighing.Pribera
                         // too until a success resets it.
                         if (tryCnt > 3)//超过3次未上传，认定无法获取图片，更改成50
                         {
-                            var sqlupdate = "update weight_information set isUpload = '50',updateTime ='" + DateTime.Now.ToString(TimeFormat) + "' where id = '" + weightInfoId + "'";
+                            var sqlupdate = "update weight_information set isUpload = '50',updateTime ='" + DateTime.Now.ToString(DateTimeHelper.FullDateTimeFormatString) + "' where id = '" + weightInfoId + "'";
                             weight_informationBLL.Instance.Execute(sqlupdate);
                         }
                     }
@@ -124,7 +133,7 @@ namespace Weighing.Pribera
                 }
                 // Status '0' is written before the post, so a crash mid-upload leaves the record
                 // retryable rather than in a half-sent state.
-                var updateSql = "update weight_information set isUpload = '0',updateTime ='" + DateTime.Now.ToString(TimeFormat) + "' where id = '" + weightInfoId + "'";
+                var updateSql = "update weight_information set isUpload = '0',updateTime ='" + DateTime.Now.ToString(DateTimeHelper.FullDateTimeFormatString) + "' where id = '" + weightInfoId + "'";
                 weight_informationBLL.Instance.Execute(updateSql);//更改状态为0
 
 
@@ -232,7 +241,7 @@ namespace Weighing.Pribera
 					{
 						// updateTime is set to the platform timestamp here, while uploadtime
 						// records the local send time.
-						var sqlupdate2 = "update weight_information set isUpload = '1',updateTime ='" + timestamp + "',uploadtime ='" + DateTime.Now.ToString(TimeFormat) + "' where id = '" + weightInfoId + "'";
+						var sqlupdate2 = "update weight_information set isUpload = '1',updateTime ='" + timestamp + "',uploadtime ='" + DateTime.Now.ToString(DateTimeHelper.FullDateTimeFormatString) + "' where id = '" + weightInfoId + "'";
 						var cnt2 = weight_informationBLL.Instance.Execute(sqlupdate2);
 						if (cnt2 > 0)
 						{
@@ -259,7 +268,7 @@ namespace Weighing.Pribera
 			{
 				// Reached after any failure or rejection, putting the record back to '0' so it is
 				// picked up again.
-				var sqlupdate2 = "update weight_information set isUpload = '0',updateTime ='" + DateTime.Now.ToString(TimeFormat) + "' where id = '" + weightInfoId + "'";
+				var sqlupdate2 = "update weight_information set isUpload = '0',updateTime ='" + DateTime.Now.ToString(DateTimeHelper.FullDateTimeFormatString) + "' where id = '" + weightInfoId + "'";
 				weight_informationBLL.Instance.Execute(sqlupdate2);
 			}
 			catch (Exception ex)
@@ -284,7 +293,7 @@ namespace Weighing.Pribera
 			imageBase64 = string.Empty;
 
 			// When several images share a code, the first one wins.
-			var images = imageArrList.Where((itm) => { return itm.imageCode == imageCode; }).ToList();
+			var images = imageArrList.Where((itm) => { return itm.imageFeature == imageCode; }).ToList();
 			if (images.Count>0)
 			{
 				var item = images[0];

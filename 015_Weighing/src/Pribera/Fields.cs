@@ -1,0 +1,32 @@
+namespace Weighing.Pribera
+{
+    /// <summary>
+    /// Column names of the record row the overload uploads read (Pribera/UpLoadHDWzcData), by
+    /// table: weight_information's are its columns of the same meaning (id, weighing_time,
+    /// car_number, actual_weight, gross_weight); the others are named as the columns they stand for.
+    /// </summary>
+    public static class Fields
+    {
+        public static class weight_information
+        {
+            public const string id = "id";
+            public const string weight_time = "weighing_time";
+            public const string platenum = "car_number";
+            public const string plate_type = "plate_type";
+            public const string calculate = "actual_weight";
+            public const string guishu = "guishu";
+            public const string weight = "gross_weight";
+        }
+
+        public static class site_code
+        {
+            public const string itype_code = "itype_code";
+            public const string idetectrule = "idetectrule";
+        }
+
+        public static class weight_axis
+        {
+            public const string wheel_num = "wheel_num";
+        }
+    }
+}
