@@ -56,10 +56,10 @@ namespace Weighing.Pribera
         protected override bool UpLoadData(DataRow dr)
         {
             #region 生成检测数据
-            string dataid = ConvertHelper.GetString(dr[Weighing.Entity.weight_information.field_id]);//id
+            string dataid = ConvertHelper.GetString(dr[Weighing.Entity.weight_informationEntity.field_id]);//id
 
-            DateTime checkTime = ConvertHelper.GetDateTime(dr[Weighing.Entity.weight_information.field_passTime]);//采集时间
-            string strluno = ConvertHelper.GetString(dr[Weighing.Entity.weight_information.field_lanenumber]);//车道对应序列号
+            DateTime checkTime = ConvertHelper.GetDateTime(dr[Weighing.Entity.weight_informationEntity.field_passTime]);//采集时间
+            string strluno = ConvertHelper.GetString(dr[Weighing.Entity.weight_informationEntity.field_lanenumber]);//车道对应序列号
             int checkBath = 1;
             // A lane found in the list gets a batch from the parity of its index: index 0 or 2
             // gives 1, index 1 or 3 gives 2. Lanes not in the list stay at batch 1. If a lane
@@ -68,24 +68,24 @@ namespace Weighing.Pribera
             {
                 if (_wzylanenumbers[i] == strluno)
                 {
-                    _logger.Trace("委直流车道："+ strluno);
+                    _processLogger.Trace("委直流车道："+ strluno);
                     checkBath = i % 2 + 1;
                 }
             }
 
             string firstCheckId = "1";
-            string plateNo = ConvertHelper.GetString(dr[Weighing.Entity.weight_information.field_vehicleNo]);
+            string plateNo = ConvertHelper.GetString(dr[Weighing.Entity.weight_informationEntity.field_vehicleNo]);
             plateNo = !string.IsNullOrEmpty(plateNo) ? plateNo : "无牌车";
-            string plateColor = ConvertHelper.GetString(dr[Weighing.Entity.weight_information.field_licenseColor]);
+            string plateColor = ConvertHelper.GetString(dr[Weighing.Entity.weight_informationEntity.field_licenseColor]);
             plateColor = !string.IsNullOrEmpty(plateColor) ? plateColor : "99";
             // The axle text may carry a trailing "轴", which is stripped before parsing, so "6轴"
             // gives 6.
-            int axleNum = ConvertHelper.GetInt(ConvertHelper.GetString(dr[Weighing.Entity.weight_information.field_axles]).Replace("轴", string.Empty));
-            double limitWeight = ConvertHelper.GetDouble(dr[Weighing.Entity.weight_information.field_limitWeight]);//限重
-            double vehicleWeight = ConvertHelper.GetDouble(dr[Weighing.Entity.weight_information.field_vehicleWeight]);//车重
-            double overWeight = ConvertHelper.GetDouble(dr[Weighing.Entity.weight_information.field_overload]);//超重
-            double grossWeight = ConvertHelper.GetDouble(dr[Weighing.Entity.weight_information.field_superefactWeight]);//总重
-            double limitGrossWeight = ConvertHelper.GetDouble(dr[Weighing.Entity.weight_information.field_maxGrossWeight]);//总重限值
+            int axleNum = ConvertHelper.GetInt(ConvertHelper.GetString(dr[Weighing.Entity.weight_informationEntity.field_axles]).Replace("轴", string.Empty));
+            double limitWeight = ConvertHelper.GetDouble(dr[Weighing.Entity.weight_informationEntity.field_limitWeight]);//限重
+            double vehicleWeight = ConvertHelper.GetDouble(dr[Weighing.Entity.weight_informationEntity.field_vehicleWeight]);//车重
+            double overWeight = ConvertHelper.GetDouble(dr[Weighing.Entity.weight_informationEntity.field_overload]);//超重
+            double grossWeight = ConvertHelper.GetDouble(dr[Weighing.Entity.weight_informationEntity.field_superefactWeight]);//总重
+            double limitGrossWeight = ConvertHelper.GetDouble(dr[Weighing.Entity.weight_informationEntity.field_maxGrossWeight]);//总重限值
             // Gross weight and its limit are never rescaled below, so they are compared in the
             // row's own unit.
             int isOverWeight = grossWeight > limitGrossWeight ? 1 : 0; //是否超重
@@ -93,16 +93,16 @@ namespace Weighing.Pribera
             string loadRate = grossWeight.ToString("f2"); //载货率
             // Dimensions are stored in metres with an optional "米" suffix. They are multiplied by
             // 100 when the payload is built, so 2.55 becomes 255.
-            double vehicleLong = ConvertHelper.GetDouble(ConvertHelper.GetString(dr[Weighing.Entity.weight_information.field_vehicleLength]).Replace("米", string.Empty));//车长度
-            double vehicleWidth = ConvertHelper.GetDouble(ConvertHelper.GetString(dr[Weighing.Entity.weight_information.field_vehicleWidth]).Replace("米", string.Empty));//车宽度
-            double vehicleHeight = ConvertHelper.GetDouble(ConvertHelper.GetString(dr[Weighing.Entity.weight_information.field_vehicleHeight]).Replace("米", string.Empty));//车高
-            string vehicleColor = ConvertHelper.GetString(dr[Weighing.Entity.weight_information.field_vehicleColor]);
-            string vehicleType = ConvertHelper.GetString(dr[Weighing.Entity.weight_information.field_vehicleType]);
+            double vehicleLong = ConvertHelper.GetDouble(ConvertHelper.GetString(dr[Weighing.Entity.weight_informationEntity.field_vehicleLength]).Replace("米", string.Empty));//车长度
+            double vehicleWidth = ConvertHelper.GetDouble(ConvertHelper.GetString(dr[Weighing.Entity.weight_informationEntity.field_vehicleWidth]).Replace("米", string.Empty));//车宽度
+            double vehicleHeight = ConvertHelper.GetDouble(ConvertHelper.GetString(dr[Weighing.Entity.weight_informationEntity.field_vehicleHeight]).Replace("米", string.Empty));//车高
+            string vehicleColor = ConvertHelper.GetString(dr[Weighing.Entity.weight_informationEntity.field_vehicleColor]);
+            string vehicleType = ConvertHelper.GetString(dr[Weighing.Entity.weight_informationEntity.field_vehicleType]);
             //轮胎数
-            int tyreNums = ConvertHelper.GetInt(dr[Weighing.Entity.weight_information.field_axleInfo]);
+            int tyreNums = ConvertHelper.GetInt(dr[Weighing.Entity.weight_informationEntity.field_axleInfo]);
             // Tonne rows are scaled to kilograms: 49 t becomes 49000. Gross weight and its limit
             // are left unscaled.
-            if (ConvertHelper.GetString(dr[Weighing.Entity.weight_information.field_weightUnit]).Trim().ToLower() == "t")
+            if (ConvertHelper.GetString(dr[Weighing.Entity.weight_informationEntity.field_weightUnit]).Trim().ToLower() == "t")
             {
                 vehicleWeight *= 1000d;
                 limitWeight *= 1000d;
@@ -120,11 +120,11 @@ namespace Weighing.Pribera
                 {
                     if (_imageArray != null && _videoArray != null)
                     {
-                        _logger.Trace(string.Format("超限数据获取图片{0}-完成，图片数量{1}，视频数量{2}", dataid, _imageArray.Count, _videoArray.Count));
+                        _processLogger.Trace(string.Format("超限数据获取图片{0}-完成，图片数量{1}，视频数量{2}", dataid, _imageArray.Count, _videoArray.Count));
                     }
                     else
                     {
-                        _logger.Trace("超限数据获取图片" + dataid + "失败");
+                        _processLogger.Trace("超限数据获取图片" + dataid + "失败");
                     }
                 }
                 // Both a photo and a video are required. A row without them returns false with its
@@ -168,7 +168,7 @@ namespace Weighing.Pribera
                     }
                     firstCheckId = _prefix + serialNumber;
                 }
-                _logger.Trace("组装检测数据");
+                _processLogger.Trace("组装检测数据");
                 UpLoadGdczDataModel.VehicleData checkdata = new UpLoadGdczDataModel.VehicleData
                 {
                     dataId = _prefix + dataid,
@@ -231,19 +231,19 @@ namespace Weighing.Pribera
                 dataForm = JsonConvert.SerializeObject(checkdata, convert);
                 if (Options.IsWritePriberaBase64Log)
                 {
-                    LogHelper.Write(dataid, "地址：" + _ralvolinUrl + "   base64数据：" + pars["base64data"], true);
+                    LogHelper.Write(dataid, "地址：" + _uploadUrl + "   base64数据：" + pars["base64data"], true);
                 }
                 //打印出各个请求
                 if (_isWritePriberaLog)
                 {
-                    _logger.Trace(string.Format("检测数据 PRIBERA 上传请求：\r\nDataId:{0}\r\n地址:{1}\r\n数据：{2}\r\n图片数{3}，视频数{4}", dataid, _ralvolinUrl, dataForm, countimg, countvid));
+                    _processLogger.Trace(string.Format("检测数据 PRIBERA 上传请求：\r\nDataId:{0}\r\n地址:{1}\r\n数据：{2}\r\n图片数{3}，视频数{4}", dataid, _uploadUrl, dataForm, countimg, countvid));
                 }
-                string responseBody = Post(_ralvolinUrl, pars, false, _zcReqTimeout, "application/x-www-form-urlencoded");
+                string responseBody = Post(_uploadUrl, pars, false, _zcReqTimeout, "application/x-www-form-urlencoded");
 
                 //请求响应
                 if (_isWritePriberaLog)
                 {
-                    _logger.Trace("检测数据 PRIBERA 上传返回：" + dataid + "--地址:" + _ralvolinUrl + "--" + responseBody);
+                    _processLogger.Trace("检测数据 PRIBERA 上传返回：" + dataid + "--地址:" + _uploadUrl + "--" + responseBody);
                 }
                 // An empty response body falls through to status 2 below.
                 if (!string.IsNullOrEmpty(responseBody))
@@ -259,20 +259,20 @@ namespace Weighing.Pribera
                         // Otherwise the row is marked status 2 below.
                         if (weight_informationBLL.Instance.Execute(sql) > 0)
                         {
-                            _logger.Trace(string.Format("检测数据 PRIBERA 上传成功：{0}---{1}--{2}", dataid, msgModel.rscode, msgModel.errorCode));
+                            _processLogger.Trace(string.Format("检测数据 PRIBERA 上传成功：{0}---{1}--{2}", dataid, msgModel.rscode, msgModel.errorCode));
                             return true;
                         }
-                        _logger.Trace("检测数据 PRIBERA 上传：" + dataid + "--sql 执行异常");
+                        _processLogger.Trace("检测数据 PRIBERA 上传：" + dataid + "--sql 执行异常");
                     }
                     else
                     {
-                        _logger.Trace(string.Format("检测数据 PRIBERA 上传失败：{0}--{1}--{2}", msgModel.rscode, msgModel.errorCode, msgModel.rsmsg));
+                        _processLogger.Trace(string.Format("检测数据 PRIBERA 上传失败：{0}--{1}--{2}", msgModel.rscode, msgModel.errorCode, msgModel.rsmsg));
                     }
                 }
             }
             catch (Exception ex)
             {
-                _logger.Trace("检测数据 PRIBERA 上传：" + dataid + "--异常:" + ex.Message);
+                _processLogger.Trace("检测数据 PRIBERA 上传：" + dataid + "--异常:" + ex.Message);
             }
             #endregion
             // This is reached after an exception, a rejected response, an empty body or a failed
@@ -297,25 +297,25 @@ namespace Weighing.Pribera
             }
             // This is the inspection record's id, sent as checkDataId and used for the link
             // written back after success.
-            string checkdataid = ConvertHelper.GetString(dr[Weighing.Entity.weight_information.field_id]);//id
+            string checkdataid = ConvertHelper.GetString(dr[Weighing.Entity.weight_informationEntity.field_id]);//id
 
-            DateTime checkTime = ConvertHelper.GetDateTime(dr[Weighing.Entity.weight_information.field_passTime]);//采集时间
+            DateTime checkTime = ConvertHelper.GetDateTime(dr[Weighing.Entity.weight_informationEntity.field_passTime]);//采集时间
             DateTime outTime = ConvertHelper.GetDateTime(dr["PASSTIME"]);//出门时间
-            string goodsType = ConvertHelper.GetString(dr[Weighing.Entity.weight_information.field_vehicleGoodsType]);
+            string goodsType = ConvertHelper.GetString(dr[Weighing.Entity.weight_informationEntity.field_vehicleGoodsType]);
             goodsType = !string.IsNullOrEmpty(goodsType) ? goodsType : "00";
-            string plateNo = ConvertHelper.GetString(dr[Weighing.Entity.weight_information.field_vehicleNo]);
+            string plateNo = ConvertHelper.GetString(dr[Weighing.Entity.weight_informationEntity.field_vehicleNo]);
             plateNo = !string.IsNullOrEmpty(plateNo) ? plateNo : "无牌车";
-            string plateColor = ConvertHelper.GetString(dr[Weighing.Entity.weight_information.field_licenseColor]);
+            string plateColor = ConvertHelper.GetString(dr[Weighing.Entity.weight_informationEntity.field_licenseColor]);
             plateColor = !string.IsNullOrEmpty(plateColor) ? plateColor : "99";
-            int axleNum = ConvertHelper.GetInt(ConvertHelper.GetString(dr[Weighing.Entity.weight_information.field_axles]).Replace("轴", string.Empty));
-            double limitGrossWeight = ConvertHelper.GetDouble(dr[Weighing.Entity.weight_information.field_maxGrossWeight]);//总重限值
-            double limitWeight = ConvertHelper.GetDouble(dr[Weighing.Entity.weight_information.field_limitWeight]);//限重
-            double vehicleWeight = ConvertHelper.GetDouble(dr[Weighing.Entity.weight_information.field_vehicleWeight]);//车重
-            double overWeight = ConvertHelper.GetDouble(dr[Weighing.Entity.weight_information.field_overload]);//超重
-            double grossWeight = ConvertHelper.GetDouble(dr[Weighing.Entity.weight_information.field_superefactWeight]);//总重
+            int axleNum = ConvertHelper.GetInt(ConvertHelper.GetString(dr[Weighing.Entity.weight_informationEntity.field_axles]).Replace("轴", string.Empty));
+            double limitGrossWeight = ConvertHelper.GetDouble(dr[Weighing.Entity.weight_informationEntity.field_maxGrossWeight]);//总重限值
+            double limitWeight = ConvertHelper.GetDouble(dr[Weighing.Entity.weight_informationEntity.field_limitWeight]);//限重
+            double vehicleWeight = ConvertHelper.GetDouble(dr[Weighing.Entity.weight_informationEntity.field_vehicleWeight]);//车重
+            double overWeight = ConvertHelper.GetDouble(dr[Weighing.Entity.weight_informationEntity.field_overload]);//超重
+            double grossWeight = ConvertHelper.GetDouble(dr[Weighing.Entity.weight_informationEntity.field_superefactWeight]);//总重
             int isOverWeight = grossWeight > limitGrossWeight ? 1 : 0; //是否超重
             string loadRate = grossWeight.ToString("f2"); //载货率
-            if (ConvertHelper.GetString(dr[Weighing.Entity.weight_information.field_weightUnit]).Trim().ToLower() == "t")
+            if (ConvertHelper.GetString(dr[Weighing.Entity.weight_informationEntity.field_weightUnit]).Trim().ToLower() == "t")
             {
                 vehicleWeight *= 1000d;
                 limitWeight *= 1000d;
@@ -411,14 +411,14 @@ namespace Weighing.Pribera
                 //打印出各个请求
                 if (_isWritePriberaLog)
                 {
-                    _logger.Trace(string.Format("出门数据 PRIBERA 上传请求：\r\nDataId:{0}\r\n地址:{1}\r\n数据：{2}\r\n图片数{3}，视频数{4}", dataid, _ralvolinOutUrl, dataForm, countimg, countvid));
+                    _processLogger.Trace(string.Format("出门数据 PRIBERA 上传请求：\r\nDataId:{0}\r\n地址:{1}\r\n数据：{2}\r\n图片数{3}，视频数{4}", dataid, _outVehicleUploadUrl, dataForm, countimg, countvid));
                 }
-                string responseBody = Post(_ralvolinOutUrl, pars, false, _zcReqTimeout, "application/x-www-form-urlencoded");
+                string responseBody = Post(_outVehicleUploadUrl, pars, false, _zcReqTimeout, "application/x-www-form-urlencoded");
 
                 //请求响应
                 if (_isWritePriberaLog)
                 {
-                    _logger.Trace("出门数据 PRIBERA 上传返回：" + dataid + "--" + responseBody);
+                    _processLogger.Trace("出门数据 PRIBERA 上传返回：" + dataid + "--" + responseBody);
                 }
                 if (!string.IsNullOrEmpty(responseBody))
                 {
@@ -426,7 +426,7 @@ namespace Weighing.Pribera
                     // Unlike inspections, a code 200 message containing "失败" is not checked here.
                     if ((msgModel.rscode == 200 && msgModel.errorCode == 0) || (msgModel.rscode == 500 && msgModel.rsmsg.Contains("ID重复")))
                     {
-                        _logger.Trace("出门数据 PRIBERA 上传关联成功：" + dataid + "，更新状态");
+                        _processLogger.Trace("出门数据 PRIBERA 上传关联成功：" + dataid + "，更新状态");
                         string sql = " update weight_information set [PRIBERA_UPSTATUS]=1,[PRIBERA_UPTIME]='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "' where id='" + EscapeSqlString(dataid) + "'";
                         if (weight_informationBLL.Instance.Execute(sql) > 0)
                         {
@@ -441,18 +441,18 @@ namespace Weighing.Pribera
                         }
                         else
                         {
-                            _errorLogger.Trace("sql 执行异常" + dataid);
+                            _exceptionLogger.Trace("sql 执行异常" + dataid);
                         }
                     }
                     else
                     {
-                        _errorLogger.Trace(string.Format("出门数据YTZC 上传关联失败,异常：{0}--{1}--{2}", dataid, msgModel.errorCode, msgModel.rsmsg));
+                        _exceptionLogger.Trace(string.Format("出门数据YTZC 上传关联失败,异常：{0}--{1}--{2}", dataid, msgModel.errorCode, msgModel.rsmsg));
                     }
                 }
             }
             catch (Exception ex)
             {
-                _logger.Trace("出门数据 PRIBERA 上传异常：" + dataid + "--" + ex.Message);
+                _processLogger.Trace("出门数据 PRIBERA 上传异常：" + dataid + "--" + ex.Message);
             }
             // Failures mark PRIBERA_OUTSTATUS as 2 on the exit row rather than PRIBERA_UPSTATUS.
             weight_informationBLL.Instance.Execute("update weight_information set PRIBERA_OUTSTATUS=2,PRIBERA_UPTIME='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "' where ID = '" + EscapeSqlString(dataid) + "'");
