@@ -16,6 +16,11 @@ namespace Weighing
         /// </summary>
         public const string DefaultDataTimeFormat = "yyyy-MM-dd HH:mm:ss";
 
+        /// <summary>上传成功/失败标记与重量单位 (DorsaNexUpload; hidden strings of the original code).</summary>
+        public static readonly string OK = Weighing.Comm.Extensions.JoinStr();
+        public static readonly string NG = Weighing.Comm.Extensions.JoinStr();
+        public static readonly string kg = Weighing.Comm.Extensions.JoinStr();
+
         /// <summary>
         /// 转换为Int32: whole numbers as they are, decimal text truncated; empty or unparsable text gives defValue
         /// </summary>

@@ -38,6 +38,7 @@ namespace Weighing
         NumberPlate,
         GoodsInfo,
         称重摄像头,
-        发货单位
+        发货单位,
+        DORSANEX_INSPECT_REPORT
     }
 }

@@ -313,19 +313,19 @@ namespace Weighing.BLL
                     float FirstWeightFloat = 0.0f, SecondWeightFloat = 0.0f;
                     if (dr.Table.Columns.Contains(DatabaseKeyName.GrossWeight))
                     {
-                        FirstWeightFloat = Utils.StrToFloat(dr[DatabaseKeyName.GrossWeight].ToString());//第一次称重重量
+                        FirstWeightFloat = Utils.StrToFloat(dr[DatabaseKeyName.GrossWeight].ToString(), 0);//第一次称重重量
                     }
                     else
                     {
-                        FirstWeightFloat = Utils.StrToFloat(dr[DatabaseKeyName.PurGrossWeight].ToString());//第一次称重重量
+                        FirstWeightFloat = Utils.StrToFloat(dr[DatabaseKeyName.PurGrossWeight].ToString(), 0);//第一次称重重量
                     }
                     if (dr.Table.Columns.Contains(DatabaseKeyName.TareWeight))
                     {
-                        SecondWeightFloat = Utils.StrToFloat(dr[DatabaseKeyName.TareWeight].ToString());//第二次称重重量
+                        SecondWeightFloat = Utils.StrToFloat(dr[DatabaseKeyName.TareWeight].ToString(), 0);//第二次称重重量
                     }
                     else
                     {
-                        SecondWeightFloat = Utils.StrToFloat(dr[DatabaseKeyName.SellRoughWeight].ToString());//第二次称重重量
+                        SecondWeightFloat = Utils.StrToFloat(dr[DatabaseKeyName.SellRoughWeight].ToString(), 0);//第二次称重重量
                     }
 
                     var isTon = uUnit?.ToLower() == "t";
@@ -424,21 +424,21 @@ namespace Weighing.BLL
                     var sign = 0;
                     switch (dataStatus)
                     {
-                        case WeighingStatusName.Completed:
+                        case var s when s == WeighingStatusName.Completed:
                             nameValue[DataKeyName.dataStatus] = "已完成";   //过磅单状态 否
                             break;
-                        case WeighingStatusName.ToBeSettled:
+                        case var s when s == WeighingStatusName.ToBeSettled:
                             nameValue[DataKeyName.dataStatus] = "待结算";   //过磅单状态 否
                             sign = 1;
                             break;
-                        case WeighingStatusName.ToBeSettledSecond:
+                        case var s when s == WeighingStatusName.ToBeSettledSecond:
                             nameValue[DataKeyName.dataStatus] = "待二次称重";   //过磅单状态 否
                             sign = 2;
                             break;
                         case "第1次称重":
                             nameValue[DataKeyName.dataStatus] = "正在称重";   //过磅单状态 否
                             break;
-                        case WeighingStatusName.Settlement:
+                        case var s when s == WeighingStatusName.Settlement:
                             nameValue[DataKeyName.dataStatus] = "暂停结算";   //过磅单状态 否
                             sign = 0;
                             break;
@@ -499,13 +499,13 @@ namespace Weighing.BLL
 
                     #region 科达上传计量数据
                     
-                    var jalleLix = new JalleLix.JalleLix();
+                    var jalleLix = new global::JalleLix.JalleLix();
                     LogHelper.Download($"{SN}科达上传内容===" + nameValue.Where(p => p.Key != DataKeyName.credential).ToDictionary(p => p.Key, p => p.Value).SerializeObject());
                     var resultModel = jalleLix.UploadDataV2(Options.DordadorURL.TrimEnd('/') + "/DrggService/rest/JiliangService/addOrUpdateWdnUsnForCompany", Kedatoken, nameValue);
                     if (resultModel != null)
                     {
                         LogHelper.Download($"科达上传返回结果{SN}===" + resultModel.ToJson());
-                        if (resultModel.Type == ResultType.error)
+                        if (resultModel.Type == ResultType.Error)
                         {
                             if (resultModel.Message == InvalidAccessToken || resultModel.Message?.Contains("参数校验未通过,访问令牌错误,token不合法") == true){
                                 TokenV1.Code = string.Empty;
@@ -571,9 +571,9 @@ namespace Weighing.BLL
 
         private OssTokenModel GetOssTokenFromDordador()
         {
-            var jalleLix = new JalleLix.JalleLix();
+            var jalleLix = new global::JalleLix.JalleLix();
             var result = jalleLix.GetOssToken(Options.DordadorImageURL, DownloadData.Instance.AuthorizeKey);
-            if (result.Type == ResultType.success)
+            if (result.Type == ResultType.Success)
             {
                 var model = result.Data?.ToString().ToObject<OssTokenModel>();
                 if (model != null)
@@ -659,7 +659,7 @@ namespace Weighing.BLL
                 NetPortBLL bLL = NetPortBLL.Instance;
                 Dictionary<string, string> wlist =
                     bLL.GetList(u => u.Enble == true && (u.PortName.Contains(CameraWeight.FREQ_WEIGHT) || u.PortName.Contains(CameraWeight.FREQ_WEIGHT_SUB)))
-                       .ToDictionary(u => u.PortName, u => u.PortId);
+                       .ToDictionary(u => u.PortName, u => u.id.ToString());
 
                 var uploadPictureCount = 0;
                 var failedCount = 0;
@@ -948,7 +948,7 @@ namespace Weighing.BLL
                 NetPortBLL bLL = NetPortBLL.Instance;
                 Dictionary<string, string> wlist =
                     bLL.GetList(u => u.Enble == true && (u.PortName.Contains(CameraWeight.FREQ_WEIGHT) || u.PortName.Contains(CameraWeight.FREQ_WEIGHT_SUB)))
-                       .ToDictionary(u => u.PortName, u => u.PortId);
+                       .ToDictionary(u => u.PortName, u => u.id.ToString());
 
                 #region 这里添加上传车辆计划的图片
                 if (Options.EnableUploadCarPlanPic)
@@ -1028,10 +1028,10 @@ namespace Weighing.BLL
                 parm.Add(DataKeyName.names, arrFile);
                 parm[DataKeyName.credential] = DownloadData.Instance.AuthorizeKey;
 
-                var jalleLix = new JalleLix.JalleLix();
+                var jalleLix = new global::JalleLix.JalleLix();
                 LogHelper.Trace($"科达上传图片数量==={arrFile.Length}");
                 var resultModel = jalleLix.UploadImage(Options.DordadorImageURL, parm, Kedatoken);
-                if (resultModel.Type == ResultType.success)
+                if (resultModel.Type == ResultType.Success)
                 {
                     var strResult = resultModel.Data?.ToString().ToObject<string[]>();
 
@@ -1084,7 +1084,7 @@ namespace Weighing.BLL
                 LogHelper.Trace($"科达access_token==2==={InvalidAccessToken}"); return false;
             }
             LogHelper.Trace(SN + "科达代码视频路径===" + videoPath);
-            var jalleLix = new JalleLix.JalleLix();
+            var jalleLix = new global::JalleLix.JalleLix();
             try
             {
                 var weightBLL = weight_informationBLL.Instance;
@@ -1141,7 +1141,7 @@ namespace Weighing.BLL
 
                 NetPortBLL bLL = NetPortBLL.Instance;
                 Dictionary<string, string> wlist =
-                    bLL.GetList(u => u.Enble == true && u.PortName.Contains(CameraWeight.FREQ_WEIGHT_SUB)).ToDictionary(u => CameraWeight.FREQ_WEIGHT_SUB + u.PortName, u => u.PortId);
+                    bLL.GetList(u => u.Enble == true && u.PortName.Contains(CameraWeight.FREQ_WEIGHT_SUB)).ToDictionary(u => CameraWeight.FREQ_WEIGHT_SUB + u.PortName, u => u.id.ToString());
                 foreach (var videourl in allFiles)
                 {
                     try
@@ -1180,7 +1180,7 @@ namespace Weighing.BLL
                             LogHelper.Trace($"{SN}视频文件{fileName}已经上传=科达返回结果===" + resultModel.Type + "--->" + resultModel.Message);
                             weightBLL.Execute($"update weight_information set {video} = 1 where serial_number = '{SN}'"); // 获取图片信息 流水号
 
-                            if (resultModel.Type == ResultType.success)
+                            if (resultModel.Type == ResultType.Success)
                             {
                                 var downloadkeys = resultModel.Data?.ToString().ToObject<string[]>();
 
@@ -1303,7 +1303,7 @@ namespace Weighing.BLL
                 var ssss = parm.Count - 1;
                 parm[DataKeyName.credential] = DownloadData.Instance.AuthorizeKey;
 
-                var jalleLix = new JalleLix.JalleLix();
+                var jalleLix = new global::JalleLix.JalleLix();
                 var tokens = new string[] { Options.DordadorUserName, Options.DordadorPassword, this.Kedatoken };
                 LogHelper.Download($"{SN}科达上传图片数量===" + ssss);
                 var utestds = jalleLix.UploadImageV1(Options.DordadorImageURL, parm, tokens);
@@ -1350,7 +1350,7 @@ namespace Weighing.BLL
             LogHelper.Trace(SN + "科达代码视频路径===" + videoPath);
             string sql;
             var video = useZcState ? "video_zc_result" : "video_result";
-            var jalleLix = new JalleLix.JalleLix();
+            var jalleLix = new global::JalleLix.JalleLix();
             try
             {
                 sql = $"select * from {WeightInfoViewName} where serial_number = '{SN}'";

@@ -106,7 +106,7 @@ namespace SydaDor.Upload.DorsaNex
                 InspectReportModel res = resStr.ToObject<InspectReportModel>();
                 // Records are processed only when code is 0 and data is non-empty. A null data
                 // list throws and is logged below.
-                if (res.IsNotNull() && res.code == 0 && res.data.Count > 0)
+                if (CommHelper.IsNotNull(res) && res.code == 0 && res.data.Count > 0)
                 {
                     List<string> downSign = new List<string>();
                     var bll = new PresetInfoBLL(PresetType.DORSANEX_INSPECT_REPORT);
