@@ -16,6 +16,11 @@ namespace Weighing
         /// </summary>
         public const string DefaultDataTimeFormat = "yyyy-MM-dd HH:mm:ss";
 
+        /// <summary>上传成功/失败标记与重量单位 (DorsaNexUpload; hidden strings of the original code).</summary>
+        public static readonly string OK = Weighing.Comm.Extensions.JoinStr();
+        public static readonly string NG = Weighing.Comm.Extensions.JoinStr();
+        public static readonly string kg = Weighing.Comm.Extensions.JoinStr();
+
         /// <summary>
         /// 转换为Int32: whole numbers as they are, decimal text truncated; empty or unparsable text gives defValue
         /// </summary>
@@ -108,6 +113,14 @@ namespace Weighing
         public static DateTime ObjectToDateTime(object obj)
         {
             return StrToDateTime(obj);
+        }
+
+        /// <summary>
+        /// 时间转换为UTC时间文本（ISO 8601，如 2024-05-10T01:02:03Z）
+        /// </summary>
+        public static string UtcTime(DateTime time)
+        {
+            return time.ToUniversalTime().ToString("yyyy-MM-dd'T'HH:mm:ss'Z'");
         }
 
         /// <summary>

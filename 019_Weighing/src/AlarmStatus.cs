@@ -60,11 +60,18 @@ namespace Weighing
         ICReader = 19,
         [Description("人脸识别机")]
         FaceRecognition = 20,
+        其它,
+        手动报警,
+        通网,
+        软件错误,
+        软件登录,
+        长时间停留,
+        数据异常,
         [Description("设备故障")]
-        设备故障 = 21,
+        设备故障,
         [Description("车辆超定额")]
-        车辆超定额 = 22,
+        车辆超定额,
         [Description("警告提示")]
-        警告提示 = 23,
+        警告提示,
     }
 }

@@ -47,6 +47,17 @@ namespace Weighing
         ArchLimit,
         Arch,
         Axle,
-        General
+        General,
+        供应商,
+        原材料,
+        删除,
+        Update,
+        Qrcode,
+        Specification,
+        NumberPlate,
+        GoodsInfo,
+        称重摄像头,
+        发货单位,
+        DORSANEX_INSPECT_REPORT
     }
 }
