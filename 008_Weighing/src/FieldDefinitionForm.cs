@@ -135,13 +135,13 @@ public sealed class FieldDefinitionForm : Form
         // Every page type except DefaultSetting gets the missing rows from DefaultSetting, so
         // DefaultSetting must stay the template and is never filled from itself.
         System.Collections.Generic.List<string> pageTypes = System.Linq.Enumerable.ToList(System.Enum.GetNames(typeof(PoundTypes)));
-        pageTypes.Remove(PoundTypes.DefaultSetting.ToString());
+        pageTypes.Remove(PoundTypes.系统默认.ToString());
         foreach (System.String pageType in pageTypes)
         {
             // Only field names absent on that page are inserted, so running this on every close
             // never duplicates a row. Inserted rows take the Default* columns of the template row,
             // not its current settings.
-            sqlList.Add("insert into sys_FieldDefinition(PageType,Is_dispaly,is_required,orderID,FieldName,Is_save,Is_UsingFormula,Formula,MaximumValue,MinimumValue,Digits,FormulaLimit,IsDropdown,IsShowMore,IsHidden,IsBatchModify,IsDisableInput,is_autoclear,AssociatedField,SynchronizationUpdate,PresetInfoFieldName,DivisionValue) select '" + pageType + "',is_default_dispaly,is_required,orderID,o.FieldName,is_default_save,is_default_usingFormula,DefaultFormula,DefaultMaximumValue,DefaultMinimumValue,DefaultDigits,DefaultFormulaLimit,IsDefaultDropdown,IsDefaultShowMore,IsDefaultHidden,IsDefaultBatchModify,IsDefaultDisableInput,is_autoclear,AssociatedField,SynchronizationUpdate,PresetInfoFieldName,DivisionValue from sys_FieldDefinition o where PageType='" + PoundTypes.DefaultSetting.ToString() + "' and not exists(select * from sys_FieldDefinition where PageType='" + pageType + "' and FieldName=o.FieldName)");
+            sqlList.Add("insert into sys_FieldDefinition(PageType,Is_dispaly,is_required,orderID,FieldName,Is_save,Is_UsingFormula,Formula,MaximumValue,MinimumValue,Digits,FormulaLimit,IsDropdown,IsShowMore,IsHidden,IsBatchModify,IsDisableInput,is_autoclear,AssociatedField,SynchronizationUpdate,PresetInfoFieldName,DivisionValue) select '" + pageType + "',is_default_dispaly,is_required,orderID,o.FieldName,is_default_save,is_default_usingFormula,DefaultFormula,DefaultMaximumValue,DefaultMinimumValue,DefaultDigits,DefaultFormulaLimit,IsDefaultDropdown,IsDefaultShowMore,IsDefaultHidden,IsDefaultBatchModify,IsDefaultDisableInput,is_autoclear,AssociatedField,SynchronizationUpdate,PresetInfoFieldName,DivisionValue from sys_FieldDefinition o where PageType='" + PoundTypes.系统默认.ToString() + "' and not exists(select * from sys_FieldDefinition where PageType='" + pageType + "' and FieldName=o.FieldName)");
         }
         foreach (System.String sql in sqlList)
         {
@@ -164,9 +164,9 @@ public sealed class FieldDefinitionForm : Form
         tabPage.Text = MultiLanguage.Translate(tabPage.Tag?.ToString(), tabPage.Text);
         // The tab's Tag must parse as a PoundTypes name, because the page type saved and loaded
         // below comes only from it.
-        poundType = EnumHelper.StrToEnum<PoundTypes>(tabControl.SelectedTab.Tag?.ToString(), true);
+        poundType = EnumHelper.GetEnumModel<PoundTypes>(tabControl.SelectedTab.Tag?.ToString());
         // Copy and delete are offered only for real pages, never for the DefaultSetting template.
-        btnReset.Visible = this.poundType != PoundTypes.DefaultSetting;
+        btnReset.Visible = this.poundType != PoundTypes.系统默认;
 
         // update image keys
         foreach (TabPage t in tabControl.TabPages)
@@ -260,12 +260,12 @@ public sealed class FieldDefinitionForm : Form
 
             // The mix-tab header is stored per page under the option key "<pageType>MixTabHeader".
             // It is saved even when no field is selected.
-            OptionsHelper.UpdateOptionByName(
+            OptionsHelper.SaveOption(
                 $"{this.poundType}MixTabHeader",
                 this.txtMixTabHeader.Text);
 
             if (this.treeFields.SelectedNode == null) return;
-            PoundTypes selectedType = EnumHelper.StrToEnum<PoundTypes>(tabControl.SelectedTab.Tag?.ToString(), true);
+            PoundTypes selectedType = EnumHelper.GetEnumModel<PoundTypes>(tabControl.SelectedTab.Tag?.ToString());
 
             // Full-width parentheses are turned into ASCII ones before the formula is stored, so
             // both kinds of input are saved in the same form.
@@ -423,7 +423,7 @@ public sealed class FieldDefinitionForm : Form
 
     private void menuDeleteConfig_Click(object sender, System.EventArgs e)
     {
-        var fPoundTypes = EnumHelper.StrToEnum<PoundTypes>(this.poundType.ToString(), true);
+        var fPoundTypes = EnumHelper.GetEnumModel<PoundTypes>(this.poundType.ToString());
         FieldDefinitionBLL.Instance.DeleteDefinition(fPoundTypes);
         tabControl_SelectedIndexChanged((object)tabControl, null);
     }
@@ -433,9 +433,9 @@ public sealed class FieldDefinitionForm : Form
         // The source page comes from the clicked item's Tag. The target is always the tab
         // currently shown.
         PoundTypes fPoundTypes
-            = EnumHelper.StrToEnum<PoundTypes>((sender as ToolStripMenuItem).Tag?.ToString(), true);
-        PoundTypes targetType = EnumHelper.StrToEnum<PoundTypes>(
-            tabControl.SelectedTab.Tag?.ToString(), true);
+            = EnumHelper.GetEnumModel<PoundTypes>((sender as ToolStripMenuItem).Tag?.ToString());
+        PoundTypes targetType = EnumHelper.GetEnumModel<PoundTypes>(
+            tabControl.SelectedTab.Tag?.ToString());
         FieldDefinitionBLL.Instance.CopyDefinition(fPoundTypes, targetType);
         tabControl_SelectedIndexChanged((object)tabControl, null);
     }
@@ -495,11 +495,11 @@ public sealed class FieldDefinitionForm : Form
     private void LoadFields()
     {
         treeFields.Nodes.Clear();
-        this.tableAlias.Visible = this.poundType != PoundTypes.DefaultSetting;
+        this.tableAlias.Visible = this.poundType != PoundTypes.系统默认;
         this.txtAlias.Text = MultiLanguage.Translate(poundType.ToString(), string.Empty);
-        this.txtMixTabHeader.Text = OptionsHelper.LoadOption($"{this.poundType}MixTabHeader")?.ToString();
+        this.txtMixTabHeader.Text = SysSettingHelper.ReadOptionDBString($"{this.poundType}MixTabHeader", null);
 
-        var type = EnumHelper.StrToEnum<PoundTypes>(tabControl.SelectedTab.Tag?.ToString(), true);
+        var type = EnumHelper.GetEnumModel<PoundTypes>(tabControl.SelectedTab.Tag?.ToString());
         this.fieldDefinitions = FieldDefinitionBLL.Instance.GetList(type, true, null).ToList();
 
         var fieldNames = this.fieldDefinitions.Select(entity => entity.FieldName).ToArray();

@@ -75,7 +75,7 @@ public sealed class ShowFieldsForm : Form
         panelShowFields.Parent = tabControlTypes.SelectedTab;
         // The tab's Tag holds the PoundTypes name. The pound type always comes from the selected
         // tab, never from the tab's text.
-        currPoundType = EnumHelper.StrToEnum<PoundTypes>(tabControlTypes.SelectedTab.Tag?.ToString(), true);
+        currPoundType = EnumHelper.GetEnumModel<PoundTypes>(tabControlTypes.SelectedTab.Tag?.ToString());
         // The copy/clear menu is hidden for 皮重.
         btnSchemes.Visible = currPoundType != PoundTypes.皮重;
 
@@ -96,7 +96,7 @@ public sealed class ShowFieldsForm : Form
         //需要保存的数据项
         var dataRows = dataTable.AsEnumerable()
             .Where(m => m.Field<bool>("IsVisable"))
-            .Select(m => new Quintuple<string, object, object, object, object>(string.Format("{0}", currPoundType), m["FieldDesc"], m["LanguageDesc"], m["TxtLeftMargin"], m["IsVisable"]))
+            .Select(m => new Tuple<string, object, object, object, object>(string.Format("{0}", currPoundType), m["FieldDesc"], m["LanguageDesc"], m["TxtLeftMargin"], m["IsVisable"]))
             .ToList();
 
         //保存到数据库中
@@ -175,7 +175,7 @@ public sealed class ShowFieldsForm : Form
 
     private void copyFromMenuItem_Click(object sender, EventArgs e)
     {
-        var fromType = EnumHelper.StrToEnum<PoundTypes>((sender as ToolStripMenuItem).Tag?.ToString(), true);
+        var fromType = EnumHelper.GetEnumModel<PoundTypes>((sender as ToolStripMenuItem).Tag?.ToString());
         ShowFieldsViewBLL.Instance.CopyShowFields(fromType, currPoundType);
 
         //更新数据展示

@@ -24,6 +24,7 @@ namespace Weighing
         Type2,
         Type3,
         Type4,
-        货物重量
+        货物重量,
+        皮重
     }
 }

@@ -338,6 +338,15 @@ namespace Weighing.BLL
         }
 
         /// <summary>
+        /// The display name (LangName) of a list field; the field name itself when it has none.
+        /// </summary>
+        public string ConvertFieldName(string fieldName)
+        {
+            string langName = GetShowFieldList().FirstOrDefault(f => f.FieldsName == fieldName)?.LangName;
+            return string.IsNullOrEmpty(langName) ? fieldName : langName;
+        }
+
+        /// <summary>
         /// 设置显示和隐藏
         /// </summary>
         /// <param name="poundType"></param>
