@@ -19,351 +19,351 @@ public sealed partial class ComboSelectForm : Form
     /// </summary>
     private void SaveOptions()
     {
-        // This check runs before any write, so an early return leaves both the ini file and the
+        // This check runs before any write, so an early return leaves both the overloadByArchCheck file and the
         // option store unchanged.
-        if (ign.Checked && string.IsNullOrEmpty(igo.Text))
+        if (autoRootCheck.Checked && string.IsNullOrEmpty(iniValueBox.Text))
         {
             MessageBox.Show("启动自动开票必须输入磅房账号！");
             return;
         }
 
-        // These two ini values are written at once, so they stay changed even if the store save
+        // These two overloadByArchCheck values are written at once, so they stay changed even if the store save
         // below reports failure.
-        ide.Write("power", "msAcc", idt.Checked.ToString());
-        ide.Write("system", "root", igo.Text);
+        iniConfig.Write("power", "msAcc", startupCheck.Checked.ToString());
+        iniConfig.Write("system", "root", iniValueBox.Text);
 
         // The assignments below only change the in-memory options; nothing reaches the store until
         // SaveAllOptions runs at the end.
-        idg.AutoRoot = ign.Checked;
-        idg.SaveYZTable = iji.Checked;
-        idg.IsWeightShortTime = ihq.Checked;
-        idg.WeightShortTime = ihr.Text.ToInt32();
-        idg.IsWeightLongTime = iht.Checked;
-        idg.WeightLongTime = ihu.Text.ToInt32();
-        idg.EntranceTimeEnable = iim.Checked;
-        idg.EntranceGuardDataTime = iin.Text.ToInt32();
-        idg.StandardMerge = iey.Checked;
-        idg.StandardMergeWPC = iez.Checked;
-        idg.PrintReportType = ifa.Checked;
-        idg.PrintDefault = ifc.Checked;
-        idg.LeftMenuVisible = igq.Checked;
-        idg.LeftMenuCloseTime = igr.Text.ToInt32();
-        idg.ScreenLock = igt.Checked;
-        idg.AutoLockTime = igu.Text.ToInt32();
+        options.AutoRoot = autoRootCheck.Checked;
+        options.SaveYZTable = saveYzTableCheck.Checked;
+        options.IsWeightShortTime = weightShortTimeCheck.Checked;
+        options.WeightShortTime = weightShortTimeBox.Text.ToInt32();
+        options.IsWeightLongTime = weightLongTimeCheck.Checked;
+        options.WeightLongTime = weightLongTimeBox.Text.ToInt32();
+        options.EntranceTimeEnable = entranceTimeCheck.Checked;
+        options.EntranceGuardDataTime = entranceGuardTimeBox.Text.ToInt32();
+        options.StandardMerge = standardMergeCheck.Checked;
+        options.StandardMergeWPC = standardMergeWpcCheck.Checked;
+        options.PrintReportType = printReportTypeCheck.Checked;
+        options.PrintDefault = printDefaultCheck.Checked;
+        options.LeftMenuVisible = leftMenuVisibleCheck.Checked;
+        options.LeftMenuCloseTime = leftMenuCloseBox.Text.ToInt32();
+        options.ScreenLock = screenLockCheck.Checked;
+        options.AutoLockTime = autoLockBox.Text.ToInt32();
         // The option is stored 1-based, so the first image is saved as 1 and no selection (-1) is
         // saved as 0.
-        idg.LockImageIndex = ifr.SelectedIndex + 1;
-        idg.Telephone = telephoneBox.Text;
-        idg.IsOpenMonitor = ige.Checked;
-        idg.MonitorWinPercent = igh.Text.ToInt32(20, 60);
-        idg.IsDownToSave = ijc.Checked;
-        idg.DownWeightPercent = ijb.Text.ToInt32();
+        options.LockImageIndex = lockImageCombo.SelectedIndex + 1;
+        options.Telephone = telephoneBox.Text;
+        options.IsOpenMonitor = openMonitorCheck.Checked;
+        options.MonitorWinPercent = monitorPercentBox.Text.ToInt32(20, 60);
+        options.IsDownToSave = downToSaveCheck.Checked;
+        options.DownWeightPercent = downWeightPercentCombo.Text.ToInt32();
         // The option is stored 1-based, like LockImageIndex, so no selection is saved as 0.
-        idg.SaveStableDataType = iit.SelectedIndex + 1;
-        idg.GetCarNumAfterStable = idu.Checked;
-        idg.SelectPrinter = idy.Checked;
-        idg.IsDayLog = idx.Checked;
-        idg.IsWriteComLog = idv.Checked;
-        idg.IsWritePriberaLog = ids.Checked;
-        idg.IsResetAfterSave = ihw.Checked;
-        idg.ResetAfterTimes = ihx.Text.ToInt32();
-        idg.IsMatchingLastRecord = idi.Checked;
-        idg.MatchingLastRecordTime = idj.Text.ToInt32();
-        idg.StableToSave = iip.Checked;
-        idg.StableMinTimes = iiq.Text.ToInt32();
-        idg.ReUpLoadTime = ikh.Text.ToInt32();
-        idg.FailReUpLoadTime = ikn.Text.ToInt32();
-        idg.IsInOut = ilk.Checked;
-        idg.DownLoadOrder = iko.Checked;
-        idg.FilterCarNumber = ihe.Checked;
-        idg.ShowMainGrid = ify.Checked;
+        options.SaveStableDataType = saveStableTypeCombo.SelectedIndex + 1;
+        options.GetCarNumAfterStable = getCarNumAfterStableCheck.Checked;
+        options.SelectPrinter = selectPrinterCheck.Checked;
+        options.IsDayLog = dayLogCheck.Checked;
+        options.IsWriteComLog = writeComLogCheck.Checked;
+        options.IsWritePriberaLog = writePriberaLogCheck.Checked;
+        options.IsResetAfterSave = resetAfterSaveCheck.Checked;
+        options.ResetAfterTimes = resetAfterTimesBox.Text.ToInt32();
+        options.IsMatchingLastRecord = matchLastRecordCheck.Checked;
+        options.MatchingLastRecordTime = matchLastRecordBox.Text.ToInt32();
+        options.StableToSave = stableToSaveCheck.Checked;
+        options.StableMinTimes = stableMinTimesBox.Text.ToInt32();
+        options.ReUpLoadTime = reUploadTimeBox.Text.ToInt32();
+        options.FailReUpLoadTime = failReUploadBox.Text.ToInt32();
+        options.IsInOut = inOutCheck.Checked;
+        options.DownLoadOrder = downloadOrderCheck.Checked;
+        options.FilterCarNumber = filterCarNumberCheck.Checked;
+        options.ShowMainGrid = showMainGridCheck.Checked;
 
-        idg.IsAxleDelay = iiv.Checked;
-        idg.AxleDelaySeconds = iiw.Text.ToInt32();
+        options.IsAxleDelay = axleDelayCheck.Checked;
+        options.AxleDelaySeconds = axleDelayBox.Text.ToInt32();
         //黑名单系统
-        idg.BlacklistEnable = ijr.Checked;
+        options.BlacklistEnable = blacklistEnableCheck.Checked;
         // This is null when nothing is selected, because of the null-conditional operator.
-        idg.BlacklistTable = ijq.SelectedValue?.ToString();
+        options.BlacklistTable = blacklistCombo.SelectedValue?.ToString();
         //白名单系统
-        idg.WhitelistEnable = ili.Checked;
+        options.WhitelistEnable = whitelistEnableCheck.Checked;
         // This is null when nothing is selected, the same as the blacklist table.
-        idg.WhitelistTable = ilh.SelectedValue?.ToString();
+        options.WhitelistTable = whitelistCombo.SelectedValue?.ToString();
         //称重倒计时
-        idg.IsWeighDelay = iiy.Checked;
-        idg.WeighDelaySeconds = iiz.Text.ToInt32();
-        idg.MainFormTitle = mainFormTitleBox.Text;
-        idg.ReadCardOnSignal = idw.Checked;
-        idg.IsPrintCopies = ifh.Checked;
-        idg.PrintCopies = ifi.Text.ToInt32();
-        idg.IsSetNoNumber = iig.Checked;
-        idg.SetNoNumberSeconds = iih.Text.ToInt32();
-        idg.MatchOneWrongNum = ihg.Checked;
-        idg.MatchTwoWrongNum = ihh.Checked;
-        idg.ResetAfterException = iib.Checked;
-        idg.ExceptionResetSeconds = iie.Text.ToInt32();
-        idg.IsRechangeDeduct = imr.Checked;
-        idg.InputRechartDeductAmount = ims.Checked;
-        idg.SaveInTons = ifb.Checked;
-        idg.CloseGateWhenResetting = ill.Checked;
-        idg.IsOrderMaintain = ilf.Checked;
-        idg.IsOrderPrompt = ijt.Checked;
-        idg.OrderQuantityPrompt = iju.Text.ToInt32();
-        idg.IsPrintFirstWeighing = idz.Checked;
-        idg.IsDeleteTempCard = iea.Checked;
-        idg.AutoRefreshMainGrid = igx.Checked;
-        idg.MainGridRefreshInterval = igy.Text.ToInt32();
-        idg.HideSumPanel = iga.Checked;
-        idg.NoCarNumNotWeight = ihf.Checked;
-        idg.IsPlatformWeighing = ieb.Checked;
-        idg.IsBRIDATIXInstrument = img.Checked;
-        idg.IsOrificeLoading = iek.Checked;
-        idg.DownloadQRCode = ikj.Checked;
-        idg.DownloadCarPlan = iku.Checked;
-        idg.DownloadConsigner = ikt.Checked;
-        idg.DownloadConsignee = iks.Checked;
-        idg.DownloadConsigneeDeduction = ikr.Checked;
-        idg.IsEquipmentAbnormalAlarm = ies.Checked;
-        idg.HasEntranceGuard = iec.Checked;
-        idg.IsAddHistoryCarNumber = igc.Checked;
-        idg.IsAddWeightDataByCarNumber = igb.Checked;
-        idg.OverloadLimit = iij.Checked;
+        options.IsWeighDelay = weighDelayCheck.Checked;
+        options.WeighDelaySeconds = weighDelayBox.Text.ToInt32();
+        options.MainFormTitle = mainFormTitleBox.Text;
+        options.ReadCardOnSignal = readCardOnSignalCheck.Checked;
+        options.IsPrintCopies = printCopiesCheck.Checked;
+        options.PrintCopies = printCopiesBox.Text.ToInt32();
+        options.IsTaoyiEnabled = setNoNumberCheck.Checked;
+        options.SetNoNumberSeconds = setNoNumberBox.Text.ToInt32();
+        options.MatchOneWrongNum = matchOneWrongCheck.Checked;
+        options.MatchTwoWrongNum = matchTwoWrongCheck.Checked;
+        options.ResetAfterException = resetAfterExceptionCheck.Checked;
+        options.ExceptionResetSeconds = exceptionResetBox.Text.ToInt32();
+        options.IsRechangeDeduct = rechargeDeductCheck.Checked;
+        options.InputRechartDeductAmount = inputRechargeDeductCheck.Checked;
+        options.SaveInTons = saveInTonsCheck.Checked;
+        options.CloseGateWhenResetting = closeGateResetCheck.Checked;
+        options.IsOrderMaintain = orderMaintainCheck.Checked;
+        options.IsOrderPrompt = orderPromptCheck.Checked;
+        options.OrderQuantityPrompt = orderPromptBox.Text.ToInt32();
+        options.IsPrintFirstWeighing = printFirstWeighingCheck.Checked;
+        options.IsDeleteTempCard = deleteTempCardCheck.Checked;
+        options.AutoRefreshMainGrid = autoRefreshGridCheck.Checked;
+        options.MainGridRefreshInterval = refreshIntervalBox.Text.ToInt32();
+        options.HideSumPanel = hideSumPanelCheck.Checked;
+        options.NoCarNumNotWeight = hideSumPanelCheck.Checked;
+        options.IsPlatformWeighing = platformWeighingCheck.Checked;
+        options.IsBRIDATIXInstrument = bridatixInstrumentCheck.Checked;
+        options.IsOrificeLoading = orificeLoadingCheck.Checked;
+        options.DownloadQRCode = downloadQrCheck.Checked;
+        options.DownloadCarPlan = downloadCarPlanCheck.Checked;
+        options.DownloadConsigner = downloadConsignerCheck.Checked;
+        options.DownloadConsignee = downloadConsigneeCheck.Checked;
+        options.DownloadConsigneeDeduction = downloadDeductionCheck.Checked;
+        options.IsEquipmentAbnormalAlarm = equipmentAlarmCheck.Checked;
+        options.HasEntranceGuard = entranceGuardCheck.Checked;
+        options.IsAddHistoryCarNumber = addHistoryCarCheck.Checked;
+        options.IsAddWeightDataByCarNumber = addWeightByCarCheck.Checked;
+        options.OverloadLimit = overloadLimitCheck.Checked;
         // This is parsed as a float, so a fractional percentage can be kept.
-        idg.OverloadLimitPercent = iik.Text.ToSingle();
-        idg.CarFileEnable = ihm.Checked;
-        idg.GetTareToStandard = igd.Checked;
-        idg.ExceptionVoiceEnable = ieu.Checked;
-        idg.ExceptionLEDEnable = iev.Checked;
-        idg.ShowWeighingChart = igv.Checked;
-        idg.CarPlanWeighOnly = ied.Checked;
-        idg.OpenGateOnSignal = iet.Checked;
-        idg.FirstWeightIsTare = iei.Checked;
-        idg.SaveTareToCarFile = ihl.Checked;
-        idg.SaveAxleToCarFile = ijo.Checked;
-        idg.SaveToCarFile = ijn.Checked;
-        idg.ShowTotalInMainGrid = igj.Checked;
-        idg.IsReSetPlate = ihi.Checked;
-        idg.IsReSetAfterDown = ihz.Checked;
-        idg.WeightAfterDownPercent = iia.Text.ToInt32();
-        idg.ShowLogTextBox = igl.Checked;
-        idg.IsLoadingAreaWeight = ief.Checked;
-        idg.LoadingAreaWeightRange = ieg.Text.ToInt32();
-        idg.TareWeightRange = iej.Text.ToInt32();
-        idg.IsSerialNoPrefix = ife.Checked;
-        idg.SerialNoPrefix = iff.Text;
-        idg.IsOpenInfraRed = ieq.Checked;
-        idg.AutoSelectPoundType = ifz.Checked;
-        idg.IsDelayPrint = ifk.Checked;
-        idg.DelayPrintSeconds = ifl.Text.ToInt32();
-        idg.IsPrintPreCarNumber = ijm.Checked;
-        idg.DonotUpdateLoading = iel.Checked;
-        idg.MainGridPageSize = igk.Text.ToInt32();
-        idg.IsUploadOrderSummary = ikw.Checked;
-        idg.DownloadCustomerGoodsPrice = ikp.Checked;
-        idg.DownloadConsignerPrice = ikq.Checked;
-        idg.DownloadCarNumbers = ikv.Checked;
-        idg.DownloadRechargeRecord = ikk.Checked;
-        idg.DownloadGoods = iki.Checked;
-        idg.MustSelectGoods = ije.Checked;
-        idg.FixedInOut = ijj.Checked;
-        idg.SingleCardReaderMode = ijf.Checked;
-        idg.ReverseCardNumber = ijg.Checked;
-        idg.IgnoreIRWhenManual = ier.Checked;
-        idg.IsStandardAndOverload = ifw.Checked;
-        idg.IsShowNineRows = ifx.Checked;
-        idg.DoubleClickToOpenEditor = ifv.Checked;
-        idg.IsSavePicVideo2Gdzc = ikx.Checked;
-        idg.PubWeighingEnable = ijk.Checked;
-        idg.NotClearTextOnPlate = ijl.Checked;
-        idg.IsOverloadManualCheck = ijv.Checked;
-        idg.EnableAccessWhiteList = ile.Checked;
-        idg.SerialNumberCnt = ijx.Text.ToInt32();
-        idg.IoInpuSignalIsInfrared = ijy.Checked;
-        idg.IRAlarmVoice = ijz.Checked;
-        idg.NotCarFileToWarning = ilj.Checked;
-        idg.IsOverloadRecheckPrint = ilm.Checked;
-        idg.OverloadNotSaved = iln.Checked;
-        idg.Task_SyncMark = this.iky.Checked;
+        options.OverloadLimitPercent = overloadLimitBox.Text.ToSingle();
+        options.CarFileEnable = carFileEnableCheck.Checked;
+        options.GetTareToStandard = getTareToStandardCheck.Checked;
+        options.ExceptionVoiceEnable = exceptionVoiceCheck.Checked;
+        options.ExceptionLEDEnable = exceptionLedCheck.Checked;
+        options.ShowWeighingChart = weighingChartCheck.Checked;
+        options.CarPlanWeighOnly = carPlanOnlyCheck.Checked;
+        options.OpenGateOnSignal = openGateSignalCheck.Checked;
+        options.FirstWeightIsTare = firstWeightTareCheck.Checked;
+        options.SaveTareToCarFile = saveTareCheck.Checked;
+        options.SaveAxleToCarFile = saveAxleCheck.Checked;
+        options.SaveToCarFile = saveToCarFileCheck.Checked;
+        options.ShowTotalInMainGrid = showTotalCheck.Checked;
+        options.IsReSetPlate = resetPlateCheck.Checked;
+        options.IsReSetAfterDown = resetAfterDownCheck.Checked;
+        options.WeightAfterDownPercent = weightAfterDownBox.Text.ToInt32();
+        options.ShowLogTextBox = logTextBoxCheck.Checked;
+        options.IsLoadingAreaWeight = loadingAreaCheck.Checked;
+        options.LoadingAreaWeightRange = loadingAreaBox.Text.ToInt32();
+        options.TareWeightRange = tareRangeBox.Text.ToInt32();
+        options.IsSerialNoPrefix = serialPrefixCheck.Checked;
+        options.SerialNoPrefix = serialPrefixBox.Text;
+        options.IsOpenInfraRed = infraRedCheck.Checked;
+        options.AutoSelectPoundType = autoPoundTypeCheck.Checked;
+        options.IsDelayPrint = delayPrintCheck.Checked;
+        options.DelayPrintSeconds = delayPrintBox.Text.ToInt32();
+        options.IsPrintPreCarNumber = printPreCarNumberCheck.Checked;
+        options.DonotUpdateLoading = donotUpdateLoadingCheck.Checked;
+        options.MainGridPageSize = pageSizeBox.Text.ToInt32();
+        options.IsUploadOrderSummary = uploadSummaryCheck.Checked;
+        options.DownloadCustomerGoodsPrice = downloadGoodsPriceCheck.Checked;
+        options.DownloadConsignerPrice = downloadConsignerPriceCheck.Checked;
+        options.DownloadCarNumbers = downloadCarNumbersCheck.Checked;
+        options.DownloadRechargeRecord = downloadRechargeCheck.Checked;
+        options.DownloadGoods = downloadGoodsCheck.Checked;
+        options.MustSelectGoods = mustSelectGoodsCheck.Checked;
+        options.FixedInOut = fixedInOutCheck.Checked;
+        options.SingleCardReaderMode = singleCardReaderCheck.Checked;
+        options.ReverseCardNumber = reverseCardNumberCheck.Checked;
+        options.IgnoreIRWhenManual = ignoreIrCheck.Checked;
+        options.IsStandardAndOverload = standardOverloadCheck.Checked;
+        options.IsShowNineRows = nineRowsCheck.Checked;
+        options.DoubleClickToOpenEditor = doubleClickEditorCheck.Checked;
+        options.IsSavePicVideo2Gdzc = savePicVideoCheck.Checked;
+        options.PubWeighingEnable = publicWeighingCheck.Checked;
+        options.NotClearTextOnPlate = notClearPlateCheck.Checked;
+        options.IsOverloadManualCheck = overloadManualCheck.Checked;
+        options.EnableAccessWhiteList = accessWhitelistCheck.Checked;
+        options.SerialNumberCnt = serialNumberBox.Text.ToInt32();
+        options.IoInpuSignalIsInfrared = ioInfraredCheck.Checked;
+        options.IRAlarmVoice = irAlarmVoiceCheck.Checked;
+        options.NotCarFileToWarning = noCarFileWarnCheck.Checked;
+        options.IsOverloadRecheckPrint = overloadRecheckPrintCheck.Checked;
+        options.SecondOverloadNotSaved = overloadNotSavedCheck.Checked;
+        options.Task_SyncMark = this.taskSyncCheck.Checked;
         // The schedule expression is trimmed so stray spaces from the editor or typing are not
         // saved.
-        idg.Task_Cron = this.imb.Text.Trim();
-        idg.Axle_Enable = this.ilb.Checked;
-        idg.Axle_FilePath = this.ila.Text.Trim();
-        idg.DrawCameraRecgizeArea = ilo.Checked;
-        idg.DoNotRequiredFirst = ilp.Checked;
-        idg.LinkOverLoadBillCode = ilq.Checked;
-        idg.IsAxleMeter = ilr.Checked;
-        idg.IsAutoWeighing = ils.Checked;
-        idg.SaveAfterPlate = ilt.Checked;
-        idg.ManualPay = ilu.Checked;
-        idg.ManualPrint = ilv.Checked;
-        idg.MqttUploadWeightInfo = ilw.Checked;
-        idg.MqttPaymentStatus = ilx.Checked;
-        idg.CarNumberModify = ily.Checked;
-        idg.DownloadUIConfig = imd.Checked;
-        idg.DownloadUIConfigUrl = ikd.Text;
+        options.Task_Cron = this.taskCronBox.Text.Trim();
+        options.Axle_Enable = this.axleEnableCheck.Checked;
+        options.Axle_FilePath = this.axleFilePathBox.Text.Trim();
+        options.DrawCameraRecgizeArea = drawCameraAreaCheck.Checked;
+        options.DoNotRequiredFirst = doNotRequireFirstCheck.Checked;
+        options.LinkOverLoadBillCode = linkOverloadBillCheck.Checked;
+        options.IsAxleMeter = axleMeterCheck.Checked;
+        options.IsAutoWeighing = autoWeighingCheck.Checked;
+        options.SaveAfterPlate = saveAfterPlateCheck.Checked;
+        options.ManualPay = manualPayCheck.Checked;
+        options.ManualPrint = manualPrintCheck.Checked;
+        options.MqttUploadWeightInfo = mqttWeightCheck.Checked;
+        options.MqttPaymentStatus = mqttPaymentCheck.Checked;
+        options.CarNumberModify = carNumberModifyCheck.Checked;
+        options.DownloadUIConfig = downloadUiConfigCheck.Checked;
+        options.DownloadUIConfigUrl = uiConfigUrlBox.Text;
 
-        idg.SaveWeighingScreen = ime.Checked;
+        options.SaveWeighingScreen = saveScreenCheck.Checked;
 
-        idg.SensorIp = imh.Text.Trim();
+        options.SensorIp = sensorIpBox.Text.Trim();
 
 
         // 预约是月结
-        idg.AppointmentIsMonthPayment = imi.Checked;
+        options.AppointmentIsMonthPayment = monthPaymentCheck.Checked;
 
         //隐藏缴费按钮
-        idg.HiddenPaymentButton = imj.Checked;
+        options.HiddenPaymentButton = hiddenPaymentCheck.Checked;
 
-        idg.WeighingSavePrint = imk.Checked;
+        options.WeighingSavePrint = weighingSavePrintCheck.Checked;
 
         // 启用皮重误差值
-        idg.TareErrorPercentEnable = imn.Checked;
+        options.TareErrorPercentEnable = tareErrorCheck.Checked;
 
         // 皮重误差值
-        idg.TareErrorPercent = imm.Text.ToInt32(0);
+        options.TareErrorPercent = tareErrorBox.Text.ToInt32(0);
 
         // 启用余额不足提醒
-        idg.EnableBalanceReminder = imq.Checked;
+        options.EnableBalanceReminder = balanceReminderCheck.Checked;
 
         // 网络故障语音提示
-        idg.NetworkFailureVoicePrompt = imt.Checked;
+        options.NetworkFailureVoicePrompt = networkVoiceCheck.Checked;
 
         // 缴费超时时间
-        idg.PaymentTimeout = imu.Text.StrToInt(240);
+        options.PaymentTimeout = Utils.StrToInt(paymentTimeoutBox.Text, 240);
 
         // 手动称重不需要车辆计划
-        idg.ManualWeighingNoNeedCarPlan = imv.Checked;
+        options.ManualWeighingNoNeedCarPlan = manualNoCarPlanCheck.Checked;
 
         // 备份过磅数据
-        idg.IsBackupWeighingData = imy.Checked;
+        options.IsBackupWeighingData = backupDataCheck.Checked;
 
         // 备份月份数
-        idg.BackupWeighingMonth = imz.Text.StrToInt(3);
+        options.BackupWeighingMonth = Utils.StrToInt(backupMonthBox.Text, 3);
 
         //取消拆单限制
-        idg.IsCancelSplitLimit = inb.Checked;
+        options.IsCancelSplitLimit = cancelSplitLimitCheck.Checked;
 
         //理论重量拆单
-        idg.TheoreticalWeightSplit = ind.Checked;
+        options.TheoreticalWeightSplit = theoreticalSplitCheck.Checked;
 
         // 重量异常预警
-        idg.WeightExceptionAlarm = inf.Checked;
+        options.WeightExceptionAlarm = weightAlarmCheck.Checked;
 
         // 限制客户车辆数
-        idg.IsLimitCustCarCnt = ing.Checked;
+        options.IsLimitCustCarCnt = limitCustCarCheck.Checked;
 
         // 是否皮重异常
-        idg.IsTareException = inh.Checked;
+        options.IsTareException = tareExceptionCheck.Checked;
 
-        idg.IsOverloadByArchAlex = ini.Checked;
+        options.IsOverloadByArchAlex = overloadByArchCheck.Checked;
 
         // 是否超限
-        idg.IsOrderOverload = inj.Checked;
+        options.IsOrderOverload = orderOverloadCheck.Checked;
 
         // 初始化称重员
-        idg.InitWeighingRole = ink.Checked;
+        options.InitWeighingRole = initWeighingRoleCheck.Checked;
 
         // 有车辆计划的情况下会自动开闸
-        idg.HasCarPlanOpenGate = inl.Checked;
+        options.HasCarPlanOpenGate = carPlanOpenGateCheck.Checked;
 
         // 是否混货
-        idg.IsMixedCargo = inm.Checked;
+        options.IsMixedCargo = mixedCargoCheck.Checked;
 
 
         // 自动打印计划单
-        idg.CarPlanPrint = this.inn.Checked;
+        options.CarPlanPrint = this.carPlanPrintCheck.Checked;
 
 
-        idg.IsOverloadGateOpen = ino.Checked;
+        options.IsOverloadGateOpen = overloadGateOpenCheck.Checked;
 
         // 是否超重
-        idg.IsOverloadVehicle = inp.Checked;
+        options.IsOverloadVehicle = overloadVehicleCheck.Checked;
 
         //按照车牌号匹配订单
-        idg.IsAddOrderIdByCarNumber = inq.Checked;
+        options.IsAddOrderIdByCarNumber = addOrderIdCheck.Checked;
 
         //启用缓存
-        idg.EnableCache = inr.Checked;
+        options.EnableCache = enableCacheCheck.Checked;
 
         //已转临时客户自动转
-        idg.IsTemporaryCustomers = inu.Checked;
+        options.IsTemporaryCustomers = temporaryCustomersCheck.Checked;
 
         //超出订单欠称预警
-        idg.IsOrderForwardWarn = inw.Checked;
+        options.IsOrderForwardWarn = orderForwardWarnCheck.Checked;
 
         //超出订单欠称值
-        idg.OrderForwardWeight = inx.Text.ToInt32();
+        options.OrderForwardWeight = orderForwardWeightBox.Text.ToInt32();
 
         //订单超出自动失效
-        idg.IsOrderErrorBurst = iob.Checked;
+        options.IsOrderErrorBurst = orderErrorBurstCheck.Checked;
 
         //订单超出自动失效值
-        idg.OrderErrorWeight = ioc.Text.ToInt32();
+        options.OrderErrorWeight = orderErrorWeightBox.Text.ToInt32();
 
         //分站点称重
-        idg.IsSeparationStation = iny.Checked;
+        options.IsSeparationStation = separationStationCheck.Checked;
 
         //超限合并重新称重
-        idg.IsOverloadReweighing = inz.Checked;
+        options.IsOverloadReweighing = overloadReweighingCheck.Checked;
 
         //下载订单内的车辆
-        idg.IsDownLoadOrderCarNum = iof.Checked;
+        options.IsDownLoadOrderCarNum = downloadOrderCarNumCheck.Checked;
 
         //下载订单超磅车计划
-        idg.IsDownLoadSecondWeighOverload = iog.Checked;
+        options.IsDownLoadSecondWeighOverload = downloadSecondOverloadCheck.Checked;
 
         //显示皮重称重按钮
-        idg.ShowTareSavingButton = ioh.Checked;
+        options.ShowTareSavingButton = tareSavingButtonCheck.Checked;
 
         //现金客户不开闸
-        idg.NotOpenGateForCashCustomer = ioi.Checked;
+        options.NotOpenGateForCashCustomer = cashCustomerGateCheck.Checked;
 
         //保持前检查装卸完成状态
-        idg.CheckLoadingStatusBeforeSaving = ioj.Checked;
+        options.CheckLoadingStatusBeforeSaving = loadingStatusCheck.Checked;
 
         //外部信号保存称重
-        idg.IsSaveByExternalSignal = ioo.Checked;
+        options.IsSaveByExternalSignal = externalSignalSaveCheck.Checked;
 
         //超出范围值重称
-        idg.OutRangeReWeighing = iol.Checked;
+        options.OutRangeReWeighing = outRangeReweighCheck.Checked;
 
-        // Unlike the neighbouring options, this value is parsed as a decimal.
-        idg.OutRangeValue = iom.Text.Trim().StrToDecimal(20);
+        // Unlike the neighbouring options, this value is parsed as a number with a fraction.
+        options.OutRangeValue = Utils.StrToFloat(outRangeValueBox.Text.Trim(), 20);
 
         // 验证生成报警日志
-        idg.IsWriteAlarmLog = ion.Checked;
+        options.IsWriteAlarmLog = writeAlarmLogCheck.Checked;
 
         // 没有车辆计划，获取车辆分类信息
-        idg.NoCarPlanGetCarInfo = iop.Checked;
+        options.NoCarPlanGetCarInfo = noCarPlanInfoCheck.Checked;
 
         //远程监控
-        idg.RemoteControlMonitor = iot.Checked;
+        options.RemoteControlMonitor = remoteMonitorCheck.Checked;
         // SelectedItem can be null when no port is chosen, and then the option is saved as null.
-        idg.RemoteControlComPort = iou.SelectedItem?.ToString();
+        options.RemoteControlComPort = remoteComPortCombo.SelectedItem?.ToString();
 
         //启用纸质单据通知
-        idg.EnablePaperNotification = iov.Checked;
+        options.EnablePaperNotification = paperNotificationCheck.Checked;
 
         //微信消息
-        idg.WeiXinMessage = ioq.Checked;
+        options.WeiXinMessage = weixinMessageCheck.Checked;
 
         // 按照车牌号队列叫号
-        idg.CarPlateNoQueue = ior.Checked;
+        options.CarPlateNoQueue = carPlateQueueCheck.Checked;
 
         // If any of these four features is on, the broker settings are reset to local defaults on
         // every save, replacing earlier values. If all are off, the broker settings are left as
         // they were, and MqttEnable is not switched off.
-        if (idg.IsBRIDATIXInstrument || idg.CarNumberModify || idg.MqttUploadWeightInfo || idg.IsEquipmentAbnormalAlarm)
+        if (options.IsBRIDATIXInstrument || options.CarNumberModify || options.MqttUploadWeightInfo || options.IsEquipmentAbnormalAlarm)
         {
-            idg.MqttEnable = true;
-            idg.MqttPort = 1883;
-            idg.MqttUrl = "127.0.0.1";
-            idg.MqttUserName = "weighing";
-            idg.MqttPassword = "weighing@123456..";
+            options.MqttEnable = true;
+            options.MqttPort = 1883;
+            options.MqttUrl = "127.0.0.1";
+            options.MqttUserName = "weighing";
+            options.MqttPassword = "weighing@123456..";
         }
 
 
         //添加车牌号识别处理
-        if (idg.CarNumberModify)
+        if (options.CarNumberModify)
         {
             // Each topic record is created only when none exists, so saving again adds no
             // duplicates. Existing records, including their enable flag, are left unchanged.
@@ -398,7 +398,7 @@ public sealed partial class ComboSelectForm : Form
 
         // A count above zero is taken as success. The form closes only then, so after a failure
         // the operator's entries stay on screen for another try.
-        var count = OptionsHelper.SaveAllOptions();
+        var count = options.SaveAllOptions();
         if (count > 0)
         {
             MessageBox.Show(MultiLanguage.Translate("设置保存成功！"));
@@ -417,9 +417,9 @@ public sealed partial class ComboSelectForm : Form
     {
         // This builds keys and values "1" to "20". Both dropdowns are bound to the same
         // dictionary.
-        idf = Enumerable.Range(0, 20).Select(d => d + 1).ToDictionary(p => p.ToString(), p => p.ToString());
-        ijq.SetDataSouce(idf, true);
-        ilh.SetDataSouce(idf, true);
+        tableNames = Enumerable.Range(0, 20).Select(d => d + 1).ToDictionary(p => p.ToString(), p => p.ToString());
+        blacklistCombo.SetDataSouce(tableNames, true);
+        whitelistCombo.SetDataSouce(tableNames, true);
     }
 
     /// <summary>
@@ -441,6 +441,30 @@ public sealed partial class ComboSelectForm : Form
     }
 
     /// <summary>
+    /// Lists in the search combo (printerCombo) every control on the setting pages whose text
+    /// contains the typed text; choosing one highlights it (OnComboSelectionChanged).
+    /// </summary>
+    private void ApplySettings()
+    {
+        string text = printerCombo.Text.Trim();
+        printerCombo.Items.Clear();
+        printerCombo.DisplayMember = "Text";
+        if (string.IsNullOrEmpty(text)) return;
+        var pending = new System.Collections.Generic.Stack<Control>();
+        pending.Push(settingsTabs);
+        while (pending.Count > 0)
+        {
+            foreach (Control child in pending.Pop().Controls)
+            {
+                if (!(child is TabPage) && child.Text.Contains(text)) printerCombo.Items.Add(child);
+                pending.Push(child);
+            }
+        }
+        printerCombo.Text = text;
+        printerCombo.DroppedDown = printerCombo.Items.Count > 0;
+    }
+
+    /// <summary>
     /// 高亮显示控件
     /// </summary>
     /// <param name="control">控件</param>
@@ -453,7 +477,7 @@ public sealed partial class ComboSelectForm : Form
             // The tab is selected and refreshed before drawing so the outline is not painted over
             // by the tab's own repaint. It is drawn through CreateGraphics and is not persistent,
             // so the next repaint of the parent erases it.
-            idp.SelectedTab = tab;
+            settingsTabs.SelectedTab = tab;
             tab.Refresh();
             using (var g = control.Parent.CreateGraphics())
             {
@@ -465,15 +489,15 @@ public sealed partial class ComboSelectForm : Form
             }
 
         }
-        // This runs for any non-null control, even one not on a tab, and always opens the ijd
+        // This runs for any non-null control, even one not on a tab, and always opens the printerCombo
         // dropdown.
-        ijd.Focus();
-        ijd.DroppedDown = true;
+        printerCombo.Focus();
+        printerCombo.DroppedDown = true;
     }
 
     private void btnChooseReportFile_Click(object sender, EventArgs e)
     {
-        // The chosen path goes into ila, which SaveOptions stores as Axle_FilePath.
+        // The chosen path goes into axleFilePathBox, which SaveOptions stores as Axle_FilePath.
         var dialog = new OpenFileDialog();
         dialog.Filter = @"报表文件(*.frx)|*.frx";
         if (dialog.ShowDialog() == DialogResult.OK)
@@ -483,43 +507,43 @@ public sealed partial class ComboSelectForm : Form
                 MessageBox.Show("请选择报表文件");
                 return;
             }
-            ila.Text = dialog.FileName;
+            axleFilePathBox.Text = dialog.FileName;
         }
     }
 
     private void btnChooseSerialPrefix_Click(object sender, EventArgs e)
     {
         var frm = new FieldPickerForm();
-        // The picker is seeded with the saved prefix from idg, not the unsaved text currently in
-        // iff.
-        frm.SearchText(idg.SerialNoPrefix);
+        // The picker is seeded with the saved prefix from options, not the unsaved text currently in
+        // serialPrefixBox.
+        frm.SearchText(options.SerialNoPrefix);
         frm.ShowDialog();
         // Only OK replaces the prefix text. Cancel keeps what is already typed.
         if (frm.DialogResult == DialogResult.OK)
         {
-            iff.Text = frm.SearchText();
+            serialPrefixBox.Text = frm.SearchText();
         }
     }
 
     private void btnSyncCron_Click(object sender, EventArgs e)
     {
-        var frm = new CronEditorForm(this.imb.Text);
+        var frm = new CronEditorForm(this.taskCronBox.Text);
         try
         {
             frm.ShowDialog(this);
             // The text is replaced with ExpressionResult whatever the dialog returns.
-            this.imb.Text = frm.ExpressionResult;
+            this.taskCronBox.Text = frm.ExpressionResult;
         }
         finally { frm.Dispose(); }
     }
 
     protected override void Dispose(bool disposing)
     {
-        // idh is released only on explicit disposal, not on the finalizer path, before the base
+        // components is released only on explicit disposal, not on the finalizer path, before the base
         // form disposes its components.
-        if (disposing && (idh != null))
+        if (disposing && (components != null))
         {
-            idh.Dispose();
+            components.Dispose();
         }
         base.Dispose(disposing);
     }

@@ -626,12 +626,12 @@ public sealed partial class ComboSelectForm : Form
 	{
 		// The whole form is translated first so that the two button captions set below are not
 		// overwritten by the form-wide pass.
-		Weighing.MultiLanguage.Translate(base.Name, this, translateToolStrip: true);
+		Weighing.MultiLanguage.Translate(base.Name, this);
 		okButton.Text = Weighing.MultiLanguage.Translate(StringResources.Get(1031728067), StringResources.Get(1031722614));
 		cancelButton.Text = Weighing.MultiLanguage.Translate(StringResources.Get(1031728049), StringResources.Get(1031714099));
 		// Table names must be loaded before LoadSettings, which looks up the blacklist and
 		// whitelist tables by their position among these keys.
-		LoadTableNames();
+		BindDropDownList();
 		// The INI file has to be open before LoadSettings, which reads the startup value and flag
 		// from it.
 		iniConfig = new IniFile(StringResources.Get(1031730235), 10240);
@@ -649,7 +649,7 @@ public sealed partial class ComboSelectForm : Form
 
 	private void OnSaveClick(object sender, EventArgs e)
 	{
-		SaveSettings();
+		SaveOptions();
 	}
 
 	/// <summary>
@@ -670,7 +670,7 @@ public sealed partial class ComboSelectForm : Form
 		// If the selected item is not a Control, ctrl is null and ShowSettingControl receives
 		// null.
 		Control ctrl = (sender as ComboBox).SelectedItem as Control;
-		ShowSettingControl(ctrl);
+		HghlightControl(ctrl);
 	}
 
 	private void OnEnterKeyPress(object sender, KeyPressEventArgs e)
@@ -760,7 +760,7 @@ public sealed partial class ComboSelectForm : Form
 		readCardOnSignalCheck.Checked = options.ReadCardOnSignal;
 		printCopiesCheck.Checked = options.IsPrintCopies;
 		printCopiesBox.Text = options.PrintCopies.ToString();
-		setNoNumberCheck.Checked = options.IsSetNoNumber;
+		setNoNumberCheck.Checked = options.IsTaoyiEnabled;
 		setNoNumberBox.Text = options.SetNoNumberSeconds.ToString();
 		matchOneWrongCheck.Checked = options.MatchOneWrongNum;
 		matchTwoWrongCheck.Checked = options.MatchTwoWrongNum;
@@ -845,7 +845,7 @@ public sealed partial class ComboSelectForm : Form
 		irAlarmVoiceCheck.Checked = options.IRAlarmVoice;
 		noCarFileWarnCheck.Checked = options.NotCarFileToWarning;
 		drawCameraAreaCheck.Checked = options.DrawCameraRecgizeArea;
-		overloadNotSavedCheck.Checked = options.OverloadNotSaved;
+		overloadNotSavedCheck.Checked = options.SecondOverloadNotSaved;
 		overloadRecheckPrintCheck.Checked = options.IsOverloadRecheckPrint;
 		doNotRequireFirstCheck.Checked = options.DoNotRequiredFirst;
 		linkOverloadBillCheck.Checked = options.LinkOverLoadBillCode;

@@ -7228,6 +7228,25 @@ namespace Weighing
       }
     }
 
+    private int _setNoNumberSeconds = 5;
+
+    /// <summary>
+    /// Interval in seconds used with IsSetNoNumber (IsTaoyiEnabled); 5 by default.
+    /// </summary>
+    [Option("SetNoNumberSeconds")]
+    public int SetNoNumberSeconds
+    {
+      get
+      {
+        return _setNoNumberSeconds;
+      }
+
+      set
+      {
+        _setNoNumberSeconds = value;
+      }
+    }
+
     [Option("TaoyiSeconds")]
     public int TaoyiSeconds
     {
@@ -7360,6 +7379,22 @@ namespace Weighing
       }
     }
 
+    private bool _isDayLog = true;
+
+    [Option("IsDayLog")]
+    public bool IsDayLog
+    {
+      get
+      {
+        return _isDayLog;
+      }
+
+      set
+      {
+        _isDayLog = value;
+      }
+    }
+
     [Option("IsWritePriberaLog")]
     public bool IsWritePriberaLog
     {
@@ -7371,6 +7406,22 @@ namespace Weighing
       set
       {
         _isWritePriberaLog = value;
+      }
+    }
+
+    private bool _iRAlarmVoice = true;
+
+    [Option("IRAlarmVoice")]
+    public bool IRAlarmVoice
+    {
+      get
+      {
+        return _iRAlarmVoice;
+      }
+
+      set
+      {
+        _iRAlarmVoice = value;
       }
     }
 
@@ -7770,6 +7821,70 @@ namespace Weighing
       set
       {
         _isSerialNoPrefix = value;
+      }
+    }
+
+    private string _axle_FilePath;
+
+    [Option("Axle_FilePath")]
+    public string Axle_FilePath
+    {
+      get
+      {
+        return _axle_FilePath;
+      }
+
+      set
+      {
+        _axle_FilePath = value;
+      }
+    }
+
+    private bool _axle_Enable;
+
+    [Option("Axle_Enable")]
+    public bool Axle_Enable
+    {
+      get
+      {
+        return _axle_Enable;
+      }
+
+      set
+      {
+        _axle_Enable = value;
+      }
+    }
+
+    private string _task_Cron;
+
+    [Option("Task_Cron")]
+    public string Task_Cron
+    {
+      get
+      {
+        return _task_Cron;
+      }
+
+      set
+      {
+        _task_Cron = value;
+      }
+    }
+
+    private bool _task_SyncMark;
+
+    [Option("Task_SyncMark")]
+    public bool Task_SyncMark
+    {
+      get
+      {
+        return _task_SyncMark;
+      }
+
+      set
+      {
+        _task_SyncMark = value;
       }
     }
 
@@ -9495,6 +9610,22 @@ namespace Weighing
       set
       {
         _initWeighingRole = value;
+      }
+    }
+
+    private bool _hasCarPlanOpenGate;
+
+    [Option("HasCarPlanOpenGate")]
+    public bool HasCarPlanOpenGate
+    {
+      get
+      {
+        return _hasCarPlanOpenGate;
+      }
+
+      set
+      {
+        _hasCarPlanOpenGate = value;
       }
     }
 
