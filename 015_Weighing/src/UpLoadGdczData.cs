@@ -13,6 +13,8 @@ using System.Linq;
 using Weighing.BLL;
 
 using ArxOne.MrAdvice.Annotation;
+using UpLoadRalvolinDataModel = Weighing.Pribera.UpLoadRalvolinDataModel;
+using UpLoadGdczDataModel = Weighing.Pribera.UpLoadGdczDataModel;
 
 namespace Weighing
 {
@@ -37,6 +39,11 @@ namespace Weighing
 
 
         string[] _localModeVehicleList;
+
+        // 无车牌时上报的默认车牌，以及平台返回信息中表示数据无效、数据已添加的文字（隐藏字符串）
+        private static readonly string DEFAULT_PLATE_NUMBER = Weighing.Comm.Extensions.JoinStr();
+        private static readonly string CONNT_RETURNMSG_INVALID = Weighing.Comm.Extensions.JoinStr();
+        private static readonly string CONNT_RETURNMSG_HASADD = Weighing.Comm.Extensions.JoinStr();
 
         public UpLoadGdczData()
         {
@@ -202,7 +209,7 @@ namespace Weighing
             {
                 if (_localModeVehicleList[i] == vehicleNo)
                 {
-                    _log.Trace("本地模式车辆:" + vehicleNo);
+                    _logger.Trace("本地模式车辆:" + vehicleNo);
                     // A vehicle found in the local-mode list gets batch 1 at even positions and
                     // batch 2 at odd ones: index 0 gives 1, index 1 gives 2, index 2 gives 1. The
                     // loop has no break, so if a plate appears twice, its last position decides.
@@ -261,11 +268,11 @@ namespace Weighing
                 {
                     if (imageArray != null && videoArray != null)
                     {
-                        _log.Trace(string.Format("运政重超本地上传获取图片视频数据阶段,运单号:{0},imageArray.Count:{1},videoArray.Count:{2},", strWaybillId, imageArray.Count, videoArray.Count));
+                        _logger.Trace(string.Format("运政重超本地上传获取图片视频数据阶段,运单号:{0},imageArray.Count:{1},videoArray.Count:{2},", strWaybillId, imageArray.Count, videoArray.Count));
                     }
                     else
                     {
-                        _log.Trace("运单号：" + strWaybillId + "获取图片视频失败");
+                        _logger.Trace("运单号：" + strWaybillId + "获取图片视频失败");
                     }
                 }
                 // A missing image list, video list or media fetch counts as a failure. The counter
@@ -306,14 +313,14 @@ namespace Weighing
                     // the method returns false and skips the final UpProsessTime stamp, which was
                     // already written above.
                     string strTimestampKey = weight_informationBLL.Instance.GetSerialNumber(plateNo, weighTime);
-                    if (Extensions.IsEmpty(strTimestampKey))
+                    if (Weighing.Comm.Extensions.IsEmpty(strTimestampKey))
                     {
                         return false;
                     }
                     strFirstCheckId = UpLoadRalvolinData._prefix + strTimestampKey;
                 }
 
-                _log.Trace("确定首次称重检测记录编号");
+                _logger.Trace("确定首次称重检测记录编号");
                 UpLoadGdczDataModel.VehicleData vehicleData = new UpLoadGdczDataModel.VehicleData
                 {
 
@@ -382,12 +389,12 @@ namespace Weighing
                 sendData = JsonConvert.SerializeObject(vehicleData, dtFormat);
                 if (_isWritePriberaLog)
                 {
-                    _log.Trace(String.Format("运政重超本地上传数据发送 运单号:{0} 目的URL:{1} data={2} imagesCount:{3} videosCount:{4}", strWaybillId, _areaUrl, sendData, nPicCount, nVidCount));
+                    _logger.Trace(String.Format("运政重超本地上传数据发送 运单号:{0} 目的URL:{1} data={2} imagesCount:{3} videosCount:{4}", strWaybillId, _uploadUrl, sendData, nPicCount, nVidCount));
                 }
-                string returnValue = Post(_areaUrl, postData, false, _zcReqTimeout);
+                string returnValue = Post(_uploadUrl, postData, false, _zcReqTimeout);
                 if (_isWritePriberaLog)
                 {
-                    _log.Trace("运政重超本地上传  运单号：" + strWaybillId + " 接受URL=" + _areaUrl + " 请求返回结果：" + returnValue);
+                    _logger.Trace("运政重超本地上传  运单号：" + strWaybillId + " 接受URL=" + _uploadUrl + " 请求返回结果：" + returnValue);
                 }
                 if (!string.IsNullOrEmpty(returnValue))
                 {
@@ -402,24 +409,24 @@ namespace Weighing
                         string strUpdateSql = "update weight_information set SerialNumber = '" + strCheckDataId + "', UpPlateTime = '" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "' where f_Id = '" + strWaybillId + "';";
                         if (weight_informationBLL.Instance.Execute(strUpdateSql) > 0)
                         {
-                            _log.Trace(string.Format("UpdatePlateTime 成功， f_Id:{0} returnMsg.rscode:{1} returnMsg.errorCode:{2}", strWaybillId, returnMsg.rscode, returnMsg.errorCode));
+                            _logger.Trace(string.Format("UpdatePlateTime 成功， f_Id:{0} returnMsg.rscode:{1} returnMsg.errorCode:{2}", strWaybillId, returnMsg.rscode, returnMsg.errorCode));
                             return true;
                         }
                         else
                         { 
-                            _log.Trace("UpdatePlateTime fail, f_Id: " + strWaybillId);
+                            _logger.Trace("UpdatePlateTime fail, f_Id: " + strWaybillId);
                         }
                     }
                     else
                     {
-                        _log.Trace(string.Format("UpdatePlateTime retun code wrong, returnMsg.rscode: {0} returnMsg.errorCode: {1} returnMsg.rsmsg: {2}", returnMsg.rscode, returnMsg.errorCode, returnMsg.rsmsg));
+                        _logger.Trace(string.Format("UpdatePlateTime retun code wrong, returnMsg.rscode: {0} returnMsg.errorCode: {1} returnMsg.rsmsg: {2}", returnMsg.rscode, returnMsg.errorCode, returnMsg.rsmsg));
                     }
                 }
             }
             catch (Exception ex)
             {
 
-                _log.Trace("UpdatePlateTime fail, f_Id: " + strWaybillId + " information" + ex.Message);
+                _logger.Trace("UpdatePlateTime fail, f_Id: " + strWaybillId + " information" + ex.Message);
 
             }
             // Every non-success path reaches here, including exceptions, bad return codes and a
@@ -569,12 +576,12 @@ namespace Weighing
                 jsonFormStr = JsonConvert.SerializeObject(vehicleData, dtFormat);
                 if (_isWritePriberaLog)
                 {
-                    _log.Trace(String.Format("运政重超本地上传离开数据发送 运单号:{0} 目的URL:{1} jsonStr={2} nPicCount={3} nVidCount={4}", strWaybillId, _snOutUrl, jsonFormStr, nPicCount, nVidCount));
+                    _logger.Trace(String.Format("运政重超本地上传离开数据发送 运单号:{0} 目的URL:{1} jsonStr={2} nPicCount={3} nVidCount={4}", strWaybillId, _outUploadUrl, jsonFormStr, nPicCount, nVidCount));
                 }
-                string returnValue = Post(_snOutUrl, postData, false, _zcReqTimeout);
+                string returnValue = Post(_outUploadUrl, postData, false, _zcReqTimeout);
                 if (_isWritePriberaLog)
                 {
-                    _log.Trace("运政重超本地上传离开数据 f_Id:" + strWaybillId + " 请求返回结果:" + returnValue);
+                    _logger.Trace("运政重超本地上传离开数据 f_Id:" + strWaybillId + " 请求返回结果:" + returnValue);
                 }
                 if (!string.IsNullOrEmpty(returnValue))
                 {
@@ -583,7 +590,7 @@ namespace Weighing
                     // invalid marker in rsmsg.
                     if ((returnMsg.rscode == 200 && returnMsg.errorCode == 0) || (returnMsg.rscode == 500 && returnMsg.rsmsg.Contains(CONNT_RETURNMSG_HASADD)))
                     {
-                        _log.Trace("UpdateLeaveTime 数据入库成功,f_Id:" + strWaybillId + " 更新上传时间");
+                        _logger.Trace("UpdateLeaveTime 数据入库成功,f_Id:" + strWaybillId + " 更新上传时间");
                         
 
                         string strUpdateSql = "update weight_information set UpOutTime = '" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "' where f_Id = '" + strWaybillId + "';";
@@ -601,19 +608,19 @@ namespace Weighing
                         }
                         else
                         {
-                            _log.Trace("UpdateLeaveTime 数据入库成功, f_Id: " + strWaybillId);
+                            _logger.Trace("UpdateLeaveTime 数据入库成功, f_Id: " + strWaybillId);
                         }
                     }
                     else
                     {
-                        _log.Trace(String.Format("UpdateLeaveTime 返回失败, f_Id: {0} returnMsg.errorCode: {1} returnMsg.rsmsg: {2}", strWaybillId, returnMsg.errorCode, returnMsg.rsmsg));
+                        _logger.Trace(String.Format("UpdateLeaveTime 返回失败, f_Id: {0} returnMsg.errorCode: {1} returnMsg.rsmsg: {2}", strWaybillId, returnMsg.errorCode, returnMsg.rsmsg));
                     }
                 }
             }
             catch (Exception ex)
             {
 
-                _log.Trace("UpdateLeaveTime数据失败, f_Id: " + strWaybillId + "  information: " + ex.Message);
+                _logger.Trace("UpdateLeaveTime数据失败, f_Id: " + strWaybillId + "  information: " + ex.Message);
 
 
             }
