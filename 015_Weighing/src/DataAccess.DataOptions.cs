@@ -798,6 +798,8 @@ namespace Weighing
     private string _ralvolinAuthorizeId;
 
     private string _czUploadUrlFile;
+    private int _picLastRate;
+    private string _webApiBaseUrl;
 
     private string _fileUploadUrl;
 
@@ -6335,6 +6337,34 @@ namespace Weighing
       set
       {
         _czUploadUrlFile = value;
+      }
+    }
+
+    [Option("PicLastRate")]
+    public int PicLastRate
+    {
+      get
+      {
+        return _picLastRate;
+      }
+
+      set
+      {
+        _picLastRate = value;
+      }
+    }
+
+    [Option("WebApiBaseUrl")]
+    public string WebApiBaseUrl
+    {
+      get
+      {
+        return _webApiBaseUrl;
+      }
+
+      set
+      {
+        _webApiBaseUrl = value;
       }
     }
 

@@ -119,7 +119,7 @@ namespace Weighing.Pribera
         /// </summary>
         /// <param name="dr"></param>
         /// <returns></returns>
-        private string UploadData(CityIoTDataModel model)
+        private string UploadData(CityIoTDataModel model, byte[] fileBytes = null)
         {
             // The frame is the string values of the model's properties joined in the order
             // GetPropertyInfoArray returns them, so each fixed-width field must already be padded.
@@ -136,7 +136,8 @@ namespace Weighing.Pribera
                     sbResult.Append(CityIoTHelper.GetPropertyValue<string>(property, model));
                 }
                 ConnectCityIoTService();
-                socket.Send(CityIoTHelper.StrToHexByte(sbResult.ToString()));
+                // A photo's bytes follow its frame.
+                socket.Send(fileBytes == null ? CityIoTHelper.StrToHexByte(sbResult.ToString()) : CityIoTHelper.StrToHexByte(sbResult.ToString()).Concat(fileBytes).ToArray());
                 byte[] recTmp = new byte[1024];
                 int size = socket.Receive(recTmp);
                 string result = CityIoTHelper.ToHexString(recTmp, size);

@@ -340,5 +340,14 @@ namespace Weighing.Comm
         {
             return prop.GetValue(obj, null);
         }
+
+        /// <summary>
+        /// The property's value converted to T (a number as its text for string); null stays null.
+        /// </summary>
+        public static T GetPropertyValue<T>(PropertyInfo prop, object obj)
+        {
+            object value = prop.GetValue(obj, null);
+            return value == null ? default(T) : (T)Convert.ChangeType(value, typeof(T));
+        }
     }
 }
