@@ -47,6 +47,8 @@ namespace Weighing
         ArchLimit,
         Arch,
         Axle,
-        General
+        General,
+        供应商,
+        原材料
     }
 }
