@@ -49,6 +49,14 @@ namespace Weighing
         Axle,
         General,
         供应商,
-        原材料
+        原材料,
+        删除,
+        Update,
+        Qrcode,
+        Specification,
+        NumberPlate,
+        GoodsInfo,
+        称重摄像头,
+        发货单位
     }
 }
