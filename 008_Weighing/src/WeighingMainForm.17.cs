@@ -36,7 +36,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 	{
 		WeighingMainForm.FieldKeyFilter filter = new WeighingMainForm.FieldKeyFilter();
 		ComboBox comboBox = (ComboBox)sender;
-		PoundTypes poundType = EnumHelper.StrToEnum<PoundTypes>(this.poundTypeName, true);
+		PoundTypes poundType = EnumHelper.GetEnumModel<PoundTypes>(this.poundTypeName);
 		List<FieldDefinitionEntity> fields = FieldDefinitionBLL.Instance.GetList(poundType, false, null);
 		if (fields.Count == 0)
 		{
@@ -772,13 +772,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			bool showBarcode = this.contentPanel2.Controls.Find("lblBarcode", false).Length != 0 && this.AckPackets.Count > 0;
 			if (showBarcode)
 			{
-				WeighingMainForm.ButtonTextSetter textSetter = new WeighingMainForm.ButtonTextSetter();
+				WeighingMainForm.ControlTextSetter textSetter = new WeighingMainForm.ControlTextSetter();
 				string[] packet = this.AckPackets.Peek();
 				textSetter.TargetControl = this.contentPanel2.Controls.Find("lblBarcode", false)[0];
 				bool invokeRequired = textSetter.TargetControl.InvokeRequired;
 				if (invokeRequired)
 				{
-					Action<string> action = new Action<string>(textSetter.SetText);
+					Action<string> action = new Action<string>(textSetter.SetControlText);
 					textSetter.TargetControl.Invoke(action, new object[]
 					{
 						packet[0]
@@ -823,13 +823,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			bool showBarcode = this.contentPanel2.Controls.Find("lblBarcode", false).Length != 0 && this.CommandPackets.Count > 0;
 			if (showBarcode)
 			{
-				WeighingMainForm.ThirdSlotContext slotContext = new WeighingMainForm.ThirdSlotContext();
+				WeighingMainForm.ControlTextSetter slotContext = new WeighingMainForm.ControlTextSetter();
 				string[] packet = this.CommandPackets.Peek();
 				slotContext.TargetControl = this.contentPanel2.Controls.Find("lblBarcode", false)[0];
 				bool invokeRequired = slotContext.TargetControl.InvokeRequired;
 				if (invokeRequired)
 				{
-					Action<string> action = new Action<string>(slotContext.SetText);
+					Action<string> action = new Action<string>(slotContext.SetControlText);
 					slotContext.TargetControl.Invoke(action, new object[]
 					{
 						packet[0]
@@ -925,7 +925,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				if (openGateOnSignal)
 				{
 					float weight;
-					float.TryParse(this.weighbridgeOne.WeighbridgeWeight, out weight);
+					float.TryParse(this.weighbridgeOne.InstrumentSignal[0], out weight);
 					// A weight that fails to parse is read as 0, so it counts as an empty scale
 					// and clears the gate model.
 					bool clearGate = weight <= this.weighParams.Lessthan1 && this.CarContextOne != null && this.CarContextOne.mgk() != null;

@@ -357,7 +357,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         if (sysOptions.DownloadCarPlan && !isCalibrating)
         {
             int hopperNo = 0;
-            DataTable dt = car_planBLL.Instance.MathPlanCarNo(inRecogsNumber, ref hopperNo);
+            DataTable dt = car_planBLL.Instance.MathPlanCarNo(inRecogsNumber, out hopperNo);
             if (dt.Rows.Count <= 0)
             {
                 LogHelper.Trace("[" + inRecogsNumber + "]无定量配置信息");
@@ -709,5 +709,18 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
     private void OnWeighingGridMouse(object sender, DataGridViewCellMouseEventArgs e)
     {
+    }
+
+    /// <summary>Speaks a message on a worker thread.</summary>
+    private sealed class MessageWorker
+    {
+        public WeighingMainForm Owner;
+
+        public string Message;
+
+        internal void Announce()
+        {
+            Owner.Speak(Message);
+        }
     }
 }

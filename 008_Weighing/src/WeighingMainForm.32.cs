@@ -31,7 +31,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         float actualWeight;
         // A reading that does not parse as a float is skipped. The history therefore holds only
         // numeric values.
-        if (float.TryParse(weighbridgeOne.ActualWeight, out actualWeight))
+        if (float.TryParse(weighbridgeOne.ActualWeight.ToString(), out actualWeight))
         {
             WeightQueue.Enqueue(actualWeight);
         }
@@ -553,7 +553,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             if (isKeyOnline && (DateTime.Now - lastDataTime).TotalSeconds > 3d && PlcClient != null)
             {
                 LogHelper.Track(StringResources.Get(1031574747) + DateTime.Now.ToString(timeFormat) + StringResources.Get(1031728674) + lastDataTime.ToString(timeFormat));
-                ((MyTCPclient)PlcClient).disconnect();
+                ((MyTCPclient)PlcClient).Disconnect();
             }
             if (PlcClient != null && !((MyTCPclient)PlcClient).IsConnected)
             {
@@ -897,7 +897,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             {
                 filterdata = new ActivityTracker();
             }
-            filterdata.Filte(weighbridge, item, flt);
+            filterdata.ProcessReading(weighbridge, item, flt);
             if (filterdata.GetACount() < 12)
             {
                 return;

@@ -27,7 +27,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         bool xbusy = false;
         if (tracker != null)
         {
-            xbusy = tracker.mcg();
+            xbusy = tracker.IsActive();
         }
         string xsql = StringResources.gwx(1031793016);
         xcontext.Table = NetPortBLL.Instance.GetDataTable(xsql);
@@ -44,7 +44,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             // the excluded one, and the context flag is off.
             if (tracker != null && source != StringResources.gwx(1031786894) && !xcontext.Flag)
             {
-                tracker.auz(true);
+                tracker.SetActive(true);
             }
         }
     }
@@ -55,7 +55,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
     /// </summary>
     private void LaunchNetPortTask(string fieldName)
     {
-        NetPortContext xcontext = new NetPortContext() { Owner = this };
+        BackgroundContext xcontext = new BackgroundContext() { Owner = this };
         string xsql = StringResources.gwx(1031793016);
         xcontext.Table = NetPortBLL.Instance.GetDataTable(xsql);
         xcontext.FieldName = fieldName + StringResources.gwx(1031578727);
@@ -146,7 +146,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
     public void ApplyFormulaFields(string _categoryname, bool _bcalculate)
     {
 
-        PoundTypes xenumtype = EnumHelper.StrToEnum<PoundTypes>(poundTypeName, true);
+        PoundTypes xenumtype = EnumHelper.GetEnumModel<PoundTypes>(poundTypeName);
         List<FieldDefinitionEntity> xfield_list = FieldDefinitionBLL.Instance.GetList(xenumtype);
         // No field definitions for this weighing type means nothing to calculate, so the error is
         // logged and the method stops.
@@ -967,5 +967,26 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 break;
         }
         TriggerNetPortCapture(xchannel);
+    }
+
+    /// <summary>
+    /// Takes the snapshots of the cameras in Table on a worker thread, named after FieldName; Flag
+    /// picks the alternate snapshot folder.
+    /// </summary>
+    private sealed class BackgroundContext
+    {
+        public WeighingMainForm Owner;
+
+        public bool Flag;
+
+        public DataTable Table;
+
+        public string FieldName;
+
+        internal void RefreshTable()
+        {
+            // Quality 0 is the camera SDK's best JPEG quality.
+            Owner.ProcessCaptureRecords(Table, FieldName, 0, Flag);
+        }
     }
 }

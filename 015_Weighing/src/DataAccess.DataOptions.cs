@@ -18,8 +18,6 @@ namespace Weighing
 
     private bool _isUploadGateAlarm;
 
-    private bool _isUploadDeviceStatus;
-
     private bool _carPlanEntryTimeControl;
 
     private bool _isFileService;
@@ -148,6 +146,8 @@ namespace Weighing
     private bool _asyncSendLEDScreen;
 
     private bool _saveDebugLog;
+
+    private bool _kLmplcDebugLogEnabled;
 
     private bool _obsoleteUndoneDataFromInlet;
 
@@ -792,16 +792,12 @@ namespace Weighing
     private string _czUploadPlatform = string.Empty;
 
     private string _czUploadUrl;
-    private string _uploadDGCTUrl;
-    private string _wJStorePath;
 
     private string _zcAuthorizeId;
 
     private string _ralvolinAuthorizeId;
 
     private string _czUploadUrlFile;
-    private int _picLastRate;
-    private string _webApiBaseUrl;
 
     private string _fileUploadUrl;
 
@@ -972,6 +968,12 @@ namespace Weighing
     private bool _enableAccessWhiteList;
 
     private bool _isWriteComLog;
+    private bool _iRAlarmVoice = true;
+    private bool _isDayLog = true;
+    private bool _isSetNoNumber;
+    private int _setNoNumberSeconds = 5;
+    private bool _overloadNotSaved;
+    private bool _hasCarPlanOpenGate;
 
     private bool _isWritePriberaLog;
 
@@ -1380,15 +1382,6 @@ namespace Weighing
     private string _hikIoTDevCode;
 
     private bool _hikIoTUpLoadData;
-    private string _cmc;
-    private string _cmh;
-    private string _cmi;
-    private string _cmj;
-    private string _cmk;
-    private string _cmn;
-    private string _cms;
-    private string _cmt;
-    private string _cmu;
 
     private bool _isNetIntervene;
 
@@ -1478,23 +1471,6 @@ namespace Weighing
       set
       {
         _isUploadGateAlarm = value;
-      }
-    }
-
-    /// <summary>
-    /// 是否上传设备状态 (DeviceHelper pings the devices and reports their state only when set).
-    /// </summary>
-    [Option("IsUploadDeviceStatus")]
-    public bool IsUploadDeviceStatus
-    {
-      get
-      {
-        return _isUploadDeviceStatus;
-      }
-
-      set
-      {
-        _isUploadDeviceStatus = value;
       }
     }
 
@@ -2265,6 +2241,21 @@ namespace Weighing
       set
       {
         _saveDebugLog = value;
+      }
+    }
+
+    /// <summary>Writes the KL-MPLC control board's debug messages (KlMplcHelper.DebugLog) to the log.</summary>
+    [Option("KLmplcDebugLogEnabled")]
+    public bool KLmplcDebugLogEnabled
+    {
+      get
+      {
+        return _kLmplcDebugLogEnabled;
+      }
+
+      set
+      {
+        _kLmplcDebugLogEnabled = value;
       }
     }
 
@@ -6289,34 +6280,6 @@ namespace Weighing
       }
     }
 
-    [Option("UploadDGCTUrl")]
-    public string UploadDGCTUrl
-    {
-      get
-      {
-        return _uploadDGCTUrl;
-      }
-
-      set
-      {
-        _uploadDGCTUrl = value;
-      }
-    }
-
-    [Option("WJStorePath")]
-    public string WJStorePath
-    {
-      get
-      {
-        return _wJStorePath;
-      }
-
-      set
-      {
-        _wJStorePath = value;
-      }
-    }
-
     [Option("AuthorizeId")]
     public string ZCAuthorizeId
     {
@@ -6356,34 +6319,6 @@ namespace Weighing
       set
       {
         _czUploadUrlFile = value;
-      }
-    }
-
-    [Option("PicLastRate")]
-    public int PicLastRate
-    {
-      get
-      {
-        return _picLastRate;
-      }
-
-      set
-      {
-        _picLastRate = value;
-      }
-    }
-
-    [Option("WebApiBaseUrl")]
-    public string WebApiBaseUrl
-    {
-      get
-      {
-        return _webApiBaseUrl;
-      }
-
-      set
-      {
-        _webApiBaseUrl = value;
       }
     }
 
@@ -7316,25 +7251,6 @@ namespace Weighing
       }
     }
 
-    private int _setNoNumberSeconds = 5;
-
-    /// <summary>
-    /// Interval in seconds used with IsSetNoNumber (IsTaoyiEnabled); 5 by default.
-    /// </summary>
-    [Option("SetNoNumberSeconds")]
-    public int SetNoNumberSeconds
-    {
-      get
-      {
-        return _setNoNumberSeconds;
-      }
-
-      set
-      {
-        _setNoNumberSeconds = value;
-      }
-    }
-
     [Option("TaoyiSeconds")]
     public int TaoyiSeconds
     {
@@ -7467,7 +7383,19 @@ namespace Weighing
       }
     }
 
-    private bool _isDayLog = true;
+    [Option("IRAlarmVoice")]
+    public bool IRAlarmVoice
+    {
+      get
+      {
+        return _iRAlarmVoice;
+      }
+
+      set
+      {
+        _iRAlarmVoice = value;
+      }
+    }
 
     [Option("IsDayLog")]
     public bool IsDayLog
@@ -7483,6 +7411,62 @@ namespace Weighing
       }
     }
 
+    [Option("IsSetNoNumber")]
+    public bool IsSetNoNumber
+    {
+      get
+      {
+        return _isSetNoNumber;
+      }
+
+      set
+      {
+        _isSetNoNumber = value;
+      }
+    }
+
+    [Option("SetNoNumberSeconds")]
+    public int SetNoNumberSeconds
+    {
+      get
+      {
+        return _setNoNumberSeconds;
+      }
+
+      set
+      {
+        _setNoNumberSeconds = value;
+      }
+    }
+
+    [Option("OverloadNotSaved")]
+    public bool OverloadNotSaved
+    {
+      get
+      {
+        return _overloadNotSaved;
+      }
+
+      set
+      {
+        _overloadNotSaved = value;
+      }
+    }
+
+    [Option("HasCarPlanOpenGate")]
+    public bool HasCarPlanOpenGate
+    {
+      get
+      {
+        return _hasCarPlanOpenGate;
+      }
+
+      set
+      {
+        _hasCarPlanOpenGate = value;
+      }
+    }
+
     [Option("IsWritePriberaLog")]
     public bool IsWritePriberaLog
     {
@@ -7494,22 +7478,6 @@ namespace Weighing
       set
       {
         _isWritePriberaLog = value;
-      }
-    }
-
-    private bool _iRAlarmVoice = true;
-
-    [Option("IRAlarmVoice")]
-    public bool IRAlarmVoice
-    {
-      get
-      {
-        return _iRAlarmVoice;
-      }
-
-      set
-      {
-        _iRAlarmVoice = value;
       }
     }
 
@@ -9701,22 +9669,6 @@ namespace Weighing
       }
     }
 
-    private bool _hasCarPlanOpenGate;
-
-    [Option("HasCarPlanOpenGate")]
-    public bool HasCarPlanOpenGate
-    {
-      get
-      {
-        return _hasCarPlanOpenGate;
-      }
-
-      set
-      {
-        _hasCarPlanOpenGate = value;
-      }
-    }
-
     [Option("IsMixedCargo")]
     public bool IsMixedCargo
     {
@@ -10168,132 +10120,6 @@ namespace Weighing
       set
       {
         _hikIoTUpLoadData = value;
-      }
-    }
-
-    [Option("cmc")]
-    public string cmc
-    {
-      get
-      {
-        return _cmc;
-      }
-
-      set
-      {
-        _cmc = value;
-      }
-    }
-
-    [Option("cmh")]
-    public string cmh
-    {
-      get
-      {
-        return _cmh;
-      }
-
-      set
-      {
-        _cmh = value;
-      }
-    }
-
-    [Option("cmi")]
-    public string cmi
-    {
-      get
-      {
-        return _cmi;
-      }
-
-      set
-      {
-        _cmi = value;
-      }
-    }
-
-    [Option("cmj")]
-    public string cmj
-    {
-      get
-      {
-        return _cmj;
-      }
-
-      set
-      {
-        _cmj = value;
-      }
-    }
-
-    [Option("cmk")]
-    public string cmk
-    {
-      get
-      {
-        return _cmk;
-      }
-
-      set
-      {
-        _cmk = value;
-      }
-    }
-
-    [Option("cmn")]
-    public string cmn
-    {
-      get
-      {
-        return _cmn;
-      }
-
-      set
-      {
-        _cmn = value;
-      }
-    }
-
-    [Option("cms")]
-    public string cms
-    {
-      get
-      {
-        return _cms;
-      }
-
-      set
-      {
-        _cms = value;
-      }
-    }
-
-    [Option("cmt")]
-    public string cmt
-    {
-      get
-      {
-        return _cmt;
-      }
-
-      set
-      {
-        _cmt = value;
-      }
-    }
-
-    [Option("cmu")]
-    public string cmu
-    {
-      get
-      {
-        return _cmu;
-      }
-
-      set
-      {
-        _cmu = value;
       }
     }
 

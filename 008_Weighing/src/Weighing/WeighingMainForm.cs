@@ -212,7 +212,7 @@ using Weighing;
             float weight;
             // ActualWeight is the raw device text. A read that does not parse aborts before any
             // field is written.
-            bool flag = float.TryParse(dev.ActualWeight, out weight);
+            bool flag = float.TryParse(dev.ActualWeight.ToString(), out weight);
             if (!flag)
             {
                 LogHelper.Error($"重量解析错误！");
@@ -839,7 +839,7 @@ using Weighing;
             // 超限核查-磅1称量毛重
             if (sysOptions.IsStandardAndOverload && activeBridge == 2 && contentPanel2.Controls.Find(tb_tareWeightS[0], false).Length != 0 && contentPanel2.Controls.Find(tb_realWeight2, false).Length != 0)
             {
-                decimal.TryParse(weighbridgeOne.WeighbridgeWeight, out decimal grossWeightHenan);
+                decimal.TryParse(weighbridgeOne.InstrumentSignal[0], out decimal grossWeightHenan);
                 // 称重值
                 decimal.TryParse(GetFieldText(tb_tareWeightS[0]), out var weightValue);
                 // 差值计算
