@@ -18,6 +18,8 @@ namespace Weighing
 
     private bool _isUploadGateAlarm;
 
+    private bool _isUploadDeviceStatus;
+
     private bool _carPlanEntryTimeControl;
 
     private bool _isFileService;
@@ -792,12 +794,16 @@ namespace Weighing
     private string _czUploadPlatform = string.Empty;
 
     private string _czUploadUrl;
+    private string _uploadDGCTUrl;
+    private string _wJStorePath;
 
     private string _zcAuthorizeId;
 
     private string _ralvolinAuthorizeId;
 
     private string _czUploadUrlFile;
+    private int _picLastRate;
+    private string _webApiBaseUrl;
 
     private string _fileUploadUrl;
 
@@ -1382,6 +1388,15 @@ namespace Weighing
     private string _hikIoTDevCode;
 
     private bool _hikIoTUpLoadData;
+    private string _cmc;
+    private string _cmh;
+    private string _cmi;
+    private string _cmj;
+    private string _cmk;
+    private string _cmn;
+    private string _cms;
+    private string _cmt;
+    private string _cmu;
 
     private bool _isNetIntervene;
 
@@ -1471,6 +1486,23 @@ namespace Weighing
       set
       {
         _isUploadGateAlarm = value;
+      }
+    }
+
+    /// <summary>
+    /// 是否上传设备状态 (DeviceHelper pings the devices and reports their state only when set).
+    /// </summary>
+    [Option("IsUploadDeviceStatus")]
+    public bool IsUploadDeviceStatus
+    {
+      get
+      {
+        return _isUploadDeviceStatus;
+      }
+
+      set
+      {
+        _isUploadDeviceStatus = value;
       }
     }
 
@@ -6280,6 +6312,34 @@ namespace Weighing
       }
     }
 
+    [Option("UploadDGCTUrl")]
+    public string UploadDGCTUrl
+    {
+      get
+      {
+        return _uploadDGCTUrl;
+      }
+
+      set
+      {
+        _uploadDGCTUrl = value;
+      }
+    }
+
+    [Option("WJStorePath")]
+    public string WJStorePath
+    {
+      get
+      {
+        return _wJStorePath;
+      }
+
+      set
+      {
+        _wJStorePath = value;
+      }
+    }
+
     [Option("AuthorizeId")]
     public string ZCAuthorizeId
     {
@@ -6319,6 +6379,34 @@ namespace Weighing
       set
       {
         _czUploadUrlFile = value;
+      }
+    }
+
+    [Option("PicLastRate")]
+    public int PicLastRate
+    {
+      get
+      {
+        return _picLastRate;
+      }
+
+      set
+      {
+        _picLastRate = value;
+      }
+    }
+
+    [Option("WebApiBaseUrl")]
+    public string WebApiBaseUrl
+    {
+      get
+      {
+        return _webApiBaseUrl;
+      }
+
+      set
+      {
+        _webApiBaseUrl = value;
       }
     }
 
@@ -7251,6 +7339,7 @@ namespace Weighing
       }
     }
 
+
     [Option("TaoyiSeconds")]
     public int TaoyiSeconds
     {
@@ -7480,6 +7569,7 @@ namespace Weighing
         _isWritePriberaLog = value;
       }
     }
+
 
     [Option("EnableBalanceReminder")]
     public bool EnableBalanceReminder
@@ -9669,6 +9759,7 @@ namespace Weighing
       }
     }
 
+
     [Option("IsMixedCargo")]
     public bool IsMixedCargo
     {
@@ -10120,6 +10211,132 @@ namespace Weighing
       set
       {
         _hikIoTUpLoadData = value;
+      }
+    }
+
+    [Option("cmc")]
+    public string cmc
+    {
+      get
+      {
+        return _cmc;
+      }
+
+      set
+      {
+        _cmc = value;
+      }
+    }
+
+    [Option("cmh")]
+    public string cmh
+    {
+      get
+      {
+        return _cmh;
+      }
+
+      set
+      {
+        _cmh = value;
+      }
+    }
+
+    [Option("cmi")]
+    public string cmi
+    {
+      get
+      {
+        return _cmi;
+      }
+
+      set
+      {
+        _cmi = value;
+      }
+    }
+
+    [Option("cmj")]
+    public string cmj
+    {
+      get
+      {
+        return _cmj;
+      }
+
+      set
+      {
+        _cmj = value;
+      }
+    }
+
+    [Option("cmk")]
+    public string cmk
+    {
+      get
+      {
+        return _cmk;
+      }
+
+      set
+      {
+        _cmk = value;
+      }
+    }
+
+    [Option("cmn")]
+    public string cmn
+    {
+      get
+      {
+        return _cmn;
+      }
+
+      set
+      {
+        _cmn = value;
+      }
+    }
+
+    [Option("cms")]
+    public string cms
+    {
+      get
+      {
+        return _cms;
+      }
+
+      set
+      {
+        _cms = value;
+      }
+    }
+
+    [Option("cmt")]
+    public string cmt
+    {
+      get
+      {
+        return _cmt;
+      }
+
+      set
+      {
+        _cmt = value;
+      }
+    }
+
+    [Option("cmu")]
+    public string cmu
+    {
+      get
+      {
+        return _cmu;
+      }
+
+      set
+      {
+        _cmu = value;
       }
     }
 
