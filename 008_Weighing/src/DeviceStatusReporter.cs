@@ -83,11 +83,11 @@ public sealed class DeviceStatusReporter
                 deviceModel.DeviceName=de.Value;
                 // In this payload the IP goes into Remark and the remark goes into DeviceName.
                 deviceModel.Remark=de.Key;
-                // A device that answers the ping is reported as Logined; otherwise it is reported
+                // A device that answers the ping is reported as Online; otherwise it is reported
                 // as Offline.
                 if (NetHelper.Instance.Ping(de.Key))
                 {
-                    deviceModel.DeviceStatus=DeviceStatusEnum.Logined;
+                    deviceModel.DeviceStatus=DeviceStatusEnum.Online;
                 }
                 else
                 {

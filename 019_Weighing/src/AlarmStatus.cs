@@ -73,5 +73,10 @@ namespace Weighing
         软件登录,
         长时间停留,
         数据异常,
+        NetworkDisConnect,
+        PingWANFailure,
+        FuCehuangLiuPngFailure,
+        OutboundZeroMore,
+        OutboundZeroLess,
     }
 }
