@@ -45,7 +45,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, Weighi
 					Weighing.LogHelper.Trace(StringResources.gwx(1031764557));
 				}
 
-				if(this.sysOptions.OverloadNotSaved) {
+				if(this.sysOptions.SecondOverloadNotSaved) {
 					limitMessage = string.Empty;
 					if(!this.sysOptions.IsOverloadGateOpen) {
 						limitMessage = StringResources.gwx(1031764514);
@@ -110,7 +110,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, Weighi
 				Weighing.LogHelper.Trace(StringResources.gwx(1031764344));
 			}
 
-			if(this.sysOptions.OverloadNotSaved) {
+			if(this.sysOptions.SecondOverloadNotSaved) {
 				axleMessage = string.Empty;
 				if(!this.sysOptions.IsOverloadGateOpen) {
 					axleMessage = StringResources.gwx(1031764335);
@@ -495,7 +495,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, Weighi
 	}
 
 	private void QueueCaptureForPlate(string plate, bool flag) {
-		if(this.sysOptions.IsSetNoNumber) {
+		if(this.sysOptions.IsTaoyiEnabled) {
 			CameraController.GetInstance().ReleaseUnlockedSessions();
 		}
 

@@ -230,7 +230,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		// mode on bridge 2.
 		if (this.IsPoundType5Selected())
 		{
-			if (modelZhongChe > this.sysOptions.LoadingOverLoadWeight && !this.weighParams.IsFirstWeight && this.sysOptions.OverloadNotSaved)
+			if (modelZhongChe > this.sysOptions.LoadingOverLoadWeight && !this.weighParams.IsFirstWeight && this.sysOptions.SecondOverloadNotSaved)
 			{
 				this.isAmountLocked = true;
 			}

@@ -737,7 +737,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             //有标定操作和无标定操作的遍历的开始和结束
             int xnumber = 1;
             // With IsSetNoNumber a second pass handles the RecNoCarPhoto folder.
-            if (sysOptions.IsSetNoNumber)
+            if (sysOptions.IsTaoyiEnabled)
             { xnumber = 2; }
             bool useNoCalibration = false;
             for (int i = 0; i < xnumber; i++)

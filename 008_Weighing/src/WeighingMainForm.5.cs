@@ -608,7 +608,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     LogHelper.Trace(StringResources.Get(1031737145));
                 }
             }
-            if (sysOptions.IsSetNoNumber)
+            if (sysOptions.IsTaoyiEnabled)
             {
                 LoadNetPorts(DefaultPlate, false);
             }
@@ -642,7 +642,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     tracker.Reset();
                 }
             }
-            if (!autoPrint && sysOptions.IsSetNoNumber)
+            if (!autoPrint && sysOptions.IsTaoyiEnabled)
             {
                 autoPrint = true;
             }
@@ -652,7 +652,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         // Escape check. On the weighing radio, a weight that falls below the recorded peak times
         // ScaleRatio before saving means the truck may have left without being weighed. For
         // example, with a peak of 30000 and a ratio of 0.5, any reading below 15000 qualifies.
-        if (sysOptions.IsSetNoNumber && cardRadio.Checked && weight < zoomFactor * ScaleRatio && step < 2)
+        if (sysOptions.IsTaoyiEnabled && cardRadio.Checked && weight < zoomFactor * ScaleRatio && step < 2)
         {
             DateTime noNumberNow = DateTime.Now;
             // The first drop after SetNoNumberSeconds raises the alarm. Drops inside that window

@@ -802,6 +802,8 @@ namespace Weighing
     private string _ralvolinAuthorizeId;
 
     private string _czUploadUrlFile;
+    private int _picLastRate;
+    private string _webApiBaseUrl;
 
     private string _fileUploadUrl;
 
@@ -6380,6 +6382,34 @@ namespace Weighing
       }
     }
 
+    [Option("PicLastRate")]
+    public int PicLastRate
+    {
+      get
+      {
+        return _picLastRate;
+      }
+
+      set
+      {
+        _picLastRate = value;
+      }
+    }
+
+    [Option("WebApiBaseUrl")]
+    public string WebApiBaseUrl
+    {
+      get
+      {
+        return _webApiBaseUrl;
+      }
+
+      set
+      {
+        _webApiBaseUrl = value;
+      }
+    }
+
     [Option("FileUploadUrl")]
     public string FileUploadUrl
     {
@@ -7309,6 +7339,7 @@ namespace Weighing
       }
     }
 
+
     [Option("TaoyiSeconds")]
     public int TaoyiSeconds
     {
@@ -7538,6 +7569,7 @@ namespace Weighing
         _isWritePriberaLog = value;
       }
     }
+
 
     [Option("EnableBalanceReminder")]
     public bool EnableBalanceReminder
@@ -7935,6 +7967,70 @@ namespace Weighing
       set
       {
         _isSerialNoPrefix = value;
+      }
+    }
+
+    private string _axle_FilePath;
+
+    [Option("Axle_FilePath")]
+    public string Axle_FilePath
+    {
+      get
+      {
+        return _axle_FilePath;
+      }
+
+      set
+      {
+        _axle_FilePath = value;
+      }
+    }
+
+    private bool _axle_Enable;
+
+    [Option("Axle_Enable")]
+    public bool Axle_Enable
+    {
+      get
+      {
+        return _axle_Enable;
+      }
+
+      set
+      {
+        _axle_Enable = value;
+      }
+    }
+
+    private string _task_Cron;
+
+    [Option("Task_Cron")]
+    public string Task_Cron
+    {
+      get
+      {
+        return _task_Cron;
+      }
+
+      set
+      {
+        _task_Cron = value;
+      }
+    }
+
+    private bool _task_SyncMark;
+
+    [Option("Task_SyncMark")]
+    public bool Task_SyncMark
+    {
+      get
+      {
+        return _task_SyncMark;
+      }
+
+      set
+      {
+        _task_SyncMark = value;
       }
     }
 
@@ -9662,6 +9758,7 @@ namespace Weighing
         _initWeighingRole = value;
       }
     }
+
 
     [Option("IsMixedCargo")]
     public bool IsMixedCargo

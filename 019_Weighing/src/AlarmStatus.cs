@@ -60,6 +60,12 @@ namespace Weighing
         ICReader = 19,
         [Description("人脸识别机")]
         FaceRecognition = 20,
+        [Description("设备故障")]
+        设备故障 = 21,
+        [Description("车辆超定额")]
+        车辆超定额 = 22,
+        [Description("警告提示")]
+        警告提示 = 23,
         其它,
         手动报警,
         通网,
@@ -67,11 +73,10 @@ namespace Weighing
         软件登录,
         长时间停留,
         数据异常,
-        [Description("设备故障")]
-        设备故障,
-        [Description("车辆超定额")]
-        车辆超定额,
-        [Description("警告提示")]
-        警告提示,
+        NetworkDisConnect,
+        PingWANFailure,
+        FuCehuangLiuPngFailure,
+        OutboundZeroMore,
+        OutboundZeroLess,
     }
 }
