@@ -60,6 +60,12 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         BeginInvoke(d);
     }
 
+    /// <summary>The vehicle-size service's reading: its dimensions are shown.</summary>
+    private void OnVehicleInfoReceived(object sender, Vehicle vehicle)
+    {
+        ShowVehicleDimensions(vehicle);
+    }
+
     private void ShowVehicleDimensions(Vehicle vehicle)
     {
         try

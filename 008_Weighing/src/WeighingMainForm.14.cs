@@ -20,6 +20,14 @@ using Weighing.printer;
 /// </summary>
 public sealed partial class WeighingMainForm : Form, IProcessMessage
 {
+    // Hidden strings of the ticket pictures: the name parts of the vehicle, capture and signature
+    // pictures and the clerk-name separator. Their ids are not in the code, so each reads through
+    // the hidden-string table (an empty string).
+    private static readonly string ReportVehPhoto = StringResources.gwx(0);
+    private static readonly string ReportCapturePhoto = StringResources.gwx(0);
+    private static readonly string ReportSignPrefix = StringResources.gwx(0);
+    private static readonly string ReportClerkNameSplit = StringResources.gwx(0);
+
     /// <summary>
     /// 鼠标点击时显示选择日历菜单
     /// </summary>
@@ -175,7 +183,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
         // The option is saved before the switch, so the chosen language stays set after a restart
         // even if reloading fails.
-        OptionsHelper.SaveOption(WeighingOptionEnum.SysOptions_LanguageCode.ToString());
+        OptionsHelper.SaveOption("Language");
 
         MultiLanguage.SwitchLanguage(language);
         LoadSettingsAndDevices(this.Width, this.Height, true);

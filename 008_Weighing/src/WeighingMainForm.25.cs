@@ -231,13 +231,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     MessageBox.Show(dt[0]["Ipconnect"].ToString() + "摄像机初始化失败!请检查摄像机连接状态!", "警示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
-                channels[i].SubscribeFrameReady(new FrameGrabber.FrameReadyHandler(HandleRawImage));
+                channels[i].SubscribeFrameReady(new FrameGrabber.FrameReadyHandler(ProcessResultMessage));
                 if (!channels[i].StartCapture(IntPtr.Zero))
                 {
                     channels[i].Release();
                     // A new delegate for the same method and target compares equal to the one
                     // subscribed earlier.
-                    channels[i].UnsubscribeFrameReady(new FrameGrabber.FrameReadyHandler(HandleRawImage));
+                    channels[i].UnsubscribeFrameReady(new FrameGrabber.FrameReadyHandler(ProcessResultMessage));
                     NLog.LogManager.GetLogger("监控通道信息").Error(i.ToString() + "位置摄像头打开通道失败");
                     MessageBox.Show(dt[0]["Ipconnect"].ToString() + "注册摄像头失败,请确保IP摄像机接口是否正确", "警示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
@@ -577,7 +577,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         {
             channel.StopCapture();
             channel.Release();
-            channel.UnsubscribeFrameReady(new FrameGrabber.FrameReadyHandler(HandleRawImage));
+            channel.UnsubscribeFrameReady(new FrameGrabber.FrameReadyHandler(ProcessResultMessage));
         }
     }
 

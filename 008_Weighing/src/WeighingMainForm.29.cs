@@ -515,8 +515,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             socketClient.StartClient();
 
             // The handler is attached after StartClient, so data that arrives before this line
-            // does not reach SendCobranetUdp.
-            socketClient.SocketRevData += SendCobranetUdp;
+            // does not reach HandleIncomingDataAsync.
+            socketClient.SocketRevData += HandleIncomingDataAsync;
         }
 
         #endregion
@@ -557,8 +557,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         var vicService = VICServiceFactory.Create(sysOptions.VehicleProfileModel);
         // Each handler is removed before it is added, so running this load again does not
         // subscribe the same handler twice.
-        vicService.OnReceiveVehicleInfo -= ApplyWeighbridgeKey;
-        vicService.OnReceiveVehicleInfo += ApplyWeighbridgeKey;
+        vicService.OnReceiveVehicleInfo -= OnVehicleInfoReceived;
+        vicService.OnReceiveVehicleInfo += OnVehicleInfoReceived;
         if (vicService.Enable) { vicService.Start(); }
 
         axleAnalyzer1.OnReceiveAxleNum -= OnAxleEvent;

@@ -99,7 +99,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 				// the flag is still set, so the model counts as handled without any callback.
 				if (Environment.Is64BitProcess)
 				{
-					snapCallback = OnRawDataReceived;
+					snapCallback = SaveStreamData;
 					Weighing.NETClient.SetSnapRevCallBack(snapCallback, IntPtr.Zero);
 				}
 
@@ -639,7 +639,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 					passwords = sysOptions.FaceR_ClientSecret
 				};
 
-				((Weighing.FaceRecognition_HK)FaceRecognizer).ReceiveVisitlog += RecordPin;
+				((Weighing.FaceRecognition_HK)FaceRecognizer).ReceiveVisitlog += ReportCallbackCode;
 				// Alarm setup runs only after a successful login. A failed login leaves the
 				// recognizer created but unarmed.
 				if (((Weighing.FaceRecognition_HK)FaceRecognizer).Login())
@@ -658,9 +658,9 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 				PenetrateCOM2 = sysOptions.PLCEthernet_Com2Device,
 				PenetrateCOM3 = sysOptions.PLCEthernet_Com3Device
 			};
-			PlcClient.ReceiveMsg += OnWeightMessage;
+			PlcClient.ReceiveMsg += LogZeroState;
 			PlcClient.Receive += AppendHexToLog;
-			PlcClient.IOEvent += ApplyInputState;
+			PlcClient.IOEvent += TrackSelection;
 			PlcClient.ConnectToServer();
 		}
 

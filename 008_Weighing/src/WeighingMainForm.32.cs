@@ -81,7 +81,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         // at least 500 ms have passed since the last send. This stops the queue growing faster
         // than the 300 ms send pace below.
         if (PendingCoilCommands.Count == 0
-            && (((KDDevice.PortDevice)IoHelper).IsRunning || MaxRetries == 4 || RelaysThroughCamera())
+            && (((Weighing.PortDevice)IoHelper).IsRunning || MaxRetries == 4 || RelaysThroughCamera())
             && LastReceiveTime.AddMilliseconds(500) < DateTime.Now)
         {
             bool writeOutputs = false;
@@ -186,7 +186,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
         // A third path drains the queue through the IoHelper port device. Because it checks the
         // queue again, it can also send on the same pass as the earlier paths.
-        if (PendingCoilCommands.Count > 0 && ((KDDevice.PortDevice)IoHelper).IsRunning && IoHelper.Enabled
+        if (PendingCoilCommands.Count > 0 && ((Weighing.PortDevice)IoHelper).IsRunning && IoHelper.Enabled
             && LastReceiveTime.AddMilliseconds(300) < DateTime.Now)
         {
             LastReceiveTime = DateTime.Now;
@@ -194,7 +194,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             if (frame != null)
             {
                 MainForm2.AppendLogToOpenForm(1, DescribeFrame(frame));
-                ((KDDevice.PortDevice)IoHelper).SendData(frame);
+                ((Weighing.PortDevice)IoHelper).SendData(frame);
             }
         }
 

@@ -390,7 +390,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 step = 0;
                 statusText = MultiLanguage.Translate(StringResources.Get(1031733674), string.Empty);
                 string inCarNumber = GetCarNumber(session);
-                if (!Weighing.Extensions.IsEmpty(inCarNumber))
+                if (!Weighing.Comm.Extensions.IsEmpty(inCarNumber))
                 {
                     // If the plate fails order validation the method returns at step 0. The next
                     // pass then runs step 0 instead of the entry branch.
