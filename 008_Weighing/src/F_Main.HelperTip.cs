@@ -86,6 +86,12 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         }
     }
 
+    /// <summary>The payment terminal's daily check-in (PayHelper.CheckIn saves the day it ran).</summary>
+    private void PerformDailyCheckIn()
+    {
+        SydaDor.BLL.PayHelper.CheckIn();
+    }
+
     private void OnCheckInTimer(object sender, EventArgs e)
     {
         bool checkedStatus = false;

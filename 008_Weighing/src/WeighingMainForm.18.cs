@@ -398,9 +398,9 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
         try
         {
             var request = (IComUploadService)client;
-            request.Open(StringResources.Get(1031748288), url, false, null, null);
-            request.Send(null);
-            var status = request.Status;
+            request.__n376e765f34bf422ca21d7e4b(StringResources.Get(1031748288), url, false, null, null);
+            request.__n376e765f34bf422ca21d7e4b((object)null);
+            var status = request.map;
             // Only HTTP 200 counts as online. Other statuses are logged, exceptions such as a
             // refused connection are logged, and both return false.
             if (status == 200)

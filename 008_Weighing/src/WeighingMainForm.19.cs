@@ -1113,4 +1113,10 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, IProce
         }
     }
     #endregion
+
+    /// <summary>Speaks an alarm's text.</summary>
+    private void SpeakVoice(WaringModel waring)
+    {
+        Speak(waring.AlarmContent);
+    }
 }

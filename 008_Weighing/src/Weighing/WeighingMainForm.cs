@@ -74,7 +74,7 @@ using Weighing;
             mixedCargoCount = 1;
             scanCount = 0;
             pendingCount = 0;
-            ResetWeighingFields();
+            ClearAutoClearCombos();
             if (sysOptions.IsMixedCargo)
             {
                 BeginInvoke(new Action<int>(UpdateModeRadio), 1);
