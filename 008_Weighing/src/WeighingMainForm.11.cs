@@ -395,7 +395,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                             Description = StringResources.gwx(1031716281),
                             ActionUser = UserLoginManager.UserName
                         };
-                        ActionResult<T_ConsigneeDeductionRecordEntity> actionResult = T_ConsigneeDeductionRecordBLL.Instance.UpdateAccDeduction(customerInfo);
+                        ActionResult<T_ConsigneeDeductionRecordEntity> actionResult = T_ConsigneeDeductionRecordBLL.Instance.UpdateDeductionTrans(customerInfo);
                         if (actionResult.Code == ResultCode.success)
                         {
                             T_ConsigneeDeductionRecordBLL.Instance.Execute(text3);

@@ -98,7 +98,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                         // The handler is attached before ShowDialog so a settlement raised inside
                         // the modal dialog reaches OnWeightMessage. The using block detaches
                         // nothing; the dialog is disposed afterwards.
-                        form.SettlementSuccessReceived += OnWeightMessage;
+                        form.AddMessageHandler(OnWeightMessage);
                         form.ShowDialog(this);
                     }
                 }
@@ -331,7 +331,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
     #region 扣减
     private void ApplyDeduction(CustDeductionModel deductionModel, bool isWeighing)
     {
-        var result = T_ConsigneeDeductionRecordBLL.Instance.UpdateAccDeduction(deductionModel);
+        var result = T_ConsigneeDeductionRecordBLL.Instance.UpdateDeductionTrans(deductionModel);
         // On success, only a weighing settlement moves the weighing status forward.
         if (result.Code == ResultCode.success)
         {
