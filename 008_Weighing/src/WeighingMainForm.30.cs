@@ -258,11 +258,11 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 			videoService.Stop();
 
 			IsPlateMatched = true;
-			// Releases all 16 channel slots. Each by-ref argument lets CloseChannel reset the
+			// Releases all 16 channel slots. Each by-ref argument lets StopAllDevices reset the
 			// array entry in place.
 			for (var i = 0; i < 16; i++)
 			{
-				CloseChannel(ref channelSlots[i],
+				StopAllDevices(ref channelSlots[i],
 					ref cameraUserIds[i],
 					ref deviceHandles[i],
 					ref deviceIndexes[i],

@@ -1552,7 +1552,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			}
 		}
 		// Everything from here on runs for both paths, even when the save wrote no rows.
-		this.WriteControlSets(context.Content, context.IsManual, this.priceDigits);
+		this.SaveScreenshot(context.Content, context.IsManual, this.priceDigits);
 		if (this.IsPoundType6Selected() && this.sysOptions.IsSaveByExternalSignal)
 		{
 			if (!this.weighParams.IsFirstWeight)
