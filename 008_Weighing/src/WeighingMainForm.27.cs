@@ -208,14 +208,14 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
     public void StartBackgroundMessage(string message)
     {
-        MessageWorker worker = new MessageWorker();
+        LedTextContext worker = new LedTextContext();
         worker.Owner = this;
-        worker.Message = message;
-        if (string.IsNullOrEmpty(worker.Message))
+        worker.Speech = message;
+        if (string.IsNullOrEmpty(worker.Speech))
         {
             return;
         }
-        Thread thread = new Thread(worker.Announce);
+        Thread thread = new Thread(worker.Speak2);
         thread.IsBackground = true;
         thread.Start();
     }
@@ -723,16 +723,4 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
     {
     }
 
-    /// <summary>Speaks a message on a worker thread.</summary>
-    private sealed class MessageWorker
-    {
-        public WeighingMainForm Owner;
-
-        public string Message;
-
-        internal void Announce()
-        {
-            Owner.Speak(Message);
-        }
-    }
 }

@@ -13,11 +13,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 	#region 上一页、下一页
 	private void ChangePage(object b, EventArgs c)
 	{
-		MessageWriter a = new MessageWriter();
+		MainGridLoader a = new MainGridLoader();
 		a.Owner = this;
 		TextBox textBox = pageNumberBox;
 		_ = pageSizeBox.Text;
-		a.log = StringResources.gwx(1031705540);
+		a.SaveText = StringResources.gwx(1031705540);
 		// Strips every non-digit from the count label, so text such as "共45条" yields 45; the label
 		// must hold exactly one number.
 		int num = System.Convert.ToInt32(Regex.Replace(this.amountLabel.Text, "\\D+", string.Empty));
@@ -38,20 +38,20 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			// "4" and shows 5.
 			string text = (num4 - 1).ToString();
 			textBox.Text = num4.ToString();
-			a.log = text;
+			a.SaveText = text;
 		}
 		else if (Convert.ToInt32(pageNumberBox.Text) < 1)
 		{
-			a.log = StringResources.gwx(1031705540);
+			a.SaveText = StringResources.gwx(1031705540);
 			textBox.Text = "1";
 		}
 		else
 		{
-			a.log = (Convert.ToInt32(pageNumberBox.Text) - 1).ToString();
+			a.SaveText = (Convert.ToInt32(pageNumberBox.Text) - 1).ToString();
 		}
 		// The flush runs on a background thread so the UI thread is not blocked, and the thread
 		// does not keep the process alive on exit.
-		new Thread(new ThreadStart(a.FlushMessage))
+		new Thread(new ThreadStart(a.RunSave))
 		{
 			IsBackground = true
 		}.Start();
@@ -331,16 +331,4 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
     private delegate void NoArgHandler();
 
-    /// <summary>Loads the page of the record grid that ChangePage picked, on a worker thread.</summary>
-    private sealed class MessageWriter
-    {
-        public WeighingMainForm Owner;
-
-        public string log;
-
-        internal void FlushMessage()
-        {
-            Owner.LoadMainGrid(log);
-        }
-    }
 }

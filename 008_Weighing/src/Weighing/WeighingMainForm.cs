@@ -1034,4 +1034,20 @@ using Weighing;
             }
             #endregion
         }
+
+        /// <summary>
+        /// The LED step after a weighing: the Step3 text with the plate (StepCode), as
+        /// SendDeviceSignals shows it when LED boards are set up.
+        /// </summary>
+        private sealed class StepRunner
+        {
+            public WeighingMainForm Owner;
+
+            public string StepCode;
+
+            internal void RunStep()
+            {
+                Owner.SendTextAsync(StepCode, StepEnum.Step3);
+            }
+        }
     }
