@@ -514,17 +514,17 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 		{
 			foreach (var item in contentPanel.Controls)
 			{
-				WeighingMainForm.ControlRemover2 remover = new WeighingMainForm.ControlRemover2();
+				WeighingMainForm.ControlRemover remover = new WeighingMainForm.ControlRemover();
 				remover.Owner = this;
-				remover.TargetControl = item as Control;
-				if ((remover.TargetControl as Weighbridge.Weighbridge) != null)
+				remover.Target = item as Control;
+				if ((remover.Target as Weighbridge.Weighbridge) != null)
 				{
 					bridgeCount++;
 				}
 
-				if (remover.TargetControl.Name == StringResources.gwx(1031748911))
+				if (remover.Target.Name == StringResources.gwx(1031748911))
 				{
-					Invoke(new Action(remover.RemoveControl));
+					Invoke(new Action(remover.RemoveAndDisposeControl));
 					bridgeCount--;
 				}
 			}
@@ -1039,16 +1039,4 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 		thread.Start();
 	}
 
-    private sealed class ControlRemover2
-    {
-        public WeighingMainForm Owner;
-
-        public Control TargetControl;
-
-        internal void RemoveControl()
-        {
-            Owner.contentPanel.Controls.Remove(TargetControl);
-            TargetControl.Dispose();
-        }
-    }
 }
