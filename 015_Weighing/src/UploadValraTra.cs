@@ -176,7 +176,7 @@ namespace Weighing
                 w3.phid_vehicle_type = 1;
                 w3.weight_time = Utils.StrToDateTime(model.weighing_time);
                 w3.phid_pc = model.stationid.ToInt64();
-                w3.record_type = (int)EnumHelper.StrToEnum<PoundTypes>(model.pound_type,true);
+                w3.record_type = (int)EnumHelper.GetEnumModel<PoundTypes>(model.pound_type);
                 if (model.uploadMeterState == 1)
                 {
                     w3.remark = "一次";
@@ -920,23 +920,23 @@ namespace Weighing
                         if (result.IndexOf("\"success\":true") > -1)
                         {
                             LogHelper.Debug("补传磅单图片成功{0}", model.serial_number);
-                            weight_informationBLL.Instance.UpdatePicStatusByValraTra(model.serial_number, 1);
+                            weight_informationBLL.Instance.UpdateZCPictureStatus(model.serial_number, 1);
                         }
                         else if (result.IndexOf("\"success\":false") > -1)
                         {
                             LogHelper.Debug("补传磅单图片失败{0}", model.serial_number);
-                            weight_informationBLL.Instance.UpdatePicStatusByValraTra(model.serial_number, 4);
+                            weight_informationBLL.Instance.UpdateZCPictureStatus(model.serial_number, 4);
                         }
                         
                     }
                     else
                     {
                         LogHelper.Trace("无图片，标识为无图片抓拍" + model.serial_number);
-                        weight_informationBLL.Instance.UpdatePicStatusByValraTra(model.serial_number, 4);
+                        weight_informationBLL.Instance.UpdateZCPictureStatus(model.serial_number, 4);
                         if (!model.car_serial.IsEmpty())
                         {
                             LogHelper.Trace("无图片，重新抓拍" + model.serial_number);
-                            DownloadData.Instance.downloadPic(model.serial_number, model.car_serial.ToInt32());
+                            DownloadData.Instance.downloadPic(model.serial_number, model.car_serial);
                         }
                     }
 
@@ -1067,7 +1067,7 @@ namespace Weighing
             // The MD5 input is orgCode, appKey, timestamp, appSecret in that order, lowercased
             // before hashing. The positional indexes in the format string differ from the argument
             // order, so reordering the arguments changes the signature.
-            string md5 = Md5Helper.Md5(string.Format("{0}{2}{1}{3}", api_OrgCode, timestamp, api_AppKey, api_AppSecret).ToLower());
+            string md5 = Weighing.Comm.Md5Helper.Md5(string.Format("{0}{2}{1}{3}", api_OrgCode, timestamp, api_AppKey, api_AppSecret).ToLower());
             // The query-style sign string carries the hash together with the plain orgCode,
             // app_key and the same timestamp, so each call must use one GetSign result for both.
             string sign = string.Format("orgCode={1}&app_key={3}&timestamp={2}&sign={0}", md5, api_OrgCode, timestamp, api_AppKey);
@@ -1140,7 +1140,7 @@ namespace Weighing
                     // The last-sync time is saved only after a response with a positive code, and
                     // it is the local time after processing, not the server's time.
                     this.mtModel.ZD_Supplier_LastTime = DateTime.Now.ToString();
-                    OptionsHelper.SaveOption(new string[] { "ZD_Supplier_LastTime" });
+                    OptionsHelper<ValraTraModel>.SaveOption(new string[] { "ZD_Supplier_LastTime" });
                 }
             }
         }
@@ -1208,7 +1208,7 @@ namespace Weighing
                         }
                     }
                     this.mtModel.ZD_Material_LastTime = DateTime.Now.ToString();
-                    OptionsHelper.SaveOption(new string[] { "ZD_Material_LastTime" });
+                    OptionsHelper<ValraTraModel>.SaveOption(new string[] { "ZD_Material_LastTime" });
                 }
             }
         }
@@ -1259,7 +1259,7 @@ namespace Weighing
                         }
                     }
                     this.mtModel.ZD_Consignee_LastTime = DateTime.Now.ToString();
-                    OptionsHelper.SaveOption(new string[] { "ZD_Consignee_LastTime" });
+                    OptionsHelper<ValraTraModel>.SaveOption(new string[] { "ZD_Consignee_LastTime" });
                 }
             }
         }

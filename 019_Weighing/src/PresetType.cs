@@ -39,6 +39,10 @@ namespace Weighing
         GoodsInfo,
         称重摄像头,
         发货单位,
-        DORSANEX_INSPECT_REPORT
+        DORSANEX_INSPECT_REPORT,
+        物料,
+        收料单位,
+        项目,
+        工号
     }
 }

@@ -253,4 +253,39 @@ namespace Weighing.BLL
         #endregion
 
     }
+
+    /// <summary>
+    /// 磅单 of the ValraTra platform (pmw3_weight_info in its database): SaveWeight replaces the
+    /// row of the same bill number, with the project id as phid_pc.
+    /// </summary>
+    public class ValraTra_WeightInfoBLL : ThirdPartyDB<pmw3_weight_infoEntity>
+    {
+        private static ValraTra_WeightInfoBLL _instance = null;
+        private static readonly object SynObject = new object();
+
+        public static ValraTra_WeightInfoBLL Instance
+        {
+            get
+            {
+                if (_instance == null)
+                {
+                    lock (SynObject)
+                    {
+                        if (_instance == null)
+                        {
+                            _instance = new ValraTra_WeightInfoBLL();
+                        }
+                    }
+                }
+                return _instance;
+            }
+        }
+
+        public int SaveWeight(pmw3_weight_infoEntity model, string billno, long projectId)
+        {
+            model.phid_pc = projectId;
+            Delete(w => w.billno == billno);
+            return Save(model);
+        }
+    }
 }

@@ -1100,6 +1100,14 @@ namespace Weighing.BLL
             });
         }
         /// <summary>
+        /// 设置 ValraTra 磅单上传状态 (uploadmtstate, the column UploadValraTra selects by).
+        /// </summary>
+        public int UpdateValraTraStatus(string serial_number, int status)
+        {
+            return this.db.Execute("update weight_information set uploadmtstate=@0 where serial_number=@1", new object[] { status, serial_number });
+        }
+
+        /// <summary>
         /// Updates the ZC status.
         /// </summary>
         /// <param name="serial_number">The serial number.</param>

@@ -15,6 +15,12 @@ namespace Weighing.Entity
         public int id { get; set; }
 
         /// <summary>
+        /// 第三方系统的相机编码 (KaYunUploadByCenterWeight sends it as the station). A field, not a
+        /// property, so that the table mapping takes it as no column of NetPort.
+        /// </summary>
+        public string SiphonSystemCode;
+
+        /// <summary>
         /// 设备编号
         /// </summary>
         public string DeviceID { get; set; }

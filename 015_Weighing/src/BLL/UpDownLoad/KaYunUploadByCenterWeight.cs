@@ -398,7 +398,7 @@ namespace Weighing.BLL.UpDownLoad
             // deserialize.
             if (res.Type == ResultType.Success)
             {
-                var data = ((ApiResult)res).Data;
+                var data = res.Data;
                 var token = data == null ? null : Json.ToObject<OssTokenModel>(data.ToString());
                 if (token != null) return token;
             }
@@ -803,7 +803,7 @@ namespace Weighing.BLL.UpDownLoad
                 var v2Ret = re.UploadImage(Option.DordadorImageURL, paras, GetTokenCode());
                 if (v2Ret.Type == ResultType.Success)
                 {
-                    var data = ((ApiResult)v2Ret).Data;
+                    var data = v2Ret.Data;
                     var result = data == null ? null : Json.ToObject<string[]>(data.ToString());
                     // Results are matched to files by position, so the server must return exactly
                     // one URL per array slot. Any other count counts as failure and sets bit 4.
@@ -812,7 +812,7 @@ namespace Weighing.BLL.UpDownLoad
                         var uploadlist = new List<Sys_UploadEntity>();
                         for (int i = 0; i < result.Length; i++)
                         {
-                            var uploadInfo = new Weighing.Entity.Sys_UploadEntity();
+                            var uploadInfo = new global::Weighing.Entity.Sys_UploadEntity();
                             uploadInfo.Create();
                             uploadInfo.F_SerialNumber = SN;
                             uploadInfo.F_Type = "img";
@@ -925,7 +925,7 @@ namespace Weighing.BLL.UpDownLoad
                     var result = ret.UploadVideo(Option.DordadorURL, bytes, paras, GetTokenCode());
                     if (result.Type == ResultType.Success)
                     {
-                        var resultData = ((ApiResult)result).Data;
+                        var resultData = result.Data;
                         var data = resultData == null ? null : Json.ToObject<string[]>(resultData.ToString());
                         LogHelper.Trace(rstr + "上传称重视频文件成功,榜单" + SN);
                         // Each success ORs in bit 1, and each failure ORs in bit 4, so a mixed
@@ -950,7 +950,7 @@ namespace Weighing.BLL.UpDownLoad
                     else
                     {
                         LogHelper.Trace(rstr + "上传称重视频文件失败,榜单" + SN);
-                        LogHelper.Error(((ApiResult)result).Message);
+                        LogHelper.Error(result.Message);
                         weight_informationBLL.Instance.Execute($"update weight_information set {vwState}=isnull({vwState},0)|4 where serial_number=@0", SN);
                         failNum++;
                     }
