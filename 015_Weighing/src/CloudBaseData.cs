@@ -567,10 +567,8 @@ namespace Weighing
 
 namespace Weighing
 {
-    /// <summary>告警规则 (alarm rule of the cloud price-scale version).</summary>
-    [Table("alarmRecordConfig")]
-    [PrimaryKey("id", AutoIncrement = false)]
-    public class alarmRecordConfig : BaseEntity
+    /// <summary>The values an alarm rule and its security row share.</summary>
+    public class AlarmRuleValues : BaseEntity
     {
         public string id { get; set; }
         public string type_id { get; set; }
@@ -582,6 +580,13 @@ namespace Weighing
         public int is_enable_disable { get; set; }
         public int is_enable_enable { get; set; }
         public DateTime last_update_time { get; set; }
+    }
+
+    /// <summary>告警规则 (alarm rule of the cloud price-scale version).</summary>
+    [Table("alarmRecordConfig")]
+    [PrimaryKey("id", AutoIncrement = false)]
+    public class alarmRecordConfig : AlarmRuleValues
+    {
     }
 
     public class alarmRecordConfigBLL
@@ -596,20 +601,10 @@ namespace Weighing
     /// <summary>告警规则的安全配置 (one row per rule, config_id = the rule's id).</summary>
     [Table("alarmRecordConfigSecurity")]
     [PrimaryKey("id", AutoIncrement = false)]
-    public class alarmRecordConfigSecurity : BaseEntity
+    public class alarmRecordConfigSecurity : AlarmRuleValues
     {
-        public string id { get; set; }
-        public string type_id { get; set; }
-        public string rule_type { get; set; }
-        public int is_enable_AR { get; set; }
-        public int is_enable_sensor { get; set; }
-        public int is_enable_person_stay { get; set; }
-        public int is_enable_person_leave { get; set; }
-        public int is_enable_disable { get; set; }
-        public int is_enable_enable { get; set; }
         public DateTime create_time { get; set; }
         public string config_id { get; set; }
-        public DateTime last_update_time { get; set; }
 
         public static CloudTableHandle<alarmRecordConfigSecurity> CreateHandle()
         {

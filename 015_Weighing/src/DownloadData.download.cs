@@ -402,9 +402,9 @@ namespace Weighing
         }
 
         /// <summary>客户充值记录下载地址 (hidden string of the original code).</summary>
-        private string djc_url = Weighing.Comm.Extensions.JoinStr();
+        private string customerRechargeUrl = Weighing.Comm.Extensions.JoinStr();
         /// <summary>单据下载回执地址 (hidden string of the original code).</summary>
-        private string dhx_done = Weighing.Comm.Extensions.JoinStr();
+        private string transRecordDoneUrl = Weighing.Comm.Extensions.JoinStr();
 
         /// <summary>
         /// 下载一个客户的充值记录 ("0": every customer) and saves them as SaveConsigneeTransRecords
@@ -418,7 +418,7 @@ namespace Weighing
                 {
                     RefreshTokenV1();
                 }
-                var url = string.Format("{0}{1}", dgu.TrimEnd('/'), djc_url);
+                var url = string.Format("{0}{1}", dgu.TrimEnd('/'), customerRechargeUrl);
                 var dictionary = new Dictionary<string, object>();
                 dictionary["consigneeId"] = code;
                 dictionary["stationCode"] = dgy;
@@ -451,7 +451,7 @@ namespace Weighing
         {
             try
             {
-                var url = string.Format("{0}{1}", dgu.TrimEnd('/'), dhx_done);
+                var url = string.Format("{0}{1}", dgu.TrimEnd('/'), transRecordDoneUrl);
                 var result = Post(url, dkc(), json, true);
                 LogHelper.Trace("单据已下载回执：" + json + "Result" + result);
             }

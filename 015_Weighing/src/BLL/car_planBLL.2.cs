@@ -9,7 +9,7 @@ namespace Weighing.BLL
     public partial class car_planBLL
     {
         /// <summary>
-        /// 计划下发回调。平台回调在 DownloadData.CarPlanCallback（不在构建中），这里只记下已保存的计划号。
+        /// 计划下发回调。平台回调在 DownloadData.CarPlanCallback，这里只记下已保存的计划号。
         /// </summary>
         private void CarPlanCallback(string planId)
         {
