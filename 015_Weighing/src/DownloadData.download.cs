@@ -264,21 +264,67 @@ namespace Weighing
         {
         }
 
+        // The obfuscator named the bodies in the order they are declared: the four dk* names
+        // between the dkm pair and dkx are the four no-argument bodies of DownloadData.4 between
+        // UpdatePlanDownloadSign and UpdateWeChatBalance; dni to dnl are the four thread starters
+        // of DownloadData.6 that nothing else calls, in order; dnn and dno the two of
+        // DownloadData.7 after TimerDownloadCustGoods (dnm).
+        private void dko()
+        {
+            NoOperation();
+        }
+
+        private void dkq()
+        {
+            DownloadCarPlan();
+        }
+
+        private void dks()
+        {
+            StartBackgroundWork1();
+        }
+
+        private void dkv()
+        {
+            SyncRechargeRecords();
+        }
+
+        private void dni()
+        {
+            StartGetCustomerGoodsInfo();
+        }
+
+        private void dnj()
+        {
+            ThreadDownLoadCustomerAttribute();
+        }
+
+        private void dnk()
+        {
+            ThreadDownLoadCustomerRecharge();
+        }
+
+        private void dnl()
+        {
+            ThreadDownLoadDeliveryOrder();
+        }
+
+        private void dnn()
+        {
+            GetSeverCheckInfo();
+        }
+
+        private void dno()
+        {
+            GetIsWeigh();
+        }
+
+        // Bodies in no part that nothing shows: they do nothing.
         private void dny() { }
-        private void dno() { }
-        private void dnn() { }
-        private void dnl() { }
-        private void dnk() { }
-        private void dnj() { }
-        private void dni() { }
         private void dof() { }
         private void dke() { }
         private void dkh() { }
         private void dkj() { }
-        private void dko() { }
-        private void dkq() { }
-        private void dks() { }
-        private void dkv() { }
 
         /// <summary>请求参数名 (the key that the sibling requests write as "authorizeKey").</summary>
         private static class syralix
