@@ -690,12 +690,15 @@ namespace Weighing
         AppConfig
     }
 
-    /// <summary>The configuration files (JSON beside the program, named after ConfigFileName).</summary>
+    /// <summary>
+    /// The configuration files (JSON beside the program; their names are hidden strings of the
+    /// original code).
+    /// </summary>
     public static class ConfigData
     {
         private static string PathOf(ConfigFileName name)
         {
-            return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name + ".json");
+            return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Weighing.Comm.Extensions.JoinStr(name));
         }
 
         public static T GetObjData<T>(ConfigFileName name) where T : new()
@@ -726,13 +729,14 @@ namespace Weighing
 
     public static class CSTR
     {
-        public const string loc_long_date_format = "yyyy-MM-dd HH:mm:ss";
+        /// <summary>长日期时间格式 (the program's Utils.DefaultDataTimeFormat).</summary>
+        public const string loc_long_date_format = Utils.DefaultDataTimeFormat;
     }
 
     public static class ToolUtils
     {
-        /// <summary>最早的下载起点 (when no download time is stored).</summary>
-        public static readonly DateTime constDateTime = new DateTime(2000, 1, 1);
+        /// <summary>最早的下载起点 (when no download time is stored): no lower bound.</summary>
+        public static readonly DateTime constDateTime = DateTime.MinValue;
     }
 
     public static class SettingsHelper

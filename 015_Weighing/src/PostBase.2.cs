@@ -72,7 +72,8 @@ namespace Weighing
         }
 
         /// <summary>
-        /// Posts the fields of data and the files (each as a "files" part) as multipart/form-data;
+        /// Posts the fields of data and the files (each as a "files" part, the field name the
+        /// platform takes files under) as multipart/form-data;
         /// token, when given, goes in the Authorization header (DownloadData's alarm upload).
         /// </summary>
         protected static string Post(string url, string token, List<Weighing.Entity.AlarmFileModel> files, Dictionary<string, object> data)
@@ -89,7 +90,7 @@ namespace Weighing
                 }
                 foreach (Weighing.Entity.AlarmFileModel file in files ?? new List<Weighing.Entity.AlarmFileModel>())
                 {
-                    Write(body, "--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + (file.Name ?? "files") + "\"; filename=\"" + file.FileName + "\"\r\nContent-Type: " + (file.ContentType ?? "application/octet-stream") + "\r\n\r\n");
+                    Write(body, "--" + boundary + "\r\nContent-Disposition: form-data; name=\"files\"; filename=\"" + file.FileName + "\"\r\nContent-Type: " + (file.ContentType ?? "application/octet-stream") + "\r\n\r\n");
                     if (file.FileBytes != null)
                     {
                         body.Write(file.FileBytes, 0, file.FileBytes.Length);
