@@ -264,21 +264,67 @@ namespace Weighing
         {
         }
 
+        // The obfuscator named the bodies in the order they are declared: the four dk* names
+        // between the dkm pair and dkx are the four no-argument bodies of DownloadData.4 between
+        // UpdatePlanDownloadSign and UpdateWeChatBalance; dni to dnl are the four thread starters
+        // of DownloadData.6 that nothing else calls, in order; dnn and dno the two of
+        // DownloadData.7 after TimerDownloadCustGoods (dnm).
+        private void dko()
+        {
+            NoOperation();
+        }
+
+        private void dkq()
+        {
+            DownloadCarPlan();
+        }
+
+        private void dks()
+        {
+            StartBackgroundWork1();
+        }
+
+        private void dkv()
+        {
+            SyncRechargeRecords();
+        }
+
+        private void dni()
+        {
+            StartGetCustomerGoodsInfo();
+        }
+
+        private void dnj()
+        {
+            ThreadDownLoadCustomerAttribute();
+        }
+
+        private void dnk()
+        {
+            ThreadDownLoadCustomerRecharge();
+        }
+
+        private void dnl()
+        {
+            ThreadDownLoadDeliveryOrder();
+        }
+
+        private void dnn()
+        {
+            GetSeverCheckInfo();
+        }
+
+        private void dno()
+        {
+            GetIsWeigh();
+        }
+
+        // Bodies in no part that nothing shows: they do nothing.
         private void dny() { }
-        private void dno() { }
-        private void dnn() { }
-        private void dnl() { }
-        private void dnk() { }
-        private void dnj() { }
-        private void dni() { }
         private void dof() { }
         private void dke() { }
         private void dkh() { }
         private void dkj() { }
-        private void dko() { }
-        private void dkq() { }
-        private void dks() { }
-        private void dkv() { }
 
         /// <summary>请求参数名 (the key that the sibling requests write as "authorizeKey").</summary>
         private static class syralix
@@ -402,9 +448,9 @@ namespace Weighing
         }
 
         /// <summary>客户充值记录下载地址 (hidden string of the original code).</summary>
-        private string djc_url = Weighing.Comm.Extensions.JoinStr();
+        private string customerRechargeUrl = Weighing.Comm.Extensions.JoinStr();
         /// <summary>单据下载回执地址 (hidden string of the original code).</summary>
-        private string dhx_done = Weighing.Comm.Extensions.JoinStr();
+        private string transRecordDoneUrl = Weighing.Comm.Extensions.JoinStr();
 
         /// <summary>
         /// 下载一个客户的充值记录 ("0": every customer) and saves them as SaveConsigneeTransRecords
@@ -418,7 +464,7 @@ namespace Weighing
                 {
                     RefreshTokenV1();
                 }
-                var url = string.Format("{0}{1}", dgu.TrimEnd('/'), djc_url);
+                var url = string.Format("{0}{1}", dgu.TrimEnd('/'), customerRechargeUrl);
                 var dictionary = new Dictionary<string, object>();
                 dictionary["consigneeId"] = code;
                 dictionary["stationCode"] = dgy;
@@ -451,7 +497,7 @@ namespace Weighing
         {
             try
             {
-                var url = string.Format("{0}{1}", dgu.TrimEnd('/'), dhx_done);
+                var url = string.Format("{0}{1}", dgu.TrimEnd('/'), transRecordDoneUrl);
                 var result = Post(url, dkc(), json, true);
                 LogHelper.Trace("单据已下载回执：" + json + "Result" + result);
             }
