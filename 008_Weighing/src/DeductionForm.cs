@@ -165,7 +165,7 @@ public sealed partial class DeductionForm : Form
 
         if (lst.Count > 0)
         {
-            dicResult = lst.ToDictionary(t => t.Caption, t => t.FieldName);
+            dicResult = lst.ToDictionary(t => t.Ficyvirensname, t => t.FieldName);
         }
         return dicResult;
     }
@@ -181,7 +181,7 @@ public sealed partial class DeductionForm : Form
         {
             return result.ToArray();
         }
-        DataTable dt = PresetInfoBLL.GetData(strSQL);
+        DataTable dt = new PresetInfoBLL().GetDataTable(strSQL);
         if (dt.Rows.Count > 0)
         {
             for (int i = 0; i < dt.Rows.Count; i++)
@@ -229,7 +229,7 @@ public sealed partial class DeductionForm : Form
         dicNewData[weight_informationEntity.field_OutRetValue2] = 0;
         dicNewData[weight_informationEntity.field_OutRetValue3] = 0;
         dicNewData[weight_informationEntity.field_Out_RetTime] = null;
-        dicNewData[weight_informationEntity.field_ProcessTime] = DateTime.Now.ToString(SafeConvert.DateFormatString);
+        dicNewData[weight_informationEntity.field_ProcessTime] = DateTime.Now.ToString(Utils.DefaultDataTimeFormat);
         if (op.CzUploadPlatform.Contains("Fenlaviag"))
         {
             dicNewData[weight_informationEntity.field_bank_status] = 0;
@@ -356,7 +356,7 @@ public sealed partial class DeductionForm : Form
                         }
                     }
                     //先修改抵扣记录，成功的情况下再修改weight_information
-                    if (T_ConsigneeDeductionRecordBLL.Instance.UpdateAccDeduction(model).Code == ResultCode.Success)
+                    if (T_ConsigneeDeductionRecordBLL.Instance.UpdateDeductionTrans(model).Code == ResultCode.success)
                     {
                         strSQL = strSQL + $" and {weight_informationEntity.field_serial_number} = '" + serialNumber.Replace("'", "''") + "'";
                         rows += T_ConsigneeDeductionRecordBLL.Instance.Execute(strSQL);
@@ -546,7 +546,7 @@ public sealed partial class DeductionForm : Form
                             model.Description = T_ConsigneeDeductionRecordDescription.补单转上传添加抵扣值;
                         }
                     }
-                    if (T_ConsigneeDeductionRecordBLL.Instance.UpdateAccDeduction(model).Code != ResultCode.Success)
+                    if (T_ConsigneeDeductionRecordBLL.Instance.UpdateDeductionTrans(model).Code != ResultCode.success)
                     {
                         continue;
                     }

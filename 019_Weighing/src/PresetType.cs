@@ -57,6 +57,8 @@ namespace Weighing
         NumberPlate,
         GoodsInfo,
         称重摄像头,
-        发货单位
+        发货单位,
+        PurMinDeductionValue,
+        checkupfield
     }
 }
