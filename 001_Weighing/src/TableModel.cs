@@ -14,5 +14,10 @@ namespace Weighing
         /// 备注
         /// </summary>
         public string Remark { get; set; }
+
+        /// <summary>
+        /// 数据表类型 (预定义, …; a column other versions' table list carries)
+        /// </summary>
+        public string TableType { get; set; }
     }
 }

@@ -39,7 +39,7 @@ public sealed class CalibrationForm : Form
 
 	private void CalibrationForm_Load(object sender, EventArgs e)
 	{
-		MultiLanguage.Translate(Name, this, isSelf: true);
+		MultiLanguage.Translate(Name, this, selfIncluded: true);
 		Text = TitleText;
 		// The device channel is only looked up when a title was supplied; otherwise scale stays
 		// null.

@@ -729,12 +729,12 @@ public sealed partial class DeviceLedSettingsForm : System.Windows.Forms.Form
         if (checkBoxEnable.Checked)
         {
             DeviceStatusReporter.GetInstance().AddDevice(entity.F_IP, "大屏");
-            DeviceStatusReporter.GetInstance().PublishDeviceStatus("大屏", Entity.DeviceStatusEnum.在线, "启用");
+            DeviceStatusReporter.GetInstance().PublishDeviceStatus("大屏", Entity.DeviceStatusEnum.Online, "启用");
         }
         else
         {
             DeviceStatusReporter.GetInstance().RemoveDevice(entity.F_IP);
-            DeviceStatusReporter.GetInstance().PublishDeviceStatus("大屏", Entity.DeviceStatusEnum.禁用, "未启用");
+            DeviceStatusReporter.GetInstance().PublishDeviceStatus("大屏", Entity.DeviceStatusEnum.Disabled, "未启用");
         }
         //清除LED缓存
         DeviceLedCache.GetInstance().ClearEntity();

@@ -289,9 +289,9 @@ public sealed partial class DeviceSettingsForm : Form
         if (num > 0)
         {
             if (Enbles.Checked)
-                DeviceStatusReporter.GetInstance().PublishDeviceStatus(text, DeviceStatusEnum.Connect, "已连接");
+                DeviceStatusReporter.GetInstance().PublishDeviceStatus(text, DeviceStatusEnum.Online, "已连接");
             else
-                DeviceStatusReporter.GetInstance().PublishDeviceStatus(text, DeviceStatusEnum.Disconnect, "已断开");
+                DeviceStatusReporter.GetInstance().PublishDeviceStatus(text, DeviceStatusEnum.Offline, "已断开");
             MessageBox.Show(MultiLanguage.Translate("保存成功",string.Empty));
         }
         else
@@ -393,12 +393,12 @@ public sealed partial class DeviceSettingsForm : Form
                 // The status reporter tracks devices by IP for add and remove, but publishes
                 // status by device ID. Both values come from the text boxes at save time.
                 DeviceStatusReporter.GetInstance().AddDevice(succeedIP, succeedID);
-                DeviceStatusReporter.GetInstance().PublishDeviceStatus(succeedID, DeviceStatusEnum.Connect, "已连接");
+                DeviceStatusReporter.GetInstance().PublishDeviceStatus(succeedID, DeviceStatusEnum.Online, "已连接");
             }
             else
             {
                 DeviceStatusReporter.GetInstance().RemoveDevice(succeedIP);
-                DeviceStatusReporter.GetInstance().PublishDeviceStatus(succeedID, DeviceStatusEnum.Disconnect, "已断开");
+                DeviceStatusReporter.GetInstance().PublishDeviceStatus(succeedID, DeviceStatusEnum.Offline, "已断开");
             }
             MessageBox.Show(MultiLanguage.Translate("保存成功",string.Empty));
         }

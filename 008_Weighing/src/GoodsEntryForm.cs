@@ -25,7 +25,7 @@ public sealed class GoodsEntryForm : Form
     public string reservedName = string.Empty;
     private readonly WeighingMainForm mainFormNew = Application.OpenForms["MainFormNew_0"] as WeighingMainForm;
     private PresetInfoBLL bll = new PresetInfoBLL(Weighing.PresetType.厂商);
-    private PresetInfoBLL bll1 = new PresetInfoBLL(Weighing.PresetType.货物信息);
+    private PresetInfoBLL bll1 = new PresetInfoBLL(Weighing.PresetType.GoodsInfo);
     decimal Tax;//存放税率的数字
 
     private System.ComponentModel.IContainer components = null;

@@ -45,7 +45,7 @@ public sealed class OrderQueryForm : Form {
     };
 
     private PresetInfoBLL customerPresetBll = new PresetInfoBLL(PresetType.Customer);
-    private PresetInfoBLL goodsPresetBll = new PresetInfoBLL(PresetType.Goods);
+    private PresetInfoBLL goodsPresetBll = new PresetInfoBLL(PresetType.GoodsInfo);
 
     public OrderQueryForm() {
         InitializeComponent();
@@ -244,7 +244,7 @@ public sealed class OrderQueryForm : Form {
             int rowIndex = orderGrid.CurrentCell.RowIndex;
             string serialNumber = orderGrid.Rows[rowIndex].Cells[0].Value.ToString();
             // An empty order number deletes nothing and shows no message.
-            if (!Extensions.IsEmpty(serialNumber)) {
+            if (!Weighing.Comm.Extensions.IsEmpty(serialNumber)) {
                 if (order_infoBLL.Instance.Delete(t => t.serial_number == serialNumber) > 0) {
                     MessageBox.Show(MultiLanguage.Translate(StringResources.gwx(1031711086), string.Empty));
                     // The grid is reloaded with the current filter values, so the deleted row

@@ -230,6 +230,48 @@ public sealed partial class RecordManagerForm : Form
         // Runs on a worker thread so the form stays responsive while the workbook is written.
         return await Task.Run(() => { return dataTableToXls(dt, filename, true, headers); });
     }
+
+    /// <summary>
+    /// Writes the table to an Excel file, .xlsx as XSSF and any other name as HSSF (as the import
+    /// reads them). With hasHeader the first row holds each column's text from headers (its name
+    /// when headers lacks it). A failure is logged and gives false.
+    /// </summary>
+    private bool dataTableToXls(DataTable dt, string filename, bool hasHeader, Dictionary<string, string> headers)
+    {
+        try
+        {
+            IWorkbook wk = Path.GetExtension(filename).Equals(".xlsx", StringComparison.OrdinalIgnoreCase) ? (IWorkbook)new XSSFWorkbook() : new HSSFWorkbook();
+            ISheet sheet = wk.CreateSheet(string.IsNullOrEmpty(dt.TableName) ? "Sheet1" : dt.TableName);
+            int rowIndex = 0;
+            if (hasHeader)
+            {
+                IRow headerRow = sheet.CreateRow(rowIndex++);
+                for (int c = 0; c < dt.Columns.Count; c++)
+                {
+                    string name = dt.Columns[c].ColumnName;
+                    headerRow.CreateCell(c).SetCellValue(headers != null && headers.TryGetValue(name, out string text) ? text : name);
+                }
+            }
+            foreach (DataRow dr in dt.Rows)
+            {
+                IRow row = sheet.CreateRow(rowIndex++);
+                for (int c = 0; c < dt.Columns.Count; c++)
+                {
+                    row.CreateCell(c).SetCellValue(dr[c]?.ToString());
+                }
+            }
+            using (FileStream fs = File.Create(filename))
+            {
+                wk.Write(fs);
+            }
+            return true;
+        }
+        catch (Exception ex)
+        {
+            LogHelper.Error("导出Excel失败", ex);
+            return false;
+        }
+    }
     #endregion
     #region 导入Excel
     /// <summary>
@@ -829,7 +871,7 @@ public sealed partial class RecordManagerForm : Form
         bool result = false;
         string tableName = bType ? StringResources.gwx(1031696928) : StringResources.gwx(1031696971);
         // An empty plate adds nothing and is not counted.
-        if (Extensions.IsEmpty(strCarNo))
+        if (Weighing.Comm.Extensions.IsEmpty(strCarNo))
         {
             return false;
         }
@@ -959,7 +1001,7 @@ public sealed partial class RecordManagerForm : Form
         this.btnSearch = new Button();
         this.btnUpdate = new Button();
         this.btnAdd = new Button();
-        this.menuStrip1 = new MenuStrip();
+        this.menuStrip1 = new System.Windows.Forms.MenuStrip();
         this.columntabs = new ToolStripMenuItem();
         this.initDataToolStripMenuItem = new ToolStripMenuItem();
         this.sampleDataToolStripMenuItem = new ToolStripMenuItem();

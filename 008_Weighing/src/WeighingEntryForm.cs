@@ -239,7 +239,7 @@ public sealed class WeighingEntryForm : Form
         customerCombo.Items.AddRange(customers.ToArray());
         customerCombo.SelectedIndexChanged += CustomerCombo_SelectedIndexChanged;
         fieldControls[nameof(PresetInfoEntity.Field1)].Enabled = false;
-        List<PresetInfoEntity> goods = new PresetInfoBLL(PresetType.Goods).GetList();
+        List<PresetInfoEntity> goods = new PresetInfoBLL(PresetType.GoodsInfo).GetList();
         ComboBox goodsCombo = fieldControls["sGoodsName"] as ComboBox;
         goodsCombo.DisplayMember = nameof(PresetInfoEntity.Field2);
         goodsCombo.Items.AddRange(goods.ToArray());
@@ -518,7 +518,7 @@ public sealed class WeighingEntryForm : Form
         {
             return;
         }
-        PresetInfoEntity preset = new PresetInfoBLL(PresetType.CarLicense).GetModel(nameof(PresetInfoEntity.Field1), plate);
+        PresetInfoEntity preset = new PresetInfoBLL(PresetType.NumberPlate).GetModel(nameof(PresetInfoEntity.Field1), plate);
         if (preset == null)
         {
             return;
@@ -558,7 +558,7 @@ public sealed class WeighingEntryForm : Form
     {
         cardReader?.Close();
         cardReader = RFIDReaderHelper.LoadCardWriter();
-        cardReader.CardIDRead += CardReader_CardIDRead;
+        cardReader.CardIDReceived += (sender, e) => CardReader_CardIDRead(sender, e.CardID);
         cardReader.Run();
     }
 

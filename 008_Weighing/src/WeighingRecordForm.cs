@@ -48,7 +48,7 @@ public sealed partial class WeighingRecordForm : Form
     /// </summary>
     Weighing.BLL.PresetInfoBLL carrierPreset = new Weighing.BLL.PresetInfoBLL(PresetType.CarrFirmCD);
     Weighing.BLL.PresetInfoBLL shipperPreset = new Weighing.BLL.PresetInfoBLL(PresetType.ShipFirm);
-    Weighing.BLL.PresetInfoBLL supplierPreset = new Weighing.BLL.PresetInfoBLL(PresetType.Supplier);
+    Weighing.BLL.PresetInfoBLL supplierPreset = new Weighing.BLL.PresetInfoBLL(PresetType.供应商);
     Weighing.BLL.PresetInfoBLL customerPreset = new Weighing.BLL.PresetInfoBLL(PresetType.CustName);
     /// <summary>
     /// 收货单位
@@ -457,7 +457,7 @@ public sealed partial class WeighingRecordForm : Form
         {
             if (cmb.Text == MultiLanguage.Translate("皮重"))
             {
-                this.poundType = PoundTypes.Tare;
+                this.poundType = PoundTypes.皮重;
             }
             else if (cmb.Text == MultiLanguage.Translate("毛重"))
             {

@@ -1878,8 +1878,8 @@ public sealed partial class WeighingRecordForm2 : Form
     private void TranslateMenuItems()
     {
         Rb_consignee.Text = PoundTypes.Purchase.ToString().Translate("收货单位");
-        Rb_cust.Text = PoundTypes.Sale.ToString().Translate("供应商/客户");
-        Rb_cartype.Text = PoundTypes.Transfer.ToString().Translate("车类/排号");
+        Rb_cust.Text = PoundTypes.Sales.ToString().Translate("供应商/客户");
+        Rb_cartype.Text = PoundTypes.Turnover.ToString().Translate("车类/排号");
         Rb_poundType4.Text = PoundTypes.Other.ToString().Translate(StringResources.gwx(1031718577));
         editMenuItem.Text = StringResources.gwx(1031718574).Translate("修改");
         printMenuItem.Text = StringResources.gwx(1031718530).Translate(StringResources.gwx(1031718262));

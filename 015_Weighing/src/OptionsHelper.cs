@@ -190,6 +190,13 @@ namespace Weighing
         /// </summary>
         public static SysOptions Options { get => SysOptions.Instance; }
         /// <summary>
+        /// 保存所有配置 (of Options, the station settings)
+        /// </summary>
+        public static int SaveAllOptions()
+        {
+            return Options.SaveAllOptions();
+        }
+        /// <summary>
         /// 保存所有配置
         /// </summary>
         /// <param name="options"></param> 

@@ -11,5 +11,8 @@ namespace Weighing
         Directional = 4,
         DisabledDirectional = 5,
         PossibleDirectional = 6,
+        DirectionOnlyEnabled,
+        DirectionThenInside,
+        InsideThenDirection
     }
 }

@@ -25,6 +25,11 @@ namespace Weighing
         Type3,
         Type4,
         货物重量,
-        皮重
+        皮重,
+        归档,
+        Abnormal,
+        Gross,
+        Through,
+        Weighing
     }
 }

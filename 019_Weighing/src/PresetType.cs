@@ -59,6 +59,27 @@ namespace Weighing
         称重摄像头,
         发货单位,
         PurMinDeductionValue,
-        checkupfield
+        checkupfield,
+        厂商,
+        Customer,
+        外部定义,
+        客户信息操作,
+        熟料出厂,
+        PresetCarLine,
+        PresetProLine,
+        PresetWorkShop,
+        PT_OrderUnit,
+        供货单位,
+        收货单位,
+        物料名称,
+        物料规格,
+        自定义16,
+        自定义17,
+        自定义19,
+        驾驶员,
+        CarrFirmCD,
+        CustName,
+        DWName,
+        ShipFirm
     }
 }

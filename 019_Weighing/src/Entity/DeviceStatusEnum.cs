@@ -18,5 +18,8 @@ namespace Weighing.Entity
         Exception = 2, //异常
         Offline = 3, //失联
         Disabled = 4,//禁用
+        Opened,
+        Closed,
+        WaitForStart
     }
 }
