@@ -140,7 +140,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             case "aEnterLog":
                 {
                     if (FormHelper.ActivateForm<SettingsForm>()) { break; }
-                    using SettingsForm operatorLoading = new SettingsForm(PageMode.Full);
+                    using SettingsForm operatorLoading = new SettingsForm(PageMode.广播);
                     operatorLoading.Text = by.Text;
                     operatorLoading.ShowDialog(this);
                     break;
@@ -148,7 +148,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             case "aStatistics":
                 {
                     if (FormHelper.ActivateForm<SettingsForm>()) { break; }
-                    using SettingsForm operatorLoading = new SettingsForm(PageMode.Default);
+                    using SettingsForm operatorLoading = new SettingsForm(PageMode.广播);
                     operatorLoading.Text = by.Text;
                     operatorLoading.ShowDialog(this);
                     break;

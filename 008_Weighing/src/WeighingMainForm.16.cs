@@ -192,7 +192,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					}
 					else
 					{
-						DataTable data = PresetInfoBLL.GetData(text2);
+						DataTable data = new PresetInfoBLL().GetDataTable(text2);
 						if (data?.Rows.Count > 0)
 						{
 							fieldDefinitionModel.DropDownList = new List<DropDownListModel>();
