@@ -279,6 +279,16 @@ INSERT INTO SystemSettings (Options, bool, int, string) VALUES
     -- 3 below 3/4 of the stable weight, 4 PLC)
     ('GoUpcondition', NULL, NULL, '(2)'),
     ('GoDowncondition', NULL, NULL, '(2)'),
+    -- start of a weighbridge's automatic process at entrance A (_1) and B (_2): an expression
+    -- over the process flags (ProcessControl)
+    ('StartCondition1_1', NULL, NULL, '(car_numberRecognition1)&&(GoUp)'),
+    ('StartCondition1_2', NULL, NULL, '(car_numberRecognition2)&&(GoUp)'),
+    ('StartCondition2_1', NULL, NULL, '(car_numberRecognition1)&&(GoUp)'),
+    ('StartCondition2_2', NULL, NULL, '(car_numberRecognition2)&&(GoUp)'),
+    ('StartCondition3_1', NULL, NULL, '(car_numberRecognition1)&&(GoUp)'),
+    ('StartCondition3_2', NULL, NULL, '(car_numberRecognition2)&&(GoUp)'),
+    ('StartCondition4_1', NULL, NULL, '(car_numberRecognition1)&&(GoUp)'),
+    ('StartCondition4_2', NULL, NULL, '(car_numberRecognition2)&&(GoUp)'),
     ('StableTime', NULL, '3', NULL),
     -- LED screen
     ('LEDScreen', 'False', NULL, NULL),

@@ -38,9 +38,15 @@ namespace Weighing.Tests
             Sql("UPDATE SystemSettings SET string=@path WHERE Options='PicturePath'", "@path", Path.Combine(Folder, "picture") + "/");
             Sql("UPDATE SystemSettings SET string=@path WHERE Options='VideoPath'", "@path", Path.Combine(Folder, "video") + "/");
             Main = new Main { DatabasePath = Path.Combine(Folder, "Data.DB3"), IniFilePsth = Path.Combine(Folder, "Weighing.ini") };
-            if (!start) return;
-            // The window is shown without its Load handler (the login) and started as after a
-            // successful login.
+            if (start) Start();
+        }
+
+        /// <summary>
+        /// Shows the window without its Load handler (the login) and starts it as after a
+        /// successful login.
+        /// </summary>
+        public void Start()
+        {
             Main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), Main, "Main_Load");
             Main.Show();
             Main.Start();

@@ -69,5 +69,54 @@ namespace Weighing.Tests
                 Assert.Equal("", Field(harness, "Cmb_gross_weight").Text);
             }
         }
+        [Fact]
+        public void Start_ShowsTheFirstPageOfRecords()
+        {
+            using (var harness = new MainHarness(false))
+            {
+                for (int i = 1; i <= 11; i++)
+                    harness.Sql("INSERT INTO weight_information (id, serial_number, car_number, data_status) VALUES (@n, @n, '京A00001', 'completed')", "@n", "20261213" + i.ToString("0000"));
+                harness.Start();
+                Assert.Equal(10, harness.Main.Dgv_WeighingMain.Rows.Count);
+                Assert.Equal("202612130011", harness.Main.Dgv_WeighingMain.Rows[0].Cells[0].Value);
+            }
+        }
+
+        [Fact]
+        public void PlateFromTheEntranceCamera_AndATruckGoingOn_StartsTheAutomaticProcess()
+        {
+            using (var harness = new MainHarness())
+            {
+                // A plate read by entrance A's recognition camera of weighbridge 1.
+                harness.Main.car_number1.Enqueue(new[] { "京A12345", harness.Main.RecognitionCameraIP1_1 });
+                Assert.True(harness.Weigh(12340));
+                Assert.True(harness.Until(() => harness.Main.Step1 >= 0), "the process did not start");
+            }
+        }
+
+        [Fact]
+        public void Print_TakesTheTemplateOfTheRecordsWeighingType()
+        {
+            using (var harness = new MainHarness())
+            {
+                // Only the sales template is there: a ticket that took the purchase one is not printed.
+                harness.Sql("UPDATE SystemSettings SET string='missing.frx' WHERE Options='Weighingtype1Print'");
+                harness.Sql("INSERT INTO weight_information (id, serial_number, pound_type, times_of_prints) VALUES ('1', '202612130001', 'Sales', '0')");
+                harness.Main.Print(harness.Main.DatabaseCmd("SELECT * FROM weight_information", harness.Main.DatabasePath, true));
+                Assert.Equal(1L, Convert.ToInt64(harness.Sql("SELECT times_of_prints FROM weight_information")));
+            }
+        }
+
+        [Fact]
+        public void EachWeighbridge_TakesItsOwnOscillation()
+        {
+            using (var harness = new MainHarness(false))
+            {
+                harness.Sql("UPDATE WeighbridgeSetting SET Oscillation='35' WHERE WeighbridgeNum=2");
+                harness.Start();
+                Assert.Equal(20f, harness.Main.Oscillation1);
+                Assert.Equal(35f, harness.Main.Oscillation2);
+            }
+        }
     }
 }

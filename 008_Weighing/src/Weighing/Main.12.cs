@@ -134,6 +134,7 @@ namespace Weighing
         public int[] m_RecordTimes = new int[16], m_RecordTimes_Min = new int[16], m_RecordTimes_Max = new int[16];
         public CHCNetSDK.REALDATACALLBACK RealData;
         public ipcsdk.ICE_IPCSDK_OnPlate onPlate;
+        public CHCNetSDK.MSGCallBack_V31 msgCallback_V31;
         private UpdatePlateInfo updatePlateInfo;
         public ICE_VDC_PICTRUE_INFO_S vdcInfo;
         public ICE_VBR_RESULT_S vbrResult;
@@ -229,7 +230,7 @@ namespace Weighing
                 RecognitionCameraIP3_1 = cameraIP[4] ?? ""; RecognitionCameraIP3_2 = cameraIP[5] ?? "";
                 RecognitionCameraIP4_1 = cameraIP[6] ?? ""; RecognitionCameraIP4_2 = cameraIP[7] ?? "";
             }
-            Dataview("1");
+            Dataview("0");
             Timer1.Interval = 100;
             Timer1.Start();
             LogManager.GetLogger("Trace_Nlog").Trace("软件启动|" + CurrentUser);

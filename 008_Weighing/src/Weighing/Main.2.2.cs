@@ -381,6 +381,13 @@ namespace Weighing
             {
                 //车号识别摄像头布防
                 case "海康威视":
+                    // The SDK is initialised by CHCNetSDK's static constructor; its plate alarms reach
+                    // MsgCallback_V31 once it is registered, which is done with the first Hikvision camera.
+                    if (msgCallback_V31 == null)
+                    {
+                        msgCallback_V31 = new CHCNetSDK.MSGCallBack_V31(MsgCallback_V31);
+                        CHCNetSDK.NET_DVR_SetDVRMessageCallBack_V31(msgCallback_V31, IntPtr.Zero);
+                    }
                     CameraIP = dataRow[0]["IP"].ToString();
                     CameraPort = short.Parse(dataRow[0]["Port"].ToString());
                     User_Name = dataRow[0]["UserName"].ToString();

@@ -149,9 +149,7 @@ namespace Weighing
 
                     Single.TryParse(ds.Tables[0].Rows[1]["Morethan"].ToString(), out Morethan2);
                     Single.TryParse(ds.Tables[0].Rows[1]["Lessthan"].ToString(), out Lessthan2);
-                    // This reads Oscillation from row 0, not row 1, so slot 2 takes slot 1's
-                    // oscillation setting.
-                    Single.TryParse(ds.Tables[0].Rows[0]["Oscillation"].ToString(), out Oscillation2);
+                    Single.TryParse(ds.Tables[0].Rows[1]["Oscillation"].ToString(), out Oscillation2);
                     WeightUnit2 = ds.Tables[0].Rows[1]["unit"].ToString();
                     string[] weighConfiguration1 = new string[3] { "2", Enable1, ds.Tables[0].Rows[1]["WeighbridgeName"].ToString() };
                     LoadWeighbridge(P1, SignalOption1, weighConfiguration1);
@@ -174,8 +172,7 @@ namespace Weighing
 
                     Single.TryParse(ds.Tables[0].Rows[2]["Morethan"].ToString(), out Morethan3);
                     Single.TryParse(ds.Tables[0].Rows[2]["Lessthan"].ToString(), out Lessthan3);
-                    // As in slot 2, the oscillation value is read from row 0.
-                    Single.TryParse(ds.Tables[0].Rows[0]["Oscillation"].ToString(), out Oscillation3);
+                    Single.TryParse(ds.Tables[0].Rows[2]["Oscillation"].ToString(), out Oscillation3);
                     WeightUnit3 = ds.Tables[0].Rows[2]["unit"].ToString();
                     string[] weighConfiguration2 = new string[3] { "3", Enable1, ds.Tables[0].Rows[2]["WeighbridgeName"].ToString() };
                     LoadWeighbridge(P2, SignalOption2, weighConfiguration2);
@@ -198,8 +195,7 @@ namespace Weighing
 
                     Single.TryParse(ds.Tables[0].Rows[3]["Morethan"].ToString(), out Morethan4);
                     Single.TryParse(ds.Tables[0].Rows[3]["Lessthan"].ToString(), out Lessthan4);
-                    // As in slots 2 and 3, the oscillation value is read from row 0.
-                    Single.TryParse(ds.Tables[0].Rows[0]["Oscillation"].ToString(), out Oscillation4);
+                    Single.TryParse(ds.Tables[0].Rows[3]["Oscillation"].ToString(), out Oscillation4);
                     WeightUnit4 = ds.Tables[0].Rows[3]["unit"].ToString();
                     string[] weighConfiguration3 = new string[3] { "4", Enable1, ds.Tables[0].Rows[3]["WeighbridgeName"].ToString() };
                     LoadWeighbridge(P3, SignalOption3, weighConfiguration3);

@@ -703,10 +703,10 @@ namespace Weighing
         public void Print(DataSet printds)//打印
         {
             //根据打印类型查找对应报表模板
-            string[] WeighingAttributes = { Translation("Purchase_Custom", this.LanguageCode), Translation("Sales_Custom", this.LanguageCode) , Translation("Turnover_Custom", this.LanguageCode) , Translation("Other_Custom", this.LanguageCode)};
+            string[] WeighingAttributes = { "Purchase", "Sales", "Turnover", "Other" };
             string printpash = "";
-            // The template is picked by comparing pound_type with the translated type names, so
-            // printds must carry translated values, as Dataview produces. If nothing matches, the
+            // The template is picked by comparing pound_type with the type names as they are
+            // stored, which is how every caller hands the row over. If nothing matches, the
             // type-1 template is used.
             if (printds.Tables[0].Rows[0]["pound_type"].ToString() == WeighingAttributes[0])
             {

@@ -487,6 +487,16 @@ namespace Weighing
                 // "(A&&B)||(C)", so each bracketed group is an AND and the groups are ORed.
                 GoUpcondition= Dataset.Tables[0].Select("Options='GoUpcondition'")[0]["string"].ToString().Replace(",", "&&").Replace(")(", ")||(");
                 GoDowncondition = Dataset.Tables[0].Select("Options='GoDowncondition'")[0]["string"].ToString().Replace(",", "&&").Replace(")(", ")||(");
+                // Each weighbridge's start condition of entrance A (_1) and B (_2), an expression over
+                // the ProcessStatus keys, such as "(car_numberRecognition1)&&(GoUp)".
+                StartCondition1_1 = Dataset.Tables[0].Select("Options='StartCondition1_1'")[0]["string"].ToString();
+                StartCondition1_2 = Dataset.Tables[0].Select("Options='StartCondition1_2'")[0]["string"].ToString();
+                StartCondition2_1 = Dataset.Tables[0].Select("Options='StartCondition2_1'")[0]["string"].ToString();
+                StartCondition2_2 = Dataset.Tables[0].Select("Options='StartCondition2_2'")[0]["string"].ToString();
+                StartCondition3_1 = Dataset.Tables[0].Select("Options='StartCondition3_1'")[0]["string"].ToString();
+                StartCondition3_2 = Dataset.Tables[0].Select("Options='StartCondition3_2'")[0]["string"].ToString();
+                StartCondition4_1 = Dataset.Tables[0].Select("Options='StartCondition4_1'")[0]["string"].ToString();
+                StartCondition4_2 = Dataset.Tables[0].Select("Options='StartCondition4_2'")[0]["string"].ToString();
 
                 LEDScreen = Convert.ToBoolean(Dataset.Tables[0].Select("Options='LEDScreen'")[0]["bool"]);
                 LEDProgramID = Convert.ToInt32(Dataset.Tables[0].Select("Options='LEDProgramID'")[0]["int"]);
