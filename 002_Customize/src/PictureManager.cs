@@ -171,6 +171,16 @@ namespace Customize
 
         }
 
-
+        /// <summary>
+        /// Marks in a picture's file name telling which side of the truck it shows (misatec's
+        /// TorsaFen names its uploads by them). The texts are not shown in the code: they are read
+        /// through the hidden-string table.
+        /// </summary>
+        public static class PictureSpcae
+        {
+            public static readonly string Front = az.sf(0);
+            public static readonly string Back = az.sf(0);
+            public static readonly string Side = az.sf(0);
+        }
     }
 }

@@ -250,6 +250,14 @@ namespace Weighing
         /// </summary>
         bool IsAutoWeighing { get; set; }
         /// <summary>
+        /// Ends the current weighing in automatic weighing.
+        /// </summary>
+        void Finish();
+        /// <summary>
+        /// Ends the current weighing procedure in manual weighing.
+        /// </summary>
+        void FinishProcedure();
+        /// <summary>
         /// Job currently being processed by the weighing flow.
         /// </summary>
         JobModel Job { get; set; }

@@ -15,5 +15,13 @@ namespace Customize.garvabex
             else
                 return "y";
         }
+
+        /// <summary>
+        /// The enum member's number as text, e.g. the first member gives "0".
+        /// </summary>
+        public static string ToString1(this System.Enum e)
+        {
+            return System.Convert.ToInt32(e).ToString();
+        }
     }
 }

@@ -211,7 +211,7 @@ namespace Customize.misatec
                     if(!Options.SaveDebugLog)
                         RemoveFileData(formFile);
                     TraceLog("图片上传，地址：" + url + "，表单：" + JsonExt.SerializeObject(formFile) + " 返回内容：" + ret);
-                    int result = (int)UploadState.Failed;
+                    int result = (int)UploadResponseType.Failed;
                     if (!string.IsNullOrWhiteSpace(ret))
                     {
                         var r = JsonExt.DeserializeObject<Response>(ret);
@@ -221,16 +221,16 @@ namespace Customize.misatec
                         if (r.Msg.Contains("same"))
                             result = 4;
                         else if (r.Code == 1)
-                            result = (int)UploadState.Complete;
+                            result = (int)UploadResponseType.Success;
                         else
                             result = 3;
                     }
-                    else result = (int)UploadState.Failed;
+                    else result = (int)UploadResponseType.Failed;
                         bll.UpdateZCPictureStatus(sn, result, string.Empty);
                 }
                 catch (Exception e)
                 {
-                    bll.UpdateZCPictureStatus(sn, (int)UploadState.Failed, string.Empty);
+                    bll.UpdateZCPictureStatus(sn, (int)UploadResponseType.Failed, string.Empty);
                     ErrorLog("图片上传失败" + e.Message);
                 }
 
@@ -258,7 +258,7 @@ namespace Customize.misatec
                 // debug setting.
                 RemoveFileData(formFile);
                 TraceLog("视频上传，地址：" + url + "，表单：" + JsonExt.SerializeObject(formFile) + " 返回内容：" + ret);
-                int result = (int)UploadState.Failed;
+                int result = (int)UploadResponseType.Failed;
                 // The response is parsed before the emptiness check; an empty reply leaves result
                 // as Failed.
                 var r = JsonExt.DeserializeObject<Response>(ret);
@@ -268,7 +268,7 @@ namespace Customize.misatec
                     if (r.Msg.Contains("same"))
                         result = 4;
                     else if (r.Code == 1)
-                        result = (int)UploadState.Complete;
+                        result = (int)UploadResponseType.Success;
                     else
                         result = 3;
                 }
@@ -276,7 +276,7 @@ namespace Customize.misatec
             }
             catch (Exception e)
             {
-                bll.UpdateZCVideoStatus(sn, (int)UploadState.Failed, string.Empty);
+                bll.UpdateZCVideoStatus(sn, (int)UploadResponseType.Failed, string.Empty);
                 ErrorLog("视频上传失败" + e.Message);
             }
         }
@@ -293,7 +293,7 @@ namespace Customize.misatec
             // later retry.
             if (GetDataUpload(wi))
             {
-                bll.UpdateZCStatus(uploadSn, (int)UploadState.Complete, string.Empty);
+                bll.UpdateZCStatus(uploadSn, (int)UploadResponseType.Success, string.Empty);
                 TraceLog("过磅信息及抓拍，称重信息：" + uploadSn);
 
                 string[] imgs = PictureManager.GetPicturesBySerialNumber(uploadSn);
@@ -303,13 +303,13 @@ namespace Customize.misatec
                     var pictureSn = path;
                     // Only front, back and side pictures are sent, each renamed to the record id
                     // plus a fixed suffix; other pictures are skipped and are not counted.
-                    if (pictureSn.Contains(Customize.Comm.PictureManager.PictureSpcae.Front))
+                    if (pictureSn.Contains(PictureManager.PictureSpcae.Front))
                         pictureSn =  eut + "_jg_front" + ".jpg";
 
-                    else if (pictureSn.Contains(Customize.Comm.PictureManager.PictureSpcae.Back))
+                    else if (pictureSn.Contains(PictureManager.PictureSpcae.Back))
                         pictureSn =  eut + "_jg_back" + ".jpg";
 
-                    else if (pictureSn.Contains(Customize.Comm.PictureManager.PictureSpcae.Side))
+                    else if (pictureSn.Contains(PictureManager.PictureSpcae.Side))
                         pictureSn =  eut + "_jg_side" + ".jpg";
 
                     else
@@ -344,7 +344,7 @@ namespace Customize.misatec
             }
             else
             {
-                bll.UpdateZCStatus(uploadSn, (int)UploadState.Failed, string.Empty);
+                bll.UpdateZCStatus(uploadSn, (int)UploadResponseType.Failed, string.Empty);
                 TraceLog("内蒙治超过磅基础信息上传失败" + uploadSn + "过磅信息上传失败");
             }
         }
@@ -358,13 +358,13 @@ namespace Customize.misatec
             foreach (var p in PictureManager.GetPicturesBySerialNumber(sn))
             {
                 path = p;
-                if (path.Contains(Customize.Comm.PictureManager.PictureSpcae.Front))
+                if (path.Contains(PictureManager.PictureSpcae.Front))
                     path =  wd.id + "_jg_front" + ".jpg";
 
-                else if (path.Contains(Customize.Comm.PictureManager.PictureSpcae.Back))
+                else if (path.Contains(PictureManager.PictureSpcae.Back))
                     path =  wd.id + "_jg_back" + ".jpg";
 
-                else if (path.Contains(Customize.Comm.PictureManager.PictureSpcae.Side))
+                else if (path.Contains(PictureManager.PictureSpcae.Side))
                     path =  wd.id + "_jg_side" + ".jpg";
 
                 else

@@ -188,12 +188,12 @@ namespace Customize.renmerix
                 if (rm?.success == true)
                 {
                     TraceLog($"{sn}【上传成功】");
-                    this.SetZcUploadState(sn, UploadStatus.UploadSuccessful);
+                    this.SetZcUploadState(sn, ThirdUploadState.Success);
 
                     // Photos go out only after the weighing data is accepted, and only while the
                     // picture state is still UploadNot, so a re-sent record does not upload its
                     // photos twice.
-                    if (wi.uploadZcState2.GetValueOrDefault().ToInt32() == UploadStatus2.UploadNot.ToInt32())
+                    if (wi.uploadZcState2.GetValueOrDefault().ToInt32() == ThirdUploadState.None.ToInt32())
                     {
                         UploadPicutre(wi);
                     }
@@ -201,14 +201,14 @@ namespace Customize.renmerix
                 else
                 {
                     TraceLog($"{sn}【上传失败】失败原因：" + rm?.msg);
-                    this.SetZcUploadState(sn, UploadStatus.UploadError);
+                    this.SetZcUploadState(sn, ThirdUploadState.Rejected);
                 }
             }
             else
             {
                 // An empty reply is stored as a separate state from a rejection, so the two can be
                 // told apart when states are reset or retried.
-                this.SetZcUploadState(sn, UploadStatus.UploadFreshmanError);
+                this.SetZcUploadState(sn, ThirdUploadState.NoAnswer);
                 TraceLog($"{sn}【上传失败】" + "失败原因：对接方无响应");
             }
         }
@@ -485,7 +485,7 @@ namespace Customize.renmerix
         private int SetPictureUploadState(string no, int state)
         {
             // Writes the picture state column directly; callers pass values converted from
-            // UploadStatus.
+            // ThirdUploadState.
             return this._wiBll.UpdateField(no, "uploadZcState2", state.ToInt32());
         }
 
@@ -508,7 +508,7 @@ namespace Customize.renmerix
 
             // Only records still marked UploadNot are sent, which keeps repeat timer passes from
             // uploading again.
-            if (wi.uploadZcState2.ToInt32() == UploadStatus2.UploadNot.ToInt32())
+            if (wi.uploadZcState2.ToInt32() == ThirdUploadState.None.ToInt32())
             {
                 var pl = GetPictureData(wi).Photos;
                 if (pl?.Count() > 0)
@@ -520,17 +520,17 @@ namespace Customize.renmerix
                         if (rm?.success == true)
                         {
                             TraceLog($"{sn} 【图片上传完成】");
-                            SetPictureUploadState(sn, UploadStatus.UploadSuccessful.ToInt32());
+                            SetPictureUploadState(sn, ThirdUploadState.Success.ToInt32());
                         }
                         else
                         {
                             TraceLog($"{sn}【图片上传】失败原因：" + rm?.msg);
-                            this.SetZcUploadState(sn, UploadStatus.UploadError);
+                            this.SetZcUploadState(sn, ThirdUploadState.Rejected);
                         }
                     }
                     else
                     {
-                        SetPictureUploadState(sn, UploadStatus.UploadFreshmanError.ToInt32());
+                        SetPictureUploadState(sn, ThirdUploadState.NoAnswer.ToInt32());
                         TraceLog($"{sn}【图片上传失败】" + "失败原因：对接方无响应");
                     }
                 }
@@ -538,7 +538,7 @@ namespace Customize.renmerix
                 {
                     // Marks the record as having no photos, so it is not picked up again as
                     // UploadNot.
-                    SetPictureUploadState(sn, UploadStatus.NotPicture.ToInt32());
+                    SetPictureUploadState(sn, ThirdUploadState.NoPictureOnServer.ToInt32());
                     TraceLog($"{sn}【解析无图片数据】" + "失败原因：未找到二次称重图片");
                 }
             }

@@ -195,8 +195,8 @@ namespace Customize.synenia
 				{
 					string url = ApiDomain.Trim('/') + ApiCreateToken;
 					var paraDic = new Dictionary<string, object>() { { "appKey", AppKey }, { "appSecret", AppSecret } };
-					string request = paraDic.SerializeObject(encoding: IsoEncoding.UTF8);
-					string result = HttpHelper.PostText(url, request, encoding: ReqEncoding.UTF8);
+					string request = paraDic.SerializeObject();
+					string result = HttpHelper.PostText(url, request, encoding: System.Text.Encoding.UTF8);
 					TraceLog("GetTokenResult：" + (string.IsNullOrWhiteSpace(result) ? "空" : "已返回"));
 					if (!string.IsNullOrWhiteSpace(result))
 					{
@@ -240,7 +240,7 @@ namespace Customize.synenia
 					if (model != null)
 					{
 						serial = model.serialNumber;
-						string request = model.SerializeObject(encoding: IsoEncoding.UTF8);
+						string request = model.SerializeObject();
 						string response = PostRequest(url, request);
 						TraceLog("创建过磅记录请求数据:" + request + ",返回值：" + response);
 						var rsp = response != null ? response.DeserializeObject<RkResponse>() : null;
@@ -288,7 +288,7 @@ namespace Customize.synenia
 				{
 					string url = ApiDomain.Trim('/') + ApiUpdateWeighInfo;
 
-					string request = model.SerializeObject(encoding: IsoEncoding.UTF8);
+					string request = model.SerializeObject();
 					string response = PostRequest(url, request);
 					TraceLog("更新过磅记录请求数据:" + request + ",返回值：" + response);
 					var rsp = response != null ? response.DeserializeObject<RkResponse>() : null;
@@ -339,7 +339,7 @@ namespace Customize.synenia
 						{ "operator", CurrentOperator},
 						{ "updateTime", model?.update_time},
 					};
-					string request = paraDic.SerializeObject(encoding: IsoEncoding.UTF8);
+					string request = paraDic.SerializeObject();
 					string response = PostRequest(url, request);
 					TraceLog("取消过磅记录请求数据:" + request + ",返回值：" + response);
 					if (!string.IsNullOrWhiteSpace(response))
@@ -390,7 +390,7 @@ namespace Customize.synenia
 						{ "operator", CurrentOperator},
 						{ "updateTime", model?.update_time},
 					};
-					string request = paraDic.SerializeObject(encoding: IsoEncoding.UTF8);
+					string request = paraDic.SerializeObject();
 					string response = PostRequest(url, request);
 					TraceLog("删除过磅记录请求数据:" + request + ",返回值：" + response);
 					if (!string.IsNullOrWhiteSpace(response))
@@ -443,7 +443,7 @@ namespace Customize.synenia
 						model = _weighInfoBLL.GetModelByNo(serial);
 					}
 					var dataStatus = model.data_status;
-					var count = model.memo20.ToInt();
+					var count = model.memo20.ToInt32();
 
 					if (count >= picPaths.Count())
 					{
@@ -453,7 +453,7 @@ namespace Customize.synenia
 					{
 						if (count > 0)//去掉已经上传成功的
 						{
-							picPaths = picPaths.Where(p => !_pictureSet.GetValue(p).ToInt().ToBoolean());
+							picPaths = picPaths.Where(p => !_pictureSet.GetValue(p).ToInt32().ToBoolean()).ToArray();
 							TraceLog($"去掉已上传成功的图片：共取消上传{picPaths?.Count()}张，剩余{picPaths?.Count()}张待上传");
 						}
 						int num = picPaths.Count();
@@ -462,8 +462,8 @@ namespace Customize.synenia
 							var files = picPaths.Select(f => Path.GetFileName(f));
 							var param = new Dictionary<string, object>() { { "serialNumber", serial }, { "fileNames", files }, };
 							var param2 = new Dictionary<string, object>() { { "serialNumber", serial }, { "fileNames", $"共{files?.Count()}个文件" }, };
-							string request = param.SerializeObject(encoding: IsoEncoding.UTF8);
-							string request2 = param2.SerializeObject(encoding: IsoEncoding.UTF8);
+							string request = param.SerializeObject();
+							string request2 = param2.SerializeObject();
 							string response = PostRequest(url, request);
 							TraceLog("上传图片" + request2 + ",返回值：" + response);
 							var rsp = response?.DeserializeObject<RkResponse>();
@@ -519,7 +519,7 @@ namespace Customize.synenia
 				if (AuthorizeToken())
 				{
 					var headParam = new Dictionary<string, string> { { Parameter.Token, _myToken.Code } };
-					result = HttpHelper.PostText(url, data, encoding: ReqEncoding.UTF8, headParam: headParam);
+					result = HttpHelper.PostText(url, data, encoding: System.Text.Encoding.UTF8, headers: headParam);
 					var code = result.DeserializeObject<RkResponse>()?.code;
 					CheckAuth(code);
 				}
@@ -601,7 +601,7 @@ namespace Customize.synenia
 				}
 				catch (Exception ex)
 				{
-					ErrorLog("转换过磅记录出错：" + model?.SerializeObject(encoding: IsoEncoding.UTF8) + ",Exception:" + ex.Message);
+					ErrorLog("转换过磅记录出错：" + model?.SerializeObject() + ",Exception:" + ex.Message);
 				}
 			}
 			return result;

@@ -386,6 +386,16 @@ namespace Customize.zenvovel
             set => Field3 = value;
         }
 
+        /// <summary>
+        /// 车辆编号 (Field15, which UpdateVehicleId writes)
+        /// </summary>
+        [NotMap]
+        public string VinNumber
+        {
+            get => Field15;
+            set => Field15 = value;
+        }
+
         [NotMap]
         public string UpdateBy
         {
@@ -438,6 +448,14 @@ namespace Customize.zenvovel
             var r = this.GetList(p => p.Field1 == carNumber)?.FirstOrDefault(this.IsPresetTare);
 
             return r;
+        }
+
+        /// <summary>
+        /// A preset tare is one whose value is still set (ClearTareFile blanks it).
+        /// </summary>
+        public bool IsPresetTare(TareFile tare)
+        {
+            return tare != null && tare.Tare > 0;
         }
 
         /// <summary>

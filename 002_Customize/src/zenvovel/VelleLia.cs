@@ -191,7 +191,7 @@ namespace Customize.zenvovel
 
                     // Fields from the last completed ticket are set first and the platform vehicle
                     // fields after, so the platform values win where both fill the same field.
-                    var last = wbll.GetLastCompletedByCar(plate);
+                    var last = wbll.GetLastCompletedWeighByPlate(plate);
                     if (last != null)
                     {
                         var dic2 = last.ToFirstWeighFieldDic();
@@ -257,7 +257,7 @@ namespace Customize.zenvovel
             }
             catch (Exception ex)
             {
-                base.Error(ex.Message);
+                base.ErrorLog(ex.Message);
             }
             return r;
         }
@@ -314,7 +314,7 @@ namespace Customize.zenvovel
             }
             catch (Exception ex)
             {
-                base.Error(ex.Message);
+                base.ErrorLog(ex.Message);
             }
         }
         #endregion
@@ -345,7 +345,7 @@ namespace Customize.zenvovel
             }
             catch (Exception ex)
             {
-                Error("上传忙数据异常：" + ex.Message);
+                ErrorLog("上传忙数据异常：" + ex.Message);
             }
 
         }
@@ -374,7 +374,7 @@ namespace Customize.zenvovel
                         {
                             z = this.PostRequest(url, data);
                         }
-                        this.Trace($"上传产量请求:{data}\r\n响应:{z}");
+                        this.TraceLog($"上传产量请求:{data}\r\n响应:{z}");
                         if (string.IsNullOrWhiteSpace(z))
                         {
                             rsp.msg = "提交失败，请检查企业ERP配置地址是否正确,联系本公司技术人员";
@@ -396,7 +396,7 @@ namespace Customize.zenvovel
                     else
                     {
                         rsp.msg = "上传产量开关被关闭";
-                        this.Trace(rsp?.SerializeObject(false));
+                        this.TraceLog(rsp?.SerializeObject(false));
                     }
 
                 }
@@ -408,7 +408,7 @@ namespace Customize.zenvovel
             catch (Exception ex)
             {
                 rsp.msg = "提交失败:" + ex.Message;
-                this.Error("提交失败:" + ex.Message + ",URL:" + url);
+                this.ErrorLog("提交失败:" + ex.Message + ",URL:" + url);
             }
             return rsp;
         }
@@ -439,7 +439,7 @@ namespace Customize.zenvovel
                         {
                             z = this.PostRequest(url, data);
                         }
-                        this.Trace($"获取送料计划请求:{data}\r\n响应:{z}");
+                        this.TraceLog($"获取送料计划请求:{data}\r\n响应:{z}");
                         if (!string.IsNullOrWhiteSpace(z))
                         {
                             var end = DateTime.Now.AddSeconds(15);
@@ -453,7 +453,7 @@ namespace Customize.zenvovel
             }
             catch (Exception ex)
             {
-                this.Error("获取送料计划接口异常:" + ex.Message + ",URL:" + url);
+                this.ErrorLog("获取送料计划接口异常:" + ex.Message + ",URL:" + url);
             }
             return info;
         }
@@ -483,7 +483,7 @@ namespace Customize.zenvovel
                         {
                             z = this.PostRequest(url, data);
                         }
-                        this.Trace($"获取毛重产量信息请求:{data}\r\n响应:{z}");
+                        this.TraceLog($"获取毛重产量信息请求:{data}\r\n响应:{z}");
                         if (!string.IsNullOrWhiteSpace(z))
                         {
                             var end = DateTime.Now.AddSeconds(15);
@@ -497,7 +497,7 @@ namespace Customize.zenvovel
             }
             catch (Exception ex)
             {
-                this.Error("获取毛重产量信息接口异常:" + ex.Message + ",URL:" + url);
+                this.ErrorLog("获取毛重产量信息接口异常:" + ex.Message + ",URL:" + url);
             }
             return info;
         }
@@ -523,7 +523,7 @@ namespace Customize.zenvovel
                         {
                             response = this.PostRequest(url, data);
                         }
-                        Trace($"上传磅单请求:{data}\r\n响应:{response}");
+                        TraceLog($"上传磅单请求:{data}\r\n响应:{response}");
                         var r = response.DeserializeObject<ErpResponse>(false);
 
                         if (r != null)
@@ -538,7 +538,7 @@ namespace Customize.zenvovel
                     else
                     {
                         rsp.msg = "上传磅单开关被关闭";
-                        this.Trace(rsp?.SerializeObject(false));
+                        this.TraceLog(rsp?.SerializeObject(false));
                     }
 
                 }
@@ -547,7 +547,7 @@ namespace Customize.zenvovel
             catch (Exception ex)
             {
                 rsp.msg = ex.Message;
-                this.Error("上传磅单出错:" + ex.Message + ",URL:" + url);
+                this.ErrorLog("上传磅单出错:" + ex.Message + ",URL:" + url);
             }
 
             return rsp;
@@ -566,7 +566,7 @@ namespace Customize.zenvovel
                     var url = ApiDomain + this._updateTare();
                     var data = new { plate, weight }.SerializeObject(false);
                     var m = PostRequest(url, data);
-                    this.Trace($"修改重量请求:{data}\r\n响应:{m}");
+                    this.TraceLog($"修改重量请求:{data}\r\n响应:{m}");
                     var obj = m.DeserializeObject<ErpResponse>(false);
                     if (obj != null)
                     {
@@ -580,7 +580,7 @@ namespace Customize.zenvovel
             }
             catch (Exception ex)
             {
-                this.Error("修改皮重数据异常：" + ex.Message);
+                this.ErrorLog("修改皮重数据异常：" + ex.Message);
             }
             return rsp;
         }
@@ -601,7 +601,7 @@ namespace Customize.zenvovel
                         {
                             var bang = wi?.ToVehicleBang();
                             var rsp = SaveVehicleBang(bang);
-                            this.Trace(rsp?.SerializeObject(false));
+                            this.TraceLog(rsp?.SerializeObject(false));
 
                             // Codes 0 and 200 both count as success. Any other positive code is
                             // marked failed, and zero or negative codes are marked denied. Marking
@@ -609,22 +609,22 @@ namespace Customize.zenvovel
                             if (rsp.code == 0 || rsp.code == 200)
                             {
                                 r = true;
-                                Trace($"磅单上传接口调用成功,重量{serialNumber}成功");
+                                TraceLog($"磅单上传接口调用成功,重量{serialNumber}成功");
                                 rc = wbll.UpdateZCStatus(serialNumber, (int)JyUploadStatus.UploadSuccess, string.Empty);
-                                Trace($"上传磅单[{serialNumber}]成功，尝试调用数据库接口 UpdateZCStatus ，结果:{rc > 0}");
+                                TraceLog($"上传磅单[{serialNumber}]成功，尝试调用数据库接口 UpdateZCStatus ，结果:{rc > 0}");
                             }
                             else
                             {
-                                Trace($"上传磅单[{serialNumber}]失败:{rsp?.msg}");
+                                TraceLog($"上传磅单[{serialNumber}]失败:{rsp?.msg}");
                                 if (rsp.code > 0)
                                 {
                                     rc = wbll.UpdateZCStatus(serialNumber, (int)JyUploadStatus.UploadFailed, string.Empty);
-                                    Trace($"上传磅单[{serialNumber}]失败，尝试调用数据库接口  UpdateZCStatus ，结果:{rc > 0}");
+                                    TraceLog($"上传磅单[{serialNumber}]失败，尝试调用数据库接口  UpdateZCStatus ，结果:{rc > 0}");
                                 }
                                 else
                                 {
                                     rc = wbll.UpdateZCStatus(serialNumber, (int)JyUploadStatus.UploadDenied, string.Empty);
-                                    Trace($"上传磅单[{serialNumber}]失败，尝试调用数据库接口  UpdateZCStatus ，结果:{rc > 0}");
+                                    TraceLog($"上传磅单[{serialNumber}]失败，尝试调用数据库接口  UpdateZCStatus ，结果:{rc > 0}");
                                 }
                             }
                         }
@@ -633,20 +633,20 @@ namespace Customize.zenvovel
                             // When ticket upload is switched off the ticket is marked forbidden,
                             // so the retry query does not pick it up as pending.
                             rc = wbll.UpdateZCStatus(serialNumber, (int)JyUploadStatus.UploadForbidden, string.Empty);
-                            Trace($"上传磅单开关禁用,尝试调用数据库接口  UpdateZCStatus ，结果:{rc > 0}");
+                            TraceLog($"上传磅单开关禁用,尝试调用数据库接口  UpdateZCStatus ，结果:{rc > 0}");
                         }
 
                     }
                     else
                     {
-                        Trace($"磅单状态{wi.data_status}非 “serial_number={serialNumber},data_status=complete”,结果:{rc > 0}");
+                        TraceLog($"磅单状态{wi.data_status}非 “serial_number={serialNumber},data_status=complete”,结果:{rc > 0}");
                     }
 
                 }
             }
             catch (Exception ex)
             {
-                Error("执行上传磅单异常：" + ex.Message);
+                ErrorLog("执行上传磅单异常：" + ex.Message);
             }
             return r;
         }
@@ -664,7 +664,7 @@ namespace Customize.zenvovel
                     var plate = obj.car_number;
                     if (!string.IsNullOrWhiteSpace(plate))
                     {
-                        var dt = obj.time.FromUnixTimeMilliseconds();
+                        var dt = Weighing.Comm.DateTimeHelper.FromUnixTimeMilliseconds(obj.time);
                         var timeSpan = (DateTime.Now - dt).TotalMinutes;
                         // A QR code is accepted only if its millisecond Unix time is under 50
                         // minutes old. For example, a code generated 49 minutes ago corrects the
@@ -674,7 +674,7 @@ namespace Customize.zenvovel
                             msg = "动态码获取到车牌:" + plate;
                             this.IMain.CorrectPlate(plate);
                             this.IMain.ShowMsg(msg);
-                            Trace(msg);
+                            TraceLog(msg);
                             result = true;
                         }
                         else
@@ -707,7 +707,7 @@ namespace Customize.zenvovel
                 }
                 catch (Exception ex)
                 {
-                    Error("发送改车牌请求异常：" + ex.Message);
+                    ErrorLog("发送改车牌请求异常：" + ex.Message);
                 }
             }
         }
@@ -744,7 +744,7 @@ namespace Customize.zenvovel
             }
             catch (Exception ex)
             {
-                base.Error(ex.Message);
+                base.ErrorLog(ex.Message);
             }
         }
 
@@ -801,7 +801,7 @@ namespace Customize.zenvovel
             catch (Exception ex)
             {
                 msg = ex.Message;
-                Error(ex.Message);
+                ErrorLog(ex.Message);
             }
             IMain.ShowMsg(msg);
         }
@@ -864,7 +864,7 @@ namespace Customize.zenvovel
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
-                Error(ex.Message);
+                ErrorLog(ex.Message);
             }
         }
 
@@ -899,7 +899,7 @@ namespace Customize.zenvovel
             catch (Exception ex)
             {
                 TimeoutMessageBox.Show(ex.Message);
-                Error(ex.Message);
+                ErrorLog(ex.Message);
             }
         }
         private void btn_bang_click(object b, EventArgs e)
@@ -933,7 +933,7 @@ namespace Customize.zenvovel
             catch (Exception ex)
             {
                 TimeoutMessageBox.Show(ex.Message);
-                Error(ex.Message);
+                ErrorLog(ex.Message);
             }
         }
         #region StaticMethod
@@ -1009,7 +1009,7 @@ namespace Customize.zenvovel
             }
             catch (Exception ex)
             {
-                this.Error(ex.Message);
+                this.ErrorLog(ex.Message);
             }
         }
         #endregion

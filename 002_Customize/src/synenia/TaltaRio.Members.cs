@@ -1,0 +1,47 @@
+using System.Collections.Concurrent;
+
+namespace Customize.synenia
+{
+    /// <summary>
+    /// data_status texts that TaltaRio switches on (lower-cased) and selects by: each is its
+    /// member's name in lower case.
+    /// </summary>
+    public static class DataStatus
+    {
+        public const string Updated = "updated";
+        public const string Confirmed = "confirmed";
+        public const string Cancelled = "cancelled";
+        public const string Deleted = "deleted";
+    }
+
+    /// <summary>
+    /// Request parameter names of the platform. The texts are not shown in the code: they are
+    /// read through the hidden-string table.
+    /// </summary>
+    public static class Parameter
+    {
+        /// <summary>
+        /// Header that carries the token.
+        /// </summary>
+        public static readonly string Token = az.sf(0);
+    }
+
+    public partial class TaltaRio
+    {
+        /// <summary>
+        /// Pictures of a record that were already uploaded, by path: 1 once uploaded, 0 (also for a
+        /// path it does not hold) otherwise.
+        /// </summary>
+        readonly PictureSet _pictureSet = new PictureSet();
+
+        class PictureSet
+        {
+            readonly ConcurrentDictionary<string, int> _marks = new ConcurrentDictionary<string, int>();
+
+            public int GetValue(string path)
+            {
+                return _marks.TryGetValue(path, out int v) ? v : 0;
+            }
+        }
+    }
+}
