@@ -17,7 +17,7 @@ namespace Customize.garbeto
     public class WeltaRen : CustomizerBase
     {
         private readonly Weighing.BLL.weight_informationBLL wb = Weighing.BLL.weight_informationBLL.Instance;
-        private readonly Weighing.BLL.PresetInfoBLL presetBllV2 = new Weighing.BLL.PresetInfoBLL(PresetType.物料);
+        private readonly Weighing.BLL.PresetInfoBLL presetBllV2 = new Weighing.BLL.PresetInfoBLL(PresetType.GoodPresetInfo);
 
         private string mqServer = "127.0.0.1";
         private int mqPort = 5672;

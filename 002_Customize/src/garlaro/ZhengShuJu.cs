@@ -172,7 +172,7 @@ namespace Customize.garlaro
                 // The domain has no trailing slash, so the path must begin with '/'.
                 string uploadUrl = ApiDomain + ApiUploadWeight;
 
-                string jsonBody = uploadModel.SerializeObject(useCamelCase: false, timeFormat: "yyyy-MM-dd HH:mm:ss");
+                string jsonBody = uploadModel.SerializeObject(datetimeFormat: "yyyy-MM-dd HH:mm:ss");
                 string actualResult = HttpHelper.PostText(uploadUrl, jsonBody);
 
                 TraceLog($"{uploadUrl}\r\n{jsonBody}\r\n{actualResult}");

@@ -67,14 +67,14 @@ namespace Customize.jaldaro
 
         #region ***列显示设置***
         /// <summary>
-        /// Runs on every new DataSource: only columns whose option has IsList == 1 stay visible,
+        /// Runs on every new DataSource: only columns whose option has IsShowInList set stay visible,
         /// and headers are translated each time.
         /// </summary>
         private void GridView_DataSourceChanged(object sender, EventArgs e)
         {
             try
             {
-                var list = FieldOptionBLL.Instance.GetOptions(GQRCodeBLL.TableName).Where(d => (d.IsList == 1)).OrderBy(d=>d.OrderInList).ToList();
+                var list = FieldOptionBLL.Instance.GetOptions(GQRCodeBLL.TableName).Where(d => d.IsShowInList).OrderBy(d=>d.OrderInList).ToList();
                 for (int i = 0; i < list.Count; i++)
                 {
                     // Options are renumbered 0, 1, 2... in their sorted order, so gaps or negative
@@ -88,7 +88,7 @@ namespace Customize.jaldaro
                     // header lookup and the option match.
                     var dataProp = column.DataPropertyName ?? column.Name;
                     column.HeaderText = GLang.TransWithPrefix(GQRCodeBLL.TableName, dataProp, string.Empty);
-                    var option = list.FirstOrDefault(d => (d.ColName == dataProp));
+                    var option = list.FirstOrDefault(d => (d.FieldName == dataProp));
                     column.Visible = option != null;
                     if (option != null)
                     {
@@ -395,7 +395,7 @@ namespace Customize.jaldaro
             // dtpEnd
             // 
             this.dtpEnd.Anchor = AnchorStyles.Left;
-            this.dtpEnd.CustomFormat = ConstString.LongDatetimeFormat;
+            this.dtpEnd.CustomFormat = Weighing.Comm.DateTimeHelper.FullDateTimeFormatString;
             this.dtpEnd.Format = DateTimePickerFormat.Custom;
             this.dtpEnd.Location = new Point(313, 8);
             this.dtpEnd.Name = "dtpEnd";
@@ -425,7 +425,7 @@ namespace Customize.jaldaro
             // dtpBegin
             // 
             this.dtpBegin.Anchor = AnchorStyles.Left;
-            this.dtpBegin.CustomFormat = ConstString.LongDatetimeFormat;
+            this.dtpBegin.CustomFormat = Weighing.Comm.DateTimeHelper.FullDateTimeFormatString;
             this.dtpBegin.Format = DateTimePickerFormat.Custom;
             this.dtpBegin.Location = new Point(83, 8);
             this.dtpBegin.Name = "dtpBegin";

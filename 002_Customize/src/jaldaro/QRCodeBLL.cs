@@ -19,12 +19,12 @@ namespace Customize.jaldaro
         {
             // Newest record wins when several rows share the four parts: results are ordered by
             // the identity column, descending.
-            string condition = $"select * from {this.TableName} where memo10=@fd1 and memo11=@fd2 and memo12=@fd3 and memo13=@fd4 order by {this.IdentityColumn} desc";
+            string condition = $"select * from {this.TableName} where memo10=@fd1 and memo11=@fd2 and memo12=@fd3 and memo13=@fd4 order by {this.PrimaryKey} desc";
             return this.Get(condition, field1, field2, field3, field4);
         }
         public QRCodeEntity GetQRCode(string codeStr)
         {
-            string condition = $"select * from {this.TableName} where car_number=@car_number order by {this.IdentityColumn} desc";
+            string condition = $"select * from {this.TableName} where car_number=@car_number order by {this.PrimaryKey} desc";
             return this.Get(condition, codeStr);
         }
 
@@ -38,7 +38,7 @@ namespace Customize.jaldaro
             if (!string.IsNullOrWhiteSpace(codeStr))
             {
                 string sql = $"update {this.TableName} set is_used=1,update_person=@update_person,update_time=@update_time,memo22=@memo22 where memo10=@car_number";
-                num = db.Execute(sql, codeStr, user, DateTime.Now.ToString(ConstString.LongDatetimeFormat), sn);
+                num = db.Execute(sql, codeStr, user, DateTime.Now.ToString(Weighing.Comm.DateTimeHelper.FullDateTimeFormatString), sn);
             }
             return num;
         }
@@ -64,7 +64,7 @@ namespace Customize.jaldaro
             int num = 0;
             // One timestamp is shared by every row in the batch, so they all get the same
             // update_time.
-            var now = DateTime.Now.ToString(ConstString.LongDatetimeFormat);
+            var now = DateTime.Now.ToString(Weighing.Comm.DateTimeHelper.FullDateTimeFormatString);
             if (keys != null && keys.Count() > 0)
             {
                 string sql = $"update {this.TableName} set is_used=@is_used,update_person=@update_person,update_time=@update_time where KeyId=@KeyId";

@@ -103,7 +103,7 @@ namespace Customize.jaldaro
             // weigh of a two-step weighing always passes.
             bool isweight = args.IsFirstWeigh == false || args.IsOneTimeWeigh == true;
 
-            var qr = IMain.GetFieldText(ConstField.CarNumber);
+            var qr = IMain.GetFieldText(nameof(weight_informationEntity.car_number));
 
             // Net weight is read from the form field, not from the record, because the record is
             // not saved yet.

@@ -286,5 +286,11 @@ namespace Weighing.Entity
             get { return field30; }
             set { field30 = value; }
         }
+
+        /// <summary>
+        /// The preset's code (garbeto's WeltaRen matches a material's code against variety).
+        /// </summary>
+        //varchar(50);null;
+        public string Code { get; set; }
     }
 }
