@@ -33,7 +33,7 @@ namespace Customize.ElroLix
 
             FieldDefinitionBLL Bll = FieldDefinitionBLL.Instance;
             // 恢复默认设置
-            Bll.ResetDefault(PoundTypes.Main);
+            Bll.ResetDefault(PoundTypes.Default);
             // Only a change in displayed columns triggers a field box refresh and the return
             // value.
             bool blHasChanged = Bll.SetDisplay(dicExtCols.Keys.ToArray()) > 0;

@@ -195,7 +195,7 @@ HAVING
             try
             {
                 var items = GetWeightByBllNum(bn);
-                if (items.IsNullOrEmpty())
+                if (items == null || !items.Any())
                 {
                     return;
                 }
@@ -204,7 +204,7 @@ HAVING
                 // is skipped and left untouched.
                 if (items.Any(x =>
                 {
-                    return x.zc_upload_state == 1 || x.zc_upload_state == 3 || x.zc_upload_error_msg.IsNotNullOrEmpty();
+                    return x.uploadZcState == 1 || x.uploadZcState == 3 || !string.IsNullOrEmpty(x.remarks);
                 }))
                 {
                     TraceLog(bn + "的已存在上传错误或取消的流水，停止上传");
@@ -230,10 +230,10 @@ HAVING
                     project_name = firstSerial?.memo9,
                     Items = items.Select(x => new WeightItem
                     {
-                        serial_number = x.weigh_id,
-                        variety = x.goods_code + "(" + x.goods_name + ")",
+                        serial_number = x.serial_number,
+                        variety = x.variety,
                         net_weight = x.net_weight,
-                        weighing_time = x.weighttime?.ToString(DateTimeExt.GetFormat(DateTimeFormat.Common)),
+                        weighing_time = x.weighing_time?.ToDateTime().ToString(DateTimeHelper.FullDateTimeFormatString),
                         memo1 = x.memo1,
                         memo2 = x.memo2,
                         memo3 = x.memo3,
