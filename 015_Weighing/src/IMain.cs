@@ -116,6 +116,10 @@ namespace Weighing
         /// Returns null when the scale at index has no stable reading.
         /// </summary>
         float? GetStableWeight(int index);
+        /// <summary>
+        /// The current reading of the scale at index, stable or not; null when there is none.
+        /// </summary>
+        float? GetCurrentWeight(int index);
 
         /// <summary>
         /// Lets the save button be clicked only once per weighing, which guards against saving

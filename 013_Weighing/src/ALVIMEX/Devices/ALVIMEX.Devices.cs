@@ -62,6 +62,10 @@ namespace ALVIMEX.Devices
 		// Token: 0x0400011A RID: 282
 		ColorfulAlternation,
 		// The driver's own default colour handling (LSLED).
-		defaultSetting
+		defaultSetting,
+		// Red and green (melmelio's RalroRoBigScale).
+		红绿模式,
+		// Green and yellow (melmelio's RalroRoBigScale).
+		绿黄模式
 	}
 }
