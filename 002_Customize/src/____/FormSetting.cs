@@ -34,7 +34,7 @@ namespace Customize.行达码头
             ixvaDorSetting.ReuploadEnable = chk_Reupload.Checked;
             ixvaDorSetting.Domain = txt_domain.Text.Trim();
             ixvaDorSetting.UploadApi = txt_Api.Text.Trim();
-            TipHelper.Show(ixvaDorSetting.SaveOptions() > 0 ? "保存成功" : "保存失败");
+            MessageBox.Show(ixvaDorSetting.SaveDBOptions() > 0 ? "保存成功" : "保存失败");
             Close();
         }
 

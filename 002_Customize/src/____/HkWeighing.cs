@@ -431,7 +431,7 @@ namespace Customize.香港公磅
                         paySerialNumber = clientOrder,
                         Weight = curWeight,
                         OperateDate = DateTime.Now,
-                        PaymentType = PayWay.None
+                        PaymentType = Weighing.BLL.Payment.PayWay.Default.ToString()
                     };
 
                     // The pending row is inserted before Pay is called. Every attempt is then on

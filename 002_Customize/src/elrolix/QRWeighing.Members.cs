@@ -22,12 +22,13 @@ namespace Customize.ElroLix
     }
 
     /// <summary>
-    /// data_status of a weighing record as QRWeighing reads it (ToEnum, ignoring case).
+    /// data_status of a weighing record as QRWeighing reads it (ToEnum, ignoring case): the
+    /// numbers are this build's stored values (DataState: '0' weighed once, '1' completed).
     /// </summary>
     public enum WeighDataStatus
     {
-        FirstReceived,
-        SecondCompleted
+        FirstReceived = 0,
+        SecondCompleted = 1
     }
 
     /// <summary>

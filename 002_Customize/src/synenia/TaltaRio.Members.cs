@@ -1,17 +1,20 @@
 using System.Collections.Concurrent;
+using Weighing;
 
 namespace Customize.synenia
 {
     /// <summary>
-    /// data_status texts that TaltaRio switches on (lower-cased) and selects by: each is its
-    /// member's name in lower case.
+    /// data_status texts that TaltaRio switches on (lower-cased) and selects by. Confirmed is this
+    /// build's completed record (DataState.weighed '1') and Deleted its removed one ('2', which
+    /// ObsoleteUndone writes); the build has no updated or cancelled state, so those two are
+    /// their names in lower case.
     /// </summary>
     public static class DataStatus
     {
         public const string Updated = "updated";
-        public const string Confirmed = "confirmed";
+        public const string Confirmed = DataState.weighed;
         public const string Cancelled = "cancelled";
-        public const string Deleted = "deleted";
+        public const string Deleted = "2";
     }
 
     /// <summary>
