@@ -31,4 +31,25 @@ public static class CommonExtentions
 
         return result;
     }
+
+    /// <summary>
+    /// True when the string contains any of the given texts; false for a null string.
+    /// </summary>
+    public static bool ContainsAny(this string str, params string[] values)
+    {
+        if (str == null || values == null)
+        {
+            return false;
+        }
+
+        foreach (var v in values)
+        {
+            if (v != null && str.Contains(v))
+            {
+                return true;
+            }
+        }
+
+        return false;
+    }
 }

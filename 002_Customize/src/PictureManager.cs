@@ -172,6 +172,12 @@ namespace Customize
         }
 
         /// <summary>
+        /// Mark in the file name of a picture taken by the middle camera (norrenia's
+        /// GdDomesticContainer sends those). Not shown in the code: a hidden string.
+        /// </summary>
+        public static readonly string FromMid = az.sf(0);
+
+        /// <summary>
         /// Marks in a picture's file name telling which side of the truck it shows (misatec's
         /// TorsaFen names its uploads by them). The texts are not shown in the code: they are read
         /// through the hidden-string table.

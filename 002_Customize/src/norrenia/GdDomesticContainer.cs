@@ -172,7 +172,7 @@ namespace Customize.norrenia
                     else
                     {
                         //称重数据如果净重小于等于0，则不上传
-                        SetZcUploadState(sn, UploadState.Invalid);
+                        SetZcUploadState(sn, ThirdUploadState.DataInvalid);
                     }
                 }
             }
@@ -206,18 +206,18 @@ namespace Customize.norrenia
                         if (obj.code == 200)
                         {
                             TraceLog($"{b}上传成功");
-                            SetZcUploadState(b, UploadState.Completed);
+                            SetZcUploadState(b, ThirdUploadState.Success);
                         }
                         else
                         {
                             TraceLog(b + "上传失败");
-                            SetZcUploadState(b, UploadState.Error);
+                            SetZcUploadState(b, ThirdUploadState.NoAnswer);
                         }
                     }
                     else
                     {
                         TraceLog($"{b}上传异常，等待重传");
-                        SetZcUploadState(b, UploadState.Waiting);
+                        SetZcUploadState(b, ThirdUploadState.None);
                     }
                 }
                 else
@@ -342,7 +342,7 @@ namespace Customize.norrenia
                     };
 
                     var files = PictureManager.GetFileListBySerial(model.serial_number, Options.PicturePath).Where(p =>
-                        p.EndWith(".jpg"));
+                        p.EndsWith(".jpg"));
                     // Only the first matching ground-sensor jpg is sent as QRJD.
                     var groundSensor = files.FirstOrDefault(f => f.ContainsAny(".qrjd1.", "qrjd1"));
                     if (groundSensor != null)
