@@ -38,7 +38,7 @@ namespace Customize.talnolin {
             ctx.ELVIRELCompanyName = this.txtCompanyName.Text;
             ctx.ELVIRELCompanyCode = this.txtCompanyCode.Text;
             ctx.ApiDomain = this.txtDOmain.Text;
-            var rt = ctx.SaveOptions();
+            var rt = ctx.SaveDBOptions();
             // A positive count means at least one option was written; zero shows the not-saved
             // message.
             if ( rt > 0) {

@@ -636,7 +636,7 @@ namespace Customize.velvinex
             TraceLog("计划单是否抽检：" + m.memo15);
             // memo15 goes through translation before it is compared, so a stored value in another
             // language can still match "是". SendMES compares the raw trimmed text instead.
-            var sampling = m.memo15 == null ? null : MultiLanguageExt.Trans(m.memo15);
+            var sampling = m.memo15 == null ? null : MultiLanguage.Instance.Trans(m.memo15);
             if (sampling != "是")
             {
                 TraceLog("不是抽检计划单，不签离回传：" + m.KeyId);
