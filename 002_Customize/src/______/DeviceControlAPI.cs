@@ -73,7 +73,7 @@ namespace Customize.外设控制服务
                     return view;
                 }
 
-                var weight = IMain.GetStableWeight();
+                var weight = IMain.GetStableWeight(0);
                 if(weight > 0)
                 {
                     view.Code = 200;
@@ -253,7 +253,7 @@ namespace Customize.外设控制服务
                     return view;
                 }
                 var arrMsg = request.Msg.Split(new char[] { '\r' }).ToList();
-                IMain.LedDisplayLines(arrMsg);
+                IMain.LedDisplay(arrMsg);
                 view.Code = 200;
                 view.Message = request.Msg + "执行完毕";
                 LogHelper.Trace("外设控制器语音和显示 -" + json);
@@ -369,7 +369,7 @@ namespace Customize.外设控制服务
 
                 LogHelper.Customize($"即将上报 {carnumber} {jsonReq}" + " " + Json.ToJson(header));
 
-                var result = HttpHelper.PostText(url, jsonReq, HttpHelper.JsonMimeType, header);
+                var result = HttpHelper.PostText(url, jsonReq, headers: header);
                 LogHelper.Customize($"已完成 上报 {carnumber} {result}");
                 var tempObj = result.DeserializeObject<PlateResponse>();
                 if (tempObj != null)
@@ -489,7 +489,7 @@ namespace Customize.外设控制服务
                     string[] fileList = FileHelper.GetFiles(filePath, "*" + serial_number + ".jpg", System.IO.SearchOption.TopDirectoryOnly);
                     var fileListLit = new List<string>();
                     fileListLit.AddRange(fileList);
-                    var dic = NetPortBLL.Instance.GetList(w => w.Enble == true && (w.PortName.Contains("相机")||w.PortName.Contains("高拍仪"))).ToDictionary(o=>o.Id.ToString());
+                    var dic = NetPortBLL.Instance.GetList(w => w.Enble == true && (w.PortName.Contains("相机")||w.PortName.Contains("高拍仪"))).ToDictionary(o=>o.id.ToString());
 
                     //把停车场找找
                     if (this.Options.EnableUploadCarPlanPic)
@@ -680,7 +680,7 @@ namespace Customize.外设控制服务
                         outModel.Message = serial_number + "未找到视频";
                         return outModel;
                     }
-                    var dic = NetPortBLL.Instance.GetList(w => w.Enble == true && (w.PortName.Contains("视频"))).ToDictionary(o=>o.Id.ToString());
+                    var dic = NetPortBLL.Instance.GetList(w => w.Enble == true && (w.PortName.Contains("视频"))).ToDictionary(o=>o.id.ToString());
 
                     var flag = fileList.Length > 0;
 
