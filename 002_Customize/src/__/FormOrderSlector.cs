@@ -47,7 +47,7 @@ namespace Customize.德高
         {
             // Runs on Shown, not Load. A null result from the lookup leaves the grid with no data
             // source, so the list stays empty.
-            dviSelector.DataSource = Sys.GetOrdersByCarNumber(CarNumber)?.ToBindingCollection();
+            dviSelector.DataSource = Sys.GetOrders(CarNumber)?.ToBindingCollection();
         }
         /// <summary>
         /// 双击

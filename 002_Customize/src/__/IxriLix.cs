@@ -96,7 +96,7 @@ namespace Customize.德高
                     {
                         msg = $@"{plate}已预约订单-{o.Field3}, 预约类型-{o.Field8}";
                         TraceLog(msg);
-                        SetOrder(this.IMain, o);
+                        SetOrder(this.IMain as IDataForm, o);
                     }
                 }
             }
@@ -119,7 +119,7 @@ namespace Customize.德高
                 if (string.IsNullOrWhiteSpace(o))
                 {
                     var p = GetOrder(plate);
-                    SetOrder(this.IMain, p);
+                    SetOrder(this.IMain as IDataForm, p);
                 }
             }
             catch (Exception ex) { ErrorLog(ex.Message); }
@@ -184,15 +184,15 @@ namespace Customize.德高
                 switch (ft)
                 {
                     case "采购进厂":
-                        form.SetPoundType(PoundTypes.Metering);
+                        form.SetPoundType(PoundTypes.Purchase);
                         break;
                     case "送货出厂":
-                        form.SetPoundType(PoundTypes.Throw);
+                        form.SetPoundType(PoundTypes.Sales);
                         break;
                     default:
                         break;
                 }
-                form.SetFieldText(vs, tipOptions: true);
+                form.SetFieldText(vs);
             }
 
         }
@@ -454,12 +454,12 @@ namespace Customize.德高
                     data.TruckNumber = wi.car_number;
                     // A missing net weight is sent as 0.
                     data.NetWeight = wi.net_weight ?? 0m; //净重
-                    data.WeighedType = Lang.Trans(wi.pound_type, from: Langs.CHN);
+                    data.WeighedType = Lang.Trans(wi.pound_type);
                     data.WeighedType = wi.pound_type;
                     data.WeighedGrossWeightTime = wi.gross_weight_time; //毛重时间
                     data.WeighedTareWeightTime = wi.tare_weight_time; //皮重时间
                     var fi = wi.memo7;
-                    bool completed = sta == WeightCompleted;
+                    bool completed = sta == DataState.weighed;
                     var xs = wi.SplitWeights();
                     // For outbound deliveries the truck arrives empty, so the first weighing is
                     // the tare and the second is the gross. Inbound purchases, and any other type,
@@ -487,7 +487,7 @@ namespace Customize.德高
                         UploadResult(wi);
                     }
 
-                    var body = data.SerializeObject(false, timeFormat: "yyyy-MM-dd HH:mm:ss");
+                    var body = data.SerializeObject(false, "yyyy-MM-dd HH:mm:ss");
                     var header = GetSign(body);
                     var content = HttpHelper.PostText(url, body, contentType: "application/json;charset=utf-8", headers: header, encoding: null);
                     TraceLog("锦恩信息平台质量管理信息收集上传接口-请求:" + url + "\r\n" + body + "\r\n锦恩信息平台质量管理信息收集上传接口-响应:" + content);
@@ -579,7 +579,7 @@ namespace Customize.德高
             string ordid = wi.memo1;
             switch (wi.data_status)
             {
-                case WeightCompleted:
+                case DataState.weighed:
                     if (!string.IsNullOrWhiteSpace(ordid))
                     {
 
