@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Weighing;
 using Weighing.BLL;
 using Weighing.Entity;
+using FrmOrderSelector = Customize.BraneRen.FrmOrderSelector;
 
 namespace Customize.dalrira
 {
@@ -413,13 +414,13 @@ namespace Customize.dalrira
                             var taskId = item.order_serial;
                             if (!string.IsNullOrWhiteSpace(taskId))
                             {
-                                affectCount = _orderBLL.UpdateLineStatusById(taskId);
+                                affectCount = _orderBLL.UpdateLineStatusById(taskId, 1);
                                 TraceLog($"使用任务id<{taskId}>更新任务执行状态为[完成]" + (affectCount > 0 ? "成功" : "失败"));
 
                                 //本次磅单生成的是混批的一次皮重单
                                 if (weighState == "混批" && string.IsNullOrWhiteSpace(completeWeigh2))
                                 {
-                                    affectCount = _orderBLL.UpdateLineStatusByDocNum(docNumber);
+                                    affectCount = _orderBLL.UpdateLineStatusByDocNum(docNumber, 1);
                                     TraceLog($"本次磅单状态是<{weighState}>，使用文档单号<{docNumber}>更新任务执行状态为[完成]" + (affectCount > 0 ? "成功" : "失败"));
                                 }
 
@@ -571,9 +572,9 @@ namespace Customize.dalrira
         {
             if (data != null)
             {
-                // The order's properties are mapped into form fields as a string dictionary, so
-                // form fields must match the order's property names.
-                var dic = PropertyHelper.ConvertToStringDictionary(data);
+                // The order's fields are mapped onto the weighing form's fields (memo10 to memo19
+                // and the others that MesOrderEntity.ToDictionary names).
+                var dic = data.ToDictionary();
                 IMain.SetFieldText(dic);
             }
         }
@@ -649,7 +650,7 @@ namespace Customize.dalrira
                     data.memo11 = docNumber;
 
                     if (docItem != null)
-                        PropertyHelper.ConvertProperty(docItem, data);
+                        docItem.CopyTo(data);
 
                     data.serial_number = _weight.GenSerialNumber();
                     _weight.Dapper.Insert(data);
