@@ -320,6 +320,12 @@ namespace DeviceKit.Controls
             return sqlOperator == "like" ? key + " like '%" + text + "%'" : key + " " + sqlOperator + " '" + text + "'";
         }
 
+        /// <summary>The SQL condition (the same text as ToString).</summary>
+        public string GetFilterStr()
+        {
+            return ToString();
+        }
+
         private string SelectedField
         {
             get { return fieldBox.SelectedIndex >= 0 && fieldBox.SelectedIndex < fieldItems.Count ? fieldItems.Keys.ElementAt(fieldBox.SelectedIndex) : null; }

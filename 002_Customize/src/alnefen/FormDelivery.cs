@@ -114,7 +114,7 @@ namespace Customize.alnefen
             }
             catch (Exception ex)
             {
-                TipHelper.Error(ex.Message);
+                TipHelper.ShowError(ex.Message);
             }
         }
 
@@ -207,7 +207,7 @@ namespace Customize.alnefen
             }
             catch (Exception ex)
             {
-                TipHelper.Error(ex.Message);
+                TipHelper.ShowError(ex.Message);
             }
         }
 
@@ -248,7 +248,7 @@ namespace Customize.alnefen
                     }
                     if (used)
                     {
-                        TipHelper.Error("该订单已出库，不能选择");
+                        TipHelper.ShowError("该订单已出库，不能选择");
                     }
                     else
                     {
@@ -261,12 +261,12 @@ namespace Customize.alnefen
                 }
                 else
                 {
-                    TipHelper.Error("请选择一条订单");
+                    TipHelper.ShowError("请选择一条订单");
                 }
             }
             catch (Exception ex)
             {
-                TipHelper.Error(ex.Message);
+                TipHelper.ShowError(ex.Message);
             }
         }
 
@@ -302,7 +302,7 @@ namespace Customize.alnefen
                     {-1,"全部" },
                     {0,"未出库"},
                     {1,"已出库"}
-                });
+                }, true);
                 // Unshipped is the default status until ReadFormat applies a saved index.
                 cbo_type.SelectedValue = 0;
                 InitFilter();
@@ -338,7 +338,7 @@ namespace Customize.alnefen
             }
             catch (Exception ex)
             {
-                TipHelper.Error(ex.Message);
+                TipHelper.ShowError(ex.Message);
             }
         }
 
@@ -411,7 +411,7 @@ namespace Customize.alnefen
             }
             catch (Exception ex)
             {
-                TipHelper.Error(ex.Message);
+                TipHelper.ShowError(ex.Message);
             }
         }
 
@@ -437,22 +437,22 @@ namespace Customize.alnefen
                     // so the colours and status match the database.
                     if (Biz.SetUsedStatus(carNum, isTared) > 0)
                     {
-                        TipHelper.Show($"{carNum} 状态已更新");
+                        TipHelper.ShowOk($"{carNum} 状态已更新");
                         QueryData();
                     }
                     else
                     {
-                        TipHelper.Error($"{carNum} 更新失败");
+                        TipHelper.ShowError($"{carNum} 更新失败");
                     }
                 }
                 else
                 {
-                    TipHelper.Error("未选择订单记录");
+                    TipHelper.ShowError("未选择订单记录");
                 }
             }
             catch (Exception ex)
             {
-                TipHelper.Error("更新失败：" + ex.Message);
+                TipHelper.ShowError("更新失败：" + ex.Message);
             }
         }
 
@@ -521,7 +521,7 @@ namespace Customize.alnefen
                         int n = Biz.DeleteDelivery(items);
                         if (n > 0)
                         {
-                            TipHelper.Show($"已删除{n}条记录");
+                            TipHelper.ShowOk($"已删除{n}条记录");
                             // The day log records every deleted id, not just the 10 shown in the
                             // confirmation.
                             ids = string.Join(",", items.Select(e => e.id));
@@ -530,14 +530,14 @@ namespace Customize.alnefen
                         }
                         else
                         {
-                            TipHelper.Error("删除失败");
+                            TipHelper.ShowError("删除失败");
                         }
                     }
                 }
             }
             catch (Exception ex)
             {
-                TipHelper.Error(ex.Message);
+                TipHelper.ShowError(ex.Message);
             }
         }
 
