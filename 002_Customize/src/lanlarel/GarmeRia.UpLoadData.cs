@@ -38,8 +38,8 @@ namespace Customize.lanlarel
             };
             var formdic = new Dictionary<string, object>
             {
-                {"authorizeId", GDYIZC_AuthorizeId},
-                {"sendParam", encryptBase64(JsonConvert.SerializeObject(data))}
+                {"authorizeId", JsonConvert.SerializeObject(GDYIZC_AuthorizeId)},
+                {"sendParam", JsonConvert.SerializeObject(encryptBase64(JsonConvert.SerializeObject(data)))}
             };
             string strMsg = Post(ZCURL + WeighingUrl, string.Empty, formdic, true, false);
             LogHelper.Customize("称重数据上报结果:" + strMsg + ",流水号：" + serialNumber);

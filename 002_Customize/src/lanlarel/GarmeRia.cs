@@ -608,7 +608,8 @@ namespace Customize.lanlarel
                 var ZCSendHeartbeatUrl = ZCURL + SendHeartbeatUrl;//地磅心跳           
 
                 // The parameter object is serialised with JsonConvert, then Base64-encoded and
-                // sent as sendParam together with authorizeId.
+                // sent as sendParam together with authorizeId, each as a JSON string (Post writes
+                // the values as they are).
                 string sendHeartParam =
                       JsonConvert.SerializeObject(new Dictionary<string, object>
                       {
@@ -617,8 +618,8 @@ namespace Customize.lanlarel
                       });
                 var formdic = new Dictionary<string, object>
                 {
-                    {"authorizeId", GDYIZC_AuthorizeId},
-                    {"sendParam", encryptBase64(sendHeartParam)}
+                    {"authorizeId", JsonConvert.SerializeObject(GDYIZC_AuthorizeId)},
+                    {"sendParam", JsonConvert.SerializeObject(encryptBase64(sendHeartParam))}
                 };
 
                 string strMsg = Post(ZCSendHeartbeatUrl, string.Empty, formdic, true, false);
