@@ -205,6 +205,45 @@ namespace Weighing
             SendCityIoTHeartbeat();
         }
 
+        /// <summary>
+        /// 车辆称重数据登记：记录（各列的 JSON）组成一帧发送；有返回即登记成功，标记记录已登记
+        /// （isinterface=1），否则按车牌累计失败次数。
+        /// </summary>
+        private bool UploadCarWeighingData(DataRow dr)
+        {
+            string vehicleNo = dr["vehicleid"].ToString();
+            string json = Json.ToJson(dr.Table.Columns.Cast<DataColumn>().ToDictionary(c => c.ColumnName, c => dr[c]));
+            if (UploadData(BuildFrame(json)) == null)
+            {
+                _IsCountNo(vehicleNo);
+                return false;
+            }
+            weight_informationBLL.Instance.Execute("update weight_information set isinterface=1 where id=@0", dr["id"]);
+            return true;
+        }
+
+        /// <summary>
+        /// 心跳：站点ID、站点所属地组成一帧发送
+        /// </summary>
+        private void SendCityIoTHeartbeat()
+        {
+            UploadData(BuildFrame(Json.ToJson(new { stationid = _stationid, stationsite = _stationsite })));
+        }
+
+        /// <summary>
+        /// 组帧：内容以 AES 加密为 HEX 密文，校验为密文的 CRC16；包头、通道、包尾与密钥为隐藏字符串
+        /// </summary>
+        private CityIoTDataModel BuildFrame(string content)
+        {
+            string cipher = CityIoTHelper.AesEncryptor_Hex(content, FrameKey);
+            return new CityIoTDataModel { Head = FrameHead, Channel = FrameChannel, CipherData = cipher, Crc16 = CityIoTHelper.Crc16Hex(cipher), Tail = FrameTail };
+        }
+
+        private static readonly string FrameHead = Extensions.JoinStr();
+        private static readonly string FrameChannel = Extensions.JoinStr();
+        private static readonly string FrameTail = Extensions.JoinStr();
+        private static readonly string FrameKey = Extensions.JoinStr();
+
         private string GetReplenish(string vehicleNo, string x)
         {
             string maxguid = "0";

@@ -3,6 +3,7 @@ using Newtonsoft.Json.Converters;
 using NLog;
 using System;
 using System.Data;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -162,6 +163,58 @@ namespace Weighing.Pribera
         }
 
         /// <summary>
+        /// 过车数据
+        /// </summary>
+        private bool UpLoadPassVehicleData(DataRow dr)
+        {
+            return SendRecord(dr);
+        }
+
+        /// <summary>
+        /// 超限数据
+        /// </summary>
+        private bool UpLoadOverLimitVehicleData(DataRow dr)
+        {
+            return SendRecord(dr);
+        }
+
+        /// <summary>
+        /// 心跳：设备code组成一帧发送
+        /// </summary>
+        private void SendHikIoTHeartbeat()
+        {
+            SendPlatformInfo(BuildFrame(Json.ToJson(new { devCode = _hikIoTDevCode })));
+        }
+
+        /// <summary>
+        /// 记录（各列的 JSON）组成一帧发送；有返回即成功，标记 isUpload 为 1，否则累计重试次数。
+        /// </summary>
+        private bool SendRecord(DataRow dr)
+        {
+            string weightInfoId = dr["id"].ToString();
+            string json = Json.ToJson(dr.Table.Columns.Cast<DataColumn>().ToDictionary(c => c.ColumnName, c => dr[c]));
+            if (SendPlatformInfo(BuildFrame(json)) == null)
+            {
+                CheckRetryExceeded(weightInfoId);
+                return false;
+            }
+            weight_informationBLL.Instance.Execute("update weight_information set isUpload = '1',updateTime = @0 where id = @1", DateTime.Now.ToString(DateTimeHelper.FullDateTimeFormatString), weightInfoId);
+            return true;
+        }
+
+        /// <summary>
+        /// 组帧：内容以平台秘钥 AES 加密为 HEX 密文，通道为平台 Chan，校验为密文的 CRC16；包头、包尾为隐藏字符串
+        /// </summary>
+        private HikIoTDataModel BuildFrame(string content)
+        {
+            string cipher = CityIoTHelper.AesEncryptor_Hex(content, _hikIoTSecret);
+            return new HikIoTDataModel { Head = FrameHead, Channel = _hikIoTChan, CipherData = cipher, Crc16 = CityIoTHelper.Crc16Hex(cipher), Tail = FrameTail };
+        }
+
+        private static readonly string FrameHead = Weighing.Comm.Extensions.JoinStr();
+        private static readonly string FrameTail = Weighing.Comm.Extensions.JoinStr();
+
+        /// <summary>
         /// 获取检测点的红外设备信息
         /// </summary>
         /// <param name="siteCode">检测点编码</param>
@@ -208,7 +261,7 @@ namespace Weighing.Pribera
                 // restarts at zero, so only that one record is given up on.
                 if (tryCnt > 3)
                 {
-                    var sqlupdate = "update weight_information set isUpload = '" + 2 + "',updateTime ='" + DateTime.Now.ToString(TimeFormat) + "' where id = '" + weightInfoId + "'";
+                    var sqlupdate = "update weight_information set isUpload = '" + 2 + "',updateTime ='" + DateTime.Now.ToString(DateTimeHelper.FullDateTimeFormatString) + "' where id = '" + weightInfoId + "'";
                     weight_informationBLL.Instance.Execute(sqlupdate);
                     tryCnt = 0;//计数清0
                     return true;
