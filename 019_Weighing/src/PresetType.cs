@@ -27,6 +27,9 @@ namespace Weighing
         PresetInfo19,
         PresetInfo20,
         PresetInfo21,
-        GoodPresetInfo
+        GoodPresetInfo,
+        限重报警,
+        供应商,
+        原材料
     }
 }
