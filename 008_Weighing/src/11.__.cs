@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Security;
+using HvResult = System.Int32;
 
 /// <summary>
 /// These are native declarations for the plate camera library. All of them use the Cdecl calling

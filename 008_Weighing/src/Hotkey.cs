@@ -77,9 +77,9 @@ internal sealed class RecordFilter : ByteSource
     /// <summary>
     /// This filter always reports kind 2.
     /// </summary>
-    public override byte __nd4fa16fcab05d68a083c4add()
+    public override byte Kind
     {
-        return 2;
+        get { return 2; }
     }
 }
 
