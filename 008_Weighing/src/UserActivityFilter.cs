@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Weighing;
 using NotificationEventHandler = System.EventHandler;
 
 /// <summary>
