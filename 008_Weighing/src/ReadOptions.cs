@@ -1,0 +1,6 @@
+/// <summary>
+/// Base of DataPacket; FramedCodec.ReceiveFrame (left out) takes one and reads nothing of it.
+/// </summary>
+internal abstract class ReadOptions
+{
+}
