@@ -60,5 +60,12 @@ namespace Weighing
         ICReader = 19,
         [Description("人脸识别机")]
         FaceRecognition = 20,
+        其它,
+        手动报警,
+        通网,
+        软件错误,
+        软件登录,
+        长时间停留,
+        数据异常,
     }
 }

@@ -30,6 +30,19 @@ namespace Weighing
         GoodPresetInfo,
         限重报警,
         供应商,
-        原材料
+        原材料,
+        删除,
+        Update,
+        Qrcode,
+        Specification,
+        NumberPlate,
+        GoodsInfo,
+        称重摄像头,
+        发货单位,
+        DORSANEX_INSPECT_REPORT,
+        物料,
+        收料单位,
+        项目,
+        工号
     }
 }
