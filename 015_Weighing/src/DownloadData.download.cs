@@ -560,14 +560,14 @@ namespace Weighing
         }
 
         /// <summary>
-        /// The cloud weighing control (a platform; plain stand-in): it blocks no weighing, keeps no
-        /// weighing information and knows no payment.
+        /// The cloud weighing control with its payments (a platform and billing; plain stand-in): it
+        /// answers as unpaid, so it allows no weighing, keeps no weighing information and knows no payment.
         /// </summary>
         private sealed class WesignControl
         {
             public bool IsAllowWeighing()
             {
-                return true;
+                return false;
             }
 
             public void WeighingInfo(string carNumber, decimal weight, int enter, int leave, List<string> contentList)
