@@ -6,9 +6,9 @@ namespace Weighing.Tests
 {
     public class WeighingTests
     {
-        private static Control Field(MainHarness harness, string name) => harness.Main.Pnl_FieldBox.Controls[name];
+        internal static Control Field(MainHarness harness, string name) => harness.Main.Pnl_FieldBox.Controls[name];
 
-        private static void WeighAndSave(MainHarness harness, string plate, long weight)
+        internal static void WeighAndSave(MainHarness harness, string plate, long weight)
         {
             Assert.True(harness.Weigh(weight), "the scale's reading did not reach the window");
             foreach (Control field in harness.Main.Pnl_FieldBox.Controls)

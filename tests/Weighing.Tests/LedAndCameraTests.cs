@@ -1,0 +1,110 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Weighing.Tests
+{
+    /// <summary>The LED screen and the cameras, through the stand-ins of their SDKs (stubs/LedDll, stubs/HCNetSDK, stubs/ipcsdk).</summary>
+    public class LedAndCameraTests
+    {
+        /// <summary>A UDP port of 127.0.0.1 that is free, below 32768 (the program reads camera ports as short).</summary>
+        private static int FreeCameraPort()
+        {
+            var random = new Random();
+            while (true)
+            {
+                int port = random.Next(10000, 32000);
+                try
+                {
+                    using (new UdpClient(new IPEndPoint(IPAddress.Loopback, port))) return port;
+                }
+                catch (SocketException) { }
+            }
+        }
+
+        [Fact]
+        public void Save_WithTheLedScreenOn_SendsTheRecordsTextsToTheScreen()
+        {
+            using (var screen = new DeviceServer.LedScreen())
+            using (var harness = new MainHarness(false))
+            {
+                harness.Sql("UPDATE SystemSettings SET bool='True' WHERE Options='LEDScreen'");
+                harness.Sql("UPDATE LED_Program SET ScreenIP=@ip WHERE ID=1", "@ip", screen.Address);
+                harness.Start();
+                harness.Main.Rdo_ManualWighing.Checked = true;
+                WeighingTests.WeighAndSave(harness, "京A12345", 12340);
+                Assert.Equal(1L, harness.Sql("SELECT count(*) FROM weight_information"));
+                Assert.Equal(new[] { "京A12345 " + harness.Sql("SELECT net_weight FROM weight_information") }, screen.Texts);
+                string[] area = screen.Programs[0].First(line => line[0] == "AREA");
+                Assert.Equal(new[] { "AREA", "1", "1", "0", "0", "128", "32" }, area);
+            }
+        }
+
+        [Fact]
+        public void PlateFromAHikvisionCamera_FillsThePlateField_InTheAutomaticProcess()
+        {
+            int port = FreeCameraPort();
+            using (var harness = new MainHarness(false))
+            {
+                harness.Sql("UPDATE NetPort SET Enble='True', Port=@port WHERE PortName='Recognition1'", "@port", port.ToString());
+                harness.Start();
+                Assert.Equal("127.0.0.1", harness.Main.RecognitionCameraIP1_1);
+                PlateSender.Program.SendHikvision("127.0.0.1", port, "京A12345");
+                Assert.True(harness.Until(() => harness.Main.car_number1.Count > 0), "the plate did not reach the program");
+                Assert.Equal("京A12345", harness.Main.car_number1.Peek()[0]);
+                Assert.True(harness.Weigh(12340));
+                Assert.True(harness.Until(() => WeighingTests.Field(harness, "Cmb_car_number").Text == "京A12345", 30000), "the plate field was not filled");
+            }
+        }
+
+        [Fact]
+        public void PlateFromAnIceCamera_FillsThePlateField_InTheAutomaticProcess()
+        {
+            string address = "127.0.0.1:" + FreeCameraPort();
+            using (var harness = new MainHarness(false))
+            {
+                harness.Sql("UPDATE NetPort SET Enble='True', Model='华夏智信', IP=@ip WHERE PortName='Recognition1'", "@ip", address);
+                harness.Start();
+                Assert.NotEqual(IntPtr.Zero, harness.Main.pUid[0]);
+                PlateSender.Program.SendIce(address, "京A12345");
+                Assert.True(harness.Until(() => harness.Main.car_number1.Count > 0), "the plate did not reach the program");
+                Assert.Equal(new[] { "京A12345", address, "蓝色" }, harness.Main.car_number1.Peek().Take(3));
+                Assert.True(harness.Weigh(12340));
+                Assert.True(harness.Until(() => WeighingTests.Field(harness, "Cmb_car_number").Text == "京A12345", 30000), "the plate field was not filled");
+            }
+        }
+
+        [Fact]
+        public void Weighing_WithACaptureCameraOn_LeavesItsPictureWherePictureVideoFindsIt()
+        {
+            int port = FreeCameraPort();
+            using (var harness = new MainHarness(false))
+            {
+                harness.Sql("UPDATE NetPort SET Enble='True', Port=@port WHERE PortName='Capture1'", "@port", port.ToString());
+                harness.Start();
+                harness.Main.Rdo_ManualWighing.Checked = true;
+                WeighingTests.WeighAndSave(harness, "京A12345", 12340);
+                string serial = (string)harness.Sql("SELECT serial_number FROM weight_information");
+                string pictures = Path.Combine(harness.Folder, "picture");
+                Assert.True(harness.Until(() => Directory.GetFiles(pictures, "*" + serial + "*").Length > 0, 30000), "no picture of the record");
+
+                harness.Main.Dataview("0");
+                harness.Main.Dgv_WeighingMain.CurrentCell = harness.Main.Dgv_WeighingMain.Rows[0].Cells[0];
+                string[] listed = null;
+                bool shown = false;
+                harness.WhenShown("PictureVideo", form =>
+                {
+                    listed = ((ListBox)form.Controls.Find("Lst_Files", true)[0]).Items.Cast<string>().ToArray();
+                    shown = ((PictureBox)form.Controls.Find("Pic_Show", true)[0]).Image != null;
+                });
+                harness.Invoke("Btn_WeighingPictures_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { serial + "_gross_1.kd" }, listed);
+                Assert.True(shown, "the picture was not shown");
+            }
+        }
+    }
+}
