@@ -13,12 +13,7 @@
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
-#include <errno.h>
-#include <poll.h>
-#include <pthread.h>
-#include <unistd.h>
-#include <netdb.h>
-#include <sys/socket.h>
+#include "../CameraUdp/camera_udp.h"
 
 #define NET_DVR_NOERROR 0
 #define NET_DVR_NETWORK_FAIL_CONNECT 7
@@ -49,7 +44,7 @@ typedef int (*MSGCallBack_V31)(int lCommand, NET_DVR_ALARMER *pAlarmer, char *pA
 /* A logged-in user; its camera's UDP listener is shared by the users of the same ip:port. */
 typedef struct listener listener_t;
 typedef struct { int used, armed, playing; char ip[128]; int port; listener_t *camera; } user_t;
-struct listener { char ip[128]; int port, fd, users, stop; pthread_t thread; listener_t *next; };
+struct listener { char ip[128]; int port, users; camera_socket_t socket; listener_t *next; };
 
 static user_t users[MAX_USERS];
 static int play_user[MAX_USERS]; /* real play handle -> user id + 1 */
@@ -137,15 +132,12 @@ static void *receive(void *arg)
 {
     listener_t *camera = arg;
     char *buffer = malloc(65536);
-    while (buffer && !camera->stop) {
-        struct pollfd pfd = {camera->fd, POLLIN, 0};
-        ssize_t n;
+    while (buffer && !camera->socket.stop) {
+        ssize_t n = camera_receive(&camera->socket, buffer, 65536);
         int i, id = -1, command;
         MSGCallBack_V31 callback;
         void *user;
         NET_DVR_ALARMER alarmer;
-        if (poll(&pfd, 1, 200) <= 0) continue;
-        n = recv(camera->fd, buffer, 65536, 0);
         if (n < 4) continue;
         pthread_mutex_lock(&lock);
         for (i = 0; i < MAX_USERS && id < 0; i++)
@@ -170,37 +162,18 @@ static void *receive(void *arg)
 static listener_t *open_camera(const char *ip, int port)
 {
     listener_t *camera;
-    struct addrinfo hints, *ai = NULL;
     char service[16];
     for (camera = listeners; camera; camera = camera->next)
         if (camera->port == port && strcmp(camera->ip, ip) == 0) { camera->users++; return camera; }
-    memset(&hints, 0, sizeof hints);
-    hints.ai_family = AF_INET;
-    hints.ai_socktype = SOCK_DGRAM;
     snprintf(service, sizeof service, "%d", port);
-    if (getaddrinfo(ip, service, &hints, &ai) != 0) return NULL;
     camera = calloc(1, sizeof *camera);
-    if (!camera) { freeaddrinfo(ai); return NULL; }
+    if (!camera) return NULL;
     strncpy(camera->ip, ip, sizeof camera->ip - 1);
     camera->port = port;
-    camera->fd = socket(AF_INET, SOCK_DGRAM, 0);
-    if (camera->fd >= 0 && bind(camera->fd, ai->ai_addr, ai->ai_addrlen) != 0) {
-        /* Another program holds the port: the camera is there, its alarms do not reach this one. */
-        int taken = errno == EADDRINUSE;
-        close(camera->fd);
-        camera->fd = -1;
-        if (!taken) { free(camera); camera = NULL; }
-    } else if (camera->fd < 0 || pthread_create(&camera->thread, NULL, receive, camera) != 0) {
-        if (camera->fd >= 0) close(camera->fd);
-        free(camera);
-        camera = NULL;
-    }
-    if (camera) {
-        camera->users = 1;
-        camera->next = listeners;
-        listeners = camera;
-    }
-    freeaddrinfo(ai);
+    camera->users = 1;
+    if (camera_listen(&camera->socket, ip, service, receive, camera) < 0) { free(camera); return NULL; }
+    camera->next = listeners;
+    listeners = camera;
     return camera;
 }
 
@@ -212,21 +185,6 @@ static listener_t *release_camera(listener_t *camera)
     for (link = &listeners; *link; link = &(*link)->next)
         if (*link == camera) { *link = camera->next; break; }
     return camera;
-}
-
-/* Called without the lock: ends the listener's thread (which may be the caller) and socket. */
-static void stop_camera(listener_t *camera)
-{
-    camera->stop = 1;
-    if (camera->fd < 0) { free(camera); return; }
-    if (pthread_equal(camera->thread, pthread_self())) {
-        pthread_detach(camera->thread);
-        close(camera->fd);
-        return; /* the thread ends at its next check; the listener stays allocated */
-    }
-    pthread_join(camera->thread, NULL);
-    close(camera->fd);
-    free(camera);
 }
 
 int NET_DVR_Init(void)
@@ -283,7 +241,7 @@ int NET_DVR_Logout(int iUserID)
         camera = release_camera(users[iUserID].camera);
     }
     pthread_mutex_unlock(&lock);
-    if (camera) stop_camera(camera);
+    if (camera && camera_close(&camera->socket)) free(camera);
     return ok || fail(NET_DVR_USERNOTEXIST);
 }
 

@@ -10,12 +10,7 @@
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
-#include <errno.h>
-#include <poll.h>
-#include <pthread.h>
-#include <unistd.h>
-#include <netdb.h>
-#include <sys/socket.h>
+#include "../CameraUdp/camera_udp.h"
 
 #define ICE_DEFAULT_PORT "8117"
 
@@ -27,7 +22,7 @@ typedef void (*ICE_IPCSDK_OnPlate)(void *pvParam, const char *pcIP, const char *
                                    uint32_t uCapTime, uint32_t u32ResultHigh, uint32_t u32ResultLow);
 
 /* A camera address with its UDP socket and thread, shared by the devices open at it. */
-typedef struct camera { char address[128]; int fd, devices, stop; uint32_t serial; pthread_t thread; struct camera *next; } camera_t;
+typedef struct camera { char address[128]; int devices; uint32_t serial; camera_socket_t socket; struct camera *next; } camera_t;
 typedef struct device { camera_t *camera; ICE_IPCSDK_OnPlate on_plate; void *plate_param; struct device *next; } device_t;
 
 static camera_t *cameras;
@@ -38,14 +33,11 @@ static void *receive(void *arg)
 {
     camera_t *camera = arg;
     char buffer[1024], *color;
-    while (!camera->stop) {
-        struct pollfd pfd = {camera->fd, POLLIN, 0};
-        ssize_t n;
+    while (!camera->socket.stop) {
+        ssize_t n = camera_receive(&camera->socket, buffer, sizeof buffer - 1);
         device_t *device;
         ICE_IPCSDK_OnPlate on_plate = NULL;
         void *param = NULL;
-        if (poll(&pfd, 1, 200) <= 0) continue;
-        n = recv(camera->fd, buffer, sizeof buffer - 1, 0);
         if (n <= 0) continue;
         buffer[n] = 0;
         color = strchr(buffer, '\t');
@@ -65,7 +57,6 @@ static void *receive(void *arg)
 static camera_t *open_camera(const char *address)
 {
     camera_t *camera;
-    struct addrinfo hints, *ai = NULL;
     char host[128], *port;
     for (camera = cameras; camera; camera = camera->next)
         if (strcmp(camera->address, address) == 0) { camera->devices++; return camera; }
@@ -73,29 +64,13 @@ static camera_t *open_camera(const char *address)
     strcpy(host, address);
     port = strchr(host, ':');
     if (port) *port++ = 0;
-    memset(&hints, 0, sizeof hints);
-    hints.ai_family = AF_INET;
-    hints.ai_socktype = SOCK_DGRAM;
-    if (getaddrinfo(host, port ? port : ICE_DEFAULT_PORT, &hints, &ai) != 0) return NULL;
     camera = calloc(1, sizeof *camera);
-    if (camera) {
-        strcpy(camera->address, address);
-        camera->devices = 1;
-        camera->fd = socket(AF_INET, SOCK_DGRAM, 0);
-        if (camera->fd >= 0 && bind(camera->fd, ai->ai_addr, ai->ai_addrlen) != 0) {
-            /* Another program holds the port: the camera is there, its plates do not reach this one. */
-            int taken = errno == EADDRINUSE;
-            close(camera->fd);
-            camera->fd = -1;
-            if (!taken) { free(camera); camera = NULL; }
-        } else if (camera->fd < 0 || pthread_create(&camera->thread, NULL, receive, camera) != 0) {
-            if (camera->fd >= 0) close(camera->fd);
-            free(camera);
-            camera = NULL;
-        }
-    }
-    if (camera) { camera->next = cameras; cameras = camera; }
-    freeaddrinfo(ai);
+    if (!camera) return NULL;
+    strcpy(camera->address, address);
+    camera->devices = 1;
+    if (camera_listen(&camera->socket, host, port ? port : ICE_DEFAULT_PORT, receive, camera) < 0) { free(camera); return NULL; }
+    camera->next = cameras;
+    cameras = camera;
     return camera;
 }
 
@@ -146,13 +121,7 @@ void ICE_IPCSDK_Close(void *hSDK)
             break;
         }
     pthread_mutex_unlock(&lock);
-    if (!camera) return;
-    camera->stop = 1;
-    if (camera->fd < 0) { free(camera); return; }
-    if (pthread_equal(camera->thread, pthread_self())) { pthread_detach(camera->thread); close(camera->fd); return; }
-    pthread_join(camera->thread, NULL);
-    close(camera->fd);
-    free(camera);
+    if (camera && camera_close(&camera->socket)) free(camera);
 }
 
 void ICE_IPCSDK_SetPlateCallback(void *hSDK, ICE_IPCSDK_OnPlate pfOnPlate, void *pvParam)

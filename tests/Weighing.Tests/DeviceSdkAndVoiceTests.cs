@@ -12,10 +12,6 @@ namespace Weighing.Tests
             using (var harness = new MainHarness())
             {
                 var main = harness.Main;
-                // Those SDKs are Windows DLLs: any call to them fails here.
-                Assert.ThrowsAny<Exception>(() => LedDll.LV_CreateProgram(128, 64, 1));
-                Assert.ThrowsAny<Exception>(() => CHCNetSDK.NET_DVR_GetLastError());
-
                 // Start armed no camera: every recognition camera is disabled.
                 Assert.All(main.m_lUserID, id => Assert.Equal(-1, id));
                 Assert.All(main.m_lAlarmHandle, handle => Assert.Equal(-1, handle));

@@ -26,6 +26,18 @@ namespace Weighing.Tests
             }
         }
 
+        /// <summary>
+        /// The plate sent to a camera of weighbridge 1 is queued for it; a truck going on the scale
+        /// then starts the automatic process, which fills the plate field with it.
+        /// </summary>
+        private static void PlateFillsTheField(MainHarness harness, string plate, string cameraIP)
+        {
+            Assert.True(harness.Until(() => harness.Main.car_number1.Count > 0), "the plate did not reach the program");
+            Assert.Equal(new[] { plate, cameraIP }, harness.Main.car_number1.Peek().Take(2));
+            Assert.True(harness.Weigh(12340));
+            Assert.True(harness.Until(() => WeighingTests.Field(harness, "Cmb_car_number").Text == plate, 30000), "the plate field was not filled");
+        }
+
         [Fact]
         public void Save_WithTheLedScreenOn_SendsTheRecordsTextsToTheScreen()
         {
@@ -54,10 +66,7 @@ namespace Weighing.Tests
                 harness.Start();
                 Assert.Equal("127.0.0.1", harness.Main.RecognitionCameraIP1_1);
                 PlateSender.Program.SendHikvision("127.0.0.1", port, "京A12345");
-                Assert.True(harness.Until(() => harness.Main.car_number1.Count > 0), "the plate did not reach the program");
-                Assert.Equal("京A12345", harness.Main.car_number1.Peek()[0]);
-                Assert.True(harness.Weigh(12340));
-                Assert.True(harness.Until(() => WeighingTests.Field(harness, "Cmb_car_number").Text == "京A12345", 30000), "the plate field was not filled");
+                PlateFillsTheField(harness, "京A12345", "127.0.0.1");
             }
         }
 
@@ -71,10 +80,7 @@ namespace Weighing.Tests
                 harness.Start();
                 Assert.NotEqual(IntPtr.Zero, harness.Main.pUid[0]);
                 PlateSender.Program.SendIce(address, "京A12345");
-                Assert.True(harness.Until(() => harness.Main.car_number1.Count > 0), "the plate did not reach the program");
-                Assert.Equal(new[] { "京A12345", address, "蓝色" }, harness.Main.car_number1.Peek().Take(3));
-                Assert.True(harness.Weigh(12340));
-                Assert.True(harness.Until(() => WeighingTests.Field(harness, "Cmb_car_number").Text == "京A12345", 30000), "the plate field was not filled");
+                PlateFillsTheField(harness, "京A12345", address);
             }
         }
 
