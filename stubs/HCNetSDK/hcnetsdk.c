@@ -1,7 +1,7 @@
 /* Stand-in for the Hikvision network SDK HCNetSDK.dll (a camera: a device), for Mono on Linux
    (mapped in Weighing.exe.config): only the NET_DVR_* functions that Main and the forms it opens
-   call through CHCNetSDK/HCNetSDK64. A login succeeds for an address of this machine (one a UDP
-   socket can be bound to), e.g. the 127.0.0.1 of the NetPort rows; a capture writes a placeholder
+   call through CHCNetSDK/HCNetSDK64. A login succeeds for an address of this machine (see
+   stubs/CameraUdp), e.g. the 127.0.0.1 of the NetPort rows; a capture writes a placeholder
    JPEG to the file asked for, a recording writes a placeholder file, real play draws nothing.
    Plate alarms: while a user of the camera "ip:port" is logged in, the stand-in listens on UDP
    ip:port; a datagram there is [lCommand: int32, little-endian][alarm buffer], as
