@@ -116,6 +116,10 @@ namespace Weighing
         /// Returns null when the scale at index has no stable reading.
         /// </summary>
         float? GetStableWeight(int index);
+        /// <summary>
+        /// The current reading of the scale at index, stable or not; null when there is none.
+        /// </summary>
+        float? GetCurrentWeight(int index);
 
         /// <summary>
         /// Lets the save button be clicked only once per weighing, which guards against saving
@@ -249,6 +253,14 @@ namespace Weighing
         /// Switches between automatic and manual weighing.
         /// </summary>
         bool IsAutoWeighing { get; set; }
+        /// <summary>
+        /// Ends the current weighing in automatic weighing.
+        /// </summary>
+        void Finish();
+        /// <summary>
+        /// Ends the current weighing procedure in manual weighing.
+        /// </summary>
+        void FinishProcedure();
         /// <summary>
         /// Job currently being processed by the weighing flow.
         /// </summary>
