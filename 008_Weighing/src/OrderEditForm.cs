@@ -204,7 +204,7 @@ public sealed class OrderEditForm : Form
 			entity.order_quantity = this.txtModifyWeight.Text.ToDecimal();
 			entity.memo10 = this.txtDriver.Text;
 			entity.surplus_quantity = this.txtModifyWeight.Text.ToDecimal();
-			entity.status = "0";
+			entity.status = 0;
 			entity.memo1 = txtMemo1.Text.Trim();
 			entity.created_time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 			entity.memo14 = licenseNo;
@@ -306,7 +306,7 @@ public sealed class OrderEditForm : Form
 					//如果是修改订单：得到原订单的总量、剩余量、订单的状态
 					_QuantityChanged = entity.order_quantity.ToDecimal();
 					_OldOrderSurplus = entity.surplus_quantity.ToDecimal();
-					_ModifyOrderStatus = entity.status;
+					_ModifyOrderStatus = entity.status.ToString();
 				}
 
 			}

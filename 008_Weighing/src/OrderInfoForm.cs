@@ -90,7 +90,7 @@ public sealed class OrderInfoForm : Form
                     // fields of the response.
                     order_infoEntity.order_quantity = new decimal?((decimal)holder.Order.id);
                     order_infoEntity.completed_quantity = new decimal?((decimal)holder.Order.id);
-                    order_infoEntity.surplus_quantity = new decimal?((decimal)holder.Order.id);
+                    order_infoEntity.surplus_quantity = (decimal)holder.Order.id;
                     order_infoEntity.credit_amount = new decimal?((decimal)holder.Order.id);
                     order_infoEntity.memo1 = holder.Order.memo1;
                     order_infoEntity.memo3 = holder.Order.memo3;
@@ -101,11 +101,11 @@ public sealed class OrderInfoForm : Form
                     order_infoEntity.memo12 = holder.Order.memo12;
                     order_infoEntity.memo13 = holder.Order.memo13;
                     order_infoEntity.memo14 = holder.Order.memo14;
-                    // Times and status are stored as their ToString text, so the format follows
-                    // the current culture.
+                    // The creation time is stored as its ToString text, so the format follows the
+                    // current culture.
                     order_infoEntity.created_time = holder.Order.created_time.ToString();
-                    order_infoEntity.expire_time = holder.Order.expire_time.ToString();
-                    order_infoEntity.status = holder.Order.status.ToString();
+                    order_infoEntity.expire_time = holder.Order.expire_time;
+                    order_infoEntity.status = holder.Order.status;
                     order_infoBLL.Instance.Save(order_infoEntity, null);
                 }
             }

@@ -180,7 +180,7 @@ public sealed partial class PackageViewerForm : Form
                 if (subCount > 0) tree.Nodes.Add(dirNode);
                 count += subCount;
             }
-            var files = FileHelper.GetFiles(directory, pattern);
+            var files = FileHelper.GetFiles(directory, pattern, SearchOption.TopDirectoryOnly);
             foreach (var file in files) tree.Nodes.Add(new TreeNode(Path.GetFileName(file))
             { Tag = file, ImageKey = "dat_noo", SelectedImageKey = "dat" });
             count += files.Length;
@@ -195,7 +195,7 @@ public sealed partial class PackageViewerForm : Form
                 // nested files still counts zero at this level.
                 if (subCount > 0) parent.Nodes.Add(dirNode);
             }
-            var files = FileHelper.GetFiles(directory, pattern);
+            var files = FileHelper.GetFiles(directory, pattern, SearchOption.TopDirectoryOnly);
             foreach (var file in files) parent.Nodes.Add(new TreeNode(Path.GetFileName(file))
             { Tag = file, ImageKey = "dat_noo", SelectedImageKey = "dat" });
             count += files.Length;

@@ -226,7 +226,7 @@ public sealed class UploadSettingsForm : Form
             UpLoadDgzcData cData = new UpLoadDgzcData();
             // Failure can show up in two ways: a false return, or a true return with a message in
             // msg. On true with an empty msg the handler returns without showing anything.
-            if (!cData.LoginRegisterEx(ref msg))
+            if (!cData.LoginRegisterEx(out msg))
             {
                 MessageBox.Show(MultiLanguage.Translate("网络连接测试失败！", "请查看日志排查错误！"));
                 return;
@@ -1094,7 +1094,7 @@ public sealed class UploadSettingsForm : Form
             {
                 // Only the saved channel is listed, with Remarks as the display text and Value as
                 // the channel number. The full list appears only after the 获取通道 button is pressed.
-                var _cameraChannelModel = new Pair<string, string>(lst.Remarks, lst.Value.ToString());
+                var _cameraChannelModel = new KeyValuePair<string, string>(lst.Remarks, lst.@int.ToString());
                 cmbVCNames.Items.Add(_cameraChannelModel);
                 cmbVCNames.SelectedIndex = 0;
             }
@@ -1243,7 +1243,7 @@ public sealed class UploadSettingsForm : Form
                 string s1 = Encoding.Default.GetString(IPInfo).Trim('\0');
                 string camera = string.Format("通道 {0} {1}", dwChannel, s1);
 
-                Pair<string, string> cameraChannelModel = new Pair<string, string>(camera, dwChannel.ToString());
+                KeyValuePair<string, string> cameraChannelModel = new KeyValuePair<string, string>(camera, dwChannel.ToString());
                 cmbVCNames.Items.Add(cameraChannelModel);
             }
             // The caller only calls this method with a channel count above 0, so the first entry
@@ -1281,7 +1281,7 @@ public sealed class UploadSettingsForm : Form
 
             sysOptions.VideoUploadUrl = txtVideoUploadUrl.Text.Trim();
 
-            // Items are Pair<string, string> with Key as the display text and Value as the channel
+            // Items are KeyValuePair<string, string> with Key as the display text and Value as the channel
             // number. dynamic reads them without a cast.
             dynamic deviceType = cmbVCNames.SelectedItem;
             int channel = 0;
@@ -1298,7 +1298,7 @@ public sealed class UploadSettingsForm : Form
 
             var entity = new SystemSettingsEntity
             {
-                Value = channel,
+                @int = channel,
                 Remarks = updateId
             };
             // Written before the options are saved. The next load rebuilds the channel combo box

@@ -138,13 +138,13 @@ public sealed class WeighingReportForm : Form
                     List<string> liVehicleFullPath = FileHelper.GetFiles(so.PicturePath, @"*" + ReportData.Tables[0].Rows[0]["Number"].ToString() + @"-Vehicle.jpg", SearchOption.TopDirectoryOnly).ToList();
                     if (liVehicleFullPath.Count > 0)
                     {
-                        ReportData.Tables[0].Rows[0]["Vehicle_Image"] = liVehicleFullPath[0].KDToByte();
+                        ReportData.Tables[0].Rows[0]["Vehicle_Image"] = KDImage.DecodeToBytes(liVehicleFullPath[0]);
                     }
                     //返回车辆照片-二次
                     liVehicleFullPath = FileHelper.GetFiles(so.PicturePath, @"*" + ReportData.Tables[0].Rows[0]["Number"].ToString() + @"-VehicleTare.jpg", SearchOption.TopDirectoryOnly).ToList();
                     if (liVehicleFullPath.Count > 0)
                     {
-                        ReportData.Tables[0].Rows[0]["Vehicle_Image_Tare"] = liVehicleFullPath[0].KDToByte();
+                        ReportData.Tables[0].Rows[0]["Vehicle_Image_Tare"] = KDImage.DecodeToBytes(liVehicleFullPath[0]);
                     }
                     //过滤非地磅抓拍图片
                     for (int i = 0; i < liFullPath.Count; i++)
@@ -168,7 +168,7 @@ public sealed class WeighingReportForm : Form
                         {
                             if (weighing <= 4)
                             {
-                                ReportData.Tables[0].Rows[0]["Weighing_Image" + weighing.ToString()] = fullPath.KDToByte();
+                                ReportData.Tables[0].Rows[0]["Weighing_Image" + weighing.ToString()] = KDImage.DecodeToBytes(fullPath);
                                 weighing++;
                             }
                         }
@@ -176,7 +176,7 @@ public sealed class WeighingReportForm : Form
                         {
                             if (direction1 <= 4)
                             {
-                                ReportData.Tables[0].Rows[0]["Direction1_Image" + direction1.ToString()] = fullPath.KDToByte();
+                                ReportData.Tables[0].Rows[0]["Direction1_Image" + direction1.ToString()] = KDImage.DecodeToBytes(fullPath);
                                 direction1++;
                             }
                         }
@@ -184,7 +184,7 @@ public sealed class WeighingReportForm : Form
                         {
                             if (direction2 <= 4)
                             {
-                                ReportData.Tables[0].Rows[0]["Direction2_Image" + direction2.ToString()] = fullPath.KDToByte();
+                                ReportData.Tables[0].Rows[0]["Direction2_Image" + direction2.ToString()] = KDImage.DecodeToBytes(fullPath);
                                 direction2++;
                             }
                         }
@@ -192,7 +192,7 @@ public sealed class WeighingReportForm : Form
                         {
                             if (adt <= 4)
                             {
-                                ReportData.Tables[0].Rows[0]["ADT" + adt.ToString()] = fullPath.KDToByte();
+                                ReportData.Tables[0].Rows[0]["ADT" + adt.ToString()] = KDImage.DecodeToBytes(fullPath);
                                 adt++;
                             }
                         }

@@ -13,5 +13,9 @@ namespace Weighing.Entity
         /// 是否刷新集合
         /// </summary>
         public bool IsRefresh { get; set; }
+        /// <summary>
+        /// 所属数据表 (the table the definition belongs to, e.g. order_info)
+        /// </summary>
+        public string DBName { get; set; }
     }
 }
