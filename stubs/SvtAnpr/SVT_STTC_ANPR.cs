@@ -42,6 +42,8 @@ namespace Weighing
 
         public static uint SVT_SDK_IPC_VIoTrigger(IntPtr pUid, StringBuilder strNumber, StringBuilder strColor, byte[] pPicData, uint u32PicSize, ref uint u32PicLen) => 0;
 
+        public static uint SVT_SDK_IPC_Snap(IntPtr pUid, byte[] pPicData, uint u32PicSize, ref uint u32PicLen) => 0;
+
         public static void SVT_SDK_IPC_SetCallBack(IntPtr pUid, onPlateDelegate onPlate, IntPtr pvParam) { }
 
         public static void SVT_SDK_IPC_SetIOEventCallBack(IntPtr pUid, onIOEventByPassDelegate onIOEvent, IntPtr pvParam) { }

@@ -8,6 +8,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using HKDevice = Weighing.CHCNetSDK;
+using App = SydaDor.Plugin.App;
 
 namespace Weighing
 {
@@ -527,7 +528,7 @@ namespace Weighing
                 Marshal.Copy(struPlateResultInfo.pBuffer1, by, 0, iLen);
                 fs.Write(by, 0, iLen);
                 fs.Close();
-                StaticClass.ImageToBase64(str_img);
+                StaticClass.ImageToBase64(str_img, true);
             }
             if (struPlateResultInfo.dwPicPlateLen != 0) //保存车牌小图片
             {
@@ -538,7 +539,7 @@ namespace Weighing
                 Marshal.Copy(struPlateResultInfo.pBuffer2, by, 0, iLen);
                 fs.Write(by, 0, iLen);
                 fs.Close();
-                StaticClass.ImageToBase64(str_iLandPlate);
+                StaticClass.ImageToBase64(str_iLandPlate, true);
             }
             if (struPlateResultInfo.dwFarCarPicLen != 0)//保存车辆一寸照片
             {
@@ -550,7 +551,7 @@ namespace Weighing
                 fs.Write(by, 0, iLen);
                 fs.Close();
 
-                StaticClass.ImageToBase64(str_iLandPlate);
+                StaticClass.ImageToBase64(str_iLandPlate, true);
             }
         }
         /// <summary>
@@ -596,7 +597,7 @@ namespace Weighing
                     Marshal.Copy(struITSPlateResultInfo.struPicInfo[ik].pBuffer, by, 0, iLen);
                     fs.Write(by, 0, iLen);
                     fs.Close();
-                    StaticClass.ImageToBase64(str_img);
+                    StaticClass.ImageToBase64(str_img, true);
                 }
             }
         }
@@ -642,7 +643,7 @@ namespace Weighing
                     Marshal.Copy(vPicInfo.pBuffer, bySmall, 0, LenDataLen);
                     fs1.Write(bySmall, 0, LenDataLen);
                     fs1.Close();
-                    StaticClass.ImageToBase64(str);
+                    StaticClass.ImageToBase64(str, true);
                 }
             }
             return;
@@ -889,7 +890,7 @@ namespace Weighing
                     LogHelper.Error("视频预览   推拉" + ex.ToString());
                     if (IsEquipmentAbnormalAlarm)
                     {
-                        NotifierUtility.Instance.ShowTextMessage(NotifierType.Warning, "视频预览   推拉" + ex.Message);
+                        App.WarningTip("视频预览   推拉" + ex.Message);
                     }
                     return;
                 }
@@ -901,7 +902,7 @@ namespace Weighing
                 LogHelper.Error(IP + "摄像机预览失败 " + ex.Message);
                 if (IsEquipmentAbnormalAlarm)
                 {
-                    NotifierUtility.Instance.ShowTextMessage(NotifierType.Warning, IP + "摄像机预览失败 " + ex.Message);
+                    App.WarningTip(IP + "摄像机预览失败 " + ex.Message);
                 }
             }
         }
@@ -931,7 +932,7 @@ namespace Weighing
                 LogHelper.Error("视频预览   推拉" + ex.ToString());
                 if (IsEquipmentAbnormalAlarm)
                 {
-                    NotifierUtility.Instance.ShowTextMessage(NotifierType.Warning, "视频预览   推拉" + ex.Message);
+                    App.WarningTip("视频预览   推拉" + ex.Message);
                 }
                 return;
             }
@@ -966,7 +967,7 @@ namespace Weighing
                         LogHelper.Error(IP + "预览失败！" + str_Play);
                         if (IsEquipmentAbnormalAlarm)
                         {
-                            NotifierUtility.Instance.ShowTextMessage(NotifierType.Warning, IP + "预览失败 " + str_Play);
+                            App.WarningTip(IP + "预览失败 " + str_Play);
                         }
 
                         return;
@@ -984,7 +985,7 @@ namespace Weighing
                     {
                         if (IsEquipmentAbnormalAlarm)
                         {
-                            NotifierUtility.Instance.ShowTextMessage(NotifierType.Warning, "视频预览失败");
+                            App.WarningTip("视频预览失败");
                         }
                     }
                     break;
@@ -1000,7 +1001,7 @@ namespace Weighing
                             LogHelper.Error("视频预览失败  登录失败");
                             if (IsEquipmentAbnormalAlarm)
                             {
-                                NotifierUtility.Instance.ShowTextMessage(NotifierType.Warning, IP + "登录失败");
+                                App.WarningTip(IP + "登录失败");
                             }
 
                             return;//已经登录的情况下会返回一个唯一个编号值（demo代码在登录成功的情况下不会再重复登录）
@@ -1011,7 +1012,7 @@ namespace Weighing
                             MGDevice.AVIOCTRLDEFs_RemoteMsgLogout(UserID);
                             if (IsEquipmentAbnormalAlarm)
                             {
-                                NotifierUtility.Instance.ShowTextMessage(NotifierType.Warning, IP + "登录失败");
+                                App.WarningTip(IP + "登录失败");
                             }
 
                             LogHelper.Error("视频预览失败  登录设备失败");
@@ -1026,7 +1027,7 @@ namespace Weighing
                             LogHelper.Error("视频预览失败  预览失败");
                             if (IsEquipmentAbnormalAlarm)
                             {
-                                NotifierUtility.Instance.ShowTextMessage(NotifierType.Warning, "预览失败");
+                                App.WarningTip("预览失败");
                             }
                         }
                     }
@@ -1302,7 +1303,7 @@ namespace Weighing
                         //强制I帧（没用）
                         short _I_tx = short.Parse("1");
                         HKDevice.NET_DVR_MakeKeyFrame(iCaptureID, _I_tx);
-                        if (!HKDevice.NET_DVR_SaveRealData_V30(iRealHandle, filename)) //开始录像存储数据到文件
+                        if (!HKDevice.NET_DVR_SaveRealData(iRealHandle, filename)) //开始录像存储数据到文件
                         {
                             iLastErr = HKDevice.NET_DVR_GetLastError();
                             string str = "NET_DVR_SaveRealData_V30失败,错误码为：" + iLastErr;

@@ -733,6 +733,16 @@ namespace Weighing
             return Component.HCNetSDK32.NET_DVR_Login_V30(sDVRIP, wDVRPort, sUserName, sPassword, ref lpDeviceInfo);
         }
 
+        /// <summary>
+        /// Registers with a checkpoint (卡口) camera listening on wDVRPort and takes its alarms through
+        /// fMessageCallBack. Returns the user id, or -1 on failure (see NET_DVR_GetLastError).
+        /// </summary>
+        public static int NET_DVR_LoginWithAlarm(string sDVRIP, ushort wDVRPort, MSGCallBack fMessageCallBack, IntPtr pUser)
+        {
+            if (Environment.Is64BitProcess) return Component.HCNetSDK64.NET_DVR_LoginWithAlarm(sDVRIP, wDVRPort, fMessageCallBack, pUser);
+            return Component.HCNetSDK32.NET_DVR_LoginWithAlarm(sDVRIP, wDVRPort, fMessageCallBack, pUser);
+        }
+
         public static int NET_DVR_Login_V40(ref NET_DVR_USER_LOGIN_INFO pLoginInfo, ref NET_DVR_DEVICEINFO_V40 lpDeviceInfo)
         {
             if (Environment.Is64BitProcess) return Component.HCNetSDK64.NET_DVR_Login_V40(ref pLoginInfo, ref lpDeviceInfo);

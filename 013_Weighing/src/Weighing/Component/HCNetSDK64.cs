@@ -844,6 +844,9 @@ namespace Weighing.Component
         public static extern Int32 NET_DVR_Login_V30(string sDVRIP, Int32 wDVRPort, string sUserName, string sPassword, ref NET_DVR_DEVICEINFO_V30 lpDeviceInfo);
 
         [DllImport("HCNetSDK.dll")]
+        public static extern Int32 NET_DVR_LoginWithAlarm(string sDVRIP, ushort wDVRPort, CHCNetSDK.MSGCallBack fMessageCallBack, IntPtr pUser);
+
+        [DllImport("HCNetSDK.dll")]
         public static extern Int32 NET_DVR_Login_V40(ref NET_DVR_USER_LOGIN_INFO pLoginInfo, ref NET_DVR_DEVICEINFO_V40 lpDeviceInfo);
     }
 }
