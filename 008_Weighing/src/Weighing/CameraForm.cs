@@ -10,6 +10,8 @@ using SydaDor.BLL;
 using SydaDor.Common;
 using SydaDor.Entity;
 using SydaDor.Plugin;
+using StringEx = SydaDor.Common.Extensions;
+using DeviceStatus = Weighing.Entity.DeviceStatusEnum;
 
 namespace Weighing
 {
@@ -119,9 +121,9 @@ namespace Weighing
 
             // If stopping fails, the panel is still torn down, but the preview and login handles
             // keep their values.
-            if (!GetPreviewResult.RealDataStop(view.PreviewID[index - 1] ))
+            if (!CHCNetSDK.NET_DVR_StopRealPlay(view.PreviewID[index - 1] ))
             {
-                uint iLastErr = GetPreviewResult.GetLastError();
+                uint iLastErr = CHCNetSDK.NET_DVR_GetLastError();
                 string strErr = "NET_DVR_StopRealPlay error, " + iLastErr.ToString();
                 LogHelper.Error("关闭预览出错: " + strErr);
                 MessageBox.Show("关闭预览出错: " + strErr);
@@ -136,7 +138,7 @@ namespace Weighing
             // the same handle.
             if (view.m_lUserID[index - 1] > -1)
             {
-                GetPreviewResult.Logout(view.m_lUserID[index - 1]);
+                CHCNetSDK.NET_DVR_Logout(view.m_lUserID[index - 1]);
                 view.m_lUserID[index - 1] = -1;
             }
             //清空
@@ -156,7 +158,7 @@ namespace Weighing
                 NetPortEntity model = NetPortBLL.Instance.Select.Where(a => a.id == id).ToOne();
                 if (model == null)
                 {
-                    MessageNotice.Error("设备编号不存在!");
+                    App.ErrorTip("设备编号不存在!");
                     return;
                 }
                 model.Enble = cbEnable.Checked;
@@ -185,20 +187,20 @@ namespace Weighing
                         HwDeviceManager.HwManage.AddDevice(model.IP);
                         HwDeviceManager.HwManage.UpdateDeviceStatus(model.DeviceID, DeviceStatus.Disabled, "设备禁用");
                     }
-                    MessageNotice.Info("保存成功");
+                    App.ShowInfoWindows("保存成功");
                     // The list is refreshed so setData shows the saved values when the node is
                     // picked again.
                     loadData();
                 }
                 else
                 {
-                    MessageNotice.Error("保存失败");
+                    App.ErrorTip("保存失败");
                 }
             }
             catch (Exception ex)
             {
                 LogHelper.Error("保存数据库错误", ex);
-                MessageNotice.Error("保存失败");
+                App.ErrorTip("保存失败");
             }
         }
 
