@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using FreeSql.Internal.Model;
 using SydaDor.Common;
 using SydaDor.Entity;
 
@@ -50,6 +52,45 @@ namespace SydaDor.BLL
         public weight_information GetModelByCarNumber(string carNumber)
         {
             return Select.Where(x => x.car_number == carNumber).OrderByDescending(x => x.weighing_time).ToOne();
+        }
+
+        /// <summary>
+        /// 称重记录分页查询: weighed between begin and end (text as "yyyy-MM-dd HH:mm:ss"), the keyword in
+        /// the plate or serial number, the status (a DataStatusEnum name, "all" for every one). The page
+        /// goes into pagination.items as a table, newest first, and the count of all matches into records.
+        /// </summary>
+        public Pagination GetTable(Pagination pagination, string begin, string end, string keyword, string status)
+        {
+            var filter = new DynamicFilterInfo
+            {
+                Logic = DynamicFilterLogic.And,
+                Filters = new List<DynamicFilterInfo>
+                {
+                    new DynamicFilterInfo { Field = nameof(weight_information.weighing_time), Operator = DynamicFilterOperator.GreaterThanOrEqual, Value = begin },
+                    new DynamicFilterInfo { Field = nameof(weight_information.weighing_time), Operator = DynamicFilterOperator.LessThanOrEqual, Value = end }
+                }
+            };
+            if (!keyword.IsEmpty())
+            {
+                filter.Filters.Add(new DynamicFilterInfo
+                {
+                    Logic = DynamicFilterLogic.Or,
+                    Filters = new List<DynamicFilterInfo>
+                    {
+                        new DynamicFilterInfo { Field = nameof(weight_information.car_number), Operator = DynamicFilterOperator.Contains, Value = keyword },
+                        new DynamicFilterInfo { Field = nameof(weight_information.serial_number), Operator = DynamicFilterOperator.Contains, Value = keyword }
+                    }
+                });
+            }
+            if (!status.IsEmpty() && status != "all")
+            {
+                filter.Filters.Add(new DynamicFilterInfo { Field = nameof(weight_information.data_status), Operator = DynamicFilterOperator.Equal, Value = status });
+            }
+            pagination.items = Select.WhereDynamicFilter(filter).Count(out long total)
+                .Page(pagination.page, pagination.rows)
+                .OrderBy("weighing_time DESC").ToDataTable();
+            pagination.records = total.ToInt();
+            return pagination;
         }
     }
 }

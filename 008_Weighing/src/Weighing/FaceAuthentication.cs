@@ -6,9 +6,6 @@ using AForge.Video.DirectShow;
 using SydaDor.BLL;
 using SydaDor.Common;
 using SydaDor.Controls;
-using SydaDor.Util;
-using weighing.Po;
-using Weighing.util;
 using ArcSoftFace.Entity;
 using ArcSoftFace.Utils;
 

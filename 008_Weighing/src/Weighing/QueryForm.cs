@@ -155,12 +155,12 @@ namespace Weighing
                         .WithSql("select * from weight_information where cph=@cph", new { cph = id }).ToDataTable("weight_information");
 
                     //打印第二联
-                    PrintHelper.Instance.Print(dt, string.Empty, OptionsHelper.Options.SecondPrintTemplet);
+                    PrintHelper.Instance.Print(dt, string.Empty, SydaDor.BLL.OptionsHelper.Options.SecondPrintTemplet);
                 }
             }
             else
             {
-                MessageHelper.ShowError("请选择要打印第二联的单据！");
+                MessageHelper.MsgError("请选择要打印第二联的单据！");
             }
         }
 
@@ -199,11 +199,11 @@ namespace Weighing
                 excelConfig.ColumnModels = columns;
 
                 rowData.ToExcel(excelConfig);
-                MessageHelper.ShowSuccess("导出成功！");
+                MessageHelper.Msg("导出成功！");
             }
             catch (Exception ex)
             {
-                MessageHelper.ShowError("导出异常！");
+                MessageHelper.MsgError("导出异常！");
                 LogHelper.Error("QueryForm btnExport_Click error", ex);
                 // After the user sees the message and the error is logged, the exception still
                 // propagates to the click caller.
@@ -235,7 +235,7 @@ namespace Weighing
             if (dataGrid.CurrentRow != null && dataGrid.CurrentRow.Selected)
             {
                 // The photo form receives the plate number from the 车号 column.
-                using (PicForm aForm = new PicForm(dataGrid.CurrentRow.Cells[1].Value.ToString()))
+                using (ImageViewerForm aForm = new ImageViewerForm(new[] { OptionsHelper.Options.PicturePath, string.Empty, dataGrid.CurrentRow.Cells[1].Value.ToString() }))
                 {
                     aForm.Text = btnPic.Text;
                     aForm.ShowDialog(this);
@@ -243,7 +243,7 @@ namespace Weighing
             }
             else
             {
-                MessageHelper.ShowError("请选择");
+                MessageHelper.MsgError("请选择");
             }
         }
 
@@ -274,7 +274,7 @@ namespace Weighing
             }
             else
             {
-                MessageHelper.ShowError("请选择要修改的数据!");
+                MessageHelper.MsgError("请选择要修改的数据!");
             }
         }
 
@@ -298,7 +298,7 @@ namespace Weighing
             }
             else
             {
-                MessageHelper.ShowError("请选择");
+                MessageHelper.MsgError("请选择");
             }
         }
 
