@@ -52,5 +52,11 @@ namespace SydaDor.Entity
         public string VideoSignal { get; set; }
         public string RecordModel { get; set; }
         public bool IsShow { get; set; }
+        /// <summary>
+        /// The number of bytes the device takes a weight in (Second_Step4 writes the weight into the
+        /// screen command as twice as many hex digits); not a column.
+        /// </summary>
+        [Column(IsIgnore = true)]
+        public int CardLength { get; set; }
     }
 }

@@ -1432,6 +1432,66 @@ namespace SydaDor.BLL
         private string _SpeakStr1;
 
         /// <summary>
+        /// 自助称重打印完成提示 (first weighing)
+        /// 相关的字段名: PrintCompleted
+        /// </summary>
+        [DBKey("PrintCompleted")]
+        public string PrintCompleted
+        {
+            get { return _PrintCompleted; }
+            set { _PrintCompleted = value; }
+        }
+        private string _PrintCompleted;
+
+        /// <summary>
+        /// 自助称重二次称重打印完成提示
+        /// 相关的字段名: SecondPrinted
+        /// </summary>
+        [DBKey("SecondPrinted")]
+        public string SecondPrinted
+        {
+            get { return _SecondPrinted; }
+            set { _SecondPrinted = value; }
+        }
+        private string _SecondPrinted;
+
+        /// <summary>
+        /// 自助称重完成提示 (no slip printed)
+        /// 相关的字段名: Weighed_Message
+        /// </summary>
+        [DBKey("Weighed_Message")]
+        public string Weighed_Message
+        {
+            get { return _Weighed_Message; }
+            set { _Weighed_Message = value; }
+        }
+        private string _Weighed_Message;
+
+        /// <summary>
+        /// 自助称重选择出单 (only the statuses 出毛皮重/出皮重 get a slip)
+        /// 相关的字段名: EnableChooseSlipType
+        /// </summary>
+        [DBKey("EnableChooseSlipType")]
+        public bool EnableChooseSlipType
+        {
+            get { return _EnableChooseSlipType; }
+            set { _EnableChooseSlipType = value; }
+        }
+        private bool _EnableChooseSlipType;
+
+        /// <summary>
+        /// 图片保存路径 (the kiosk's face captures)
+        /// 相关的字段名: PicturePath
+        /// </summary>
+        [DBKey("PicturePath")]
+        public string PicturePath
+        {
+            get { return _PicturePath; }
+            set { _PicturePath = value; }
+        }
+        private string _PicturePath;
+
+        /// <summary>
         /// 
         /// 相关的字段名: SpeakStr2
         /// </summary>

@@ -1319,6 +1319,55 @@ namespace Weighing
             }
             #endregion
         }
+        /// <summary>
+        /// Readies a recording camera (Home starts this on a thread of its own for each enabled
+        /// 摄像头N port): logs in to it at ip:port and starts its live view in slot N-1, as Record does,
+        /// so that Record and Stop find the slot ready.
+        /// </summary>
+        public void RecordThread(string ip, string port, string userName, string password)
+        {
+            var model = NetPortBLL.Instance.Select.Where(c => c.IP == ip && c.Port == port).ToOne();
+            if (model == null || !model.PortName.Contains("摄像头"))
+            {
+                return;
+            }
+            int index = model.PortName.Replace("摄像头", string.Empty).ToInt() - 1;
+            if (index < 0 || index >= m_CaptureID.Length)
+            {
+                return;
+            }
+            lock (_lock)
+            {
+                CameraCount = Math.Max(CameraCount, index + 1);
+            }
+            if (m_CaptureID[index] < 0)
+            {
+                HKDevice.NET_DVR_DEVICEINFO_V30 userInfo = new HKDevice.NET_DVR_DEVICEINFO_V30();
+                m_CaptureID[index] = HKDevice.NET_DVR_Login_V30(ip, short.Parse(port), userName, password, ref userInfo);
+                if (m_CaptureID[index] < 0)
+                {
+                    iLastErr = HKDevice.NET_DVR_GetLastError();
+                    LogHelper.Error(ip + " 登陆摄像机失败,错误ID:" + iLastErr.ToString());
+                    return;
+                }
+            }
+            if (m_lRealHandle[index] < 0)
+            {
+                HKDevice.NET_DVR_PREVIEWINFO lpPreviewInfo = new HKDevice.NET_DVR_PREVIEWINFO();
+                lpPreviewInfo.lChannel = 1;
+                lpPreviewInfo.dwStreamType = 0;
+                lpPreviewInfo.dwLinkMode = 0;
+                lpPreviewInfo.bBlocked = true;
+                lpPreviewInfo.dwDisplayBufNum = 1;
+                m_lRealHandle[index] = HKDevice.NET_DVR_RealPlay_V40(m_CaptureID[index], ref lpPreviewInfo, null, IntPtr.Zero);
+                if (m_lRealHandle[index] < 0)
+                {
+                    iLastErr = HKDevice.NET_DVR_GetLastError();
+                    LogHelper.Error(index.ToString() + " 预览失败,错误ID:" + iLastErr);
+                }
+            }
+        }
+
         public void Stop()
         {
             // Each call counts one tick per recording slot. A slot stops once its count exceeds

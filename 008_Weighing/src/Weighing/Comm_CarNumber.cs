@@ -112,7 +112,7 @@ namespace Weighing
             if (dict.Count > 0)
             {
                 var compare_list = dict.ToList();
-                ClientData.VipInfo = ClientData.VipList.FirstOrDefault(p => compare_list.Any(t => t.Key == p.UserName));
+                ClientData.VipInfo = ClientData.VipList.FirstOrDefault(p => compare_list.Any(t => t.Key == p.F_Name));
                 txt = "车辆不在此处登记，请黑名单";
             }
             else
@@ -233,7 +233,7 @@ namespace Weighing
                                     // ReplenishmentTime 2 converts until 12:00.
                                     if (weightObject.replenishment_number == 0)
                                     {
-                                        if (weightObject.second_weighing_time.StrToDateTime().AddHours(opt.ReplenishmentTime) > DateTime.Now)
+                                        if (Utils.StrToDateTime(weightObject.second_weighing_time).AddHours(opt.ReplenishmentTime) > DateTime.Now)
                                         {
                                             // The first weight becomes the gross weight. Tare, net
                                             // and second value are cleared so the record is

@@ -1,5 +1,8 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
+using SydaDor.BLL;
+using SydaDor.Entity;
 using SydaDor.Plugin;
 
 namespace Weighing
@@ -47,5 +50,79 @@ namespace Weighing
             txt.SelectionStart = start + text.Length;
             txt.Focus();
         }
+
+        /// <summary>Whether payment is on (SysOptions.PaymentEnabled).</summary>
+        public static bool IsEnablePayment()
+        {
+            return SydaDor.BLL.OptionsHelper.Options.PaymentEnabled;
+        }
+
+        /// <summary>Whether the plate is a member's (a Bus_Vip whose F_CarNumber, one plate or several separated by commas, holds it).</summary>
+        public static bool IsVipCarnumber(string carNumber)
+        {
+            if (string.IsNullOrWhiteSpace(carNumber))
+                return false;
+            return Bus_VipBLL.Instance.Select.ToList()
+                .Any(v => !string.IsNullOrEmpty(v.F_CarNumber) && v.F_CarNumber.Split(',', '，').Any(c => c.Trim() == carNumber));
+        }
+
+        /// <summary>Whether the vehicle is one that is charged (a member's plate, as IsVipCarnumber).</summary>
+        public static bool IsSpecialCar(string carNumber)
+        {
+            return IsVipCarnumber(carNumber);
+        }
+
+        /// <summary>The weighing fee for a weight in kg, by the price bands of table pound_price (PubWeighingPrice).</summary>
+        public static decimal WeightToMoney(decimal weight)
+        {
+            return (decimal)new PubWeighingPrice().CalAmount((double)weight);
+        }
+
+        /// <summary>
+        /// The unit price (per tonne) that the price bands give a weight in kg: IsPrice when they give a
+        /// fee for it.
+        /// </summary>
+        public static WeightPriceModel GetWeightPriceModel(decimal weight)
+        {
+            decimal money = WeightToMoney(weight);
+            var model = new WeightPriceModel();
+            if (weight > 0 && money > 0)
+            {
+                model.IsPrice = true;
+                model.Price = Math.Round(money / (weight * 0.001M), 2);
+            }
+            return model;
+        }
+
+        /// <summary>A member's price ratio in percent (Bus_Vip.F_Discount; 100 when there is no member).</summary>
+        public static decimal GetPriceRatio(Bus_Vip vip)
+        {
+            return vip == null ? 100M : vip.F_Discount;
+        }
+
+        /// <summary>Whether the device on the network port answers a ping (within a second).</summary>
+        public static bool EnableMonitorNetwork(NetPortEntity port)
+        {
+            if (port == null || string.IsNullOrWhiteSpace(port.IP))
+                return false;
+            try
+            {
+                using (var ping = new System.Net.NetworkInformation.Ping())
+                {
+                    return ping.Send(port.IP, 1000).Status == System.Net.NetworkInformation.IPStatus.Success;
+                }
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+    }
+
+    /// <summary>The unit price a weight is charged at, and whether there is one.</summary>
+    public class WeightPriceModel
+    {
+        public bool IsPrice { get; set; }
+        public decimal Price { get; set; }
     }
 }

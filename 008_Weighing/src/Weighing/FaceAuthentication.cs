@@ -6,6 +6,7 @@ using AForge.Video.DirectShow;
 using SydaDor.BLL;
 using SydaDor.Common;
 using SydaDor.Controls;
+using SydaDor.Plugin;
 using ArcSoftFace.Entity;
 using ArcSoftFace.Utils;
 
@@ -26,7 +27,7 @@ namespace Weighing
             prevHome.PrevClick += PrevHome_PrevClick;
             // The camera is bound to videoPlayer here, and every way out of this form calls
             // CloseVideos.
-            CameraManage.Instance().Init(videoPlayer);
+            CameraHelper.GetInstance().InitVideoPlayer(videoPlayer);
         }
 
         #region 首页、上一页事件
@@ -35,14 +36,14 @@ namespace Weighing
         {
             // The cameras are closed before switching forms. Home and Prev both lead to the main
             // form.
-            CameraManage.Instance().CloseVideos();
-            ViewUtil.SwitchForm(this, ViewUtil.GetMainForm());
+            CameraHelper.GetInstance().Close();
+            App.OpenForm(this, CommonHelper.GetHomeForm());
         }
 
         private void PrevHome_PrevClick(object sender, EventArgs e)
         {
-            CameraManage.Instance().CloseVideos();
-            ViewUtil.SwitchForm(this, ViewUtil.GetMainForm());
+            CameraHelper.GetInstance().Close();
+            App.OpenForm(this, CommonHelper.GetHomeForm());
         }
 
         #endregion
@@ -64,34 +65,34 @@ namespace Weighing
                 var closeImgPath = path + "/" + ClientData.FaceFile + ".jpg";
                 // When capturing or reading the frame fails, no message is shown and the form
                 // stays on the camera view.
-                if (CameraManage.Instance().GetCurrentFrame(closeImgPath))
+                if (CameraHelper.GetInstance().GetCurrentFrame(closeImgPath))
                 {
                     var image = ImageUtil.readFromFile(closeImgPath);
                     if (image != null)
                     {
                         if (ArcFaceManage.Instance.AddFeature(image))
                         {
-                            ViewUtil.ShowSuccess("特征添加成功");
+                            App.SuccessTip("特征添加成功");
                             // The video stops before the form switches to Comm_Choice.
-                            CameraManage.Instance().CloseVideos();
-                            ViewUtil.SwitchForm(this, new Comm_Choice(),false);
+                            CameraHelper.GetInstance().Close();
+                            App.OpenForm(this, new Comm_Choice(),false);
                         }
                         else
                         {
-                            ViewUtil.ShowError("特征添加失败，请重试！");
+                            App.ErrorTip("特征添加失败，请重试！");
                         }
                     }
                 }
             }
             else
             {
-                ViewUtil.ShowError("人脸识别功能已禁止！");
+                App.ErrorTip("人脸识别功能已禁止！");
             }
         }
 
         private void Face_FormClosing(object sender, FormClosingEventArgs e)
         {
-            CameraManage.Instance().CloseVideos();
+            CameraHelper.GetInstance().Close();
         }
 
         #endregion

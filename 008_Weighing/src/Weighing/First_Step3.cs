@@ -22,7 +22,7 @@ namespace Weighing
             InitializeComponent();           
 
             //初始化摄像头设置
-            VideoPlayerEx.Instance.GetVideoDevice(videoPlayer);
+            CameraHelper.GetInstance().InitVideoPlayer(videoPlayer);
         }
 
         protected override void InitForm()
@@ -245,7 +245,7 @@ namespace Weighing
                 LoadData();
 
                 string laneNum = $"LaneNum{opt.LaneNum}";
-                VideoPlayerEx.Instance.CaptureArea(ClientData.WeightInfo.serial_number, laneNum);
+                CameraHelper.GetInstance().Capture(ClientData.WeightInfo.serial_number, laneNum);
                 //获取可用的端口集合
                 var netPortList = NetPortBLL.Instance.Select.Where(p => p.PortName != string.Empty).ToList();
                 // Port checks run in the background so a slow port does not hold up the kiosk. The
@@ -373,7 +373,7 @@ namespace Weighing
         /// </summary>
         private void Form_Closing(object sender, FormClosingEventArgs e)
         {
-            VideoPlayerEx.Instance.StopedPlayerEx();
+            CameraHelper.GetInstance().Close();
         }
 
         private System.ComponentModel.IContainer components;

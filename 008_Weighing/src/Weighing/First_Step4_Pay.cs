@@ -79,7 +79,7 @@ namespace Weighing
                 }
                 picQRCode.Width = 500;
                 picQRCode.Height = 500;
-                picQRCode.Image = QRCodeHelper.Make(qrCodeUrl, 500, 500);
+                picQRCode.Image = Weighing.Comm.QRCodeHelper.Make(qrCodeUrl, 500, 500);
                 picQRCode.Visible = true;
                 lblQRCodeText.Visible = true;
                 picArrow.Visible = false;

@@ -42,7 +42,7 @@ namespace Weighing
             // not re-read from the database. The two stay equal only if nothing else prints this
             // serial in between.
             var times = Utils.ObjToInt(data.Tables[0].Rows[0]["times_of_prints"], 0);
-            weight_informationBLL.Instance.Update.Set(m => m.times_of_prints, m => m.times_of_prints + 1).Set(m => m.update_time, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")).Where(m => m.serial_number == no).ExecuteAffrows();
+            weight_informationBLL.Instance.Update.Set(m => m.times_of_prints == m.times_of_prints + 1).Set(m => m.update_time, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")).Where(m => m.serial_number == no).ExecuteAffrows();
             if (ClientData.WeightInfo != null)
             {
                 ClientData.WeightInfo.times_of_prints = times + 1;
@@ -146,7 +146,7 @@ namespace Weighing
         /// <param name="e"></param>
         private void PrevHome_HomeClick(object sender, EventArgs e)
         {
-            SydaDor.Plugin.App.OpenForm(this, FormHelper.FirstStep1);
+            SydaDor.Plugin.App.OpenForm(this, CommonHelper.GetHomeForm());
         }
 
         /// <summary>

@@ -11,6 +11,7 @@ using System.Media;
 using System.Windows.Forms;
 using SydaDor.Common;
 using System.Threading;
+using ResourcesOpt = Weighing.Properties.Resources;
 
 namespace Weighing
 {
@@ -113,7 +114,7 @@ namespace Weighing
                         // Each camera port gets its own background thread, so recording never
                         // keeps the process alive after the forms close. The lambda captures the
                         // loop variable, which is fresh per iteration in a foreach.
-                        new Thread(() => view.RecordThread(model.IP, model.Port, model.UserName, model.Password)) { IsBackground = true }.Start();
+                        new Thread(() => view.RecordThread(model.IP, model.Port, model.UserName, model.UserPassWord)) { IsBackground = true }.Start();
                     }
                 }
             }
@@ -157,7 +158,7 @@ namespace Weighing
             ClientData.WeighingMode = WeighingModeEnum.FaceMode;//称重模式 按人脸称重
             ClientData.WeightMessage = "按住下面的开关称重";
             ClientData.IsShow = false;
-            ChangeForm(this, new FaceAuthentication());
+            App.OpenForm(this, new FaceAuthentication());
         }
         /// <summary>
         /// 车辆预约称重按钮点击事件
@@ -171,7 +172,7 @@ namespace Weighing
             // Scan mode starts with a fresh weight record. The other modes don't reset WeightInfo
             // here.
             ClientData.WeightInfo = new Bus_Weight() { memo18 = "扫一扫" };//手动初始化正常称重业务数据
-            ChangeForm(this, new Comm_Scanner());
+            App.OpenForm(this, new Comm_Scanner());
         }
         /// <summary>
         /// 称重业务按钮点击事件
@@ -190,7 +191,7 @@ namespace Weighing
             // Only card mode takes the live-weight display from options; the other modes always
             // hide it.
             ClientData.IsShow = opt.ShowWeight;
-            ChangeForm(this, new Comm_Choice());
+            App.OpenForm(this, new Comm_Choice());
         }
 
         private void lblView_Click(object sender, EventArgs e)
@@ -212,7 +213,7 @@ namespace Weighing
         {
             // The admin login is reached from btnLeft and from btnRight, which the designer wires
             // to this same handler.
-            ChangeForm(this, new Admin.LoginForm());
+            App.OpenForm(this, new Login());
         }
     }
 }

@@ -106,7 +106,7 @@ namespace Weighing
                         ClientData.WeightInfo.net_weight = ClientData.WeightInfo.gross_weight - ClientData.WeightInfo.tare_weight;
 
 
-                        var charge = CommonHelper.GetWeightCharge(ClientData.WeightInfo.gross_weight.ToDecimal());
+                        var charge = CommonHelper.WeightToMoney(ClientData.WeightInfo.gross_weight.ToDecimal());
                         if (opt.PayNetWeight && ClientData.WeighingMode == WeighingModeEnum.StandardMode)
                         {
                             decimal netWeight = 0M;
@@ -119,7 +119,7 @@ namespace Weighing
                             {
                                 netWeight = weight.second_weight_value.ToDecimal() - weight.first_weight_value.ToDecimal();
                             }
-                            charge = CommonHelper.GetWeightCharge(netWeight);
+                            charge = CommonHelper.WeightToMoney(netWeight);
                             ClientData.WeightInfo.weighing_charges = charge;
                             ClientData.WeightInfo.money = 0M;
                             
@@ -178,7 +178,7 @@ namespace Weighing
                             if(needPay)
                             {
                                 decimal needPayMoney = charge_da - ClientData.WeightInfo.money.Value;
-                                decimal addedMoney = ClientData.WeightInfo.memo15.StrToDecimal(100) * 0.01M;
+                                decimal addedMoney = Utils.StrToDecimal(ClientData.WeightInfo.memo15, 100) * 0.01M;
 
                                 needPayMoney *= addedMoney;
                                 if(needPayMoney == 0)
@@ -213,7 +213,7 @@ namespace Weighing
         private void Print_PicClick(object sender, EventArgs e)
         {
             PictureBox pb = (PictureBox)sender;
-            this.SimulationClick(pb.Name);
+            SydaDor.Plugin.App.OpenForm(this, CommonHelper.CreatForm(pb.Name));
         }
 
         /// <summary>
@@ -317,7 +317,7 @@ namespace Weighing
                     needPay = CommonHelper.IsSpecialCar(ClientData.WeightInfo.car_serial);
                     if (needPay)
                     {
-                        var charge = CommonHelper.GetWeightCharge(ClientData.WeightInfo.second_weight_value.ToDecimal());
+                        var charge = CommonHelper.WeightToMoney(ClientData.WeightInfo.second_weight_value.ToDecimal());
                         ClientData.WeightInfo.weighing_charges = charge;
                         ClientData.WeightInfo.money = 0M;
                         LogHelper.Info("称重单{0}的金额为{1}", ClientData.WeightInfo.serial_number, charge);

@@ -86,7 +86,7 @@ namespace Weighing
                     decimal weight = ((weight_information)ClientData.WeightInfo).gross_weight.ToDecimal();  //毛重，不超过6字节
 
                     // 生成缴费订单
-                    paySerialNumber = PaymentModelUtil.Instance.CreateOrder(car_number, platformId, serial_number, weight, amount);
+                    paySerialNumber = WeightPaymentService.Instance.GetCRC(car_number, platformId, serial_number, weight, amount);
                     // In platform mode the QR content is this readable text made of amount,
                     // booking number and order number, not a payment link.
                     payCode = "缴费金额：" + amount.ToString() + "，预约单号：" + serial_number + "，缴费单号：" + paySerialNumber;
@@ -101,7 +101,7 @@ namespace Weighing
                 //生成二维码
                 picQRCode.Width = 500;
                 picQRCode.Height = 500;
-                picQRCode.Image = QRCodeHelper.Make(payCode, 500, 500);
+                picQRCode.Image = Weighing.Comm.QRCodeHelper.Make(payCode, 500, 500);
                 picQRCode.Visible = true;
                 lblQRCodeText.Visible = true;
                 picArrow.Visible = false;
@@ -414,7 +414,7 @@ namespace Weighing
                     string status;
                     if (opt.PlatformPaymentMode)
                     {
-                        var result = PaymentModelUtil.Instance.Query(payModel.paySerialNumber);
+                        var result = WeightPaymentService.Instance.QueryPayment(payModel.paySerialNumber);
                         if (result != null)
                         {
                             if (result.OrderStatus == (int)OrderStatus.Paid)
