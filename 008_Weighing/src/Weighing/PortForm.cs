@@ -100,7 +100,7 @@ namespace Weighing
             LoadData(comModels, desModel);
         }
 
-        private void LoadData(CommPort model, string modelName = "")
+        private void LoadData(SydaDor.Entity.CommPort model, string modelName = "")
         {
             cbComName.SelectedItem = model.ComName;
 
@@ -118,8 +118,8 @@ namespace Weighing
             txtFrame.Text = model.frame;
             // Start and end bytes are stored as decimal strings but shown as hex, so stored "26"
             // appears as "1A". Text that is not a number shows as "0".
-            txtStart.Text=model.start.ToInt(0).ToString("X");
-            txtEnd.Text=model.end.ToInt(0).ToString("X");
+            txtStart.Text=Utils.StrToInt(model.start, 0).ToString("X");
+            txtEnd.Text=Utils.StrToInt(model.end, 0).ToString("X");
             txtDecimal.Text=model.@decimal;
             cbOrder.SelectedItem = model.dataorder;
             txtLeftStart.Text = model.LeftStart;
@@ -137,10 +137,10 @@ namespace Weighing
         {
             try
             {
-                CommPort model = CommPortBLL.Instance.Select.Where(a => a.ID == 1).ToOne();
+                SydaDor.Entity.CommPort model = CommPortBLL.Instance.Select.Where(a => a.ID == 1).ToOne();
                 if (model == null)
                 {
-                    MessageBoxHelper.ShowError("保存失败");
+                    MessageHelper.MsgError("保存失败");
                     return;
                 }
                 model.ComDatabits = cbComDatabits.SelectedItem.ToString();
@@ -169,24 +169,24 @@ namespace Weighing
                 // row.
                 if (CommPortBLL.Instance.Update.SetDto(model).Where(a => a.ID == 1).ExecuteAffrows() > 0)
                 {
-                    MessageBoxHelper.ShowSuccess("保存成功！");
+                    MessageHelper.Msg("保存成功！");
                     if (model.Enble)
-                        DeviceStateManage.Instance.DeviceOnline(model.DeviceID, DeviceType.Weigh, "启用");
+                        HwDeviceManager.HwManage.UpdateDeviceStatus(model.DeviceID, Weighing.Entity.DeviceStatusEnum.Online, "启用");
                     else
-                        DeviceStateManage.Instance.DeviceDisabled(model.DeviceID, DeviceType.Weigh, "串口称重被禁用");
+                        HwDeviceManager.HwManage.UpdateDeviceStatus(model.DeviceID, Weighing.Entity.DeviceStatusEnum.Disabled, "串口称重被禁用");
 
                     // Reconnects so the saved port settings take effect.
                     WeighBLL.Instance.ChangConnect();
                 }
                 else
                 {
-                    MessageBoxHelper.ShowError("保存失败");
+                    MessageHelper.MsgError("保存失败");
                 }
             }
             catch (Exception ex)
             {
                 LogHelper.Error(ex);
-                MessageBoxHelper.ShowError("保存失败");
+                MessageHelper.MsgError("保存失败");
                 throw;
             }
         }
@@ -197,7 +197,7 @@ namespace Weighing
 
         private void btnClose_Click(object sender, EventArgs e)
         {
-            MessageBoxHelper.CloseView(this);
+            this.Close();
         }
 
         private void PortForm_FormClosing(object sender, FormClosingEventArgs e)
