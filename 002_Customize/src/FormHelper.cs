@@ -53,5 +53,26 @@ namespace Weighing
             }
             return form;
         }
+
+        /// <summary>
+        /// Shows the form whose class is named name (in this program) as ActivateOrCreateForm does: an
+        /// open one is brought to the front, else a new one is created and shown. A name that no form
+        /// class has shows nothing.
+        /// </summary>
+        public static void ShowForm(string name)
+        {
+            var type = typeof(FormHelper).Assembly.GetTypes().FirstOrDefault(t => t.Name == name && typeof(Form).IsAssignableFrom(t) && !t.IsAbstract);
+            if (type == null)
+            {
+                return;
+            }
+            var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == type && !f.IsDisposed);
+            if (form == null)
+            {
+                form = (Form)Activator.CreateInstance(type);
+                form.Show();
+            }
+            form.Activate();
+        }
     }
 }

@@ -23,6 +23,7 @@ namespace FreeSql
         List<T> ToList();
         T ToOne();
         DataTable ToDataTable(string field = null);
+        Dictionary<TKey, TElement> ToDictionary<TKey, TElement>(Func<T, TKey> keySelector, Func<T, TElement> elementSelector);
     }
 
     public interface IInsert<T> where T : class
@@ -158,6 +159,11 @@ namespace FreeSql
         {
             _take = 1;
             return ToList().FirstOrDefault();
+        }
+
+        public Dictionary<TKey, TElement> ToDictionary<TKey, TElement>(Func<T, TKey> keySelector, Func<T, TElement> elementSelector)
+        {
+            return ToList().ToDictionary(keySelector, elementSelector);
         }
 
         /// <summary>As in FreeSql, field is the list of fields to select (all mapped columns when empty).</summary>
