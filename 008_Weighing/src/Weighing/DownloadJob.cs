@@ -37,9 +37,15 @@ namespace Weighing
             return DJ.pn_job_integrity;
         }
 
+        /// <summary>What a run reports when it is done (as DeviceInfoJob's runs do).</summary>
+        private string Finish()
+        {
+            return "执行成功";
+        }
+
         public void OpenForm()
         {
-            ViewUtil.HandlePlugin(DJ.pn_open_job);
+            App.WarningTip(DJ.pn_open_job);
         }
     }
 }
