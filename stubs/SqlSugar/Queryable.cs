@@ -11,6 +11,7 @@ namespace SqlSugar
     {
         ISugarQueryable<T> AS(string tableName);
         ISugarQueryable<T> WhereIF(bool isWhere, string whereString);
+        ISugarQueryable<T> Where(string whereString, object whereObj = null);
         ISugarQueryable<T> OrderByIF(bool isOrderBy, string orderFileds);
         ISugarQueryable<T> In<FieldType>(string InFieldName, List<FieldType> inValues);
         List<T> ToList();
@@ -49,6 +50,18 @@ namespace SqlSugar
         public ISugarQueryable<T> WhereIF(bool isWhere, string whereString)
         {
             if (isWhere) _where.Add("(" + whereString + ")");
+            return this;
+        }
+
+        /// <summary>As in SqlSugar: whereString names its values as @name, taken from whereObj's properties.</summary>
+        public ISugarQueryable<T> Where(string whereString, object whereObj = null)
+        {
+            if (whereObj != null)
+            {
+                foreach (var p in whereObj.GetType().GetProperties().OrderByDescending(x => x.Name.Length))
+                    whereString = whereString.Replace("@" + p.Name, SqlSugarClient.Param(_parameters, p.GetValue(whereObj)));
+            }
+            _where.Add("(" + whereString + ")");
             return this;
         }
 

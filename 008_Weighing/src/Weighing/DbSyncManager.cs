@@ -357,7 +357,7 @@ namespace Weighing
             foreach (var data in enumerable)
             {
                 if (data.Keys.Contains(LicenseManage.Decode("uPO88wGr1PCW9xdxtPSzavq96/DK9oqzw7Lx6k7Po9bP8w=="))) data.Remove(LicenseManage.Decode("uPO88wGr1PCW9xdxtPSzavq96/DK9oqzw7Lx6k7Po9bP8w=="));
-                if (data.Keys.Contains(LicenseManage.Decode("q96K6aTl37///bSt"))) lastTime = data[LicenseManage.Decode("q96K6aTl37///bSt")] == null ? lastTime : data[LicenseManage.Decode("q96K6aTl37///bSt")].ToDate();
+                if (data.Keys.Contains(LicenseManage.Decode("q96K6aTl37///bSt"))) lastTime = data[LicenseManage.Decode("q96K6aTl37///bSt")] == null ? lastTime : data[LicenseManage.Decode("q96K6aTl37///bSt")].ToDateTime();
 
                 var clientResult = clientResults.ToList();
                 foreach (var vk in primaryKeys)
@@ -391,6 +391,44 @@ namespace Weighing
             if (returnMsg.Contains(LicenseManage.Decode("q96K6aTl37///aanqM02+L5m/5b+jwaq/0KiprffzCOSq"))) { lastFinishTime = lastTime; return true; }
             return false;
         }
+        /// <summary>
+        /// 本地数据集: every row of the table.
+        /// </summary>
+        private List<Dictionary<string, object>> GetDbTable(SugarHelper sugarHelper, string table)
+        {
+            int total = 0;
+            return sugarHelper.QueryPage(table, null, ref total, 1, int.MaxValue) ?? new List<Dictionary<string, object>>();
+        }
+
+        /// <summary>
+        /// The rows of the table written after lastTime (by the time column the sync reads its last
+        /// time from), oldest first, 1000 at a time.
+        /// </summary>
+        private System.Data.DataTable GetDynamicDataTable(SugarHelper sugarHelper, string table, DateTime lastTime)
+        {
+            string column = LicenseManage.Decode("q96K6aTl37///bSt");
+            int total = 0;
+            var rows = sugarHelper.GetSqlSugarClient().Queryable<object>().AS(table)
+                .Where(column + " > @lastTime", new { lastTime })
+                .OrderByIF(true, column)
+                .ToPageList(1, 1000, ref total);
+            var dataTable = new System.Data.DataTable(table);
+            foreach (IDictionary<string, object> row in rows)
+            {
+                foreach (var key in row.Keys.Where(k => !dataTable.Columns.Contains(k)))
+                {
+                    dataTable.Columns.Add(key, typeof(object));
+                }
+                var dataRow = dataTable.NewRow();
+                foreach (var kv in row)
+                {
+                    dataRow[kv.Key] = kv.Value ?? DBNull.Value;
+                }
+                dataTable.Rows.Add(dataRow);
+            }
+            return dataTable;
+        }
+
         void DisplayMessageHelper(string msg)
         {
             LogHelper.Trace(msg);
