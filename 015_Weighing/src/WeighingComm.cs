@@ -79,6 +79,15 @@ namespace WeighingComm
     public static class HttpHelper
     {
         /// <summary>
+        /// Posts request as JSON and reads the reply as T (default(T) when there is no reply).
+        /// </summary>
+        public static T PostResponse<T>(string url, object request)
+        {
+            string reply = PostJson(url, Newtonsoft.Json.JsonConvert.SerializeObject(request), true, false, 0);
+            return string.IsNullOrEmpty(reply) ? default(T) : Newtonsoft.Json.JsonConvert.DeserializeObject<T>(reply);
+        }
+
+        /// <summary>
         /// Posts data as a JSON body (an empty body when hasData is false) and returns the reply
         /// text, or an empty string when the request fails. With keepAlive false the connection is
         /// closed after the call. timeoutSeconds of 0 or less leaves the default timeout.
@@ -113,5 +122,64 @@ namespace WeighingComm
                 return string.Empty;
             }
         }
+    }
+
+    /// <summary>
+    /// The parts of a weighing protocol frame that a field definition belongs to.
+    /// </summary>
+    public enum ProtocolPartEnum
+    {
+        Common
+    }
+
+    /// <summary>
+    /// The value type of a protocol field.
+    /// </summary>
+    public enum FieldValueType
+    {
+        String
+    }
+
+    /// <summary>
+    /// One field of a protocol part: its part, its letter code, its value type, its length and
+    /// decimal places, and its name (OverloadVer's 'C' 超重标志).
+    /// </summary>
+    public class PartDefinition
+    {
+        public PartDefinition(ProtocolPartEnum part, char code, FieldValueType valueType, int length, int decimals, string name)
+        {
+            Part = part;
+            Code = code;
+            ValueType = valueType;
+            Length = length;
+            Decimals = decimals;
+            Name = name;
+        }
+
+        public ProtocolPartEnum Part { get; }
+        public char Code { get; }
+        public FieldValueType ValueType { get; }
+        public int Length { get; }
+        public int Decimals { get; }
+        public string Name { get; }
+    }
+
+    /// <summary>
+    /// A record-list field of an edition: whether the list filters by it, and its positions in the
+    /// list and in the ticket.
+    /// </summary>
+    public class ShowItemDefEntity
+    {
+        public bool FilterBy { get; set; }
+        public int Listindex { get; set; }
+        public int SterilIndex { get; set; }
+    }
+
+    /// <summary>
+    /// The user-facing log (NLog target named UserLog).
+    /// </summary>
+    public static class UserLog
+    {
+        public static readonly NLog.Logger Instance = NLog.LogManager.GetLogger("UserLog");
     }
 }

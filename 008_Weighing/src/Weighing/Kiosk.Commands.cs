@@ -2,22 +2,6 @@ using SydaDor.Entity;
 
 namespace Weighing
 {
-    /// <summary>Texts and formats the kiosk pages share.</summary>
-    public static class Constants
-    {
-        /// <summary>The time format of the weighing record's time columns.</summary>
-        public const string UploadTimeFormat = "yyyy-MM-dd HH:mm:ss";
-
-        /// <summary>The prefix of a lane's camera port name (First_Step3 captures with "LaneNum" + SysOptions.LaneNum).</summary>
-        public const string SerialType = "LaneNum";
-
-        /// <summary>The weighing types stored in memo9.</summary>
-        public static class WeighingType
-        {
-            public static readonly string WeigingType_Out = Weighing.Comm.Extensions.JoinStr();
-        }
-    }
-
     /// <summary>Commands the kiosk sends to the devices on the network ports.</summary>
     public static class ClientCommand
     {
