@@ -43,6 +43,9 @@ namespace Weighing
         物料,
         收料单位,
         项目,
-        工号
+        工号,
+        // Tables of other versions' settings forms, appended after the last member.
+        Logistics,
+        Station
     }
 }

@@ -252,7 +252,7 @@ namespace Weighing
                 options.EFPicturePath = txtEFPicturePath.Text;
                 options.EFVideoPath = txtEFVideoPath.Text;
 
-                OptionsHelper.SaveAllOptions();
+                OptionsHelper.SaveAllOptions(options);
 
                 MessageBox.Show(Weighing.MultiLanguage.Translate(StringResources.gwx(1031559124), string.Empty));
             }
@@ -385,7 +385,7 @@ namespace Weighing
                 options.OverloadLimitDbUserId = userId;
                 options.OverloadLimitDbPwd = pwd;
                 options.OverloadLimitDbType = dbType;
-                OptionsHelper.SaveAllOptions();
+                OptionsHelper.SaveAllOptions(options);
 
                 MessageBox.Show(StringResources.gwx(1031558678));
             }
@@ -441,7 +441,7 @@ namespace Weighing
                 options.PaymentTerminalName = txtTerminalName.Text.Trim();
                 options.PaymentApiSecret = text;
                 options.PaymentApiSN = text2;
-                OptionsHelper.SaveAllOptions();
+                OptionsHelper.SaveAllOptions(options);
                 MessageBox.Show(StringResources.gwx(1031558438));
             }
             catch (Exception ex)
@@ -469,7 +469,7 @@ namespace Weighing
                     return;
                 }
 
-                var request = new Weighing.BLL.Payment.ActivateRequest
+                var request = new SydaDor.BLL.ActivateRequest
                 {
                     client_sn = txtTerminalSN.Text.Trim(),
                     client_name = txtTerminalName.Text.Trim(),
@@ -500,7 +500,7 @@ namespace Weighing
                     return;
                 }
 
-                var result = Weighing.BLL.Payment.WoSaiPayUtil.Activate(request);
+                var result = SydaDor.BLL.WoSaiPayUtil.Activate(request);
                 LogHelper.Debug(StringResources.gwx(1031558192) + result.ToJson());
                 // A null result means no reply, and nothing is saved.
                 if (result is object)
@@ -537,7 +537,7 @@ namespace Weighing
                 options.PaymentTerminalSN = txtTerminalSN.Text;
                 options.PaymentTerminalName = txtTerminalName.Text;
                 options.PaymentActivate = true;
-                OptionsHelper.SaveAllOptions();
+                OptionsHelper.SaveAllOptions(options);
                 MessageBox.Show(StringResources.gwx(1031558003));
             }
             catch (Exception ex)
@@ -619,7 +619,7 @@ namespace Weighing
             if (File.Exists(Customize.CustomizerBase.CustomizeDll))
             {
                 var customizers = CustomizerBase.LoadCustomerKeys()
-                                                .ToDictionary(p => p.Name, p => p.Value);
+                                                .ToDictionary(p => p.Name, p => p.Key);
                 // An empty key list leaves the combo unbound and explains this in
                 // lblCustomizeInfo.
                 if (customizers.Any())
