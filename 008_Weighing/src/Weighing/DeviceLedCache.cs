@@ -4,7 +4,7 @@ using Weighing.Entity;
 namespace Weighing
 {
     /// <summary>
-    /// Cache of the LED screen rows (table Device_Led), read once and kept until ClearEntity.
+    /// Cache of the LED screen rows (Device_LedBLL), read once and kept until ClearEntity.
     /// </summary>
     public sealed class DeviceLedCache
     {
@@ -38,7 +38,7 @@ namespace Weighing
             {
                 if (_list == null)
                 {
-                    _list = new BaseDB<Device_LedEntity>().GetList();
+                    _list = BLL.Device_LedBLL.Instance.GetList();
                 }
                 return _list;
             }
