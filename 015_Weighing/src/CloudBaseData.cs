@@ -567,10 +567,8 @@ namespace Weighing
 
 namespace Weighing
 {
-    /// <summary>告警规则 (alarm rule of the cloud price-scale version).</summary>
-    [Table("alarmRecordConfig")]
-    [PrimaryKey("id", AutoIncrement = false)]
-    public class alarmRecordConfig : BaseEntity
+    /// <summary>The values an alarm rule and its security row share.</summary>
+    public class AlarmRuleValues : BaseEntity
     {
         public string id { get; set; }
         public string type_id { get; set; }
@@ -582,6 +580,13 @@ namespace Weighing
         public int is_enable_disable { get; set; }
         public int is_enable_enable { get; set; }
         public DateTime last_update_time { get; set; }
+    }
+
+    /// <summary>告警规则 (alarm rule of the cloud price-scale version).</summary>
+    [Table("alarmRecordConfig")]
+    [PrimaryKey("id", AutoIncrement = false)]
+    public class alarmRecordConfig : AlarmRuleValues
+    {
     }
 
     public class alarmRecordConfigBLL
@@ -596,20 +601,10 @@ namespace Weighing
     /// <summary>告警规则的安全配置 (one row per rule, config_id = the rule's id).</summary>
     [Table("alarmRecordConfigSecurity")]
     [PrimaryKey("id", AutoIncrement = false)]
-    public class alarmRecordConfigSecurity : BaseEntity
+    public class alarmRecordConfigSecurity : AlarmRuleValues
     {
-        public string id { get; set; }
-        public string type_id { get; set; }
-        public string rule_type { get; set; }
-        public int is_enable_AR { get; set; }
-        public int is_enable_sensor { get; set; }
-        public int is_enable_person_stay { get; set; }
-        public int is_enable_person_leave { get; set; }
-        public int is_enable_disable { get; set; }
-        public int is_enable_enable { get; set; }
         public DateTime create_time { get; set; }
         public string config_id { get; set; }
-        public DateTime last_update_time { get; set; }
 
         public static CloudTableHandle<alarmRecordConfigSecurity> CreateHandle()
         {
@@ -695,12 +690,15 @@ namespace Weighing
         AppConfig
     }
 
-    /// <summary>The configuration files (JSON beside the program, named after ConfigFileName).</summary>
+    /// <summary>
+    /// The configuration files (JSON beside the program; their names are hidden strings of the
+    /// original code).
+    /// </summary>
     public static class ConfigData
     {
         private static string PathOf(ConfigFileName name)
         {
-            return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name + ".json");
+            return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Weighing.Comm.Extensions.JoinStr(name));
         }
 
         public static T GetObjData<T>(ConfigFileName name) where T : new()
@@ -731,13 +729,14 @@ namespace Weighing
 
     public static class CSTR
     {
-        public const string loc_long_date_format = "yyyy-MM-dd HH:mm:ss";
+        /// <summary>长日期时间格式 (the program's Utils.DefaultDataTimeFormat).</summary>
+        public const string loc_long_date_format = Utils.DefaultDataTimeFormat;
     }
 
     public static class ToolUtils
     {
-        /// <summary>最早的下载起点 (when no download time is stored).</summary>
-        public static readonly DateTime constDateTime = new DateTime(2000, 1, 1);
+        /// <summary>最早的下载起点 (when no download time is stored): no lower bound.</summary>
+        public static readonly DateTime constDateTime = DateTime.MinValue;
     }
 
     public static class SettingsHelper

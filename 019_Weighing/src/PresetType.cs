@@ -80,6 +80,14 @@ namespace Weighing
         CarrFirmCD,
         CustName,
         DWName,
-        ShipFirm
+        ShipFirm,
+        DORSANEX_INSPECT_REPORT,
+        物料,
+        收料单位,
+        项目,
+        工号,
+        // Tables of other versions' settings forms, appended after the last member.
+        Logistics,
+        Station
     }
 }

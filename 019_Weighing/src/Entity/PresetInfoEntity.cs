@@ -293,10 +293,13 @@ namespace Weighing.Entity
         //varchar(50);null; code of the preset's group (the PresetInfo table of other versions)
         public string PresetCode { get; set; }
 
-        //varchar(50);null; code of the preset within its group (the PresetInfo table of other versions)
-        public string Code { get; set; }
-
         //varchar(50);null; in use ("1") or not (the PresetInfo table of other versions)
         public string IsUse { get; set; }
+
+        /// <summary>
+        /// The preset's code (garbeto's WeltaRen matches a material's code against variety).
+        /// </summary>
+        //varchar(50);null;
+        public string Code { get; set; }
     }
 }
