@@ -85,6 +85,9 @@ namespace Weighing
         CarrFirmCD,
         CustName,
         DWName,
-        ShipFirm
+        ShipFirm,
+        // Tables of other versions' settings forms, appended after the last member.
+        Logistics,
+        Station
     }
 }

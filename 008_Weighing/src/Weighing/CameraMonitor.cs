@@ -8,6 +8,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using HKDevice = Weighing.CHCNetSDK;
+using App = SydaDor.Plugin.App;
 
 namespace Weighing
 {
@@ -527,7 +528,7 @@ namespace Weighing
                 Marshal.Copy(struPlateResultInfo.pBuffer1, by, 0, iLen);
                 fs.Write(by, 0, iLen);
                 fs.Close();
-                StaticClass.ImageToBase64(str_img);
+                StaticClass.ImageToBase64(str_img, true);
             }
             if (struPlateResultInfo.dwPicPlateLen != 0) //保存车牌小图片
             {
@@ -538,7 +539,7 @@ namespace Weighing
                 Marshal.Copy(struPlateResultInfo.pBuffer2, by, 0, iLen);
                 fs.Write(by, 0, iLen);
                 fs.Close();
-                StaticClass.ImageToBase64(str_iLandPlate);
+                StaticClass.ImageToBase64(str_iLandPlate, true);
             }
             if (struPlateResultInfo.dwFarCarPicLen != 0)//保存车辆一寸照片
             {
@@ -550,7 +551,7 @@ namespace Weighing
                 fs.Write(by, 0, iLen);
                 fs.Close();
 
-                StaticClass.ImageToBase64(str_iLandPlate);
+                StaticClass.ImageToBase64(str_iLandPlate, true);
             }
         }
         /// <summary>
@@ -596,7 +597,7 @@ namespace Weighing
                     Marshal.Copy(struITSPlateResultInfo.struPicInfo[ik].pBuffer, by, 0, iLen);
                     fs.Write(by, 0, iLen);
                     fs.Close();
-                    StaticClass.ImageToBase64(str_img);
+                    StaticClass.ImageToBase64(str_img, true);
                 }
             }
         }
@@ -642,7 +643,7 @@ namespace Weighing
                     Marshal.Copy(vPicInfo.pBuffer, bySmall, 0, LenDataLen);
                     fs1.Write(bySmall, 0, LenDataLen);
                     fs1.Close();
-                    StaticClass.ImageToBase64(str);
+                    StaticClass.ImageToBase64(str, true);
                 }
             }
             return;
@@ -889,7 +890,7 @@ namespace Weighing
                     LogHelper.Error("视频预览   推拉" + ex.ToString());
                     if (IsEquipmentAbnormalAlarm)
                     {
-                        NotifierUtility.Instance.ShowTextMessage(NotifierType.Warning, "视频预览   推拉" + ex.Message);
+                        App.WarningTip("视频预览   推拉" + ex.Message);
                     }
                     return;
                 }
@@ -901,7 +902,7 @@ namespace Weighing
                 LogHelper.Error(IP + "摄像机预览失败 " + ex.Message);
                 if (IsEquipmentAbnormalAlarm)
                 {
-                    NotifierUtility.Instance.ShowTextMessage(NotifierType.Warning, IP + "摄像机预览失败 " + ex.Message);
+                    App.WarningTip(IP + "摄像机预览失败 " + ex.Message);
                 }
             }
         }
@@ -931,7 +932,7 @@ namespace Weighing
                 LogHelper.Error("视频预览   推拉" + ex.ToString());
                 if (IsEquipmentAbnormalAlarm)
                 {
-                    NotifierUtility.Instance.ShowTextMessage(NotifierType.Warning, "视频预览   推拉" + ex.Message);
+                    App.WarningTip("视频预览   推拉" + ex.Message);
                 }
                 return;
             }
@@ -966,7 +967,7 @@ namespace Weighing
                         LogHelper.Error(IP + "预览失败！" + str_Play);
                         if (IsEquipmentAbnormalAlarm)
                         {
-                            NotifierUtility.Instance.ShowTextMessage(NotifierType.Warning, IP + "预览失败 " + str_Play);
+                            App.WarningTip(IP + "预览失败 " + str_Play);
                         }
 
                         return;
@@ -984,7 +985,7 @@ namespace Weighing
                     {
                         if (IsEquipmentAbnormalAlarm)
                         {
-                            NotifierUtility.Instance.ShowTextMessage(NotifierType.Warning, "视频预览失败");
+                            App.WarningTip("视频预览失败");
                         }
                     }
                     break;
@@ -1000,7 +1001,7 @@ namespace Weighing
                             LogHelper.Error("视频预览失败  登录失败");
                             if (IsEquipmentAbnormalAlarm)
                             {
-                                NotifierUtility.Instance.ShowTextMessage(NotifierType.Warning, IP + "登录失败");
+                                App.WarningTip(IP + "登录失败");
                             }
 
                             return;//已经登录的情况下会返回一个唯一个编号值（demo代码在登录成功的情况下不会再重复登录）
@@ -1011,7 +1012,7 @@ namespace Weighing
                             MGDevice.AVIOCTRLDEFs_RemoteMsgLogout(UserID);
                             if (IsEquipmentAbnormalAlarm)
                             {
-                                NotifierUtility.Instance.ShowTextMessage(NotifierType.Warning, IP + "登录失败");
+                                App.WarningTip(IP + "登录失败");
                             }
 
                             LogHelper.Error("视频预览失败  登录设备失败");
@@ -1026,7 +1027,7 @@ namespace Weighing
                             LogHelper.Error("视频预览失败  预览失败");
                             if (IsEquipmentAbnormalAlarm)
                             {
-                                NotifierUtility.Instance.ShowTextMessage(NotifierType.Warning, "预览失败");
+                                App.WarningTip("预览失败");
                             }
                         }
                     }
@@ -1302,7 +1303,7 @@ namespace Weighing
                         //强制I帧（没用）
                         short _I_tx = short.Parse("1");
                         HKDevice.NET_DVR_MakeKeyFrame(iCaptureID, _I_tx);
-                        if (!HKDevice.NET_DVR_SaveRealData_V30(iRealHandle, filename)) //开始录像存储数据到文件
+                        if (!HKDevice.NET_DVR_SaveRealData(iRealHandle, filename)) //开始录像存储数据到文件
                         {
                             iLastErr = HKDevice.NET_DVR_GetLastError();
                             string str = "NET_DVR_SaveRealData_V30失败,错误码为：" + iLastErr;
@@ -1318,6 +1319,55 @@ namespace Weighing
             }
             #endregion
         }
+        /// <summary>
+        /// Readies a recording camera (Home starts this on a thread of its own for each enabled
+        /// 摄像头N port): logs in to it at ip:port and starts its live view in slot N-1, as Record does,
+        /// so that Record and Stop find the slot ready.
+        /// </summary>
+        public void RecordThread(string ip, string port, string userName, string password)
+        {
+            var model = NetPortBLL.Instance.Select.Where(c => c.IP == ip && c.Port == port).ToOne();
+            if (model == null || !model.PortName.Contains("摄像头"))
+            {
+                return;
+            }
+            int index = model.PortName.Replace("摄像头", string.Empty).ToInt() - 1;
+            if (index < 0 || index >= m_CaptureID.Length)
+            {
+                return;
+            }
+            lock (_lock)
+            {
+                CameraCount = Math.Max(CameraCount, index + 1);
+            }
+            if (m_CaptureID[index] < 0)
+            {
+                HKDevice.NET_DVR_DEVICEINFO_V30 userInfo = new HKDevice.NET_DVR_DEVICEINFO_V30();
+                m_CaptureID[index] = HKDevice.NET_DVR_Login_V30(ip, short.Parse(port), userName, password, ref userInfo);
+                if (m_CaptureID[index] < 0)
+                {
+                    iLastErr = HKDevice.NET_DVR_GetLastError();
+                    LogHelper.Error(ip + " 登陆摄像机失败,错误ID:" + iLastErr.ToString());
+                    return;
+                }
+            }
+            if (m_lRealHandle[index] < 0)
+            {
+                HKDevice.NET_DVR_PREVIEWINFO lpPreviewInfo = new HKDevice.NET_DVR_PREVIEWINFO();
+                lpPreviewInfo.lChannel = 1;
+                lpPreviewInfo.dwStreamType = 0;
+                lpPreviewInfo.dwLinkMode = 0;
+                lpPreviewInfo.bBlocked = true;
+                lpPreviewInfo.dwDisplayBufNum = 1;
+                m_lRealHandle[index] = HKDevice.NET_DVR_RealPlay_V40(m_CaptureID[index], ref lpPreviewInfo, null, IntPtr.Zero);
+                if (m_lRealHandle[index] < 0)
+                {
+                    iLastErr = HKDevice.NET_DVR_GetLastError();
+                    LogHelper.Error(index.ToString() + " 预览失败,错误ID:" + iLastErr);
+                }
+            }
+        }
+
         public void Stop()
         {
             // Each call counts one tick per recording slot. A slot stops once its count exceeds
