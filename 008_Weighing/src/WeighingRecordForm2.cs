@@ -1263,8 +1263,8 @@ public sealed partial class WeighingRecordForm2 : Form
                         Description = StringResources.gwx(1031716281),
                         ActionUser = UserLoginManager.UserName
                     };
-                    var result = T_ConsigneeDeductionRecordBLL.Instance.UpdateAccDeduction(deduction);
-                    if (result.Code == ResultCode.Success)
+                    var result = T_ConsigneeDeductionRecordBLL.Instance.UpdateDeductionTrans(deduction);
+                    if (result.Code == ResultCode.success)
                     {
                         weight_informationBLL.Instance.Execute(sql);
                         count++;

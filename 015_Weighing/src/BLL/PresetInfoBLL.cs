@@ -34,6 +34,21 @@ namespace Weighing.BLL
 		}
 
         /// <summary>
+        /// The values of an associated field ("table:field", unfiltered) as a one-column table
+        /// (name), the form the callers of other versions read (row[0]).
+        /// </summary>
+        public static DataTable GetData(string associatedField)
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("name");
+            foreach (NameCodeItem item in GetData(associatedField, null))
+            {
+                table.Rows.Add(item.name);
+            }
+            return table;
+        }
+
+        /// <summary>
         /// 按过滤条件取值列表
         /// </summary>
         /// <param name="associatedField"></param>

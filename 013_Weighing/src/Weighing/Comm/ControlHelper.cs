@@ -33,6 +33,10 @@ namespace Weighing.Comm
             }
         }
         #endregion
+        /// <summary>The attribute names Read and Write take for a control's text and name.</summary>
+        public const string FieldText = "Text";
+        public const string FieldName = "Name";
+
         #region 窗口读取
         public delegate string ReadHandle(Control control, string attrName);
         public string Read(Control control, string attrName)
