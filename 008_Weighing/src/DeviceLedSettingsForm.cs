@@ -50,8 +50,8 @@ public sealed partial class DeviceLedSettingsForm : System.Windows.Forms.Form
     {
         tabControl1.TabPages.Clear();
 
-        // Every screen with F_Enable above -1 gets a tab, so disabled screens (0) are listed too.
-        var allScreen = BLL.Device_LedBLL.Instance.GetList(x => x.F_Enable > -1);
+        // Every screen gets a tab, so disabled screens are listed too.
+        var allScreen = BLL.Device_LedBLL.Instance.GetList();
 
         foreach (var screen in allScreen)
         {
@@ -95,7 +95,7 @@ public sealed partial class DeviceLedSettingsForm : System.Windows.Forms.Form
         this.textBoxScreenName.Text = model.F_ScrrenName;
         this.textBoxIP.Text = model.F_IP;
         this.comboBoxLED.SelectedItem = model.F_Model;
-        this.checkBoxEnable.Checked = model.F_Enable == 1;
+        this.checkBoxEnable.Checked = model.F_Enable;
         this.comboBoxPort.SelectedItem = model.F_ComName;
         this.comboBoxBaud.SelectedItem = model.F_BaudRate;
         this.textBoxScreenWidth.Text = model.F_Width.ToString();
@@ -689,7 +689,7 @@ public sealed partial class DeviceLedSettingsForm : System.Windows.Forms.Form
         entity.F_Model = comboBoxLED.SelectedItem.ToString();
         entity.F_IP = textBoxIP.Text.Trim();
         entity.F_ScrrenName = textBoxScreenName.Text.Trim();
-        entity.F_Enable = checkBoxEnable.Checked ? 1 : 0;
+        entity.F_Enable = checkBoxEnable.Checked;
         entity.F_Step1Text = textBoxStep1Color.Text.Trim();
         entity.F_Step2Text = textBoxStep2Color.Text.Trim();
         entity.F_Step3Text = textBoxStep3Color.Text.Trim();

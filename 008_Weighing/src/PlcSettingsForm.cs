@@ -121,7 +121,7 @@ public sealed partial class PlcSettingsForm : Form
 
         OptionsHelper.SaveAllOptions();
 
-        TimeoutMessageBox.Show("保存成功", timeoutOutClose: 5000);
+        TimeoutMessageBox.Show("保存成功", timeout: 5000);
     }
 
     private void portComboBox_SelectedIndexChanged(object sender, EventArgs e)
@@ -139,7 +139,7 @@ public sealed partial class PlcSettingsForm : Form
         try
         {
 
-            T_PLC_ProductBLL.Instance.GetList(u => u.ID > 0);
+            T_PLC_ProductBLL.Instance.GetList(u => u.Id > 0);
             var id = 0;
             for (int i = 0; i < SlotCount; i++)
             {
@@ -158,7 +158,7 @@ public sealed partial class PlcSettingsForm : Form
 
                 // Save's results are summed and compared with SlotCount, so any slot whose save
                 // does not add 1 makes the whole dispatch report failure.
-                id += T_PLC_ProductBLL.Instance.Save(data, data.ID);
+                id += T_PLC_ProductBLL.Instance.Save(data, data.Id);
             }
 
             if (id == SlotCount) MessageBox.Show(@"下发成功");
@@ -236,7 +236,7 @@ public sealed partial class PlcSettingsForm : Form
             if (goodsComboBoxes.ContainsKey(k))
             {
                 var ctl = goodsComboBoxes[k];
-                ctl.SetCurrentItem<PresetInfoEntity>(p => p.Field1 == item.GoodsId);
+                ComboBoxExt.SetCurrentItem<PresetInfoEntity>(ctl, p => p.Field1 == item.GoodsId);
                 ctl.Tag = item;
             }
         }
