@@ -315,6 +315,42 @@ public sealed class ActivityTracker
         }
     }
 
+    /// <summary>Readings counted by ProcessReading since the last clear.</summary>
+    public int GetACount()
+    {
+        return GetReadingCount();
+    }
+
+    /// <summary>Readings held in all the groups.</summary>
+    public int GetSum()
+    {
+        return Groups.Values.Sum(g => g.Count);
+    }
+
+    /// <summary>Readings in a row at or below the floor.</summary>
+    public int GetACount_()
+    {
+        return allInfosIndex;
+    }
+
+    /// <summary>Readings held in the current group.</summary>
+    public int GetSum_()
+    {
+        return Groups.TryGetValue(GetGroupIndex(), out List<float> group) ? group.Count : 0;
+    }
+
+    /// <summary>
+    /// Clears the given number of readings from the reading count, which counts from zero again
+    /// (it never goes below zero).
+    /// </summary>
+    public void fclearzeroindex(int count)
+    {
+        lock (_locker)
+        {
+            SetReadingCount(Math.Max(0, GetReadingCount() - count));
+        }
+    }
+
     public void UpdatePeak(float data)
     {
         if (GetPeakWeight() < data)

@@ -462,24 +462,24 @@ public sealed partial class DeviceSettingsForm : Form
         switch (deviceType)
         {
             case "海康DS-2CD2935":
-                deviceController.OpenRealPlay("海康DS-2CD2935", ref netLoginIds[Convert.ToInt32(index) - 1], ref realPlayHandles[Convert.ToInt32(index) - 1], strIP, strPort, name, pwd, pictureBox.Handle);
+                deviceController.StartPreview("海康DS-2CD2935", ref netLoginIds[Convert.ToInt32(index) - 1], ref realPlayHandles[Convert.ToInt32(index) - 1], strIP, strPort, name, pwd, pictureBox.Handle);
                 break;
             case "宇视":
-                deviceController.OpenIceRealPlay(ref ipcHandles[Convert.ToInt32(index) - 1], strIP, pictureBox.Handle);
+                deviceController.StartIpcPreview(ref ipcHandles[Convert.ToInt32(index) - 1], strIP, pictureBox.Handle);
                 break;
             case "汉邦高科_DS):":
-                deviceController.OpenRealPlay("汉邦高科_DS):", ref vzLoginIds[Convert.ToInt32(index) - 1], ref vzPlayHandles[Convert.ToInt32(index) - 1], strIP, strPort, name, pwd, pictureBox.Handle);
+                deviceController.StartPreview("汉邦高科_DS):", ref vzLoginIds[Convert.ToInt32(index) - 1], ref vzPlayHandles[Convert.ToInt32(index) - 1], strIP, strPort, name, pwd, pictureBox.Handle);
                 break;
             case "NETClient":
-                deviceController.OpenNetClientRealPlay(ref netClientLoginHandles[Convert.ToInt32(index) - 1], ref netClientPlayHandles[Convert.ToInt32(index) - 1], strIP, strPort, name, pwd, pictureBox.Handle);
+                deviceController.StartNetClientPlay(ref netClientLoginHandles[Convert.ToInt32(index) - 1], ref netClientPlayHandles[Convert.ToInt32(index) - 1], strIP, strPort, name, pwd, pictureBox.Handle);
                 break;
             case "Model5":
                 // Model5 and Model6 store their play handle in vzPlayHandles, the same array used
                 // by 汉邦高科_DS):.
-                deviceController.OpenRealPlay("Model5", ref secondaryPlayHandles[Convert.ToInt32(index) - 1], ref vzPlayHandles[Convert.ToInt32(index) - 1], strIP, strPort, name, pwd, pictureBox.Handle);
+                deviceController.StartPreview("Model5", ref secondaryPlayHandles[Convert.ToInt32(index) - 1], ref vzPlayHandles[Convert.ToInt32(index) - 1], strIP, strPort, name, pwd, pictureBox.Handle);
                 break;
             case "Model6":
-                deviceController.OpenRealPlay("Model6", ref tertiaryPlayHandles[Convert.ToInt32(index) - 1], ref vzPlayHandles[Convert.ToInt32(index) - 1], strIP, strPort, name, pwd, pictureBox.Handle);
+                deviceController.StartPreview("Model6", ref tertiaryPlayHandles[Convert.ToInt32(index) - 1], ref vzPlayHandles[Convert.ToInt32(index) - 1], strIP, strPort, name, pwd, pictureBox.Handle);
                 break;
             default:
                 break;

@@ -61,12 +61,12 @@ public sealed class FrameReader
                             // Bit 0 of byte 9 picks one of two radio buttons; bit 2 is handled the
                             // same way below.
                             if ((data[9] & 0x01) == 0)
-                                windowHandle.SetControlProperty(dlStation.cvp, "Checked", "");
+                                windowHandle.SetControlProperty(dlStation.Reader1ExtraRadio, "Checked", "");
                             else
                                 windowHandle.SetControlProperty(dlStation.Reader1BitOneRadio, "Checked", "");
 
                             if ((data[9] & 0x04) == 0)
-                                windowHandle.SetControlProperty(dlStation.cvf, "Checked", "");
+                                windowHandle.SetControlProperty(dlStation.Reader1BitOtherRadio, "Checked", "");
                             else
                                 windowHandle.SetControlProperty(dlStation.Reader1BitFourRadio, "Checked", "");
 

@@ -34,7 +34,7 @@ public sealed class PacketHandler : ScaleDevice {
                 if (frame[2] == 1 && frame.Length > 5) {
                     count = frame[5];
                     for (j = 0; j < count; j++) {
-                        currentState.Send(new byte[] { count });
+                        currentState.Append(new byte[] { count });
                     }
                     ProcessStateChange();
                 }

@@ -68,9 +68,9 @@ public sealed partial class PlcSettingsForm : Form
             PenetrateCOM3 = options.PLCEthernet_Com3Device
         };
 
-        mainForm.PlcClient.ReceiveMsg += mainForm.HandleGateSignalAsync;
+        mainForm.PlcClient.ReceiveMsg += mainForm.LogZeroState;
         mainForm.PlcClient.Receive += mainForm.AppendHexToLog;
-        mainForm.PlcClient.IOEvent += mainForm.ApplyInputState;
+        mainForm.PlcClient.IOEvent += mainForm.TrackSelection;
 
         mainForm.PlcClient.ConnectToServer();
     }

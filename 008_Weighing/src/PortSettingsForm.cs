@@ -510,8 +510,8 @@ public sealed class PortSettingsForm : Form
             }
             if (Isonline)
             {
-                // A port object created here is passed only to CommPortMethod; the other branches
-                // start main-form methods that take no port argument.
+                // A port object created here is passed only to ConfigureAndOpenPort; the other
+                // branches open the main form's own port.
                 if (commport == null)
                 {
                     commport = new SerialPort();
@@ -530,16 +530,16 @@ public sealed class PortSettingsForm : Form
                         case CommPortDeviceID.主2:
                         case CommPortDeviceID.主3:
                         case CommPortDeviceID.主4:
-                            mainfrm.CommPortMethod(commport);
+                            mainfrm.ConfigureAndOpenPort(commport);
                             break;
                         case CommPortDeviceID.辅:
-                            mainfrm.InputBitsCommMethod();
+                            mainfrm.ConfigureAndOpenPort(mainfrm.CardPort);
                             break;
                         case CommPortDeviceID.IC卡:
-                            mainfrm.MouldICReceiveData();
+                            mainfrm.ConfigureAndOpenPort(mainfrm.CardReaderPort);
                             break;
                         case CommPortDeviceID.IC卡写卡:
-                            mainfrm.CheakICReceiveData();
+                            mainfrm.ConfigureAndOpenPort(mainfrm.BarrierPort);
                             break;
                         default:
                             break;

@@ -58,12 +58,12 @@ public sealed class ScaleProtocolParser : ScaleDevice
                             this.Version = ((int)array[3] << 8) | (int)array[4];
                             for (int index1 = 0; index1 < (int)array[5]; ++index1)
                             {
-                                currentState.Apply(new byte[2]
+                                currentState.Append(new byte[2]
                                 {
                             array[7 + 2 * index1],
                             array[8 + 2 * index1]
                                 });
-                                currentState.Values.Add(((int)array[7 + 2 * index1] << 8) | (int)array[8 + 2 * index1]);
+                                currentState.Indexes.Add(((int)array[7 + 2 * index1] << 8) | (int)array[8 + 2 * index1]);
                             }
                             this.ProcessStateChange();
                             this.Channels.Clear();
@@ -91,19 +91,19 @@ public sealed class ScaleProtocolParser : ScaleDevice
     public override void ProcessStateChange()
     {
         Logger logger = LogManager.GetLogger(StringResources.Get(1031702616));
-        if (currentState.Status < 1U)
+        if (currentState.ChunkCount < 1U)
         {
             logger.Trace(StringResources.Get(1031705841));
-            currentState.Apply(targetState.Data);
+            currentState.Reset(targetState.IsComplete);
         }
         else
         {
-            targetState.Status = currentState.Status == 1U ? 2U : currentState.Status;
-            targetState.Option = currentState.Option;
-            targetState.Values = currentState.Values;
-            targetState.Data = currentState.Data;
-            logger.Trace(StringResources.Get(1031705806) + (object)targetState.Status);
-            currentState.Apply(targetState.Data);
+            targetState.ChunkCount = currentState.ChunkCount == 1U ? 2U : currentState.ChunkCount;
+            targetState.Chunks = currentState.Chunks;
+            targetState.Indexes = currentState.Indexes;
+            targetState.IsComplete = currentState.IsComplete;
+            logger.Trace(StringResources.Get(1031705806) + (object)targetState.ChunkCount);
+            currentState.Reset(targetState.IsComplete);
         }
     }
 

@@ -187,7 +187,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, IProce
             case MainFormButtonName.charging_configuration:
                 if (UserPrivilegesHelper.CurrentUserPrivileges.SystemSceneLoad)
                 {
-                    FormHelper.ActivateOrCreateForm<UpdatePackageForm>(false);
+                    FormHelper.ActivateOrCreateForm<PackageViewerForm>(false);
                 }
                 else
                 {

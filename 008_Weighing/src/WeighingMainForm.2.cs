@@ -207,7 +207,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 											this.SetControlProperty(settingsForm.Reader1ModeCombo, "Text", array3[8].ToString());
 											if ((array3[9] & 1) == 0)
 											{
-												this.SetControlProperty(settingsForm.Reader1BitOneOffRadio, "BackColor", ("WhiteSmoke"));
+												this.SetControlProperty(settingsForm.Reader1ExtraRadio, "BackColor", ("WhiteSmoke"));
 											}
 											else
 											{
@@ -215,7 +215,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 											}
 											if ((array3[9] & 4) == 0)
 											{
-												this.SetControlProperty(settingsForm.Reader1BitFourOffRadio, "BackColor", ("WhiteSmoke"));
+												this.SetControlProperty(settingsForm.Reader1BitOtherRadio, "BackColor", ("WhiteSmoke"));
 											}
 											else
 											{
@@ -338,7 +338,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 											this.SetControlProperty(settingsForm.Reader2ModeCombo, "Text", array3[8].ToString());
 											if ((array3[9] & 1) == 0)
 											{
-												this.SetControlProperty(settingsForm.Reader2BitOneOffRadio, "BackColor", "WhiteSmoke");
+												this.SetControlProperty(settingsForm.Reader2ExtraRadio, "BackColor", "WhiteSmoke");
 											}
 											else
 											{
@@ -346,7 +346,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 											}
 											if ((array3[9] & 4) == 0)
 											{
-												this.SetControlProperty(settingsForm.Reader2BitFourOffRadio, "BackColor", "WhiteSmoke");
+												this.SetControlProperty(settingsForm.Reader2BitOtherRadio, "BackColor", "WhiteSmoke");
 											}
 											else
 											{

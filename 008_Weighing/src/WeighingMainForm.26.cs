@@ -581,7 +581,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
                 return;
             }
 
-            FFMPEGHelper.TransCodeToH264(sourcePath, targetPath);
+            Weighing.Comm.FFMPEGHelper.TransCodeToH264(sourcePath, targetPath);
             // The source is deleted after conversion whenever it still exists; the conversion
             // result is not checked first.
             if (File.Exists(sourcePath))

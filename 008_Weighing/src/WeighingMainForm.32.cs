@@ -225,7 +225,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         // 12500 + 13000 becomes 25.5. The signal array keeps the instrument layout of 9 entries.
         if (weighParams.sp1_DataParam == null || weighParams.sp1_DataParam[4] != dataMode)
         {
-            StatusFlags[occupiedKey] = LeftAxleChannel.Status.Count > 0u || RightAxleChannel.Status.Count > 0u;
+            StatusFlags[occupiedKey] = LeftAxleChannel.currentState.ChunkCount > 0u || RightAxleChannel.currentState.ChunkCount > 0u;
         }
         else
         {

@@ -89,4 +89,63 @@ public sealed partial class WeighingMainForm
             Builder.SetResult();
         }
     }
+
+    // The text of a controller's alarm flags: a hidden string (it reads as empty).
+    private static readonly string controllerAlarmText = StringResources.gwx(0);
+
+    /// <summary>
+    /// Sets the weighed plate on a session (as SetCarNumber does) and marks whether it is a new
+    /// plate.
+    /// </summary>
+    private void SyncCarNumber(WeighingSession session, string carNumber, bool isNewPlate)
+    {
+        SetCarNumber(session, carNumber);
+        session.CarInfo.IsNewPlate = isNewPlate;
+    }
+
+    /// <summary>
+    /// Reports the alarm flags of a controller frame: any flag set raises a device alarm with the
+    /// flags in hex, at most once every 3 minutes for the same flags (as filtered alarms are).
+    /// </summary>
+    private void ReportAlarmFlags(byte flags)
+    {
+        if (flags == 0)
+        {
+            return;
+        }
+        string message = controllerAlarmText + flags.ToString("X2");
+        if (lastAlarmTimes.TryGetValue(message, out System.DateTime last) && last.AddMinutes(3) > System.DateTime.Now)
+        {
+            return;
+        }
+        RaiseAlarm(new Weighing.Entity.AlarmModel
+        {
+            ExceptionType = Weighing.Entity.ExceptionTypeEnum.现场设备故障,
+            AlarmType = Weighing.AlarmTypeEnum.设备故障,
+            Message = message
+        });
+    }
+
+    /// <summary>
+    /// The normal state is back (an alarm of type None): the alarm windows still open are closed.
+    /// </summary>
+    private void ResumeWaring()
+    {
+        foreach (YYAlert alert in System.Linq.Enumerable.ToList(System.Linq.Enumerable.OfType<YYAlert>(Application.OpenForms)))
+        {
+            alert.Close();
+        }
+    }
+
+    /// <summary>
+    /// Shows a text on LED board id at a step: the text fills the plate column (car_number) of the
+    /// one-row table that SendDeviceContent fills the step's areas from.
+    /// </summary>
+    private bool ModifyLedShow(string value, int id, Weighing.StepEnum step)
+    {
+        var table = new System.Data.DataTable();
+        table.Columns.Add("car_number");
+        table.Rows.Add(value);
+        return SendDeviceContent(table, id, step);
+    }
 }

@@ -683,6 +683,12 @@ namespace Weighing
         public string customerYunPassword { get; set; }
         public string remoteAccessAdress { get; set; }
         public string marketId { get; set; }
+
+        /// <summary>
+        /// The LED board (its Device_Led F_Id) that the WeighingMainForm version's SendTextAsync
+        /// shows its text on.
+        /// </summary>
+        public static int LeId { get; set; }
     }
 
     public enum ConfigFileName

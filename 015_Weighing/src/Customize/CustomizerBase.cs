@@ -188,7 +188,7 @@ namespace Customize
 		/// <summary>
 		/// 主窗口
 		/// </summary>
-		public IMain IMain { get => (imain = imain ?? Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(L => L is IMain) as IMain); }
+		public IMain IMain { get => (imain = imain ?? Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(L => L is IMain) as IMain); set => imain = value; }
 		/// <summary>
 		/// 中间数据
 		/// </summary>

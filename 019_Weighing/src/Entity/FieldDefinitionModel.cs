@@ -17,5 +17,9 @@ namespace Weighing.Entity
         /// 所属数据表 (the table the definition belongs to, e.g. order_info)
         /// </summary>
         public string DBName { get; set; }
+        /// <summary>
+        /// 所属窗体 (the form the definition is shown on, e.g. 订装管理控制)
+        /// </summary>
+        public string FormName { get; set; }
     }
 }
