@@ -34,6 +34,15 @@ namespace Weighing.BLL
         public WeighbridgeSettingEntity FirstEnableBridge => GetList().FirstOrDefault(m => m.Enble);
 
         /// <summary>
+        /// Updates the unit and the weight limits of every row (the callers of other versions name
+        /// no meter and no scale division) and returns the affected row count.
+        /// </summary>
+        public int UpdateUnit(string unit, string morethan, string lessthan, string oscillation)
+        {
+            return db.Execute("UPDATE `weighbridgesetting` SET `Unit`=?Unit, `Morethan`=?Morethan, `Lessthan`=?Lessthan, `Oscillation`=?Oscillation;", new object[] { unit, morethan, lessthan, oscillation });
+        }
+
+        /// <summary>
         /// Updates every row with the given meter id and returns the affected row count, 0 when no
         /// row matches; arguments bind positionally, so their order must match the placeholders.
         /// </summary>
