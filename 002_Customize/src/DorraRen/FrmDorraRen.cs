@@ -32,7 +32,7 @@ namespace Customize.DorraRen
             this.options.ApiToken = this.txt_ApiToken.Text;
             this.options.ApiPushWeighBill = this.txt_ApiPushWeighBill.Text;
             // The form closes after saving whether SaveOptions reports success or failure.
-            MessageBox.Show(this.options.SaveOptions() > 0 ? "保存成功" : "保存失败");
+            MessageBox.Show(this.options.SaveDBOptions() > 0 ? "保存成功" : "保存失败");
             this.Close();
         }
 
