@@ -26,7 +26,7 @@ namespace Customize
 
                     // A completed record has a net weight and is not in first-weigh status; its
                     // two weighings are ordered by their times.
-                    if (wi.net_weight.HasValue && wi.data_status != GlobalStatus.DEFAULT_FIRSTWEIGH) //称重完成
+                    if (wi.net_weight.HasValue && wi.data_status != DataState.undone) //称重完成
                     {
                         var tareTime = wi.tare_weight_time;
                         // Times are compared as strings, so this ordering holds only when both use

@@ -7,5 +7,9 @@ namespace Weighing
     public static class DataState
     {
         public const string weighed = "1";
+        /// <summary>
+        /// '0': weighed once, not completed (GetUndoneByPlanId and the open-record queries read it).
+        /// </summary>
+        public const string undone = "0";
     }
 }

@@ -27,6 +27,19 @@ namespace Weighing
         PresetInfo19,
         PresetInfo20,
         PresetInfo21,
-        GoodPresetInfo
+        GoodPresetInfo,
+        武穴惠誉建材计供应商,
+        SysParament,
+        单据基础数据,
+        SourceDistrict,
+        EEDS_CoalType,
+        EEDS_CoalKind,
+        EEDS_SaleInfo,
+        EEDS_SalePurpose,
+        EEDS_Contract,
+        EEDS_ContractProduct,
+        KD_PlateCarNumberUnloadNotice,
+        KD_PlateCarNumber,
+        Preset_WorkOrders
     }
 }

@@ -199,7 +199,7 @@ namespace Customize.DalnoTia
             {
                 // Only records in the ConfirmReceive state are sent, compared without regard to
                 // case. Any other state returns without touching the upload state.
-                if (tempWeight.data_status.ToLower() != DataStatus.ConfirmReceive.ToString().ToLower()) //若记录状态非已确认状态（即已第二次过磅）
+                if (tempWeight.data_status.ToLower() != WeighDataStatus.ConfirmReceive.ToString().ToLower()) //若记录状态非已确认状态（即已第二次过磅）
                 {
                     Weighing.LogHelper.Debug(h9 + "未到第二次过磅" + tempWeight.data_status);
                     return;

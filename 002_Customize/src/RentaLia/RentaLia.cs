@@ -60,6 +60,21 @@ namespace Customize.RentaLia
             set { _weightErrorRanage = value; }
         }
 
+        /// <summary>
+        /// 授权码, as entered on the options form (SaveLicense); nothing in this class reads it.
+        /// </summary>
+        [OptionAttribute("RENRIZALicense")]
+        public string License { get; set; }
+
+        /// <summary>
+        /// Keeps the licence code with the other options.
+        /// </summary>
+        public int SaveLicense(string licenseCode)
+        {
+            License = licenseCode;
+            return SaveDBOptions();
+        }
+
         #endregion
 
         #region 初始化
