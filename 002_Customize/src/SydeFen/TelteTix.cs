@@ -2,6 +2,7 @@ using Weighing;
 using Weighing.BLL;
 using Weighing.Comm;
 using Weighing.Entity;
+using WeighData = Weighing.Entity.weight_informationEntity;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -220,7 +221,7 @@ namespace Customize.SydeFen
                 AddSignAndTimeStamp(data);
 
                 string postData = JsonExt.SerializeObject(data, false);
-                string response = HttpHelper.Instance.Post(url, postData);
+                string response = HttpHelper.PostText(url, postData);
                 // A null result means there was no usable response and is recorded as
                 // NetworkError. A non-200 code is recorded as ServerError, and only code 200 sets
                 // Uploaded and increments the count.
@@ -232,19 +233,19 @@ namespace Customize.SydeFen
                         result = true;
                         TraceLog($"{sn} 第三方平台{action}成功", false);
 
-                        SetZcUploadState(sn, ThirdUploadState.Uploaded);
+                        SetZcUploadState(sn, ThirdUploadState.Success);
                         bllWI.IncreaseUploadCount(sn);
                     }
                     else
                     {
                         TraceLog($"{sn} 第三方平台{action}失败 {rspData?.msg}", false);
-                        SetZcUploadState(sn, ThirdUploadState.ServerError);
+                        SetZcUploadState(sn, ThirdUploadState.Rejected);
                     }
                 }
                 else
                 {
                     TraceLog($"{sn} 第三方平台{action}失败 无服务器响应", false);
-                    SetZcUploadState(sn, ThirdUploadState.NetworkError);
+                    SetZcUploadState(sn, ThirdUploadState.NoAnswer);
                 }
 
             }
@@ -271,7 +272,7 @@ namespace Customize.SydeFen
                 AddSignAndTimeStamp(data);
 
                 string postData = JsonExt.SerializeObject(data, false);
-                string response = HttpHelper.Instance.Post(url, postData);
+                string response = HttpHelper.PostText(url, postData);
                 var rspData = response.DeserializeObject<Response>(false);
                 if (rspData != null)
                 {
@@ -279,20 +280,20 @@ namespace Customize.SydeFen
                     {
                         TraceLog($"{sn} 第三方平台{action}成功", false);
 
-                        SetZcUploadState(sn, ThirdUploadState.Uploaded);
+                        SetZcUploadState(sn, ThirdUploadState.Success);
                         bllWI.IncreaseUploadCount(sn);
                     }
                     else
                     {
                         // The logged reason is fixed text; the server's msg is not included here.
                         TraceLog($"{sn} 第三方平台{action}失败 仅允许对'未完成'吨位进行更新", false);
-                        SetZcUploadState(sn, ThirdUploadState.ServerError);
+                        SetZcUploadState(sn, ThirdUploadState.Rejected);
                     }
                 }
                 else
                 {
                     TraceLog($"{sn} 第三方平台{action}失败 无服务器响应", false);
-                    SetZcUploadState(sn, ThirdUploadState.NetworkError);
+                    SetZcUploadState(sn, ThirdUploadState.NoAnswer);
                 }
 
             }
@@ -314,7 +315,7 @@ namespace Customize.SydeFen
                 AddSignAndTimeStamp(data);
 
                 string postData = JsonExt.SerializeObject(data, false);
-                string response = HttpHelper.Instance.Post(url, postData);
+                string response = HttpHelper.PostText(url, postData);
                 var rspData = response.DeserializeObject<Response>(false);
                 if (rspData != null)
                 {
@@ -322,19 +323,19 @@ namespace Customize.SydeFen
                     {
                         TraceLog($"{sn} 第三方平台{action}成功", false);
 
-                        SetZcUploadState(sn, ThirdUploadState.Uploaded);
+                        SetZcUploadState(sn, ThirdUploadState.Success);
                         bllWI.IncreaseUploadCount(sn);
                     }
                     else
                     {
                         TraceLog($"{sn} 第三方平台{action}失败 {rspData?.msg}", false);
-                        SetZcUploadState(sn, ThirdUploadState.ServerError);
+                        SetZcUploadState(sn, ThirdUploadState.Rejected);
                     }
                 }
                 else
                 {
                     TraceLog($"{sn} 第三方平台{action}失败 无服务器响应", false);
-                    SetZcUploadState(sn, ThirdUploadState.NetworkError);
+                    SetZcUploadState(sn, ThirdUploadState.NoAnswer);
                 }
 
             }
