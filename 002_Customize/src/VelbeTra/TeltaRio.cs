@@ -109,7 +109,7 @@ namespace Customize.VelbeTra
                         // rejected as not booked.
                         if (plate != new_plate)
                         {
-                            var newPlateCar = PresetInfo10BLL.Instance.GetCarFileByPlate(new_plate);   // 判断车档案中是否有此车信息
+                            var newPlateCar = PresetInfo10BLL.Instance.GetByCar(new_plate);   // 判断车档案中是否有此车信息
                             if (newPlateCar != null)
                             {
                                 resp.CarPlate = new_plate;
@@ -488,7 +488,7 @@ namespace Customize.VelbeTra
             if (string.IsNullOrWhiteSpace(plan.order_serial))
             {
                 LogHelper.Customize($"上传业务结束数据到远程服务器,业务订单为空！");
-                car_planBLL.Instance.SetUploadStateByKeyId(plan.KeyId, (int)UploadState.Invalid);
+                car_planBLL.Instance.SetUploadStateByKeyId(plan.KeyId, (int)ThirdUploadState.DataInvalid);
                 return;
             }
 
@@ -523,14 +523,14 @@ namespace Customize.VelbeTra
                 if (response?.code == ((int)StatusCode.Success).ToString())
                 {
                     TraceLog($"云服务签退信息推送[{accessPoint}]-成功", false);
-                    int updNum = car_planBLL.Instance.SetUploadStateByKeyId(plan.KeyId, (int)UploadState.Success);
+                    int updNum = car_planBLL.Instance.SetUploadStateByKeyId(plan.KeyId, (int)ThirdUploadState.Success);
                     TraceLog($"签退上传本地预约单预约状态已上传[{updNum}条]为已上传!", false);
                     return;
                 }
                 else
                 {
                     TraceLog($"云服务签退信息推送[{accessPoint}]-异常", false);
-                    var n = car_planBLL.Instance.SetUploadStateByKeyId(plan.KeyId, (int)UploadState.UploadFailure);
+                    var n = car_planBLL.Instance.SetUploadStateByKeyId(plan.KeyId, (int)ThirdUploadState.Rejected);
                     TraceLog($"签退上传需修改本地预约单预约状态已上传[{n}条]为上传失败!!", false);
                     return;
                 }
