@@ -275,7 +275,7 @@ namespace Customize.SymeVan
                         {
                             switch (model.data_status)
                             {
-                                case WeightDataStatus.Both:
+                                case DataState.weighed:
                                     ZENDANEXIsCompliantResponse apiPreCheck = null;
                                     // The service is asked only while the result is 0. Once 1 or 2
                                     // is stored it is reused until Reset, so a later call within
@@ -548,11 +548,11 @@ namespace Customize.SymeVan
                 {
                     switch (entity.data_status)
                     {
-                        case WeightDataStatus.First:
+                        case DataState.undone:
                             success = UploadFirstWeight(entity);
                             break;
 
-                        case WeightDataStatus.Both:
+                        case DataState.weighed:
                             success = UploadSecondWeight(entity);
                             break;
 
@@ -585,7 +585,7 @@ namespace Customize.SymeVan
                     // Only a record holding both weighings is rolled back; a record still at
                     // First, or missing, is left untouched. Compliant trips (isCompliant 1) never
                     // reach here.
-                    if (model?.data_status == WeightDataStatus.Both)
+                    if (model?.data_status == DataState.weighed)
                     {
                         // Only records weighed as Multi are reverted. Other weighing types keep
                         // both weighings even when the trip is not compliant.
@@ -598,7 +598,7 @@ namespace Customize.SymeVan
                             var para = new weight_informationEntity()
                             {
                                 serial_number = sn,
-                                data_status = WeightDataStatus.First,
+                                data_status = DataState.undone,
                                 gross_weight = model.first_weight_value,
                                 gross_weight_time = model.first_weighing_time,
                                 tare_weight = null,
