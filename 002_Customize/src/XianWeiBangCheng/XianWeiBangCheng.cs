@@ -1,4 +1,5 @@
 using Customize.纤维磅秤项目;
+using LocalAppSettings = Weighing.Config;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Concurrent;
