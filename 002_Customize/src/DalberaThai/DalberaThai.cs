@@ -451,7 +451,7 @@ namespace Customize.DalberaThai
                         return;
                     }
                     base.TraceLog(sn + az.sf(333069690));
-                    this.weightInfoBll.SetZcUploadState(sn, (int)UploadState.TimeOut);
+                    this.weightInfoBll.SetZcUploadState(sn, (int)ThirdUploadState.NoAnswer);
                 }
             }
         }
@@ -481,12 +481,12 @@ namespace Customize.DalberaThai
                         if (response?.code == 0)
                         {
                             base.TraceLog(az.sf(333114913) + weight.fbillNumber + az.sf(333117773));
-                            this.weightInfoBll.SetZcUploadState(weight.fbillNumber, (int)UploadState.Uploaded);
+                            this.weightInfoBll.SetZcUploadState(weight.fbillNumber, (int)ThirdUploadState.Success);
                         }
                         else
                         {
                             string message = az.sf(333069629) + weight.fbillNumber + az.sf(333069568) + (response.errMsg ?? response.msg);
-                            this.weightInfoBll.SetZcUploadState(weight.fbillNumber, (int)UploadState.Failed);
+                            this.weightInfoBll.SetZcUploadState(weight.fbillNumber, (int)ThirdUploadState.Rejected);
                             base.TraceLog(message);
                         }
                     }

@@ -581,6 +581,11 @@ namespace Customize
 			return null;
 		}
 
+		/// <summary>
+		/// The loading of this customizer's options (OptionsManager.TryGetOpenOptionLoadTask).
+		/// </summary>
+		public CustomizeOptionsManager OptionsManager { get; } = new CustomizeOptionsManager();
+
 		public int SaveDBOptions()
 		{
 			return OptionsHelper.SaveAllOptions(this);
