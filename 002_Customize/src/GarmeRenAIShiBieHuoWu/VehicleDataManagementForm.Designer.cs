@@ -259,7 +259,7 @@ namespace Customize.GarmeRenAIShiBieHuoWu
                     model.Field1 = VehicleNumber;
                     model.Field2 = Customer;
                     model.Field11 = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
-                    if (presetInfoBLL.Add(model))
+                    if (presetInfoBLL.Insert(model) > 0)
                     {
                         count++;
                     }

@@ -286,5 +286,11 @@ namespace Weighing.Entity
             get { return field30; }
             set { field30 = value; }
         }
+
+        /// <summary>
+        /// The preset table the row belongs to (a PresetType value); not a column of the table.
+        /// </summary>
+        [NotMap]
+        public int PresetType { get; set; }
     }
 }
