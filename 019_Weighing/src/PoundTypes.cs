@@ -18,6 +18,8 @@ namespace Weighing
         未知,
         WeighingWarning,
         SmartReceiving,
-        Client
+        Client,
+        Finished,
+        Sender
     }
 }

@@ -312,6 +312,13 @@ namespace Customize.BraneRen
 
         }
 
+        /// <summary>
+        /// 其他: the menu item's action is not shown; it does nothing.
+        /// </summary>
+        private void tsExtra_Click(object sender, EventArgs e)
+        {
+        }
+
         private void tsSetting_Click(object sender, EventArgs e)
         {
             // The settings dialog edits the same table's field options, which apply on the next
@@ -331,7 +338,7 @@ namespace Customize.BraneRen
 
             gridView.SelectionMode = DataGridViewSelectionMode.FullRowSelect; // 整行选择
 
-            gridView.ShowRowNumberInHeader();
+            ControlExt.ShowRowNumberInHeader(gridView);
         }
 
         /// <summary>
@@ -348,7 +355,7 @@ namespace Customize.BraneRen
                     [1] = "停用",
                 };
                 
-                cboUsed.SetDataSource(usedDict);
+                cboUsed.SetDataSource(usedDict, true);
                 // The keys -1, 0 and 1 mean all, enabled and disabled. The dialog opens showing
                 // only enabled orders.
                 cboUsed.SelectedValue = 0;
@@ -360,7 +367,7 @@ namespace Customize.BraneRen
                     [2] = "过期",
                 };
 
-                cboExpired.SetDataSource(expiredDict);
+                cboExpired.SetDataSource(expiredDict, true);
                 // This selects by position, not key: index 1 is key 1 ("valid") because the
                 // dictionary lists 0, 1, 2 in order.
                 cboExpired.SelectedIndex = 1;

@@ -31,7 +31,7 @@ namespace Customize.BraneRen
             var fieldBll = FieldDefinitionBLL.Instance;
             // Fields are reset to their defaults for every pound type first, so only the keys
             // listed above end up displayed on top of a known base.
-            fieldBll.ResetDefault(PoundTypes.All);
+            fieldBll.ResetDefault(PoundTypes.不限);
             fieldBll.SetDisplay(targetFieldLang.Keys);
             // The drop-down for memo17 is replaced as a whole by this pipe-separated list of
             // label=value pairs.

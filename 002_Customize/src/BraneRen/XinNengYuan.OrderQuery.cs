@@ -79,7 +79,7 @@ namespace Customize.BraneRen
         {
             if (order != null)
             {
-                var fieldValues = order.ToFieldValues();
+                var fieldValues = order.ToDictionary();
                 // The true flag is passed through with the order's field values; what it does is
                 // decided by IMain.
                 IMain.SetFieldText(fieldValues, true);

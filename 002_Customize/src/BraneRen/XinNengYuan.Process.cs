@@ -77,15 +77,15 @@ namespace Customize.BraneRen
                         var usingMemo = $"{usingMemo15}{usingMemo16}";
                         IEnumerable<MesOrderEntity> fitOrders;
                         // With a line number set, the order must match document number and line
-                        // joined; for example 'A100' with '2' only matches memo 'A100' with memo1
-                        // '2'.
+                        // joined; for example 'A100' with '2' only matches docNumber 'A100' with
+                        // docLineNumber '2'.
                         if (!string.IsNullOrWhiteSpace(usingMemo16))
                         {
-                            fitOrders = orders.Where(m => $"{m.memo}{m.memo1}" == usingMemo);
+                            fitOrders = orders.Where(m => $"{m.docNumber}{m.docLineNumber}" == usingMemo);
                         }
                         else
                         {
-                            fitOrders = orders.Where(m => m.memo == usingMemo15);
+                            fitOrders = orders.Where(m => m.docNumber == usingMemo15);
                         }
 
                         if (fitOrders != null && fitOrders.Count() > 0)
@@ -265,10 +265,10 @@ namespace Customize.BraneRen
                 {
                     case "采购行号":
                         var memo15 = wData.memo11;
-                        // Cancelled lines of the same document are left out, but completed ones
-                        // stay in.
+                        // Voided lines of the same document (data_status other than 0, as the
+                        // order selector reads it) are left out; the rest stay in.
                         var sameLines = _orderService.GetOrdersByDocNum(memo15)
-                            .Where(m => m.status != OrderStatus.Cancelled.ToString());
+                            .Where(m => m.data_status == 0);
 
                         result = sameLines;
                         TraceLog($"此次为【{memo18}-多过】，结果：【成功】");
@@ -336,7 +336,7 @@ namespace Customize.BraneRen
                 {
                     // Applied after memo11 is set, so the order's own fields may overwrite what
                     // was copied above.
-                    newOrder.ToWeight(newWeigh);
+                    newOrder.CopyTo(newWeigh);
                 }
 
                 // A new serial number is generated here; the new record shares only its plate and

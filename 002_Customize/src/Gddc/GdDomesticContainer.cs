@@ -638,7 +638,7 @@ namespace Customize.Gddc
             };
             // The main field box is refreshed only when SetDisplayFields reports a positive count.
             var res = FieldDefinitionBLL.Instance.SetDisplayFields(fields);
-            var quertOptions = fields.Select(c => new ShowFieldsViewEntity() {FieldName = c.FieldName});
+            var quertOptions = fields.Select(c => new ShowFieldsViewEntity() {FieldsName = c.FieldName});
             ShowFieldsViewBLL.Instance.SetShowFlag(quertOptions);
 
             MultiLanguage.Instance.UpdateCustLang(fields.ToKeyValuePairs(c => c.FieldName, c => c.Ficyvirensname));

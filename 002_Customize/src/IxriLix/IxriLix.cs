@@ -464,7 +464,7 @@ namespace Customize.IxriLix
                         var paramData = new { ResNumber = code };
                         // The body is serialized before the headers are built because
                         // GetCommonHeader signs this exact string.
-                        string param = JsonExt.SerializeObject(paramData, tsf: "yyyyMMddHHmmssfff");
+                        string param = JsonExt.SerializeObject(paramData, datetimeFormat: "yyyyMMddHHmmssfff");
                         var headers = GetCommonHeader(param);
                         string result = HttpHelper.PostText(url, param, HttpContentType.app_json, headers);
                         TraceLog($"预约单请求：{url}/{param},响应:{result}", false);
@@ -500,7 +500,7 @@ namespace Customize.IxriLix
                     string iid = order.Id;
                     string url = ApiDomain + ApiConfrimOrder;
                     var paramData = new { ID = iid };
-                    body = JsonExt.SerializeObject(paramData, tsf: "yyyyMMddHHmmssfff");
+                    body = JsonExt.SerializeObject(paramData, datetimeFormat: "yyyyMMddHHmmssfff");
                     var headers = GetCommonHeader(body);
                     string result = HttpHelper.PostText(url, body, HttpContentType.app_json, headers);
                     TraceLog($"确认请求{url}/{body}返回 response:{result}", false);
@@ -684,7 +684,7 @@ namespace Customize.IxriLix
                     }
 
                     string dbMsg = $"编号：{paramData.WeighedNumber}，车号：{paramData.TruckNumber}，预约编号 :{paramData.ResNumber}，类型：{paramData.BizType}，毛重:{paramData.GrossWeight}，皮重:{paramData.TareWeight}，净重:{paramData.NetWeight}";
-                    var body = JsonExt.SerializeObject(paramData, tsf: "yyyy-MM-dd HH:mm:ss");
+                    var body = JsonExt.SerializeObject(paramData, datetimeFormat: "yyyy-MM-dd HH:mm:ss");
                     var headers = GetCommonHeader(body);
                     string result = HttpHelper.PostText(url, body, HttpContentType.app_json, headers);
                     TraceLog($"发送(IxriLixWeb)：{url}/{body}返回 response:{result}");
@@ -695,13 +695,13 @@ namespace Customize.IxriLix
                         var rets = JsonExt.DeserializeObject<Result>(result);
                         if (rets?.Success == true)
                         {
-                            SetZcUploadState(sn, ThirdUploadState.上报成功);
+                            SetZcUploadState(sn, ThirdUploadState.Success);
                             TraceLog(sn + " 已上报");
                             DBLog("明远系统" + dbMsg);
                         }
                         else
                         {
-                            SetZcUploadState(sn, ThirdUploadState.上报调用失败);
+                            SetZcUploadState(sn, ThirdUploadState.Rejected);
                             TraceLog(sn + " 上报调用失败");
                             DBLog("明远系统异常" + rets?.Msg + "," + dbMsg);
                         }
@@ -709,7 +709,7 @@ namespace Customize.IxriLix
                     else
                     {
                         TraceLog(sn + " 上报响应超时");
-                        SetZcUploadState(sn, ThirdUploadState.上报响应超时);
+                        SetZcUploadState(sn, ThirdUploadState.NoAnswer);
                     }
                 }
             }

@@ -200,7 +200,7 @@ namespace Customize.IxveLio
                     if (isFirstWei)
                     {
                         if ((wDicEs.ContainsKey("memo46") || wDicEs.ContainsKey("memo47")) &&
-                        !Weighing.Extensions.IsEmpty(wDicEs["memo46"]) && !Weighing.Extensions.IsEmpty(wDicEs["memo47"]))
+                        !Weighing.ObjectExtensions.IsEmpty(wDicEs["memo46"]) && !Weighing.ObjectExtensions.IsEmpty(wDicEs["memo47"]))
                         {
                             response.Cancel = false;
                             // The first weighing returns here, so the weight limit below only
@@ -387,14 +387,14 @@ namespace Customize.IxveLio
                                 else
                                 {
                                     UpdateVersion(sn, 3);
-                                    SetZcUploadState(sn, ThirdUploadState.Failure);
+                                    SetZcUploadState(sn, ThirdUploadState.Rejected);
                                 }
                             }
                             else
                             {
                                 // An empty reply leaves ThirdVersion unchanged, so the record is
                                 // selected again on the next ReUpload.
-                                SetZcUploadState(sn, ThirdUploadState.Empty);
+                                SetZcUploadState(sn, ThirdUploadState.NoAnswer);
                             }
                             string str = state ? "上传成功" : "上传失败";
                             TraceLog($"{sn}固废提交结果{str}", false);
@@ -534,7 +534,7 @@ namespace Customize.IxveLio
             // Selects at most 100 rows whose ThirdVersion is null or 0 and whose createTime is
             // null or earlier than timestamp.
             var sql = $"SELECT {s.TOP(limitCount)} [serial_number] FROM {s.TableName} " +
-                      $"WHERE {s.IsNull("ThirdVersion")}=0 AND {s.IsNull("createTime")}<[timestamp] " +
+                      $"WHERE {s.IsNull}(ThirdVersion,0)=0 AND {s.IsNull}(createTime,0)<[timestamp] " +
                       $"{s.LIMIT(limitCount)};";
             return s.Dapper.Query<string>(sql);
         }

@@ -31,7 +31,12 @@ namespace Customize
         /// <summary>
         /// No local pictures were found for the record, so its pictures are not retried.
         /// </summary>
-        NoPictureOnServer
+        NoPictureOnServer,
+        /// <summary>
+        /// The record is not to be uploaded (IxriLix: a repeated weighing, or one without a
+        /// booking); not 0, so the re-upload query never picks it up.
+        /// </summary>
+        不需要上传
     }
 
     public enum UploadResponseType
