@@ -292,5 +292,11 @@ namespace Weighing.Entity
         /// </summary>
         [NotMap]
         public int PresetType { get; set; }
+
+        /// <summary>
+        /// The preset's code (garbeto's WeltaRen matches a material's code against variety).
+        /// </summary>
+        //varchar(50);null;
+        public string Code { get; set; }
     }
 }
