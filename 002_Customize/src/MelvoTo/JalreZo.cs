@@ -22,7 +22,7 @@ namespace Customize.MelvoTo
         public DateTime _lastFailureResetTime;
         private readonly weight_informationBLL _weightBll = weight_informationBLL.Instance;
         private readonly DeliveryBLL _deliveryBll = DeliveryBLL.Instance;
-        private JalreZo() { ApiHelper.Instance.RegisterApi(this); }
+        private JalreZo() { Weighing.Comm.ApiHelper.Instance.RegisterApi(this); }
         public static JalreZo Instance { get { return Singleton<JalreZo>.Instance; } }
 
         #region 配置项
@@ -96,6 +96,35 @@ namespace Customize.MelvoTo
 
         [Option("JalrezoPresignedUrlExpires")]
         public int PresignedUrlExpires { get; set; } = 731;
+
+        /// <summary>
+        /// 是否上传自动称重出库单
+        /// </summary>
+        [Option("JalrezoIsDeliveryInAuto")]
+        public bool IsDeliveryInAuto { get; set; }
+
+        /// <summary>
+        /// 是否上传人工称重出库单
+        /// </summary>
+        [Option("JalrezoIsDeliveryInManual")]
+        public bool IsDeliveryInManual { get; set; }
+
+        /// <summary>
+        /// 是否忽略上传出库订单货物信息
+        /// </summary>
+        [Option("JalrezoIgnoreDeliveryGoods")]
+        public bool IgnoreDeliveryGoods { get; set; }
+
+        /// <summary>
+        /// The delivery table (FormDelivery lists a field's values from it).
+        /// </summary>
+        public static string TableNamePrefix => DeliveryBLL.Instance.TableName;
+
+        /// <summary>
+        /// The cache key of the WMS token. Its text is not shown: a hidden string, taken through
+        /// the part's hidden-string stand-in (an empty string).
+        /// </summary>
+        private static readonly string CacheKey = az.sf(0);
 
         /// <summary>
         /// 用过的提货单过期时间（精确到小时）
@@ -321,18 +350,18 @@ namespace Customize.MelvoTo
                     if (resp?.code == 200)
                     {
                         TraceLog($"{sn}客户WMS接口上传成功");
-                        SetZcUploadState(sn, ThirdUploadState.成功);
+                        SetZcUploadState(sn, ThirdUploadState.Success);
                     }
                     else
                     {
                         TraceLog($"{sn}客户WMS接口上传失败 {resp?.message}");
-                        SetZcUploadState(sn, ThirdUploadState.其他错误);
+                        SetZcUploadState(sn, ThirdUploadState.Rejected);
                     }
                 }
                 else
                 {
                     TraceLog($"{sn}客户WMS接口响应为空");
-                    SetZcUploadState(sn, ThirdUploadState.网络异常);
+                    SetZcUploadState(sn, ThirdUploadState.NoAnswer);
                 }
             }
             catch (Exception ex)
@@ -631,12 +660,12 @@ namespace Customize.MelvoTo
                 if (data?.demandOrderSubtable?.Count() > 0 == true)
                 {
                     int updated = 0;
-                    foreach (DemandOrder ord in data.demandOrderSubtable)
+                    foreach (alnefen.DemandOrder ord in data.demandOrderSubtable)
                     {
                         var dn = new DeliveryEntity();
                         ord.serialNumberSubtable = ord.serialNumberSubtable.SerializeObject();
-                        data.CopyProperties(dn);
-                        ord.CopyProperties(dn);
+                        ReflectionHelper.CopyProperties(data, dn);
+                        ReflectionHelper.CopyProperties(ord, dn);
                         dn.id = dn.orderNumber + "_" + dn.materialCode;
                         if (_deliveryBll.SaveDelivery(dn) > 0)
                         {

@@ -413,7 +413,7 @@ namespace Customize.VelleLia
                 // Inbound saves (continue-weighing status) upload the anti-counterfeit record on a
                 // background task so the UI does not wait for the HTTP call. Any other status
                 // sends the production line synchronously on the UI thread.
-                if (mod.data_status?.ToLower() == WeighStatus.ContinueWeitghment)
+                if (mod.data_status?.ToLower() == DataState.undone)
                 {
                     // 保存防伪码
                     Task.Run(() => UploadWeighInfo(mod));
@@ -482,7 +482,7 @@ namespace Customize.VelleLia
 
                 // Up to 1000 pending records are retried synchronously within a single tick. Each
                 // one may cost up to two HTTP calls.
-                List<string> zcUploadSerialNumbers = BLLWeighInfo.GetZcUploadSerialNumbers(1000);
+                IEnumerable<string> zcUploadSerialNumbers = BLLWeighInfo.GetZcUploadSerialNumbers(1000);
                 foreach (var serialNumber in zcUploadSerialNumbers)
                 {
                     var wi = BLLWeighInfo.GetModelByNo(serialNumber);
@@ -1071,7 +1071,7 @@ namespace Customize.VelleLia
 
                     string serialNumber = wi.serial_number;
                     int ret = 0;
-                    if (wi.data_status?.ToLower() == WeighStatus.ContinueWeitghment)
+                    if (wi.data_status?.ToLower() == DataState.undone)
                     {
                         if (SaveBangEnable)
                         {
@@ -1376,7 +1376,7 @@ namespace Customize.VelleLia
                         // shown in the catch block.
                         string serialNumber = dgRow.Cells[nameof(weight_informationEntity.serial_number)].Value?.ToString();
                         var wei = BLLWeighInfo.GetModelByNo(serialNumber);
-                        if (wei.data_status == WeighStatus.EndWeitghment)
+                        if (wei.data_status == DataState.weighed)
                         {
                             MessageBox.Show(SaveLine(wei.vin_number)?.msg);
                         }
@@ -1416,7 +1416,7 @@ namespace Customize.VelleLia
                     {
                         // Only inbound (continue-weighing) records carry anti-counterfeit data, so
                         // other statuses are refused.
-                        if (wei.data_status != WeighStatus.ContinueWeitghment)
+                        if (wei.data_status != DataState.undone)
                         {
                             MessageBox.Show(serialNumber + "不是进场称重记录，不允许重传");
                         }
@@ -1494,7 +1494,7 @@ namespace Customize.VelleLia
                 var tareBll = TareFileBLL.Instance;
                 // Only tare entries with no VehicleId are queried, one ERP call per plate. Plates
                 // the ERP does not know are left unchanged.
-                var lst = tareBll.GetList().Where(s => string.IsNullOrWhiteSpace(s.VehicleId)).ToList();
+                var lst = tareBll.GetList().Where(s => string.IsNullOrWhiteSpace(s.VinNumber)).ToList();
                 foreach (var td in lst)
                 {
                     var mod = GetVehicle(td.CarNumber);

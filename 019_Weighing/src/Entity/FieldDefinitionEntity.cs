@@ -123,6 +123,12 @@ namespace Weighing.Entity
         public string FormulaLimit { get; set; }
 
         /// <summary>
+        /// The formula limit of fields computed when the net weight is computed. Its text is not
+        /// shown: a hidden string, taken through the hidden-string stand-in (an empty string).
+        /// </summary>
+        public static readonly string AutoCalNetWeightFL = az.sf(0);
+
+        /// <summary>
         /// 大于0表示大于比例  小于0表示小于比例
         /// </summary>
         public int DivisionValue { get; set; }
