@@ -178,7 +178,7 @@ namespace Customize.RaltaRel
                     // Falls back to the stored value when decoding yields null, so the password
                     // option may be kept in either form.
                     var pwd = KDCrypto.KDDecode(ApiPassword) ?? ApiPassword;
-                    var postData = new { username = ApiUser, password = pwd }.SerializeObject(type: "string");
+                    var postData = new { username = ApiUser, password = pwd }.SerializeObject();
                     var response = HttpHelper.PostText(url, postData, "application/json");
                     TraceLog("LHApi-GetToken: " + CustomizerName + " " + response);
 
@@ -227,7 +227,7 @@ namespace Customize.RaltaRel
                     if (!string.IsNullOrWhiteSpace(content))
                     {
                         //{"content":"xxxxxx","type":"img"}
-                        var requestJson = new { content, type }.SerializeObject(type: "string");
+                        var requestJson = new { content, type }.SerializeObject();
 
                         var headers = new Dictionary<string, string>();
                         headers["verifycode"] = _token.Code;
@@ -292,7 +292,7 @@ namespace Customize.RaltaRel
                         businessType = wi.memo2.ToInt32(),
 
                         licensePlate = wi.car_number,
-                        businessDate = wi.update_time.ToDate(),
+                        businessDate = wi.update_time.ToDateTime(),
                         consigner = wi.consigner,
                         receivingParty = wi.consignee,
                         materialName = wi.variety,
@@ -306,7 +306,7 @@ namespace Customize.RaltaRel
                         remarks = wi.remarks,
                         weighImgDtoList = imageDtoList
                     };
-                    var requestJson = weighDto.SerializeObject(type: "string");
+                    var requestJson = weighDto.SerializeObject();
                     var headers = new Dictionary<string, string>();
                     headers["verifycode"] = _token.Code;
 
@@ -347,7 +347,7 @@ namespace Customize.RaltaRel
                     // A null video URL is sent as an empty string rather than JSON null.
                     vehiclePortrait.videoSrc = videoUrl ?? string.Empty;
                     vehiclePortrait.weighDate = wiw.weighing_time.ToDateTime();
-                    var requestJson = vehiclePortrait.SerializeObject(type: "string");
+                    var requestJson = vehiclePortrait.SerializeObject();
 
                     JsonConvert.SerializeObject(vehiclePortrait);
 
@@ -383,14 +383,14 @@ namespace Customize.RaltaRel
 
             if (InsertWeighDto(weightEntity, picWeighImgDtoList))
             {
-                _weiBLL.UpdateZCStatus(sn, (int)UploadStatus.UploadSuccess, string.Empty);
+                _weiBLL.UpdateZCStatus(sn, (int)ThirdUploadState.Success, string.Empty);
                 TraceLog("上传磅单成功 " + sn);
             }
             else
             {
                 // Marked as failed so ResetState can later put it back in the queue for another
                 // try.
-                _weiBLL.UpdateZCStatus(sn, (int)UploadStatus.UploadFail, string.Empty);
+                _weiBLL.UpdateZCStatus(sn, (int)ThirdUploadState.Rejected, string.Empty);
                 TraceLog("上传磅单失败 " + sn + " 等待置后重试");
             }
         }
@@ -430,7 +430,7 @@ namespace Customize.RaltaRel
                 var i = _weiBLL.ResetErrorZcUploadState();
                 TraceLog($"ResetErrorZcUploadState: {i}");
 
-                i = _waringBLL.ResetErrorZcUploadState();
+                i = _waringBLL.ResetErrorZcUploadFlag();
                 TraceLog($"ResetErrorZcUploadState: {i}");
             }
         }
