@@ -64,13 +64,14 @@ namespace Customize.ZalmeVik
         {
             try
             {
-                // basePrice1 becomes the level and basePrice2 the price; remark is always empty.
+                // Field1 (basePrice1) becomes the level and Field2 (basePrice2) the price; remark is
+                // always empty.
                 // The list is sorted by Id and materialized so the grid binds a concrete list.
                 var list = PresetInfo15BLL.Instance.GetList().Select(t => new PriceRule
                 {
-                    Id = t.Id,
-                    Level = t.basePrice1,
-                    Price = t.basePrice2,
+                    Id = t.ID,
+                    Level = t.Field1,
+                    Price = t.Field2.ToDecimal(),
                     Remark = string.Empty
                 }).OrderBy(t => t.Id);
                 dataGridView1.DataSource = list.ToList();

@@ -211,7 +211,7 @@ namespace Customize.ZalmeVik
             {
                 try
                 {
-                    var status = IMain.GetCurrentStep();
+                    var status = IMain.GetCurrentStep(0);
                     // Text starting with "{" or "QCP" is treated as a vehicle-plan QR code and
                     // parsed as JSON. Anything else is treated as a payment code.
                     if (qrCode.StartsWith("{") || qrCode.StartsWith("QCP"))
@@ -437,7 +437,7 @@ namespace Customize.ZalmeVik
             try
             {
                 var weight = IMain.BridgeWeight;
-                var status = IMain.GetCurrentStep();
+                var status = IMain.GetCurrentStep(0);
                 TraceLog($"重量:{weight},流程:{status},车辆数据:{e?.SerializeObject()}");
                 // Dimensions are taken only between Start and AfterOnWeight. Readings after that
                 // cannot change the length, and so cannot change a fee that is already being paid.
@@ -721,7 +721,7 @@ namespace Customize.ZalmeVik
                     {
                         // The weighing serial number is read from the selected grid row. Without a
                         // selection, a prompt is shown instead of the payment detail.
-                        var sn = dgv.CurrentRow?.Cells[weight_informationBLL.Flow_No]?.Value?.ToString();
+                        var sn = dgv.CurrentRow?.Cells[weight_informationBLL.Field.Weighnum]?.Value?.ToString();
                         if (!string.IsNullOrWhiteSpace(sn))
                         {
                             using (FormViewPayments form1 = new FormViewPayments())
