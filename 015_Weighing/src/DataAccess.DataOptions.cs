@@ -5104,6 +5104,12 @@ namespace Weighing
       }
     }
 
+    /// <summary>
+    /// 报到过磅: a plate is weighed only when it has a plan reported as arrived (NorviTro).
+    /// </summary>
+    [Option("SignInWeighing")]
+    public bool SignInWeighing { get; set; }
+
     [Option("CheckLoadingStatusBeforeSaving")]
     public bool CheckLoadingStatusBeforeSaving
     {

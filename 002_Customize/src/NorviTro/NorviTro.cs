@@ -8,6 +8,7 @@ using Weighing.Comm;
 using Weighing.BLL;
 using JalleLix;
 using System.IO;
+using Picture = Customize.beldeto.Picture;
 
 namespace Customize.NorviTro
 {
@@ -208,13 +209,13 @@ namespace Customize.NorviTro
                                         record.Field5 = result.NotifyMessage;
                                         record.Field6 = sendSMSRes.Cancel ? "false" : "true";
                                         record.Field7 = sendSMSRes.NotifyMessage;
-                                        this.kdCarNumberBLL.Save(record, false, record.Field1);
+                                        this.kdCarNumberBLL.Save(record, "Field1", record.Field1, false);
                                     }
                                     else
                                     {
                                         record.Field4 = "true";
                                         record.Field6 = "true";
-                                        this.kdCarNumberBLL.Save(record, false, record.Field1);
+                                        this.kdCarNumberBLL.Save(record, "Field1", record.Field1, false);
                                     }
                                 }
                                 else
@@ -229,13 +230,13 @@ namespace Customize.NorviTro
                                         onlyInfo.Field5 = result.NotifyMessage;
                                         onlyInfo.Field6 = sendSMSRes.Cancel ? "false" : "true";
                                         onlyInfo.Field7 = sendSMSRes.NotifyMessage;
-                                        this.kdCarNumberBLL.Save(onlyInfo, false, onlyInfo.Field1);
+                                        this.kdCarNumberBLL.Save(onlyInfo, "Field1", onlyInfo.Field1, false);
                                     }
                                     else
                                     {
                                         onlyInfo.Field4 = "true";
                                         onlyInfo.Field6 = "true";
-                                        this.kdCarNumberBLL.Save(onlyInfo, false, onlyInfo.Field1);
+                                        this.kdCarNumberBLL.Save(onlyInfo, "Field1", onlyInfo.Field1, false);
                                     }
                                 }
 
@@ -321,7 +322,7 @@ namespace Customize.NorviTro
 
             try
             {
-                var netportList = _netportBLL.GetList().Where(it => it.enabled == true).OrderBy(it => it.order);
+                var netportList = _netportBLL.GetList().Where(it => it.Enble == true).OrderBy(it => it.order);
                 // Stops before reading any photo when the token check fails; the caller records
                 // this as a failed upload.
                 if (!DorsaNexUpload.Instance.CheckTokenV1())

@@ -15,6 +15,13 @@ namespace Weighing.Entity
         public int id { get; set; }
 
         /// <summary>
+        /// The camera's place in the list (NorviTro sorts the enabled cameras by it); not a column
+        /// of the NetPort table.
+        /// </summary>
+        [Weighing.Comm.NotMap]
+        public int order { get; set; }
+
+        /// <summary>
         /// 第三方系统的相机编码 (KaYunUploadByCenterWeight sends it as the station). A field, not a
         /// property, so that the table mapping takes it as no column of NetPort.
         /// </summary>
