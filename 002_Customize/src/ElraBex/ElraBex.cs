@@ -154,7 +154,7 @@ namespace Customize.ElraBex
 			// Runs first so records reset from the error state can be picked up by the query that
 			// follows.
 			ResetErrorUploadState();
-			IEnumerable<string> zcUploadSerialNumbers = weightInformationBll.GetZcUploadSerialNumbers(100, notIdOutRangeToSkip: false, band: false);
+			IEnumerable<string> zcUploadSerialNumbers = weightInformationBll.GetZcUploadSerialNumbers(100);
 			IEnumerable<string> obsoleteSerialNumbers = weightInformationBll.GetObsoleteSerialNumbers(100);
 			// A null list means nothing to push; the obsolete list is still handled.
 			if (zcUploadSerialNumbers != null)

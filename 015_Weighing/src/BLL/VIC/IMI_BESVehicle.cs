@@ -19,6 +19,11 @@ namespace Weighing.BLL.VIC
 
         public int carriageHeight { get; set; }
 
+        /// <summary>
+        /// 平台高 (the height under the carriage; CarSizeDetector adds it to the carriage height)
+        /// </summary>
+        public int baseHeight { get; set; }
+
         public int axleCount { get; set; }
     }
 }
