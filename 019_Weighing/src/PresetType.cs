@@ -43,6 +43,19 @@ namespace Weighing
         物料,
         收料单位,
         项目,
-        工号
+        工号,
+        武穴惠誉建材计供应商,
+        SysParament,
+        单据基础数据,
+        SourceDistrict,
+        EEDS_CoalType,
+        EEDS_CoalKind,
+        EEDS_SaleInfo,
+        EEDS_SalePurpose,
+        EEDS_Contract,
+        EEDS_ContractProduct,
+        KD_PlateCarNumberUnloadNotice,
+        KD_PlateCarNumber,
+        Preset_WorkOrders
     }
 }

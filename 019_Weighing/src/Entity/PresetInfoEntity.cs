@@ -288,6 +288,12 @@ namespace Weighing.Entity
         }
 
         /// <summary>
+        /// The preset table the row belongs to (a PresetType value); not a column of the table.
+        /// </summary>
+        [NotMap]
+        public int PresetType { get; set; }
+
+        /// <summary>
         /// The preset's code (garbeto's WeltaRen matches a material's code against variety).
         /// </summary>
         //varchar(50);null;
