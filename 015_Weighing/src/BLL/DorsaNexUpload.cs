@@ -1673,6 +1673,39 @@ namespace Weighing.BLL
         }
         #endregion
 
+        #region 消息推送
+
+        /// <summary>消息推送的路径: a hidden string of the original code</summary>
+        private string _sendToContactsPath = global::Weighing.Comm.Extensions.JoinStr();
+
+        /// <summary>
+        /// 消息推送: asks the platform to send the station's contacts the message of a type (such as
+        /// ACCEPT_GOODS) for a weighing, as the settlement query asks for its records; true when the
+        /// platform answers code 0.
+        /// </summary>
+        public bool SendToContacts(string stationId, string type, string serialNumber)
+        {
+            try
+            {
+                if (!CheckTokenV1())
+                {
+                    LogHelper.Trace($"科达access_token==5==={InvalidAccessToken}"); return false;
+                }
+                var url = Options.DordadorURL.TrimEnd('/') + _sendToContactsPath + $"?stationId={stationId}&type={type}&serialNumber={serialNumber}&credential={DownloadData.Instance.AuthorizeKey}";
+                var arg = new Dictionary<string, object>();
+                arg.Add("access_token", Kedatoken);
+                var result = HttpHelper.HttpGet(url, arg);
+                LogHelper.Customize($"消息推送返回结果={result}");
+                return !result.IsEmpty() && result.ToObject<ReturnMsg>()?.code == 0;
+            }
+            catch (Exception ex)
+            {
+                LogHelper.Error("消息推送异常", ex);
+                return false;
+            }
+        }
+        #endregion
+
         #region 计量查询称重信息
 
         public void FindWeighing(string startTime , string endTime)
