@@ -12,7 +12,7 @@ using System.Threading;
 
 namespace Weighing
 {
-    public class FaceRecognition_ZK : FaceRecognition
+    public partial class FaceRecognition_ZK : FaceRecognition
     {
         public delegate void ReceiveVisitlogHandler(Log log);
         public delegate void ReceiveUserHandler(User user);
