@@ -1057,6 +1057,19 @@ public sealed partial class DatabaseSyncForm : Form
     /// Runs on a pool thread. It syncs the chosen tables once, then logs the outcome and, when
     /// background sync is off, enables the background checkbox again.
     /// </summary>
+    /// <summary>
+    /// Runs beside a background sync: once the loop is stopped (IsLoop cleared), the run's token
+    /// is cancelled so its table tasks stop.
+    /// </summary>
+    private void stopSync()
+    {
+        while (IsLoop)
+        {
+            Thread.Sleep(1000);
+        }
+        cts.Cancel();
+    }
+
     private void Update(SugarHelper source, SugarHelper target)
     {
         //循环的数据表
@@ -1092,7 +1105,9 @@ public sealed partial class DatabaseSyncForm : Form
             // one created. btnStopSync_Click cancels whichever source the field holds at that
             // moment.
             cts = new CancellationTokenSource();
-            Task task = Task.Factory.StartNew(() => this.Update(col, source, target, primaryCol), cts.Token);
+            // The table's source rows are read whole (as DbSyncManager reads a local table) and
+            // handed to the row comparison.
+            Task task = Task.Factory.StartNew(() => { int total = 0; this.Update(source.QueryPage(col, null, ref total, 1, int.MaxValue), target, col, primaryCol); }, cts.Token);
             TaskSet.Add(task);
         }
         // Blocks this worker thread, not the UI thread, until every table task has finished.

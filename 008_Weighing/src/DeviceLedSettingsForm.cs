@@ -428,7 +428,7 @@ public sealed partial class DeviceLedSettingsForm : System.Windows.Forms.Form
                     break;
                 for (int n = 0; n < lstCode.Count; n++)
                 {
-                    this.frmMainExt.PlcClient.PenetrateSend(port, lstCode[n], true);
+                    this.frmMainExt.PlcClient.PenetrateSend(port, lstCode[n]);
                     Thread.Sleep(100);
                 }
                 break;
@@ -508,7 +508,7 @@ public sealed partial class DeviceLedSettingsForm : System.Windows.Forms.Form
                     break;
                 for (int m = 0; m < lstCode.Count; m++)
                 {
-                    this.frmMainExt.PlcClient.PenetrateSend(port1, lstCode[m], true);
+                    this.frmMainExt.PlcClient.PenetrateSend(port1, lstCode[m]);
                     Thread.Sleep(100);
                 }
                 break;

@@ -59,12 +59,12 @@ public sealed partial class DeviceSettingsForm : Form
 
     public DeviceKind GetViewMode()
     {
-        return viewMode;
+        return deviceKind;
     }
 
     public void SetViewMode(DeviceKind type)
     {
-        viewMode = type;
+        deviceKind = type;
     }
 
     private void OnFormLoad(object sender, EventArgs e)
@@ -80,13 +80,13 @@ public sealed partial class DeviceSettingsForm : Form
 
         int index;
         List<string> list = new List<string>();
-        // Each mode keeps only the listed pages in mainTabs. Every other page is reparented to
+        // Each mode keeps only the listed pages in MainTabControl. Every other page is reparented to
         // hiddenTabs.
         switch (GetViewMode())
         {
             case DeviceKind.CommPort:
                 list.AddRange(new string[] { "tabPageCommSet", "tabPageOutputSet", "tabPageLightSet", "tabPageLEDSet" });
-                foreach (TabPage page in mainTabs.TabPages)
+                foreach (TabPage page in MainTabControl.TabPages)
                 {
                     if (!list.Contains(page.Name))
                         page.Parent = hiddenTabs;
@@ -94,7 +94,7 @@ public sealed partial class DeviceSettingsForm : Form
                 break;
             case DeviceKind.Net:
                 list.AddRange(new string[] { "tabPageBalanceSet", "tabPageBalanceSetLY", "tabPageBalanceSetLWDZ", "tabPageVoiceBroadcast" });
-                foreach (TabPage page in mainTabs.TabPages)
+                foreach (TabPage page in MainTabControl.TabPages)
                 {
                     if (!list.Contains(page.Name))
                         page.Parent = hiddenTabs;
@@ -102,7 +102,7 @@ public sealed partial class DeviceSettingsForm : Form
                 break;
             case DeviceKind.Automation:
                 list.AddRange(new string[] { "tabPageAutoSet" });
-                foreach (TabPage page in mainTabs.TabPages)
+                foreach (TabPage page in MainTabControl.TabPages)
                 {
                     if (!list.Contains(page.Name))
                         page.Parent = hiddenTabs;
@@ -110,7 +110,7 @@ public sealed partial class DeviceSettingsForm : Form
                 break;
             case DeviceKind.Camera:
                 list.AddRange(new string[] {  "tabPageCameraSet" });
-                foreach (TabPage page in mainTabs.TabPages)
+                foreach (TabPage page in MainTabControl.TabPages)
                 {
                     if (!list.Contains(page.Name))
                         page.Parent = hiddenTabs;
@@ -121,7 +121,7 @@ public sealed partial class DeviceSettingsForm : Form
                 break;
             case DeviceKind.Recycle:
                 list.AddRange(new string[] { "tabPageDemolitionRecycle" });
-                foreach (TabPage page in mainTabs.TabPages)
+                foreach (TabPage page in MainTabControl.TabPages)
                 {
                     if (!list.Contains(page.Name))
                         page.Parent = hiddenTabs;
@@ -209,16 +209,16 @@ public sealed partial class DeviceSettingsForm : Form
         }
 
         //初始化界面
-        NetPortPageOne.Text=地磅 + "1";
-        NetPortPageTwo.Text=地磅 +"2";
-        VideoPageOne.Text=地磅2 +"1";
-        VideoPageTwo.Text=地磅2 +"2";
-        VideoPageThree.Text=地磅2 +"3";
-        VideoPageFour.Text=地磅2 +"4";
-        SerialPageOne.Text=摄像头 +"1";
-        SerialPageTwo.Text=摄像头 +"2";
-        MiscPageOne.Text=MultiLanguage.Translate("自动采集例行化验套小车智能出卸系统",string.Empty);
-        MiscPageTwo.Text=MultiLanguage.Translate("光",string.Empty);
+        TabPage1.Text=地磅 + "1";
+        TabPage2.Text=地磅 +"2";
+        TabPage3.Text=地磅2 +"1";
+        TabPage4.Text=地磅2 +"2";
+        TabPage5.Text=地磅2 +"3";
+        TabPage6.Text=地磅2 +"4";
+        TabPage7.Text=摄像头 +"1";
+        TabPage8.Text=摄像头 +"2";
+        TabPage9.Text=MultiLanguage.Translate("自动采集例行化验套小车智能出卸系统",string.Empty);
+        ReaderTabPage.Text=MultiLanguage.Translate("光",string.Empty);
 
         #endregion
     }
@@ -366,7 +366,7 @@ public sealed partial class DeviceSettingsForm : Form
         // Weighing and I/O fields are read only from the two weighing tabs, and video fields only
         // from the first two video tabs. Fields not read are left at the new entity's defaults
         // when saved.
-        if (mainTabs.SelectedTab == NetPortPageOne || mainTabs.SelectedTab == NetPortPageTwo)
+        if (MainTabControl.SelectedTab == TabPage1 || MainTabControl.SelectedTab == TabPage2)
         {
             CheckBox Priority = (CheckBox)btn.Parent.Controls.Find("Priority" + id, false)[0];
             model.Priority = Priority.Checked;
@@ -379,7 +379,7 @@ public sealed partial class DeviceSettingsForm : Form
             model.R485 = btn.Parent.Controls.Find("checkcomm" + id, false)[0].Controls.Find("R485_addr" + id, false)[0].Text;
             model.R232 = btn.Parent.Controls.Find("checkcomm" + id, false)[0].Controls.Find("R232_addr" + id, false)[0].Text;
         }
-        else if (mainTabs.SelectedTab == VideoPageOne || mainTabs.SelectedTab == VideoPageTwo)
+        else if (MainTabControl.SelectedTab == TabPage3 || MainTabControl.SelectedTab == TabPage4)
         {
             model.VideoSignal = btn.Parent.Controls.Find("VideoSignal" + id, false)[0].Text;
             model.RecordModel = btn.Parent.Controls.Find("RecordModel" + id, false)[0].Text;

@@ -41,16 +41,16 @@ public sealed partial class DeviceSettingsForm : Form
 			warehouseNo = Convert.ToInt32(found[0].Text);
 		}
 		List<Control> list = new List<Control>();
-		DeviceKind viewMode = this.GetViewMode();
+		DeviceKind deviceKind = this.GetViewMode();
 		int i;
-		switch (viewMode)
+		switch (deviceKind)
 		{
 		case default(DeviceKind):
 			// Antennas 1-4 sit on tabPage1 and 5-8 on tabPage2; e.g. i=5 gives tabPage2,
 			// groupBox6, so antenna 6.
 			for (i = 0; i < 8; i++)
 			{
-				Control.ControlCollection groupControls = this.mainTabs.Controls["tabPage" + (i / 4 + 1).ToString()].Controls["groupBox" + (i + 1).ToString()].Controls;
+				Control.ControlCollection groupControls = this.MainTabControl.Controls["tabPage" + (i / 4 + 1).ToString()].Controls["groupBox" + (i + 1).ToString()].Controls;
 				Control warehouseBox = groupControls["textBox_WhNo" + (i + 1).ToString()];
 				if (((CheckBox)groupControls["checkBox" + (i + 1).ToString()]).Checked && warehouseBox.Text == warehouseNo.ToString())
 				{
@@ -122,7 +122,7 @@ public sealed partial class DeviceSettingsForm : Form
 	{
 		string sql = "select * from BasAccuracy";
 		DataRow[] rows = NetPortBLL.Instance.GetDataTable(sql, new object[0]).Select("UploadNo='24'");
-		string text = this.reader2EnableCombo.Text;
+		string text = this.Reader2ComboBox.Text;
 		// Reader 2 ports are configured only when the reader is enabled as serial ("串口").
 		if (!(text == "串口"))
 		{
@@ -319,7 +319,7 @@ public sealed partial class DeviceSettingsForm : Form
 
 	private void ToggleReader1ExtraGroup(object sender, EventArgs e)
 	{
-		if (this.reader1EnableCombo.Text == "串口")
+		if (this.Reader1ComboBox.Text == "串口")
 		{
 			this.reader1ExtraGroup.Visible = true;
 			return;
@@ -329,7 +329,7 @@ public sealed partial class DeviceSettingsForm : Form
 
 	private void ToggleReader2ExtraGroup(object sender, EventArgs e)
 	{
-		if (this.reader2EnableCombo.Text == "串口")
+		if (this.Reader2ComboBox.Text == "串口")
 		{
 			this.reader2ExtraGroup.Visible = true;
 			return;

@@ -200,7 +200,7 @@ void AutoClickCheckBox_Click(object sender, EventArgs e)
         return;
     }
     UsersBLL.Dispose();
-    Task<List<UsersEntity>> usersTask = Task.Run<List<UsersEntity>>(() => UsersBLL.GetListModel());
+    Task<List<UsersEntity>> usersTask = Task.Run<List<UsersEntity>>(() => UsersBLL.Instance.GetUserList().ToList());
     Task finished = await Task.WhenAny(new Task[] { usersTask, Task.Delay(5000) });
     LogHelper.Trace(DatabaseHelper.DatabasePath);
     if (finished == usersTask)

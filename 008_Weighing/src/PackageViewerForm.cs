@@ -238,5 +238,14 @@ public sealed partial class PackageViewerForm : Form
     {
         public PackageViewerForm Owner;
         public string[] Files;
+
+        /// <summary>
+        /// Applies the picked package's configuration tables (its progress goes to the status
+        /// label through the package's status listener).
+        /// </summary>
+        internal void Run()
+        {
+            Owner.package.Apply(Owner.package.Load());
+        }
     }
 }

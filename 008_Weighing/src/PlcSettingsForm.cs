@@ -186,7 +186,7 @@ public sealed partial class PlcSettingsForm : Form
 
     private void BuildProductRows()
     {
-        var deds = presetInfoBll.GetList().Where(u => u.Keyword == PresetExt.GoodsInfo_KW);
+        var deds = presetInfoBll.GetList().Where(u => u.PresetCode == PresetExt.GoodsInfo_KW);
         var resGoods = deds.ToList();
         // The blank first entry lets a slot be cleared; saving it stores empty goods fields.
         resGoods.Insert(0, new PresetInfoEntity() { Field1 = string.Empty, Field2 = string.Empty });

@@ -71,6 +71,33 @@ public sealed partial class TextInputDialog : System.Windows.Forms.Form
         this.Close();
     }
 
+    /// <summary>
+    /// Tops up the customer the dialog was opened for (number CurrentValue, name Caption) with the
+    /// amount typed (RechangeInfoBLL.Recharge: the balance and its history row), then closes with
+    /// OK; an amount that does not parse, or a failed top-up, keeps the dialog open.
+    /// </summary>
+    private void OkButton_Click(object sender, System.EventArgs e)
+    {
+        if (!decimal.TryParse(this.quantityTextBox.Text, out decimal amount))
+        {
+            MessageBox.Show(StringResources.gwx(0));
+            return;
+        }
+        var model = new RechangeInfoHisEntity
+        {
+            CustNumber = this.CurrentValue,
+            CustName = this.Caption,
+            RechangeValue = amount
+        };
+        if (!RechangeInfoBLL.Instance.Recharge(model))
+        {
+            MessageBox.Show(StringResources.gwx(0));
+            return;
+        }
+        this.DialogResult = System.Windows.Forms.DialogResult.OK;
+        this.Close();
+    }
+
     private void TextInputDialog_Load(object sender, System.EventArgs e)
     {
         // The value is only displayed; its text box is read-only.

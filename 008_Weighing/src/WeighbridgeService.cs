@@ -39,7 +39,7 @@ public sealed class WeighbridgeService
     /// <summary>Raised when a weighbridge reads a weight higher than any since it stood at zero.</summary>
     public event WeighingHandler WeighingReceived;
 
-    /// <summary>Raised for each weight parsed, with a ProbeEventArgs (bytes and weight) as Object.</summary>
+    /// <summary>Raised for each weight parsed, with the ProbeEventArgs (bytes and weight), which is also its own Object.</summary>
     private event EventHandler<MessageArgs> MessageReceived;
 
     private WeighbridgeService()
@@ -158,7 +158,7 @@ public sealed class WeighbridgeService
         {
             LogHelper.Com(portId + " " + BitConverter.ToString(data).Replace('-', ' ') + " " + weight);
         }
-        MessageReceived?.Invoke(wb, new MessageArgs(new ProbeEventArgs(data, weight)));
+        MessageReceived?.Invoke(wb, new ProbeEventArgs(data, weight));
         WeightUpdated?.Invoke(wb, (double)weight, (int)portId);
         MeterReceived?.Invoke(wb, data, weight);
         decimal maxWeight;

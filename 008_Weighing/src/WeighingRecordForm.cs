@@ -960,6 +960,55 @@ public sealed partial class WeighingRecordForm : Form
 
     }
 
+    /// <summary>
+    /// Builds the field boxes for the pound type and fills them (from the record in edit mode).
+    /// </summary>
+    private void WeighingRecordForm_Load(object sender, EventArgs e)
+    {
+        this.BuildFieldControls();
+        this.LoadRecordValues();
+    }
+
+    /// <summary>
+    /// Saves the form: after the required-field check, each time picker and field box gives the
+    /// column its name names after the four-character prefix (as LoadRecordValues reads them). In
+    /// edit mode the record (Id) is updated, otherwise a new one is written; the form then closes
+    /// with OK.
+    /// </summary>
+    private void btnSubmit_Click(object sender, EventArgs e)
+    {
+        if (!this.ValidateRequiredFields())
+        {
+            return;
+        }
+        var values = new Dictionary<string, object>();
+        foreach (Control control in this.panelTimes.Controls)
+        {
+            if (control is DateTimePicker)
+            {
+                values[control.Name.Substring(4)] = control.Text;
+            }
+        }
+        foreach (Control control in this.panelFields.Controls)
+        {
+            if (control is ComboBox)
+            {
+                values[control.Name.Substring(4)] = control.Text;
+            }
+        }
+        if (this.isEdit)
+        {
+            string id = this.RecordKey;
+            weight_informationBLL.Instance.Update(values, b => b.id == id);
+        }
+        else
+        {
+            weight_informationBLL.Instance.SaveDict(values);
+        }
+        this.DialogResult = DialogResult.OK;
+        this.Close();
+    }
+
     private void btnCancel_Click(object sender, EventArgs e)
     {
         this.Close();

@@ -851,7 +851,7 @@ public sealed partial class WeighingRecordForm2 : Form
                 return;
             }
 
-            var ul = new UnitedForm(serialList[0], serialList[1]);
+            var ul = new MergeWeighingForm(serialList[0], serialList[1]);
             if (ul.ShowDialog() == DialogResult.OK)
             {
                 //刷新数据
@@ -1010,7 +1010,7 @@ public sealed partial class WeighingRecordForm2 : Form
         _conditionNameDic.TryGetValue(cbox.Text, out var fields);
         var propertyList = FieldDefinitionBLL.Instance.GetList(PoundTypes.Weighing, false);
         string tbName = string.Empty;
-        var fieldEntity = propertyList.FirstOrDefault(x => x.Abbreviation == fields);
+        var fieldEntity = propertyList.FirstOrDefault(x => x.FieldName == fields);
         if (fieldEntity == null)
         {
             if (cbox.Name == "out_comboBox2")
@@ -1179,7 +1179,7 @@ public sealed partial class WeighingRecordForm2 : Form
                 // Each ticket prints on its own background STA thread, because printing components
                 // may need a single-threaded apartment. Background threads do not keep the process
                 // alive once the form closes.
-                Thread printThread = new Thread(() => PrintReportData(reportData)) { IsBackground = true };
+                Thread printThread = new Thread(() => _worker.PrintWeighingReport(reportData, 2)) { IsBackground = true };
                 printThread.SetApartmentState(ApartmentState.STA);
                 printThread.Start();
             }

@@ -8264,6 +8264,18 @@ namespace Weighing
       }
     }
 
+    /// <summary>The serial parameters last written to the PLC's COM1 (PlcSettingsForm saves them).</summary>
+    [Option("PLCSerialParam_COM1")]
+    public string PLCSerialParam_COM1 { get; set; }
+
+    /// <summary>The serial parameters last written to the PLC's COM2 (PlcSettingsForm saves them).</summary>
+    [Option("PLCSerialParam_COM2")]
+    public string PLCSerialParam_COM2 { get; set; }
+
+    /// <summary>The serial parameters last written to the PLC's COM3 (PlcSettingsForm saves them).</summary>
+    [Option("PLCSerialParam_COM3")]
+    public string PLCSerialParam_COM3 { get; set; }
+
     [Option("PlcRtu")]
     public bool PlcRtu
     {

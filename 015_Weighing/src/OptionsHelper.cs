@@ -353,18 +353,18 @@ namespace Weighing
 
         /// <summary>
         /// Saves the named options of Options with their current values (names as the Option
-        /// attributes give them, as GetOption reads them); unknown names save nothing.
+        /// attributes give them, as GetOption reads them); unknown names save nothing. True when
+        /// every named option was saved.
         /// </summary>
-        public static void SaveOption(params string[] optNames)
+        public static bool SaveOption(params string[] optNames)
         {
+            bool saved = true;
             foreach (string optName in optNames)
             {
                 object value = Options.GetOption(optName);
-                if (value != null)
-                {
-                    SaveOption(optName, value);
-                }
+                saved &= value != null && SaveOption(optName, value) > 0;
             }
+            return saved;
         }
 
         /// <summary>

@@ -33,5 +33,15 @@ namespace Weighing.Entity
         /// 库存状态，0 停用
         /// </summary>
         public int StockStatus { get; set; }
+
+        /// <summary>
+        /// 修改人 (the user who last dispatched the slot)
+        /// </summary>
+        public string UpdateUser { get; set; }
+
+        /// <summary>
+        /// 修改时间 (yyyy-MM-dd HH:mm:ss)
+        /// </summary>
+        public string UpdateDate { get; set; }
     }
 }
