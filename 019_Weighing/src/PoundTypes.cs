@@ -30,6 +30,8 @@ namespace Weighing
         Abnormal,
         Gross,
         Through,
-        Weighing
+        Weighing,
+        Finished,
+        Sender
     }
 }
