@@ -23,7 +23,6 @@ public sealed class DatabaseSettingsForm : Form
 
     public DatabaseSettingsForm()
     {
-        Text = MultiLanguage.Translate("数据库设置", string.Empty);
         FormBorderStyle = FormBorderStyle.FixedDialog;
         StartPosition = FormStartPosition.CenterParent;
         MaximizeBox = false;

@@ -27,10 +27,9 @@ public sealed class DayLogForm : Form
         var bar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 34 };
         bar.Controls.AddRange(new Control[]
         {
-            new Label { Text = MultiLanguage.Translate("开始时间", string.Empty), AutoSize = true }, startPicker,
-            new Label { Text = MultiLanguage.Translate("结束时间", string.Empty), AutoSize = true }, endPicker,
+            startPicker, endPicker,
             new Label { Text = MultiLanguage.Translate("操作员", string.Empty), AutoSize = true }, editorBox,
-            new Label { Text = MultiLanguage.Translate("内容", string.Empty), AutoSize = true }, keywordBox,
+            new Label { Text = MultiLanguage.Translate("关键字", string.Empty), AutoSize = true }, keywordBox,
             queryButton
         });
         Controls.Add(logGrid);

@@ -10,9 +10,8 @@ using Weighing.Entity;
 /// vehicle to the order whose serial InitialSerial gives (made as the import makes one: serial,
 /// creation time and user); mode 1 edits the row RecordId gives.
 /// </summary>
-public sealed class OrderCarDetailForm2 : Form
+public sealed class OrderCarDetailForm2 : PropertyGridEditForm
 {
-    private readonly PropertyGrid carGrid = new PropertyGrid { Dock = DockStyle.Fill, ToolbarVisible = false };
     private OrderCarDetailEntity orderCar = new OrderCarDetailEntity();
     private string serialNumber = string.Empty;
     private int recordId;
@@ -21,11 +20,6 @@ public sealed class OrderCarDetailForm2 : Form
     public OrderCarDetailForm2()
     {
         Size = new System.Drawing.Size(420, 480);
-        var saveButton = new Button { Text = MultiLanguage.Translate("保存", string.Empty), Dock = DockStyle.Bottom };
-        saveButton.Click += SaveButton_Click;
-        Controls.Add(carGrid);
-        Controls.Add(saveButton);
-        SkinManager.ApplySkin(this, true, Array.Empty<Control>());
         Load += (sender, e) => LoadRecord();
     }
 
@@ -62,13 +56,11 @@ public sealed class OrderCarDetailForm2 : Form
             orderCar.CreateTime = DateTime.Now.ToString("yyyy-MM-dd");
             orderCar.CreateUser = UserLoginManager.UserName;
         }
-        carGrid.SelectedObject = orderCar;
+        RecordGrid.SelectedObject = orderCar;
     }
 
-    private void SaveButton_Click(object sender, EventArgs e)
+    protected override void SaveRecord()
     {
         OrderCarDetailBLL.Instance.Save(orderCar, mode == 1 ? (object)recordId : null);
-        DialogResult = DialogResult.OK;
-        Close();
     }
 }

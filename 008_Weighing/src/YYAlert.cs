@@ -11,7 +11,7 @@ public sealed class YYAlert : Form
 {
     public YYAlert(WaringModel waring)
     {
-        Text = MultiLanguage.Translate("报警", string.Empty) + " " + waring.AlarmTypeName;
+        Text = MultiLanguage.Translate("警告", string.Empty) + " " + waring.AlarmTypeName;
         FormBorderStyle = FormBorderStyle.FixedDialog;
         StartPosition = FormStartPosition.CenterScreen;
         MaximizeBox = false;
