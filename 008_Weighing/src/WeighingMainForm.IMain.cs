@@ -165,9 +165,10 @@ public sealed partial class WeighingMainForm : IMain
         BuildFieldControls();
     }
 
+    /// <summary>Reloads the record list from its first page, as a pound type change does.</summary>
     public void RefreshGridData()
     {
-        LoadMainGridAsync(string.Empty);
+        LoadMainGridAsync("1");
     }
 
     public void SetProcessStatus(string name, bool value)
@@ -243,10 +244,18 @@ public sealed partial class WeighingMainForm : IMain
         return GetFieldControl(FieldNameOf(exp));
     }
 
-    /// <summary>A weighing is under way while its data waits to be saved (the save button is enabled).</summary>
+    /// <summary>
+    /// Runs one weighing: a read of the picked bridge (ReadWeight). It does not go ahead while a
+    /// payment is in progress, as ReadWeight refuses then.
+    /// </summary>
     public bool Wighing()
     {
-        return ConfirmButton.Enabled;
+        if (paymentProcess.PaymentStatus == PaymentStatusEnum.Paying)
+        {
+            return false;
+        }
+        ReadWeight(CurrentSession, true);
+        return true;
     }
 
     public void ManualSaving()
@@ -254,17 +263,13 @@ public sealed partial class WeighingMainForm : IMain
         Invoke(new Action(ConfirmButton.PerformClick));
     }
 
-    /// <summary>Reading of the IC card: on with false, off with true (as the callers' comments give).</summary>
+    /// <summary>
+    /// Starts reading cards: the ID-card reader's port (CardPort) for an ID card, else the IC-card
+    /// reader's (CardReaderPort), as ConfigureAndOpenPort pairs the ports with their devices.
+    /// </summary>
     public void TriggerIdCardReading(bool isIdCard)
     {
-        if (isIdCard)
-        {
-            CardReaderPort?.Close();
-        }
-        else
-        {
-            ConfigureAndOpenPort(CardReaderPort);
-        }
+        ConfigureAndOpenPort(isIdCard ? CardPort : CardReaderPort);
     }
 
     /// <summary>Ends the weighing of the vehicle: the fields are cleared.</summary>
@@ -313,16 +318,19 @@ public sealed partial class WeighingMainForm : IMain
         Speak(msg);
     }
 
-    /// <summary>Shows the records that match the condition in the record list.</summary>
+    /// <summary>
+    /// Shows the weighing records (显示过秤信息): the record list window, titled with the condition
+    /// the caller describes; the list's own filters narrow it.
+    /// </summary>
     public void ShowWeighList(string title, string where)
     {
-        ShowMsg(title);
-        BindGridData(weight_informationBLL.Instance.GetDataTable(string.IsNullOrEmpty(where) ? "select * from weight_information" : "select * from weight_information where " + where));
+        var recordList = new WeighingRecordForm2 { Text = title };
+        recordList.Show(this);
     }
 
-    /// <summary>Opens the field settings.</summary>
+    /// <summary>Opens the options of the drop-down fields: the preset values window, as ShowPresetTable does.</summary>
     public void ShowFieldOptionSetting(string table)
     {
-        FormHelper.ActivateOrCreateForm<FieldSettingsForm>(false);
+        ShowPresetTable(table);
     }
 }
