@@ -25,8 +25,12 @@ public sealed partial class DeviceSettingsForm
     {
         components = new Container();
         SuspendLayout();
-        FieldInfo[] fields = typeof(DeviceSettingsForm).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-        foreach (FieldInfo field in fields.Where(f => typeof(Control).IsAssignableFrom(f.FieldType) && f.Name != nameof(hiddenTabs)))
+        // The form's own controls only: not the main window it talks to (a Form), nor hiddenTabs,
+        // which OnFormLoad makes.
+        FieldInfo[] fields = typeof(DeviceSettingsForm).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+            .Where(f => typeof(Control).IsAssignableFrom(f.FieldType) && !typeof(Form).IsAssignableFrom(f.FieldType) && f.Name != nameof(hiddenTabs))
+            .ToArray();
+        foreach (FieldInfo field in fields)
         {
             var control = (Control)Activator.CreateInstance(field.FieldType);
             control.Name = field.Name;
@@ -41,7 +45,7 @@ public sealed partial class DeviceSettingsForm
         // Each control goes into the group box whose name (without "GroupBox") its own name starts
         // with, the longest such name first; the reader's extra serial boxes into its extra group.
         var groups = fields.Where(f => f.FieldType == typeof(GroupBox)).Select(f => (GroupBox)f.GetValue(this)).ToList();
-        foreach (FieldInfo field in fields.Where(f => typeof(Control).IsAssignableFrom(f.FieldType) && !(typeof(TabPage).IsAssignableFrom(f.FieldType)) && !(typeof(TabControl).IsAssignableFrom(f.FieldType))))
+        foreach (FieldInfo field in fields.Where(f => !typeof(TabPage).IsAssignableFrom(f.FieldType) && !typeof(TabControl).IsAssignableFrom(f.FieldType)))
         {
             var control = (Control)field.GetValue(this);
             if (control == reader1ExtraGroup || control == reader2ExtraGroup)
