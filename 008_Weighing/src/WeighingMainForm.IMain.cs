@@ -69,7 +69,7 @@ public sealed partial class WeighingMainForm : IMain
     public bool IsAutoWeighing
     {
         get => autoRadio.Checked;
-        set => this.SetControlProperty(autoRadio, "Checked", value.ToString());
+        set => SetControlProperty(autoRadio, "rdo", value.ToString());
     }
 
     private Weighbridge.Weighbridge BridgeAt(int index)
@@ -289,7 +289,7 @@ public sealed partial class WeighingMainForm : IMain
     public void SetPoundType(PoundTypes pt)
     {
         RadioButton radio = pt == PoundTypes.Type2 ? modeTwoRadio : pt == PoundTypes.Type3 ? modeThreeRadio : pt == PoundTypes.Type4 ? defaultModeRadio : firstModeRadio;
-        SetControlProperty(radio, "Checked", bool.TrueString);
+        SetControlProperty(radio, "rdo", bool.TrueString);
     }
 
     /// <summary>Opens the preset (customer and goods) information window.</summary>
