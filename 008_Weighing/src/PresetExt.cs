@@ -1,11 +1,10 @@
-using Weighing;
-
 /// <summary>
 /// The preset group keywords of the WeighingMainForm version: the code a preset row carries for
-/// its group (PresetInfoEntity.PresetCode), named after the preset type of the group.
+/// its group (PresetInfoEntity.PresetCode, by which PresetInfoCache2 groups the presets). Their
+/// texts are hidden strings (they read as empty).
 /// </summary>
 public static class PresetExt
 {
-    /// <summary>The group of the goods presets (PresetType.GoodsInfo).</summary>
-    public static readonly string GoodsInfo_KW = nameof(PresetType.GoodsInfo);
+    /// <summary>The group of the goods presets.</summary>
+    public static readonly string GoodsInfo_KW = StringResources.gwx(0);
 }
