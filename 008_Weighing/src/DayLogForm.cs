@@ -10,8 +10,8 @@ using Weighing.BLL;
 /// </summary>
 public sealed class DayLogForm : Form
 {
-    private readonly DateTimePicker startPicker = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "yyyy-MM-dd HH:mm:ss", Width = 160 };
-    private readonly DateTimePicker endPicker = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "yyyy-MM-dd HH:mm:ss", Width = 160 };
+    private readonly DateTimePicker startPicker = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = Utils.DefaultDataTimeFormat, Width = 160 };
+    private readonly DateTimePicker endPicker = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = Utils.DefaultDataTimeFormat, Width = 160 };
     private readonly TextBox editorBox = new TextBox { Width = 100 };
     private readonly TextBox keywordBox = new TextBox { Width = 160 };
     private readonly DataGridView logGrid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells };

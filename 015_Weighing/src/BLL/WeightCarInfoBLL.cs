@@ -12,8 +12,8 @@ namespace Weighing.BLL
         /// <summary>
         /// Saves the bill of a completed pass: the plate of the weighed car (else of the car on the
         /// channel), its gross and tare weights and their difference as net weight, the time as
-        /// weighing time and as serial number (to the millisecond, as alarms are numbered).
-        /// Returns the rows written.
+        /// weighing time, and the next serial number of the lane (weight_informationBLL's). Returns
+        /// the rows written.
         /// </summary>
         public static int CreateWeightInfoBill(CarInfo carInfo, CarInfo weighed)
         {
@@ -22,7 +22,7 @@ namespace Weighing.BLL
             decimal tare = (decimal)weighed.CurrentTareWeight;
             var entity = new weight_informationEntity
             {
-                serial_number = now.ToString("yyyyMMddHHmmssfff"),
+                serial_number = weight_informationBLL.Instance.GenSerialNumber(),
                 car_number = string.IsNullOrEmpty(weighed.CarNumber) ? carInfo.CarNumber : weighed.CarNumber,
                 gross_weight = gross,
                 tare_weight = tare,
