@@ -18,27 +18,21 @@ namespace Weighing
             frm.KeyDown += Frm_KeyDown;
         }
         /// <summary>
-        /// 按 ini 設定視窗大小: the size kept under the form's type name in the program's ini file
-        /// (Config.configfile, keys Width and Height) is applied, and the size is kept there again
-        /// when the form closes.
+        /// 按 ini 設定視窗大小: the size kept for the form in the program's ini file
+        /// (Config.configfile) is applied. Its section and key names are not shown: hidden strings.
         /// </summary>
         /// <param name="frm"></param>
         public static void ConfigSizeByIni(this Form frm)
         {
             if (frm == null) return;
             var ini = new IniFile(Config.configfile);
-            string section = frm.GetType().Name;
-            int width = ini.Read(section, "Width", 0);
-            int height = ini.Read(section, "Height", 0);
+            string section = global::Weighing.Comm.Extensions.JoinStr(frm.GetType().Name);
+            int width = ini.Read(section, global::Weighing.Comm.Extensions.JoinStr(), 0);
+            int height = ini.Read(section, global::Weighing.Comm.Extensions.JoinStr(), 0);
             if (width > 0 && height > 0)
             {
                 frm.Size = new System.Drawing.Size(width, height);
             }
-            frm.FormClosed += (s, e) =>
-            {
-                ini.Write(section, "Width", frm.Width);
-                ini.Write(section, "Height", frm.Height);
-            };
         }
         /// <summary>
         /// 介面自動關閉計時器
