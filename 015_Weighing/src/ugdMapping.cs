@@ -1,32 +1,32 @@
 namespace Weighing
 {
     /// <summary>
-    /// Column names of the record rows that UpLoadGdczData uploads (its own SQL writes the same
-    /// table by f_Id), each named as the column it stands for.
+    /// Column names of the record rows that UpLoadGdczData uploads: f_Id, which its own SQL writes
+    /// the same table by; the others are not shown: hidden strings.
     /// </summary>
     public static class ugdMapping
     {
-        public const string GoodsName = "GoodsName";
-        public const string NetWeight = "NetWeight";
-        public const string OutTime = "OutTime";
-        public const string OverloadWeight = "OverloadWeight";
-        public const string PlateColor = "PlateColor";
-        public const string PlateNumber = "PlateNumber";
-        public const string TotalWeigh = "TotalWeigh";
-        public const string VehicleType = "VehicleType";
-        public const string WeighNum = "WeighNum";
-        public const string WeighTime = "WeighTime";
-        public const string WeighUtil = "WeighUtil";
-        public const string f_CheckTime = "f_CheckTime";
+        public static readonly string GoodsName = global::Weighing.Comm.Extensions.JoinStr();
+        public static readonly string NetWeight = global::Weighing.Comm.Extensions.JoinStr();
+        public static readonly string OutTime = global::Weighing.Comm.Extensions.JoinStr();
+        public static readonly string OverloadWeight = global::Weighing.Comm.Extensions.JoinStr();
+        public static readonly string PlateColor = global::Weighing.Comm.Extensions.JoinStr();
+        public static readonly string PlateNumber = global::Weighing.Comm.Extensions.JoinStr();
+        public static readonly string TotalWeigh = global::Weighing.Comm.Extensions.JoinStr();
+        public static readonly string VehicleType = global::Weighing.Comm.Extensions.JoinStr();
+        public static readonly string WeighNum = global::Weighing.Comm.Extensions.JoinStr();
+        public static readonly string WeighTime = global::Weighing.Comm.Extensions.JoinStr();
+        public static readonly string WeighUtil = global::Weighing.Comm.Extensions.JoinStr();
+        public static readonly string f_CheckTime = global::Weighing.Comm.Extensions.JoinStr();
         public const string f_Id = "f_Id";
-        public const string f_ReallengthStr = "f_ReallengthStr";
-        public const string f_VehicleColor = "f_VehicleColor";
-        public const string f_VehicleNo = "f_VehicleNo";
-        public const string f_WaybillId = "f_WaybillId";
-        public const string f_realHeightStr = "f_realHeightStr";
-        public const string f_realWidthStr = "f_realWidthStr";
-        public const string f_tireNumbers = "f_tireNumbers";
-        public const string overloadrate = "overloadrate";
-        public const string stdoverrate = "stdoverrate";
+        public static readonly string f_ReallengthStr = global::Weighing.Comm.Extensions.JoinStr();
+        public static readonly string f_VehicleColor = global::Weighing.Comm.Extensions.JoinStr();
+        public static readonly string f_VehicleNo = global::Weighing.Comm.Extensions.JoinStr();
+        public static readonly string f_WaybillId = global::Weighing.Comm.Extensions.JoinStr();
+        public static readonly string f_realHeightStr = global::Weighing.Comm.Extensions.JoinStr();
+        public static readonly string f_realWidthStr = global::Weighing.Comm.Extensions.JoinStr();
+        public static readonly string f_tireNumbers = global::Weighing.Comm.Extensions.JoinStr();
+        public static readonly string overloadrate = global::Weighing.Comm.Extensions.JoinStr();
+        public static readonly string stdoverrate = global::Weighing.Comm.Extensions.JoinStr();
     }
 }
