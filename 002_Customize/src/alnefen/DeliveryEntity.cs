@@ -14,38 +14,38 @@ namespace Customize.alnefen
     public class DeliveryEntity : BaseEntity
     {
         /// <summary>
-        /// Column names that FormDelivery lists in its filter conditions: DBField_&lt;column&gt; is
-        /// the column's name.
+        /// Column names that FormDelivery lists in its filter conditions: id and data_status are
+        /// the entity's columns; the others are not shown: hidden strings.
         /// </summary>
         public const string DBField_id = "id";
         public const string DBField_data_status = "data_status";
-        public const string DBField_is_enabled = "is_enabled";
-        public const string DBField_data_use = "data_use";
-        public const string DBField_l1 = "l1";
-        public const string DBField_l2 = "l2";
-        public const string DBField_l3 = "l3";
-        public const string DBField_l4 = "l4";
-        public const string DBField_l5 = "l5";
-        public const string DBField_l6 = "l6";
-        public const string DBField_l7 = "l7";
-        public const string DBField_l8 = "l8";
-        public const string DBField_weigh_type = "weigh_type";
-        public const string DBField_out_supplier = "out_supplier";
-        public const string DBField_in_supplier = "in_supplier";
-        public const string DBField_unit = "unit";
-        public const string DBField_cutoff = "cutoff";
-        public const string DBField_temperature = "temperature";
-        public const string DBField_cip_clean = "cip_clean";
-        public const string DBField_straw = "straw";
-        public const string DBField_air_pump = "air_pump";
-        public const string DBField_variety = "variety";
-        public const string DBField_detect_type = "detect_type";
-        public const string DBField_form = "form";
-        public const string DBField_is_score = "is_score";
-        public const string DBField_quality = "quality";
-        public const string DBField_order_time = "order_time";
-        public const string DBField_closing_time = "closing_time";
-        public const string DBField_detect_time = "detect_time";
+        public static readonly string DBField_is_enabled = az.sf(0);
+        public static readonly string DBField_data_use = az.sf(0);
+        public static readonly string DBField_l1 = az.sf(0);
+        public static readonly string DBField_l2 = az.sf(0);
+        public static readonly string DBField_l3 = az.sf(0);
+        public static readonly string DBField_l4 = az.sf(0);
+        public static readonly string DBField_l5 = az.sf(0);
+        public static readonly string DBField_l6 = az.sf(0);
+        public static readonly string DBField_l7 = az.sf(0);
+        public static readonly string DBField_l8 = az.sf(0);
+        public static readonly string DBField_weigh_type = az.sf(0);
+        public static readonly string DBField_out_supplier = az.sf(0);
+        public static readonly string DBField_in_supplier = az.sf(0);
+        public static readonly string DBField_unit = az.sf(0);
+        public static readonly string DBField_cutoff = az.sf(0);
+        public static readonly string DBField_temperature = az.sf(0);
+        public static readonly string DBField_cip_clean = az.sf(0);
+        public static readonly string DBField_straw = az.sf(0);
+        public static readonly string DBField_air_pump = az.sf(0);
+        public static readonly string DBField_variety = az.sf(0);
+        public static readonly string DBField_detect_type = az.sf(0);
+        public static readonly string DBField_form = az.sf(0);
+        public static readonly string DBField_is_score = az.sf(0);
+        public static readonly string DBField_quality = az.sf(0);
+        public static readonly string DBField_order_time = az.sf(0);
+        public static readonly string DBField_closing_time = az.sf(0);
+        public static readonly string DBField_detect_time = az.sf(0);
 
         /// <summary>
         /// 采购通知单表ID
