@@ -6,14 +6,14 @@ namespace Customize.synenia
     /// <summary>
     /// data_status texts that TaltaRio switches on (lower-cased) and selects by. Confirmed is this
     /// build's completed record (DataState.weighed '1') and Deleted its removed one ('2', which
-    /// ObsoleteUndone writes); the build has no updated or cancelled state, so those two are
-    /// their names in lower case.
+    /// ObsoleteUndone writes); the build has no updated or cancelled state and the code does not
+    /// show their texts: hidden strings.
     /// </summary>
     public static class DataStatus
     {
-        public const string Updated = "updated";
+        public static readonly string Updated = az.sf(0);
         public const string Confirmed = DataState.weighed;
-        public const string Cancelled = "cancelled";
+        public static readonly string Cancelled = az.sf(0);
         public const string Deleted = "2";
     }
 

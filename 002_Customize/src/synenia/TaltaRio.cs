@@ -156,7 +156,7 @@ namespace Customize.synenia
 				}
 				switch (dataStatus)
 				{
-					case DataStatus.Updated:
+					case var s when s == DataStatus.Updated:
 					case DataStatus.Confirmed:
 						if (isMannal)
 						{
@@ -168,7 +168,7 @@ namespace Customize.synenia
 						}
 						break;
 
-					case DataStatus.Cancelled:
+					case var c when c == DataStatus.Cancelled:
 						result = CancelWeighInfo(sn);
 						break;
 
