@@ -1677,6 +1677,8 @@ namespace Weighing.BLL
 
         /// <summary>消息推送的路径: a hidden string of the original code</summary>
         private string _sendToContactsPath = global::Weighing.Comm.Extensions.JoinStr();
+        /// <summary>its query keys of the message type and the weighing's serial number (hidden strings)</summary>
+        private string _sendToContactsTypeKey = global::Weighing.Comm.Extensions.JoinStr(), _sendToContactsSerialKey = global::Weighing.Comm.Extensions.JoinStr();
 
         /// <summary>
         /// 消息推送: asks the platform to send the station's contacts the message of a type (such as
@@ -1691,7 +1693,7 @@ namespace Weighing.BLL
                 {
                     LogHelper.Trace($"科达access_token==5==={InvalidAccessToken}"); return false;
                 }
-                var url = Options.DordadorURL.TrimEnd('/') + _sendToContactsPath + $"?stationId={stationId}&type={type}&serialNumber={serialNumber}&credential={DownloadData.Instance.AuthorizeKey}";
+                var url = Options.DordadorURL.TrimEnd('/') + _sendToContactsPath + $"?stationId={stationId}&{_sendToContactsTypeKey}={type}&{_sendToContactsSerialKey}={serialNumber}&credential={DownloadData.Instance.AuthorizeKey}";
                 var arg = new Dictionary<string, object>();
                 arg.Add("access_token", Kedatoken);
                 var result = HttpHelper.HttpGet(url, arg);
