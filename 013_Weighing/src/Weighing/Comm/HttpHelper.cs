@@ -93,29 +93,15 @@ namespace Weighing.Comm
 
 
         /// <summary>
-        /// Uploads file as multipart/form-data ("file" part, with the fields of dic) and reports
-        /// the outcome to done (success, the reply or the error text).
+        /// Uploads file as multipart/form-data with the fields of dic (Customize.HttpHelper's
+        /// PostFormDataCore; the file part's name is not shown: a hidden string) and reports the
+        /// outcome to done (success when there is a reply, and the reply).
         /// </summary>
         public static void Upload(string url, byte[] file, string fileName, Dictionary<string, string> dic, Action<bool, string> done)
         {
-            try
-            {
-                using (var client = new System.Net.Http.HttpClient())
-                using (var form = new System.Net.Http.MultipartFormDataContent())
-                {
-                    foreach (var item in dic ?? new Dictionary<string, string>())
-                    {
-                        form.Add(new System.Net.Http.StringContent(item.Value ?? string.Empty), item.Key);
-                    }
-                    form.Add(new System.Net.Http.ByteArrayContent(file ?? new byte[0]), "file", fileName);
-                    var response = client.PostAsync(url, form).Result;
-                    done?.Invoke(response.IsSuccessStatusCode, response.Content.ReadAsStringAsync().Result);
-                }
-            }
-            catch (Exception ex)
-            {
-                done?.Invoke(false, ex.Message);
-            }
+            var part = new global::Customize.HttpHelper.FormDataFile { ParamName = Extensions.JoinStr(), FileName = fileName, Data = file };
+            string reply = global::Customize.HttpHelper.PostFormDataCore(url, dic, new[] { part });
+            done?.Invoke(reply != null, reply);
         }
 
         public static string Download(string url, string path)
