@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Weighing.BLL;
 
 namespace Weighing
@@ -73,38 +74,19 @@ namespace Weighing
 
         /// <summary>
         /// Posts the fields of data and the files (each as a "files" part, the field name the
-        /// platform takes files under) as multipart/form-data;
-        /// token, when given, goes in the Authorization header (DownloadData's alarm upload).
+        /// platform takes files under) as multipart/form-data, through Customize.HttpHelper's
+        /// PostFormDataCore; token, when given, goes in the Authorization header (DownloadData's
+        /// alarm upload).
         /// </summary>
         protected static string Post(string url, string token, List<Weighing.Entity.AlarmFileModel> files, Dictionary<string, object> data)
         {
-            string boundary = "----------" + DateTime.Now.Ticks.ToString("x");
-            using (System.IO.MemoryStream body = new System.IO.MemoryStream())
+            Dictionary<string, string> headers = new Dictionary<string, string>();
+            if (!string.IsNullOrEmpty(token))
             {
-                if (data != null)
-                {
-                    foreach (KeyValuePair<string, object> item in data)
-                    {
-                        Write(body, "--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + item.Key + "\"\r\n\r\n" + item.Value + "\r\n");
-                    }
-                }
-                foreach (Weighing.Entity.AlarmFileModel file in files ?? new List<Weighing.Entity.AlarmFileModel>())
-                {
-                    Write(body, "--" + boundary + "\r\nContent-Disposition: form-data; name=\"files\"; filename=\"" + file.FileName + "\"\r\nContent-Type: " + (file.ContentType ?? "application/octet-stream") + "\r\n\r\n");
-                    if (file.FileBytes != null)
-                    {
-                        body.Write(file.FileBytes, 0, file.FileBytes.Length);
-                    }
-                    Write(body, "\r\n");
-                }
-                Write(body, "--" + boundary + "--\r\n");
-                Dictionary<string, string> headers = new Dictionary<string, string>();
-                if (!string.IsNullOrEmpty(token))
-                {
-                    headers["Authorization"] = token;
-                }
-                return Send(url, body.ToArray(), "multipart/form-data; boundary=" + boundary, headers, 0);
+                headers["Authorization"] = token;
             }
+            return global::Customize.HttpHelper.PostFormDataCore(url, data?.ToDictionary(p => p.Key, p => Convert.ToString(p.Value)),
+                (files ?? new List<Weighing.Entity.AlarmFileModel>()).Select(f => new global::Customize.HttpHelper.FormDataFile { ParamName = "files", FileName = f.FileName, ContentType = f.ContentType, Data = f.FileBytes }), headers);
         }
     }
 }
