@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using GateDetection = Customize.Gddc.GateDetection;
 
 namespace Customize.norrenia
 {
@@ -15,22 +16,6 @@ namespace Customize.norrenia
         public List<ImageInfo> imageList { get; set; } = new List<ImageInfo>();
 
         public List<VideoInfo> videoList { get; set; } = new List<VideoInfo>();
-    }
-
-    /// <summary>
-    /// 道口检测数据
-    /// </summary>
-    public class GateDetection
-    {
-        public string weightingSerial { get; set; }
-        public string licensePlate { get; set; }
-        public string axleNum { get; set; }
-        public decimal vehicleWeight { get; set; }
-        public decimal totalWeight { get; set; }
-        public string gateCode { get; set; }
-        public int gateWay { get; set; }
-        public string gateTime { get; set; }
-        public int containerNum { get; set; }
     }
 
     /// <summary>

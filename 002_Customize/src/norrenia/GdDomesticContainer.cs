@@ -7,6 +7,7 @@ using Weighing;
 using Weighing.BLL;
 using Weighing.Comm;
 using Weighing.Entity;
+using GateDetection = Customize.Gddc.GateDetection;
 
 namespace Customize.norrenia
 {
