@@ -38,7 +38,7 @@ namespace Customize.VelbeTra
         /// <summary>
         /// Date-time to the second, the format the rest of the program writes its times in.
         /// </summary>
-        public const string fmt_ss = "yyyy-MM-dd HH:mm:ss";
+        public const string fmt_ss = Weighing.Comm.DateTimeHelper.FullDateTimeFormatString;
 
         /// <summary>
         /// pound_type of an appointment coming in / going out. Their texts are not shown: hidden
