@@ -762,12 +762,15 @@ namespace Weighing
         public string currentPrefix { get; set; }
     }
 
-    /// <summary>Builds the text of an event for EventHub.</summary>
+    /// <summary>
+    /// Builds the text of an event for EventHub: its form (how the event name and its data are
+    /// put together) is not shown, a hidden string.
+    /// </summary>
     public static class eventNameHelper
     {
         public static string GetPostData(string eventName, string data)
         {
-            return Newtonsoft.Json.JsonConvert.SerializeObject(new { eventName, data });
+            return Weighing.Comm.Extensions.JoinStr(eventName, data);
         }
     }
 
