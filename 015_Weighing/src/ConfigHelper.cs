@@ -12,14 +12,14 @@ namespace Weighing
         public static readonly ConfigHelper Instance = new ConfigHelper();
 
         /// <summary>
-        /// 字段目录表名（appSettings 的 tablesName）
+        /// 字段目录表名（appSettings 的一项；其键名未显示，为隐藏字符串）
         /// </summary>
-        public string tablesName => GetAppConfig("tablesName");
+        public string tablesName => GetAppConfig(Weighing.Comm.Extensions.JoinStr());
 
         /// <summary>
-        /// 程序要求的数据库版本（appSettings 的 DatabaseVer）
+        /// 程序要求的数据库版本（appSettings 的一项；其键名未显示，为隐藏字符串）
         /// </summary>
-        public string DatabaseVer => GetAppConfig("DatabaseVer");
+        public string DatabaseVer => GetAppConfig(Weighing.Comm.Extensions.JoinStr());
 
         /// <summary>
         /// 全部 appSettings 键值
