@@ -11,27 +11,23 @@ namespace Customize.DalberaThai
     public static class DalberaExt
     {
         /// <summary>
-        /// The delivery's values by its own field names, for IMain.SetFieldText. A null delivery
-        /// gives an empty dictionary.
+        /// The delivery's values by its own field names, for IMain.SetFieldText.
         /// </summary>
         public static Dictionary<string, object> ToDictionary(this DeliveryModel delivery)
         {
             var values = new Dictionary<string, object>();
-            if (delivery != null)
-            {
-                values[nameof(delivery.orgId)] = delivery.orgId;
-                values[nameof(delivery.barcodeNumber)] = delivery.barcodeNumber;
-                values[nameof(delivery.plateNumber)] = delivery.plateNumber;
-                values[nameof(delivery.supplierCode)] = delivery.supplierCode;
-                values[nameof(delivery.supplierName)] = delivery.supplierName;
-                values[nameof(delivery.itemCode)] = delivery.itemCode;
-                values[nameof(delivery.itemName)] = delivery.itemName;
-                values[nameof(delivery.deliveryQty)] = delivery.deliveryQty;
-                values[nameof(delivery.uom)] = delivery.uom;
-                values[nameof(delivery.driverName)] = delivery.driverName;
-                values[nameof(delivery.contactPhoneNumber)] = delivery.contactPhoneNumber;
-                values[nameof(delivery.driverIdNumber)] = delivery.driverIdNumber;
-            }
+            values[nameof(delivery.orgId)] = delivery.orgId;
+            values[nameof(delivery.barcodeNumber)] = delivery.barcodeNumber;
+            values[nameof(delivery.plateNumber)] = delivery.plateNumber;
+            values[nameof(delivery.supplierCode)] = delivery.supplierCode;
+            values[nameof(delivery.supplierName)] = delivery.supplierName;
+            values[nameof(delivery.itemCode)] = delivery.itemCode;
+            values[nameof(delivery.itemName)] = delivery.itemName;
+            values[nameof(delivery.deliveryQty)] = delivery.deliveryQty;
+            values[nameof(delivery.uom)] = delivery.uom;
+            values[nameof(delivery.driverName)] = delivery.driverName;
+            values[nameof(delivery.contactPhoneNumber)] = delivery.contactPhoneNumber;
+            values[nameof(delivery.driverIdNumber)] = delivery.driverIdNumber;
             return values;
         }
 

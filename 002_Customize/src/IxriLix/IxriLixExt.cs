@@ -17,10 +17,6 @@ namespace Customize.IxriLix
         /// </summary>
         public static void PutValues(this PresetInfo15Entity ent, DGOrder order)
         {
-            if (ent == null || order == null)
-            {
-                return;
-            }
             ent.Field1 = order.Id;
             ent.Field2 = order.DataType;
             ent.Field3 = order.ResNumber;

@@ -33,10 +33,6 @@ namespace Customize.MelvoTo
         /// </summary>
         public static void FillDeliveryInWeight(this DeliveryEntity dn, weight_informationEntity wi)
         {
-            if (dn == null || wi == null)
-            {
-                return;
-            }
             wi.car_number = dn.licensePlate;
             wi.order_serial = dn.orderNumber;
             wi.memo11 = dn.materialCode;

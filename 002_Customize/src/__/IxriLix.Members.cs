@@ -46,10 +46,6 @@ namespace Customize.德高
     {
         public static void Copy(this DGOrder order, PresetInfo15Entity ent)
         {
-            if (order == null || ent == null)
-            {
-                return;
-            }
             ent.Field1 = order.TruckNumber;
             ent.Field3 = order.ResNumber;
             ent.Field8 = order.BizType;
