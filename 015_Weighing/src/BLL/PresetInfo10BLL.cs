@@ -25,19 +25,11 @@ namespace Weighing.BLL
         /// <summary>
         /// 车辆尺寸采集: writes a vehicle's measured length, width and height into its car file row
         /// (Field2 the plate); the rows affected, 0 when the plate has no car file. No file shows the
-        /// car file's size columns: they are its last three, Field28 to Field30.
+        /// car file's size columns: their names are hidden strings.
         /// </summary>
         public int SaveCarDimenssions(string carNumber, int length, int width, int height)
         {
-            Entity.PresetInfo10Entity car = GetByCar(carNumber);
-            if (car == null)
-            {
-                return 0;
-            }
-            car.Field28 = length.ToString();
-            car.Field29 = width.ToString();
-            car.Field30 = height.ToString();
-            return Save(car, car.ID);
+            return db.Execute($"update {TableName} set {Comm.Extensions.JoinStr()}=@0,{Comm.Extensions.JoinStr()}=@1,{Comm.Extensions.JoinStr()}=@2 where Field2=@3", length, width, height, carNumber);
         }
     }
 }
