@@ -74,11 +74,12 @@ namespace Weighing.Tests
         {
             using (var harness = new MainHarness(false))
             {
+                string today = DateTime.Now.ToString("yyyyMMdd");
                 for (int i = 1; i <= 11; i++)
-                    harness.Sql("INSERT INTO weight_information (id, serial_number, car_number, data_status) VALUES (@n, @n, '京A00001', 'completed')", "@n", "20261213" + i.ToString("0000"));
+                    harness.Sql("INSERT INTO weight_information (id, serial_number, car_number, data_status) VALUES (@n, @n, '京A00001', 'completed')", "@n", today + i.ToString("0000"));
                 harness.Start();
                 Assert.Equal(10, harness.Main.Dgv_WeighingMain.Rows.Count);
-                Assert.Equal("202612130011", harness.Main.Dgv_WeighingMain.Rows[0].Cells[0].Value);
+                Assert.Equal(today + "0011", harness.Main.Dgv_WeighingMain.Rows[0].Cells[0].Value);
             }
         }
 
