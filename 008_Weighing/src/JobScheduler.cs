@@ -107,7 +107,7 @@ public sealed class JobScheduler
         {
             StartHeartbeatJob();
         }
-        if (options.IsSetNoNumber)
+        if (options.IsTaoyiEnabled)
         {
             StartAlarmJob();
         }

@@ -976,9 +976,7 @@ namespace Weighing
     private bool _isWriteComLog;
     private bool _iRAlarmVoice = true;
     private bool _isDayLog = true;
-    private bool _isSetNoNumber;
     private int _setNoNumberSeconds = 5;
-    private bool _overloadNotSaved;
     private bool _hasCarPlanOpenGate;
 
     private bool _isWritePriberaLog;
@@ -7506,20 +7504,6 @@ namespace Weighing
       }
     }
 
-    [Option("IsSetNoNumber")]
-    public bool IsSetNoNumber
-    {
-      get
-      {
-        return _isSetNoNumber;
-      }
-
-      set
-      {
-        _isSetNoNumber = value;
-      }
-    }
-
     [Option("SetNoNumberSeconds")]
     public int SetNoNumberSeconds
     {
@@ -7531,20 +7515,6 @@ namespace Weighing
       set
       {
         _setNoNumberSeconds = value;
-      }
-    }
-
-    [Option("OverloadNotSaved")]
-    public bool OverloadNotSaved
-    {
-      get
-      {
-        return _overloadNotSaved;
-      }
-
-      set
-      {
-        _overloadNotSaved = value;
       }
     }
 
