@@ -183,7 +183,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
         // The option is saved before the switch, so the chosen language stays set after a restart
         // even if reloading fails.
-        OptionsHelper.SaveOption("Language");
+        sysOptions.SaveOption(o => o.LanguageCode);
 
         MultiLanguage.SwitchLanguage(language);
         LoadSettingsAndDevices(this.Width, this.Height, true);
