@@ -86,7 +86,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         }
         catch (Exception ex)
         {
-            LogHelper.Error(row.ComName + " 串口打开失败：" + ex.Message);
+            LogHelper.Error(row.ComName + StringResources.gwx(0) + ex.Message);
         }
     }
 
