@@ -21,9 +21,9 @@ public sealed class DiagnosticsService
     /// <summary>The configuration tables of a package, by name, with the BLL that exports and imports each.</summary>
     private static readonly Dictionary<string, IConfigIO> tables = new Dictionary<string, IConfigIO>
     {
-        { "ControlProcess", ControlProcessBLL.Instance },
-        { "FieldDefinition", FieldDefinitionBLL.Instance },
-        { "SystemSettings", SystemSettingsBLL.Instance }
+        { nameof(ControlProcessBLL), ControlProcessBLL.Instance },
+        { nameof(FieldDefinitionBLL), FieldDefinitionBLL.Instance },
+        { nameof(SystemSettingsBLL), SystemSettingsBLL.Instance }
     };
 
     public ExportHeader Header { get; set; } = new ExportHeader(null);
