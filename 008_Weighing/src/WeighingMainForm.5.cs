@@ -762,10 +762,12 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                                 switch (netPort.InOut)
                                 {
                                     case InOutDirection.Entry:
+                                    case InOutDirection.InOnly:
                                         SetRadioCheckedSafe(cardRadio, true);
                                         SetRadioCheckedSafe(plateRadio, false);
                                         break;
                                     case InOutDirection.Exit:
+                                    case InOutDirection.OutOnly:
                                         SetRadioCheckedSafe(cardRadio, false);
                                         SetRadioCheckedSafe(plateRadio, true);
                                         break;

@@ -11,6 +11,8 @@ namespace Weighing
         Entry,
         Exit,
         TheEntryAndExit,
-        PoundWeight
+        PoundWeight,
+        InOnly,
+        OutOnly
     }
 }
