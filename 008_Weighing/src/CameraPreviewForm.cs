@@ -11,12 +11,8 @@ public sealed class CameraPreviewForm : Form
     public int[] loginHandles = new int[0];
     public int[] previewHandles = new int[0];
 
-    /// <summary>The weighbridge (1 to 4) whose cameras the window shows.</summary>
-    private readonly string weighbridge;
-
     public CameraPreviewForm(string weighbridge)
     {
-        this.weighbridge = weighbridge;
         Name = nameof(CameraPreviewForm);
         Text = weighbridge;
         StartPosition = FormStartPosition.Manual;
