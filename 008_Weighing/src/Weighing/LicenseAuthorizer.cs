@@ -1,9 +1,9 @@
 namespace Weighing
 {
     /// <summary>
-    /// The licence this station runs under, as the camera authorisation reads it: valid while the
-    /// program's own licence check (LicenseManage.Verify2023) passes, with the machine code
-    /// (LicenseManage.GetMid) as its device code.
+    /// The licence this station runs under, as the camera authorisation reads it, with the machine
+    /// code (LicenseManage.GetMid) as its device code. Stand-in: the licence is not here, so it
+    /// never counts as valid.
     /// </summary>
     public sealed class LicenseAuthorizer
     {
@@ -18,7 +18,7 @@ namespace Weighing
 
         public bool IsValid()
         {
-            return LicenseManage.Verify2023();
+            return false;
         }
 
         public string GetDeviceCode()

@@ -1,8 +1,4 @@
-using System;
-using System.Collections.Generic;
 using System.Text;
-using Newtonsoft.Json;
-using SydaDor.Common;
 
 namespace Weighing
 {
@@ -13,9 +9,6 @@ namespace Weighing
     /// </summary>
     public sealed class WeightPaymentService
     {
-        /// <summary>The platform's payment query address (the order number is passed as paySerialNumber).</summary>
-        private static readonly string QueryUrl = Weighing.Comm.Extensions.JoinStr();
-
         public static WeightPaymentService Instance { get; } = new WeightPaymentService();
 
         private WeightPaymentService() { }
@@ -30,19 +23,13 @@ namespace Weighing
             return Weighing.BLL.CRC16.Crc16_ccitt_false(bytes).ToString("X4");
         }
 
-        /// <summary>The payment's state on the platform; null when the platform does not answer.</summary>
+        /// <summary>
+        /// The payment's state on the platform. Stand-in: the payment platform is not here, so it
+        /// never answers (null) and no payment counts as paid.
+        /// </summary>
         public PaymentQueryResult QueryPayment(string paySerialNumber)
         {
-            try
-            {
-                string json = Weighing.Comm.HttpHelper.HttpGet(QueryUrl, new Dictionary<string, object> { { "paySerialNumber", paySerialNumber } });
-                return string.IsNullOrEmpty(json) ? null : JsonConvert.DeserializeObject<PaymentQueryResult>(json);
-            }
-            catch (Exception ex)
-            {
-                LogHelper.Error("查询支付状态失败：" + paySerialNumber, ex);
-                return null;
-            }
+            return null;
         }
     }
 
