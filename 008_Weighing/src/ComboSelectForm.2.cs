@@ -19,7 +19,7 @@ public sealed partial class ComboSelectForm : Form
     /// </summary>
     private void SaveOptions()
     {
-        // This check runs before any write, so an early return leaves both the overloadByArchCheck file and the
+        // This check runs before any write, so an early return leaves both the ini file and the
         // option store unchanged.
         if (autoRootCheck.Checked && string.IsNullOrEmpty(iniValueBox.Text))
         {
@@ -27,7 +27,7 @@ public sealed partial class ComboSelectForm : Form
             return;
         }
 
-        // These two overloadByArchCheck values are written at once, so they stay changed even if the store save
+        // These two ini values are written at once, so they stay changed even if the store save
         // below reports failure.
         iniConfig.Write("power", "msAcc", startupCheck.Checked.ToString());
         iniConfig.Write("system", "root", iniValueBox.Text);
@@ -95,7 +95,7 @@ public sealed partial class ComboSelectForm : Form
         options.ReadCardOnSignal = readCardOnSignalCheck.Checked;
         options.IsPrintCopies = printCopiesCheck.Checked;
         options.PrintCopies = printCopiesBox.Text.ToInt32();
-        options.IsTaoyiEnabled = setNoNumberCheck.Checked;
+        options.IsSetNoNumber = setNoNumberCheck.Checked;
         options.SetNoNumberSeconds = setNoNumberBox.Text.ToInt32();
         options.MatchOneWrongNum = matchOneWrongCheck.Checked;
         options.MatchTwoWrongNum = matchTwoWrongCheck.Checked;
@@ -181,7 +181,7 @@ public sealed partial class ComboSelectForm : Form
         options.IRAlarmVoice = irAlarmVoiceCheck.Checked;
         options.NotCarFileToWarning = noCarFileWarnCheck.Checked;
         options.IsOverloadRecheckPrint = overloadRecheckPrintCheck.Checked;
-        options.SecondOverloadNotSaved = overloadNotSavedCheck.Checked;
+        options.OverloadNotSaved = overloadNotSavedCheck.Checked;
         options.Task_SyncMark = this.taskSyncCheck.Checked;
         // The schedule expression is trimmed so stray spaces from the editor or typing are not
         // saved.
