@@ -232,43 +232,24 @@ public sealed partial class RecordManagerForm : Form
     }
 
     /// <summary>
-    /// Writes the table to an Excel file, .xlsx as XSSF and any other name as HSSF (as the import
-    /// reads them). With hasHeader the first row holds each column's text from headers (its name
-    /// when headers lacks it). A failure is logged and gives false.
+    /// Writes the table to an Excel file (DataTable.ToExcel), the first row holding each column's
+    /// text from headers (its name when headers lacks it). A failure is logged and gives false.
     /// </summary>
     private bool dataTableToXls(DataTable dt, string filename, bool hasHeader, Dictionary<string, string> headers)
     {
         try
         {
-            IWorkbook wk = Path.GetExtension(filename).Equals(".xlsx", StringComparison.OrdinalIgnoreCase) ? (IWorkbook)new XSSFWorkbook() : new HSSFWorkbook();
-            ISheet sheet = wk.CreateSheet(string.IsNullOrEmpty(dt.TableName) ? "Sheet1" : dt.TableName);
-            int rowIndex = 0;
-            if (hasHeader)
+            var columns = new List<SydaDor.Common.ColumnModel>();
+            foreach (DataColumn c in dt.Columns)
             {
-                IRow headerRow = sheet.CreateRow(rowIndex++);
-                for (int c = 0; c < dt.Columns.Count; c++)
-                {
-                    string name = dt.Columns[c].ColumnName;
-                    headerRow.CreateCell(c).SetCellValue(headers != null && headers.TryGetValue(name, out string text) ? text : name);
-                }
+                columns.Add(new SydaDor.Common.ColumnModel { Column = c.ColumnName, ExcelColumn = headers != null && headers.TryGetValue(c.ColumnName, out string text) ? text : c.ColumnName });
             }
-            foreach (DataRow dr in dt.Rows)
-            {
-                IRow row = sheet.CreateRow(rowIndex++);
-                for (int c = 0; c < dt.Columns.Count; c++)
-                {
-                    row.CreateCell(c).SetCellValue(dr[c]?.ToString());
-                }
-            }
-            using (FileStream fs = File.Create(filename))
-            {
-                wk.Write(fs);
-            }
+            SydaDor.Common.ExcelExtensions.ToExcel(dt, new SydaDor.Common.ExcelConfig { FileName = filename, ColumnModels = columns });
             return true;
         }
         catch (Exception ex)
         {
-            LogHelper.Error("导出Excel失败", ex);
+            LogHelper.Error(Weighing.Comm.Extensions.JoinStr(), ex);
             return false;
         }
     }

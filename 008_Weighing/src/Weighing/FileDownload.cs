@@ -7,7 +7,7 @@ using Newtonsoft.Json;
 namespace Weighing.util
 {
     /// <summary>
-    /// Keeps the program's download folder (Download beside the program) in step with the files the
+    /// Keeps the program's download folder (beside the program; its name is a hidden string) in step with the files the
     /// server lists: the list (a JSON array of file names) and each file come from the server's file
     /// addresses; a file already there is replaced.
     /// </summary>
@@ -23,7 +23,7 @@ namespace Weighing.util
         {
             try
             {
-                string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Download");
+                string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Weighing.Comm.Extensions.JoinStr());
                 Directory.CreateDirectory(folder);
                 using (var client = new WebClient())
                 {
@@ -36,7 +36,7 @@ namespace Weighing.util
             }
             catch (Exception ex)
             {
-                LogHelper.Error("同步文件失败", ex);
+                LogHelper.Error(Weighing.Comm.Extensions.JoinStr(), ex);
             }
         }
     }

@@ -95,7 +95,7 @@ namespace Weighing
             }
             catch (Exception ex)
             {
-                LogHelper.Error("摄像头抓图失败", ex);
+                LogHelper.Error(Weighing.Comm.Extensions.JoinStr(), ex);
                 return false;
             }
         }
@@ -179,8 +179,6 @@ namespace Weighing
 
 namespace Weighing
 {
-    using System.Globalization;
-    using System.Linq;
     using System.Net.Sockets;
     using SydaDor.Entity;
 
@@ -197,21 +195,15 @@ namespace Weighing
             string portText = string.IsNullOrEmpty(port) ? netPort.Port : port;
             try
             {
-                byte[] bytes = hexData.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)
-                    .Select(h => byte.Parse(h, NumberStyles.HexNumber)).ToArray();
-                using (var client = new TcpClient())
+                byte[] bytes = Weighing.Comm.CityIoTHelper.StrToHexByte(hexData);
+                using (var client = new TcpClient(host, int.Parse(portText)))
                 {
-                    if (!client.ConnectAsync(host, int.Parse(portText)).Wait(1000))
-                    {
-                        LogHelper.Error("发送数据失败，连接超时：" + host + ":" + portText);
-                        return;
-                    }
                     client.GetStream().Write(bytes, 0, bytes.Length);
                 }
             }
             catch (Exception ex)
             {
-                LogHelper.Error("发送数据失败：" + host + ":" + portText, ex);
+                LogHelper.Error(Weighing.Comm.Extensions.JoinStr(host, portText), ex);
             }
         }
     }

@@ -145,7 +145,7 @@ namespace Weighing
             var info = ClientData.WeightInfo;
             if (info != null)
             {
-                lblMessage.Text = string.Format("车号：{0}\r\n单号：{1}\r\n重量：{2}", info.car_number, info.serial_number, info.gross_weight);
+                lblMessage.Text = string.Format(Weighing.Comm.Extensions.JoinStr(), info.car_number, info.serial_number, info.gross_weight);
                 viewer.Value = info.gross_weight.ToString();
             }
         }
@@ -164,7 +164,7 @@ namespace Weighing
     {
         public SupplementWeighForm()
         {
-            Text = "补称";
+            Text = Weighing.Comm.Extensions.JoinStr();
             ClientSize = new Size(480, 220);
             StartPosition = FormStartPosition.CenterParent;
             FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -175,7 +175,7 @@ namespace Weighing
                 Location = new Point(20, 20),
                 Size = new Size(440, 100),
                 TextAlign = ContentAlignment.MiddleCenter,
-                Text = "单号：" + ClientData.WeightInfo?.serial_number + "\r\n是否补称？"
+                Text = Weighing.Comm.Extensions.JoinStr(ClientData.WeightInfo?.serial_number)
             };
             var ok = new Button { Text = "确定", DialogResult = DialogResult.OK, Location = new Point(120, 150), Size = new Size(100, 40) };
             var cancel = new Button { Text = "取消", DialogResult = DialogResult.Cancel, Location = new Point(260, 150), Size = new Size(100, 40) };

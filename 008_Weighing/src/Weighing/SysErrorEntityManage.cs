@@ -20,7 +20,7 @@ namespace Weighing.Entity
 
         public void AddErrorLog(string deviceId, SysServerEnum type, string message)
         {
-            LogHelper.Error(string.Format("设备{0} {1}：{2}", deviceId, type, message));
+            LogHelper.Error(string.Format(Weighing.Comm.Extensions.JoinStr(), deviceId, type, message));
         }
     }
 }
