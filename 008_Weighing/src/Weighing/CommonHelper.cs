@@ -57,13 +57,13 @@ namespace Weighing
             return SydaDor.BLL.OptionsHelper.Options.PaymentEnabled;
         }
 
-        /// <summary>Whether the plate is a member's (a Bus_Vip whose F_CarNumber, one plate or several separated by commas, holds it).</summary>
+        /// <summary>Whether the plate is a member's (a Bus_Vip whose F_CarNumber, plates separated by commas as Core.LoadFeature reads them, holds it).</summary>
         public static bool IsVipCarnumber(string carNumber)
         {
             if (string.IsNullOrWhiteSpace(carNumber))
                 return false;
             return Bus_VipBLL.Instance.Select.ToList()
-                .Any(v => !string.IsNullOrEmpty(v.F_CarNumber) && v.F_CarNumber.Split(',', '，').Any(c => c.Trim() == carNumber));
+                .Any(v => Utils.SplitToList(v.F_CarNumber, ",").Contains(carNumber));
         }
 
         /// <summary>Whether the vehicle is one that is charged (a member's plate, as IsVipCarnumber).</summary>
@@ -100,17 +100,14 @@ namespace Weighing
             return vip == null ? 100M : vip.F_Discount;
         }
 
-        /// <summary>Whether the device on the network port answers a ping (within a second).</summary>
+        /// <summary>Whether the device on the network port answers a ping (NetHelper.Ping).</summary>
         public static bool EnableMonitorNetwork(NetPortEntity port)
         {
             if (port == null || string.IsNullOrWhiteSpace(port.IP))
                 return false;
             try
             {
-                using (var ping = new System.Net.NetworkInformation.Ping())
-                {
-                    return ping.Send(port.IP, 1000).Status == System.Net.NetworkInformation.IPStatus.Success;
-                }
+                return Weighing.Comm.NetHelper.Instance.Ping(port.IP);
             }
             catch (Exception)
             {
