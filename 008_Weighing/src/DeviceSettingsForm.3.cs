@@ -41,9 +41,9 @@ public sealed partial class DeviceSettingsForm : Form
 			warehouseNo = Convert.ToInt32(found[0].Text);
 		}
 		List<Control> list = new List<Control>();
-		DeviceKind deviceKind = this.GetViewMode();
+		DeviceKind viewMode = this.GetViewMode();
 		int i;
-		switch (deviceKind)
+		switch (viewMode)
 		{
 		case default(DeviceKind):
 			// Antennas 1-4 sit on tabPage1 and 5-8 on tabPage2; e.g. i=5 gives tabPage2,
