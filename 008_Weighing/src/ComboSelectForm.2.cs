@@ -95,7 +95,7 @@ public sealed partial class ComboSelectForm : Form
         options.ReadCardOnSignal = readCardOnSignalCheck.Checked;
         options.IsPrintCopies = printCopiesCheck.Checked;
         options.PrintCopies = printCopiesBox.Text.ToInt32();
-        options.IsSetNoNumber = setNoNumberCheck.Checked;
+        options.IsTaoyiEnabled = setNoNumberCheck.Checked;
         options.SetNoNumberSeconds = setNoNumberBox.Text.ToInt32();
         options.MatchOneWrongNum = matchOneWrongCheck.Checked;
         options.MatchTwoWrongNum = matchTwoWrongCheck.Checked;
@@ -181,7 +181,7 @@ public sealed partial class ComboSelectForm : Form
         options.IRAlarmVoice = irAlarmVoiceCheck.Checked;
         options.NotCarFileToWarning = noCarFileWarnCheck.Checked;
         options.IsOverloadRecheckPrint = overloadRecheckPrintCheck.Checked;
-        options.OverloadNotSaved = overloadNotSavedCheck.Checked;
+        options.SecondOverloadNotSaved = overloadNotSavedCheck.Checked;
         options.Task_SyncMark = this.taskSyncCheck.Checked;
         // The schedule expression is trimmed so stray spaces from the editor or typing are not
         // saved.

@@ -760,7 +760,7 @@ public sealed partial class ComboSelectForm : Form
 		readCardOnSignalCheck.Checked = options.ReadCardOnSignal;
 		printCopiesCheck.Checked = options.IsPrintCopies;
 		printCopiesBox.Text = options.PrintCopies.ToString();
-		setNoNumberCheck.Checked = options.IsSetNoNumber;
+		setNoNumberCheck.Checked = options.IsTaoyiEnabled;
 		setNoNumberBox.Text = options.SetNoNumberSeconds.ToString();
 		matchOneWrongCheck.Checked = options.MatchOneWrongNum;
 		matchTwoWrongCheck.Checked = options.MatchTwoWrongNum;
@@ -845,7 +845,7 @@ public sealed partial class ComboSelectForm : Form
 		irAlarmVoiceCheck.Checked = options.IRAlarmVoice;
 		noCarFileWarnCheck.Checked = options.NotCarFileToWarning;
 		drawCameraAreaCheck.Checked = options.DrawCameraRecgizeArea;
-		overloadNotSavedCheck.Checked = options.OverloadNotSaved;
+		overloadNotSavedCheck.Checked = options.SecondOverloadNotSaved;
 		overloadRecheckPrintCheck.Checked = options.IsOverloadRecheckPrint;
 		doNotRequireFirstCheck.Checked = options.DoNotRequiredFirst;
 		linkOverloadBillCheck.Checked = options.LinkOverLoadBillCode;
