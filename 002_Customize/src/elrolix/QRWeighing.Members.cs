@@ -32,72 +32,45 @@ namespace Customize.ElroLix
     }
 
     /// <summary>
-    /// QRWeighing's options form: shows its options and saves them with SaveAllOptions, as the
-    /// other customizations' option forms do.
+    /// QRWeighing's options form: shows its options and saves them, on the options form that the
+    /// other written customization options forms share.
     /// </summary>
-    public class FrmCustomizeOptions : Form
+    public class FrmCustomizeOptions : OptionsFormBase
     {
-        private readonly QRWeighing _Service = QRWeighing.Instance;
-        private readonly TableLayoutPanel panel = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
-        private readonly CheckBox cbResetAfterFirstWeigh = new CheckBox { Text = "一次称重后复位" };
-        private readonly CheckBox cbAutoObsolete = new CheckBox { Text = "自动作废超限数据" };
-        private readonly TextBox txtStdWeight = new TextBox();
-        private readonly TextBox txtMinWeight = new TextBox();
-        private readonly TextBox txtMaxWeight = new TextBox();
-        private readonly TextBox txtExpireHours = new TextBox();
-        private readonly TextBox txtTipNotExists = new TextBox();
-        private readonly TextBox txtTipIsUsed = new TextBox();
-        private readonly TextBox txtTipExpired = new TextBox();
-        private readonly TextBox txtTipShort = new TextBox();
-        private readonly TextBox txtTipOver = new TextBox();
-        private readonly Button btnSave = new Button { Text = "保存" };
+        private readonly QRWeighing _Service;
+        private readonly CheckBox cbResetAfterFirstWeigh;
+        private readonly CheckBox cbAutoObsolete;
+        private readonly TextBox txtStdWeight;
+        private readonly TextBox txtMinWeight;
+        private readonly TextBox txtMaxWeight;
+        private readonly TextBox txtExpireHours;
+        private readonly TextBox txtTipNotExists;
+        private readonly TextBox txtTipIsUsed;
+        private readonly TextBox txtTipExpired;
+        private readonly TextBox txtTipShort;
+        private readonly TextBox txtTipOver;
 
-        public FrmCustomizeOptions()
+        public FrmCustomizeOptions() : this(QRWeighing.Instance)
         {
-            Text = "扫码称重设置";
-            Width = 520;
-            Height = 460;
-            StartPosition = FormStartPosition.CenterParent;
-            panel.Controls.Add(cbResetAfterFirstWeigh);
-            panel.Controls.Add(cbAutoObsolete);
-            AddRow("标准净重", txtStdWeight);
-            AddRow("最小净重", txtMinWeight);
-            AddRow("最大净重", txtMaxWeight);
-            AddRow("计划有效小时", txtExpireHours);
-            AddRow("二维码不存在提示", txtTipNotExists);
-            AddRow("二维码已使用提示", txtTipIsUsed);
-            AddRow("二维码已过期提示", txtTipExpired);
-            AddRow("净重不足提示", txtTipShort);
-            AddRow("净重超出提示", txtTipOver);
-            panel.Controls.Add(btnSave);
-            Controls.Add(panel);
-            Load += FrmCustomizeOptions_Load;
-            btnSave.Click += BtnSave_Click;
         }
 
-        private void AddRow(string label, TextBox box)
+        private FrmCustomizeOptions(QRWeighing service) : base(service, "扫码称重设置")
         {
-            box.Width = 300;
-            panel.Controls.Add(new Label { Text = label, AutoSize = true });
-            panel.Controls.Add(box);
+            _Service = service;
+            cbResetAfterFirstWeigh = AddCheck("一次称重后复位", service.ResetAfterFirstWeigh);
+            cbAutoObsolete = AddCheck("自动作废超限数据", service.AutoObsoleteInvalidWeight);
+            txtStdWeight = AddText("标准净重", service.StdWeight.ToString());
+            txtMinWeight = AddText("最小净重", service.MinWeight.ToString());
+            txtMaxWeight = AddText("最大净重", service.MaxWeight.ToString());
+            txtExpireHours = AddText("计划有效小时", service.PlanExpireHours.ToString());
+            txtTipNotExists = AddText("二维码不存在提示", service.TipQRCodeNotExists);
+            txtTipIsUsed = AddText("二维码已使用提示", service.TipQRCodeIsUsed);
+            txtTipExpired = AddText("二维码已过期提示", service.TipQRCodeExpired);
+            txtTipShort = AddText("净重不足提示", service.TipNetWeightShort);
+            txtTipOver = AddText("净重超出提示", service.TipNetWeightOver);
         }
 
-        private void FrmCustomizeOptions_Load(object sender, EventArgs e)
-        {
-            cbResetAfterFirstWeigh.Checked = _Service.ResetAfterFirstWeigh;
-            cbAutoObsolete.Checked = _Service.AutoObsoleteInvalidWeight;
-            txtStdWeight.Text = _Service.StdWeight.ToString();
-            txtMinWeight.Text = _Service.MinWeight.ToString();
-            txtMaxWeight.Text = _Service.MaxWeight.ToString();
-            txtExpireHours.Text = _Service.PlanExpireHours.ToString();
-            txtTipNotExists.Text = _Service.TipQRCodeNotExists;
-            txtTipIsUsed.Text = _Service.TipQRCodeIsUsed;
-            txtTipExpired.Text = _Service.TipQRCodeExpired;
-            txtTipShort.Text = _Service.TipNetWeightShort;
-            txtTipOver.Text = _Service.TipNetWeightOver;
-        }
-
-        private void BtnSave_Click(object sender, EventArgs e)
+        protected override void ApplyOptions()
         {
             _Service.ResetAfterFirstWeigh = cbResetAfterFirstWeigh.Checked;
             _Service.AutoObsoleteInvalidWeight = cbAutoObsolete.Checked;
@@ -110,15 +83,6 @@ namespace Customize.ElroLix
             _Service.TipQRCodeExpired = txtTipExpired.Text;
             _Service.TipNetWeightShort = txtTipShort.Text;
             _Service.TipNetWeightOver = txtTipOver.Text;
-            if (OptionsHelper.SaveAllOptions(_Service) > 0)
-            {
-                TipHelper.ShowOk("保存成功！");
-                Close();
-            }
-            else
-            {
-                TipHelper.ShowError("保存失败，请检查！");
-            }
         }
     }
 }
