@@ -248,7 +248,8 @@ CREATE TABLE users (
 
 INSERT INTO SystemSettings (Options, bool, int, string) VALUES
     -- station and paths (PicturePath/VideoPath end with a separator: the code appends
-    -- 'picture_temp', 'Video_temp' and file names directly; '/' is turned into '\' on reading)
+    -- 'picture_temp', 'Video_temp' and file names directly; '/' is turned into '\' on reading;
+    -- off Windows the build that makes Data.DB3 sets both to the absolute folders beside the program)
     ('stationname', NULL, NULL, '一号磅房'),
     ('stationid', NULL, NULL, '0001'),
     ('StationSite', NULL, NULL, ''),

@@ -1,7 +1,8 @@
 // Stand-in for the IO module that drives the gates and traffic lights and reads the ground coils
 // and gratings: a Modbus RTU slave on a file or pseudo-terminal (the other end of a socat pair).
-// It answers function 0x01 (read coils) with the coil states and 0x05 (write single coil) with
-// the echo of the request, both with the Modbus CRC, and keeps the coil states and the writes.
+// It answers function 0x01 (read coils) with the coil states, 0x05 (write single coil) with
+// the echo of the request and 0x0F (write multiple coils) with its start and count, all with the
+// Modbus CRC, and keeps the coil states and the single-coil writes.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -13,7 +14,7 @@ namespace IoDevice
     {
         public readonly byte Address;
         public readonly bool[] Coils = new bool[65536];
-        /// <summary>Every coil write received, in order: { coil, value } (0xFF00 on, 0x0000 off).</summary>
+        /// <summary>Every single-coil write received, in order: { coil, value } (0xFF00 on, 0x0000 off).</summary>
         public readonly List<int[]> Writes = new List<int[]>();
 
         public Device(byte address)
@@ -45,17 +46,20 @@ namespace IoDevice
                     catch (IOException) { return; }
                     if (count <= 0) return;
                     for (int i = 0; i < count; i++) received.Add(buffer[i]);
-                    // Requests of both functions are 8 bytes; a frame whose CRC does not match
-                    // loses its first byte, so the reading finds the next frame start.
+                    // Requests are 8 bytes, those of 0x0F 9 more than their data bytes; a frame
+                    // whose CRC does not match loses its first byte, so the reading finds the
+                    // next frame start.
                     while (received.Count >= 8)
                     {
-                        byte[] request = received.GetRange(0, 8).ToArray();
+                        int length = received[1] == 0x0F ? 9 + received[6] : 8;
+                        if (received.Count < length) break;
+                        byte[] request = received.GetRange(0, length).ToArray();
                         if (!CrcMatches(request))
                         {
                             received.RemoveAt(0);
                             continue;
                         }
-                        received.RemoveRange(0, 8);
+                        received.RemoveRange(0, length);
                         byte[] reply = Answer(request);
                         if (reply == null) continue;
                         output.Write(reply, 0, reply.Length);
@@ -65,7 +69,7 @@ namespace IoDevice
             }
         }
 
-        /// <summary>The reply to one 8-byte request, or null when it is not for this module.</summary>
+        /// <summary>The reply to one request, or null when it is not for this module.</summary>
         public byte[] Answer(byte[] request)
         {
             if (!CrcMatches(request) || request[0] != Address) return null;
@@ -90,6 +94,13 @@ namespace IoDevice
                         Writes.Add(new[] { register, value });
                     }
                     return (byte[])request.Clone();
+                case 0x0F:
+                    lock (Coils)
+                        for (int i = 0; i < value; i++)
+                            Coils[(register + i) & 0xFFFF] = (request[7 + i / 8] & (1 << (i % 8))) != 0;
+                    byte[] written = new byte[8];
+                    Array.Copy(request, written, 6);
+                    return WithCrc(written);
                 default:
                     return null;
             }

@@ -50,6 +50,10 @@ namespace Weighing.Tests
                     Assert.Equal(new[] { 1281, 0x0000 }, module.Writes[1]);
                     Assert.Equal(new[] { 1285, 0xFF00 }, module.Writes[2]);
                 }
+
+                // The reset switches the light and the gates back.
+                main.Reset(main.IOaddress[0], ref main.car_number1, ref main.AxleStack1, ref main.ProcessTimes1, ref main.Step1, ref main.ProcessStatus1);
+                Assert.True(harness.Until(() => !module.Coils[1285], 30000), "the light stayed on after the reset");
             }
         }
     }

@@ -95,21 +95,60 @@ namespace Weighing.Tests
                 harness.Main.Rdo_ManualWighing.Checked = true;
                 WeighingTests.WeighAndSave(harness, "京A12345", 12340);
                 string serial = (string)harness.Sql("SELECT serial_number FROM weight_information");
-                string pictures = Path.Combine(harness.Folder, "picture");
-                Assert.True(harness.Until(() => Directory.GetFiles(pictures, "*" + serial + "*").Length > 0, 30000), "no picture of the record");
+                Assert.True(harness.Until(() => Directory.GetFiles(harness.Main.PicturePath, "*" + serial + "*").Length > 0, 30000), "no picture of the record");
 
-                harness.Main.Dataview("0");
-                harness.Main.Dgv_WeighingMain.CurrentCell = harness.Main.Dgv_WeighingMain.Rows[0].Cells[0];
-                string[] listed = null;
                 bool shown = false;
-                harness.WhenShown("PictureVideo", form =>
-                {
-                    listed = ((ListBox)form.Controls.Find("Lst_Files", true)[0]).Items.Cast<string>().ToArray();
-                    shown = ((PictureBox)form.Controls.Find("Pic_Show", true)[0]).Image != null;
-                });
-                harness.Invoke("Btn_WeighingPictures_Click", null, EventArgs.Empty);
-                Assert.Equal(new[] { serial + "_gross_1.kd" }, listed);
+                Assert.Equal(new[] { serial + "_gross_1.kd" }, ListedByPictureVideo(harness, form => shown = ((PictureBox)form.Controls.Find("Pic_Show", true)[0]).Image != null));
                 Assert.True(shown, "the picture was not shown");
+            }
+        }
+
+        /// <summary>The files that 图片视频 lists for the newest record.</summary>
+        private static string[] ListedByPictureVideo(MainHarness harness, Action<Form> check = null)
+        {
+            harness.Main.Dataview("0");
+            harness.Main.Dgv_WeighingMain.CurrentCell = harness.Main.Dgv_WeighingMain.Rows[0].Cells[0];
+            string[] listed = null;
+            harness.WhenShown("PictureVideo", form =>
+            {
+                listed = ((ListBox)form.Controls.Find("Lst_Files", true)[0]).Items.Cast<string>().ToArray();
+                check?.Invoke(form);
+            });
+            harness.Invoke("Btn_WeighingPictures_Click", null, EventArgs.Empty);
+            return listed;
+        }
+
+        [Fact]
+        public void AutomaticCycle_WithARecordingCamera_KeepsTheTranscodedVideoWherePictureVideoFindsIt()
+        {
+            int port = FreeCameraPort();
+            using (var harness = new MainHarness(false))
+            {
+                harness.Sql("UPDATE NetPort SET Enble='True', IsRecord='True', Port=@port, MinRecordDuration='3' WHERE PortName='Capture1'", "@port", port.ToString());
+                // Recording starts as the truck goes on (step 2) and is asked to stop at the save (step 3).
+                harness.Sql("UPDATE ControlProcess SET StartRecord='2_B', StopRecord='3_C' WHERE ProcessName='1'");
+                harness.Start();
+                harness.Main.Rdo_AutoWighing.Checked = true;
+                harness.Main.car_number1.Enqueue(new[] { "京A12345", harness.Main.RecognitionCameraIP1_1 });
+                // The truck drives on: the weight rises until the process is in step 2, then stands still.
+                long weight = 2000;
+                using (var feed = new FileStream(harness.ScaleFeed, FileMode.Open, FileAccess.Write))
+                    Assert.True(harness.Until(() =>
+                    {
+                        byte[] frame = ScaleSender.Program.Frame(weight = Math.Min(weight + 20, 12000));
+                        feed.Write(frame, 0, frame.Length);
+                        feed.Flush();
+                        return harness.Main.Step1 >= 1;
+                    }, 30000), "the process did not start");
+                Assert.True(harness.Main.m_bRecord[0], "the recording did not start");
+                var recording = System.Diagnostics.Stopwatch.StartNew();
+                Assert.True(harness.Weigh(12340));
+                Assert.True(harness.Until(() => !harness.Main.m_bRecord[0], 30000), "the recording did not stop");
+                Assert.True(recording.ElapsedMilliseconds > 2000, "the recording stopped before its shortest time");
+
+                string serial = (string)harness.Sql("SELECT serial_number FROM weight_information");
+                Assert.True(harness.Until(() => Directory.GetFiles(harness.Main.VideoPath, serial + "*.mp4").Length > 0, 30000), "no video of the record");
+                Assert.Contains(serial + "_gross_1.mp4", ListedByPictureVideo(harness));
             }
         }
     }

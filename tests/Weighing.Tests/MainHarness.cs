@@ -33,10 +33,9 @@ namespace Weighing.Tests
             socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={Scale} pty,raw,echo=0,link={ScaleFeed}") { UseShellExecute = false });
             for (int i = 0; i < 50 && !(File.Exists(Scale) && File.Exists(ScaleFeed)); i++) Thread.Sleep(100);
             Sql("UPDATE CommPort SET ComName=@name WHERE PortName='1#'", "@name", Scale);
-            Directory.CreateDirectory(Path.Combine(Folder, "picture", "picture_temp"));
-            Directory.CreateDirectory(Path.Combine(Folder, "video", "Video_temp"));
-            Sql("UPDATE SystemSettings SET string=@path WHERE Options='PicturePath'", "@path", Path.Combine(Folder, "picture") + "/");
-            Sql("UPDATE SystemSettings SET string=@path WHERE Options='VideoPath'", "@path", Path.Combine(Folder, "video") + "/");
+            // The pictures and videos go to the shipped folders beside the program, emptied for each test.
+            foreach (string media in new[] { "picture", "video" })
+                foreach (string file in Directory.GetFiles(media, "*", SearchOption.AllDirectories)) File.Delete(file);
             Main = new Main { DatabasePath = Path.Combine(Folder, "Data.DB3"), IniFilePsth = Path.Combine(Folder, "Weighing.ini") };
             if (start) Start();
         }

@@ -183,6 +183,8 @@ namespace Weighing.Tests
                     Assert.True(((CheckBox)Find("Chk_Enble1")).Checked);
                     Assert.False(((CheckBox)Find("Chk_Enble2")).Checked);
 
+                    // Scale 2, enabled here, takes its meter settings at once.
+                    ((CheckBox)Find("Chk_Enble2")).Checked = true;
                     Find("Cmb_ComBaudrate2").Text = "4800";
                     ((ComboBox)Find("Cmb_ComParity2")).SelectedIndex = 2;
                     Find("Txt_decimal2").Text = "1";
@@ -206,6 +208,7 @@ namespace Weighing.Tests
                 Assert.Equal("1", harness.Sql("SELECT decimal FROM CommPort WHERE ID=2"));
                 Assert.Equal("2", harness.Sql("SELECT decimal FROM CommPort WHERE ID=1"));
                 Assert.Equal("2", main.sp1_DataParam[3]);
+                Assert.Equal("1", main.sp2_DataParam[3]);
             }
         }
     

@@ -81,7 +81,7 @@ namespace Weighing
         #region 串口、仪表与数据分析
         public SerialPort sp1 = new SerialPort(), sp2 = new SerialPort(), sp3 = new SerialPort(), sp4 = new SerialPort();
         public SerialPort sp_io = new SerialPort(), sp_Axle = new SerialPort();
-        public string[] sp1_DataParam, sp2_DataParam, sp3_DataParam, sp4_DataParam;
+        public string[] sp1_DataParam = new string[8], sp2_DataParam = new string[8], sp3_DataParam = new string[8], sp4_DataParam = new string[8];
         public string WeightUnit1 = "", WeightUnit2 = "", WeightUnit3 = "", WeightUnit4 = "";
         public string Message1 = "", Message2 = "", Message3 = "", Message4 = "";
         public bool StableSignal1, StableSignal2, StableSignal3, StableSignal4;
@@ -217,6 +217,13 @@ namespace Weighing
             if (!ds.Tables.Contains("Error"))
             {
                 CaptureCamera = ds.Tables["data"];
+                // Each capture camera's recording times (seconds), 15 and 10 where not a number, as Home loads them.
+                foreach (DataRow row in CaptureCamera.Select("PortName like 'Capture%'"))
+                {
+                    int index = Utils.StrToInt(row["PortName"].ToString().Replace("Capture", string.Empty), 0) - 1;
+                    m_RecordTimes_Max[index] = Utils.StrToInt(row["MaxRecordDuration"], 15);
+                    m_RecordTimes_Min[index] = Utils.StrToInt(row["MinRecordDuration"], 10);
+                }
                 onPlate = new ipcsdk.ICE_IPCSDK_OnPlate(SDK_OnPlate);
                 updatePlateInfo = new UpdatePlateInfo(ShowCount);
                 string[] cameraIP = new string[8];
