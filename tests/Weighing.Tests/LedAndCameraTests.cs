@@ -132,14 +132,7 @@ namespace Weighing.Tests
                 harness.Main.car_number1.Enqueue(new[] { "京A12345", harness.Main.RecognitionCameraIP1_1 });
                 // The truck drives on: the weight rises until the process is in step 2, then stands still.
                 long weight = 2000;
-                using (var feed = new FileStream(harness.ScaleFeed, FileMode.Open, FileAccess.Write))
-                    Assert.True(harness.Until(() =>
-                    {
-                        byte[] frame = ScaleSender.Program.Frame(weight = Math.Min(weight + 20, 12000));
-                        feed.Write(frame, 0, frame.Length);
-                        feed.Flush();
-                        return harness.Main.Step1 >= 1;
-                    }, 30000), "the process did not start");
+                Assert.True(harness.Feed(() => weight = Math.Min(weight + 20, 12000), () => harness.Main.Step1 >= 1, 30000), "the process did not start");
                 Assert.True(harness.Main.m_bRecord[0], "the recording did not start");
                 var recording = System.Diagnostics.Stopwatch.StartNew();
                 Assert.True(harness.Weigh(12340));

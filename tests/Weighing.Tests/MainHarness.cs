@@ -88,16 +88,20 @@ namespace Weighing.Tests
         }
 
         /// <summary>Writes scale frames of a weight to the scale's line until the window shows it.</summary>
-        public bool Weigh(long weight)
+        public bool Weigh(long weight) =>
+            Feed(() => weight, () => float.TryParse(Main.Weighbridge1.Btn_Data.Text, out float shown) && shown == weight && Main.StableSignal1, 20000);
+
+        /// <summary>Writes a scale frame of the next weight to the scale's line, again and again until the condition holds.</summary>
+        public bool Feed(Func<long> next, Func<bool> condition, int milliseconds)
         {
             using (var feed = new FileStream(ScaleFeed, FileMode.Open, FileAccess.Write))
                 return Until(() =>
                 {
-                    byte[] frame = ScaleSender.Program.Frame(weight);
+                    byte[] frame = ScaleSender.Program.Frame(next());
                     feed.Write(frame, 0, frame.Length);
                     feed.Flush();
-                    return float.TryParse(Main.Weighbridge1.Btn_Data.Text, out float shown) && shown == weight && Main.StableSignal1;
-                }, 20000);
+                    return condition();
+                }, milliseconds);
         }
 
         private Exception failure;
