@@ -46,7 +46,7 @@ namespace Weighing
         /// <summary>
         /// dapper 用于保存查询类型映射  dbcontext 自己扩展一个类，用于保存sql映射
         /// </summary>
-        private static readonly SqlCache<string/* nameORsql */, string/* exeSql */> SqlCache = new SqlCache<string, string>();
+        private readonly SqlCache<string/* nameORsql */, string/* exeSql */> SqlCache = new SqlCache<string, string>();
         /// <summary>
         /// Static and shared by every DbContext. It starts as true, and this class only ever sets
         /// it to true.
@@ -125,9 +125,10 @@ namespace Weighing
         /// </summary>
         public void Dispose()
         {
-            // The transaction is disposed, but the connection it opened in BeginTrans is never
-            // reached from here.
+            // The transaction is disposed, together with the connection it opened in BeginTrans.
+            var transConnection = GetTransaction()?.Connection;
             GetTransaction()?.Dispose();
+            transConnection?.Dispose();
 
             // This creates a new, unopened connection just to dispose of it. The connection owned
             // by the transaction is not closed by this line.
@@ -159,8 +160,7 @@ namespace Weighing
         public IDbConnection GetConnection(DbSet dbset)
         {
             IDbConnection connection = null;
-            // Also replaces ef as a side effect. After this call, ef matches dbset.DbType and not
-            // db.DbType until GetDbConnection runs again.
+            // ef is switched to dbset.DbType here and set back to db.DbType before returning.
             switch (dbset.DbType)
             {
 
@@ -193,7 +193,24 @@ namespace Weighing
             // strCon always wins, so the connection points at the DbSet that was passed in, even
             // for the same provider type.
             connection.ConnectionString = strCon;
+            ef = GetAdapter(db.DbType);
+            ef.DbName = db.DbName;
             return connection;
+        }
+
+        private ISqlAdapter GetAdapter(DatabaseType dbType)
+        {
+            switch (dbType)
+            {
+                case DatabaseType.SqlServer:
+                    return new SqlServerAdapter();
+                case DatabaseType.MySql:
+                    return new MySqlAdapter();
+                case DatabaseType.Oracle:
+                    return new OracleAdapter();
+                default:
+                    return new SqliteAdapter();
+            }
         }
         #endregion
 
@@ -220,8 +237,7 @@ namespace Weighing
         {
 
             // The opened connection is owned by the transaction from here on. It is reached only
-            // through _transaction.Connection, so Commit and Rollback release the transaction but
-            // never close this connection.
+            // through _transaction.Connection, and Commit, Rollback and Dispose close it.
             var connection = GetConnection(db);
             try
             {
@@ -245,8 +261,8 @@ namespace Weighing
         /// </summary>
         public void Commit()
         {
-            // A failed commit is logged and not rethrown. The caller cannot tell a commit failure
-            // from success.
+            // A failed commit is logged and rethrown to the caller.
+            var connection = GetTransaction()?.Connection;
             try
             {
                 if (GetTransaction() != null)
@@ -257,6 +273,7 @@ namespace Weighing
             catch (Exception ex)
             {
                 LogHelper.Error("提交事务时发生异常。", ex);
+                throw;
             }
             finally
             {
@@ -264,6 +281,7 @@ namespace Weighing
                 // running without a transaction.
                 GetTransaction()?.Dispose();
                 SetTransaction(null!);
+                connection?.Dispose();
             }
         }
 
@@ -274,9 +292,11 @@ namespace Weighing
         {
             // Rollback is not wrapped in a try. If it throws, the transaction is not disposed and
             // the field is not cleared, so it stays current.
+            var connection = GetTransaction()?.Connection;
             GetTransaction()?.Rollback();
             GetTransaction()?.Dispose();
             SetTransaction(null!);
+            connection?.Dispose();
         }
         #endregion
 
@@ -365,15 +385,14 @@ namespace Weighing
                 // 注意要先建立 数据库 再 建表
                 if (dbset.DbType == DatabaseType.MySql)
                 {
-                    var sql1 = ef.AddDatabaseSql(dbName, string.Empty);
+                    var sql1 = GetAdapter(dbset.DbType).AddDatabaseSql(dbName, string.Empty);
                     connection.Execute(sql1);
                     // dbName is placed directly into the statement text, so it must be a valid
                     // identifier.
                     connection.Execute($"use {dbName} ");
                 }
-                // The file is opened with write access even though it is only read, so a read-only
-                // file or one locked by another process makes this fail.
-                using var fs = new FileStream(sqlFile, FileMode.Open, FileAccess.ReadWrite);
+                // The file is opened for reading only, so other readers may keep it open.
+                using var fs = new FileStream(sqlFile, FileMode.Open, FileAccess.Read);
                 StreamReader sr = new StreamReader(fs, Encoding.UTF8);
                 StringBuilder builder = new StringBuilder();
                 string strLine = string.Empty;
@@ -426,7 +445,7 @@ namespace Weighing
                                     }
                                     catch
                                     {
-                                        string str3 = ef.AddDatabaseSql(dbName, string.Empty);
+                                        string str3 = GetAdapter(dbset.DbType).AddDatabaseSql(dbName, string.Empty);
                                         connection.Execute(str3);
                                     }
 
@@ -461,6 +480,13 @@ namespace Weighing
                     {
                         LogHelper.Error("SQL异常；执行数据库命令时发生错误。", ex);
                     }
+                }
+                // The last block may end without GO or a semicolon, so it is run here.
+                string rest = builder.ToString();
+                if (!string.IsNullOrWhiteSpace(rest))
+                {
+                    LogHelper.Trace(rest);
+                    connection.Execute(rest);
                 }
                 fs.Dispose();
                 return true;
@@ -527,9 +553,9 @@ namespace Weighing
             }
             try
             {
-                // Uses ef, which GetConnection(dbset) just set for dbset's provider, so the check
-                // SQL matches the connection it runs on.
-                string sql = ef.ExistDatabaseSql(dbName);
+                // Uses an adapter for dbset's provider, so the check SQL matches the connection it
+                // runs on.
+                string sql = GetAdapter(dbset.DbType).ExistDatabaseSql(dbName);
                 return connection.ExecuteScalar<int>(sql) > 0;
             }
             catch (Exception ex)
@@ -802,10 +828,8 @@ namespace Weighing
             //      尤其如果是主键 更需要这样的数据库字段管理方式  而不是简单的删除原表做一个新表 
             //      因为数据库旧数据表必须留着以便兼容旧版本客户需要
             var addColumnCount = 0;     // 增加字段表数
-            // Pre-filled with the original rows, so a comma-separated name also stays in the list
-            // as one literal column name. Its table group then fails the existence check and is
-            // skipped.
-            var columnList = tableList.Where(x => x.ColumnName != "AddTableVer" && x.ColumnType != ColumnType.Index).ToList();
+            // Filled only with the split and stripped names built below.
+            var columnList = new List<TableStruct>();
             // 初始化的 表名 可能存在 “表名1,表名2,表名3”
             // 初始化的 字段名可能同样是 “字段1,字段2,字段3”
             foreach (var tables in tableList.Where(x => x.ColumnName != "AddTableVer" && x.ColumnType != ColumnType.Index).ToList())
@@ -826,6 +850,7 @@ namespace Weighing
                             ColumnName = columnName,
                             ColumnType = tables.ColumnType,
                             DefaultValue = tables.DefaultValue,
+                            Description = tables.Description,
                             Length = tables.Length,
                             Precision = tables.Precision,
                             NotNull = tables.NotNull
@@ -1074,12 +1099,17 @@ namespace Weighing
                 var sql3 = $"insert into {tableName}({columns}) select {columns} from {tableName}_tmp;";
 
                 var sql4 = ef.DropTableSql($"{tableName}_tmp");
-                // The results are ignored and the steps do not share a transaction. A failed step
-                // is logged inside ExecuteSql and the rest still run, and the method returns true.
-                ExecuteSql(sql1);
-                ExecuteSql(sql2);
-                ExecuteSql(sql3);
-                ExecuteSql(sql4);
+                // The steps run on one open connection, so the temp table stays visible, and share
+                // a transaction. A failed step rolls back the rest and the method returns false.
+                using var connection = GetDbConnection();
+                connection.Open();
+                using var transaction = connection.BeginTransaction();
+                connection.Execute(sql1, transaction: transaction);
+                connection.Execute(ef.DropTableSql(tableName), transaction: transaction);
+                connection.Execute(sql2, transaction: transaction);
+                connection.Execute(sql3, transaction: transaction);
+                connection.Execute(sql4, transaction: transaction);
+                transaction.Commit();
 
                 return true;
             }
@@ -1097,6 +1127,7 @@ namespace Weighing
             try
             {
                 using var connection = GetDbConnection();
+                connection.Open();
                 var dt = new DataTable(nameof(DataTable));
                 sql = ef.GetColumns(tableName, db.DbName);
                 var dr = connection.ExecuteReader(sql);
@@ -1122,12 +1153,15 @@ namespace Weighing
                 var columnNames = string.Join(",", cols.Select(col => col.ColumnName));
                 var sql3 = $"insert into {tableName}({columnNames}) select {columnNames} from {tableName}_tmp;";
                 var sql4 = ef.DropTableSql($"{tableName}_tmp");
-                // On the same connection, but with no transaction, so a failure partway leaves the
-                // earlier steps applied.
-                connection.Execute(sql1);
-                connection.Execute(sql2);
-                connection.Execute(sql3);
-                connection.Execute(sql4);
+                // On the same open connection and in one transaction, so a failure partway rolls
+                // back the earlier steps.
+                using var transaction = connection.BeginTransaction();
+                connection.Execute(sql1, transaction: transaction);
+                connection.Execute(ef.DropTableSql(tableName), transaction: transaction);
+                connection.Execute(sql2, transaction: transaction);
+                connection.Execute(sql3, transaction: transaction);
+                connection.Execute(sql4, transaction: transaction);
+                transaction.Commit();
 
                 return true;
             }
@@ -1959,9 +1993,8 @@ namespace Weighing
         public int Update<T>(Sql sql) where T : class
         {
             var s = sql.SQL;
-            // The search is case sensitive, so SQL that begins with "UPDATE " also gets a table
-            // name added in front.
-            if (s.IndexOf("update ") == -1)
+            // The search ignores case, so SQL that begins with "UPDATE " is left as it is.
+            if (s.IndexOf("update ", StringComparison.OrdinalIgnoreCase) == -1)
             {
                 var pd = GetPoco(typeof(T));
                 s = $"update {pd.TableInfo.TableName} " + sql.SQL;
@@ -2261,7 +2294,7 @@ namespace Weighing
                 LogHelper.Error("执行命令 %s 时出错", sql, ex);
                 if (IsConnectionBrokenException(ex))
                     OnConnectionFailed(ex.Message, ex);
-                return null;
+                return dt;
             }
             catch (Exception ex1)
             {
@@ -2451,8 +2484,6 @@ namespace Weighing
             {
                 tableName = table.TableName;
             }
-            // The cache key uses the table name before it is escaped, so a different TableSuffix
-            // reuses the same cached SQL.
             string cacheKey = $"insert into {type.FullName} {tableName}";
             var sql = SqlCache.Get(cacheKey, () =>
             {
@@ -2488,15 +2519,15 @@ namespace Weighing
         {
             var type = poco.GetType();
             // ForObject takes pkName, so PocoData may mark this key as auto-increment, and that
-            // decides whether the key column is written.
+            // also leaves the key column out.
             var pd = PocoData.ForObject(poco, pkName);
             _ = pd.TableInfo;
-            // The cache key does not include autoIncrement, which this builder never reads. Key
-            // handling comes only from PocoData.
-            var cacheKey = $"insert into {type.FullName} {tableName} {pkName}";
+            // The cache key includes autoIncrement. The key column is left out when autoIncrement
+            // is set or PocoData marks the key as auto-increment.
+            var cacheKey = $"insert into {type.FullName} {tableName} {pkName} {autoIncrement}";
             if (exist)
             {
-                cacheKey = $"insert into {type.FullName} {tableName} {pkName} select 0";
+                cacheKey = $"insert into {type.FullName} {tableName} {pkName} {autoIncrement} select 0";
             }
             return SqlCache.Get(cacheKey, () =>
             {
@@ -2504,7 +2535,7 @@ namespace Weighing
                 var escapedTable = ef.EscapeTableName(tableName, db.TableSuffix);
                 var cols = pd.Columns.Values.ToList();
                 // 自增长列不需要插入 
-                if (pd.TableInfo.AutoIncrement)
+                if (autoIncrement || pd.TableInfo.AutoIncrement)
                 {
                     cols = cols.Where(c => c.ColumnName != pkName).ToList();
                 }
