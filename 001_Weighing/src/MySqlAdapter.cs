@@ -73,7 +73,7 @@ namespace Weighing
         }
         public override string ExistProcSql(string procName)
         {
-            return "SELECT 1 FROM information_schema.tables WHERE table_name='" + Literal(procName) + "' AND table_schema='" + Literal(DbName) + "'";
+            return "SELECT 1 FROM information_schema.routines WHERE routine_name='" + Literal(procName) + "' AND routine_schema='" + Literal(DbName) + "'";
         }
         public override string CopyTableSql(string srcTable, string dstTable)
         {
@@ -100,12 +100,12 @@ namespace Weighing
                 tableName = this.EscapeSqlIdentifier(tableName);
                 string strPk = string.Empty;
                 strSelect.Append("CREATE TABLE " + tableName + "(");
-                // Only the last column with IsPk set ends up in the PRIMARY KEY clause.
+                // Every column with IsPk set ends up in the PRIMARY KEY clause.
                 foreach (ColumnInfo item in columns)
                 {
                     if (item.IsPk)
                     {
-                        strPk = item.ColumnName;
+                        strPk = strPk.IsEmpty() ? item.ColumnName : strPk + "`,`" + item.ColumnName;
                     }
                     // Every column is followed by a comma. The branch below either puts the key
                     // clause after it or removes it.
@@ -143,7 +143,7 @@ namespace Weighing
         }
         public override string AlterColumnSql(string tableName, ColumnInfo column)
         {
-            return "ALTER TABLE " + tableName + " CHANGE COLUMN " + GetColumnSql(column) + " COMMENT '" + Literal(column.Description) + "'";
+            return "ALTER TABLE " + tableName + " MODIFY COLUMN " + GetColumnSql(column) + " COMMENT '" + Literal(column.Description) + "'";
         }
         public override string ExistIdentitySql(string tableName, string columnName)
         {
