@@ -130,7 +130,9 @@ namespace Weighing
             {
                 throw new ArgumentException("Unable to parse SQL statement for where clause");
             }
-            sql = sql.Substring(matchWhere.Length);
+            // The text from WHERE on is kept, because DbContext.Delete<T> puts it after
+            // "DELETE FROM table".
+            sql = sql.Substring(matchWhere.Index);
             return sql;
         }
 
@@ -152,7 +154,7 @@ namespace Weighing
             sqlParts.SqlSelect = m.Groups[1].Value;
 
             // Check for optional ORDER BY clause at end
-            sql = sql.Substring(m.Length);
+            sql = sql.Substring(m.Groups[1].Index + m.Groups[1].Length);
             // The trailing ORDER BY is cut off so the count text carries no ordering. The final
             // lookahead rejects a match followed by ASC, DESC or a closing parenthesis.
             m = MatchOrderBy.Match(sql);
@@ -242,7 +244,7 @@ namespace Weighing
                 if (Is(lhs, "ORDER BY ") && Is(this, "ORDER BY "))
                     sql = ", " + sql.Substring(9);
                 if (Is(lhs, "SELECT") && Is(this, "SELECT"))
-                    sql = ", " + sql.Substring(4);
+                    sql = ", " + sql.Substring(7);
 
                 sb.Append(sql);
             }
