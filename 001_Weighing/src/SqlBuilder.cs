@@ -349,13 +349,14 @@ namespace Weighing
             }
 
             string paramPrefix = _sqlAdapter.GetParameterPrefix();
+            int index = _args.Count - curNode.Bindings.Count;
 
             // This pushes one "name = prefix+index" fragment per binding, using the member name
             // without escaping.
             foreach (var column in curNode.Bindings)
             {
                 var col = ((MemberAssignment)column).Member.Name;
-                _parts.Push(string.Format("{0} = {1}{2}", col, paramPrefix, _args.Count - 1));
+                _parts.Push(string.Format("{0} = {1}{2}", col, paramPrefix, index++));
             }
             return node;
         }
@@ -414,6 +415,19 @@ namespace Weighing
                     break;
                 default:
                     throw new NotSupportedException(string.Format("The binary operator '{0}' is not supported", b.NodeType));
+            }
+
+            if (b.NodeType == ExpressionType.Equal || b.NodeType == ExpressionType.NotEqual)
+            {
+                Expression other = b.Right is ConstantExpression rc && rc.Value == null ? b.Left
+                    : b.Left is ConstantExpression lc && lc.Value == null ? b.Right : null;
+                if (other != null)
+                {
+                    Visit(other);
+                    var operand = _parts.Count > 0 ? _parts.Pop() : null;
+                    _parts.Push("(" + operand + (b.NodeType == ExpressionType.Equal ? " IS NULL" : " IS NOT NULL") + ")");
+                    return b;
+                }
             }
 
             // The left side is visited first, so its fragment lies below the right one. The pops
@@ -634,7 +648,7 @@ namespace Weighing
                 case "Contains":
                     format = "({0} LIKE '%'+{1} +'%')";
                     break;
-                case "EndWith":
+                case "EndsWith":
                     format = "({0} LIKE '%'+{1})";
                     break;
                 case "Concat":
@@ -644,19 +658,22 @@ namespace Weighing
                     throw new NotSupportedException(string.Format("The method '{0}' is not supported", m.NodeType));
             }
 
-            // The receiver becomes the left operand and the first argument the right; further
-            // arguments are not read. Example: x.Name.StartsWith("ab") gives "( [Name]  LIKE
+            // The receiver becomes the left operand and the first argument the right; for Concat,
+            // which has no receiver, its two arguments are the operands. Example: x.Name.StartsWith("ab") gives "( [Name]  LIKE
             // @0+'%')" with @0 = "ab", joining the pattern with '+'.
-            Visit(m.Object);
-            var left = _parts.Pop();
+            string left;
             string right;
             if (m.Method.Name == "Concat")
             {
                 Visit(m.Arguments[0]);
+                left = _parts.Pop();
+                Visit(m.Arguments[1]);
                 right = _parts.Pop();
             }
             else
             {
+                Visit(m.Object);
+                left = _parts.Pop();
                 Visit(m.Arguments[0]);
                 right = _parts.Pop();
             }
