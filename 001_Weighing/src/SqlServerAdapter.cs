@@ -49,11 +49,11 @@ namespace Weighing
             // outside the DISTINCT and does not make every row unique.
             if (Sql.RegexDistinct.IsMatch(parts.SqlSelect))
             {
-                parts.SqlSelect = "SELECT * FROM ( " + parts.SqlSelect + ") t";
+                parts.SqlSelect = "t.* FROM ( SELECT " + parts.SqlSelect + ") t";
             }
 
             // 替换order by
-            sqlPage = string.Format("SELECT * FROM ( SELECT ROW_NUMBER() OVER({0}) row,{1}) x WHERE row >{2}  and row<={3}",
+            sqlPage = string.Format("SELECT * FROM ( SELECT ROW_NUMBER() OVER({0}) row,{1}) x WHERE row >@{2}  and row<=@{3}",
                 parts.SqlOrderBy ?? "ORDER BY rand()", parts.SqlSelect, args.Length, args.Length + 1, parts.SqlCount);
             // The two placeholders are numbered after the caller's arguments. Example: with 2
             // existing args, skip=20, take=10, the filter is row >@2 and row<=@3 and the args
@@ -122,8 +122,7 @@ namespace Weighing
         public override string GetColumns(string tableName, string dbName)
         {
             // The view or table flag is named TableName and the object name is named
-            // TableNameDesc. The filter compares TableName with the argument, so only 'view' or
-            // 'table' can match, not a real object name.
+            // TableNameDesc. The filter compares TableNameDesc with the argument.
             return $@"Select * From 
 	(Select a.Object_Id,TableName=(Case When b.xType='V' Then 'view' Else 'table' End),TableNameDesc=b.Name, a.Column_Id,
 		ColumnName=a.Name,Remark=ColumnProperty(a.Object_Id,a.Name,'MS_Description'),
@@ -138,7 +137,7 @@ namespace Weighing
 	From Syscolumns a 
 		left join Systypes c on a.xtype=c.xusertype 
 		left join sysobjects b on a.id=b.id 
-		left join syscomments e on a.cdefault=e.id ) as t where TableName='{EscapeLiteral(tableName)}'";
+		left join syscomments e on a.cdefault=e.id ) as t where TableNameDesc='{EscapeLiteral(tableName)}'";
         }
 
         /// <summary>
@@ -226,10 +225,10 @@ namespace Weighing
         public override string AddDatabaseSql(string dbName, string dbPath)
         {
             return @"USE " + @"master" + $@"
-IF EXISTS (SEEECT * FROM sysdatabase WHERE name ='{dbName}')
+IF EXISTS (SELECT * FROM sys.databases WHERE name ='{EscapeLiteral(dbName)}')
+      DROP DATABASE [{dbName}]
 BEGIN 
-      DROP DATABASE '{dbName}'
-	  CREATE DATABASE '{dbName}'
+	  CREATE DATABASE [{dbName}]
 	  ON (
 	  NAME ='{dbName}',
 	  FILENAME = '{dbPath}\{dbName}.mdf',
@@ -254,9 +253,9 @@ END;
         /// <param name="dbName">数据库名</param>
         public override string DropDatabaseSql(string dbName)
         {
-            return @"IF EXISTS (SEEECT * FROM sysdatabase WHERE name ='" + dbName + @"')
+            return @"IF EXISTS (SELECT * FROM sys.databases WHERE name ='" + EscapeLiteral(dbName) + @"')
 BEGIN 
-DROP DATABASE '" + dbName + @"'
+DROP DATABASE [" + dbName + @"]
 END;";
         }
 
@@ -274,8 +273,8 @@ END;";
             {
                 string PKColumn = string.Empty;
                 // The CREATE runs only when the current database is neither the one with DbId 3
-                // nor has status bit 4 set. In the other case the ELSE branch below adds only the
-                // column descriptions.
+                // nor has status bit 4 set. The column descriptions below are added in either
+                // case.
                 sb.AppendLine("IF NOT EXISTS(Select 1 From Master..Sysdatabases Where Name=DB_NAME() And (DbId=3 Or Status&4=4))");
 
                 sb.AppendLine("CREATE TABLE [dbo].[" + tableName + "] (");
@@ -307,9 +306,9 @@ END;";
                 sb.AppendLine(")");
                 if (!string.IsNullOrWhiteSpace(remark.ToString()))
                 {
-                    sb.AppendLine("ELSE BEGIN");
+                    sb.AppendLine("BEGIN");
                     sb.AppendLine(remark.ToString());
-                    sb.AppendLine("\nEND as \n");
+                    sb.AppendLine("\nEND \n");
                 }
             }
             return sb.ToString();
@@ -482,11 +481,11 @@ END;";
         /// <returns></returns>
         public override string Top(int num, string sql)
         {
-            // TOP is added only when the text starts with "SELECT ". Regex.Replace changes every
-            // "SELECT " in the text, so subqueries get TOP as well.
+            // TOP is added only when the text starts with "SELECT ". Only the first "SELECT " is
+            // changed, so subqueries keep all their rows.
             if (sql.IndexOf("SELECT ", StringComparison.CurrentCultureIgnoreCase) == 0)
             {
-                sql = Regex.Replace(sql, "SELECT ", string.Format($"SELECT TOP({num}) "), RegexOptions.IgnoreCase);
+                sql = new Regex("SELECT ", RegexOptions.IgnoreCase).Replace(sql, string.Format($"SELECT TOP({num}) "), 1);
             }
             return sql;
         }
