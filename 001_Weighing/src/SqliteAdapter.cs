@@ -299,13 +299,13 @@ namespace Weighing
                     }
                     else if (column.NotNull)
                     {
-                        // No type is written in the not null and null branches, so SQLite gives
-                        // the column a type-less declaration.
-                        columnexp = column.ColumnNameBySqlite + " not null ";
+                        // The not null and null branches declare the column by its name as
+                        // INTEGER, so SQLite gives it integer affinity.
+                        columnexp = column.ColumnName + " INTEGER not null ";
                     }
                     else
                     {
-                        columnexp = column.ColumnNameBySqlite + " null ";
+                        columnexp = column.ColumnName + " INTEGER null ";
                     }
                     break;
 
