@@ -173,7 +173,7 @@ namespace Customize.BraneRen
                     }
                     if (decimalCols.Contains(column.Name))
                     {
-                        column.DefaultCellStyle.Format = "yyyy-MM-dd HH:mm:ss";
+                        column.DefaultCellStyle.Format = "G";
                     }
                 }
                 // The count shown is the number of bound rows after this data source change.
