@@ -18,10 +18,10 @@ namespace Customize.BraneRen
             {
                 using (var form = new FrmMultiWeighState())
                 {
-                    form.ShowDialog();
-                    // The state is kept even when the dialog is cancelled, so whatever the form
-                    // holds then becomes the state checked before saving.
-                    _multiWeighState = form.WeighState;
+                    // The state is kept only when the dialog is not cancelled; it becomes
+                    // the state checked before saving.
+                    if (form.ShowDialog() != DialogResult.Cancel)
+                        _multiWeighState = form.WeighState;
                 }
             }
             catch (Exception ex)
