@@ -45,9 +45,9 @@ namespace Customize.CheckLoadingStatus
                 if (!this.IsError)
                 {
 
-                    // Without parentheses, AND binds tighter than OR, so every ticket_type=1 row
-                    // is returned whatever its input_time.
-                    var ticketList = Weighing.BLL.weight_informationBLL.Instance.GetList($"ticket_type=1 or ticket_type=3 and input_time > datadd(day,-3, getdate())");    //只获取磅单类型为 进厂、自磅的数据
+                    // The ticket types are grouped in parentheses, so the input_time limit
+                    // applies to both types.
+                    var ticketList = Weighing.BLL.weight_informationBLL.Instance.GetList($"(ticket_type=1 or ticket_type=3) and input_time > dateadd(day,-3, getdate())");    //只获取磅单类型为 进厂、自磅的数据
                     foreach (var ticket in ticketList)
                     {
                         Check(ticket.serial_number, ticket.car_number);
