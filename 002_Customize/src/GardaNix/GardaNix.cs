@@ -152,6 +152,7 @@ namespace Customize.GardaNix
             var result = false;
             try
             {
+                _illegalCode = string.Empty;
                 string url = ApiDomain + ApiDataUpload;
                 DataUpload dataUpload = new DataUpload();
                 DataInfo dataInfo = new DataInfo();
@@ -341,9 +342,9 @@ namespace Customize.GardaNix
                         i = 1;
                         int failCount = 0;
                         // i counts successful uploads of the current image, and failCount counts
-                        // failed attempts. The loop ends after two successes or three failures. A
+                        // failed attempts. The loop ends after the first success or three failures. A
                         // failure does not advance i, so the same image is retried.
-                        while (i <= 2)
+                        while (i <= 1)
                         {
                             string base64 = KDImage.DecodeToBase64(img);
                             string type = "picture" + imgsIndex.ToString();
@@ -361,8 +362,8 @@ namespace Customize.GardaNix
                             else
                             {
                                 // Every success moves the picture number on across all images. For
-                                // example, if the first jpeg succeeds twice it is sent as picture1
-                                // and then picture2. The next jpeg then starts at picture3.
+                                // example, the first jpeg is sent as picture1 and the next jpeg
+                                // as picture2.
                                 imgsIndex++;
                                 i++;
                             }
