@@ -32,7 +32,7 @@ namespace Customize.GarmeRenAIShiBieHuoWu
             ToolStripMenuItem mi_del = new ToolStripMenuItem("删除");
 
             // 绑定右键菜单事件
-            mi_add.Click += Mi_edit_Click;
+            mi_add.Click += Mi_add_Click;
             mi_del.Click += Mi_del_Click1;
 
             // 添加右键菜单项
@@ -151,7 +151,7 @@ namespace Customize.GarmeRenAIShiBieHuoWu
                                     startRow = 1;
                                     IEnumerable<ICell> headerCells = firstRow.Cells
                                         .Where(c => c.ColumnIndex >= firstCellNum && c.ColumnIndex < lastCellNum);
-                                    columns = Enumerable.Range(1, headerCells.Count())
+                                    columns = Enumerable.Range(1, lastCellNum - firstCellNum)
                                         .Select(i => new DataColumn())
                                         .ToArray();
                                 }
@@ -172,9 +172,10 @@ namespace Customize.GarmeRenAIShiBieHuoWu
                                         continue;
                                     }
 
-                                    for (int j = firstCellNum; j < lastCellNum; j++)
+                                    for (int c = firstCellNum; c < lastCellNum; c++)
                                     {
-                                        ICell cell = row.GetCell(j);
+                                        int j = c - firstCellNum;
+                                        ICell cell = row.GetCell(c);
                                         if (cell == null)
                                         {
                                             dataRow[j] = string.Empty;
@@ -237,6 +238,7 @@ namespace Customize.GarmeRenAIShiBieHuoWu
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                dataTable = null;
             }
 
             return dataTable;
