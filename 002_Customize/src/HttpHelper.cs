@@ -188,7 +188,6 @@ namespace Customize
                 //请求放送的数据流格式  
                 byte[] boundaryBytes = encoding.GetBytes("--" + boundary + "\r\n");
                 byte[] endBoundaryBytes = encoding.GetBytes("--" + boundary + "--\r\n");
-                string formdataTemplate = "Content-Disposition: form-data;name=\"{0}\";filename=\"{1}\"\r\nContent-Type:{2}\r\n\r\n";
                 byte[] CRLF = encoding.GetBytes("\r\n");
 
                 //2.初始化 HttpWebRequest  
@@ -216,10 +215,8 @@ namespace Customize
                         foreach (KeyValuePair<string, string> keyValuePair in contents)
                         {
                             datalist.Add("--" + boundary + "\r\n");
-                            // Each text part is preceded by the unfilled file-part template, so
-                            // every field carries that extra header text before its own
-                            // Content-Disposition.
-                            datalist.Add(formdataTemplate + "Content-Disposition: form-data; name=\"" + keyValuePair.Key + "\"\r\n\r\n");
+                            // Each text part carries only its own Content-Disposition header.
+                            datalist.Add("Content-Disposition: form-data; name=\"" + keyValuePair.Key + "\"\r\n\r\n");
                             datalist.Add(keyValuePair.Value + "\r\n");
                         }
 
@@ -245,7 +242,7 @@ namespace Customize
                             var fileBytes = GetFileStream(file.Value);
                             if (fileBytes == null || fileBytes.Length == 0) continue;
                             postStream.Write(boundaryBytes, 0, boundaryBytes.Length);
-                            var formdata = formdataTemplate + "Content-Disposition: form-data; name=\"" + file.Key + "\"; filename=\"" + Filename + Extension + "\"\r\nContent-Type: " + contentType + "\r\n\r\n";
+                            var formdata = "Content-Disposition: form-data; name=\"" + file.Key + "\"; filename=\"" + Filename + Extension + "\"\r\nContent-Type: " + contentType + "\r\n\r\n";
                             byte[] formdatabytes = encoding.GetBytes(formdata);
                             postStream.Write(formdatabytes, 0, formdatabytes.Length);
                             //文件内容  
@@ -288,7 +285,6 @@ namespace Customize
                 //请求放送的数据流格式  
                 byte[] boundaryBytes = encoding.GetBytes("--" + boundary + "\r\n");
                 byte[] endBoundaryBytes = encoding.GetBytes("--" + boundary + "--\r\n");
-                string formdataTemplate = "Content-Disposition: form-data;name=\"{0}\";filename=\"{1}\"\r\nContent-Type:{2}\r\n\r\n";
                 byte[] CRLF = encoding.GetBytes("\r\n");
 
                 //2.初始化 HttpWebRequest  
@@ -316,7 +312,7 @@ namespace Customize
                         foreach (KeyValuePair<string, string> keyValuePair in contents)
                         {
                             datalist.Add("--" + boundary + "\r\n");
-                            datalist.Add(formdataTemplate + "Content-Disposition: form-data; name=\"" + keyValuePair.Key + "\"\r\n\r\n");
+                            datalist.Add("Content-Disposition: form-data; name=\"" + keyValuePair.Key + "\"\r\n\r\n");
                             datalist.Add(keyValuePair.Value + "\r\n");
                         }
 
@@ -338,7 +334,7 @@ namespace Customize
 
                             postStream.Write(boundaryBytes, 0, boundaryBytes.Length);
                             bytes.AddRange(boundaryBytes);
-                            var formdata = formdataTemplate + "Content-Disposition: form-data; name=\"" + file.ParamName + "\"; filename=\"" + file.FileName + "\"\r\nContent-Type: " + contentType + "\r\n\r\n";
+                            var formdata = "Content-Disposition: form-data; name=\"" + file.ParamName + "\"; filename=\"" + file.FileName + "\"\r\nContent-Type: " + contentType + "\r\n\r\n";
                             var formdatabytes = encoding.GetBytes(formdata);
                             postStream.Write(formdatabytes, 0, formdatabytes.Length);
                             bytes.AddRange(formdatabytes);
