@@ -162,8 +162,16 @@ namespace Customize.MellaVik
                 response.VoiceMessage = $"{carNumber}请过磅";
                 response.NotifyMessage = $"{carNumber}请过磅";
                 // The check below is a substring match on the raw data text, not a parsed field. A
-                // payload without "varietyCode" leaves the generic success messages.
-                string msg = resultModel.Data.ToString();
+                // payload without "varietyCode" leaves the generic success messages, unless it is
+                // the forbidden flow text.
+                string msg = resultModel.Data?.ToString() ?? string.Empty;
+                if (resultModel.Data != null && msg == new GetDataDto { toWeightState = 1 }.toWeightStateText())
+                {
+                    response.Cancel = true;
+                    response.LEDMessage = $"{carNumber}校验失败{msg}";
+                    response.VoiceMessage = $"{carNumber}{msg}";
+                    response.NotifyMessage = $"{carNumber}{msg}";
+                }
 
                 if (msg.Contains("varietyCode"))
                 {
