@@ -75,6 +75,11 @@ namespace Customize.MiveNex
                     ws.Send(SocketConfig.UkeyinfoF);
                     // TrySetResult lets only the first message complete the task. Later messages
                     // are ignored.
+                    // 5秒后视为超时
+                    if (await Task.WhenAny(tcs.Task, Task.Delay(5000)) != tcs.Task)
+                    {
+                        throw new TimeoutException();
+                    }
                     return await tcs.Task;
                 }
                 catch (Exception ex)
@@ -107,6 +112,11 @@ namespace Customize.MiveNex
                     ws.OnMessage += (sender, e) => { tcs.TrySetResult(e.Data); }; // 收到消息时的处理事件
                     ws.Send(SocketConfig.GetgpsF); // 发消息给websocket
                     // Completes with the first GPS message only.
+                    // 5秒后视为超时
+                    if (await Task.WhenAny(tcs.Task, Task.Delay(5000)) != tcs.Task)
+                    {
+                        throw new TimeoutException();
+                    }
                     return await tcs.Task;
                 }
                 catch (Exception ex)
