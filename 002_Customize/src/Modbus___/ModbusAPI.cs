@@ -20,6 +20,8 @@ namespace Customize.Modbus取数据
     {
         private SerialPort serialPort;
 
+        private volatile Modbus.Device.ModbusSlave _pollSlave;
+
 
         private static ModbusAPI _instance;
         /// <summary>
@@ -142,6 +144,7 @@ namespace Customize.Modbus取数据
                 var modbusSlave = ModbusSerialSlave.CreateRtu((byte)this.ModbusApiSlaveId, serialPort);
 
                 //线程
+                _pollSlave = modbusSlave;
                 var thread = new Thread(() => LoopModbusDataPoll(modbusSlave))
                 {
                     IsBackground = true
@@ -167,6 +170,7 @@ namespace Customize.Modbus取数据
                 finally
                 {
                     // 资源释放
+                    _pollSlave = null;
                     modbusSlave?.Dispose();
                 }
             }
@@ -255,7 +259,7 @@ namespace Customize.Modbus取数据
         private void LoopModbusDataPoll(Modbus.Device.ModbusSlave modbusSlave)
         {
             DataStore dataStore = modbusSlave.DataStore;
-            while (true)
+            while (_pollSlave == modbusSlave)
             {
                 lock (_lockObj)
                 {
