@@ -114,10 +114,10 @@ namespace Customize.Modbus取数据
         {
 
             byte[] bytes = new byte[4];
-            bytes[3] = (byte)registers[startIndex];             // 第一个寄存器低8位
-            bytes[2] = (byte)(registers[startIndex] >> 8);      // 第一个寄存器高8位
-            bytes[1] = (byte)registers[startIndex + 1];         // 第二个寄存器低8位
-            bytes[0] = (byte)(registers[startIndex + 1] >> 8);  // 第二个寄存器高8位
+            bytes[3] = (byte)(registers[startIndex] >> 8);      // 第一个寄存器高8位
+            bytes[2] = (byte)registers[startIndex];             // 第一个寄存器低8位
+            bytes[1] = (byte)(registers[startIndex + 1] >> 8);  // 第二个寄存器高8位
+            bytes[0] = (byte)registers[startIndex + 1];         // 第二个寄存器低8位
             return BitConverter.ToSingle(bytes, 0);
         }
 
@@ -165,17 +165,17 @@ namespace Customize.Modbus取数据
         public static long ReadLongToRegisters(ModbusDataCollection<ushort> registers, int startIndex)
         {
             byte[] bytes = new byte[8];
-            bytes[7] = (byte)(registers[startIndex]);
-            bytes[6] = (byte)(registers[startIndex] >> 8);
+            bytes[7] = (byte)(registers[startIndex] >> 8);
+            bytes[6] = (byte)(registers[startIndex]);
 
-            bytes[5] = (byte)(registers[startIndex + 1]);
-            bytes[4] = (byte)(registers[startIndex + 1] >> 8);
+            bytes[5] = (byte)(registers[startIndex + 1] >> 8);
+            bytes[4] = (byte)(registers[startIndex + 1]);
 
-            bytes[3] = (byte)(registers[startIndex + 2]);
-            bytes[2] = (byte)(registers[startIndex + 2] >> 8);
+            bytes[3] = (byte)(registers[startIndex + 2] >> 8);
+            bytes[2] = (byte)(registers[startIndex + 2]);
 
-            bytes[1] = (byte)(registers[startIndex + 3]);
-            bytes[0] = (byte)(registers[startIndex + 3] >> 8);
+            bytes[1] = (byte)(registers[startIndex + 3] >> 8);
+            bytes[0] = (byte)(registers[startIndex + 3]);
 
             long v = BitConverter.ToInt64(bytes, 0);
             return v;
