@@ -312,8 +312,8 @@ namespace Customize.NorviTro
 
         /// <summary>
         /// Uploads the photos found from dateTime onward to the cloud image URL and logs one upload
-        /// row per returned URL. Cancel is set only on an expired token or an exception; a failed
-        /// upload result or a count mismatch still returns Cancel = false.
+        /// row per returned URL. Cancel is set on an expired token, an exception, a failed upload
+        /// result or a count mismatch.
         /// </summary>
         public CustomizePlateResponse SendUnloadConfirm(DateTime dateTime, weight_informationEntity firstWeighInfo, string carNumber)
         {
@@ -430,6 +430,18 @@ namespace Customize.NorviTro
                         Sys_UploadBLL.Instance.BulkSave(bill);
                         LogHelper.Trace("" + cphmb + "图片数据保存可达空间" + base.Options.DordadorImageURL);
                     }
+                    else
+                    {
+                        res.Cancel = true;
+                        res.NotifyMessage = "SendUnloadConfirm：图片地址数量与图片数量不一致";
+                        LogHelper.Error(res.NotifyMessage);
+                    }
+                }
+                else
+                {
+                    res.Cancel = true;
+                    res.NotifyMessage = "SendUnloadConfirm：图片上传失败";
+                    LogHelper.Error(res.NotifyMessage);
                 }
             }
             catch (Exception ex)
