@@ -329,6 +329,10 @@ namespace Customize.SerialPacketAdapter
         {
             try
             {
+                if (SerialPort.IsOpen)
+                {
+                    SerialPort.Close();
+                }
                 SerialPort.PortName = SPApt_SerialPort;
                 SerialPort.BaudRate = int.Parse(SPApt_BaudRate);
                 SerialPort.DataBits = int.Parse(SPApt_DataBits);
