@@ -227,7 +227,7 @@ namespace Customize.SerialPacketAdapter
         void SaveSettings()
         {
             // 串口
-            Adapter().SPApt_SerialPort = comboBoxSerialPort.SelectedItem.ToString();
+            Adapter().SPApt_SerialPort = comboBoxSerialPort.SelectedItem?.ToString();
             // 波特率
             Adapter().SPApt_BaudRate = comboBoxBaudRate.SelectedItem.ToString();
             // 数据位
@@ -245,9 +245,10 @@ namespace Customize.SerialPacketAdapter
         /// </summary>
         void ApplyTimerInterval()
         {
-            // The text box labelled as manufacturer holds the timer interval. It is read into the
-            // adapter, then written back from the value the adapter keeps.
-            Adapter().TimerInterval = textBoxManufacturer.Text.ToInt32();
+            // The text box labelled as manufacturer holds the timer interval. When it holds text it
+            // is read into the adapter, then written back from the value the adapter keeps.
+            if (!string.IsNullOrEmpty(textBoxManufacturer.Text))
+                Adapter().TimerInterval = textBoxManufacturer.Text.ToInt32();
             textBoxManufacturer.Text = Adapter().TimerInterval.ToString();
         }
         protected override void Dispose(bool disposing)
