@@ -148,6 +148,9 @@ namespace Customize.SymeVan
             }
 
             CurrentCarInfo.Plate = plate;
+            // Fields are cleared for every new plate, before any lookup, so a previous
+            // vehicle's fields never remain.
+            OrderInfo.Clear();
 
             // Default answer when there is no plate, no reply, or an error. It is refused unless
             // AllowUnknowCar is set.
@@ -169,9 +172,6 @@ namespace Customize.SymeVan
                         var apiResult = apiOrder.result;
                         if (apiResult != null)
                         {
-                            // Fields are cleared only when the service returned a result. When it
-                            // did not, the previous vehicle's fields remain.
-                            OrderInfo.Clear();
                             if (!string.IsNullOrWhiteSpace(apiResult.carNumber))
                             {
                                 if (apiResult.carNumber != plate)
