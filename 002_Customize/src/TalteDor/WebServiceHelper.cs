@@ -30,9 +30,8 @@ namespace Customize.TalteDor
 			try
 			{
 				var contractDescription = ContractDescription.GetContract(contractType);
-				// BasicHttpBinding is always used here, whatever bindingType is passed, so
-				// encoding and messageVersion have no effect on this path.
-				var binding = CreateBinding(BindingTypes.BasicHttpBinding, encoding, messageVersion);
+				// Encoding and messageVersion only take effect when bindingType is CustomBinding.
+				var binding = CreateBinding(bindingType, encoding, messageVersion);
 				var enpAddr = new EndpointAddress(url);
 				res = new ServiceEndpoint(contractDescription, binding, enpAddr);
 			}
@@ -80,7 +79,7 @@ namespace Customize.TalteDor
 				BindingElement element = new TextMessageEncodingBindingElement
 				{
 					WriteEncoding = encoding,
-					MessageVersion = MessageVersion.Soap12
+					MessageVersion = messageVersion
 				};
 
 				customBinding.Elements.Add(element);
