@@ -319,7 +319,7 @@ namespace Customize.TorsaFen
             this.lblVideo.Name = "lblVideo";
             this.lblVideo.Size = new System.Drawing.Size(93, 20);
             this.lblVideo.TabIndex = 1;
-            this.lblVideo.Text = "上传视频地址";
+            this.lblVideo.Text = "上传图片地址";
             // 
             // lblApiDomain
             // 
@@ -329,7 +329,7 @@ namespace Customize.TorsaFen
             this.lblApiDomain.Name = "lblApiDomain";
             this.lblApiDomain.Size = new System.Drawing.Size(93, 20);
             this.lblApiDomain.TabIndex = 3;
-            this.lblApiDomain.Text = "上传图片地址";
+            this.lblApiDomain.Text = "上传视频地址";
             // 
             // txtApiDomain
             // 
