@@ -658,16 +658,16 @@ namespace Customize.ValbeRex
 		{
 			ResetUploadFlag();
 
-			// At most 100 records per pass; both weighings are resent for each, and WeightResult
-			// still posts when FirstWeigh fails.
+			// At most 100 records per pass; the first weighing is resent for each, and WeightResult
+			// posts only when FirstWeigh succeeds on a record that has a second weighing.
 			var wInfos = _weightBll.GetZcUploadSerialNumbers(100);
 			foreach (var num in wInfos)
 			{
 				try
 				{
 					var wi = _weightBll.GetModelByNo(num);
-					FirstWeigh(wi);
-					WeightResult(wi);
+					if (FirstWeigh(wi) && !string.IsNullOrWhiteSpace(wi.memo11))
+						WeightResult(wi);
 				}
 				catch (Exception ex)
 				{
