@@ -131,9 +131,9 @@ namespace Customize.VelbeTra
                 OrderInfo[CommonField.order_serial] = dt.Rows[0]["order_serial"].ToString();
                 OrderInfo[CommonField.order_serial_1] = dt.Rows[0]["order_serial_1"].ToString();
                 OrderInfo[CommonField.uni_plate] = dt.Rows[0]["uni_plate"].ToString();
-                // The visitor id held in memo4 is written into car_no, and the driver is written
+                // The visitor id held in memo4 is written into memo4, and the driver is written
                 // into memo1.
-                OrderInfo["car_no"] = dt.Rows[0]["memo4"].ToString();  //访客编码
+                OrderInfo[CommonField.memo4] = dt.Rows[0]["memo4"].ToString();  //访客编码
                 OrderInfo[CommonField.pound_type] = dt.Rows[0][CommonField.pound_type].ToString();
                 OrderInfo[CommonField.user_defined9] = dt.Rows[0][CommonField.user_defined9].ToString();
                 OrderInfo[CommonField.memo1] = dt.Rows[0][CommonField.driver].ToString();
