@@ -1049,8 +1049,8 @@ namespace Customize.VelleLia
             bllField.SetDisplayOrder(fds);
 
             // ToDictionary throws on duplicate keys, and first_gross_weight appears twice in fds.
-            // If that throws, InitFields stops here and the custom field captions are not applied.
-            var dicLang = fds.ToDictionary(s => s.FieldName, s => s.Ficyvirensname);
+            // Entries are grouped by field name first, and the last caption of a name is used.
+            var dicLang = fds.GroupBy(s => s.FieldName).ToDictionary(g => g.Key, g => g.Last().Ficyvirensname);
             // Added after the field captions, so it overrides any entry named GrossWeight.
             dicLang["GrossWeight"] = "毛重";
 
