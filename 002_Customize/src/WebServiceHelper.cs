@@ -30,7 +30,7 @@ namespace Customize
 
                 // 创建绑定
                 Binding binding = CreateBinding(
-                  BindingTypes.BasicHttpBinding,
+                  bindingType,
                   encoding,
                   messageVersion);
 
@@ -79,8 +79,7 @@ namespace Customize
                     encoding = Encoding.UTF8;
                 }
 
-                // This default is not passed on; the text encoder below always uses SOAP 1.2
-                // without addressing.
+                // This default is passed on to the text encoder below.
                 if (messageVersion == null)
                 {
                     messageVersion = MessageVersion.Soap12WSAddressing10;
@@ -94,7 +93,7 @@ namespace Customize
                       WriteEncoding = encoding,
 
                       // 指定消息版本
-                      MessageVersion = MessageVersion.Soap12
+                      MessageVersion = messageVersion
                   };
                 (result as CustomBinding).Elements.Add(bindingElement);
 
