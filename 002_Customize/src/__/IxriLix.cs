@@ -225,7 +225,7 @@ namespace Customize.德高
                     var SerialReference = o?.ResNumber;
                     if (string.IsNullOrWhiteSpace(SerialReference))
                         return;
-                    if (o.DataType == "未作废")
+                    if (o.DataType != "未作废")
                     {
                         var cnt = PBLL.Delete(p => p.Field1 == o.Id);
                         if (cnt > 0)
@@ -544,7 +544,7 @@ namespace Customize.德高
                 list = pbll.GetList(where);
                 if (list != null)
                 {
-                    list.FirstOrDefault(Validate);
+                    list = list.Where(Validate).ToList();
                 }
             }
             return list;
@@ -629,7 +629,7 @@ namespace Customize.德高
                 // 24, rows whose Field14 is older than now minus 24 hours are removed.
                 var date = time.ToString("yyyy-MM-dd HH:mm:ss");
 
-                var sql = $"delete Table_presetinfo_1 where {PBLL.IsNull} and Field14<'{date}'";
+                var sql = $"delete Table_presetinfo_1 where {PBLL.IsNull}(Field17,'')='' and Field14<'{date}'";
                 PBLL.Execute(sql);
             }
         }
