@@ -158,6 +158,7 @@ namespace Customize.莞香二维码
                 LogHelper.Customize("PushWeightInfo:" + PushWeightInfoPost + "；参数：" + Json.ToJson(dicToWX) + "；结果：" + content);
                 if (string.IsNullOrEmpty(content))
                 {
+                    pushStatus = false;
                     response.Cancel = true;
                     response.NotifyMessage = "上传榜单失败";
                     response.VoiceMessage = "上传榜单失败";
@@ -228,11 +229,14 @@ namespace Customize.莞香二维码
 
         private void GetQRCode(string url)
         {
-            Task.Run(() =>
+            var thread = new System.Threading.Thread(() =>
             {
                 FrmEvnoNixQRCode frmEvnoNixQRCode = new FrmEvnoNixQRCode(url);
-                frmEvnoNixQRCode.Show();
+                Application.Run(frmEvnoNixQRCode);
             });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
         }
 
         public string GetOrder()
