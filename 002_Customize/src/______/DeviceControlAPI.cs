@@ -538,7 +538,7 @@ namespace Customize.外设控制服务
                                     fileTypeName = PicutreFile.CarPlanPicture;
                                     encodeString = KDImage.DecodeToBase64(file);
                                 }
-                                else
+                                else if (arr.Length >= 5)
                                 {
                                     var portName = arr[2];
                                     var portIndex = arr[3];
