@@ -69,7 +69,11 @@ namespace Customize.belvitor
             try
             {
                 var carPlate = IMain?.GetFieldText("TractorId");
-                AfterNewPlate(new PlateInfo() { Plate = carPlate });
+                var plateResponse = AfterNewPlate(new PlateInfo() { Plate = carPlate });
+                response.Cancel = plateResponse.Cancel;
+                response.LEDMessage = plateResponse.LEDMessage;
+                response.NotifyMessage = plateResponse.NotifyMessage;
+                response.VoiceMessage = plateResponse.VoiceMessage;
                 return response;
             }
             catch (Exception ex)
