@@ -226,7 +226,7 @@ namespace Customize.dalrira
                 }
 
                 //DataTable查询，计算实重
-                string dataParam = "*,SUM(CONVERT(DECIMAL(18,3),IIF(ISNUMERIC(gross_weight) = 1 and ISNUMERIC(tare_weight) = 1, gross_weight - tare_weight, 0))) as net_weight";
+                string dataParam = "SUM(CONVERT(DECIMAL(18,3),IIF(ISNUMERIC(gross_weight) = 1 and ISNUMERIC(tare_weight) = 1, gross_weight - tare_weight, 0))) as net_weight";
                 string dtSql = $"SELECT {dataParam} FROM {weightService().TableName} WHERE data_status = 1 AND {netParam}";
                 var dt = weightService().GetDataTable(dtSql);
 
@@ -355,7 +355,7 @@ namespace Customize.dalrira
                     {
                         var weight = weightList.FirstOrDefault();
                         var weightDto = weight.ToMesWeight();
-                        if (QueryCompletedOnly && weight.data_status != "已称完")
+                        if (QueryCompletedOnly && weight.data_status != "1")
                         {
                             response = WeightResponse.Error("存在过磅信息，但未称完", weightDto);
                         }
