@@ -175,8 +175,8 @@ namespace Customize.eldelix
                 // First_State set. Otherwise take the first ticket whose first weighing is flagged
                 // but whose second is not. If nothing matches, access is still allowed but no
                 // order details are filled.
-                if (isFirstWeigh) sTicket = dataTicket.Data.FirstOrDefault(o => !o.Ticket.First_Flag && !o.Ticket.First_State);
-                else sTicket = dataTicket.Data.FirstOrDefault(o => o.Ticket.First_Flag && !o.Ticket.Second_Flag);
+                if (isFirstWeigh) sTicket = dataTicket.Data?.FirstOrDefault(o => !o.Ticket.First_Flag && !o.Ticket.First_State);
+                else sTicket = dataTicket.Data?.FirstOrDefault(o => o.Ticket.First_Flag && !o.Ticket.Second_Flag);
                 TraceLog($"【是否首次过磅】{isFirstWeigh} 【订单数据】{sTicket?.SerializeObject()}",true);
                 if (sTicket != null)
                 {
