@@ -80,6 +80,7 @@ namespace Customize.eldelix {
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="http://tempuri.org/", ConfigurationName="Customize.eldelix.IVehicle")]
     public interface IVehicle
     {
 
