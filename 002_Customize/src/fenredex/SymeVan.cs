@@ -153,6 +153,9 @@ namespace Customize.fenredex
             };
             if (string.IsNullOrWhiteSpace(plateNo))
                 return response;
+            // Old order fields are cleared before every lookup, so a failed lookup keeps no
+            // previous order on screen.
+            OrderInfo.Clear();
             try
             {
                 var orderResponse = RequestOrderInfo(plateNo);
@@ -168,9 +171,6 @@ namespace Customize.fenredex
                     response.NotifyMessage = $"{plateNo}，{orderResponse.msg}";
                     return response;
                 }
-                // Old order fields are cleared only once a real result exists, so a failed lookup
-                // keeps the previous order on screen.
-                OrderInfo.Clear();
                 if (!string.IsNullOrWhiteSpace(orderResult.carNumber))
                 {
                     if (orderResult.carNumber != plateNo)
@@ -321,7 +321,7 @@ namespace Customize.fenredex
 
                 if (response.Cancel)
                 {
-                    if (isNotManual && IgnoreApiResultIfManual)
+                    if (!isNotManual && IgnoreApiResultIfManual)
                     {
                         response.Cancel = false;
                         TraceLog("因是手动称重,忽略是否回传中地磅的判断");
