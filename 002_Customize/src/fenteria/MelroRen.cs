@@ -32,9 +32,9 @@ namespace Customize.fenteria {
 
             var plate = info.Plate;
 
-            // Plan checks run only when the plate already has an incomplete order. Otherwise the
+            // Plan checks run only when the plate has no incomplete order. Otherwise the
             // response goes back with Cancel false and the order is left untouched.
-            if (myInformationBLL.ExistsIncompletedOrder(plate)) {
+            if (!myInformationBLL.ExistsIncompletedOrder(plate)) {
 
                 #region 禁止未完成过磅的情况
                 var plan = myCarPlanBLL.GetValidCarPlanByPlate(plate);
