@@ -30,7 +30,7 @@ namespace Customize.garvabex
         /// </summary>
         private RentaLia()
         {
-            // The client is created once, here. If creation throws, the error is only traced and
+            // The client is created here and rebuilt whenever ApiNCWSDL is set. If creation throws, the error is only traced and
             // _ncClient stays null, so every later upload fails inside NCUploadFileOne's catch.
             NCInitialize();
             // This copies the URL value at construction time; it does not bind to the property.
@@ -40,9 +40,9 @@ namespace Customize.garvabex
         #region 单例
         /// <summary>
         /// The instance is built eagerly, so the constructor runs before any option setter.
-        /// NCInitialize and the car plan URL therefore use the field defaults, and changing
-        /// RENRIZAApiNCWSDL or RENRIZAApiCarPlan later does not rebuild _ncClient or reset
-        /// DownloadData.Instance.CarPlanUrl.
+        /// NCInitialize and the car plan URL therefore use the field defaults. Setting
+        /// RENRIZAApiNCWSDL later rebuilds _ncClient, but changing RENRIZAApiCarPlan later does
+        /// not reset DownloadData.Instance.CarPlanUrl.
         /// </summary>
         private static RentaLia _instance = new RentaLia();
         private static readonly object Locker = new object();
@@ -70,7 +70,7 @@ namespace Customize.garvabex
         [Option("RENRIZAApiCarPlan")]
         public string RENRIZAApiCarPlan { get => _RENRIZAApiCarPlan; set => _RENRIZAApiCarPlan = value; }
         [Option("RENRIZAApiNCWSDL")]
-        public string ApiNCWSDL { get => _RENRIZAApiNCWSDL; set => _RENRIZAApiNCWSDL = value; }
+        public string ApiNCWSDL { get => _RENRIZAApiNCWSDL; set { _RENRIZAApiNCWSDL = value; NCInitialize(); } }
         [Option("RENRIZAWeightErrorRanage")]
         public float WeightErrorRanage { get => _RENRIZAWeightErrorRanage; set => _RENRIZAWeightErrorRanage = value; }
 
