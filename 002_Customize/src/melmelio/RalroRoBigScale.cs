@@ -378,7 +378,7 @@ namespace Customize.melmelio
         {
             CustomizeResponse response = new CustomizeResponse();
             float? weight = IMain.GetStableWeight(0);
-            if (weight <= 0f)
+            if (!weight.HasValue || weight <= 0f)
             {
                 LogHelper.Customize(string.Format("司机刷卡时重量异常,当前重量:{0}", weight));
                 response.LEDMessage = photoPath + "当前重量异常";
