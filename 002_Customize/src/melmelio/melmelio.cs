@@ -245,10 +245,9 @@ namespace Customize.melmelio
             {
                 //获取完整称重记录
                 var m = this._weight_InformationBLL.GetModelByNo(sn);
-                // Skips a missing record and any record whose data_status is not "0", so only
-                // records in that state are sent. A voided record ("1") never gets past this
-                // check.
-                if (m?.data_status != "0")
+                // Skips a missing record and any record whose data_status is neither "0" nor "1",
+                // so normal and voided records are sent.
+                if (m == null || (m.data_status != "0" && m.data_status != "1"))
                 {
                     return;
                 }
@@ -295,8 +294,7 @@ namespace Customize.melmelio
                     grossImage1 = string.Empty,
                     tareImage1 = string.Empty,
                 };
-                // Under the status check above this is never true here, so isCancle stays 0 for
-                // every upload.
+                // A voided record is sent with isCancle set to 1; all others keep 0.
                 if (m.data_status == "1")//作废数据
                 {
                     ao.isCancle = 1;
