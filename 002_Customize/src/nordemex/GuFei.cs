@@ -201,9 +201,9 @@ namespace Customize.nordemex
                     // Only records with memo21 "1" and a positive net weight are reported.
                     if (weightInfo?.memo21 == "1" && weightInfo != null && weightInfo.net_weight > 0)//不存入平台，需要自己存入系统数据
                     {
-                        // memo20 is read as the print count. A record that has already been
-                        // printed is marked as uploaded and is not sent again.
-                        if (weightInfo.memo20.ToInt32() == 0)
+                        // memo20 holds either the vehicle-type code set at card read or the print
+                        // count. A record that has already been printed is marked as uploaded and is not sent again.
+                        if (weightInfo.memo20.ToInt32() == 0 || new[] { "02", "04", "05", "99" }.Contains(weightInfo.memo20))
                         {
                             //称重单打印次数（memo20）等于0时，才能上报地磅平台数据
                             var uploadData = new Dictionary<string, object>{
