@@ -104,10 +104,6 @@ namespace Customize.talrono
                 {
                     UpdateOrder(wi);
                 }
-                if (!isDelState)
-                {
-                    UpdateOrder(wi);
-                }
 
                 if (isDelState)
                 {
