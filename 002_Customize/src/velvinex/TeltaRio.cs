@@ -57,7 +57,7 @@ namespace Customize.velvinex
         /// <summary>
         /// MES是否回传过磅数据
         /// </summary>
-        [Option("TeltarioIsSyncAppointment")]
+        [Option("TeltarioIsMESBackTransmit")]
         public bool IsMESBackTransmit { get; set; } = true;
 
         /// <summary>
@@ -666,9 +666,9 @@ namespace Customize.velvinex
 
             try
             {
-                // The visitorId field is filled from memo1, which holds invoiceId. The visitor id
-                // is in memo4, and memo4 is only checked for being non-empty above.
-                var body = new { visitorId = m.memo1 };
+                // The visitorId field is filled from memo4, which holds the visitor id checked
+                // above.
+                var body = new { visitorId = m.memo4 };
                 SignOffResponse rsObj;
                 string path = ApiSignOffPath;
                 string jsonString = Json.ToJson(body, "yyyy-MM-dd HH:mm:ss");
@@ -874,7 +874,7 @@ namespace Customize.velvinex
                     dataType = "ARRIVAL",
                     operateType = "1",
                     batchNo = e.memo17,
-                    userCode = "YOUR_USER_CODE",
+                    userCode = ApiUserCode,
                     dataStatus = "0",
                     arrivalTime = b.first_weighing_time,
                     supplierCode = supplierCode,
