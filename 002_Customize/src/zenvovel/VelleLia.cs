@@ -79,13 +79,13 @@ namespace Customize.zenvovel
         #endregion
 
         #region EndPoint
-        string _updateSaveLine() => "yp/saveClaimInfo1";
-        string _getVehicle() => "yp/getVehicleInfo";
-        string _getYield() => "yp/getYieldInfo";
-        string _savebang() => "yp/ticketReceive";
+        string _updateSaveLine() => "/yp/saveClaimInfo1";
+        string _getVehicle() => "/yp/getVehicleInfo";
+        string _getYield() => "/yp/getYieldInfo";
+        string _savebang() => "/yp/ticketReceive";
         /// <summary>
-        /// This path starts with '/', unlike the others. ApiDomain has trailing slashes trimmed, so
-        /// the other paths are appended with no separator.
+        /// This path starts with '/', like the others. ApiDomain has trailing slashes trimmed, so
+        /// each path supplies its own separator.
         /// </summary>
         string _updateTare() => "/yp/saveModityWeight";
 
