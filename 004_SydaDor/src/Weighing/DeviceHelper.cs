@@ -57,7 +57,7 @@ namespace Weighing
         /// </summary>
         public void Insert(string ip, string name)
         {
-            if (!ipList.ContainsKey(ip) && !ip.IsEmpty())
+            if (!ip.IsEmpty() && !ipList.ContainsKey(ip))
             {
                 ipList.Add(ip, name);
             }
