@@ -18,9 +18,9 @@ namespace ALVIMEX.Device
 
         /// <summary>
         /// Carries partial bytes between Received callbacks so CheckPacketData can join a packet
-        /// split across reads; it is shared by all connected clients.
+        /// split across reads; one list is kept per client ID.
         /// </summary>
-        List<byte> receiveddataList = new List<byte>();
+        Dictionary<string, List<byte>> receivedDataLists = new Dictionary<string, List<byte>>();
         /// <summary>
         /// 数据包参数
         /// </summary>
@@ -37,7 +37,7 @@ namespace ALVIMEX.Device
                 service = new TcpService();
                 service.Connecting = (client, e) => { client.SetDataHandlingAdapter(new NormalDataHandlingAdapter()); };//有客户端正在连接
                 service.Connected = (client, e) => {  };//有客户端成功连接
-                service.Disconnected = (client, e) => {  };//有客户端断开连接
+                service.Disconnected = (client, e) => { lock (receivedDataLists) { receivedDataLists.Remove(client.ID); } };//有客户端断开连接
                 service.Received = (client, byteBlock, requestInfo) =>
                 {
                     // Copies exactly Len bytes, because the block's buffer can be larger than the
@@ -49,7 +49,16 @@ namespace ALVIMEX.Device
                     {
                         // A null result means no complete packet yet, so nothing is raised for
                         // this read.
-                        data = StaticClass.CheckPacketData(data, PacketDataParams, ref receiveddataList);
+                        lock (receivedDataLists)
+                        {
+                            List<byte> clientDataList;
+                            if (!receivedDataLists.TryGetValue(client.ID, out clientDataList))
+                            {
+                                clientDataList = new List<byte>();
+                            }
+                            data = StaticClass.CheckPacketData(data, PacketDataParams, ref clientDataList);
+                            receivedDataLists[client.ID] = clientDataList;
+                        }
                     }
                     if (data != null)
                     {
