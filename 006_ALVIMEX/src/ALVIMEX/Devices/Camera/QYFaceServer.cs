@@ -97,38 +97,30 @@ namespace ALVIMEX.Devices.Camera
             var remoteEP = client.Client.RemoteEndPoint;
             var stream = client.GetStream();
             var buf = new byte[10 * 1024 * 1024];
+            var dataLen = 0;
 
             try
             {
                 while (true)
                 {
-                    var dataLen = stream.Read(buf, 0, buf.Length);
-                    if (dataLen <= 0)
+                    var readLen = stream.Read(buf, dataLen, buf.Length - dataLen);
+                    if (readLen <= 0)
                     {
                         break;
                     }
 
-                    if (dataLen > HEAD_LEN) // 协议头
+                    dataLen += readLen;
+
+                    while (dataLen >= HEAD_LEN) // 协议头
                     {
-                        if (buf[HEAD_LEN] == 123) //body是json格式消息
+                        var msgLen = BitConverter.ToInt32(buf, 16);
+                        if (dataLen - HEAD_LEN < msgLen)
                         {
-                            var msgLen = BitConverter.ToInt32(buf, 16);
-                            while (dataLen - HEAD_LEN < msgLen)
-                            {
-                                var readLen = stream.Read(buf, dataLen, buf.Length - dataLen);
-                                if (readLen <= 0)
-                                {
-                                    break;
-                                }
+                            break;
+                        }
 
-                                dataLen += readLen;
-                            }
-
-                            if (dataLen - HEAD_LEN < msgLen)
-                            {
-                                break;
-                            }
-
+                        if (msgLen > 0 && buf[HEAD_LEN] == 123) //body是json格式消息
+                        {
                             var msgSN = BitConverter.ToInt32(buf, 12);
 
                             var req = Encoding.UTF8.GetString(buf, HEAD_LEN, msgLen).DeserializeObject<QYRequest>(false);
@@ -139,6 +131,10 @@ namespace ALVIMEX.Devices.Camera
                                 stream.Write(res, 0, res.Length);
                             }
                         }
+
+                        var frameLen = HEAD_LEN + msgLen;
+                        Buffer.BlockCopy(buf, frameLen, buf, 0, dataLen - frameLen);
+                        dataLen -= frameLen;
                     }
                 }
 
