@@ -250,6 +250,7 @@ namespace ALVIMEX.Devices
                             string msg = Weighing.NETClient.GetLastError();
                             LogHelper.Error("抓拍到文件失败 " + msg);
                         }
+                        StopPreview(r.Data);
                     }
                 }
             }
@@ -276,6 +277,7 @@ namespace ALVIMEX.Devices
                     result.Message = Weighing.NETClient.GetLastError();
                     return result;
                 }
+                result.Success = true;
             }
             catch (Exception ex)
             {
