@@ -792,7 +792,7 @@ namespace ALVIMEX.Devices
             // the buffer. Otherwise the whole buffer becomes the scene and no close-up is
             // returned. An OffSet of 0 always takes the else branch, even when FileLenth would
             // fit. When Buffer is null and either value is 0, the scene entry is null.
-            if (FileLenth > 0 && OffSet > 0 && buffer.Length >= OffSet + FileLenth)
+            if (FileLenth > 0 && OffSet > 0 && buffer != null && buffer.Length >= OffSet + FileLenth)
             {
                 ResourceBytes = new byte[OffSet];
                 Array.Copy(buffer, 0, ResourceBytes, 0, OffSet);
@@ -819,7 +819,14 @@ namespace ALVIMEX.Devices
                 // BeginInvoke queues the handler on a thread-pool thread, so the SDK callback
                 // returns without waiting for subscribers. Handlers can therefore run at the same
                 // time as later callbacks. This try block covers only starting the call.
-                PlateReceived?.BeginInvoke(this, e, null, null);
+                var handler = PlateReceived;
+                if (handler != null)
+                {
+                    foreach (EventHandler<PlateInfo> h in handler.GetInvocationList())
+                    {
+                        h.BeginInvoke(this, e, null, null);
+                    }
+                }
             }
             catch (Exception ex)
             {
