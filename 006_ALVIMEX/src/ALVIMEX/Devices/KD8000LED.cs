@@ -113,7 +113,9 @@ namespace ALVIMEX.Devices
                 // The value wraps modulo 101 to stay within 0–100; for example, 150 becomes 49.
                 byte soundValue = (byte)(value % 101);  //音量调节范围0-100
                 byte[] data = new byte[] { soundValue };
-                FramePack(data, CMDType.SetVolumn);
+                byte[] frame = FramePack(data, CMDType.SetVolumn);
+                foreach (var ip in IPs)
+                    TcpHelper.Send(new List<byte[]> { frame }, ip, Port, 3000);
             }
         }
         /// <summary>
@@ -127,7 +129,9 @@ namespace ALVIMEX.Devices
         public void Speak(string text)
         {
             byte[] data = VoiceDataPack(text);
-            FramePack(data, CMDType.PlayVoice);
+            byte[] frame = FramePack(data, CMDType.PlayVoice);
+            foreach (var ip in IPs)
+                TcpHelper.Send(new List<byte[]> { frame }, ip, Port, 3000);
         }
 
         /// <summary>
