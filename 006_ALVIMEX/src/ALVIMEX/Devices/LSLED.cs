@@ -142,13 +142,13 @@ namespace ALVIMEX.Devices
                 var color = isRed ? LEDColor.Red : LEDColor.Green;
                 try
                 {
-                    this.SetCodeAreaText(new LedArea { AreaId = areaId, Text = "●", Color = color });
+                    return this.SetCodeAreaText(new LedArea { AreaId = areaId, Text = "●", Color = color });
                 }
                 catch (Exception e)
                 {
-                    // A send exception is logged here and swallowed. The method still reports
-                    // true.
+                    // A send exception is logged here and the method reports false.
                     LogHelper.Error(string.Format("SetTrafficLight {0} {1}", this.IP, e));
+                    return false;
                 }
             }
             return true;
@@ -691,8 +691,8 @@ namespace ALVIMEX.Devices
                     if (ResultBytesData != null && ResultBytesData.Length == 4)
                     {
                         uint sendState = BitConverter.ToUInt32(ResultBytesData, 0);
-                        // Codes 0 and 1 both count as success. In the table above, 1 means "失败".
-                        result.Success = sendState < 2;
+                        // Only code 0 counts as success, as in the table above.
+                        result.Success = sendState == 0;
                         if (result.Success)
                         {
                             result.Message = "成功";
