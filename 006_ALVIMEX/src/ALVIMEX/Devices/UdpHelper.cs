@@ -22,10 +22,12 @@ namespace ALVIMEX.Devices
                 {
                     IPEndPoint remoteE = new IPEndPoint(IPAddress.Parse(remoteHost), remotePort);
                     // 多网卡的时候需要绑定本地端口
-                    var client = new UdpClient(new IPEndPoint(IPAddress.Any, 0)) { Client = { ReceiveTimeout = timeout, SendTimeout = timeout } };
-                    client.Connect(remoteE);
-                    client.Send(data, data.Length);
-                    result = client.Receive(ref remoteE);
+                    using (var client = new UdpClient(new IPEndPoint(IPAddress.Any, 0)) { Client = { ReceiveTimeout = timeout, SendTimeout = timeout } })
+                    {
+                        client.Connect(remoteE);
+                        client.Send(data, data.Length);
+                        result = client.Receive(ref remoteE);
+                    }
                 }
             }
             catch (Exception e)
@@ -55,30 +57,32 @@ namespace ALVIMEX.Devices
                 var remoteEP = new IPEndPoint(IPAddress.Broadcast, remotePort);
                 try
                 {
-                    var client = new UdpClient(new IPEndPoint(IPAddress.Any, 0));
-                    client.Client.SendTimeout = 3000;
-                    client.Client.ReceiveTimeout = 3000;
-
-                    // The send is delayed 300 ms so that Receive below is already waiting when the
-                    // first replies arrive.
-                    Task.Run(() =>
+                    using (var client = new UdpClient(new IPEndPoint(IPAddress.Any, 0)))
                     {
-                        Thread.Sleep(300);
-                        client.Send(dgram, dgram.Length, remoteEP);
-                    });
+                        client.Client.SendTimeout = 3000;
+                        client.Client.ReceiveTimeout = timeout;
 
-                    DateTime endTime = DateTime.Now.AddMilliseconds(timeout);
-                    while (DateTime.Now < endTime)
-                    {
-                        // Receive blocks for up to 3 s; when it times out, the exception ends the
-                        // loop and the replies gathered so far are returned.
-                        byte[] buff = client.Receive(ref remoteEP);
-                        // A copy is stored because Receive overwrites remoteEP on each call.
-                        IPEndPoint responseEP = new IPEndPoint(remoteEP.Address, remoteEP.Port);
-                        result.Add(new KeyValuePair<IPEndPoint, byte[]>(responseEP, buff));
-                        if (DateTime.Now < endTime)
+                        // The send is delayed 300 ms so that Receive below is already waiting when the
+                        // first replies arrive.
+                        Task.Run(() =>
                         {
-                            endTime = DateTime.Now.AddMilliseconds(timeout);
+                            Thread.Sleep(300);
+                            client.Send(dgram, dgram.Length, remoteEP);
+                        });
+
+                        DateTime endTime = DateTime.Now.AddMilliseconds(timeout);
+                        while (DateTime.Now < endTime)
+                        {
+                            // Receive blocks for up to timeout ms; when it times out, the exception ends the
+                            // loop and the replies gathered so far are returned.
+                            byte[] buff = client.Receive(ref remoteEP);
+                            // A copy is stored because Receive overwrites remoteEP on each call.
+                            IPEndPoint responseEP = new IPEndPoint(remoteEP.Address, remoteEP.Port);
+                            result.Add(new KeyValuePair<IPEndPoint, byte[]>(responseEP, buff));
+                            if (DateTime.Now < endTime)
+                            {
+                                endTime = DateTime.Now.AddMilliseconds(timeout);
+                            }
                         }
                     }
                 }
