@@ -82,7 +82,7 @@ namespace Weighing
                             break;
                         }
                     }
-                    return true;
+                    return m_ComOpen;
                 }
                 else
                 {
@@ -128,6 +128,7 @@ namespace Weighing
             Thread.Sleep(100);
         }
         private bool IsReading = false;
+        private volatile int readGeneration = 0;
         /// <summary>
         /// 启动读卡线程
         /// </summary>
@@ -137,17 +138,21 @@ namespace Weighing
             {
                 return;
             }
+            int generation = ++readGeneration;
             var thread = new Thread(() =>
             {
                 // The loop runs Read, then waits 1000 ms, until Stop clears IsReading. Being a
                 // background thread, it does not keep the process alive.
                 IsReading = true;
-                while (IsReading)
+                while (IsReading && generation == readGeneration)
                 {
                     Read();
                     Thread.Sleep(1000);
                 }
-                IsReading = false;
+                if (generation == readGeneration)
+                {
+                    IsReading = false;
+                }
             })
             { IsBackground = true, Name = "循环读卡进程" };
             thread.Start();
