@@ -66,6 +66,7 @@ namespace Weighing
             }
         }
         private bool IsReading = false;
+        private volatile int m_ReadGeneration = 0;
         /// <summary>
         /// 启动循环读身份证
         /// </summary>
@@ -134,17 +135,23 @@ namespace Weighing
         /// </summary>
         private void ReadThread()
         {
-            if (this.IsReading) return;
+            int generation;
+            lock (_lock)
+            {
+                if (this.IsReading) return;
+                this.IsReading = true;
+                generation = ++this.m_ReadGeneration;
+            }
             Thread thread = new Thread(delegate ()
             {
                 try
                 {
-                    this.IsReading = true;
-                    while (this.IsReading)
+                    while (this.IsReading && generation == this.m_ReadGeneration)
                     {
                         // Sleeps before each read, so the first read comes about 500 ms after
                         // Start and polls are at least 500 ms apart.
                         Thread.Sleep(500);
+                        if (generation != this.m_ReadGeneration) break;
                         this.Read();
                     }
                 }
@@ -154,7 +161,13 @@ namespace Weighing
                     // again.
                     LogHelper.Error($"ReadThread读卡失败:{e.Message}");
                 }
-                this.IsReading = false;
+                lock (_lock)
+                {
+                    if (generation == this.m_ReadGeneration)
+                    {
+                        this.IsReading = false;
+                    }
+                }
             });
             thread.Name = "循环读卡进程";
             // A background thread, so it does not keep the process alive at exit.
