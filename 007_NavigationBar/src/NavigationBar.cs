@@ -36,6 +36,7 @@ namespace NavigationBar
         {
             "WeighingManagement",
             "QueryStatistics",
+            "DataStat",
             "SystemConfiguration",
             "InterfaceConfiguration",
             "PoundListDesign",
@@ -213,6 +214,7 @@ namespace NavigationBar
         {
             base.BackColor = this._skinColor["NavigationBar_backgroundColor"];
             this.pictureBox1.BackColor = this._skinColor["NavigationBar_backgroundColor"];
+            this.pictureBox1.Controls.Clear();
             this.Size = new Size(this._SoftSize.Width * 288 / 1920, this._SoftSize.Height);
             this.DrawShading();
             if (!this._LeftMenuDispaly)
@@ -638,6 +640,7 @@ namespace NavigationBar
                 if (control.Name == button.Name + "_Pic")
                 {
                     this.pictureBox1.Controls.Remove(control);
+                    control.Dispose();
                     break;
                 }
             }
