@@ -110,7 +110,7 @@ public sealed class ActivityTracker
     {
         for (int i = 0; i < Groups.Count; i++)
         {
-            if (_bestIndex < Groups[i].Count && Groups[i].Count > _count)
+            if (Groups[_bestIndex].Count < Groups[i].Count && Groups[i].Count > _count)
             {
                 _bestIndex = i;
             }
