@@ -142,9 +142,10 @@ public sealed class BrandingForm : Form
                 if (isIcon)
                 {
                     // This branch always fills picLogoIcon, whichever box was passed in.
-                    Icon icon = new Icon(dialog.FileName, new Size(64, 64));
+                    Image icon = Image.FromStream(ReadFileToStream(dialog.FileName));
                     MemoryStream stream = new MemoryStream();
-                    icon.Save(stream);
+                    icon.Save(stream, icon.RawFormat);
+                    stream.Position = 0;
                     picLogoIcon.Image = Image.FromStream(stream);
                     picLogoIcon.Tag = dialog.FileName;
                 }
