@@ -435,8 +435,8 @@ internal sealed class BufferedByteSource : StreamBase, IDisposable
             _position = _length;
             throw new Exception();
         }
-        // Bytes 01 02 03 04 give 0x02030401: the first byte is the low byte, the second supplies
-        // bits 24 to 31, the third bits 16 to 23, the fourth bits 8 to 15.
-        return _buf[t - 2] << 16 | _buf[t - 3] << 24 | _buf[t - 4] | _buf[t - 1] << 8;
+        // Bytes 01 02 03 04 give 0x04030201: the first byte is the low byte, the second supplies
+        // bits 8 to 15, the third bits 16 to 23, the fourth bits 24 to 31.
+        return _buf[t - 2] << 16 | _buf[t - 3] << 8 | _buf[t - 4] | _buf[t - 1] << 24;
     }
 }
