@@ -78,7 +78,7 @@ public sealed class CalibrationForm : Form
 			lblMessage.Text = StringResources.Get(1031706477);
 			break;
 		case 1:
-			if (float.TryParse(txtFirstValue.Text, out var result) && float.TryParse(txtSecondValue.Text, out var result2))
+			if (float.TryParse(txtFirstValue.Text, out var result) && float.TryParse(txtSecondValue.Text, out var result2) && result > 0f && result2 * 20f / result >= 0f && result2 * 20f / result <= ushort.MaxValue)
 			{
 				// Factor = second value × 20 ÷ first value, e.g. 50 and 1000 give 400; the result
 				// is truncated to ushort.
