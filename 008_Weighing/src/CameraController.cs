@@ -238,9 +238,9 @@ public sealed class CameraController
                     }
 
 
-                    // The session is logged out after every snapshot, so the next capture or
-                    // preview logs in again.
-                    if (NET_DVR_Logout(UserIds[a]))
+                    // The session is logged out after a snapshot unless a preview is using it, so
+                    // the next capture or preview logs in again.
+                    if (PreviewHandles[a] < 0 && NET_DVR_Logout(UserIds[a]))
                     {
                         UserIds[a] = -1;
                     }
@@ -332,8 +332,8 @@ public sealed class CameraController
         //关键帧保存路径
         string c = b + f + "_" + model.PortName + "_VDO1" + ".avi";
 
-        // d and e stay -1 when login or preview already existed, so the key-frame and save calls
-        // below then receive -1, not the live ids.
+        // d and e stay -1 when login or preview already existed; the key-frame and save calls
+        // below use the live ids from the slot arrays.
         int d = -1;
         int e = -1;
         switch (model.Model)//摄像头类型
@@ -403,11 +403,11 @@ public sealed class CameraController
 
                     short param1 = short.Parse("1");//参数1表示保存视频文件的视频通道
                     // A key frame is forced first so the saved file starts on a decodable frame.
-                    NET_DVR_MakeKeyFrame(d, param1);
+                    NET_DVR_MakeKeyFrame(UserIds[a], param1);
 
                     //监控图象保存
 
-                    if (!NET_DVR_SaveRealData(e, c))
+                    if (!NET_DVR_SaveRealData(PreviewHandles[a], c))
                     {
                         LastErrorCode = NET_DVR_GetLastError();
                         str = "NET_DVR_SaveRealData失败，错误号：" + LastErrorCode;
