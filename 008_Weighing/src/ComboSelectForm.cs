@@ -777,7 +777,7 @@ public sealed partial class ComboSelectForm : Form
 		deleteTempCardCheck.Checked = options.IsDeleteTempCard;
 		autoRefreshGridCheck.Checked = options.AutoRefreshMainGrid;
 		refreshIntervalBox.Text = options.MainGridRefreshInterval.ToString();
-		hideSumPanelCheck.Checked = options.NoCarNumNotWeight;
+		carOptionCheck2.Checked = options.NoCarNumNotWeight;
 		hideSumPanelCheck.Checked = options.HideSumPanel;
 		platformWeighingCheck.Checked = options.IsPlatformWeighing;
 		bridatixInstrumentCheck.Checked = options.IsBRIDATIXInstrument;
