@@ -193,7 +193,7 @@ public sealed partial class CronEditorForm : Form
 
     /// <summary>
     /// Any field holding a digit from 1 to 9 is treated as a list of specified values. A field made
-    /// only of zeros, such as "0", matches only when it also contains a comma.
+    /// only of zeros is treated as a list only when it is exactly "0" or also contains a comma.
     /// </summary>
     public bool MatchesPattern(string cron)
     {
@@ -241,7 +241,7 @@ public sealed partial class CronEditorForm : Form
         int Height = 0;
         for (int i = 0; i < 60; i++)
         {
-            if ((i + 1) % 11 == 0)
+            if (i > 0 && i % 10 == 0)
             {
                 aw = 0;
                 Height += 25;
@@ -267,7 +267,7 @@ public sealed partial class CronEditorForm : Form
         int Height = 0;
         for (int i = 0; i < 60; i++)
         {
-            if ((i + 1) % 11 == 0)
+            if (i > 0 && i % 10 == 0)
             {
                 aw = 0;
                 Height += 25;
@@ -292,7 +292,7 @@ public sealed partial class CronEditorForm : Form
         int Height = 0;
         for (int i = 0; i < 24; i++)
         {
-            if ((i + 1) % 11 == 0)
+            if (i > 0 && i % 10 == 0)
             {
                 aw = 0;
                 Height += 25;
@@ -320,7 +320,7 @@ public sealed partial class CronEditorForm : Form
         int Height = 60;
         for (int i = 0; i < 31; i++)
         {
-            if ((i + 1) % 11 == 0)
+            if (i > 0 && i % 10 == 0)
             {
                 aw = 0;
                 Height += 25;
@@ -1025,7 +1025,7 @@ public sealed partial class CronEditorForm : Form
                     }
                 }
             }
-            if (cron_list[i].Contains(",") || MatchesPattern(cron_list[i]))
+            if (cron_list[i].Contains(",") || MatchesPattern(cron_list[i]) || cron_list[i] == "0")
             {
                 string[] Cboxlist = cron_list[i].Split(',');
                 foreach (Control items in ctrolllist)
@@ -1088,7 +1088,7 @@ public sealed partial class CronEditorForm : Form
                             NumericUpDown nud = (NumericUpDown)items;
                             if (nud.Name.Contains("开始"))
                             {
-                                nud.Value = Convert.ToDecimal(Cycle[0]);
+                                nud.Value = Cycle[0] == "*" ? nud.Minimum : Convert.ToDecimal(Cycle[0]);
                             }
                             if (nud.Name.Contains("周期间隔"))
                             {
