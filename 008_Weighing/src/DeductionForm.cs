@@ -148,7 +148,7 @@ public sealed partial class DeductionForm : Form
         ComboBox ctrlCore = sender as ComboBox;
         int index = lstControlsCore.IndexOf(ctrlCore);
         string serialName = ctrlCore.SelectedValue.ToString();
-        lstControlsValue[index].Tag = ctrlCore.SelectedValue.ToString();//备份系列号，供使用
+        lstControlsValue[index].Tag = dicData[serialName];//备份系列号，供使用
         lstControlsValue[index].Items.Clear();
         string strSQL = dicData[serialName];
         lstControlsValue[index].Items.AddRange(GetCommBoxValuesByCustomerSQL(strSQL));
@@ -745,6 +745,7 @@ public sealed partial class DeductionForm : Form
             foreach (weight_informationEntity entity in weight_informationBLL.Instance.GetList(t => t.data_status != WeightBillData_status.已补单))
             {
                 decimal coefficient = 1;
+                dicNewData.Remove(weight_informationEntity.field_coefficient);
                 if (!entity.memo11.IsEmpty())
                 {
                     PresetInfoEntity preset = bllPresetInfoValueForPur.GetModel(weight_informationEntity.field_memo11, entity.memo11);
