@@ -55,7 +55,7 @@ public sealed partial class DeviceLedSettingsForm : System.Windows.Forms.Form
 
         foreach (var screen in allScreen)
         {
-            // The tab key carries the id, but selection later maps tab index + 1 to the id.
+            // The tab key carries the id, which selection reads back.
             tabControl1.TabPages.Add(string.Format("Screen_{0}", screen.F_Id), screen.F_ScrrenName);
         }
 
@@ -78,8 +78,8 @@ public sealed partial class DeviceLedSettingsForm : System.Windows.Forms.Form
         if (allScreen.Count > 0)
         {
             this.tabControl1.SelectTab(0);
-            // Loads m_LED_ID (1 at construction), not the first tab's screen id.
-            this.frmLEDControl_Load(m_LED_ID);
+            // Loads the first tab's screen id.
+            this.tabControl1_SelectedIndexChanged(this.tabControl1, EventArgs.Empty);
         }
     }
 
@@ -824,9 +824,10 @@ public sealed partial class DeviceLedSettingsForm : System.Windows.Forms.Form
 
     private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
     {
-        // Assumes the screen ids are 1, 2, 3, and so on in tab order. The tabs are built from the
-        // listed screens, but their ids are not used here.
-        m_LED_ID = tabControl1.SelectedIndex + 1;
+        // The screen id is read from the selected tab's key, which carries it.
+        if (tabControl1.SelectedTab == null)
+            return;
+        m_LED_ID = Convert.ToInt32(tabControl1.SelectedTab.Name.Substring("Screen_".Length));
         frmLEDControl_Load(m_LED_ID);
     }
 
