@@ -129,9 +129,9 @@ public sealed class FieldDefinitionForm : Form
     private void FieldDefinitionForm_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
     {
         System.Collections.Generic.List<string> sqlList = new System.Collections.Generic.List<string>();
-        // This runs before the inserts and resets every row, on every page, to its default display
-        // flag and to not required, each time the dialog closes.
-        sqlList.Add("update sys_FieldDefinition set is_dispaly=is_default_dispaly,is_required=false");
+        // This runs before the inserts and gives only rows with no display flag their default
+        // display flag and not required, so saved choices are kept.
+        sqlList.Add("update sys_FieldDefinition set is_dispaly=is_default_dispaly,is_required=false where is_dispaly is null");
         // Every page type except DefaultSetting gets the missing rows from DefaultSetting, so
         // DefaultSetting must stay the template and is never filled from itself.
         System.Collections.Generic.List<string> pageTypes = System.Linq.Enumerable.ToList(System.Enum.GetNames(typeof(PoundTypes)));
@@ -141,7 +141,7 @@ public sealed class FieldDefinitionForm : Form
             // Only field names absent on that page are inserted, so running this on every close
             // never duplicates a row. Inserted rows take the Default* columns of the template row,
             // not its current settings.
-            sqlList.Add("insert into sys_FieldDefinition(PageType,Is_dispaly,is_required,orderID,FieldName,Is_save,Is_UsingFormula,Formula,MaximumValue,MinimumValue,Digits,FormulaLimit,IsDropdown,IsShowMore,IsHidden,IsBatchModify,IsDisableInput,is_autoclear,AssociatedField,SynchronizationUpdate,PresetInfoFieldName,DivisionValue) select '" + pageType + "',is_default_dispaly,is_required,orderID,o.FieldName,is_default_save,is_default_usingFormula,DefaultFormula,DefaultMaximumValue,DefaultMinimumValue,DefaultDigits,DefaultFormulaLimit,IsDefaultDropdown,IsDefaultShowMore,IsDefaultHidden,IsDefaultBatchModify,IsDefaultDisableInput,is_autoclear,AssociatedField,SynchronizationUpdate,PresetInfoFieldName,DivisionValue from sys_FieldDefinition o where PageType='" + PoundTypes.系统默认.ToString() + "' and not exists(select * from sys_FieldDefinition where PageType='" + pageType + "' and FieldName=o.FieldName)");
+            sqlList.Add("insert into sys_FieldDefinition(PageType,Is_dispaly,is_required,orderID,FieldName,Is_save,Is_UsingFormula,Formula,MaximumValue,MinimumValue,Digits,FormulaLimit,IsDropdown,IsShowMore,IsHidden,IsBatchModify,IsDisableInput,is_autoclear,AssociatedField,SynchronizationUpdate,PresetInfoFieldName,DivisionValue) select '" + pageType + "',is_default_dispaly,false,orderID,o.FieldName,is_default_save,is_default_usingFormula,DefaultFormula,DefaultMaximumValue,DefaultMinimumValue,DefaultDigits,DefaultFormulaLimit,IsDefaultDropdown,IsDefaultShowMore,IsDefaultHidden,IsDefaultBatchModify,IsDefaultDisableInput,is_autoclear,AssociatedField,SynchronizationUpdate,PresetInfoFieldName,DivisionValue from sys_FieldDefinition o where PageType='" + PoundTypes.系统默认.ToString() + "' and not exists(select * from sys_FieldDefinition where PageType='" + pageType + "' and FieldName=o.FieldName)");
         }
         foreach (System.String sql in sqlList)
         {
