@@ -236,7 +236,7 @@ public sealed class FrameGrabber
 		frame.dud(uint64_dt);
 		// A plate containing "※" is stored whole with an empty first part; otherwise the first
 		// character and the remainder are stored separately.
-		if (carNumber.IndexOf("※") > -1)
+		if (carNumber.Length == 0 || carNumber.IndexOf("※") > -1)
 		{
 			frame.dud(carNumber);
 			frame.due(string.Empty);
@@ -499,13 +499,14 @@ public sealed class FrameGrabber
 					if (info != string.Empty)
 					{
 						// Uses the first line containing "车牌颜色" and takes the text after its first
-						// colon. A line with no colon would make [1] throw.
+						// colon. A line with no colon leaves the colour empty.
 						string[] lines = info.Split('\n');
 						foreach (string line in lines)
 						{
 							if (line.IndexOf("车牌颜色") > -1)
 							{
-								plateColor = line.Split(':')[1];
+								string[] parts = line.Split(':');
+								plateColor = parts.Length > 1 ? parts[1] : string.Empty;
 								break;
 							}
 						}
@@ -1050,8 +1051,8 @@ public sealed class FrameGrabber
 				encoderParameters = new System.Drawing.Imaging.EncoderParameters();
 				encoderParameters.Param[0] = encoderParam;
 				canvas.Save(outputStream, imageCodecInfo, encoderParameters);
-				jpegdata = outputStream.GetBuffer();
-				jpeglen = outputStream.GetBuffer().Length;
+				jpegdata = outputStream.ToArray();
+				jpeglen = jpegdata.Length;
 				return true;
 			}
 		}
@@ -1059,7 +1060,7 @@ public sealed class FrameGrabber
 		{
 			jpegdata = null;
 			jpeglen = 0;
-			log.Error($"拼接视频抓拍图片失败：静态数据:{video4.fgd},{video4.fga},{video4.fgb},前置图高{frontpic.fgd},宽{frontpic.fga},高{frontpic.fgb}后置图高{backpic.fgd},宽{backpic.fga},高{backpic.fgb},视频图高{video3.fgd},宽{video3.fga},高{video3.fgb},{ex2.Message}");
+			log.Error($"拼接视频抓拍图片失败：静态数据:{video4?.fgd},{video4?.fga},{video4?.fgb},前置图高{frontpic?.fgd},宽{frontpic?.fga},高{frontpic?.fgb}后置图高{backpic?.fgd},宽{backpic?.fga},高{backpic?.fgb},视频图高{video3?.fgd},宽{video3?.fga},高{video3?.fgb},{ex2.Message}");
 			return false;
 		}
 		finally
