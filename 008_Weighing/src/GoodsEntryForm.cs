@@ -293,17 +293,24 @@ public sealed class GoodsEntryForm : Form
 
     private void cbGoodsName_KeyPress(object sender, KeyPressEventArgs e)
     {
-        // Each key press rebinds the list to rows whose Field2 contains only that one character.
+        // Each key press rebinds the list to rows whose Field2 contains the text typed so far.
         // The list from LoadPresetInfo is replaced.
+        if (char.IsControl(e.KeyChar))
+            return;
+        int selStart = cbGoodsName.SelectionStart;
+        string typed = cbGoodsName.Text.Remove(selStart, cbGoodsName.SelectionLength).Insert(selStart, e.KeyChar.ToString());
         cbGoodsName.DataSource = null;
-        // Single quotes are doubled so the character stays inside the SQL string literal.
-        string sqlValue = e.KeyChar.ToString().Replace("'", "''");
+        // Single quotes are doubled so the text stays inside the SQL string literal.
+        string sqlValue = typed.Replace("'", "''");
         string sqlGoodsName =
         "select ID, Field1, Field1 + '-' + Field3 as Field3 from  weight_information where   Field2 LIKE '%" + sqlValue + "%';";
         DataTable dtGoodsInfo = weight_informationBLL.Instance.GetDataTable(sqlGoodsName);
         cbGoodsName.DataSource = dtGoodsInfo;
         cbGoodsName.DisplayMember = "Field3";
         cbGoodsName.ValueMember = "ID";
+        cbGoodsName.Text = typed;
+        cbGoodsName.SelectionStart = selStart + 1;
+        e.Handled = true;
     }
 
     private void GoodsEntryForm_KeyDown(object sender, KeyEventArgs e)
