@@ -76,7 +76,7 @@ public sealed partial class GoodsPriceForm : Form
     /// <summary>
     /// 刷新报价历史记录
     /// </summary>
-    private void RefrushhistoryDgv(string _sql)
+    private void RefrushhistoryDgv(string _sql, params object[] args)
     {
         var sqlstr = @" select a.Name 客户名称,a.FullName 客户简称,c.description 货物名称,
         取样方式 = case when TypeFlag =0 then '长工' else '火车' end,
@@ -90,7 +90,7 @@ public sealed partial class GoodsPriceForm : Form
         [入炉热值 (kcal/kg)] = IsQnetarM_KF,IsQnetarM_KF_K,IsQnetarM_KF_B,
         单价,备注,b.UserName 操作人 from 
          goodsPrice a left join userinfo b on a.fuser = b.id left join base_goods c on a.goodsnum = c.ID " + _sql + "  ORDER BY ENDTIME DESC,GOODSNUM";
-        DataTable dt = GoodsPriceBLL.Instance.GetDataTable(sqlstr);
+        DataTable dt = GoodsPriceBLL.Instance.GetDataTable(sqlstr, args);
         for (int i = 0; i < dt.Columns.Count; i++)
         {
             dt.Columns[i].ColumnName = MultiLanguage.Translate("历史报价列表." + dt.Columns[i].ColumnName, string.Empty);
@@ -356,9 +356,9 @@ public sealed partial class GoodsPriceForm : Form
     private void CurrentPriceDgv_CellClick(object sender, DataGridViewCellEventArgs e)
     {
         if (e.RowIndex == -1) return;
-        var _custname = CurrentPriceDgv.Rows[e.RowIndex].Cells[0].Value.ToString();
-        string _where = " where a.name like '%" + _custname.Replace("'", "''") + "%'";
-        RefrushhistoryDgv(_where);
+        var _priceId = CurrentPriceDgv.Rows[e.RowIndex].Cells[0].Value.ToString();
+        string _where = " where a.name like '%' + (select top 1 Name from goodsPrice where id = @0) + '%'";
+        RefrushhistoryDgv(_where, _priceId);
     }
 
     private void PriceSettingForm_KeyDown(object sender, KeyEventArgs e)
