@@ -123,6 +123,7 @@ public sealed class GoodsPriceImportForm : Form
 								});
 								return;
 							}
+							commandText = string.Empty;
 						}
 					}
 					if (affected == 0)
@@ -195,21 +196,25 @@ public sealed class GoodsPriceImportForm : Form
 						if (hasHeader)
 						{
 							firstDataRow = 1;
-							int cellIndex = headerRow.FirstCellNum;
+							int cellIndex = 0;
 							while (cellIndex < lastCellNum)
 							{
 								ICell headerCell = headerRow.GetCell(cellIndex);
 								if (headerCell != null && headerCell.StringCellValue != null)
 								{
 									dataColumn = new DataColumn(headerCell.StringCellValue);
-									result.Columns.Add(dataColumn);
 								}
+								else
+								{
+									dataColumn = new DataColumn();
+								}
+								result.Columns.Add(dataColumn);
 								cellIndex++;
 							}
 						}
 						else
 						{
-							int cellIndex = headerRow.FirstCellNum;
+							int cellIndex = 0;
 							while (cellIndex < lastCellNum)
 							{
 								dataColumn = new DataColumn(StringResources.GetString(1031778089) + (cellIndex + 1).ToString());
@@ -253,6 +258,23 @@ public sealed class GoodsPriceImportForm : Form
 											break;
 										case CellType.String:
 											dataRow[j] = cell.StringCellValue;
+											break;
+										case CellType.Boolean:
+											dataRow[j] = cell.BooleanCellValue;
+											break;
+										case CellType.Formula:
+											switch (cell.CachedFormulaResultType)
+											{
+											case CellType.Numeric:
+												dataRow[j] = cell.NumericCellValue;
+												break;
+											case CellType.String:
+												dataRow[j] = cell.StringCellValue;
+												break;
+											case CellType.Boolean:
+												dataRow[j] = cell.BooleanCellValue;
+												break;
+											}
 											break;
 										}
 									}
