@@ -79,7 +79,7 @@ public sealed class GoodsSplitForm : Form
 			string[] specs = Utils.SplitString(carPlan.specification + StringResources.gwx(1031639876), StringResources.gwx(1031703283));
 			string[] wbsNames = Utils.SplitString(carPlan.memo8 + StringResources.gwx(1031639876), StringResources.gwx(1031703283));
 			// Appending one delimiter before splitting lets an empty field still yield an element;
-			// index access on specs below assumes it has at least as many items as varieties.
+			// specs may be shorter than varieties, and a missing entry gives an empty spec.
 			string[] weights = Utils.SplitString(carPlan.memo4 + StringResources.gwx(1031639876), StringResources.gwx(1031703283));
 			for (int i = 0; i < varieties.Length; i++)
 			{
@@ -92,7 +92,7 @@ public sealed class GoodsSplitForm : Form
 				}
 				GoodsModel model = new GoodsModel();
 				model.GoodsName = varieties[i];
-				model.SpecName = specs[i];
+				model.SpecName = specs.Length > i ? specs[i] : string.Empty;
 				if (wbsNames.Length > i)
 				{
 					model.Wbs = wbsNames[i];
