@@ -97,7 +97,7 @@ internal struct  ItemKey
 
     public ItemKey(s32 value, u8 kind)
     {
-        SetValue(value);
+        keyValue = value;
         keyKind = kind;
     }
 
