@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
@@ -157,11 +158,11 @@ public sealed class ImageViewerForm : Form
 	}
 	private void SearchButton_Click(object sender, EventArgs e)
 	{
-		// Removing controls inside foreach skips the next item, so the outer loop repeats passes
-		// until all PictureBoxes are gone.
+		// The inner loop walks a copy of the controls, so removing one skips none and all
+		// PictureBoxes are gone.
 		for (int i = 0; i <= this.picturePanel.Controls.Count; i++)
 		{
-			foreach (Control control in this.picturePanel.Controls)
+			foreach (Control control in new ArrayList(this.picturePanel.Controls))
 			{
 				if (control is PictureBox)
 				{
@@ -176,7 +177,7 @@ public sealed class ImageViewerForm : Form
 	{
 		for (int i = 0; i <= this.picturePanel.Controls.Count; i++)
 		{
-			foreach (Control control in this.picturePanel.Controls)
+			foreach (Control control in new ArrayList(this.picturePanel.Controls))
 			{
 				if (control is PictureBox)
 				{
@@ -185,7 +186,11 @@ public sealed class ImageViewerForm : Form
 				}
 			}
 		}
-		// Throws if the selection is cleared, e.g. by a search that finds nothing.
+		// Nothing is shown if the selection is cleared, e.g. by a search that finds nothing.
+		if (this.fileListBox.SelectedItem == null)
+		{
+			return;
+		}
 		string text = this.fileListBox.SelectedItem.ToString();
 		// Entries with this extension come from the paths[1] folder and show no pictures.
 		if (Path.GetExtension(text) != StringResources.gwx(1031694623))
