@@ -153,9 +153,8 @@ public sealed class JobScheduler
             scheduler.Start().GetAwaiter().GetResult();
             IJobDetail jobDetail = JobBuilder.Create<AlarmJob>().WithIdentity(StringResources.gwx(1031560008), StringResources.gwx(1031559995)).Build();
             TriggerBuilder triggerBuilder = TriggerBuilder.Create().WithIdentity(StringResources.gwx(1031559969), StringResources.gwx(1031559957));
-            // Uses the resource string directly, so the validation applied to cronAlarm does not
-            // cover this trigger.
-            triggerBuilder.WithCronSchedule(StringResources.gwx(1031560229));
+            // Uses cronAlarm, so the validation applied to it also covers this trigger.
+            triggerBuilder.WithCronSchedule(cronAlarm);
             // Job and trigger identities must be unique in the shared scheduler; a second call
             // throws and is logged by the catch below.
             scheduler.ScheduleJob(jobDetail, triggerBuilder.Build()).GetAwaiter().GetResult();
