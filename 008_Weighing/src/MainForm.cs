@@ -70,8 +70,8 @@ public class MainForm : BaseForm
 	}
 	private void SendMessage()
 	{
-		// Reads the text box from the worker thread; blank input sends nothing.
-		string text = this.textBoxMessage.Text.Trim();
+		// Reads the text box on the UI thread; blank input sends nothing.
+		string text = ((string)this.textBoxMessage.Invoke(new Func<string>(() => this.textBoxMessage.Text))).Trim();
 		if (!string.IsNullOrEmpty(text))
 		{
 			this.udpServer.SendMsg(text);
