@@ -210,7 +210,7 @@ public sealed class MainForm3 : Form
         if (!string.IsNullOrEmpty(cardCode) && FormHelper.FindOpenedForm<PresetInfoEditForm>() == null)
         {
             // The reader is closed before the lookup so further reads cannot queue more dialogs
-            // while this card is handled; the dialog does not restart it.
+            // while this card is handled; it is restarted once the dialog closes.
             _reader.Close();
 
             bool readerClosed = true;
@@ -242,6 +242,7 @@ public sealed class MainForm3 : Form
                 var frmvehicle = new PresetInfoEditForm(model, print);
                 frmvehicle.ShowDialog();
                 LoadData();
+                StartReaderAsync();
             }));
         }
     }
