@@ -15,6 +15,8 @@ public sealed class MeterListForm : Form
 {
     // 处理状态：1 新增，2 修改
     private int status;
+    // 修改前的型号
+    private string editModel;
     private IContainer components;
     private Panel panel1;
     private DoubleBufferedPanel panelMain;
@@ -272,6 +274,7 @@ public sealed class MeterListForm : Form
     {
         // 处理状态为修改
         status = 2;
+        editModel = txtModel.Text;
         SetEditMode(0);
     }
     #endregion
@@ -377,12 +380,21 @@ public sealed class MeterListForm : Form
                 LeftCount = txtsLeftCount.Text,
                 HexEnable = chbAutoCheck.Checked
             };
-            // This call takes the trimmed model as its second argument. A return above zero is
-            // treated as rows written. Zero or less reports failure, but the form still goes back
-            // to browse mode.
-            if (MeterListBLL.Instance.Save(entity, model) > 0)
+            // This call takes the model shown when Edit was pressed as its second argument. A
+            // return above zero is treated as rows written. Zero or less reports failure, but the
+            // form still goes back to browse mode.
+            if (MeterListBLL.Instance.Save(entity, editModel) > 0)
             {
                 MessageBox.Show("操作成功");
+                BindMeterList();
+                foreach (TreeNode node in treeView1.Nodes[0].Nodes)
+                {
+                    if (node.Text == entity.Model)
+                    {
+                        treeView1.SelectedNode = node;
+                        break;
+                    }
+                }
             }
             else
             {
