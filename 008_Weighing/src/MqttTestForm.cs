@@ -53,12 +53,18 @@ public sealed class MqttTestForm : System.Windows.Forms.Form {
         btnStop.Enabled = false;
     }
     /// <summary>
-    /// Subscribe and Publish assume Start has already created the helper.
+    /// Subscribe and Publish do nothing until Start has created the helper.
     /// </summary>
     private void btnSubscribe_Click(object sender, System.EventArgs e) {
+        if (mqttHelper == null) {
+            return;
+        }
         mqttHelper.Subscribe(txtTopic.Text);
     }
     private void btnPublish_Click(object sender, System.EventArgs e) {
+        if (mqttHelper == null) {
+            return;
+        }
         mqttHelper.Publish(txtTopic.Text, txtMessage.Text);
     }
     private void AppendLog(string text) {
@@ -74,6 +80,12 @@ public sealed class MqttTestForm : System.Windows.Forms.Form {
         textBox.AppendText(text + StringResources.GetString(1031709456));
     }
     protected override void Dispose(bool disposing) {
+        if (disposing && mqttHelper != null) {
+            mqttHelper.MqttMessage -= new System.EventHandler<Weighing.Comm.MessageArgs>(MqttHelper_MqttMessage);
+            if (btnStop.Enabled) {
+                mqttHelper.Stop();
+            }
+        }
         if (disposing && components != null) {
             components.Dispose();
         }
