@@ -50,9 +50,9 @@ public static class FileMenuHelper {
                 }
                 // Lines that have a (DateTime?)(object) cast before the call are skipped.
                 if (!readAllLines[j].Contains("(DateTime?)(object)") || readAllLines[j].IndexOf("(DateTime?)(object)") > tint) {
-                    // The offset moves the start 11 characters into the matched text, and the key
+                    // The offset moves the start past the matched text, and the key
                     // is read from there up to the next quote, comma and space.
-                    tint += 11;
+                    tint += 25;
                     int num3 = readAllLines[j].IndexOf("\", ", tint);
                     if (num3 > tint) {
                         str = readAllLines[j].Substring(tint, num3 - tint);
@@ -95,7 +95,7 @@ public static class FileMenuHelper {
         // Each probing privatePath found under assemblyBinding is resolved against the config
         // file's folder.
         foreach (System.Xml.XmlNode selectNode in document.SelectNodes("//ns:assemblyBinding/ns:probing/@privatePath", xmlNamespaceManager)) {
-            list.Add(System.IO.Path.Combine(directoryName, selectNode.Attributes.GetNamedItem("value").Value));
+            list.Add(System.IO.Path.Combine(directoryName, selectNode.Value));
         }
         return list.ToArray();
     }
