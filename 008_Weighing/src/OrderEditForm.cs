@@ -175,6 +175,11 @@ public sealed class OrderEditForm : Form
 		int result = 0;
 		string s_execSql = string.Empty;
 
+		if (cboDefaultPound.SelectedItem == null)
+		{
+			MessageBox.Show(MultiLanguage.Translate("qingshuruhuoyunhao"));
+			return;
+		}
 		int typePound = ((Item)cboDefaultPound.SelectedItem).Value;
 		var consigneeCode = Cboconsigner.SelectedValue == null ? string.Empty : Cboconsigner.SelectedValue.ToString();
 		var consignerCode = ddlconsignee.SelectedValue == null ? string.Empty : ddlconsignee.SelectedValue.ToString();
@@ -225,7 +230,7 @@ public sealed class OrderEditForm : Form
 				+ "',[variety_code] = '" + SqlText(varietyCode) + "',[variety] = '" + SqlText(cbovariety.Text.Trim())
 				+ "',[specification_code] = '" + SqlText(specificationCode) + "',[specification] = '" + SqlText(cboSpecification.Text.Trim())
 				+ "',[order_quantity] = '" + SqlText(this.txtModifyWeight.Text.Trim()) + "',memo10='" + SqlText(this.txtDriver.Text.Trim()) + "',[surplus_quantity] = '"
-				+ this._QuantityChanged.ToString() + "',[memo1] = '"
+				+ (this._OldOrderSurplus + this._QuantityChanged).ToString() + "',[memo1] = '"
 				+ SqlText(txtMemo1.Text.Trim()) + "',modified_time  = '" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")
 				+ "',memo14 = '" + SqlText(licenseNo) + "',memo11 = '" + SqlText(driver) + "',memo12 = '" + SqlText(seller) + "',memo13 = '" + SqlText(sealCode) + "' WHERE [serial_number] = '" + SqlText(Status.Trim()) + "'";
 			result = order_infoBLL.Instance.Execute(s_execSql);
