@@ -290,7 +290,7 @@ public sealed class OrderQueryForm : Form {
     }
 
     private void OrderGrid_CellContentClick(object sender, DataGridViewCellEventArgs e) {
-        if (e.ColumnIndex == 0) {
+        if (e.ColumnIndex == 0 && e.RowIndex >= 0) {
             // Only the first column, the link column, opens the detail view. The detail view is
             // modeless, so several can be open at once.
             OrderCarDetailForm detailForm = new OrderCarDetailForm(orderGrid.Rows[e.RowIndex].Cells[0].Value.ToString());
