@@ -117,10 +117,13 @@ public sealed class OverlayController
             if (_args.Message.Contains("evtHikOpen"))
             {
                 var index = (_args.Data.ToInt32());
-                if (!indexlist.Contains(index))
+                lock (_locker)
                 {
-                    indexlist.Add(index);
-                    Tmr_Elapsed("evtHikOpen", index, param);
+                    if (!indexlist.Contains(index))
+                    {
+                        indexlist.Add(index);
+                        Tmr_Elapsed("evtHikOpen", index, param);
+                    }
                 }
             }
         }
@@ -131,25 +134,28 @@ public sealed class OverlayController
     /// </summary>
     private void EvtHikClose(object sender, EventArgs e)
     {
-        tmr.Enabled = false; //定时关闭
-
         if (!options.EnableVideoWaterMark) return; //不使能显示动态水印就返回
 
         if (e is DataEventArgs _args)
             if (_args.Message.Contains("evtHikOpen"))
             {
                 var index = (_args.Data.ToInt32());
-                if (indexlist.Contains(index))
+                lock (_locker)
                 {
-                    indexlist.Remove(index);
-                    Tmr_Elapsed("evtHikOpen", index, new string[0]);
+                    if (indexlist.Contains(index))
+                    {
+                        indexlist.Remove(index);
+                        if (indexlist.Count == 0) tmr.Enabled = false; //定时关闭
+                        Tmr_Elapsed("evtHikOpen", index, new string[0]);
+                    }
                 }
             }
     }
 
     public void SetOverlayValue(string key, string value)
     {
-        dict[key] = value;
+        lock (_locker)
+            dict[key] = value;
     }
 
     private void ShowOSD()
@@ -157,8 +163,9 @@ public sealed class OverlayController
         if (dict == null || dict.Count < 1) return;
         var HikTxtParam = GetParam();
 
-        foreach (var index in indexlist)
-            HIKHelper.SetOSD(HikTxtParam, index);
+        lock (_locker)
+            foreach (var index in indexlist)
+                HIKHelper.SetOSD(HikTxtParam, index);
     }
 
     private void Tmr_Elapsed(string varible, object value, string[] HikTxtParam)
@@ -170,7 +177,8 @@ public sealed class OverlayController
     private string[] GetParam()
     {
         var tmp = options.VideoOverlayText;
-        foreach (var item in dict.Keys) tmp = tmp.Replace("[" + item + "]", dict[item]);
+        lock (_locker)
+            foreach (var item in dict.Keys) tmp = tmp.Replace("[" + item + "]", dict[item]);
         var shows = tmp.Replace("\r\n", " ");
         return new[] {shows};
     }
