@@ -122,13 +122,20 @@ public sealed partial class PackageViewerForm : Form
                 // Only lines with exactly four '|' fields become clients; the key is field 0 and
                 // the shown text joins fields 0 and 3 with a full-width bar, e.g. "A|b|c|D" shows
                 // "A｜D". A repeated field 0 makes ToDictionary throw.
-                var clients = package.mll().Where(line => line.Split('|').Length == 4)
-                    .ToDictionary(line => line.Split('|')[0], line => line.Split('|')[0] + '｜' + line.Split('|')[3]);
+                try
+                {
+                    var clients = package.mll().Where(line => line.Split('|').Length == 4)
+                        .ToDictionary(line => line.Split('|')[0], line => line.Split('|')[0] + '｜' + line.Split('|')[3]);
 
-                clientListBox.SetDataSouce<string, string>(clients);
-                // Every listed client starts checked, so an update goes to all of them unless the
-                // user unticks some.
-                for (int i = 0; i < clientListBox.Items.Count; i += 1) { clientListBox.SetItemChecked(i, true); }
+                    clientListBox.SetDataSouce<string, string>(clients);
+                    // Every listed client starts checked, so an update goes to all of them unless the
+                    // user unticks some.
+                    for (int i = 0; i < clientListBox.Items.Count; i += 1) { clientListBox.SetItemChecked(i, true); }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
             }
 
             if (package.jav() != null)
@@ -191,9 +198,10 @@ public sealed partial class PackageViewerForm : Form
             {
                 var dirNode = new TreeNode(Path.GetFileName(subDir)) { Tag = subDir, ImageKey = "save" };
                 var subCount = LoadTree(tree, dirNode, subDir, pattern);
-                // Subfolder counts are not added to the total here, so a folder holding only
-                // nested files still counts zero at this level.
+                // Subfolder counts are added to the total here, so a folder holding only
+                // nested files still counts above zero at this level.
                 if (subCount > 0) parent.Nodes.Add(dirNode);
+                count += subCount;
             }
             var files = FileHelper.GetFiles(directory, pattern, SearchOption.TopDirectoryOnly);
             foreach (var file in files) parent.Nodes.Add(new TreeNode(Path.GetFileName(file))
