@@ -58,9 +58,10 @@ public sealed partial class PlcSettingsForm : Form
         // here.
         if (mainForm.PlcClient != null) return;
 
-        // IPAddress.Parse and the port conversion run before any check, so a malformed IP throws
-        // from this handler.
-        IPEndPoint 客户端端口 = new IPEndPoint(IPAddress.Parse(ipTextBox.Text), ipPortTextBox.Text.ToInt32());
+        // A malformed IP ends the handler without connecting; the port conversion runs without a
+        // check.
+        if (!IPAddress.TryParse(ipTextBox.Text, out IPAddress 地址)) return;
+        IPEndPoint 客户端端口 = new IPEndPoint(地址, ipPortTextBox.Text.ToInt32());
         mainForm.PlcClient = new DeltaPLC_TCP(客户端端口)
         {
             PenetrateCOM1 = options.PLCEthernet_Com1Device,
