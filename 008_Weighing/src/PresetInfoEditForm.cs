@@ -54,6 +54,11 @@ public sealed class PresetInfoEditForm : Form
         // The reader connection is released whenever the dialog closes, whether by save, delete,
         // cancel or Escape.
         cardWriter?.Close();
+        if (isPortOpen)
+        {
+            idCardReader.closeport();
+            isPortOpen = false;
+        }
     }
     private void btnCancel_Click(object sender, EventArgs e)
     {
