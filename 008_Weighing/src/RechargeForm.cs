@@ -61,11 +61,11 @@ public sealed partial class RechargeForm : Form
         DGV.DataSource = dt;
 
         // The query returns three columns (CustNumber, CustName, amount), so Columns[3] only
-        // exists if something else adds a column to the grid. Otherwise these width lines throw.
+        // exists if something else adds a column to the grid, so its width is set only then.
         DGV.Columns[0].Width = 210;
         DGV.Columns[1].Width = 210;
         DGV.Columns[2].Width = 210;
-        DGV.Columns[3].Width = 210;
+        if (DGV.Columns.Count > 3) DGV.Columns[3].Width = 210;
 
         findAll();
         MultiLanguage.Translate(this.Name, this, true);
@@ -169,7 +169,7 @@ public sealed partial class RechargeForm : Form
         DGV.Columns[0].Width = 210;
         DGV.Columns[1].Width = 210;
         DGV.Columns[2].Width = 210;
-        DGV.Columns[3].Width = 210;
+        if (DGV.Columns.Count > 3) DGV.Columns[3].Width = 210;
 
     }
 
