@@ -109,7 +109,7 @@ public sealed partial class RecordManagerForm : Form
             // refreshColumnNameCombox, so the selected index picks the matching raw field name
             // even though the item text is translated. Single quotes in the typed value are
             // doubled before it goes into the literal.
-            sql += $" where 【{heads[index]}】 = '{txtSearchField.Text.Replace("'", "''")}'";
+            sql += $" where [{heads[index]}] = '{txtSearchField.Text.Replace("'", "''")}'";
         }
         // This ordering matches tableName_AfterSelect, so searching keeps the order the table was
         // first shown in.
@@ -272,6 +272,7 @@ public sealed partial class RecordManagerForm : Form
                 return;
             }
             fileName = ofd.FileName;
+            treeView1.Enabled = false;
             if (string.IsNullOrEmpty(fileName))
             {
                 MessageBox.Show(MultiLanguage.Translate(StringResources.gwx(1031698060), string.Empty));
@@ -293,6 +294,10 @@ public sealed partial class RecordManagerForm : Form
         catch (Exception ex)
         {
             MessageBox.Show(ex.Message, MultiLanguage.Translate(StringResources.gwx(1031697717), string.Empty) ?? string.Empty);
+        }
+        finally
+        {
+            treeView1.Enabled = true;
         }
     }
     private DataTable extExcel(string fullName, bool isFirstRowAsColumnName)
@@ -335,11 +340,9 @@ public sealed partial class RecordManagerForm : Form
                             if (isFirstRowAsColumnName)//第一行作为列名
                             {
                                 startRow = 1;
-                                // In header mode, the number of table columns equals the number of
-                                // header cells with non-empty text, not the header row's cell
-                                // span.
-                                var fr = firstRow.Cells.Where(a => !string.IsNullOrEmpty(a.StringCellValue));
-                                dt.Columns.AddRange(Enumerable.Range(1, fr.Count()).Select(a => new DataColumn("Column" + a)).ToArray());
+                                // In header mode, the table has one column per sheet column up to
+                                // the header row's last cell.
+                                dt.Columns.AddRange(Enumerable.Range(1, endCellIndex).Select(a => new DataColumn("Column" + a)).ToArray());
                             }
                             else
                             {
@@ -414,6 +417,7 @@ public sealed partial class RecordManagerForm : Form
         catch (Exception ex)
         {
             MessageBox.Show(ex.Message);
+            dt = null;
         }
         return dt;
     }
@@ -565,8 +569,8 @@ public sealed partial class RecordManagerForm : Form
             }
             if (tableName == StringResources.gwx(1031697476))
             {
-                string firstValue = dataGridView2.Rows[0].Cells[1].Value.ToString().Replace("'", "''");
-                string secondValue = dataGridView2.Rows[0].Cells[2].Value.ToString().Replace("'", "''");
+                string firstValue = dataGridView2.SelectedRows[0].Cells[1].Value.ToString().Replace("'", "''");
+                string secondValue = dataGridView2.SelectedRows[0].Cells[2].Value.ToString().Replace("'", "''");
                 sql = StringResources.gwx(1031697462) + firstValue + StringResources.gwx(1031697652) + secondValue + StringResources.gwx(1031697602);
                 if (RechangeInfoBLL.Instance.GetDataTable(sql).Rows.Count > 0)
                 {
