@@ -226,7 +226,7 @@ public sealed partial class ReportViewerForm : Form
                     tableName = ini.Read(comName, "TableName", string.Empty).Trim();  //数据视图
                     if (!condition.IsNullOrEmpty())
                     {
-                        condition = " and " + condition;
+                        condition = (whereFilter.IsNullOrEmpty() ? " where " : " and ") + condition;
                     }
                     if (!tableName.IsNullOrEmpty())
                     {
@@ -236,8 +236,8 @@ public sealed partial class ReportViewerForm : Form
                     filter = "select *, row_number() over(order by " + orderBy + ") as RowNo from weight_informationview" + whereFilter + " " + condition + " " + tableName;  //过滤条件
                     if (comName.Contains("汇总"))
                     {
-                        filter = filter + ";select count(*) from weight_informationview" + whereFilter + " and InOut = 1";
-                        filter = filter + ";select count(*) from weight_informationview" + whereFilter.Replace("InTime", "OutTime") + " and InOut = 2";
+                        filter = filter + ";select count(*) from weight_informationview" + (whereFilter.IsNullOrEmpty() ? " where" : whereFilter + " and") + " InOut = 1";
+                        filter = filter + ";select count(*) from weight_informationview" + (whereFilter.IsNullOrEmpty() ? " where" : whereFilter.Replace("InTime", "OutTime") + " and") + " InOut = 2";
                     }
                     break;
                 default:
