@@ -85,6 +85,8 @@ public sealed class ResxEditorForm : Form
 
     private Button btnExportTags;
 
+    private bool closeRequested;
+
     public ResxEditorForm()
     {
         InitializeComponent();
@@ -390,14 +392,15 @@ public sealed class ResxEditorForm : Form
 
     private void OnCloseClick(object sender, EventArgs e)
     {
-        // Calls Close with the user-closing reason, so OnFormClosing may turn this into a hide as
-        // well.
+        // Marks the close as requested from the tray menu, so OnFormClosing lets it go through
+        // instead of hiding the form.
+        closeRequested = true;
         Close();
     }
 
     private void OnFormClosing(object sender, FormClosingEventArgs e)
     {
-        if (e.CloseReason == CloseReason.UserClosing)
+        if (e.CloseReason == CloseReason.UserClosing && !closeRequested)
         {
             // Only a user close (title bar or Alt+F4) is cancelled and turned into a hide, so the
             // form lives on in the tray. Closes with other reasons still go through, and so does
