@@ -173,6 +173,10 @@ public sealed class RoleManageForm : Form
             {
                 node.ImageIndex = 2;
             }
+            else
+            {
+                node.Checked = false;
+            }
         }
     }
 
@@ -203,19 +207,16 @@ public sealed class RoleManageForm : Form
             string roleName = this.txtRoleName.Text.Trim();
             RoleBLL instance = RoleBLL.Instance;
             // Button links are removed only if the role row was deleted, and the success message
-            // appears only if at least one link was removed, so a role with no buttons gives no
-            // message.
+            // then appears whether or not any link was removed.
             if (instance.Delete(t => t.RoleName == roleName) > 0)
             {
                 RoleButtonBLL bll2 = RoleButtonBLL.Instance;
-                if (bll2.Delete(t => t.RoleId == this.currentRoleId) > 0)
+                bll2.Delete(t => t.RoleId == this.currentRoleId);
+                MessageBox.Show(MultiLanguage.Translate("用户权限删除成功", string.Empty));
+                this.BindData();
+                if (this.dgvRoles.Rows.Count > 0)
                 {
-                    MessageBox.Show(MultiLanguage.Translate("用户权限删除成功", string.Empty));
-                    this.BindData();
-                    if (this.dgvRoles.Rows.Count > 0)
-                    {
-                        this.LoadRole(this.dgvRoles.CurrentCell.Value.ToString());
-                    }
+                    this.LoadRole(this.dgvRoles.CurrentCell.Value.ToString());
                 }
             }
         }
@@ -251,6 +252,7 @@ public sealed class RoleManageForm : Form
         entity.Updator = UserLoginManager.UserName;
         entity.UpdateTime = new DateTime?(DateTime.Now);
         RoleBLL.Instance.Save(entity, entity.Id);
+        this.currentRoleId = entity.Id;
         List<string> buttonids = new List<string>();
         foreach (TreeNode node in this.tvw.Nodes)
         {
@@ -259,8 +261,7 @@ public sealed class RoleManageForm : Form
                 buttonids.Add(node.Tag.ToString());
             }
         }
-        // With nothing checked, old links are not deleted, so clearing every box leaves the
-        // earlier grants in place.
+        // With nothing checked, the old links are only deleted and nothing is inserted.
         if (buttonids.Count > 0)
         {
             try
@@ -286,6 +287,10 @@ public sealed class RoleManageForm : Form
             {
                 LogHelper.Error("保存角色按钮关联出错", exception);
             }
+        }
+        else
+        {
+            RoleButtonBLL.Instance.Delete(t => t.RoleId == this.currentRoleId);
         }
         if (this.isRenew == 1)
         {
