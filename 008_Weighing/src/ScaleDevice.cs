@@ -259,7 +259,7 @@ public class ScaleDevice
         {
             checksum ^= frame[i];
         }
-        if (checksum == frame[frame.Length - 1])
+        if (frame.Length == 5 && checksum == frame[frame.Length - 1])
         {
             logger.Trace(StringResources.gwx(1031705653) + BitConverter.ToString(frame).Replace('-', ' ') + StringResources.gwx(1031705634) + this.isWeighing.ToString());
             if (this.isWeighing)
