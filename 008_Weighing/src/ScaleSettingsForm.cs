@@ -438,9 +438,10 @@ public sealed partial class ScaleSettingsForm : Form
                 mainForm.Port1.Close();
             }
 
-            // The port is reopened with default line settings; only the name is taken from the
-            // scan, and the baud found by grabWeight is not applied to the port.
+            // The port is reopened with the name and the baud rate found by grabWeight.
+            int foundBaud = mainForm.Port1.BaudRate;
             mainForm.Port1 = new SerialPort(com);
+            mainForm.Port1.BaudRate = foundBaud;
             mainForm.Port1.Open();
             mainForm.Port1.DataReceived += new SerialDataReceivedEventHandler(OnSerialPort_Receive);
         }
@@ -1011,7 +1012,7 @@ public sealed partial class ScaleSettingsForm : Form
                     //清空串口数据
                     if (mainForm.Port1.IsOpen)
                     {
-                        mainForm.Port1.Close();
+                        mainForm.Port1.DiscardInBuffer();
                     }
                 }
             }
