@@ -151,9 +151,8 @@ public sealed partial class SettingsForm : Form
     {
         if (activeInput == null || lvSpeakFields.SelectedItems.Count < 1) return;
         string str = $"[{lvSpeakFields.SelectedItems[0].SubItems[1].Text}]";
-        // caretPosition is only updated when a text box loses focus. Clicking straight from one
-        // text box to the list leaves it at the last box's caret. If that value is past the end of
-        // the current text, Insert throws.
+        // caretPosition is only updated when a text box loses focus. That box also becomes
+        // activeInput, so the insert goes into the box whose caret was recorded.
         this.activeInput.Text = this.activeInput.Text.Insert(caretPosition, str);
         // This moves the stored caret past the inserted placeholder, so double-clicking several
         // times appends them in order. For example, caret 5 plus "[Weight]" (8 chars) gives 13.
@@ -190,6 +189,7 @@ public sealed partial class SettingsForm : Form
         var item = sender as TextBox;
         // This records the caret when focus leaves a box, so a later list double-click can insert
         // at that spot.
+        activeInput = item;
         caretPosition = item.SelectionStart;
     }
 
