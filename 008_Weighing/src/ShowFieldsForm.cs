@@ -111,6 +111,11 @@ public sealed class ShowFieldsForm : Form
         // the two stay equal.
         if (currPoundType != PoundTypes.皮重) sql = "insert into " + dbName + "(FieldType, FieldDesc, LanguageDesc, TxtLeftMargin, IsVisable, FinalScreen) values (@Item1,@Item2,@Item3,@Item4,@Item5,@Item1)";
 
+        // The rows that LoadShowFields shows for this type are removed first, so a save replaces
+        // them instead of adding them again.
+        var deleteSql = "delete from " + dbName + " Where FieldDesc is not null and FieldDesc <> ''";
+        if (currPoundType != PoundTypes.皮重) deleteSql = "delete from " + dbName + " Where FieldType = @Item1 and FinalScreen = @Item1";
+        SystemSettingsBLL.Instance.Dapper.ExecuteBySql(deleteSql, new { Item1 = string.Format("{0}", currPoundType) });
         // A partial insert counts as failure. For example, 5 visible rows with only 4 inserted
         // shows the message box for 5 seconds and keeps the form open. In that case the language
         // file and the cache are left untouched.
@@ -123,7 +128,8 @@ public sealed class ShowFieldsForm : Form
         //保存多语言配置文件
         var addLangs = dataTable.AsEnumerable()
             .Where(m => m.Field<bool>("IsVisable"))
-            .ToDictionary(m => m["FieldDesc"].ToString(), m => m["LanguageDesc"].ToString(), StringComparer.OrdinalIgnoreCase);
+            .GroupBy(m => m["FieldDesc"].ToString(), StringComparer.OrdinalIgnoreCase)
+            .ToDictionary(g => g.Key, g => g.First()["LanguageDesc"].ToString(), StringComparer.OrdinalIgnoreCase);
         MultiLanguage.Instance.UpdateCustLang(addLangs);
 
         //关闭窗体
@@ -159,7 +165,7 @@ public sealed class ShowFieldsForm : Form
 
     private void chkShowLanguage_Click(object sender, EventArgs e)
     {
-        dataGridViewFields.Columns[0].Visible = chkShowLanguage.Checked;
+        if (dataGridViewFields.Columns.Count > 0) dataGridViewFields.Columns[0].Visible = chkShowLanguage.Checked;
         // This relies on the checkbox state being already toggled when Click fires, so width grows
         // by 100 on check and shrinks by 100 on uncheck.
         Width = chkShowLanguage.Checked ? Width + 100 : Width - 100; //隐藏列时，重新计算窗体宽度高度
