@@ -184,8 +184,9 @@ public sealed partial class SkinManager
             {
                 if (SkinManager.instance == null)
                 {
-                    SkinManager.instance = new SkinManager();
-                    SkinManager.currentSkin = SkinManager.instance.LoadSkin(SkinManager.skinName);
+                    SkinManager manager = new SkinManager();
+                    SkinManager.currentSkin = manager.LoadSkin(SkinManager.skinName);
+                    SkinManager.instance = manager;
                 }
             }
         }
