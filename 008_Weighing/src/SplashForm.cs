@@ -117,20 +117,15 @@ public sealed class SplashForm : Form
 		{
 			System.Action<int, string> method = UpdateProgress;
 			Invoke(method, value, description);
+			return;
 		}
-		if (descriptionLabel.InvokeRequired)
-		{
-			descriptionLabel.SetText(description);
-		}
-		if (progressBar.InvokeRequired)
-		{
-			// Values wrap modulo 101 to stay inside the bar's 0 to 100 range.
-			SetProgressValue(progressBar, value % 101);
-			// Each update counts one completed step; this count is saved at close and becomes the
-			// next run's total.
-			int num = GetCompleted();
-			SetCompleted(num + 1);
-		}
+		descriptionLabel.SetText(description);
+		// Values wrap modulo 101 to stay inside the bar's 0 to 100 range.
+		SetProgressValue(progressBar, value % 101);
+		// Each update counts one completed step; this count is saved at close and becomes the
+		// next run's total.
+		int num = GetCompleted();
+		SetCompleted(num + 1);
 	}
 
 	/// <summary>
