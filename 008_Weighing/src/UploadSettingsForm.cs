@@ -2162,7 +2162,7 @@ public sealed class UploadSettingsForm : Form
         this.lblSenonds.Name = "lblSenonds";
         this.lblSenonds.Size = new Size(29, 12);
         this.lblSenonds.TabIndex = 2;
-        this.lblSenonds.Text = "地磅编号";
+        this.lblSenonds.Text = "间隔秒数";
         // 
         // txtTopic
         // 
@@ -2216,7 +2216,7 @@ public sealed class UploadSettingsForm : Form
         this.lblDeviceName.Name = "lblDeviceName";
         this.lblDeviceName.Size = new Size(53, 12);
         this.lblDeviceName.TabIndex = 2;
-        this.lblDeviceName.Text = "间隔秒数";
+        this.lblDeviceName.Text = "地磅名称";
         // 
         // txtIp
         // 
@@ -2234,7 +2234,7 @@ public sealed class UploadSettingsForm : Form
         this.lblDeviceId.Name = "lblDeviceId";
         this.lblDeviceId.Size = new Size(53, 12);
         this.lblDeviceId.TabIndex = 2;
-        this.lblDeviceId.Text = "地磅名称";
+        this.lblDeviceId.Text = "地磅编号";
         // 
         // lblIp
         // 
