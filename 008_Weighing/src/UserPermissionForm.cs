@@ -175,6 +175,10 @@ public sealed class UserPermissionForm : Form
                 {
                     node.ImageIndex = 2;
                 }
+                else
+                {
+                    node.Checked = false;
+                }
             }
         }
 
@@ -305,12 +309,16 @@ public sealed class UserPermissionForm : Form
                 nodeIds.Add(item.Tag.ToString());
             }
         }
+        foreach (var ur in UserRoleBLL.Instance.GetList(x => x.UserId == roleId).ToList())
+        {
+            if (!nodeIds.Contains(ur.RoleId))
+            {
+                var urId = ur.Id;
+                UserRoleBLL.Instance.Delete(x => x.Id == urId);
+            }
+        }
         if (nodeIds.Count > 0)
         {
-            //变成1,2这样的格式
-            var roleIds = string.Join(",", nodeIds);
-            var deleteString = string.Format(@"DELETE Weigh_UserRole WHERE UserId='{1}' and RoleId not in(select Id from WS_UserRole where RoleId in ({0}))", roleIds, roleId);
-            UserRoleBLL.Instance.Execute(deleteString);
             foreach (var item in nodeIds)// 角色创建
             {
                 var roleInfo = UserRoleBLL.Instance.Get(x => x.UserId == roleId && x.RoleId == item);
