@@ -192,7 +192,7 @@ public sealed partial class WatermarkSettingsForm : Form
 			text = text.Remove(num, selectionLength);
 		}
 		// Combines the word and key columns of the selected row.
-		insertion = lvWord.SelectedItems[0].SubItems[1].Text + " " + lvWord.SelectedItems[0].SubItems[2].Text + "]";
+		insertion = lvWord.SelectedItems[0].SubItems[1].Text + " [" + lvWord.SelectedItems[0].SubItems[2].Text + "]";
 		if (atLineEnd && txtOverlay.TextLength > 0)
 		{
 			insertion = "\r\n" + insertion;
