@@ -162,32 +162,100 @@ public sealed class WeighbridgeForm : Form
                     break;
                 }
 
-                // The body runs once per cached LED, so the coil command or alarm output and the
-                // flag change repeat for every cached entry. With an empty cache, nothing happens
-                // at all, not even the coil write.
+                // The coil command or alarm output and the flag change run once per click,
+                // whatever the number of cached LEDs.
+                if (btn.Name == StringResources.GetString(1031675161))
+                {
+                    switch (FWeigh.MaxRetries)
+                    {
+                        case 0:
+                            // Unlike the paired pulse above, this queues only "on"; the
+                            // matching "off" on coil 1285 comes from the other button of this
+                            // pair.
+                            FWeigh.PendingCoilCommands.Enqueue(IO.WriteCoil(FWeigh.GateIds[0], 1285, 0xFF00, StringResources.GetString(1031675245)));
+                            break;
+                        case 1:
+                            ActivateIoOutput(StringResources.GetString(1031675291));
+                            FWeigh.IsPrinting = true;
+                            break;
+                        case 2:
+                        case 3:
+                        case 4:
+                            FWeigh.IsPrinting = true;
+                            break;
+                    }
+                }
+                else if (btn.Name == StringResources.GetString(1031675141))
+                {
+                    switch (FWeigh.MaxRetries)
+                    {
+                        case 0:
+                            FWeigh.PendingCoilCommands.Enqueue(IO.WriteCoil(FWeigh.GateIds[0], 1285, 0x0000, StringResources.GetString(1031675245)));
+                            break;
+                        case 1:
+                            ActivateIoOutput(StringResources.GetString(1031674946));
+                            FWeigh.IsAlarm = true;
+                            break;
+                        case 2:
+                        case 3:
+                        case 4:
+                            FWeigh.IsAlarm = true;
+                            break;
+                    }
+                }
+                else if (btn.Name == StringResources.GetString(1031675360))
+                {
+                    switch (FWeigh.MaxRetries)
+                    {
+                        case 0:
+                            FWeigh.PendingCoilCommands.Enqueue(IO.WriteCoil(FWeigh.GateIds[0], 1287, 0xFF00, StringResources.GetString(1031675245)));
+                            break;
+                        case 1:
+                            ActivateIoOutput(StringResources.GetString(1031674933));
+                            FWeigh.IsOverload = true;
+                            break;
+
+                        case 2:
+                        case 3:
+                        case 4:
+                            FWeigh.IsOverload = true;
+                            break;
+                    }
+                }
+                else if (btn.Name == StringResources.GetString(1031675340))
+                {
+                    switch (FWeigh.MaxRetries)
+                    {
+                        case 0:
+                            FWeigh.PendingCoilCommands.Enqueue(IO.WriteCoil(FWeigh.GateIds[0], 1287, 0x0000, StringResources.GetString(1031675245)));
+                            break;
+                        case 1:
+                            // This uses the same setting key as the other "off" button, so
+                            // both off buttons fire the same camera output.
+                            ActivateIoOutput(StringResources.GetString(1031674946));
+                            FWeigh.IsUnderload = true;
+                            break;
+
+                        case 2:
+                        case 3:
+                        case 4:
+                            FWeigh.IsUnderload = true;
+                            break;
+                    }
+                }
+                else if (btn.Name == StringResources.GetString(1031675307))
+                {
+                    // Resets the weighing state for gate 0. Several fields of the main form
+                    // are passed by ref, and the reset replaces them in place.
+                    FWeigh.ResetWeighingState(FWeigh.GateIds[0], FWeigh.CarContextOne, ref FWeigh.ErrorPackets, ref FWeigh.LinePackets, ref FWeigh.FrameStack, ref FWeigh.RecordCount, ref FWeigh.ActiveCarSlot, FWeigh.StatusFlags);
+                    LogHelper.Trace(StringResources.GetString(1031674916));
+                }
+
+                // The LED commands below run once per cached LED.
                 foreach (var item in DeviceLedCache.GetInstance().GetCachedList())
                 {
                     if (btn.Name == StringResources.GetString(1031675161))
                     {
-                        switch (FWeigh.MaxRetries)
-                        {
-                            case 0:
-                                // Unlike the paired pulse above, this queues only "on"; the
-                                // matching "off" on coil 1285 comes from the other button of this
-                                // pair.
-                                FWeigh.PendingCoilCommands.Enqueue(IO.WriteCoil(FWeigh.GateIds[0], 1285, 0xFF00, StringResources.GetString(1031675245)));
-                                break;
-                            case 1:
-                                ActivateIoOutput(StringResources.GetString(1031675291));
-                                FWeigh.IsPrinting = true;
-                                break;
-                            case 2:
-                            case 3:
-                            case 4:
-                                FWeigh.IsPrinting = true;
-                                break;
-                        }
-
                         // Settings for channel 0 decide which endpoint and handle slot to use. The
                         // second check overrides the first when both match. IP and LEDIndex
                         // persist across loop iterations, so a value set for an earlier item can
@@ -240,22 +308,6 @@ public sealed class WeighbridgeForm : Form
                     }
                     else if (btn.Name == StringResources.GetString(1031675141))
                     {
-                        switch (FWeigh.MaxRetries)
-                        {
-                            case 0:
-                                FWeigh.PendingCoilCommands.Enqueue(IO.WriteCoil(FWeigh.GateIds[0], 1285, 0x0000, StringResources.GetString(1031675245)));
-                                break;
-                            case 1:
-                                ActivateIoOutput(StringResources.GetString(1031674946));
-                                FWeigh.IsAlarm = true;
-                                break;
-                            case 2:
-                            case 3:
-                            case 4:
-                                FWeigh.IsAlarm = true;
-                                break;
-                        }
-
                         if (FWeigh.ChannelSettings[0][StringResources.GetString(1031675274)] == StringResources.GetString(1031675271))
                         {
                             IP = StringResources.GetString(1031669467);
@@ -297,23 +349,6 @@ public sealed class WeighbridgeForm : Form
                     }
                     else if (btn.Name == StringResources.GetString(1031675360))
                     {
-                        switch (FWeigh.MaxRetries)
-                        {
-                            case 0:
-                                FWeigh.PendingCoilCommands.Enqueue(IO.WriteCoil(FWeigh.GateIds[0], 1287, 0xFF00, StringResources.GetString(1031675245)));
-                                break;
-                            case 1:
-                                ActivateIoOutput(StringResources.GetString(1031674933));
-                                FWeigh.IsOverload = true;
-                                break;
-
-                            case 2:
-                            case 3:
-                            case 4:
-                                FWeigh.IsOverload = true;
-                                break;
-                        }
-
                         // This pair of buttons targets channel 1 and handle slot 1 instead of slot
                         // 0, but its coil command still goes through GateIds[0].
                         if (FWeigh.ChannelSettings[1][StringResources.GetString(1031675274)] == StringResources.GetString(1031675271))
@@ -357,25 +392,6 @@ public sealed class WeighbridgeForm : Form
                     }
                     else if (btn.Name == StringResources.GetString(1031675340))
                     {
-                        switch (FWeigh.MaxRetries)
-                        {
-                            case 0:
-                                FWeigh.PendingCoilCommands.Enqueue(IO.WriteCoil(FWeigh.GateIds[0], 1287, 0x0000, StringResources.GetString(1031675245)));
-                                break;
-                            case 1:
-                                // This uses the same setting key as the other "off" button, so
-                                // both off buttons fire the same camera output.
-                                ActivateIoOutput(StringResources.GetString(1031674946));
-                                FWeigh.IsUnderload = true;
-                                break;
-
-                            case 2:
-                            case 3:
-                            case 4:
-                                FWeigh.IsUnderload = true;
-                                break;
-                        }
-
                         if (FWeigh.ChannelSettings[1][StringResources.GetString(1031675274)] == StringResources.GetString(1031675271))
                         {
                             IP = StringResources.GetString(1031669467);
@@ -414,13 +430,6 @@ public sealed class WeighbridgeForm : Form
                         {
                             FWeigh.OpenTrafficLight(0, 255, IP, LEDIndex);
                         }
-                    }
-                    else if (btn.Name == StringResources.GetString(1031675307))
-                    {
-                        // Resets the weighing state for gate 0. Several fields of the main form
-                        // are passed by ref, and the reset replaces them in place.
-                        FWeigh.ResetWeighingState(FWeigh.GateIds[0], FWeigh.CarContextOne, ref FWeigh.ErrorPackets, ref FWeigh.LinePackets, ref FWeigh.FrameStack, ref FWeigh.RecordCount, ref FWeigh.ActiveCarSlot, FWeigh.StatusFlags);
-                        LogHelper.Trace(StringResources.GetString(1031674916));
                     }
                 }
 
