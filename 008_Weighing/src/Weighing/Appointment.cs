@@ -39,8 +39,8 @@ namespace Weighing
             // The plan fields are copied into the text boxes once, at init. Edits made in these
             // boxes are never written back to weightInfo.
             this.txtPlateNumber.Text = weightInfo.car_number;
-            this.txtSender.Text = weightInfo.consignee;
-            this.txtReceiver.Text = weightInfo.consigner;
+            this.txtSender.Text = weightInfo.consigner;
+            this.txtReceiver.Text = weightInfo.consignee;
             this.txtVariety.Text = weightInfo.variety;
             this.txtSpec.Text = weightInfo.specification;
         }
