@@ -57,6 +57,10 @@ namespace Weighing
 
         private void btnViewer_Click(object sender, EventArgs e)
         {
+            if (cbModel.SelectedItem == null)
+            {
+                return;
+            }
 
             // 窗体上创建一个 Panel 作为视频监控画面
             PictureBox panelPlay = new PictureBox
@@ -86,6 +90,7 @@ namespace Weighing
             // Like the other handlers, this assumes a node is selected; SelectFirst in InitControl
             // normally ensures one.
             int index = StringEx.ToInt(leftMenu.SelectedNode.Name);
+            pic.Tag = index;
 
             string model = cbModel.SelectedItem.ToString();
             string ip = txtIp.Text;
@@ -117,7 +122,7 @@ namespace Weighing
             // The icon's Parent is the preview panel, so disposing it removes both the icon and
             // the video surface.
             PictureBox pic = (PictureBox)sender;
-            int index = StringEx.ToInt(leftMenu.SelectedNode.Name);
+            int index = (int)pic.Tag;
 
             // If stopping fails, the panel is still torn down, but the preview and login handles
             // keep their values.
