@@ -10,6 +10,8 @@ namespace Weighing
     public partial class CommPort : Form
     {
         public string[] param = new string[7];
+        // Set while a model list is rebuilt, so the rebuild is not taken for a model choice.
+        private bool refilling;
 
         public CommPort()
         {
@@ -168,7 +170,7 @@ namespace Weighing
                 try
                 {
                     // A checked box only pushes the meter settings into the main form through
-                    // SpOpen. An unchecked box leaves the port alone in every case.
+                    // SpOpen. An unchecked box closes the port if it is open.
                     switch (vNum)
                     {
                         case "1":
@@ -179,7 +181,7 @@ namespace Weighing
                             if (!vCheckBox.Checked)
                             {
                                 if (vMain.sp1.IsOpen)
-                                    break;
+                                    vMain.sp1.Close();
                             }
                             break;
                         case "2":
@@ -190,7 +192,7 @@ namespace Weighing
                             if (!vCheckBox.Checked)
                             {
                                 if (vMain.sp2.IsOpen)
-                                    break;
+                                    vMain.sp2.Close();
                             }
                             break;
                         case "3":
@@ -201,7 +203,7 @@ namespace Weighing
                             if (!vCheckBox.Checked)
                             {
                                 if (vMain.sp3.IsOpen)
-                                    break;
+                                    vMain.sp3.Close();
                             }
                             break;
                         case "4":
@@ -212,7 +214,7 @@ namespace Weighing
                             if (!vCheckBox.Checked)
                             {
                                 if (vMain.sp4.IsOpen)
-                                    break;
+                                    vMain.sp4.Close();
                             }
                             break;
                         case "5":
@@ -223,7 +225,7 @@ namespace Weighing
                             if (!vCheckBox.Checked)
                             {
                                 if (vMain.sp_io.IsOpen)
-                                    break;
+                                    vMain.sp_io.Close();
                             }
                             break;
                         case "6":
@@ -234,7 +236,7 @@ namespace Weighing
                             if (!vCheckBox.Checked)
                             {
                                 if (vMain.sp_Axle.IsOpen)
-                                    break;
+                                    vMain.sp_Axle.Close();
                             }
                             break;
                     }
@@ -323,12 +325,16 @@ namespace Weighing
             ComboBox comboBox = (ComboBox)sender;
             // The list is rebuilt from MeterModel each time it drops down, so it always reflects
             // the current protocol table.
+            string vText = comboBox.Text;
+            refilling = true;
             comboBox.Items.Clear();
             MeterDataAnalysis.MeterDataAnalysis vMeterDataAnalysis = new MeterDataAnalysis.MeterDataAnalysis();
             for(int i=0;i< vMeterDataAnalysis.MeterModel.Length;i++)
             {
                 comboBox.Items.Add(vMeterDataAnalysis.MeterModel[i]);
             }
+            comboBox.Text = vText;
+            refilling = false;
         }
 
         /// <summary>
@@ -336,6 +342,7 @@ namespace Weighing
         /// </summary>
         private void Cmb_Model_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (refilling) return;
             //当前控件
             ComboBox comboBox = (ComboBox)sender;
             //编号
