@@ -222,10 +222,10 @@ namespace Weighing
                                 .ToOne();
                             if (weightObject != null)
                             {
-                                // Only a record still in the 一次过磅 state can be turned back into a
-                                // gross weight. Any other state opens the record directly in
+                                // Only a record no longer in the 一次过磅 state can be turned back into a
+                                // gross weight. A record still in 一次过磅 opens directly in
                                 // Second_Step4.
-                                if (weightObject.data_status == CommEnum.CarStutus.一次过磅)
+                                if (weightObject.data_status != CommEnum.CarStutus.一次过磅)
                                 {
                                     // The conversion is allowed once (replenishment_number must be
                                     // 0). It is also limited to ReplenishmentTime hours after
