@@ -66,10 +66,11 @@ namespace Weighing
             }
 
             // 输入的重量值作为毛重或皮重
+            var previousWeight = ClientData.WeightInfo.InputWeight;
             ClientData.WeightInfo.InputWeight = weight;
             // The branch decides which weight field is written. Only the chosen field and its time
             // stamp change; the other weight keeps its earlier value.
-            if (ClientData.WeightInfo.InputWeight == ClientData.WeightInfo.tare_weight)
+            if (previousWeight == ClientData.WeightInfo.tare_weight)
             {
                 ClientData.WeightInfo.tare_weight = weight;
                 // Stamped with local time in the format yyyy-MM-dd HH:mm:ss, for example
