@@ -169,6 +169,7 @@ namespace Weighing
                 if (scanCode.IsEmpty())
                 {
                     this.ShowPaymentMsg("无效的支付码");
+                    isReleasePayStatus = true;
                     return;
                 }
 
@@ -437,9 +438,11 @@ namespace Weighing
             catch (Exception ex)
             {
                 LogHelper.Error("处理支付成功提交数据库异常", ex);
+                this.ShowPaymentMsg("支付成功，数据保存失败，请联系工作人员!");
+                return;
             }
 
-            // Reached even when the database work above threw, since the exception is only logged.
+            // Reached only when the database work above completed.
             this.ShowPaymentMsg("查询支付状态成功!");
             // Called from a worker thread in both payment paths, so the jump is marshalled to the
             // UI thread; the else branch covers a call made on the UI thread.
