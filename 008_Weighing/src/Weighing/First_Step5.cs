@@ -56,8 +56,8 @@ namespace Weighing
         public First_Step5()
         {
             InitializeComponent();
-            // The handler is added on the shared PrintHelper instance and is not removed in
-            // Dispose. Each constructed form therefore stays subscribed to later print jobs.
+            // The handler is added on the shared PrintHelper instance and is removed in
+            // Dispose, so a disposed form no longer receives later print jobs.
             PrintHelper.Instance.PrintFinished += Instance_PrintFinished;
         }
         /// <summary>
@@ -269,6 +269,10 @@ namespace Weighing
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                PrintHelper.Instance.PrintFinished -= Instance_PrintFinished;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
