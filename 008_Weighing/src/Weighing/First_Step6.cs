@@ -29,10 +29,15 @@ namespace Weighing
             {
                 picRePrint.Visible = false;
             }
-            // The handlers attach to the shared PrintHelper instance, so every form created this
-            // way stays subscribed to its print events.
+            // The handlers attach to the shared PrintHelper instance and are detached again
+            // when this form is disposed.
             PrintHelper.Instance.PrintFinished += Instance_PrintFinished;
             PrintHelper.Instance.Printing += Instance_Printing;
+            this.Disposed += (s, e) =>
+            {
+                PrintHelper.Instance.PrintFinished -= Instance_PrintFinished;
+                PrintHelper.Instance.Printing -= Instance_Printing;
+            };
 
         }
         
@@ -73,7 +78,7 @@ namespace Weighing
 
             // A positive InputWeight marks a second weighing, which gets its own completion text
             // instead of the plain one.
-            if (ClientData.WeightInfo.InputWeight.ToInt() > 0)
+            if (ClientData.WeightInfo != null && ClientData.WeightInfo.InputWeight.ToInt() > 0)
             {
                 lblTitle.Text = opt.SecondPrinted;
             }
