@@ -548,13 +548,13 @@ namespace Weighing
                 if (currentRed2)
                 {
                     _keyValues["闸门关到位_1"] = true;
+                    _keyValues["闸门开到位_1"] = false;
                     _Out[6] = false;
                     WeighParams.PlcSignalIn1[6] = false;
                 }
                 else
                 {
-                    // Both gate flags are written only on the open branch. The closed branch sets
-                    // the closed flag but leaves the open flag as it was.
+                    // Both gate flags are written on each branch, so only one of them is true.
                     _keyValues["闸门关到位_1"] = false;
                     _keyValues["闸门开到位_1"] = true;
                     _Out[6] = true;
@@ -568,6 +568,7 @@ namespace Weighing
                 if (currentGreen2)
                 {
                     _keyValues["闸门关到位_2"] = true;
+                    _keyValues["闸门开到位_2"] = false;
                     _Out[7] = false;
                     WeighParams.PlcSignalIn1[7] = false;
                 }
