@@ -285,24 +285,24 @@ namespace Weighing
         {
            if(Control_Clicked == null||Lv_Field.SelectedItems.Count<1) return;
             // Wraps the raw field name in square brackets, for example "[Weight]". Preview and
-            // send look for exactly this form. The token goes in at the saved caret position, so
-            // that position must not exceed the target text's current length.
-            Control_Clicked.Text = Control_Clicked.Text.Insert(SelectionStart, "[" + Lv_Field.SelectedItems[0].SubItems[1].Text + "]");
+            // send look for exactly this form. The token goes in at the saved caret position, or
+            // at the end when that position is past the target text's current length.
+            Control_Clicked.Text = Control_Clicked.Text.Insert(Math.Min(SelectionStart, Control_Clicked.Text.Length), "[" + Lv_Field.SelectedItems[0].SubItems[1].Text + "]");
         }
 
         private void Txt_AreaText_Leave(object sender, EventArgs e)
         {
             TextBox txt = (TextBox)sender;
-            // Runs for every area text box. The caret is kept until the next Leave, which is read
-            // by Lv_Field_DoubleClick.
+            // Runs for every area text box. The box and its caret are kept until the next Leave,
+            // which is read by Lv_Field_DoubleClick.
+            Control_Clicked = txt;
             SelectionStart = txt.SelectionStart;
         }
 
         private void Txt_AreaText_Click(object sender, EventArgs e)
         {
             TextBox txt =(TextBox)sender;
-            // The clicked box becomes the target for field insertion. A box reached only by
-            // keyboard focus does not change the target.
+            // The clicked box becomes the target for field insertion, as does a box that is left.
             Control_Clicked = txt;
         }
 
@@ -324,6 +324,11 @@ namespace Weighing
         private void Btn_Preview_Click(object sender, EventArgs e)
         {
             Pic_ScreenPreview.Controls.Clear();
+            if (Txt_ScreenWidth.Text == "" || Txt_ScreenHeight.Text == "")
+            {
+                MessageBox.Show("屏幕参数填写不完整");
+                return;
+            }
             // Scales the screen by 3, so a 64*32 screen becomes a 192x96 preview. Location and
             // font size are scaled by the same factor so that areas line up.
             Pic_ScreenPreview.Size = new Size(Convert.ToInt32(Txt_ScreenWidth.Text)*3, Convert.ToInt32(Txt_ScreenHeight.Text)*3);
@@ -484,6 +489,11 @@ namespace Weighing
                 IpStr= Txt_ScreenIP.Text,
                 LedNumber =1
             };
+            if (Txt_ScreenWidth.Text == "" || Txt_ScreenHeight.Text == "")
+            {
+                MessageBox.Show("屏幕参数填写不完整");
+                return;
+            }
             // The program is sized in the screen's real pixels, without the preview's factor of 3.
             int pNewProgramID = LedDll.LV_CreateProgram(Convert.ToInt32(Txt_ScreenWidth.Text), Convert.ToInt32(Txt_ScreenHeight.Text), 1);
             r = LedDll.LV_AddProgram(pNewProgramID, 1, 0, 1);
