@@ -54,9 +54,10 @@ namespace Weighing
                         string err = "NET_DVR_Login_V30 failed, error code= " + iLastErr; //登录失败，输出错误号
                         NLog.Logger LOG_Receive_Error = NLog.LogManager.GetLogger("Error_Nlog");
                         LOG_Receive_Error.Error(IP + "摄像头登录失败，错误代码：" + err);
-                        // A failed login returns from the whole method, so later rows are skipped
-                        // and their m_bSnapshot flags stay true.
-                        return;
+                        // A failed login clears this camera's m_bSnapshot flag and moves on to the
+                        // next row.
+                        m_bSnapshot[x] = false;
+                        continue;
                     }
 
                 }
@@ -235,7 +236,7 @@ namespace Weighing
                     p.StartInfo.FileName = @"ffmpeg.exe";
                     // Both paths are wrapped in quotes so that spaces in them survive. The video
                     // is re-encoded to H.264.
-                    p.StartInfo.Arguments = " -i \"" + inUrl + "\" -vcodec h264 \"" + outUrl + "\"";
+                    p.StartInfo.Arguments = " -y -i \"" + inUrl + "\" -vcodec h264 \"" + outUrl + "\"";
                     p.StartInfo.UseShellExecute = false;
                     p.StartInfo.CreateNoWindow = true;    //不显示黑窗口
                     p.StartInfo.RedirectStandardOutput = true;
@@ -247,9 +248,12 @@ namespace Weighing
                     // the pipe and block WaitForExit.
                     p.BeginErrorReadLine();
                     p.WaitForExit();
-                    // The source file is deleted once ffmpeg exits, whatever its exit code. If an
+                    // The source file is deleted only when ffmpeg exits with code 0. If an
                     // exception is thrown earlier, the file is kept.
-                    System.IO.File.Delete(inUrl);
+                    if (p.ExitCode == 0)
+                    {
+                        System.IO.File.Delete(inUrl);
+                    }
                 }
             }
             catch (Exception ex)
