@@ -440,13 +440,13 @@ namespace Weighing
                     ipcsdk.ICE_IPCSDK_SetPlateCallback(pUid, onPlate, new IntPtr(index));
                     bClose = false;
                     // The delegates are held in fields so the GC does not collect them while
-                    // native code still calls them. Each arm overwrites the field, leaving earlier
-                    // delegates unreferenced.
-                    onIOEvent = new ipcsdk.ICE_IPCSDK_OnIOEvent(SDK_OnIOEvent);
+                    // native code still calls them. Each arm reuses the delegate already held, so
+                    // every registered delegate stays referenced.
+                    onIOEvent = onIOEvent ?? new ipcsdk.ICE_IPCSDK_OnIOEvent(SDK_OnIOEvent);
                     ipcsdk.ICE_IPCSDK_SetIOEventCallBack(pUid, onIOEvent, new IntPtr(index));
-                    onSerialPort_com1 = new ipcsdk.ICE_IPCSDK_OnSerialPort(SDK_OnSerialPort);
+                    onSerialPort_com1 = onSerialPort_com1 ?? new ipcsdk.ICE_IPCSDK_OnSerialPort(SDK_OnSerialPort);
                     ipcsdk.ICE_IPCSDK_SetSerialPortCallBack(pUid, onSerialPort_com1, new IntPtr(index));
-                    onSerialPort_com2 = new ipcsdk.ICE_IPCSDK_OnSerialPort_RS232(SDK_OnSerialPortRS232);
+                    onSerialPort_com2 = onSerialPort_com2 ?? new ipcsdk.ICE_IPCSDK_OnSerialPort_RS232(SDK_OnSerialPortRS232);
                     ipcsdk.ICE_IPCSDK_SetSerialPortCallBack_RS232(pUid, onSerialPort_com2, new IntPtr(index));
                     break;
             }
