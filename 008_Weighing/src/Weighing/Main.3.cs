@@ -398,6 +398,7 @@ namespace Weighing
                     if (status[0] == IOaddress[1].ToString()) { PlcSignal = PlcSignal2; instrumentsignal = ProcessStatus2; }
                     if (status[0] == IOaddress[2].ToString()) { PlcSignal = PlcSignal3; instrumentsignal = ProcessStatus3; }
                     if (status[0] == IOaddress[3].ToString()) { PlcSignal = PlcSignal4; instrumentsignal = ProcessStatus4; }
+                    if (PlcSignal.Count == 0) return;
                     switch (status[1])
                     {
                         case "in":
@@ -524,6 +525,7 @@ namespace Weighing
                     catch { }
                     // The checksum is the XOR of every byte except the last, compared with the
                     // last byte. Example: bytes 01 02 03 00 give 01^02^03 = 00, which matches.
+                    if (data.Length < 1) return;
                     byte result = data[0];
                     for (int i = 1; i < data.Length - 1; i++) result ^= data[i];
                     // A frame is kept only if the checksum matches and ground coil 1 of
@@ -622,6 +624,8 @@ namespace Weighing
             if (ii % Convert.ToInt32(Cmb_PageRowCount.Text) != 0) i = (ii / Convert.ToInt32(Cmb_PageRowCount.Text)) + 1; else i = (ii / Convert.ToInt32(Cmb_PageRowCount.Text));
             // Typed page numbers are clamped to the range 1 to the page count. The box is
             // one-based, while page_index passed to Dataview is zero-based.
+            int typedPage;
+            if (!int.TryParse(Txt_PageNumber.Text, out typedPage)) Txt_PageNumber.Text = "1";
             if (Convert.ToInt32(Txt_PageNumber.Text) > i)
             {
                 page_index = (i - 1).ToString();
