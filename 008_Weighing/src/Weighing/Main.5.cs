@@ -129,7 +129,7 @@ namespace Weighing
                         string Status = StepStatus[1];
                         // The next step's outputs are fired immediately and all flags are cleared,
                         // so that step starts from false values.
-                        Execution_Reset(Status, IOaddress, ref ProcessStatus, car_number.Peek()[0]);
+                        Execution_Reset(Status, IOaddress, ref ProcessStatus, car_number.Count > 0 ? car_number.Peek()[0] : "");
                         ProcessTimes = 0;
                         if (car_number.Count > 0)
                         {
@@ -155,7 +155,7 @@ namespace Weighing
                     UpOrDown(StepStatus[1], ref ProcessStatus);
                     // Weighing only proceeds when none of Step1 to Step4 equals 2 and the latest
                     // continuous weight value is above zero.
-                    if (LogicalExpression(StepStatusLogic[1].ToLower().Replace(" ", "")) && Step1 != 2 && Step2 != 2 && Step3 != 2 && Step4 != 2 && ContinuousValue1[ContinuousValue1.Length - 1] > 0)
+                    if (car_number.Count > 0 && LogicalExpression(StepStatusLogic[1].ToLower().Replace(" ", "")) && Step1 != 2 && Step2 != 2 && Step3 != 2 && Step4 != 2 && ContinuousValue1[ContinuousValue1.Length - 1] > 0)
                     {
                         //过磅：关闸、采集数据、播放
                         trace.Trace(WeighbridgeName + "  过磅");
@@ -232,7 +232,6 @@ namespace Weighing
                             }
                         }
                         Message = "称重中";
-                        Execution_Reset(Status, IOaddress, ref ProcessStatus, car_number.Peek()[0]);
                         ProcessTimes = 0;
                         Step++;
                         // Weighbridge_Clicked is set from whichever of Step1 to Step4 now equals
@@ -253,6 +252,7 @@ namespace Weighing
                         {
                             Weighbridge_Clicked = 4;
                         }
+                        Execution_Reset(Status, IOaddress, ref ProcessStatus, car_number.Peek()[0]);
                         if (Rdo_AutoWighing.Checked)
                         {
                             Wighing();
@@ -296,7 +296,7 @@ namespace Weighing
                         {
                             ExitGate1 = true;
                         }
-                        Execution_Reset(Status, IOaddress, ref ProcessStatus, car_number.Peek()[0]);
+                        Execution_Reset(Status, IOaddress, ref ProcessStatus, car_number.Count > 0 ? car_number.Peek()[0] : "");
                         ProcessTimes = 0;
                         Step++;
                         trace.Trace(WeighbridgeName + "  车辆出场");
@@ -315,7 +315,7 @@ namespace Weighing
                     {
                         Message = "复位中";
                         string Status = StepStatus[4];
-                        Execution_Reset(Status, IOaddress, ref ProcessStatus, car_number.Peek()[0]);
+                        Execution_Reset(Status, IOaddress, ref ProcessStatus, car_number.Count > 0 ? car_number.Peek()[0] : "");
                         ProcessTimes = 0;
                         Step++;
                         if (car_number.Count > 0)
