@@ -405,7 +405,7 @@ namespace Weighing
                             break;
                     }
 
-                    if ((Rdo_OneTimeWeighing.Checked || Rdo_OverloadRecheck.Checked) && StepStatus1[2].IndexOf("Print") > 0)
+                    if ((Rdo_OneTimeWeighing.Checked || Rdo_OverloadRecheck.Checked) && (Weighbridge_Clicked == 2 ? StepStatus2 : Weighbridge_Clicked == 3 ? StepStatus3 : Weighbridge_Clicked == 4 ? StepStatus4 : StepStatus1)[2].IndexOf("Print") > 0)
                     {
                         sqlstr = "SELECT * FROM weight_information where serial_number='" + szPreSN + "'";
                         DataSet printds = DatabaseCmd(sqlstr, DatabasePath, true);
