@@ -59,6 +59,10 @@ namespace Weighing
                 {
                     ColumnCount++;
                 }
+                if (ColumnCount == 0)
+                {
+                    return;
+                }
 
                 Font font = new Font("微软雅黑", 100);
                 // Each column gives its left eighth of the panel width to the caption. The combo
@@ -372,7 +376,7 @@ namespace Weighing
                 // With no status and no date filter, the text ends in "weight_information where ",
                 // so cutting the last seven characters drops " where " together with its leading
                 // space.
-                default: sqlstr = sqlstr.Replace("and", ""); if (sqlstr.Substring(sqlstr.Length - 6, 6) == "where ") { sqlstr = sqlstr.Substring(0, sqlstr.Length - 7); }; break;
+                default: if (sqlstr.EndsWith("and ")) { sqlstr = sqlstr.Substring(0, sqlstr.Length - 4); } if (sqlstr.Substring(sqlstr.Length - 6, 6) == "where ") { sqlstr = sqlstr.Substring(0, sqlstr.Length - 7); }; break;
             }
             sqlstr = sqlstr + " order by serial_number desc";
             // This first run has no paging. It only supplies the total record count shown in
@@ -841,7 +845,11 @@ namespace Weighing
             MemoryStream memstream = new MemoryStream(imgdate);
             memstream.Seek(0, SeekOrigin.Begin);
             memstream.Position = 0;
-            Image image = Image.FromStream(memstream);
+            Image image;
+            using (Image src = Image.FromStream(memstream))
+            {
+                image = new Bitmap(src);
+            }
             memstream.Close();
             memstream.Dispose();
             return image;
