@@ -157,9 +157,8 @@ namespace Weighing
             {
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    // Assigning SelectedText inserts the chosen path at the caret, replacing only
-                    // the selected text, not the whole box.
-                    Txt_LocalPath.SelectedText = dialog.FileName;
+                    // Assigning Text replaces the whole box with the chosen path.
+                    Txt_LocalPath.Text = dialog.FileName;
                 }
             }
         }
