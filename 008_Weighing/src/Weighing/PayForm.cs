@@ -180,9 +180,8 @@ namespace Weighing
             catch (Exception ex)
             {
                 LogHelper.Error("激活失败", ex);
-                // The failure is logged and then rethrown, so it reaches the caller and no error
-                // dialog is shown.
-                throw;
+                // The failure is logged and then shown to the user in an error dialog.
+                this.ShowErrorDialog("激活失败：" + ex.Message);
             }
         }
 
