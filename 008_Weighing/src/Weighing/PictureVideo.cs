@@ -80,6 +80,10 @@ namespace Weighing
             }
             // Clearing the list can raise this event with no selection, in which case SelectedItem
             // is null.
+            if (Lst_Files.SelectedItem == null)
+            {
+                return;
+            }
             string FileName = Lst_Files.SelectedItem.ToString();
             // The extension comparison is case-sensitive, so only lowercase ".mp4" plays in the
             // media player; anything else is treated as a picture from the picture folder.
