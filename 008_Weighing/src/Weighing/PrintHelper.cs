@@ -23,6 +23,8 @@ namespace Weighing
 
         private string printRpt { get; set; }
 
+        private bool printSucceeded;
+
         SydaDor.BLL.SysOptions opt = SydaDor.BLL.OptionsHelper.Options;
         private static PrintHelper _print = null;
         private static readonly object _lock = new object();
@@ -57,6 +59,7 @@ namespace Weighing
         {
             try
             {
+                printSucceeded = false;
                 Report report = new Report();
                 // An empty template name falls back to the first configured print template, and an
                 // empty printer name falls back to the weighing room printer.
@@ -104,6 +107,7 @@ namespace Weighing
                 }
                 else
                     report.Print();
+                printSucceeded = true;
                 // A handler exception is logged here so it cannot be taken for a print failure by
                 // the outer catch.
                 if (PrintFinished != null)
@@ -172,10 +176,9 @@ namespace Weighing
                     return;
                 }
                 // With payment enabled, printing is allowed only for settled or
-                // print-before-payment records; the status comes from the current client weighing
-                // info, not from the rows just queried.
+                // print-before-payment records; the status comes from the rows just queried.
                 if (opt.PaymentEnabled) {
-                    string status = ClientData.WeightInfo.data_status;
+                    string status = Convert.ToString(dataTable.Rows[0]["data_status"]);
                     if ( status != DataStatusEnum.Settlemented.ToString() && status != DataStatusEnum.PrintNotPayment.ToString()) { 
                         setMessage("订单状态未满足条件,不能打印!");
                         return;
@@ -183,6 +186,11 @@ namespace Weighing
                 }
                
                 Print(dataTable);
+                if (!printSucceeded)
+                {
+                    setMessage("打印时出现异常!");
+                    return;
+                }
                 setMessage("打印完成！");
             }
             catch (Exception ex)
