@@ -120,7 +120,7 @@ namespace Weighing
         private void btnSearch_Click(object sender, EventArgs e)
         {
             // A new search always restarts at page 1.
-            Pagination page = new Pagination() { page = 1, rows = 50 };//从第一页开始
+            Pagination page = new Pagination() { page = 1, rows = this.page.PageSize };//从第一页开始
             loadData(page);
         }
 
@@ -136,6 +136,7 @@ namespace Weighing
             // Both dates are sent as strings with second precision.
             var data = weight_informationBLL.Instance.GetTable(pagination, begin.ToString("yyyy-MM-dd HH:mm:ss"), end.ToString("yyyy-MM-dd HH:mm:ss"),
                 keyword, tabtype);
+            this.page.TotalCount = data.records;
             var dt = data.items as System.Data.DataTable;
             rowData = dt.Copy();
             dataGrid.DataSource = rowData;
@@ -148,11 +149,12 @@ namespace Weighing
             {
                 if (MessageBox.Show("是否打印第二联?", "提示", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    // Cells[1] is the 车号 column. The lookup is by plate number, so every record
-                    // with that plate lands in dt.
+                    // Cells[1] is the 车号 column and Cells[0] the 称重时间 column; together they
+                    // pick the selected record.
                     var id = dataGrid.CurrentRow.Cells[1].Value.ToString();
+                    var weightTime = dataGrid.CurrentRow.Cells[0].Value;
                     var dt = weight_informationBLL.Instance.Select
-                        .WithSql("select * from weight_information where cph=@cph", new { cph = id }).ToDataTable("weight_information");
+                        .WithSql("select * from weight_information where cph=@cph and weight_time=@weight_time", new { cph = id, weight_time = weightTime }).ToDataTable("weight_information");
 
                     //打印第二联
                     PrintHelper.Instance.Print(dt, string.Empty, SydaDor.BLL.OptionsHelper.Options.SecondPrintTemplet);
@@ -253,7 +255,7 @@ namespace Weighing
         /// </summary>
         private void SelectedChanged(object sender, EventArgs e)
         {
-            Pagination page = new Pagination() { page = 1, rows = 50 };
+            Pagination page = new Pagination() { page = 1, rows = this.page.PageSize };
             loadData(page);
         }
 
