@@ -115,7 +115,17 @@ namespace Weighing
                 // The QR path polls on a background thread so the form stays responsive, and the
                 // thread does not keep the process alive after the form is gone. It starts from
                 // InitForm, before the scanner path's _isPaying flag is involved.
-                Thread thread = new Thread(() => QueryPaymentResult(paylData, 60))
+                Thread thread = new Thread(() =>
+                {
+                    if (opt.PlatformPaymentMode)
+                    {
+                        QueryPaymentStatus(paylData, 60);
+                    }
+                    else
+                    {
+                        QueryPaymentResult(paylData, 60);
+                    }
+                })
                 {
                     IsBackground = true
                 };
@@ -205,6 +215,7 @@ namespace Weighing
                 if (string.IsNullOrEmpty(payCode))
                 {
                     ShowPaymentMsg("请出示微信或支付宝下面的付款条码");
+                    res = true;
                     return;
                 }
                 ShowPaymentMsg("正在获取支付状态，请稍候");
@@ -305,10 +316,12 @@ namespace Weighing
                     tries++;
                 }
             }
-            // This runs after every loop exit, including the break after OnPaySuccessed, so the
-            // failure text is also queued after a success; the success handler has already begun
-            // switching forms by then.
-            OnPayFailed();
+            // The failure text is shown only when all tries are used up; a break after success or
+            // failure skips it.
+            if (tries >= retries)
+            {
+                OnPayFailed();
+            }
             lock (_locker)
             {
                 _isPaying = false;
@@ -358,9 +371,11 @@ namespace Weighing
             }
             catch (Exception ex)
             {
-                // Any exception in saving or copying is only logged; the screen still reports
-                // success and moves on to Second_Step6.
+                // A failure in saving or copying is shown, and the screen does not move on to
+                // Second_Step6.
                 LogHelper.Error("过磅完成转移到已过磅表中异常,错误信息: " + ex.ToString());
+                ShowPaymentMsg("支付成功，数据保存失败，请联系工作人员!");
+                return;
             }
 
             ShowPaymentMsg("付款成功，请稍等 ...");
@@ -470,7 +485,10 @@ namespace Weighing
                     tries++;
                 }
             }
-            OnPayFailed();
+            if (tries >= retries)
+            {
+                OnPayFailed();
+            }
             lock (_locker)
             {
                 _isPaying = false;
