@@ -18,9 +18,10 @@ namespace Weighing
         {
             InitializeComponent();
 
-            // PrintHelper.Instance is shared, so this handler stays attached to it beyond this
-            // form's own prints.
+            // PrintHelper.Instance is shared, so this handler is detached again when this form
+            // is disposed.
             PrintHelper.Instance.PrintFinished += Instance_PrintFinished;
+            this.Disposed += (s, e) => PrintHelper.Instance.PrintFinished -= Instance_PrintFinished;
         }
 
         /// <summary>
