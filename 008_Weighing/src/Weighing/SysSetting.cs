@@ -522,8 +522,11 @@ namespace Weighing
             TextBox txt = (TextBox)sender;
             // Clicking the field list takes focus from the step box, so Leave fires before the
             // double-click and records the caret position. SelectionStart is shared by all five
-            // boxes and holds the value from whichever box was left last.
-            SelectionStart = txt.SelectionStart;
+            // boxes and holds the value from the last clicked box when it was last left.
+            if (txt == Control_Clicked)
+            {
+                SelectionStart = txt.SelectionStart;
+            }
         }
     }
 }
