@@ -78,7 +78,7 @@ namespace Weighing
             if (models != null && models.Length > 0)
             {
                 //语言资源字典
-                Dictionary<string, string> customDic = ResxHelper.ResxToDic(_basePath);
+                Dictionary<string, string> customDic = ResxHelper.ResxToDic(_customPath);
                 foreach (var item in models)
                 {
                     // The indexer adds or overwrites, so a duplicate key keeps its last entry's
@@ -87,7 +87,7 @@ namespace Weighing
                     count++;
                 }
                 // The file is rewritten once, after all entries are merged.
-                ResxHelper.DicToResx(customDic, _basePath, true);
+                ResxHelper.DicToResx(customDic, _customPath, true);
             }
             return count;
         }
