@@ -18,7 +18,7 @@ namespace Weighing
 
         private void InitControl()
         {
-            txtApiUrl.Text = opt.DordadorURL.TrimEnd('/') + '/' + "api/meter/v1/meterData";
+            txtApiUrl.Text = opt.DordadorURL;
             txtImgUrl.Text = opt.DordadorImageURL;
             txtSiteId.Text = opt.DordadorStationId;
             txtSiteName.Text = opt.StationName;
