@@ -270,9 +270,8 @@ using Weighing;
                 else if (weight > 200000f)
                 {
                     LogHelper.Trace(kgOverRangeText);
-                    // Example in kilograms: a reading of 350000 becomes 35. Note that this divisor
-                    // is 10000, not 10.
-                    weight /= 10000f;
+                    // Example in kilograms: a reading of 350000 becomes 35000.
+                    weight /= 10f;
                 }
             }
 
@@ -621,12 +620,12 @@ using Weighing;
                     // is checked. Otherwise the exit mode is checked.
                     if (planSum > weight)
                     {
-                        ControlHelper.Instance.Write(this.firstModeRadio, propChecked, flagOn);
+                        ControlHelper.Instance.Write(this.modeThreeRadio, propChecked, flagOn);
                         LogHelper.Trace($"混料服务-订单未完成，订单重量{planSum}，当前重量{weight}，进行调头");
                     }
                     else
                     {
-                        ControlHelper.Instance.Write(this.modeTwoRadio, propChecked, flagOn);
+                        ControlHelper.Instance.Write(this.firstModeRadio, propChecked, flagOn);
                         LogHelper.Trace($"混料服务-订单已完成，订单重量{planSum}，当前重量{weight}，进行出厂");
                     }
                 }
