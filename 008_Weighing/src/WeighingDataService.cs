@@ -12,6 +12,11 @@ public sealed class WeighingDataService
     {
     }
 
+    private static string EscapeSqlText(string value)
+    {
+        return value == null ? null : value.Replace("'", "''");
+    }
+
     public CarInfoRecord LoadGateVehicle(string gateName, DateTime now)
     {
         CarInfoRecord preInfoForCarNumber = new CarInfoRecord();
@@ -249,7 +254,7 @@ public sealed class WeighingDataService
         string str = string.Empty;
         if (mGetWeight.GetCarNumber() != string.Empty)
         {
-            str = string.Format(StringResources.gwx(1031704627), mGetWeight.GetCarNumber(), mGetWeight.GetQueryTime().ToString(StringResources.gwx(1031703269)));
+            str = string.Format(StringResources.gwx(1031704627), EscapeSqlText(mGetWeight.GetCarNumber()), mGetWeight.GetQueryTime().ToString(StringResources.gwx(1031703269)));
             LogHelper.Trace(str);
             dataTable = weight_informationBLL.Instance.GetDataTable(str);
         }
@@ -259,7 +264,7 @@ public sealed class WeighingDataService
             if (!string.IsNullOrEmpty(mGetWeight.GetCardId()))
             {
                 LogHelper.Trace(StringResources.gwx(1031708577));
-                str = string.Format(StringResources.gwx(1031708282), mGetWeight.GetCardId(), mGetWeight.GetQueryTime().ToString(StringResources.gwx(1031703269)));
+                str = string.Format(StringResources.gwx(1031708282), EscapeSqlText(mGetWeight.GetCardId()), mGetWeight.GetQueryTime().ToString(StringResources.gwx(1031703269)));
                 LogHelper.Trace(str);
                 dataTable = weight_informationBLL.Instance.GetDataTable(str);
             }
@@ -299,7 +304,7 @@ public sealed class WeighingDataService
         float weight = 0f;
         try
         {
-            string sql = string.Format(StringResources.gwx(1031708041), carNumber, 1, time.ToString(StringResources.gwx(1031703269)));
+            string sql = string.Format(StringResources.gwx(1031708041), EscapeSqlText(carNumber), 1, time.ToString(StringResources.gwx(1031703269)));
             LogHelper.Trace(sql);
             DataTable dataTable = weight_informationBLL.Instance.GetDataTable(sql);
             if (dataTable == null || dataTable.Rows.Count <= 0)
@@ -332,7 +337,7 @@ public sealed class WeighingDataService
         }
         LabelledMeasure result = new LabelledMeasure();
         string format = StringResources.gwx(1031707785);
-        string sql = string.Format(format, record.GetPath(), record.GetName(), record.GetModified().ToString(StringResources.gwx(1031703269)));
+        string sql = string.Format(format, EscapeSqlText(record.GetPath()), EscapeSqlText(record.GetName()), record.GetModified().ToString(StringResources.gwx(1031703269)));
         LogHelper.Trace(sql);
         DataTable dataTable = weight_informationBLL.Instance.GetDataTable(sql);
         if (dataTable == null || dataTable.Rows.Count <= 0)
@@ -376,7 +381,7 @@ public sealed class WeighingDataService
             DataTable dataTable = null;
             if (key != string.Empty)
             {
-                sql = string.Format(StringResources.gwx(1031707293), key);
+                sql = string.Format(StringResources.gwx(1031707293), EscapeSqlText(key));
                 dataTable = weight_informationBLL.Instance.GetDataTable(sql);
             }
             if (dataTable == null)
@@ -428,7 +433,7 @@ public sealed class WeighingDataService
                 string secondValue = dataRow[StringResources.gwx(1031706790)].ToString();
                 string thirdValue = dataRow[StringResources.gwx(1031706773)].ToString();
                 string updateFormat = StringResources.gwx(1031706757);
-                sql = string.Format(updateFormat, secondValue, thirdValue, firstValue, DateTime.Now.AddMinutes(2d).ToString(StringResources.gwx(1031703269)), key);
+                sql = string.Format(updateFormat, secondValue, thirdValue, firstValue, DateTime.Now.AddMinutes(2d).ToString(StringResources.gwx(1031703269)), EscapeSqlText(key));
                 weight_informationBLL.Instance.Execute(sql);
             }
             LogHelper.Trace(StringResources.gwx(1031710633));
@@ -442,7 +447,7 @@ public sealed class WeighingDataService
 
     public bool IsWithinRecentMinutes(string key, int minutes)
     {
-        string sql = string.Format(StringResources.gwx(1031710309), key);
+        string sql = string.Format(StringResources.gwx(1031710309), EscapeSqlText(key));
         DataTable dataTable = weight_informationBLL.Instance.GetDataTable(sql);
         if (dataTable == null || dataTable.Rows.Count <= 0)
         {
@@ -469,7 +474,7 @@ public sealed class WeighingDataService
         try
         {
             LogHelper.Trace(StringResources.gwx(1031710349));
-            string sql = string.Format(StringResources.gwx(1031710064), key, DateTime.Now.ToString());
+            string sql = string.Format(StringResources.gwx(1031710064), EscapeSqlText(key), DateTime.Now.ToString());
             return weight_informationBLL.Instance.Execute(sql) > 0;
         }
         catch (Exception ex)
