@@ -78,6 +78,7 @@ public sealed class WeighingEntryForm : Form
         if (fieldControls.ContainsKey(nameof(PresetInfoEntity.Field1)) && string.IsNullOrWhiteSpace(fieldControls[nameof(PresetInfoEntity.Field1)].Text))
         {
             MessageBox.Show("您缺少必要的" + fieldLabels[nameof(PresetInfoEntity.Field1)].Text + "数据" + MultiLanguage.Translate("，请补充完整", "，请补充完整"));
+            return;
         }
 
         bool valid;
