@@ -32,7 +32,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 }
                 else
                 {
-                    string text = RecordGrid.Rows[RecordGrid.CurrentRow.Index].Cells["colNo"]?.Value?.ToString();
+                    string text = RecordGrid.CurrentRow == null ? null : RecordGrid.Rows[RecordGrid.CurrentRow.Index].Cells["colNo"]?.Value?.ToString();
                     if (text == null)
                     {
                         MessageBox.Show(StringResources.gwx(1031742473));
