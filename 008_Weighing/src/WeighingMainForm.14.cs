@@ -143,7 +143,9 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
     /// <param name="languageItem"></param>
     private void StartMenuTask(ToolStripMenuItem languageItem)
     {
-        // The language files are scanned on a worker thread, and one menu item is added per file.
+        // The language files are scanned on a worker thread, and one menu item is added per file
+        // on the thread that started the scan.
+        var uiContext = SynchronizationContext.Current;
         Task.Run(() =>
         {
             var files = FileHelper.GetFiles(MultiLanguage.LanguageResourceDir, MultiLanguage.LanguageResourceSuffix, SearchOption.TopDirectoryOnly);
@@ -157,7 +159,10 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                         Tag = file
                     };
                     value.Click += ChangeLanguage;
-                    languageItem.DropDownItems.Add(value);
+                    if (uiContext != null)
+                        uiContext.Post(_ => languageItem.DropDownItems.Add(value), null);
+                    else
+                        languageItem.DropDownItems.Add(value);
                 }
             }
         });
@@ -411,9 +416,9 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             weight_informationBLL.Instance.Execute(sql);
 
 
-            // This receipt print runs after the switch for every printType, in addition to any
-            // receipt print done inside case 1 or case 3.
-            if (PlcClient != null)
+            // This receipt print runs after the switch only when case 1 or case 3 did not already
+            // print the receipt.
+            if (PlcClient != null && printType != 3 && !(printType == 1 && !sysOptions.PrintDefault))
             {
                 var yp = PlcClient.GetSerialPort("小票打印机");
                 if (yp > -1)
@@ -644,7 +649,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 // overwrites the earlier one in the same slot.
                 for (i = 1; i <= 8; i++)
                 {
-                    string str25 = string.Format("{0}\\{1}_{2}", picturePath, partPath, i);
+                    string str25 = string.Format("{0}{1}_{2}", picturePath, partPath, i);
                     if (fileNames.Contains(str25))
                     {
                         if (i <= 4)
@@ -658,7 +663,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     }
                     // Signature images use the same 1–8 to 1–4 folding, but fill the String1 to
                     // String4 columns.
-                    string str26 = string.Format("{0}\\" + ReportSignPrefix + "{1}_{2}", picturePath, partPath, i);
+                    string str26 = string.Format("{0}" + ReportSignPrefix + "{1}_{2}", picturePath, partPath, i);
                     if (fileNames.Contains(str26))
                     {
                         if (i <= 4)
