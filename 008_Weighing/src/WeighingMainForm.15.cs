@@ -466,13 +466,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             // If the page text does not parse, the field becomes 0. BindGridData then replaces the
             // grid data instead of appending to it.
             int.TryParse(pageIndex, out this.pageIndex);
-            // MySQL takes LIMIT offset,count. Page 2 with page size 50 gives "limit 101,150": the
-            // offset is pageIndex*pageSize+1 and the count is (pageIndex+1)*pageSize.
+            // MySQL takes LIMIT offset,count. Page 2 with page size 50 gives "limit 100,50": the
+            // offset is pageIndex*pageSize and the count is pageSize.
             column = string.Format(@"{0} FROM v_weight_information WHERE split_flag=0 AND  {1} IS NOT NULL   AND (del_flag is null or del_flag=0) " +
-                                   "  AND  {1} GROUP BY {2} ORDER BY create_time DESC limit {3},{4}",
-                fieldStr, sysOptions.MainGridSortField, sqlSelect, this.pageIndex * pageSize + 1,
+                                   "  AND  {2} GROUP BY {1} ORDER BY create_time DESC limit {3},{4}",
+                fieldStr, sysOptions.MainGridSortField, sqlSelect, this.pageIndex * pageSize,
 
-                (this.pageIndex + 1) * pageSize);
+                pageSize);
         }
         else if (DatabaseHelper.DbType == DatabaseType.Oracle)
         {
@@ -892,14 +892,14 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         {
             float @float = total;
             var weightText = total.ToString();
-            // 50000 shows as "50吨" and 20000000 as "2百万吨". Values up to 10000 stay raw.
+            // 50000 shows as "50吨" and 20000000 as "2万吨". Values up to 10000 stay raw.
             if (@float > 10000 && @float <= 10000000)
             {
                 weightText = Math.Round(@float / 1000, 2) + "吨";
             }
             else if (@float > 10000000)
             {
-                weightText = Math.Round(@float / 10000 / 1000, 2) + "百万吨";
+                weightText = Math.Round(@float / 10000 / 1000, 2) + "万吨";
             }
 
             foreach (Control control in panel.Controls)
