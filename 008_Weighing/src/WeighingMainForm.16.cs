@@ -116,7 +116,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				AutoSize = true,
 				ForeColor = SkinManager.GetColorMap()["Txt_1"],
 				BackColor = Color.Transparent,
-				Font = font,
+				Font = new Font(font, font.Style),
 				Visible = !isHidden
 			};
 			label.Name = "Lbl" + context.Key;
