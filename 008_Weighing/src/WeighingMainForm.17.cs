@@ -235,12 +235,16 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				}
 				else if (!canModifyTare)
 				{
+					tareControl.KeyPress -= new KeyPressEventHandler(this.SuppressKeyPress);
+					tareControl.MouseDown -= new MouseEventHandler(this.OnFieldMouseDown);
 					tareControl.KeyPress += new KeyPressEventHandler(this.SuppressKeyPress);
 					tareControl.MouseDown += new MouseEventHandler(this.OnFieldMouseDown);
 				}
 			}
 			else
 			{
+				tareControl.KeyPress -= new KeyPressEventHandler(this.SuppressKeyPress);
+				tareControl.MouseDown -= new MouseEventHandler(this.OnFieldMouseDown);
 				tareControl.KeyPress += new KeyPressEventHandler(this.SuppressKeyPress);
 				tareControl.MouseDown += new MouseEventHandler(this.OnFieldMouseDown);
 			}
@@ -478,8 +482,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		// pageNumberBox.
 		if (text == "btnInitWbInfo_South")
 		{
-			forwarder.Key = "1";
-			this.pageNumberBox.Text = "2";
+			forwarder.Key = "0";
+			this.pageNumberBox.Text = "1";
 			// The forward runs on a background thread, so it does not keep the process alive on
 			// exit and does not block the UI click.
 			new Thread(new ThreadStart(forwarder.ForwardFirst))
@@ -490,7 +494,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		else if (text == "btnPreviousPage")
 		{
 			// Back ten from page 15 gives Key "4" and box "5". From page 11 or lower it clamps to
-			// Key "1" and box "2".
+			// Key "0" and box "1".
 			bool canGoBackTen = Convert.ToInt32(this.pageNumberBox.Text) - 11 > 0;
 			if (canGoBackTen)
 			{
@@ -499,8 +503,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			}
 			else
 			{
-				forwarder.Key = "1";
-				this.pageNumberBox.Text = "2";
+				forwarder.Key = "0";
+				this.pageNumberBox.Text = "1";
 			}
 			new Thread(new ThreadStart(forwarder.ForwardSecond))
 			{
@@ -517,8 +521,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			}
 			else
 			{
-				forwarder.Key = "1";
-				this.pageNumberBox.Text = "2";
+				forwarder.Key = "0";
+				this.pageNumberBox.Text = "1";
 			}
 			new Thread(new ThreadStart(forwarder.ForwardThird))
 			{
