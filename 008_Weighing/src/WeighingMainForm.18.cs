@@ -46,7 +46,8 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
         {
             var e1 = new HandledEventArgs(true);
             // The handler clears Handled when the save fails, and printing stops here. The call is
-            // not awaited, so only what it sets before its first await is seen by the check below.
+            // synchronous, so the check below sees the outcome of the whole save, and a save that
+            // throws stops the print as well.
             ValidateBeforePrintAsync(sender, e1);
             if (!e1.Handled)
             {

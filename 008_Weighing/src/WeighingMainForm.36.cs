@@ -152,7 +152,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         }
     }
 
-    private async void ValidateBeforePrintAsync(object sender, EventArgs e)
+    private void ValidateBeforePrintAsync(object sender, EventArgs e)
     {
         var logger = LogManager.GetLogger(StringResources.gwx(1031702616));
         logger.Info(StringResources.gwx(1031786743));
