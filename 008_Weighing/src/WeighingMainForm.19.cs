@@ -178,7 +178,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, IProce
             {
                 uploadType = UploadPlatform.雅居乐_金融;
             }
-            else if (sysOptions.CzUploadPlatform.Contains("罡拓云平台"))
+            else if (sysOptions.CzUploadPlatform.Contains("罡拓云平台") && !sysOptions.CzUploadPlatform.Contains("罡拓云平台_深圳"))
             {
                 uploadType = UploadPlatform.罡拓云平台;
                 mUploadGdczData_JY = new UpLoadRalvolinData();
@@ -447,9 +447,9 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, IProce
 
                     if (DatabaseHelper.DbType == Weighing.DatabaseType.MySql)
                     {
-                        sql = string.Format("SELECT * FROM Weight_Information WHERE IsUploadOutVehicleData = 0 And State = 1 And WeighStation='{0}' "
-                       + "And DateDiff('ss',TruckInTime,'{1}')<{0} And DateDiff('ss',TruckOutTime,'{1}')<{0}",
-                       seconds, sysOptions.stationid);
+                        sql = string.Format("SELECT * FROM Weight_Information WHERE IsUploadOutVehicleData = 0 And State = 1 And WeighStation='{1}' "
+                       + "And DateDiff('ss',TruckInTime,'{2}')<{0} And DateDiff('ss',TruckOutTime,'{2}')<{0}",
+                       seconds, sysOptions.stationid, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 
                         // For this platform an exit record counts only once ReleaseFilmMoment has
                         // been filled in.
@@ -464,10 +464,10 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, IProce
                         // IsUploadOutVehicleData, and it drops the ReleaseFilmMoment condition.
                         if (uploadType == UploadPlatform.雅居乐_珠海)
                         {
-                            sql = string.Format("SELECT * FROM Weight_Information WHERE State = 1 And WeighStation='{0}' "
-                            + "And DateDiff('ss',TruckInTime,'{1}')<{0} And DateDiff('ss',TruckOutTime,'{1}')<{0} And TruckInTime < TruckOutTime "
+                            sql = string.Format("SELECT * FROM Weight_Information WHERE State = 1 And WeighStation='{1}' "
+                            + "And DateDiff('ss',TruckInTime,'{2}')<{0} And DateDiff('ss',TruckOutTime,'{2}')<{0} And TruckInTime < TruckOutTime "
                             + "And (IsUploadOutVehicleData = 0 or IsUploadOutVehicleData is null);",
-                            seconds, sysOptions.stationid);
+                            seconds, sysOptions.stationid, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                         }
                     }
                     else if (DatabaseHelper.DbType == Weighing.DatabaseType.Oracle)
@@ -591,9 +591,9 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, IProce
                 {
                     // The extra IsUploadZhytzc=0 condition limits exit uploads to records this
                     // platform has not yet taken.
-                    sql = string.Format("SELECT * FROM Weight_Information WHERE IsUploadOutVehicleData = 0 And IsUploadZhytzc=0 And State = 1 And WeighStation='{0}' "
-                   + "And DateDiff('ss',TruckInTime,'{1}')<{0} And DateDiff('ss',TruckOutTime,'{1}')<{0} And TruckInTime < TruckOutTime;",
-                   seconds, sysOptions.stationid);
+                    sql = string.Format("SELECT * FROM Weight_Information WHERE IsUploadOutVehicleData = 0 And IsUploadZhytzc=0 And State = 1 And WeighStation='{1}' "
+                   + "And DateDiff('ss',TruckInTime,'{2}')<{0} And DateDiff('ss',TruckOutTime,'{2}')<{0} And TruckInTime < TruckOutTime;",
+                   seconds, sysOptions.stationid, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                 }
 
                 if (DatabaseHelper.DbType == Weighing.DatabaseType.Oracle)
@@ -672,7 +672,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, IProce
             weighParams.DordadorReUploading = true;
 
             // The flag is raised before this check and lowered on this early return. The catch
-            // block below returns without lowering it.
+            // block below lowers it as well.
             if (!sysOptions.DordadorEnable)
             {
                 weighParams.DordadorReUploading = false;
@@ -701,7 +701,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, IProce
                 case Weighing.DatabaseType.Oracle:
                     if (sysOptions.DordadorUpLoadData)
                     {
-                        sqlFilt += "(IsUpLoadData=0)";
+                        sqlFilt += "OR (IsUpLoadData=0)";
                     }
                     if (sysOptions.DordadorUpLoadPicture)
                     {
@@ -725,7 +725,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, IProce
                     {
                         // MySQL compares the flags with false instead of 0, but the filter is
                         // otherwise built the same way.
-                        sqlFilt += "(IsUpLoadData=false)";
+                        sqlFilt += "OR (IsUpLoadData=false)";
                     }
                     if (sysOptions.DordadorUpLoadPicture)
                     {
@@ -823,6 +823,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, IProce
         catch (Exception err)
         {
             LogHelper.Error("DordadorReUploadingThreadFun:" + err.ToString());
+            weighParams.DordadorReUploading = false;
             return false;
         }
     }
