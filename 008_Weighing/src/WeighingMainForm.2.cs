@@ -471,7 +471,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		{
 			return;
 		}
-		if (!BitConverter.ToString(c.Take(5).ToArray<byte>()).Replace("-", string.Empty).Equals("FF AA BB 01 00"))
+		if (!BitConverter.ToString(c.Take(5).ToArray<byte>()).Replace("-", " ").Equals("FF AA BB 01 00"))
 		{
 			return;
 		}
@@ -601,27 +601,27 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		int num = -1;
 		if (b)
 		{
+			switch (this.MaxRetries)
+			{
+				case 0:
+					this.PendingCoilCommands.Enqueue(iomodule.WriteCoil(this.GateIds[0], 1285, 0, ("LedLight")));
+					break;
+				case 1:
+					this.ControlAlarm("绿灯");
+					this.IsAlarm = true;
+					break;
+				case 2:
+					this.IsAlarm = true;
+					break;
+				case 3:
+					this.IsAlarm = true;
+					break;
+				case 4:
+					this.IsAlarm = true;
+					break;
+			}
 			foreach (Weighing.Entity.Device_LedEntity device_LedEntity in list)
 			{
-				switch (this.MaxRetries)
-				{
-					case 0:
-						this.PendingCoilCommands.Enqueue(iomodule.WriteCoil(this.GateIds[0], 1285, 0, ("LedLight")));
-						break;
-					case 1:
-						this.ControlAlarm("绿灯");
-						this.IsAlarm = true;
-						break;
-					case 2:
-						this.IsAlarm = true;
-						break;
-					case 3:
-						this.IsAlarm = true;
-						break;
-					case 4:
-						this.IsAlarm = true;
-						break;
-				}
 				if (this.ChannelSettings[0]["COMPORT"] == "COM6")
 				{
 					text = "网络[是否执行的TurnGreenLight,true]";
@@ -662,27 +662,27 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		}
 		if (c)
 		{
+			switch (this.MaxRetries)
+			{
+				case 0:
+					this.PendingCoilCommands.Enqueue(iomodule.WriteCoil(this.GateIds[0], 1287, 0, ("LedLight")));
+					break;
+				case 1:
+					this.ControlAlarm("绿灯");
+					this.IsUnderload = true;
+					break;
+				case 2:
+					this.IsUnderload = true;
+					break;
+				case 3:
+					this.IsUnderload = true;
+					break;
+				case 4:
+					this.IsUnderload = true;
+					break;
+			}
 			foreach (Weighing.Entity.Device_LedEntity device_LedEntity2 in list)
 			{
-				switch (this.MaxRetries)
-				{
-					case 0:
-						this.PendingCoilCommands.Enqueue(iomodule.WriteCoil(this.GateIds[0], 1287, 0, ("LedLight")));
-						break;
-					case 1:
-						this.ControlAlarm("绿灯");
-						this.IsUnderload = true;
-						break;
-					case 2:
-						this.IsUnderload = true;
-						break;
-					case 3:
-						this.IsUnderload = true;
-						break;
-					case 4:
-						this.IsUnderload = true;
-						break;
-				}
 				if (this.ChannelSettings[1]["COMPORT"] == "COM6")
 				{
 					text = "网络[是否执行的TurnGreenLight,true]";
