@@ -447,12 +447,12 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 		WeightDataHelper weightDataHelper = new WeightDataHelper();
 		string result = "-1";
 		int minLength;
-		// Length, head and tail always come from the sp1 parameters, whatever port the data came
+		// Length, head and tail come from the parameters passed for the port the data came
 		// from. When the length fails to parse, minLength is 0.
-		int.TryParse(this.weighParams.sp1_DataParam[0], out minLength);
+		int.TryParse(dataParam[0], out minLength);
 		buffer.AddRange(data);
-		byte headByte = System.Convert.ToByte(this.weighParams.sp1_DataParam[1]);
-		byte tailByte = System.Convert.ToByte(this.weighParams.sp1_DataParam[2]);
+		byte headByte = System.Convert.ToByte(dataParam[1]);
+		byte tailByte = System.Convert.ToByte(dataParam[2]);
 		int headIndex = buffer.IndexOf(headByte);
 		int tailIndex = buffer.IndexOf(tailByte);
 		if (this.sysOptions.IsWriteComLog)
@@ -462,16 +462,16 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 			LogHelper.Com(string.Format("Sp1待解析数据：{0} 头字节：{1} 尾字节：{2}", text, headIndex, tailIndex));
 			LogHelper.Com(string.Format("称灵敏度：{0} 头字节：{1} 尾字节：{2} 发送 {3} 接收", new object[]
 			{
-				this.weighParams.sp1_DataParam[0],
-				this.weighParams.sp1_DataParam[1],
-				this.weighParams.sp1_DataParam[2],
+				dataParam[0],
+				dataParam[1],
+				dataParam[2],
 				buffer.Count
 			}));
 		}
 		if (buffer.Count >= minLength && headIndex >= 0 && tailIndex >= 0)
 		{
 			byte[] array = buffer.ToArray();
-			result = weightDataHelper.ParseWeight(array, this.weighParams.sp1_DataParam).ToString();
+			result = weightDataHelper.ParseWeight(array, dataParam).ToString();
 			if (this.sysOptions.IsWriteComLog)
 			{
 				LogHelper.Com(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff") + System.BitConverter.ToString(array).Replace('-', ' ') + "解析的数据为：" + result);
@@ -587,9 +587,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 				array[5] = (byte)crc;
 				break;
 			}
-		// This layout matches command 2 but is shifted one byte later. ChannelIndexes,
-		// ChannelCodes and ItemFactors are not cleared here, so new entries are appended to what
-		// is already there.
+		// This layout matches command 2 but is shifted one byte later.
 		case 3:
 			{
 				byte alarmFlags = frame[13];
@@ -606,6 +604,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 					this.GrossValue = (double)(frame[16] & 127);
 				}
 				this.GrossValue *= 0.1;
+				this.ChannelIndexes.Clear();
 				for (int m = 0; m < (int)frame[17]; m++)
 				{
 					this.ChannelIndexes.Add((int)((frame[20 + 2 * m] << 8) + frame[21 + 2 * m]) * 10);
@@ -617,10 +616,12 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 					this.ChannelValues.Add((int)((frame[offset + 2 * n] << 8) + frame[offset + 1 + 2 * n]) * 10);
 				}
 				offset = 20 + (int)frame[17] * 2 + (int)frame[18] * 2;
+				this.ChannelCodes.Clear();
 				for (int k = 0; k < (int)frame[18]; k++)
 				{
 					this.ChannelCodes.Add((int)frame[offset + k]);
 				}
+				this.ItemFactors.Clear();
 				int factorOffset = 20 + (int)frame[17] * 2 + (int)frame[18] * 3;
 				for (int l = 0; l < (int)(frame[17] - 1); l++)
 				{
