@@ -68,7 +68,7 @@ namespace Weighing
         }
         public override string ExistProcSql(string procName)
         {
-            return "SELECT 1 FROM information_schema.tables WHERE table_name='" + Literal(procName) + "' AND table_schema='" + Literal(DbName) + "'";
+            return "SELECT 1 FROM information_schema.routines WHERE routine_name='" + Literal(procName) + "' AND routine_schema='" + Literal(DbName) + "'";
         }
         public override string CopyTableSql(string srcTable, string dstTable)
         {
@@ -97,10 +97,10 @@ namespace Weighing
                 strSelect.Append("CREATE TABLE " + tableName + "(");
                 foreach (ColumnInfo item in columns)
                 {
-                    // When several columns have IsPk set, the last one wins.
+                    // Every column with IsPk set ends up in the PRIMARY KEY clause.
                     if (item.IsPk)
                     {
-                        strPk = item.ColumnName;
+                        strPk = strPk.IsEmpty() ? item.ColumnName : strPk + "`,`" + item.ColumnName;
                     }
                     // Every column definition is followed by a comma, which the branch below
                     // either reuses or removes.
@@ -136,7 +136,7 @@ namespace Weighing
         }
         public override string AlterColumnSql(string tableName, ColumnInfo column)
         {
-            return "ALTER TABLE " + tableName + " CHANGE COLUMN " + GetColumnSql(column) + " COMMENT '" + Literal(column.Description) + "'";
+            return "ALTER TABLE " + tableName + " MODIFY COLUMN " + GetColumnSql(column) + " COMMENT '" + Literal(column.Description) + "'";
         }
         public override string ExistIdentitySql(string tableName, string columnName)
         {
