@@ -283,9 +283,8 @@ END;";
                 {
                     if (column.IsPk)
                     {
-                        // Only the last column marked IsPk is kept, so composite primary keys are
-                        // not produced.
-                        PKColumn = column.ColumnName;
+                        // Every column marked IsPk goes into the primary key.
+                        PKColumn = PKColumn.IsEmpty() ? column.ColumnName : PKColumn + "],[" + column.ColumnName;
                     }
                     // Every column line ends with a comma; the CONSTRAINT line after them takes
                     // the trailing comma. With no primary key, a trailing comma is left before
