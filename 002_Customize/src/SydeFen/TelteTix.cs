@@ -190,9 +190,6 @@ namespace Customize.SydeFen
                     UpdateOrder(wi);
                 }
 
-                if (!isCancel)
-                    UpdateOrder(wi);
-
                 // Delete sends only the serial number as orderNo, not the full weighing data.
                 if (isCancel)
                 {
