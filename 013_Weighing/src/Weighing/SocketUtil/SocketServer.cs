@@ -92,11 +92,6 @@ namespace Weighing.SocketUtil
         /// </summary>
         private static Dictionary<string, Socket> dict = new Dictionary<string, Socket>();
 
-        /// <summary>
-        /// 数据传输缓冲区
-        /// </summary>
-        private static byte[] buffer = new byte[1024];
-
 
         /// <summary>
         /// 服务端端口监听
@@ -295,6 +290,9 @@ namespace Weighing.SocketUtil
             // The key is captured once so log lines can name the client after the socket is
             // closed.
             string SocketClientOnly = SocketClient.RemoteEndPoint.ToString();
+            // 数据传输缓冲区 and 粘包 拆包 list, one of each per client
+            byte[] buffer = new byte[1024];
+            List<byte> BUflist = new List<byte>();
             while (true)
             {
                 try
@@ -302,7 +300,7 @@ namespace Weighing.SocketUtil
                     //实际接收数据大小
                     int len = SocketClient.Receive(buffer); // 接收获取数据长度
                     #region 粘包 拆包处理
-                    // The buffer is a static 1024-byte array, so one read returns at most 1024
+                    // The buffer is a 1024-byte array, so one read returns at most 1024
                     // bytes. len is 0 once the peer has closed.
                     byte[] datalen = buffer.Take(len).ToArray();
                     #endregion
@@ -358,8 +356,6 @@ namespace Weighing.SocketUtil
                     {
                         if (PacketDataParams != null)
                         {
-                            // BUflist belongs to the server instance, so bytes from every client
-                            // pass through the same list.
                             datalen = StaticClass.CheckPacketData(data, PacketDataParams, ref BUflist);
                         }
 
@@ -474,10 +470,6 @@ namespace Weighing.SocketUtil
             }
             return isInnerIp;
         }
-        /// <summary>
-        /// socket 粘包 拆包
-        /// </summary>
-        List<byte> BUflist = new List<byte>();
         #endregion
     }
 }
