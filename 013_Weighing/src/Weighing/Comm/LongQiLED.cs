@@ -173,14 +173,15 @@ namespace Weighing.Comm
                 if (data != null)
                 {
                     IPEndPoint targetIpe = new IPEndPoint(IPAddress.Parse(remoteHost), remotePort);
-                    UdpClient udpClient = new UdpClient(new IPEndPoint(IPAddress.Any, 0));
-                    udpClient.Client.ReceiveTimeout = timeout;
-                    udpClient.Client.SendTimeout = timeout;
-                    udpClient.Connect(targetIpe);
-                    udpClient.Send(data, data.Length);
-                    // Receive blocks for up to timeout milliseconds.
-                    ret = udpClient.Receive(ref targetIpe);
-                    udpClient.Close();
+                    using (UdpClient udpClient = new UdpClient(new IPEndPoint(IPAddress.Any, 0)))
+                    {
+                        udpClient.Client.ReceiveTimeout = timeout;
+                        udpClient.Client.SendTimeout = timeout;
+                        udpClient.Connect(targetIpe);
+                        udpClient.Send(data, data.Length);
+                        // Receive blocks for up to timeout milliseconds.
+                        ret = udpClient.Receive(ref targetIpe);
+                    }
                 }
             }
             catch (Exception ex)
