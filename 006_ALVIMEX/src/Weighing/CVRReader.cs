@@ -68,8 +68,7 @@ namespace Weighing
                 //设置波特率
                 sdk.CVR_SetComBaudrate(9600);
                 // With port 0, the first port that answers 1 is kept in m_Port, so later opens go
-                // straight to it. This branch returns true whether or not any port answered, so
-                // m_ComOpen is what tells success.
+                // straight to it. This branch returns true only when a port answered.
                 if (m_Port == 0)
                 {
                     //发现配置，循环来握手
@@ -82,7 +81,7 @@ namespace Weighing
                             break;
                         }//连接成功
                     }
-                    return true;
+                    return m_ComOpen;
                 }
                 else
                 {
@@ -185,6 +184,7 @@ namespace Weighing
         }
 
         private bool IsReading { get; set; }
+        private volatile int readGeneration = 0;
 
         /// <summary>
         /// 读卡进程
@@ -197,6 +197,7 @@ namespace Weighing
             {
                 return;
             }
+            int generation = ++readGeneration;
             new System.Threading.Thread(() =>
             {
                 try
@@ -204,7 +205,7 @@ namespace Weighing
                     IsReading = true;
                     while (true)
                     {
-                        if (!IsReading)
+                        if (!IsReading || generation != readGeneration)
                         {//退出循环 
                             break;
                         }
@@ -225,9 +226,12 @@ namespace Weighing
                 {
                     LogHelper.Error("ReadThread读卡失败:" + ex.Message);
                 }
-                // IsReading is cleared on every exit, including after an exception, so Start can
-                // launch a new loop.
-                IsReading = false;
+                // The newest loop clears IsReading on every exit, including after an exception, so
+                // Start can launch a new loop.
+                if (generation == readGeneration)
+                {
+                    IsReading = false;
+                }
             })
             { IsBackground = true, Name = "循环读卡进程" }.Start();
         }
