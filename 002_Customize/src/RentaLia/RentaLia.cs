@@ -44,7 +44,7 @@ namespace Customize.RentaLia
         public string ApiNCWSDL
         {
             get { return _apiNCWSDL; }
-            set { _apiNCWSDL = value; }
+            set { _apiNCWSDL = value; wcf_init(); }
         }
 
         // 车辆同步涉及的配置项：
@@ -104,8 +104,9 @@ namespace Customize.RentaLia
         }
 
         /// <summary>
-        /// The client and the car plan URL are built once from the option values current at this
-        /// point. Changing ApiNCWSDL or RENRIZAApiCarPlan later does not rebuild them.
+        /// The client and the car plan URL are built from the option values current at this
+        /// point. Setting ApiNCWSDL later rebuilds the client; changing RENRIZAApiCarPlan later
+        /// does not reset the car plan URL.
         /// </summary>
         private RentaLia()
         {
