@@ -176,6 +176,7 @@ namespace MenuStrip
 			// dictionary.
 			this.BackColor = _skinColor["MenuStrip_backgroundColor"];
 			pictureBox1.BackColor = _skinColor["MenuStrip_backgroundColor"];
+			pictureBox1.Controls.Clear();
 			if (_LeftMenuDispaly)
 			{
 				this.Size = new Size(_SoftSize.Width * 1632 / 1920, _SoftSize.Height * 142 / 1080);
