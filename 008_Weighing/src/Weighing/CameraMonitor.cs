@@ -1183,10 +1183,9 @@ namespace Weighing
                                     LogHelper.Error("第{0}路抓拍失败, {1}", index, str);
                                 }
                             }
-                            // The capture login is released after every snapshot. The next Shoot
-                            // or Record therefore logs in again, and Record finds no reusable
-                            // login from here.
-                            if (HKDevice.NET_DVR_Logout(m_CaptureID[index]))
+                            // The capture login is released after a snapshot unless a live view
+                            // is using it, so the next Shoot or Record logs in again.
+                            if (m_lRealHandle[index] < 0 && HKDevice.NET_DVR_Logout(m_CaptureID[index]))
                             {
                                 m_CaptureID[index] = -1;
                             }
@@ -1265,8 +1264,6 @@ namespace Weighing
                             LogHelper.Error(model.IP + " " + str);
                             return;
                         }
-                        // iCaptureID is set only when this call performs the login. iRealHandle is
-                        // set only when this call starts the preview. Otherwise they stay -1.
                         iCaptureID = m_CaptureID[index];
                     }
                     if (m_lRealHandle[index] < 0)
@@ -1302,8 +1299,8 @@ namespace Weighing
                     {
                         //强制I帧（没用）
                         short _I_tx = short.Parse("1");
-                        HKDevice.NET_DVR_MakeKeyFrame(iCaptureID, _I_tx);
-                        if (!HKDevice.NET_DVR_SaveRealData(iRealHandle, filename)) //开始录像存储数据到文件
+                        HKDevice.NET_DVR_MakeKeyFrame(m_CaptureID[index], _I_tx);
+                        if (!HKDevice.NET_DVR_SaveRealData(m_lRealHandle[index], filename)) //开始录像存储数据到文件
                         {
                             iLastErr = HKDevice.NET_DVR_GetLastError();
                             string str = "NET_DVR_SaveRealData_V30失败,错误码为：" + iLastErr;
