@@ -465,8 +465,8 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
                 int channelNo = short.Parse(StringResources.gwx(1031705532));
                 // A key frame is requested just before saving, so the recorded file starts on a
                 // decodable frame.
-                CHCNetSDK.NET_DVR_MakeKeyFrame(userId, channelNo);
-                if (!CHCNetSDK.NET_DVR_SaveRealData(playHandle, savePath))
+                CHCNetSDK.NET_DVR_MakeKeyFrame(channelStates[channel], channelNo);
+                if (!CHCNetSDK.NET_DVR_SaveRealData(channelOrders[channel], savePath))
                 {
                     LastErrorCode = CHCNetSDK.NET_DVR_GetLastError();
                     string error = StringResources.gwx(1031765833) + LastErrorCode.ToString();
