@@ -113,7 +113,7 @@ public sealed partial class ComboSelectForm : Form
         options.AutoRefreshMainGrid = autoRefreshGridCheck.Checked;
         options.MainGridRefreshInterval = refreshIntervalBox.Text.ToInt32();
         options.HideSumPanel = hideSumPanelCheck.Checked;
-        options.NoCarNumNotWeight = hideSumPanelCheck.Checked;
+        options.NoCarNumNotWeight = carOptionCheck2.Checked;
         options.IsPlatformWeighing = platformWeighingCheck.Checked;
         options.IsBRIDATIXInstrument = bridatixInstrumentCheck.Checked;
         options.IsOrificeLoading = orificeLoadingCheck.Checked;
