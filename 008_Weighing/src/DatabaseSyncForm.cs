@@ -317,7 +317,7 @@ public sealed partial class DatabaseSyncForm : Form
         {
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                path.SelectedText = openFileDialog.FileName;
+                path.Text = openFileDialog.FileName;
             }
         }
     }
