@@ -130,9 +130,9 @@ namespace Weighing
                         string err = "NET_DVR_Login_V30 failed, error code= " + iLastErr; //登录失败，输出错误号
                         NLog.Logger LOG_Receive_Error = NLog.LogManager.GetLogger("Error_Nlog");
                         LOG_Receive_Error.Error(IP + "摄像头登录失败，错误代码：" + err);
-                        // A failed login or preview returns from the whole method, so cameras in
-                        // later rows are not recorded.
-                        return;
+                        // A failed login moves on to the next row, so cameras in later rows are
+                        // still recorded.
+                        continue;
                     }
                 }
                 // A preview handle is opened only once per slot and then reused by later calls
