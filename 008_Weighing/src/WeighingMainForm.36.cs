@@ -320,6 +320,10 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 }
                 else
                 {
+                    if (e is HandledEventArgs handled)
+                    {
+                        handled.Handled = false;
+                    }
                     return;
                 }
             }
