@@ -478,12 +478,11 @@ namespace Customize.dalrira
         {
             try
             {
-                // Closing the dialog without a choice still overwrites _WeighState with whatever
-                // the dialog returns.
+                // The state is kept only when the dialog is not cancelled.
                 using (var dialog = new FrmMultiWeighState())
                 {
-                    dialog.ShowDialog();
-                    _WeighState = dialog.WeighState;
+                    if (dialog.ShowDialog() != DialogResult.Cancel)
+                        _WeighState = dialog.WeighState;
                 }
             }
             catch (Exception exc)
