@@ -158,12 +158,12 @@ namespace Customize.TalteDor
                 if (hasExistsOrder)
                 {
                     //二次称重时筛选,限定二次磅单(称重类型：1、一次称重 2、二次称重)
-                    ticket = list.Data.FirstOrDefault(l => l.WeighType == 2);
+                    ticket = list.Data?.FirstOrDefault(l => l.WeighType == 2);
                 }
                 else
                 {
                     //一次称重时筛选,一次称重磅单(称重类型：1、一次称重 2、二次称重)
-                    ticket = list.Data.FirstOrDefault(l => l.WeighType == 1);
+                    ticket = list.Data?.FirstOrDefault(l => l.WeighType == 1);
                 }
                 TraceLog($"二次称重检查:{!hasExistsOrder},筛选后的磅单:{ticket?.SerializeObject(false)}",false);
                 // With no ticket of the required weigh type the vehicle is still released, but
