@@ -88,8 +88,7 @@ namespace Customize.PelneTec
 
         /// <summary>
         /// Before weighing, the plate is read from the form's 性质 field and run through the same
-        /// checks as a newly recognised plate; the result is only logged on exception and is not
-        /// returned.
+        /// checks as a newly recognised plate, and their result is returned.
         /// </summary>
         public override CustomizeResponse BeforeWeighing(WeighEventArgs e)
         {
@@ -97,10 +96,14 @@ namespace Customize.PelneTec
             try
             {
                 var plate = IMain?.GetFieldText("性质");
-                AfterNewPlate(new PlateInfo
+                var plateRes = AfterNewPlate(new PlateInfo
                 {
                     Plate = plate
                 });
+                res.Cancel = plateRes.Cancel;
+                res.LEDMessage = plateRes.LEDMessage;
+                res.NotifyMessage = plateRes.NotifyMessage;
+                res.VoiceMessage = plateRes.VoiceMessage;
             }
             catch (Exception ex)
             {
