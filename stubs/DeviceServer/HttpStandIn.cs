@@ -63,11 +63,16 @@ namespace DeviceServer
                 answer = (500, "text/plain", ex.ToString());
             }
             byte[] bytes = Encoding.UTF8.GetBytes(answer.text ?? "");
-            context.Response.StatusCode = answer.status;
-            context.Response.ContentType = answer.contentType;
-            context.Response.ContentLength64 = bytes.Length;
-            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-            context.Response.Close();
+            // A stand-in closed while a request is still being answered drops that answer.
+            try
+            {
+                context.Response.StatusCode = answer.status;
+                context.Response.ContentType = answer.contentType;
+                context.Response.ContentLength64 = bytes.Length;
+                context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                context.Response.Close();
+            }
+            catch (Exception ex) when (ex is ObjectDisposedException || ex is HttpListenerException) { }
         }
 
         public virtual void Dispose()
