@@ -26,9 +26,8 @@ namespace Weighing.Tests
             using (var harness = new MainHarness())
             {
                 var bar = harness.Main.NavigationBar;
-                // (The bar draws its buttons again each time it lays itself out: a button may be there twice.)
                 foreach (string option in NavigationOptions)
-                    Assert.NotEmpty(bar.Controls.Find("Btn_" + option, true));
+                    Assert.Single(bar.Controls.Find("Btn_" + option, true));
                 Assert.Equal("帮助", bar.Controls.Find("Btn_HelpMenu", true)[0].Text);
 
                 // Switching users and help are placeholders of the program that say what was asked.
@@ -70,7 +69,7 @@ namespace Weighing.Tests
             using (var harness = new MainHarness())
             {
                 var strip = harness.Main.MenuStrip;
-                var maintenance = (Button)strip.Controls.Find("Btn_SystemMaintenance", true)[0];
+                var maintenance = (Button)Assert.Single(strip.Controls.Find("Btn_SystemMaintenance", true));
                 harness.Invoke("MenuStrip_Btn_OptionClick", maintenance, EventArgs.Empty);
                 var menu = Menu(harness);
                 Assert.Equal(new[] { "Tsmi_CommPort", "Tsmi_NetPort", "Tsmi_LEDScreen" }, menu.Items.Cast<ToolStripItem>().Select(i => i.Name));

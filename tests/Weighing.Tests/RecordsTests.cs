@@ -96,6 +96,10 @@ namespace Weighing.Tests
                 Assert.Equal("3", harness.Main.Txt_PageNumber.Text);
                 PageBox(harness, "0", 25);
                 Assert.Equal("1", harness.Main.Txt_PageNumber.Text);
+                // A box left empty goes to the first page.
+                PageBox(harness, "2", 15);
+                PageBox(harness, "", 25);
+                Assert.Equal("1", harness.Main.Txt_PageNumber.Text);
             }
         }
 

@@ -199,15 +199,20 @@ namespace Weighing.Tests
                     // The decimals of scale 1 apply to the open port at once.
                     Find("Txt_decimal1").Text = "2";
                     Click(form, "Btn_Save_Click", Find("Btn_Save1"));
+                    Assert.Equal("2", main.sp1_DataParam[3]);
+
+                    // Scale 1, switched off, stops reading its port.
+                    ((CheckBox)Find("Chk_Enble1")).Checked = false;
+                    Click(form, "Btn_Save_Click", Find("Btn_Save1"));
+                    Assert.False(main.sp1.IsOpen);
                 });
                 Maintenance(harness, "Tsmi_CommPort");
-                Assert.Equal(new[] { "保存成功", "保存成功", "保存成功" }, messages);
+                Assert.Equal(new[] { "保存成功", "保存成功", "保存成功", "保存成功" }, messages);
                 Assert.Equal("/tmp/weighing-io True", harness.Sql("SELECT ComName || ' ' || Enble FROM CommPort WHERE ID=5"));
                 Assert.Equal("4800", harness.Sql("SELECT ComBaudrate FROM CommPort WHERE ID=2"));
                 Assert.Equal("2", harness.Sql("SELECT ComParity FROM CommPort WHERE ID=2"));
                 Assert.Equal("1", harness.Sql("SELECT decimal FROM CommPort WHERE ID=2"));
                 Assert.Equal("2", harness.Sql("SELECT decimal FROM CommPort WHERE ID=1"));
-                Assert.Equal("2", main.sp1_DataParam[3]);
                 Assert.Equal("1", main.sp2_DataParam[3]);
             }
         }
@@ -314,6 +319,10 @@ namespace Weighing.Tests
                     Find("Txt_Area1Width").Text = "";
                     Click(form, "Btn_Preview_Click");
                     Assert.Equal("图文区1参数填写不完整", messages.Last());
+                    // So does a screen without its size.
+                    Find("Txt_ScreenWidth").Text = "";
+                    Click(form, "Btn_Preview_Click");
+                    Assert.Equal("屏幕参数填写不完整", messages.Last());
 
                     ((ComboBox)Find("Cmb_ProgramID")).Text = "2";
                     Assert.Equal("节目2", Find("Txt_ProgramName").Text);
@@ -336,7 +345,7 @@ namespace Weighing.Tests
                     Click(form, "Btn_SaveProgramID_Click");
                 });
                 Maintenance(harness, "Tsmi_LEDScreen");
-                Assert.Equal(new[] { "图文区1参数填写不完整", "保存成功", "设置成功" }, messages);
+                Assert.Equal(new[] { "图文区1参数填写不完整", "屏幕参数填写不完整", "保存成功", "设置成功" }, messages);
                 Assert.Equal("出口屏", harness.Sql("SELECT ProgramName FROM LED_Program WHERE ID=2"));
                 Assert.Equal("64*32", harness.Sql("SELECT ScreenSize FROM LED_Program WHERE ID=2"));
                 Assert.Equal("0,16", harness.Sql("SELECT Area1Location FROM LED_Program WHERE ID=2"));
