@@ -64,22 +64,7 @@ namespace Weighing
 
             db = dbset;
             connectionString = dbset.Build(); // 构造连接字符串
-            switch (dbset.DbType)
-            {
-
-                case DatabaseType.SqlServer:
-                    ef = new SqlServerAdapter();
-                    break;
-                case DatabaseType.MySql:
-                    ef = new MySqlAdapter();
-                    break;
-                case DatabaseType.Oracle:
-                    ef = new OracleAdapter();
-                    break;
-                default:
-                    ef = new SqliteAdapter();
-                    break;
-            }
+            ef = GetAdapter(dbset.DbType);
             ef.DbName = db.DbName;
         }
 
@@ -160,24 +145,20 @@ namespace Weighing
         public IDbConnection GetConnection(DbSet dbset)
         {
             IDbConnection connection = null;
-            // ef is switched to dbset.DbType here and set back to db.DbType before returning.
+            // ef stays on db.DbType; SQL for dbset's provider comes from GetAdapter(dbset.DbType).
             switch (dbset.DbType)
             {
 
                 case DatabaseType.SqlServer:
-                    ef = new SqlServerAdapter();
                     connection = new SqlConnection();
                     break;
                 case DatabaseType.MySql:
-                    ef = new MySqlAdapter();
                     connection = new MySqlConnection();
                     break;
                 case DatabaseType.Oracle:
-                    ef = new OracleAdapter();
                     connection = new OracleConnection();
                     break;
                 default:
-                    ef = new SqliteAdapter();
                     connection = new SQLiteConnection();
                     break;
             }
@@ -193,8 +174,6 @@ namespace Weighing
             // strCon always wins, so the connection points at the DbSet that was passed in, even
             // for the same provider type.
             connection.ConnectionString = strCon;
-            ef = GetAdapter(db.DbType);
-            ef.DbName = db.DbName;
             return connection;
         }
 
