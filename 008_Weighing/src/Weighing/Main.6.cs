@@ -389,23 +389,28 @@ namespace Weighing
                     }
                     WriteControlText(Btn_Save, "Enabled", "false");
 
+                    string[] StepStatusmy = StepStatus1;
                     switch (Weighbridge_Clicked)
                     {
                         case 1:
                             ProcessStatus1["WeighingSave"] = true;
+                            StepStatusmy = StepStatus1;
                             break;
                         case 2:
                             ProcessStatus2["WeighingSave"] = true;
+                            StepStatusmy = StepStatus2;
                             break;
                         case 3:
                             ProcessStatus3["WeighingSave"] = true;
+                            StepStatusmy = StepStatus3;
                             break;
                         case 4:
                             ProcessStatus4["WeighingSave"] = true;
+                            StepStatusmy = StepStatus4;
                             break;
                     }
 
-                    if ((Rdo_OneTimeWeighing.Checked || Rdo_OverloadRecheck.Checked) && (Weighbridge_Clicked == 2 ? StepStatus2 : Weighbridge_Clicked == 3 ? StepStatus3 : Weighbridge_Clicked == 4 ? StepStatus4 : StepStatus1)[2].IndexOf("Print") > 0)
+                    if ((Rdo_OneTimeWeighing.Checked || Rdo_OverloadRecheck.Checked) && StepStatusmy[2].IndexOf("Print") > 0)
                     {
                         sqlstr = "SELECT * FROM weight_information where serial_number='" + szPreSN + "'";
                         DataSet printds = DatabaseCmd(sqlstr, DatabasePath, true);
