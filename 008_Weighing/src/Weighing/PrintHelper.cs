@@ -23,8 +23,6 @@ namespace Weighing
 
         private string printRpt { get; set; }
 
-        private bool printSucceeded;
-
         SydaDor.BLL.SysOptions opt = SydaDor.BLL.OptionsHelper.Options;
         private static PrintHelper _print = null;
         private static readonly object _lock = new object();
@@ -55,11 +53,11 @@ namespace Weighing
         /// </summary>
         /// <param name="printData">打印的数据</param>
         /// <param name="rptName">打印模板</param>
-        public void Print(DataTable printData, string printer = "", string rptName = "")
+        /// <returns>whether the report was printed</returns>
+        public bool Print(DataTable printData, string printer = "", string rptName = "")
         {
             try
             {
-                printSucceeded = false;
                 Report report = new Report();
                 // An empty template name falls back to the first configured print template, and an
                 // empty printer name falls back to the weighing room printer.
@@ -78,7 +76,7 @@ namespace Weighing
                 {
                     LogHelper.Error("打印报表文件不存在!" + rptPath);
                     report.Dispose();
-                    return;
+                    return false;
                 }
                 report.Load(rptPath);
                 DataSet dataSet = new DataSet();
@@ -107,7 +105,6 @@ namespace Weighing
                 }
                 else
                     report.Print();
-                printSucceeded = true;
                 // A handler exception is logged here so it cannot be taken for a print failure by
                 // the outer catch.
                 if (PrintFinished != null)
@@ -121,10 +118,12 @@ namespace Weighing
                        LogHelper.Error("出现异常：" + ex.ToString());
                     }
                 }
+                return true;
             }
             catch (Exception ex)
             {
                 LogHelper.Error("打印出现异常", ex);
+                return false;
             }
         }
 
@@ -185,8 +184,7 @@ namespace Weighing
                     }
                 }
                
-                Print(dataTable);
-                if (!printSucceeded)
+                if (!Print(dataTable))
                 {
                     setMessage("打印时出现异常!");
                     return;
