@@ -371,8 +371,15 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         asciistr = System.Text.Encoding.Default.GetString(weightData);
         //拿到有效报文
         bytemsg = new byte[(asciistr.Length - 3) / 2];
-        for (count = 0; count < bytemsg.Length; count++)
-            bytemsg[count] = System.Convert.ToByte(asciistr.Substring(count * 2 + 1, 2), 16);
+        try
+        {
+            for (count = 0; count < bytemsg.Length; count++)
+                bytemsg[count] = System.Convert.ToByte(asciistr.Substring(count * 2 + 1, 2), 16);
+        }
+        catch
+        {
+            return ret;
+        }
 
         //验证
         string calCode = ComputeChecksum(bytemsg);
