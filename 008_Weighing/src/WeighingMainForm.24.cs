@@ -413,7 +413,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             // before any comparison.
             while (text.IndexOf('\0') > -1)
             {
-                text = text.TrimEnd('\0');
+                text = text.Substring(0, text.IndexOf('\0'));
             }
 
             // The file index is 1 for userId 0 and 2 for every other camera.
@@ -910,9 +910,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
             logger.Trace(string.Format("本车辆过车数据为--车牌号:{0},车长:{1},车高:{2},超限状态:{3},车辆类型:{4},Ip:{5}", text, carLength.ToString(), num3.ToString(), plateCount.ToString(), carModel, text2));
             string pattern = "^[京津沪渝冀豫云辽黑湘皖鲁新苏浙赣鄂桂甘晋蒙陕吉闽贵粤青藏川宁琼使领][A-Z][A-HJ-NP-Za-z0-9]{5}[A-HJ-NP-Za-z0-9挂学警港澳]$";
-            // This block has no camera IP check, so every valid plate is applied to lane one.
-            // Lanes two to four are also checked against the camera IP.
-            if (Regex.IsMatch(text, pattern))
+            // Each lane applies a plate only when it comes from that lane's camera IP.
+            if ((Lane1CameraIpA == text2 || Lane1CameraIpB == text2) && Regex.IsMatch(text, pattern))
             {
                 CarWeightInfo vehicleInformation = new CarWeightInfo
                 {
