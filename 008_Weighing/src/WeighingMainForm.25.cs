@@ -137,8 +137,15 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             else if (monitorCode == StringResources.gwx(1031671755))
             {
                 ip = dt[0]["Ipconnect"].ToString();
-                // The Normal status below is published without looking at success.
+                // A failed open leaves the handle at IntPtr.Zero; it publishes Exception and
+                // returns before the Online status below.
                 OpenDevice(out hPlayWnd, ref success, i, dt[0]["Ipconnect"].ToString());
+                if (hPlayWnd == IntPtr.Zero)
+                {
+                    //设置设备状态为测试异常
+                    DeviceStatusReporter.GetInstance().PublishDeviceStatus(token, DeviceStatusEnum.Exception, "连接失败");
+                    return;
+                }
             }
             else if (monitorCode == StringResources.gwx(1031678472))
             {
