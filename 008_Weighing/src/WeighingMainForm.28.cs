@@ -16,6 +16,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, Weighi
 		string limitMessage,axleMessage,speech;
 		int index;
 		bool openAnyway = false;
+		bool limitChecked = false;
 		string value;
 		byte[] packet;
 		string speakModel;
@@ -23,6 +24,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, Weighi
 		// both fields are present. Otherwise it falls back to the single excess field. A failed
 		// TryParse leaves 0, so a blank or non-numeric entry never counts as over the limit.
 		if(this.contentPanel2.Controls.Find(StringResources.gwx(1031794519),false).Length != 0 && fields.IndexOf(StringResources.gwx(1031794519)) > -1 && this.contentPanel2.Controls.Find(StringResources.gwx(1031792007),false).Length != 0 && fields.IndexOf(StringResources.gwx(1031792007)) > -1) {
+			limitChecked = true;
 			float measured;
 			float.TryParse(values[fields.IndexOf(StringResources.gwx(1031794519))],out measured);
 			float limit;
@@ -134,7 +136,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, Weighi
 				return true;
 			}
 		}
-		else {
+		else if(!limitChecked) {
 			if(this.sysOptions.PaymentEnabled) {
 				remark = remark + StringResources.gwx(1031727517);
 			}
