@@ -580,15 +580,15 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         IoHelper.DataReceived += OnDataReceived;
         IoHelper.InitAndRun((int)PortName.平台IO);
 
-        if (sysOptions.CzUploadPlatform.Contains("QJXXP") || sysOptions.CzUploadPlatform.Contains("HBSJYTYKJ") || sysOptions.CzUploadPlatform.Contains("SJZXHGY"))
+        if (sysOptions.CzUploadPlatform.Contains("QJXXP") || sysOptions.CzUploadPlatform.Contains("HBSJYTYKJ") || sysOptions.CzUploadPlatform.Contains("SJZXHGY") || sysOptions.CzUploadPlatform.Contains(StringResources.gwx(1031748038)) || sysOptions.ZhuhaiUpLoadData)
         {
             heartbeatTimer = new System.Timers.Timer();
             // The timer ticks every second. OnHeartbeatTick counts these ticks to space out the
             // actual heartbeats.
             heartbeatTimer.Interval = 1000;
             heartbeatTimer.Elapsed += OnHeartbeatTick;
-            // The heartbeat timer is created only for these three platforms. The Zalbero branch
-            // inside the tick also needs one of them to be set.
+            // The heartbeat timer is created for every platform handled in the tick, and for the
+            // Zhuhai upload.
             heartbeatTimer.Enabled = true;
         }
         if (sysOptions.PaymentEnabled)
