@@ -37,7 +37,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         {
             // createtime is refreshed on every save, not only on first insert.
             strSql = string.Format("update {0} set fpcode='{1}',identity_number='{2}',sex='{3}',name='{4}' ,national='{5}', birth='{6}', address='{7}', depart='{8}', validity_time='{9}', card_number='{10}',createtime=getdate() where pin='{11}'",
-                presetTable, SqlEscape(_user.identity_number), SqlEscape(_user.sex), SqlEscape(_user.name), SqlEscape(_user.nation), SqlEscape(_user.birth), SqlEscape(_user.address), SqlEscape(_user.depart), SqlEscape(_user.validity_time), SqlEscape(_user.card_number), SqlEscape(_user.pin));
+                presetTable, SqlEscape(_user.pin), SqlEscape(_user.identity_number), SqlEscape(_user.sex), SqlEscape(_user.name), SqlEscape(_user.nation), SqlEscape(_user.birth), SqlEscape(_user.address), SqlEscape(_user.depart), SqlEscape(_user.validity_time), SqlEscape(_user.card_number), SqlEscape(_user.pin));
         }
 
         int result = weight_informationBLL.Instance.Execute(strSql);
@@ -552,6 +552,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             if (ckd > 0 && spw < ckd)
             {
                 ShowMessageThrottled(string.Format("客户余额{0}，减免金额超出允许的范围，无法继续称重", ckd), 30, new[] { "取消称重", string.Format("充值金额必须大于{0}元", ckd), "减免额度不等于零" });
+                return false;
             }
         }
         catch (Exception ex)
