@@ -364,7 +364,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 		if (kind == StringResources.gwx(1031705532))
 		{
 			WeighingMainForm.ControlRemover remover;
-			foreach (var item in contentPanel.Controls)
+			foreach (var item in contentPanel.Controls.Cast<Control>().ToList())
 			{
 				remover = new WeighingMainForm.ControlRemover();
 				remover.Owner = this;
@@ -376,8 +376,8 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 
 				if (remover.Target.Name == StringResources.gwx(1031748964))
 				{
-					// Removal is marshalled through Invoke while contentPanel.Controls is being
-					// enumerated. Removing during enumeration could invalidate the iterator.
+					// Removal is marshalled through Invoke while a snapshot of contentPanel.Controls
+					// is enumerated, so removing does not disturb the iteration.
 					Invoke(new Action(remover.RemoveAndDisposeControl));
 					// This cancels the increment above, since the control with this name is a
 					// Weighbridge being replaced and must not take a slot.
