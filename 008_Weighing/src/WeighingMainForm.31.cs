@@ -172,12 +172,12 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					{
 						if (control2 is Label)
 						{
-							control2.Size = new Size(Convert.ToInt32((float)control2.Width * width), Convert.ToInt32((float)control2.Height * height));
-							// Size is set first, so this scales the right edge and subtracts the
+							// Location is set first, so this scales the right edge and subtracts the
 							// new width, which keeps labels right-aligned. With X=100, old width
 							// 50 and scale 1.2, the width becomes 60 and X becomes
-							// (100+60)*1.2-60=132.
-							control2.Location = new Point(Convert.ToInt32((float)(control2.Location.X + control2.Width) * width - (float)control2.Width), Convert.ToInt32((float)control2.Location.Y * height));
+							// (100+50)*1.2-60=120.
+							control2.Location = new Point(Convert.ToInt32((float)(control2.Location.X + control2.Width) * width) - Convert.ToInt32((float)control2.Width * width), Convert.ToInt32((float)control2.Location.Y * height));
+							control2.Size = new Size(Convert.ToInt32((float)control2.Width * width), Convert.ToInt32((float)control2.Height * height));
 						}
 						else
 						{
@@ -206,8 +206,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		{
 			if (control is Label)
 			{
+				control.Location = new Point(Convert.ToInt32((float)(control.Location.X + control.Width) * b) - Convert.ToInt32((float)control.Width * b), Convert.ToInt32((float)control.Location.Y * c));
 				control.Size = new Size(Convert.ToInt32((float)control.Width * b), Convert.ToInt32((float)control.Height * c));
-				control.Location = new Point(Convert.ToInt32((float)(control.Location.X + control.Width) * b - (float)control.Width), Convert.ToInt32((float)control.Location.Y * c));
 			}
 			else
 			{
