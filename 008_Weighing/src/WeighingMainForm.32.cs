@@ -158,7 +158,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 SendToCommPort(CommPortDeviceID.IOModule, DescribeFrame(frame));
                 CardPort.Write(frame, 0, frame.Length);
             }
-            else
+            else if (MaxRetries != 4)
             {
                 byte[] frame = PendingCoilCommands.Dequeue();
                 CardPort.Write(frame, 0, frame.Length);
@@ -353,8 +353,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
         if (weighbridgeTwo != null)
         {
-            // A fault reading on bridge 2 reopens Port1, not a bridge-2 port, at most once every 5
-            // s.
+            // A fault reading on bridge 2 reopens Port2, at most once every 5 s.
             if (weighbridgeTwo.InstrumentSignal[0] == faultSignal && lastPrintTime.AddSeconds(5) < DateTime.Now)
             {
                 try
@@ -366,8 +365,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     {
                         downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, message);
                     }
-                    Port1.Close();
-                    Port1.Open();
+                    Port2.Close();
+                    Port2.Open();
                 }
                 catch (Exception ex)
                 {
@@ -431,8 +430,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     {
                         downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, message);
                     }
-                    Port1.Close();
-                    Port1.Open();
+                    BarcodePort.Close();
+                    BarcodePort.Open();
                 }
                 catch (Exception ex)
                 {
@@ -494,8 +493,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     {
                         downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, message);
                     }
-                    Port1.Close();
-                    Port1.Open();
+                    FourthSerialPort.Close();
+                    FourthSerialPort.Open();
                 }
                 catch (Exception ex)
                 {
@@ -777,7 +776,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
         if (ChannelIndex % 300 == 0)
         {
-            if (!weighParams.ReUploading || sysOptions.MqttEnable)
+            if (!weighParams.ReUploading)
             {
                 new Thread(StartBackgroundJob) { IsBackground = true }.Start();
             }
