@@ -98,7 +98,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         {
 
             //更新一次界面显示
-            SetControlProperty(contentPanel2.Controls.Find("MaxWeight", false)[0], "Text", _maxWeight.ToString());
+            SetControlProperty(contentPanel2.Controls.Find("MaxWeight", false)[0], "Text", cur_weight.ToString());
             //更新一次界面显示 Tare ShowWeight
             if (contentPanel2.Controls.Find("ShowWeight", false).Length > 0)
             { SetControlProperty(contentPanel2.Controls.Find("ShowWeight", false)[0], "Text", _weight); }
@@ -122,14 +122,14 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         {
             //界面重量显示
             if (contentPanel2.Controls.Find("ShowWeight", false).Length > 0)
-            { SetControlProperty(contentPanel2.Controls.Find("ShowWeight", false)[0], "Text", _maxWeight.ToString()); }
+            { SetControlProperty(contentPanel2.Controls.Find("ShowWeight", false)[0], "Text", _weight); }
             else
             { LogHelper.Error("控件绑定失败，or控件没找到：" + MultiLanguage.Translate("ui_WeighValue", string.Empty) + "。请检查界面或配置文件或编码是否正确"); }
 
             //更新一次界面显示
             if (contentPanel2.Controls.Find("MaxWeight", false).Length > 0)
             {
-                SetControlProperty(contentPanel2.Controls.Find("MaxWeight", false)[0], "Text", cur_weight.ToString());
+                SetControlProperty(contentPanel2.Controls.Find("MaxWeight", false)[0], "Text", _maxWeight.ToString());
             }
             else
             { LogHelper.Error("控件绑定失败，or控件没找到：" + MultiLanguage.Translate("ui_maxweight", string.Empty) + "。请检查界面或配置文件或编码是否正确"); }
@@ -604,7 +604,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                         }
 
                         // The final name is folder + carId + the subfolder text + _number.avi.
-                        string xpath = string.Format("{0}{1}{2}_{3}.avi", xcrw, _carID, capturepath, xauy.Length + i + 1);
+                        string xpath = string.Format("{0}{1}{2}_{3}.avi", xcrw, _carID, Path.GetFileName(capturepath), xauy.Length + i + 1);
                         TranscodeVideoFile(xprwe[i], xpath, _carID);
 
                     }
@@ -892,13 +892,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     {
                         continue;
                     }
-                    else if (xctlItem.Name.Contains("ui_mat"))//材料明细
-                    {
-                        xvalue = xInTaskEntity.matername;
-                    }
                     else if (xctlItem.Name.Contains("ui_matspeciDropDown")) //材料规格
                     {
                         xvalue = xInTaskEntity.materialspec;
+                    }
+                    else if (xctlItem.Name.Contains("ui_mat"))//材料明细
+                    {
+                        xvalue = xInTaskEntity.matername;
                     }
                     // Empty task values never clear what the user already entered.
                     if (!string.IsNullOrEmpty(xvalue))
@@ -926,13 +926,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 if (xctlItem is ComboBox)
                 {
                     xvalue = string.Empty;
-                    if (xctlItem.Name.Contains("ui_mat"))//材料明细
-                    {
-                        xvalue = xInTaskEntity.matername;
-                    }
-                    else if (xctlItem.Name.Contains("ui_matspeciDropDown")) //材料规格
+                    if (xctlItem.Name.Contains("ui_matspeciDropDown")) //材料规格
                     {
                         xvalue = xInTaskEntity.materialspec;
+                    }
+                    else if (xctlItem.Name.Contains("ui_mat"))//材料明细
+                    {
+                        xvalue = xInTaskEntity.matername;
                     }
                     if (!string.IsNullOrEmpty(xvalue))
                     {
