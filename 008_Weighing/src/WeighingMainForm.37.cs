@@ -23,10 +23,10 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         /// </summary>
         internal void FillOrderControls()
         {
-            string sql = string.Format(StringResources.Get(1031787091), false, CarNo);
+            string sql = string.Format(StringResources.Get(1031787091), false, (CarNo ?? string.Empty).Replace("'", "''"));
             if (DatabaseHelper.DbType == DatabaseType.MySql)
             {
-                sql = string.Format(StringResources.Get(1031787015), false, CarNo);
+                sql = string.Format(StringResources.Get(1031787015), false, (CarNo ?? string.Empty).Replace("\\", "\\\\").Replace("'", "''"));
             }
             DataTable table = OrderCarDetailBLL.Instance.GetDataTable(sql);
             if (table.Rows.Count <= 0)
