@@ -37,11 +37,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         sql = string.Empty;
         if (amount > 0M)
         {
-            sql = StringResources.gwx(1031798518) + string.Format(StringResources.gwx(1031798108), new object[] { custCode, custName, balance, deductionText, DateTime.Now.ToString(StringResources.gwx(1031703269)), UserLoginManager.UserName }) + StringResources.gwx(1031798255) + recordNo + StringResources.gwx(1031722182);
+            sql = StringResources.gwx(1031798518) + string.Format(StringResources.gwx(1031798108), new object[] { SqlEscape(custCode), SqlEscape(custName), balance, deductionText, DateTime.Now.ToString(StringResources.gwx(1031703269)), UserLoginManager.UserName }) + StringResources.gwx(1031798255) + SqlEscape(recordNo) + StringResources.gwx(1031722182);
         }
         else
         {
-            sql = StringResources.gwx(1031798518) + string.Format(StringResources.gwx(1031798218), new object[] { recordNo, custCode, custName, amount, balance, deductionText, DateTime.Now.ToString(StringResources.gwx(1031703269)), UserLoginManager.UserName });
+            sql = StringResources.gwx(1031798518) + string.Format(StringResources.gwx(1031798218), new object[] { SqlEscape(recordNo), SqlEscape(custCode), SqlEscape(custName), amount, balance, deductionText, DateTime.Now.ToString(StringResources.gwx(1031703269)), UserLoginManager.UserName });
         }
         if (T_ConsigneeDeductionRecordBLL.Instance.Execute(sql, new object[0]) == 0)
         {
@@ -553,12 +553,12 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             flags[flagKey] = false;
         }
         DataRow[] cameras = this.weighParams.CaptureCamera.Select(StringResources.gwx(1031797850) + this.weighParams.Weighbridge_Clicked.ToString() + StringResources.gwx(1031734438));
-        if ((conditions.IndexOf(StringResources.gwx(1031734133)) > 0) && !flags[StringResources.gwx(1031734133)])
+        if ((conditions.IndexOf(StringResources.gwx(1031734133)) > -1) && !flags[StringResources.gwx(1031734133)])
         {
             ProcessRealPlayRecords(cameras, prefix + StringResources.gwx(1031694623), false);
             flags[StringResources.gwx(1031734133)] = true;
         }
-        if (conditions.IndexOf(StringResources.gwx(1031734119)) > 0)
+        if (conditions.IndexOf(StringResources.gwx(1031734119)) > -1)
         {
             if (cameras.Length < 1)
             {
