@@ -107,7 +107,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             // The gate decision is delegated to the executor. It receives the current weight, both
             // thresholds, whether this session has saved and when, and the first two lane signals.
             // signals must therefore hold at least two entries.
-            if (session.GetTruckMqttExecutor() != null)
+            if (session != null && session.GetTruckMqttExecutor() != null)
             {
                 OutOpenGateParam openGate;
                 session.GetTruckMqttExecutor().CheckGateOpenOrClose(new InOpenGateParam()
@@ -293,9 +293,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 else if (deviceIp == outDeviceIp)
                 {
                     // Mirrors the entry branch for the exit device. The key read into outReady
-                    // here is the same key read into inReady, while the key set true on the
-                    // next-but-one line is a different one.
-                    bool outReady = conditions[StringResources.Get(1031733934)];
+                    // here is the exit key, the same one set true on the next-but-one line.
+                    bool outReady = conditions[StringResources.Get(1031733529)];
                     logger.Trace(logPrefix + StringResources.Get(1031733901) + session.GetCarInfo().CarNumber + StringResources.Get(1031733630) + deviceIp + StringResources.Get(1031733611));
                     conditions[StringResources.Get(1031733529)] = true;
                     bool outPaid = outCondition?.Contains(StringResources.Get(1031733592)) ?? false;
