@@ -47,8 +47,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     SendTextAsync(string.Empty, StepEnum.Step3);
                 }
 
-                // type and index are reset only once per board. The channel 1 checks below
-                // therefore keep channel 0's values when channel 1 does not name this model.
+                // type and index are reset once per model, not per channel. The channel 1 checks
+                // below therefore keep channel 0's values when channel 1 does not name this model.
                 type = string.Empty;
                 index = -1;
 
@@ -104,8 +104,10 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     }
                 }
 
-                // type and index still hold the result of the 华兴小屏 checks here. A channel matched
-                // above stays selected unless these checks overwrite it.
+                // type and index are reset here, so a channel matched by the 华兴小屏 checks above
+                // is not selected for this model.
+                type = string.Empty;
+                index = -1;
                 if (ChannelSettings[0]["SerialPort"] == "康迪8000")
                 {
                     type = "RS232";
@@ -547,7 +549,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                                 new byte[] {
                                     Convert.ToByte(m.PointX), //横坐标
                                     Convert.ToByte(m.PointY), //纵坐标
-                                    Convert.ToByte($"{m.Width}.{m.Height}")
+                                    Convert.ToByte(m.FontSize) //字号
                                 }
                             );
                         }
@@ -555,7 +557,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                         if (EighthSerialPort.IsOpen)
                         {
                             string cmdMessage = "\x03[S]";
-                            string ssFontSize = "                ";
+                            string ssFontSize = "{0}{1}{2}{3}";
 
                             for (int j = 0; j < lstMsg.Count; j++)
                             {
