@@ -89,8 +89,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 MessageBox.Show("LED显示区域未配置");
                 return;
             }
-            // These buffers are created once outside the device loop. If two devices of the same
-            // model are listed, the second pass appends to the first pass's items and sends both.
+            // These buffers are created once outside the device loop and emptied at the start of
+            // each device's pass.
             List<byte[]> commandItems = new List<byte[]>();
             List<byte[]> textItems = new List<byte[]>();
             List<byte[]> messageItems = new List<byte[]>();
@@ -101,6 +101,10 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             // ledEntity. Unknown models are skipped.
             foreach (var ledDevice in ledDevices)
             {
+                commandItems.Clear();
+                textItems.Clear();
+                messageItems.Clear();
+                textList.Clear();
                 switch (ledDevice.F_Model)
                 {
                     case SMT.SADDR_LV:
@@ -397,11 +401,9 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                         {
                             string languageText = lines[item.AreaId - 1];
                             textList.Add(languageText);
-                            // The third byte is Width and Height written side by side and parsed
-                            // as a number. For example, 1 and 6 give 16, and 8 and 16 give 816,
-                            // which overflows and throws. The result is only used to pick a font
-                            // height below.
-                            messageItems.Add(new byte[] { Convert.ToByte(item.PointX), Convert.ToByte(item.PointY), Convert.ToByte($"{item.Width}{item.Height}") });
+                            // The third byte is the area font size. The result is only used to
+                            // pick a font height below.
+                            messageItems.Add(new byte[] { Convert.ToByte(item.PointX), Convert.ToByte(item.PointY), Convert.ToByte(item.FontSize) });
                         }
                         if (EighthSerialPort.IsOpen)
                         {
@@ -699,7 +701,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         ledScreen.messageId = System.Guid.NewGuid().ToString();
         ledScreen.sentTime = Utils.GetTimestamp(true);
         string msg = ledScreen.ToJson();
-        MqttBuilder.Instance.Subscribe(string.Join("/", topic));
+        MqttBuilder.Instance.Publish(string.Join("/", topic), msg);
 
     }
     /// <summary>
