@@ -360,16 +360,16 @@ public sealed partial class WeighingRecordForm : Form
     /// </summary>
     private void OpenGoodsSplit_Click(object sender, EventArgs e)
     {
-        if (this.panelFields.Controls.Find("cb_Cargoname", false).Length != 0)
+        if (this.panelFields.Controls.Find("cmb_cb_Cargoname", false).Length != 0)
         {
-            string cargoName = ControlHelper.Instance.Read(this.panelFields.Controls.Find("cb_Cargoname", false)[0], ControlHelper.FieldText);
+            string cargoName = ControlHelper.Instance.Read(this.panelFields.Controls.Find("cmb_cb_Cargoname", false)[0], ControlHelper.FieldText);
             if (Extensions.IsEmpty(cargoName))
             {
                 MessageBox.Show("请输入物料名称");
                 return;
             }
             // A gross weight that is empty or unparsable becomes 0.
-            double grossWeight = Utils.StrToDouble(ControlHelper.Instance.Read(this.panelFields.Controls.Find("tb_Grossweight", false)[0], ControlHelper.FieldText), 0d);
+            double grossWeight = Utils.StrToDouble(ControlHelper.Instance.Read(this.panelFields.Controls.Find("cmb_tb_Grossweight", false)[0], ControlHelper.FieldText), 0d);
             CarPlanModel carPlanModel = new CarPlanModel();
             carPlanModel.variety = cargoName;
 
@@ -1164,8 +1164,8 @@ public sealed partial class WeighingRecordForm : Form
             {
                 // Both cb_Receiver and cb_Cargoname must exist. They are indexed without an
                 // existence check.
-                dwName = ControlHelper.Instance.Read(this.panelFields.Controls.Find("cb_Receiver", false)[0], ControlHelper.FieldText);
-                goodsName = ControlHelper.Instance.Read(this.panelFields.Controls.Find("cb_Cargoname", false)[0], ControlHelper.FieldText);
+                dwName = ControlHelper.Instance.Read(this.panelFields.Controls.Find("cmb_cb_Receiver", false)[0], ControlHelper.FieldText);
+                goodsName = ControlHelper.Instance.Read(this.panelFields.Controls.Find("cmb_cb_Cargoname", false)[0], ControlHelper.FieldText);
                 if (!Extensions.IsEmpty(dwName) && !Extensions.IsEmpty(goodsName) && !this.options.PubWeighingEnable)
                 {
                     this.TryGetCustomerPrice(dwName, goodsName, ref itemCustomPrice);
