@@ -28,8 +28,8 @@ public sealed class WeightDataHelper
             Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + StringResources.gwx(1031703275));
         }
         string line = DateTime.Now.ToString(StringResources.gwx(1031703269)) + StringResources.gwx(1031703247) + message;
-        // Keeps retrying until the log file can be opened for append, and any exception along the
-        // way is swallowed; if the file stays locked, this loop never ends.
+        // Checks that the log file can be opened for append; if it cannot, the message is dropped
+        // and the method returns.
         bool waiting = true;
         while (waiting)
         {
@@ -42,6 +42,7 @@ public sealed class WeightDataHelper
             }
             catch
             {
+                return;
             }
         }
         // The file is opened a second time to write; the earlier open only confirmed that it could
