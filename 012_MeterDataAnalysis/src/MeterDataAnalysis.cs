@@ -24,8 +24,8 @@ namespace MeterDataAnalysis
             }
             string strV = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "   " + content;
             Boolean IsBool = true;
-            // This loop keeps retrying until the daily file opens for append, so it blocks for as
-            // long as another process holds the file.
+            // This loop checks that the daily file opens for append; if it cannot be opened, the
+            // entry is dropped.
             while (IsBool)
             {
                 try
@@ -37,6 +37,7 @@ namespace MeterDataAnalysis
                 }
                 catch
                 {
+                    return;
                 }
             }
             StreamWriter sw = File.AppendText(AppDomain.CurrentDomain.BaseDirectory + "log\\" + DateTime.Now.ToString("yyyyMMdd") + ".txt");
