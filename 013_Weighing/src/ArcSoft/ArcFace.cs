@@ -86,18 +86,27 @@ namespace ArcSoft
                     source = ImageExtensions.Normalize(source);
                     target = ImageExtensions.Normalize(target);
 
-                    //提取注册图像的人脸特征值
-                    IntPtr feture_r = ExtractFeatureToMemory(source, true);
-                    //提取要比对的图像的人脸特征值
-                    IntPtr feture_w = ExtractFeatureToMemory(target, false);
+                    IntPtr feture_r = IntPtr.Zero;
+                    IntPtr feture_w = IntPtr.Zero;
+                    try
+                    {
+                        //提取注册图像的人脸特征值
+                        feture_r = ExtractFeatureToMemory(source, true);
+                        //提取要比对的图像的人脸特征值
+                        feture_w = ExtractFeatureToMemory(target, false);
 
-                    // Either pointer may be zero if no face was extracted. FeatureCompare then
-                    // returns 0 without calling the engine.
-                    score = FeatureCompare(feture_r, feture_w);
-                    // Frees only the outer block, and neither free runs if FeatureCompare throws.
-                    // ReleaseFeatureMemory also frees the inner feature buffer.
-                    Marshal.FreeHGlobal(feture_r);
-                    Marshal.FreeHGlobal(feture_w);
+                        // Either pointer may be zero if no face was extracted. FeatureCompare then
+                        // returns 0 without calling the engine.
+                        score = FeatureCompare(feture_r, feture_w);
+                    }
+                    finally
+                    {
+                        // ReleaseFeatureMemory also frees the inner feature buffer.
+                        if (feture_r != IntPtr.Zero)
+                            ReleaseFeatureMemory(feture_r);
+                        if (feture_w != IntPtr.Zero)
+                            ReleaseFeatureMemory(feture_w);
+                    }
                 }
             }
             catch (Exception ex)
