@@ -77,7 +77,7 @@ namespace Weighing
         {
             var type = typeof(TEnum);
             var memInfo = type.GetField(e.ToString());
-            var desc = memInfo.GetCustomAttribute<DescriptionAttribute>()?.Description;
+            var desc = memInfo?.GetCustomAttribute<DescriptionAttribute>()?.Description;
             // Members without a Description attribute give an empty string rather than null.
             return desc ?? string.Empty;
         }
