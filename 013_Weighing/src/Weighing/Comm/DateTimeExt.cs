@@ -12,7 +12,7 @@ namespace Weighing.Comm
         public  static long ToUixTimestamp(this DateTime time)
         {
             DateTime time2 = new DateTime(1970, 1, 1);
-            return (long)((time - time2).TotalMilliseconds);
+            return (long)((time.ToUniversalTime() - time2).TotalMilliseconds);
         }
     }
 }
