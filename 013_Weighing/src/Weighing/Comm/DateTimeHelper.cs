@@ -39,8 +39,8 @@ namespace Weighing.Comm
         /// <returns></returns>
         public static long ToMillisecondTimestamp(this DateTime dt)
         {
-            DateTime time2 = new System.DateTime(1970, 1, 1);
-            return (long)((dt - time2).TotalMilliseconds);
+            DateTime time2 = new System.DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+            return (long)((dt.ToUniversalTime() - time2).TotalMilliseconds);
         }
 
         /// <summary>
