@@ -33,10 +33,9 @@ namespace Weighing.Comm.GPYSDK
         public static extern IntPtr camUnInitCameraLib();
         
         /// <summary>
-        /// This binds to the same native export as camUnInitCameraLib, so calling it runs that
-        /// entry point with a device index argument.
+        /// Closes the camera device at the given device index.
         /// </summary>
-        [DllImport(@"..\..\GPYSDK\CmCapture.dll",EntryPoint= "camUnInitCameraLib", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(@"..\..\GPYSDK\CmCapture.dll",EntryPoint= "camCloseDev", CallingConvention = CallingConvention.Cdecl)]
         public static extern Int32 camCloseDev(Int32 devIndex);
     }
 }
