@@ -28,13 +28,13 @@ namespace Weighing.Comm
         /// <returns>省递名称</returns>
         public static string GetProvinceName(string areaCode, string provinceId)
         {
-            // Cached by province id alone; the first areaCode read for an id is reused for every
-            // later area code.
-            if (!provinceCollection.TryGetValue(provinceId, out string name))
+            // Cached by area code and province id together.
+            string cacheKey = $"{areaCode}\n{provinceId}";
+            if (!provinceCollection.TryGetValue(cacheKey, out string name))
             {
                 var ini = new IniFile(@"Config\Province.ini") { Encoding = Encoding.UTF8 };
                 name = ini.Read(areaCode, provinceId, string.Empty);
-                provinceCollection[provinceId] = name;
+                provinceCollection[cacheKey] = name;
             }
             // A missing ini entry is cached as an empty string, so it is never read again.
             return name ?? string.Empty;
