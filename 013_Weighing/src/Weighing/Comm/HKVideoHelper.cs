@@ -117,7 +117,7 @@ namespace Weighing.Comm
                     CHCNetSDK.NET_DVR_FINDDATA_V30 pFindData = new CHCNetSDK.NET_DVR_FINDDATA_V30();
                     int result;
                     // Spins with no delay while the SDK reports it is still searching; any other
-                    // status ends the loop. The find handle is not closed here.
+                    // status ends the loop. The find handle is closed after the loop.
                     while (true)
                     {
                         result = CHCNetSDK.NET_DVR_FindNextFile_V30(pCurrentFileHandle, ref pFindData);
@@ -136,6 +136,7 @@ namespace Weighing.Comm
                             break;
                         }
                     }
+                    CHCNetSDK.NET_DVR_FindClose_V30(pCurrentFileHandle);
                 }
             }
             catch (Exception ex)
@@ -177,9 +178,9 @@ namespace Weighing.Comm
                 }
                 Task.Factory.StartNew(() =>
                 {
-                    // Polls every 500 ms. Positions 0 to 100 are progress; anything outside that
+                    // Polls every 500 ms. Positions 0 to 99 are progress; anything outside that
                     // range ends the loop. Wait blocks the caller until then.
-                    while (getVideoFileRetState <= 100 && getVideoFileRetState >= 0)
+                    while (getVideoFileRetState < 100 && getVideoFileRetState >= 0)
                     {
                         System.Threading.Thread.Sleep(500);
                         getVideoFilePos = CHCNetSDK.NET_DVR_GetDownloadPos(getVideoFileRetId);
