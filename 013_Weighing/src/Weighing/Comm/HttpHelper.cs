@@ -231,7 +231,7 @@ namespace Weighing.Comm
                                 paramBuilder.Append('&');
                             }
 
-                            paramBuilder.AppendFormat("{0}={1}", item.Key, item.Value);
+                            paramBuilder.AppendFormat("{0}={1}", item.Key, Uri.EscapeDataString(Convert.ToString(item.Value)));
                         }
 
                         i++;
@@ -248,7 +248,7 @@ namespace Weighing.Comm
                         strbuf = "{" + paramBuilder.ToString() + "}";
                         if (jsonList)
                         {
-                            strbuf = "[" + paramBuilder.ToString() + "]";
+                            strbuf = "[" + strbuf + "]";
                         }
                     }
                     else
@@ -342,7 +342,7 @@ namespace Weighing.Comm
                         foreach (var keyValue in contents)
                         {
                             writeObj.Add("--" + boundary + "\r\n");
-                            writeObj.Add(tmp + "\r\nContent-Disposition: form-data; name=\"" + keyValue.Key + "\"\r\n");
+                            writeObj.Add("Content-Disposition: form-data; name=\"" + keyValue.Key + "\"\r\n\r\n");
                             writeObj.Add(keyValue.Value + "\r\n");
                         }
 
