@@ -255,9 +255,12 @@ namespace Weighing.Comm
             Stream stream = GetRemoteStream(url);  //获取流
             if (stream == null)
                 return;
-            Image imageFrom = Image.FromStream(stream);
-            // The stream is closed before the image is resized, which the image may still need
-            // while it is being read.
+            MemoryStream buffer = new MemoryStream();
+            stream.CopyTo(buffer);
+            buffer.Position = 0;
+            Image imageFrom = Image.FromStream(buffer);
+            // The remote stream is closed once its bytes are copied into a memory buffer that
+            // the image keeps using while it is resized.
             stream.Close();
             MakeThumbnailImage(imageFrom, newFileName, maxWidth, maxHeight);
         }
