@@ -75,7 +75,7 @@ namespace Weighing.Comm
         }
         private void ObjPingSend_PingCompleted(object sender, PingCompletedEventArgs e)
         {
-            if (e.Reply.Status == IPStatus.Success)
+            if (e.Error == null && !e.Cancelled && e.Reply != null && e.Reply.Status == IPStatus.Success)
             {
                 LogHelper.Debug(string.Format("interface ip:{0}", e.Reply.Address));
             }
