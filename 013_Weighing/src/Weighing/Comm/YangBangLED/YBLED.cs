@@ -116,6 +116,7 @@ namespace Weighing.Comm.YangBangLED
             // All regions sit in one program, so the whole screen is replaced in one update.
             err = LedYNetSdk.add_program_in_playlist(pList, program, 1, 10, string.Empty, string.Empty, string.Empty, string.Empty, 127);
             err = LedYNetSdk.update_dynamic_small(ip, ybconfigList[0].port, ybconfigList[0].str, ybconfigList[0].str, pList, string.Empty, 1, 1);
+            LedYNetSdk.delete_playlist(pList);
             LogHelper.Trace("下载到LED:" + ybconfigList[0].ip + "结束！！！！！");
             // Zero from the update means success. Any other code is mapped to text, or to an empty
             // string when no text is found.
@@ -149,6 +150,7 @@ namespace Weighing.Comm.YangBangLED
             LogHelper.Trace("字幕为:" + ybconfig.content);
             err = LedYNetSdk.add_program_in_playlist(pList, program, 1, 10, string.Empty, string.Empty, string.Empty, string.Empty, 127);
             err = LedYNetSdk.update_dynamic_small(ip, ybconfig.port, ybconfig.str, ybconfig.str, pList, string.Empty, 1, 0);
+            LedYNetSdk.delete_playlist(pList);
             LogHelper.Trace("下载到LED:" + ybconfig.ip + "结束！！！！！");
             if (err == 0) { return "发送成功"; }
             return Errer.GetError(err) ?? string.Empty;
