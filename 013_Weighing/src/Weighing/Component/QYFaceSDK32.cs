@@ -279,7 +279,7 @@ namespace Weighing.Component
         public static extern int Qfn_FaceUpdateByBin(int tHandle, ref T_FaceRegBinInfo ptFaceRegByBin);
 
         [DllImport("..\\..\\QYSDK\\win32\\QFaceNetSDK.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
-        public static extern int Qfn_FaceUpdateByPath(int tHandle, ref T_FaceRegBinInfo ptFaceRegByBin);
+        public static extern int Qfn_FaceUpdateByPath(int tHandle, ref T_FaceRegPathInfo ptFaceRegByBin);
 
         [DllImport("..\\..\\QYSDK\\win32\\QFaceNetSDK.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
         public static extern int Qfn_FaceRecordQuery(int tHandle, ref T_RecordQuery ptRecordQuery);
