@@ -2470,8 +2470,8 @@ namespace Weighing
                 return QYFaceSDK32.Qfn_FaceUpdateByBin(tHandle, ref ptFaceRegByBin);
             }
         }
-        //Int32 CALLBACK Qfn_FaceUpdateByPath(int tHandle, T_FaceRegBinInfo* ptFaceRegByBin);
-        public static Int32 Qfn_FaceUpdateByPath(Int32 tHandle, ref T_FaceRegBinInfo ptFaceRegByBin)
+        //Int32 CALLBACK Qfn_FaceUpdateByPath(int tHandle, T_FaceRegPathInfo* ptFaceRegByBin);
+        public static Int32 Qfn_FaceUpdateByPath(Int32 tHandle, ref T_FaceRegPathInfo ptFaceRegByBin)
         {
             if (Environment.Is64BitProcess)
             {

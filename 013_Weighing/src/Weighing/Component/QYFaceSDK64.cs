@@ -810,7 +810,7 @@ namespace Weighing.Component
         public static extern int Qfn_FaceUpdateByBin(int tHandle, ref QYFaceSDK.T_FaceRegBinInfo ptFaceRegByBin);
 
         [DllImport("..\\..\\QYSDK\\win64\\QFaceNetSDK.dll", CallingConvention = CallingConvention.StdCall)]
-        public static extern int Qfn_FaceUpdateByPath(int tHandle, ref QYFaceSDK.T_FaceRegBinInfo ptFaceRegByBin);
+        public static extern int Qfn_FaceUpdateByPath(int tHandle, ref QYFaceSDK.T_FaceRegPathInfo ptFaceRegByBin);
 
         [DllImport("..\\..\\QYSDK\\win64\\QFaceNetSDK.dll", CallingConvention = CallingConvention.StdCall)]
         public static extern int Qfn_FaceRecordQuery(int tHandle, ref QYFaceSDK.T_RecordQuery ptRecordQuery);
