@@ -105,6 +105,7 @@ namespace Weighing
                 }
             }
 
+            img?.Dispose();
             return ret;
         }
 
@@ -286,7 +287,7 @@ namespace Weighing
                         var strLines = t.Lines.ToList();
 
                         var lineIndex = t.GetFirstCharIndexFromLine(idx);
-                        t.Select(lineIndex + t.Lines[idx].Length, 0);
+                        t.Select(lineIndex + (idx < strLines.Count ? strLines[idx].Length : 0), 0);
 
                         if (index == 0)
                         {
