@@ -66,9 +66,9 @@ namespace Weighing
         private static void OnMouseWheel(object sender, MouseEventArgs e)
         {
             DataGridView dgv = sender as DataGridView;
-            if (dgv == null || dgv.Rows.Count < 1)
+            if (dgv == null || dgv.Rows.Count < 1 || dgv.CurrentCell == null)
                 return;
-            // Throws if CurrentCell is null, for example when no cell is selected.
+            // CurrentCell can be null, for example when no cell is selected.
             int rowIndex = dgv.CurrentCell.RowIndex;
             bool isUp = e.Delta > 0;
             if (dgv.CurrentCell.Displayed)
@@ -107,6 +107,8 @@ namespace Weighing
             if (e.ScrollOrientation == ScrollOrientation.VerticalScroll)
             {
                 DataGridView dgv = sender as DataGridView;
+                if (dgv.CurrentRow == null)
+                    return;
                 int rowIndex = dgv.CurrentRow.Index;
                 int firstDisplayedScrollingRowIndex = dgv.FirstDisplayedScrollingRowIndex;
                 int lastRowIndex = firstDisplayedScrollingRowIndex + dgv.DisplayedRowCount(false) - 1;
