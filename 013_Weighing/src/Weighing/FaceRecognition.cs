@@ -220,7 +220,7 @@ namespace Weighing
             {
                 // The file name comes from the event time to the second, so two events in the same
                 // second overwrite each other; the picture folder must already exist.
-                string str = "picture\\" + stringTime + ".jpg";
+                string str = "picture\\" + stringTime.Replace(":", "-") + ".jpg";
                 FileStream fs = new FileStream(str, FileMode.Create);
                 int iLen = (int)struAcsAlarmInfo.dwPicDataLen;
                 byte[] by = new byte[iLen];
