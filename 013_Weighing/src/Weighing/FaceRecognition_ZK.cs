@@ -121,10 +121,9 @@ namespace Weighing
             System.Threading.Thread thread = new Thread(
                 delegate ()
                 {
-                    HttpListenerContext context = listener.EndGetContext(asyncResult);
-
                     try
                     {
+                        HttpListenerContext context = listener.EndGetContext(asyncResult);
                         //可以處理多個請求  
                         listener.BeginGetContext(new AsyncCallback(GetContextCallBack), null);
 
@@ -199,10 +198,9 @@ namespace Weighing
                             MemoryStream ms = new MemoryStream(Convert.FromBase64String(checkpictureResponse.payload._params.picture));
                             ms.Seek(0, System.IO.SeekOrigin.Begin);
                             ms.Position = 0;
+                            // The stream stays open, since the image reads from it for as long as it is used.
                             Image image = Image.FromStream(ms);
                             ReceiveCheckPicture_Event(image, checkpictureResponse.payload._params.fileName);
-                            ms.Close();
-                            ms.Dispose();
                         }
                     }
                     catch (Exception ex)
