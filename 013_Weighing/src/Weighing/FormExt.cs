@@ -59,6 +59,7 @@ namespace Weighing
                 };
                 timer.Interval = 1000;
                 timer.Tick += t;
+                frm.FormClosed += (ss, ee) => timer.Dispose();
                 timer.Start();
             }));
         }
