@@ -363,8 +363,24 @@ namespace Weighing
         {
             try
             {
-                // Expects a JSON array of key/value pairs; every entry goes into the general
-                // section.
+                // A JSON object is read as the section-to-entries map that Export writes, and
+                // each section's entries go into that section.
+                if (json?.TrimStart().StartsWith("{") == true)
+                {
+                    Dictionary<string, Dictionary<string, string>> secDic = json.DeserializeObject<Dictionary<string, Dictionary<string, string>>>();
+                    if (secDic != null)
+                    {
+                        foreach (var sec in secDic)
+                        {
+                            this.UpdateCustLang(sec.Value, sec.Key);
+                        }
+                    }
+
+                    return;
+                }
+
+                // Otherwise expects a JSON array of key/value pairs; every entry goes into the
+                // general section.
                 IEnumerable<KeyValuePair<string, string>> custDic = json.DeserializeObject<IEnumerable<KeyValuePair<string, string>>>();
                 if (custDic != null && custDic.Count() > 0)
                 {
@@ -382,8 +398,7 @@ namespace Weighing
         /// </summary>
         public override string Export()
         {
-            // Exports the custom file as a section-to-entries map, which is not the pair-list
-            // shape Import reads.
+            // Exports the custom file as a section-to-entries map, which Import also reads.
             Dictionary<string, Dictionary<string, string>> custDic = ReadLangFile(this.CustomLangFile);
             if (custDic == null)
             {
