@@ -132,10 +132,10 @@ namespace Weighing
                         break;
 
                     case 0xE0:
-                        int lengthReaded = bys[1];
+                        int lengthReaded = bys.Length > 2 ? bys[1] : 0;
                         // The ID starts at index 5 and is length-4 bytes long; this branch does
                         // not verify a checksum.
-                        if (bys[2] == 0x82 && bys.Length >= (lengthReaded + 2))
+                        if (lengthReaded >= 4 && bys[2] == 0x82 && bys.Length >= (lengthReaded + 2))
                         {
                             cardID = new byte[lengthReaded - 4];
                             Array.Copy(bys, 5, cardID, 0, cardID.Length);
