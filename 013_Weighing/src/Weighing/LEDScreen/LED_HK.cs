@@ -59,12 +59,14 @@ namespace Weighing.LEDScreen
                     {
                         // A new TCP connection is opened for every call. A failure shows a message
                         // box, so this must run on the UI thread.
-                        Socket sockSend = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                        using (Socket sockSend = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
+                        {
                         IPEndPoint ep = new IPEndPoint(IP, port);
                         sockSend.Connect(ep);
                         if (sockSend.Connected)
                         {
                             sockSend.Send(data);
+                        }
                         }
                     }
                     catch (Exception ex)
