@@ -58,9 +58,8 @@ namespace Weighing.PLC
                     {
                         if ((Xdiffs & readBitMask) > 0)
                         {
-                            // IOEvent is invoked without a null check, so setting a changed value
-                            // with no subscriber throws NullReferenceException.
-                            IOEvent("X", i, (value & readBitMask) > 0);
+                            // Nothing is raised while IOEvent has no subscriber.
+                            IOEvent?.Invoke("X", i, (value & readBitMask) > 0);
                         }
                         readBitMask <<= 1;
                     }
@@ -86,7 +85,7 @@ namespace Weighing.PLC
                     for (int i = 0; i < 16; i++)
                     {
                         if ((Ydiffs & readBitMask) > 0)
-                            IOEvent("Y", i, (value & readBitMask) > 0);
+                            IOEvent?.Invoke("Y", i, (value & readBitMask) > 0);
                         readBitMask <<= 1;
                     }
                 }
@@ -110,7 +109,7 @@ namespace Weighing.PLC
                     {
                         if ((Mdiffs & readBitMask) > 0)
                         {
-                            IOEvent("M", i, (value & readBitMask) > 0);
+                            IOEvent?.Invoke("M", i, (value & readBitMask) > 0);
                         }
                         readBitMask <<= 1;
                     }
@@ -263,9 +262,9 @@ namespace Weighing.PLC
             }
             // Baud values above 15 are cut to their low 4 bits by the mask.
             writeValue |= (byte)((int)param.Baud << 4 & 0xF0);
-            // One register written from "X2" text is read as a single byte, so it fills the
-            // register's high byte only.
-            string value = writeValue.ToString("X2");
+            // One register written from "X4" text is read as two bytes, so it fills the whole
+            // register.
+            string value = writeValue.ToString("X4");
 
             if (regIndex > -1)
             {
@@ -273,9 +272,8 @@ namespace Weighing.PLC
             }
             if (coilIndex > -1)
             {
-                // "08" sets the coil's bit 3 as sent, with count 1 only the low bit is written;
-                // the coil value follows param.type.
-                WriteCoil((ushort)coilIndex, 0x0001, param.type == true ? "08" : "00");
+                // With count 1 only the low bit is written; the coil value follows param.type.
+                WriteCoil((ushort)coilIndex, 0x0001, param.type == true ? "01" : "00");
             }
         }
 
@@ -300,20 +298,20 @@ namespace Weighing.PLC
                     Pdata[2 * i + 1] = data[i];
                 }
                 WriteRegister(0x106E, (ushort)data.Length, System.BitConverter.ToString(Pdata).Replace("-", string.Empty));
-                // "X2" gives one byte, so the length lands in the register's high byte only.
-                WriteRegister((ushort)0x1064, 1, data.Length.ToString("X2"));
+                // "X4" gives two bytes, so the length fills the whole register.
+                WriteRegister((ushort)0x1064, 1, data.Length.ToString("X4"));
                 switch (comNo)
                 {
                     case (int)PenetrateCom.com1:
-                        WriteCoil(0xD20, 0x0001, "08");
+                        WriteCoil(0xD20, 0x0001, "01");
                         break;
 
                     case (int)PenetrateCom.com2:
-                        WriteCoil(0xC62, 0x0001, "08");
+                        WriteCoil(0xC62, 0x0001, "01");
                         break;
 
                     case (int)PenetrateCom.com3:
-                        WriteCoil(0xD24, 0x0001, "08");
+                        WriteCoil(0xD24, 0x0001, "01");
                         break;
 
                     default: break;
