@@ -111,10 +111,9 @@ namespace Weighing.PLC
                 // in the catch below, where the same call throws again out of the callback.
                 TCPclient.EndConnect(iar);
                 ReceiveMsg(0, "Connect Success!");
-                // Runs before the stream is taken, so timer-driven sends sent this early are
-                // dropped until line 498.
-                AfterConnect();
+                // Runs after the stream is taken, so sends made here reach the new connection.
                 TCPNetworkStream = TCPclient.GetStream();
+                AfterConnect();
                 byte[] RecvData = new byte[1024];
                 SocketResult = TCPNetworkStream.BeginRead(RecvData, 0, RecvData.Length, new AsyncCallback(AsynReceiveData), RecvData);
             }
@@ -153,12 +152,14 @@ namespace Weighing.PLC
         /// <param name="iar"></param>
         public void AsynReceiveData(IAsyncResult iar)
         {
+            bool PeerClosed = false;
             try
             {
                 byte[] RecvData = (byte[])iar.AsyncState;
-                // A return of 0 means the peer closed; the empty frame is still passed on, and the
-                // finally block reads again.
+                // A return of 0 means the peer closed; the empty frame is still passed on, and no
+                // further read is started.
                 int Length = TCPNetworkStream.EndRead(iar);
+                PeerClosed = (Length == 0);
 
                 dataAnalysis(RecvData.Take(Length).ToArray());
                 // Receive is invoked without a null check; a throw here is reported as a receive
@@ -171,11 +172,11 @@ namespace Weighing.PLC
             }
             finally
             {
-                // Rearms the read after every callback, even a failed one, so reception continues
-                // until the stream itself throws.
+                // Rearms the read after every callback, even a failed one, unless the peer closed,
+                // so reception continues until the stream itself throws.
                 try
                 {
-                    if (TCPNetworkStream != null)
+                    if (TCPNetworkStream != null && !PeerClosed)
                     {
                         byte[] RemoteRecvData = new byte[1024];
                         TCPNetworkStream.BeginRead(RemoteRecvData, 0, RemoteRecvData.Length, new AsyncCallback(AsynReceiveData), RemoteRecvData);
