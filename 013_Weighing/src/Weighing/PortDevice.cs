@@ -188,10 +188,9 @@ namespace Weighing
         }
 
         /// <summary>
-        /// Static, so the socket list is shared across all PortDevice instances, and SendData as a
-        /// server goes to clients of every device.
+        /// Per instance, so SendData as a server goes only to clients of this device's server.
         /// </summary>
-        private static System.Collections.Generic.Dictionary<string, System.Net.Sockets.Socket> dicSocket = new System.Collections.Generic.Dictionary<string, System.Net.Sockets.Socket>();
+        private System.Collections.Generic.Dictionary<string, System.Net.Sockets.Socket> dicSocket = new System.Collections.Generic.Dictionary<string, System.Net.Sockets.Socket>();
 
         /// <summary>
         /// 发送数据
