@@ -52,7 +52,7 @@ namespace Weighing
             {
                 if (File.Exists(filePath))
                 {
-                    string processName = Path.GetFileName(filePath);
+                    string processName = Path.GetFileNameWithoutExtension(filePath);
                     var process = GetProcess(processName);
                     if (process != null)
                     {
