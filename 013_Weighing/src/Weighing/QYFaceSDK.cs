@@ -1754,11 +1754,11 @@ namespace Weighing
         {
             if (Environment.Is64BitProcess)
             {
-                return QYFaceSDK64.Qfn_SntpSetup(tHandle, ref ptSntpSetup);
+                return QYFaceSDK64.Qfn_QuerySntpSetup(tHandle, ref ptSntpSetup);
             }
             else
             {
-                return QYFaceSDK32.Qfn_SntpSetup(tHandle, ref ptSntpSetup);
+                return QYFaceSDK32.Qfn_QuerySntpSetup(tHandle, ref ptSntpSetup);
             }
         }
 
