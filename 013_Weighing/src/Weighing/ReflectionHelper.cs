@@ -61,7 +61,11 @@ namespace Weighing
                 // type is tried instead, in that order.
                 if (create != null)
                 {
-                    o = create?.Invoke(parameters) as T;//调用构造函数 
+                    object[] args = parameters ?? new object[0];
+                    ParameterInfo[] ps = create.GetParameters();
+                    if (args.Length < ps.Length)
+                        args = args.Concat(ps.Skip(args.Length).Select(p => p.DefaultValue)).ToArray();
+                    o = create.Invoke(args) as T;//调用构造函数 
                 }
                 else
                 {
@@ -116,7 +120,7 @@ namespace Weighing
             {
                 FieldInfo field = GetFieldInfo(type, eventName);
                 //获取范例指定事件具体委托示例对象
-                object value = field.GetValue(obj);
+                object value = field?.GetValue(obj);
                 if (value != null && value is Delegate)
                 {
                     list = (value as Delegate).GetInvocationList().ToList();
@@ -140,7 +144,7 @@ namespace Weighing
             {
                 FieldInfo field = GetFieldInfo(type, eventName);
                 //获取范例指定事件具体委托示例对象
-                Object obEvent = field.GetValue(obj);
+                Object obEvent = field?.GetValue(obj);
                 if (obEvent != null && obEvent is Delegate)
                 {
                     Delegate del = obEvent as Delegate;
@@ -218,7 +222,17 @@ namespace Weighing
 
                     if (fieldInfo != null)
                     {
-                        fieldInfo.SetValue(obj, null);
+                        EventHandlerList eventHandlerList = propertyInfo.GetValue(obj) as EventHandlerList;
+                        // An instance field holds the delegate itself; a static field is the key of the
+                        // handlers in the Events list.
+                        if (!fieldInfo.IsStatic)
+                        {
+                            fieldInfo.SetValue(obj, null);
+                        }
+                        else if (eventHandlerList != null)
+                        {
+                            eventHandlerList[fieldInfo.GetValue(obj)] = null;
+                        }
                     }
                 }
             }
