@@ -438,9 +438,8 @@ namespace Weighing
         /// <param name="filePath"></param>
         private static void WriteResxFile(Dictionary<string, string> newDic, string filePath, bool ordered)
         {
-            // An empty dictionary writes nothing, so removing the last override leaves the old
-            // file on disk.
-            if (newDic?.Count > 0)
+            // An empty dictionary writes a file with no entries, replacing the old one on disk.
+            if (newDic != null)
             {
                 // 1.在内存中创建对象
                 var rsw = new ResXResourceWriter(filePath);
