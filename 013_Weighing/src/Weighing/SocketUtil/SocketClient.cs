@@ -392,11 +392,15 @@ namespace Weighing.SocketUtil
         /// </summary>
         public void CloseClient()
         {
-            // The timer keeps running, so a later tick will open a new connection after this
-            // close.
-            socket?.Shutdown(SocketShutdown.Both);
-            socket?.Close();
-            socket = null;
+            // The timer is stopped first, so no later tick opens a new connection until
+            // StartClient runs again.
+            timer.Enabled = false;
+            lock (_locker)
+            {
+                socket?.Shutdown(SocketShutdown.Both);
+                socket?.Close();
+                socket = null;
+            }
         }
 
         /// <summary>
