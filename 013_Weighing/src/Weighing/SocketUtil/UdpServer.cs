@@ -186,7 +186,7 @@ namespace Weighing.SocketUtil
                     //创建Socket
                     socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
                     // The listener uses the same Port value that Send targets on the remote side.
-                    socket.Bind(new IPEndPoint(IPAddress.Parse(CurID), Port));
+                    socket.Bind(new IPEndPoint(string.IsNullOrEmpty(CurID) ? IPAddress.Any : IPAddress.Parse(CurID), Port));
 
                     //开启接收
                     System.Threading.Thread thread = new System.Threading.Thread(ReceiveMsg);
