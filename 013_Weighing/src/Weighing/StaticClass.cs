@@ -29,9 +29,9 @@ namespace Weighing
         /// <returns></returns>
         public static byte ComputeChecksum(byte[] data, int length)
         {
-            // Byte sum that wraps at 256 over the whole array, e.g. 0xF0 + 0x20 + 0x05 gives 0x15.
+            // Byte sum that wraps at 256 over the first length bytes, e.g. 0xF0 + 0x20 + 0x05 gives 0x15.
             byte num = 0;
-            for (int i = 0; i < data.Length; i++)
+            for (int i = 0; i < length; i++)
             {
                 num = (byte)((num + data[i]) % 0x100);
             }
