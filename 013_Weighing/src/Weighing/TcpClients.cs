@@ -82,6 +82,17 @@ namespace Weighing
                         // Offset holds the byte count of this read; handlers must read only that
                         // many bytes from RecBuffer.
                         asyncState.Offset = asyncState.nStream.EndRead(b);
+                        if (asyncState.Offset == 0)
+                        {
+                            // The remote side closed the connection: report it with ClientDispose
+                            // set and post no further read.
+                            asyncState.ClientDispose = true;
+                            if (this.pushSockets != null)
+                            {
+                                this.pushSockets(asyncState);
+                            }
+                            return;
+                        }
                         if (this.pushSockets != null)
                         {
                             // Runs on the I/O callback thread before the next read is posted.
