@@ -68,7 +68,7 @@ namespace Weighing
             SetLocaleInfo(LOCALE_USER_DEFAULT, LOCALE_SSHORTDATE, "yyyy-MM-dd");
             SetLocaleInfo(LOCALE_USER_DEFAULT, LOCALE_SLONGDATE, "yyyy-MM-dd");
             SetLocaleInfo(LOCALE_USER_DEFAULT, LOCALE_STIME, ":");
-            SetLocaleInfo(LOCALE_USER_DEFAULT, LOCALE_SSHORTTIME, ":");
+            SetLocaleInfo(LOCALE_USER_DEFAULT, LOCALE_SSHORTTIME, "HH:mm");
             SetLocaleInfo(LOCALE_USER_DEFAULT, LOCALE_STIMEFORMAT, "HH:mm:ss");
             // Broadcasts the change so running windows reload their locale settings. The timeout
             // is 10 ms per window, and hung windows are skipped rather than waited on.
