@@ -80,9 +80,8 @@ namespace Weighing
         public ZSKJIOInfo DataAnalysis(byte[] data)
         {
             ZSKJIOInfo info = new ZSKJIOInfo();
-            // The length check only guards the function code. The input branch reads up to index
-            // 10 and the output branch up to index 5, so shorter frames throw
-            // IndexOutOfRangeException.
+            // This length check only guards the function code. The input branch needs index 10
+            // and the output branch index 5, and each checks its own length before reading.
             if (data == null || data.Length < 3)
             {
                 LogHelper.Trace($"数据长度异常");
@@ -94,6 +93,11 @@ namespace Weighing
             {
                 case (byte)SlaveType.slave1:
                     {   //输入
+                        if (data.Length < 11)
+                        {
+                            LogHelper.Trace($"数据长度异常");
+                            return null;
+                        }
                         // After the address, function and byte-count bytes, each input is a 2-byte
                         // register. Its low byte is at 4, 6, 8 or 10, and any non-zero value means
                         // on.
@@ -109,6 +113,11 @@ namespace Weighing
                     break;
                 case (byte)SlaveType.slave2:
                     {   //输出
+                        if (data.Length < 6)
+                        {
+                            LogHelper.Trace($"数据长度异常");
+                            return null;
+                        }
                         bbit = data[4 + 1] != 0;
                         // A write echo repeats the register address, so its low byte (0–3) selects
                         // which output changed. Other addresses leave every output false.
