@@ -2986,7 +2986,7 @@ namespace SydaDor.Scheduler
                             var numeric = (NumericUpDown)control;
                             if (numeric.Name.Contains(START))
                             {
-                                numeric.Value = Convert.ToDecimal(helpArray[0]);
+                                numeric.Value = helpArray[0] == NOT_SPECIFIC_VALUE ? numeric.Minimum : Convert.ToDecimal(helpArray[0]);
                             }
                             if (numeric.Name.Contains(STEP_EVERY))
                             {
