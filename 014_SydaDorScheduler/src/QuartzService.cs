@@ -45,11 +45,9 @@ namespace SydaDor.Scheduler
             var taskList = Sys_TaskBLL.Instance.GetList(x => x.F_Status == 1);
             LogHelper.Debug(string.Format("自动启动Job数：{0}", taskList?.Count));
 
-            // A null list from GetList and an empty one both end Start here, so the sync job below
-            // is only added when at least one enabled task exists.
-            if (!(taskList?.Count > 0))
-                return;
-
+            // A null list from GetList and an empty one both skip the loop below; the sync job
+            // is added either way.
+            if (taskList?.Count > 0)
             foreach (var task in taskList)
             {
                 ScheduleModel model = new ScheduleModel();
