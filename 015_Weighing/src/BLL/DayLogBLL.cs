@@ -98,19 +98,18 @@ namespace Weighing.BLL
                     wList.Add(@" editdate<=@EndTime");
                     if (!string.IsNullOrWhiteSpace(model.Station))
                     {
-                        model.Station = $@"'{model.Station}'";
+                        model.Station = $@"%{model.Station}%";
                         wList.Add(@"stationid like @Station");
                     }
 
                     if (!string.IsNullOrWhiteSpace(model.Editor))
                     {
-                        model.Editor = $@"'{model.Editor}'";
                         wList.Add(@"editor like @Editor");
                     }
                     
                     if (!string.IsNullOrWhiteSpace(model.Keyword))
                     {
-                        model.Keyword= $@"'{model.Keyword}'";
+                        model.Keyword= $@"%{model.Keyword}%";
                         wList.Add(@"logtext like @Keyword");
                     }
 
