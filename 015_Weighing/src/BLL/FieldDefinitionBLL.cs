@@ -98,9 +98,9 @@ namespace Weighing.BLL
                 digitCount = Utils.StrToInt(item.Digits, 0);
                 if (digitCount > 0)
                 {
-                    // The pattern is "f" followed by one '0' per decimal place, e.g. 2 gives "f00"
-                    // and 3 gives "f000".
-                    format = "f" + string.Empty.PadLeft(digitCount, '0');
+                    // The pattern is "f" followed by the number of decimal places, e.g. 2 gives "f2"
+                    // and 3 gives "f3".
+                    format = "f" + digitCount;
                     // Add throws if the list holds the same field name twice.
                     digits.Add(item.FieldName, format);
                 }
@@ -146,8 +146,8 @@ namespace Weighing.BLL
             {
                 return true;
             }
-            // Existence is tested on the ext_id column, while Exists below tests pound_type.
-            return db.ExecuteScalar<int>(" select count(*) from t_field_def_ext where ext_id=@0", poundType.ToString()) > 0;
+            // Existence is tested on the ext_id or pound_type column, while Exists below tests pound_type.
+            return db.ExecuteScalar<int>(" select count(*) from t_field_def_ext where ext_id=@0 or pound_type=@0", poundType.ToString()) > 0;
         }
         /// <summary>
         /// 批量修改称量信息字段属性
@@ -444,7 +444,7 @@ namespace Weighing.BLL
             }
             // "where 1=1" lets every added condition begin with "and" or "or".
             string sql = "select * from " + tableName
-                + " where 1=1 " + where + " and is_definition=1 " + orderBy;
+                + " where (1=1 " + where + ") and is_definition=1 " + orderBy;
             return db.Fetch<FieldDefinitionEntity>(sql);
         }
         /// <summary>
@@ -585,9 +585,8 @@ namespace Weighing.BLL
             string tempSql = "select count(*) from " + definitionTable + " where AllowDisplay=1";
             if (pt != PoundTypes.系统默认)
             {
-                // For a non-default type, rows of that type are counted whether visible or not,
-                // along with visible rows of any type.
-                tempSql = string.Format("select count(*) from {0} where (AllowDisplay=1 or pound_type=N'{1}')", extTable, pt);
+                // For a non-default type, only the visible rows of that type are counted.
+                tempSql = string.Format("select count(*) from {0} where (AllowDisplay=1 and pound_type=N'{1}')", extTable, pt);
             }
             return db.ExecuteScalar<int>(tempSql);
         }
@@ -603,8 +602,8 @@ namespace Weighing.BLL
             {
                 return true;
             }
-            // Existence is tested on the pound_type column, while ExistPoundType above tests
-            // ext_id.
+            // Existence is tested on the pound_type column, while ExistPoundType above also
+            // accepts ext_id.
             return db.ExecuteScalar<int>(string.Format("select count(*) from {0} where pound_type=N'{1}'", extTable, b)) > 0;
         }
 
