@@ -834,6 +834,8 @@ namespace Weighing.BLL
                             }
                             // Only the IsShowInList flag is written by this call.
                             var result = SetVisibleInQuery(list);
+                            //保存计算出的列表顺序
+                            SetOrderInList(list);
                             // The saved column list is cleared only when at least one row was
                             // updated, so a failed or empty apply is retried on the next start.
                             if (result > 0)
