@@ -192,6 +192,7 @@ namespace Weighing.BLL
                 if (userId > -1)
                 {
                     HKVideoHelper.LogOut(userId);
+                    userId = -1;
                 }
                 slotTimer.Enabled = false;
 
@@ -219,7 +220,9 @@ namespace Weighing.BLL
 
         public void ConnectSmcService()
         {
-            // A new socket is made only when there is none or the old one is disconnected.
+            // Any previous socket is closed first, so a new socket is made for every attempt.
+            DestroySmcService();
+            clientSocket = null;
             if (clientSocket == null || !clientSocket.Connected)
             {
                 // 定义通讯
@@ -471,7 +474,9 @@ namespace Weighing.BLL
 
         private void ReceiveSmcCmdThread()
         {
-            while (isLogoned)
+            // The thread reads only the socket it was started for and ends once that socket is replaced.
+            Socket socket = clientSocket;
+            while (isLogoned && socket == clientSocket)
             {
                 try
                 {
@@ -479,7 +484,7 @@ namespace Weighing.BLL
                     byte[] buffer = new byte[2048];
                     // Each Receive is treated as one whole frame. Frames are handled on the thread
                     // pool, so replies may go out in any order.
-                    int length = clientSocket.Receive(buffer);
+                    int length = socket.Receive(buffer);
                     byte[] protoBuf = buffer.Take(length).ToArray();
                     reciveLogger.Trace("ReceiveSmcCmdThread(). recv:" + BitConverter.ToString(protoBuf));
                     ThreadPool.QueueUserWorkItem(OnRecvSmcEnd, protoBuf);
