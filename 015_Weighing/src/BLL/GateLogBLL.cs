@@ -100,17 +100,14 @@ namespace Weighing.BLL
                     wheres.Add("created_at <= @EndTime ");
                     if (!string.IsNullOrWhiteSpace(model.LaneName))
                     {
-                        model.LaneName = "\'" + model.LaneName + "\'";
                         wheres.Add("lane_name = @LaneName ");
                     }
                     if (!string.IsNullOrWhiteSpace(model.CreateBy))
                     {
-                        model.CreateBy = "\'" + model.CreateBy + "\'";
                         wheres.Add("created_by = @CreateBy ");
                     }
                     if (!string.IsNullOrWhiteSpace(model.Content))
                     {
-                        model.Content = "\'" + model.Content + "\'";
                         wheres.Add("content like @Content ");
                     }
                     string whereExps = string.Join(" and ", wheres);
