@@ -100,9 +100,9 @@ namespace Weighing.BLL
             }
             else
             {
-                // On update every key containing "Field" is dropped instead, so only the remaining
+                // On update every key containing "Price" is likewise dropped, so only the remaining
                 // columns of the goods row change.
-                Dictionary<string, object> dictPresetInfo = dicts.Where(p => !p.Key.Contains("Field")).ToDictionary(p => p.Key, p => p.Value);
+                Dictionary<string, object> dictPresetInfo = dicts.Where(p => !p.Key.Contains("Price")).ToDictionary(p => p.Key, p => p.Value);
                 PresetInfoBLL presetInfoBLL = new PresetInfoBLL(PresetType.GoodPresetInfo);
                 result = presetInfoBLL.Update(dictPresetInfo, p => p.ID == id);
                 if (result > 0)
