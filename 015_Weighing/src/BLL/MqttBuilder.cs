@@ -107,7 +107,11 @@ namespace Weighing.BLL
         {
             if (opts.MqttEnable)
             {
-                // This uses the helper directly and does not call Start first.
+                // Subscribe starts the client on demand, as Publish does.
+                if (helper == null)
+                {
+                    Start();
+                }
                 helper.Subscribe(topic);
             }
         }
