@@ -88,7 +88,7 @@ namespace Weighing.BLL
             List<CommPortEntity> videoNetCams = db.Fetch<CommPortEntity>("SELECT*FROM CommPort").Where(p=>p.ciUse881 == 1).ToList();
             // Returns snapshot camera 1, snapshot camera 2, video camera 1 and video camera 2
             // enable flags, in that order, taken from the rows with ciUse881 equal to 1.
-            return new[] { cams[0].Enble, cams[1].Enble, videoNetCams[0].Enble, videoNetCams[1].Enble };
+            return new[] { cams.Count > 0 && cams[0].Enble, cams.Count > 1 && cams[1].Enble, videoNetCams.Count > 0 && videoNetCams[0].Enble, videoNetCams.Count > 1 && videoNetCams[1].Enble };
         }
         /// <summary>
         /// 启用的抓拍摄像头
