@@ -188,9 +188,9 @@ namespace Weighing.BLL
 		public int Save(object poco, string tableName, string keyName, object keyValue, bool autoIncrement = false)
 		{
             int rev = 0;
-            // Whether to update or insert is decided by looking up the instance's own table, not
-            // the tableName argument. The write itself goes to the argument table.
-            var data = GetModel(keyName, keyValue);
+            // Whether to update or insert is decided by looking up the tableName argument, the
+            // same table the write goes to.
+            var data = GetModel(keyName, keyValue, tableName);
 
             if (data != null)
             {
