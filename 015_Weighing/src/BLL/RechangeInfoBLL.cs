@@ -64,11 +64,15 @@ namespace Weighing.BLL
         public bool Recharge(RechangeInfoHisEntity model)
         {
             // The balance is written before the history row is saved, and the two steps are not
-            // one transaction. If saving the history fails, the balance keeps the top-up and the
-            // method still returns false.
+            // one transaction. If saving the history fails, the previous balance is written back
+            // and the method returns false.
+            var before = Get(ent => ent.CustNumber == model.CustNumber);
+            decimal oldAmount = before == null ? 0 : (before.CurrentAmount ?? 0);
+            bool updated = false;
             try
             {
                 UpdateRechargeMoney(model);
+                updated = true;
                 if (RechangeInfoHisBLL.Instance.Save(model) > 0)
                 {
                     return true;
@@ -77,6 +81,17 @@ namespace Weighing.BLL
             catch (Exception ex)
             {
                 LogHelper.Error("更新预存信息出现异常", ex);
+            }
+            if (updated)
+            {
+                try
+                {
+                    db.Execute("UPDATE T_RechargeInfo SET CurrentAmount = @0 WHERE CustNumber = @1", oldAmount, model.CustNumber);
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.Error("更新预存信息出现异常", ex);
+                }
             }
             return false;
         }
