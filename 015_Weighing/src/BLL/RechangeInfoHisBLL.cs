@@ -84,7 +84,7 @@ namespace Weighing.BLL
             //统计客户的消费余额
             sql = "    SELECT SUM(Price) as qty  FROM MES_STUFF_WEIGHING where LocationName=@1 and DocCode<>'' and PlateNo is not null and Price is not null   and ComeTime >@0  ";
            LogHelper.Trace("根据客户查询余额 --->>>" + custName + " 查询该客户的消费余额。语句>>>" + sql);
-            dt = db.GetDataTable(sql, rechange_time.ToString("yyyy-MM-dd"), custName);
+            dt = db.GetDataTable(sql, rechange_time.ToString("yyyy-MM-dd HH:mm:ss"), custName);
             if (dt != null && dt.Rows.Count > 0)
             {
                 // A null SUM gives an empty string, which TryParse turns into 0.
