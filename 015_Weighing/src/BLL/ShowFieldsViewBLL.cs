@@ -505,8 +505,8 @@ namespace Weighing.BLL
                     }
             }
 
-            //删除所有显示设置表，“显示设置表”与“D_Fields表”结构完全一致，列、行都完全一致，所以好删除
-            sql = $"Delete From {strfv_tablename_ext} Where 1=1";
+            //删除没有称重类型的显示设置行，这些行不会被任何类型使用
+            sql = $"Delete From {strfv_tablename_ext} Where V_PoundType Is Null";
             db.Execute(sql);
         }
 
@@ -560,7 +560,7 @@ namespace Weighing.BLL
                 dict.Remove(nameof(ShowFieldsViewEntity.PrimaryKey));
             // Overrides the type column with a quoted literal, so that every copied row is tagged
             // with desType while the other columns copy as they are.
-            dict[nameof(ShowFieldsViewEntity.CurrentPoundType)] = $"'{desType}'";
+            dict["V_PoundType"] = $"'{desType}'";
 
             string columns = string.Join(",", dict.Keys);
             string columns_value = string.Join(",", dict.Values);
@@ -570,7 +570,7 @@ namespace Weighing.BLL
             // type's rows from the extension table.
             if (srcType != PoundTypes.未知)
             {
-                sql = $"insert into {strfv_tablename_ext} ({columns}) select {columns_value} from {strfv_tablename_ext} where {nameof(ShowFieldsViewEntity.CurrentPoundType)} = '{srcType}'";
+                sql = $"insert into {strfv_tablename_ext} ({columns}) select {columns_value} from {strfv_tablename_ext} where V_PoundType = '{srcType}'";
             }
             db.Execute(sql);
         }
