@@ -41,8 +41,8 @@ namespace Weighing.BLL
 
         #region 扩展操作
         /// <summary>
-        /// Replaces the whole settings table. The insert runs only if the delete removed at least
-        /// one row, so an empty table is left empty and 0 is returned. Returns 1 on success, 0 on
+        /// Replaces the whole settings table. The insert also runs when the table was empty.
+        /// Returns 1 on success, 0 on
         /// rollback or exception.
         /// </summary>
         public int BulkInsert(List<SystemSettingsEntity> entitys)
@@ -51,9 +51,9 @@ namespace Weighing.BLL
             try
             {
                 // An empty condition string is passed, so the delete is meant to cover every row;
-                // its count decides whether the insert happens.
+                // a count of zero rows still lets the insert happen.
                 int i = tran.Delete<SystemSettingsEntity>("");
-                if (i > 0)
+                if (i >= 0)
                 {
                     tran.Insert<SystemSettingsEntity>(entitys);
                     tran.Commit();
