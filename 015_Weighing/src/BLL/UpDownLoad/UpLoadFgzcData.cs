@@ -106,7 +106,7 @@ namespace Weighing.BLL.UpDownLoad
                     sql = $"SELECT * from weight_information where up_load_time = '' and upload_error_num<=100 and lane_id={PublicUploadDataCommClass.stationId} and net_weight not like 't%' limit 50";
                     break;
                 case DatabaseType.Oracle:
-                    sql = $"SELECT * from weight_information where up_load_time = '' and upload_error_num<=100 and lane_id={PublicUploadDataCommClass.stationId} and LEFT(net_weight,1) not like 't%' and ROWNUM<=50";
+                    sql = $"SELECT * from weight_information where up_load_time is null and upload_error_num<=100 and lane_id={PublicUploadDataCommClass.stationId} and SUBSTR(net_weight,1,1) not like 't%' and ROWNUM<=50";
                     break;
                 default:
                     sql = $"select * from weight_information where up_load_time='' and upload_error_num<=100  and weight_time<'{DateTime.Now.ToString("yyyy-MM-dd")}' and lane_id={PublicUploadDataCommClass.stationId} and LEFT(net_weight,1) not like 't%' and not(up_load_time ='' and upload_error_num=100)";
@@ -389,9 +389,13 @@ namespace Weighing.BLL.UpDownLoad
             {
                 returnValue = Post(PublicUploadDataCommClass.pictureUrl, fileContent, fileInfo);
                 ReturnPath = returnValue;
-                // The raw response text, not the parsed path, is what is added to UpLoadFileURLs.
+                // The parsed path of each successful upload is what is added to UpLoadFileURLs.
                 // Those strings are what go out as pic1 to pic4.
-                UpLoadFileURLs.Add(returnValue);
+                var parsed = JsonConvert.DeserializeObject<UpLoadFgzcDataEntry.ReturnDataMsg>(returnValue);
+                if (parsed != null && parsed.succeed && parsed.path != null)
+                {
+                    UpLoadFileURLs.Add(parsed.path.ToString());
+                }
                 PublicUploadDataCommClass.logTrace.Trace($"上传图片返回结果：{returnValue}");
             }
             catch (Exception ex)
