@@ -123,6 +123,16 @@ namespace Weighing.BLL.VIC
         private Socket _conn;
 
         /// <summary>
+        /// 正在连接标志
+        /// </summary>
+        private int _connecting;
+
+        /// <summary>
+        /// 接收线程
+        /// </summary>
+        private Thread _receiveThd;
+
+        /// <summary>
         /// 判断设备是否通讯正常
         /// </summary>
         /// <returns></returns>
@@ -183,7 +193,18 @@ namespace Weighing.BLL.VIC
 
                 // Runs at most about every 15 seconds while the socket is down, because each
                 // attempt that connects resets the time.
-                this.ConnectDevice();
+                if (Interlocked.CompareExchange(ref this._connecting, 1, 0) != 0)
+                {
+                    return;
+                }
+                try
+                {
+                    this.ConnectDevice();
+                }
+                finally
+                {
+                    Interlocked.Exchange(ref this._connecting, 0);
+                }
             }
             catch (Exception idx)
             {
@@ -209,13 +230,16 @@ namespace Weighing.BLL.VIC
                     this._lastConnectTime = DateTime.Now;
                 }
 
-                // A new receive thread starts on every call, even when the existing socket was
-                // still connected.
-                Thread receiveThd = new Thread(Receive);
-                // Background so the thread does not keep the process alive after the main window
-                // exits.
-                receiveThd.IsBackground = true;
-                receiveThd.Start();
+                // A receive thread starts only when none is running; one loop serves each new socket.
+                if (this._receiveThd == null || !this._receiveThd.IsAlive)
+                {
+                    Thread receiveThd = new Thread(Receive);
+                    // Background so the thread does not keep the process alive after the main window
+                    // exits.
+                    receiveThd.IsBackground = true;
+                    receiveThd.Start();
+                    this._receiveThd = receiveThd;
+                }
             }
             catch (Exception ee)
             {
@@ -372,9 +396,14 @@ namespace Weighing.BLL.VIC
                     byte[] buffer = new byte[1024];
                     if (!this._sysOption.ReceptJson)
                     {
-                        // A read returning zero, as when the peer closes, still passes an empty
-                        // array on; the subclass rejects it as shorter than 4 bytes.
+                        // A read returning zero, as when the peer closes, closes the socket so the
+                        // timer connects again.
                         int length = this._conn.Receive(buffer);
+                        if (length == 0)
+                        {
+                            this.CloseDevice();
+                            continue;
+                        }
                         byte[] data = buffer.Take(length).ToArray();
 
                         this.ReceiveVICInfo(data);
