@@ -22,10 +22,10 @@ namespace Weighing.BLL.VIC
         {
             // Byte 3 holds the frame length, which covers header through tail; e.g. 0x10 means the
             // frame is 16 bytes and the tail is checked at index 15.
-            int lenth = buffer[3];
+            int lenth = buffer.Length > 3 ? buffer[3] : 0;
             // Rejecting lengths under 4 keeps the tail index and the code byte at index 2 inside
             // the frame.
-            if (lenth < 4)
+            if (lenth < 4 || lenth > buffer.Length)
             {
                 LogHelper.Trace(Res.AsgParaError + lenth);
                 // Each rejected frame pauses the receiving thread for a second before returning.
