@@ -394,10 +394,14 @@ namespace Weighing.BLL
             }
             else
             {
+                if (currentData.PaidStatus == (int)PaymentStatusEnum.Successed)
+                {
+                    throw new Exception("该序列号已支付成功");
+                }
                 currentData.OperateDate = DateTime.Now;
                 currentData.PaidStatus = 0;
-                // A retry always gets a new transaction code and PaidStatus 0, even when an
-                // earlier attempt finished.
+                // A retry gets a new transaction code and PaidStatus 0 unless an earlier attempt
+                // already succeeded.
                 currentData.paySerialNumber = Guid.NewGuid().ToString("N");
 
                 isAlways = false;
