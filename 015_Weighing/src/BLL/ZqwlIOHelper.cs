@@ -27,8 +27,8 @@ namespace Weighing.BLL
             if (model != null)
             {
                 this.SetEnabled(model.Enble);
-                base.DeviceID = model.PortName;
-                base.DeviceName = model.DeviceID;
+                base.DeviceID = model.DeviceID;
+                base.DeviceName = model.PortName;
                 base.Model = model.Model;
                 base.COMOrIP = model.IP;
                 // A port that is not a number becomes 0.
