@@ -25,20 +25,20 @@ namespace Weighing.BLL
         /// </summary>
         public List<weight_information_bakEntity> GetRecordList(string strMonth)
         {
-            var sql = new Sql("select * from weight_information where DATE_FORMAT(created_time,'%Y%m')!={0} and net_wegiht is not null");
+            var sql = new Sql("select * from weight_information where net_wegiht is not null");
             if(dbSet.DbType == DatabaseType.MySql)
             {
-                // For MySQL the month test lives in the base query, so this branch only narrows to
+                // For MySQL the month test is appended here, together with the narrowing to
                 // buying/selling records or rows with no business type.
-                sql.Append(" and (bussType = '买卖' or bussType is null)", strMonth);
+                sql.Append(" and DATE_FORMAT(created_time,'%Y%m')!=@0 and (bussType = '买卖' or bussType is null)", strMonth);
             }
             else if(dbSet.DbType == DatabaseType.SqlServer)
             {
-                sql.Append("and DATEDIFF  (month,created_time , '{0}')!=0", strMonth);
+                sql.Append(" and DATEDIFF  (month,created_time , @0)!=0", strMonth);
             }
             else
             {
-                sql.Append("and trunc(created_time,'MM')!=trunc(to_date({0},'YYYYMM'),'MM')", strMonth);
+                sql.Append(" and trunc(created_time,'MM')!=trunc(to_date(@0,'YYYYMM'),'MM')", strMonth);
             }
             return db.Fetch<weight_information_bakEntity>(sql);
         }
@@ -85,18 +85,18 @@ namespace Weighing.BLL
                     LogHelper.Trace(string.Format("参数表插入{0}条备份记录", iRt));
                     // This delete must use the same filter as GetRecordList, otherwise it would
                     // remove rows that were never copied.
-                    var sql = new Sql("delete from weight_information where DATE_FORMAT(created_time,'%Y%m')!={0} and net_wegiht is not null");
+                    var sql = new Sql("delete from weight_information where net_wegiht is not null");
                     if (dbSet.DbType == DatabaseType.MySql)
                     {
-                        sql.Append(" and (bussType = '买卖' or bussType is null)", strMonth);
+                        sql.Append(" and DATE_FORMAT(created_time,'%Y%m')!=@0 and (bussType = '买卖' or bussType is null)", strMonth);
                     }
                     else if (dbSet.DbType == DatabaseType.SqlServer)
                     {
-                        sql.Append("and DATEDIFF  (month,created_time , '{0}')!=0", strMonth);
+                        sql.Append(" and DATEDIFF  (month,created_time , @0)!=0", strMonth);
                     }
                     else
                     {
-                        sql.Append("and trunc(created_time,'MM')!=trunc(to_date({0},'YYYYMM'),'MM')", strMonth);
+                        sql.Append(" and trunc(created_time,'MM')!=trunc(to_date(@0,'YYYYMM'),'MM')", strMonth);
                     }
                     iRt = trans.Execute(sql);
                     LogHelper.Trace(string.Format("参数表删除{0}条备份记录", iRt));
@@ -112,6 +112,7 @@ namespace Weighing.BLL
                 // Failures are logged only and not rethrown, so the caller cannot tell whether the
                 // backup ran.
                 LogHelper.Error("备份历史过磅记录异常", ex);
+                trans.Rollback();
             }            
         }
     }
