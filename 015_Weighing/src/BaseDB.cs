@@ -53,7 +53,7 @@ namespace Weighing
 
         public virtual string DeleteSql()
         {
-            return string.Format("TRUNCATE TABLE {0}  WHERE {1} !='' AND {2} >'0'", TableOrView, PrimaryKey, PrimaryKey);
+            return string.Format("DELETE FROM {0}  WHERE {1} !='' AND {2} >'0'", TableOrView, PrimaryKey, PrimaryKey);
         }
 
         /// <summary>
