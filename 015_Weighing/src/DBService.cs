@@ -410,13 +410,14 @@ namespace Weighing
                 {
                     database.Rollback();
                 }
-                // Both commit and rollback end here. The catch block does not roll back the
-                // transaction explicitly.
+                // Both commit and rollback end here. The catch block rolls back the transaction
+                // explicitly.
                 return;
             }
             #endregion
             catch (Exception ex)
             {
+                database.Rollback();
                 LogHelper.Error("复制数据到源表中失败，事务已回滚", new object[]
                 {
                 ex
@@ -575,12 +576,12 @@ namespace Weighing
         {
             get
             {
-                // SQLite gets "convert" and every other database gets "cast". Callers splice this
+                // SQLite gets "cast" and every other database gets "convert". Callers splice this
                 // name into their own expression.
-                string subString = "cast";
+                string subString = "convert";
                 if (dbSet.DbType == DatabaseType.Sqlite)
                 {
-                    subString = "convert";
+                    subString = "cast";
                 }
                 return subString;
             }
