@@ -39,8 +39,8 @@ namespace Weighing
 
                     if (!bll.Dapper.IndexExists(idxName, tableName, bll.DbName))
                     {
-                        // The pair's value is used as the column list unchanged.
-                        string sql = "create index " + idxName + " on " + tableName + "(" + idxColumnName + ")";
+                        // The pair's value lists the columns separated by '_'; they are joined with ',' for the column list.
+                        string sql = "create index " + idxName + " on " + tableName + "(" + idxColumnName.Replace('_', ',') + ")";
                         bll.Execute(sql);
                     }
                 }
