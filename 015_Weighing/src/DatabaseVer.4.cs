@@ -96,7 +96,7 @@ namespace Weighing
             // date just below may stay empty.
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907875877), ColumnType = ColumnType.DateTime, NotNull = true, Description = StringPool.Get(1907875927) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907875908), ColumnType = ColumnType.DateTime, Description = StringPool.Get(1907875956) });
-            columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907875941), ColumnType = ColumnType.Varchar, DefaultValue = 50, Description = StringPool.Get(1907875944) });
+            columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907875941), ColumnType = ColumnType.Varchar, Length = 50, Description = StringPool.Get(1907875944) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907879815), ColumnType = ColumnType.Int, Description = StringPool.Get(1907879862) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907879847), ColumnType = ColumnType.Int, Description = StringPool.Get(1907879894) });
             columns.Add(new ColumnInfo { ColumnName = StringPool.Get(1907879875), ColumnType = ColumnType.Int, Description = StringPool.Get(1907879935) });
