@@ -109,12 +109,12 @@ namespace Weighing
 
                 ts.columnInfo.ForEach(ci =>
                 {
-                    // The column lookup filters on column_name only, not on table name, so a
-                    // column found in any table counts as present. The column name is spliced into
+                    // The column lookup filters on both column_name and table name, so only a
+                    // column found in this table counts as present. The column name is spliced into
                     // the SQL text as is.
-                    var sqlStr = $" ( select count(*) from [ ... ] where column_name = '...' )".Replace("[ ... ]", ConfigHelper.Instance.tablesName)
+                    var sqlStr = $" ( select count(*) from [ ... ] where column_name = '...' and table_name = @0 )".Replace("[ ... ]", ConfigHelper.Instance.tablesName)
                         .Replace("...", ci.ColumnName);
-                    int count = SysInfo.ExecuteScalar<int>(sqlStr);
+                    int count = SysInfo.ExecuteScalar<int>(sqlStr, ts.TableName);
 
                     // Each missing column becomes its own single-column entry carrying the parent
                     // table name, so one table can appear several times in the list passed to
