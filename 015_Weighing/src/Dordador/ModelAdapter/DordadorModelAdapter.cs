@@ -37,7 +37,7 @@ namespace Dordador.ModelAdapter
                 ret_dic["capacity"] = e.capacity;
                 ret_dic["coefficient"] = e.coefficient;
                 ret_dic["consignee"] = e.consignee;
-                ret_dic["consigner"] = e.consignee;
+                ret_dic["consigner"] = e.consigner;
                 ret_dic["variety"] = e.variety;
                 ret_dic["unit1"] = e.unit1;
                 ret_dic["data_status"] = e.data_status;
