@@ -182,7 +182,7 @@ namespace Weighing
 			var cars = string.Empty;
 			if (request.carNumberList != null && request.carNumberList.Any())
 			{
-				cars = "," + string.Join(",", request.carNumberList);
+				cars = ",carNumberList:" + JsonConvert.SerializeObject(request.carNumberList);
 			}
 			string data = $@"data:{{variety:""{request.variety}"",stationId:""{request.stationId}"",type:{request.type}, amount:{request.amount} {cars} }}";
 			string url = $"{dgu?.TrimEnd('/')}/{Uploadordersummaryurl}";
