@@ -30,6 +30,7 @@ namespace Weighing
             try
             {
                 isAgain = false;
+                var downloadStart = DateTime.Now;
                 UpdateDownLoadAPI();
                 string paramDate = LastDate;
                 DateTime curDate;
@@ -355,7 +356,7 @@ namespace Weighing
                                 var exist3 = alarmRecordConfigSecurity.CreateHandle().Exist(a => a.last_update_time > item.last_update_time && a.config_id == item.id);
                                 if (!exist3)
                                 {
-                                    alarmRecordConfigSecurity.CreateHandle().Delete(a => a.config_id == item.id);
+                                    alarmRecordConfigSecurity.CreateHandle().Delete(a => a.config_id == item.id && a.last_update_time < item.last_update_time);
                                 }
                             }
 
@@ -377,7 +378,7 @@ namespace Weighing
                 // The download time is saved only after every update above has finished. It uses
                 // the local clock in CSTR.loc_long_date_format, not the server time.
                 AppConfig config = ConfigData.GetObjData<AppConfig>(ConfigFileName.AppConfig);
-                config.ApiDownLoadTime = DateTime.Now.ToString(CSTR.loc_long_date_format);
+                config.ApiDownLoadTime = downloadStart.ToString(CSTR.loc_long_date_format);
                 ConfigData.save_appConfig(config);
                 #endregion
             }
@@ -417,9 +418,12 @@ namespace Weighing
                 var json = JsonConvert.SerializeObject(usedDatas);
                 // The payload is the PlatformIDs text, one space, then the JSON array, for example
                 // "P1 [{...}]".
-                this.OrderUsed(existPlatformIDs + " " + json);
-                // OrderUsed logs and swallows its own errors, so this runs whether or not the post
-                // succeeded.
+                var payload = existPlatformIDs + " " + json;
+                var returnStr = PostOrderUsed(payload);
+                LogHelper.Info($"{payload},{returnStr}");
+                // HttpHelper.Post answers a failed post with the error text instead of JSON; parsing
+                // it throws to the catch below, so the used time is set only after a post that succeeded.
+                JsonConvert.DeserializeObject(returnStr);
                 new ordersBLL().UpdateUseTime();
             }
             catch (Exception e)
