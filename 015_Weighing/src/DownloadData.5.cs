@@ -36,7 +36,7 @@ namespace Weighing
                 var json = Post(requestUlr, dkc(), dictPara1, false, false);
                 // An empty response ends the run quietly. No token refresh and no log entry are
                 // made here.
-                if (string.IsNullOrEmpty(json)) return;
+                if (string.IsNullOrEmpty(json)) { dit = false; return; }
 
                 PresetInfo1DownLoad devicedata = JsonConvert.DeserializeObject<PresetInfo1DownLoad>(json);
                 // Any non-zero code is treated as a failure, and it triggers a token refresh
@@ -50,6 +50,7 @@ namespace Weighing
                         if (devicedata.data.Count == 0)
                         {
                             djp.Trace("下载预置信息已是最新");
+                            dit = false;
                             return;
                         }
 
@@ -83,6 +84,16 @@ namespace Weighing
                             }
                             else
                             {
+                                if (item.isDelete != 0)
+                                {
+                                    modelback.downSign.Add(new StationDownSignItem()
+                                    {
+                                        id = item.ID,
+                                        isDownload = 1
+                                    });
+
+                                    continue;
+                                }
                                 item_r = new PresetInfoEntity();
                             }
 
@@ -306,13 +317,13 @@ namespace Weighing
         private void UploadConsigneeDeductions()
         {
             string remarks = "";
+            // This guard stops overlapping runs while a previous upload is still looping.
+            if (djy)
+            {
+                return;
+            }
             try
             {
-                // This guard stops overlapping runs while a previous upload is still looping.
-                if (djy)
-                {
-                    return;
-                }
 
                 //过磅客户扣减余额记录
                 List<T_ConsigneeDeductionRecordEntity> listData = T_ConsigneeDeductionRecordBLL.Instance.GetCustAmountList("上传成功给MQTT,及备注不为空,不需要再上传服务器");
@@ -519,7 +530,7 @@ namespace Weighing
                     dictPara1.Add("sensorNumber", m.SensorNumber);
                     dictPara1.Add("sensorStatus", m.SensorStatus);
                     dictPara1.Add("weightRecord", m.WeightRecord);
-                    dictPara1.Add("sensorStatus", m.SensorStatus);
+                    dictPara1["sensorStatus"] = m.SensorStatus;
                     dictPara1.Add("lockStatus", m.LockStatus);
                     dictPara1.Add("unit", m.Unit);
                     dictPara1.Add("sealStatus", m.SealStatus);
