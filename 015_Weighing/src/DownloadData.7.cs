@@ -615,8 +615,8 @@ namespace Weighing
         /*从后台获取是否超载检测*/
         private void GetWeightMode()
         {
-            // Busy flag for the overload-mode request. It is cleared on success, in the error
-            // branch and after the exception handler.
+            // Busy flag for the overload-mode request. It is cleared in the finally block on
+            // every path, including the early returns.
             dje = true;
 
             try
@@ -660,8 +660,10 @@ namespace Weighing
                 RefreshTokenV1();
                 djp.Trace($"请求下载是否超载检测异常:{ex.Message}");
             }
-
-            dje = false;
+            finally
+            {
+                dje = false;
+            }
         }
 
         private void GetIsWeigh()
