@@ -49,6 +49,7 @@ namespace Weighing
                 if (this.dkd().IsEmpty())
                 {
                     LogHelper.Download("登录失效");
+                    diq = false;
                     return;
                 }
 
@@ -399,6 +400,7 @@ namespace Weighing
                 var jsonStr = this.Post(url, this.dkc(), pars, false, false);
                 if (string.IsNullOrEmpty(jsonStr))
                 {
+                    diw = false;
                     return;
                 }
                 var cameraDownLoad = JsonConvert.DeserializeObject<PresetInfo12DownLoad>(jsonStr);
@@ -408,6 +410,7 @@ namespace Weighing
                     if (cameraDownLoad.data.Count == 0)
                     {
                         djp.Trace("摄像头未设置");
+                        diw = false;
                         return;
                     }
 
