@@ -515,7 +515,7 @@ namespace Weighing
             });
             if (response == null)
                 return;
-            var data = response.result.ToString();
+            var data = response.result?.ToString();
             if (response.code == 0)
             {
                 try
