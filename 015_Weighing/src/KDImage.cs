@@ -106,11 +106,14 @@ namespace Weighing
             decompressStream.Close();
             fs.Close();
             // Image.FromStream normally needs its stream kept open for the life of the image.
-            // Closing it straight after is why the other Decode overload copies the image before
-            // saving.
+            // The decoded image is copied so the result does not depend on the stream closed below.
             MemoryStream ms = new MemoryStream(Convert.FromBase64String(content));
             ms.Position = 0;
-            Image img = Image.FromStream(ms);
+            Image img;
+            using (Image streamImg = Image.FromStream(ms))
+            {
+                img = CopyImage(streamImg);
+            }
             ms.Close();
             ms.Dispose();
             return img;
@@ -172,9 +175,8 @@ namespace Weighing
                 str = Convert.ToBase64String(bytes);
             }
 
-            // OpenOrCreate does not truncate. Writing over a longer existing file can leave old
-            // bytes after the new gzip data.
-            using (FileStream fStream = new FileStream(destFile, FileMode.OpenOrCreate, FileAccess.Write))
+            // Create truncates any existing file, so no old bytes remain after the new gzip data.
+            using (FileStream fStream = new FileStream(destFile, FileMode.Create, FileAccess.Write))
             {
                 using (GZipStream gzStream = new GZipStream(fStream, CompressionMode.Compress))
                 {
@@ -201,10 +203,11 @@ namespace Weighing
 
             try
             {
-                // The Image opened here is not disposed, so the source file can stay locked after
-                // encoding.
-                var img = Image.FromFile(imgFile);
-                return Encode(img, destFile);
+                // The Image opened here is disposed after encoding, releasing the source file.
+                using (var img = Image.FromFile(imgFile))
+                {
+                    return Encode(img, destFile);
+                }
             }
             catch (Exception e)
             {
