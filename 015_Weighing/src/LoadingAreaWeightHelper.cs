@@ -26,6 +26,8 @@ namespace Weighing
             {
                 var value = GetCheckWeight(carNumber);
                 outCheckWeight = value;
+                if (value == default(decimal))
+                    return false;
                 // Overloaded when the scale weight differs from the third-party weight by more
                 // than the configured range, either way. For example, 30.5 against 30.0 with a
                 // range of 0.3 gives a difference of 0.5, which is overloaded.
@@ -49,8 +51,7 @@ namespace Weighing
             if (_options.OverloadLimitDbIp.IsEmpty())
             {
                 LogHelper.Error("第三方数据库连接地址无效");
-                // With no database address the result is 0, so every weight larger than the range
-                // is flagged.
+                // With no database address the result is 0, which counts as not overloaded.
                 return default(decimal);
             }
             decimal ret = default(decimal);
