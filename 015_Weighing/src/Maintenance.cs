@@ -92,7 +92,7 @@ namespace Weighing
 
             string sourceFilePath = @"DB/Weighing.db";
             backupPath = @"DB/Backup";
-            string sourceMdbFilePath = sourceFilePath + ".mdf";
+            string sourceMdbFilePath = iSql ? sourceFilePath + ".mdf" : sourceFilePath;
             string sourceLdbFilePath = sourceFilePath + "_log.ldf";
             try
             {
@@ -111,11 +111,11 @@ namespace Weighing
                 //备份
                 if (!System.IO.File.Exists(filename))
                 {
-                    // If the source .mdf file is missing, this throws and the catch skips the rest
+                    // If the source database file is missing, this throws and the catch skips the rest
                     // of the method, including the clean-up.
                     System.IO.File.Copy(sourceMdbFilePath, filename);
                 }
-                string logFilename = backupPath + @"\Weighing_log_" + date + ".db";
+                string logFilename = backupPath + @"\Weighing_" + date + "_log.ldf";
                 // The non-short-circuit & evaluates both sides; the result is the same as with &&.
                 if (!System.IO.File.Exists(logFilename) & iSql)
                 {
