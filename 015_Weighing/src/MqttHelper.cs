@@ -261,11 +261,19 @@ namespace Weighing
             {
                 if (mqttClient != null)
                 {
-                    await mqttClient.DisconnectAsync();
-
-                    // Cleared only after a successful disconnect; if DisconnectAsync throws, the
-                    // old client stays and can be reused.
+                    var client = mqttClient;
+                    // Cleared before disconnecting so the disconnect handler does not reconnect; if
+                    // DisconnectAsync throws, the old client is put back and can be reused.
                     mqttClient = null;
+                    try
+                    {
+                        await client.DisconnectAsync();
+                    }
+                    catch
+                    {
+                        mqttClient = client;
+                        throw;
+                    }
                 }
             }
             catch (Exception e)
@@ -419,6 +427,7 @@ namespace Weighing
             }
             catch (Exception e)
             {
+                mqttServer = null;
                 OnMqttMessage("启动出错:" + e.Message);
             }
 
