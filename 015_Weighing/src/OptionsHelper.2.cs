@@ -227,11 +227,12 @@ namespace Weighing
                 {
                     if (instance == null)
                     {
-                        // The instance is published before UpdateData finishes, so another thread
-                        // can see it with values still loading.
-                        instance = new OptionsHelper<T>();
+                        // The instance is published only after UpdateData finishes, so no other
+                        // thread can see it with values still loading.
+                        OptionsHelper<T> created = new OptionsHelper<T>();
                         //从数据库中读取配置项的值
-                        instance.UpdateData();
+                        created.UpdateData();
+                        instance = created;
                     }
                 }
             }
