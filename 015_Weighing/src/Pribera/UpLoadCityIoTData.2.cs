@@ -174,8 +174,8 @@ namespace Weighing.Pribera
                 string transId = this.GetTransId(dr["SNID"].ToString(), this._prefixCode);
                 // For example "12345" becomes "0000000000012345".
                 model.transId1 = transId.PadLeft(16, '0');
-                // The stamp is 17 characters long; PadLeft(16) does not shorten it.
-                model.transId2 = DateTime.Now.ToString("yyyyMMddHHmmssfff").PadLeft(16, '0');
+                // The stamp is 16 characters long and fills the field exactly.
+                model.transId2 = DateTime.Now.ToString("yyyyMMddHHmmssff").PadLeft(16, '0');
                 // Padded to 40 with '0'. Longer values are not cut.
                 model.deviceId = this._deviceId.PadRight(40, '0');
                 model.applyId = string.Empty.PadRight(40, '0');
