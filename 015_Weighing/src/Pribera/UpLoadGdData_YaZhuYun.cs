@@ -186,10 +186,10 @@ namespace Weighing.Pribera
                 if (!responseText.IsEmpty())
                 {
                     var jobject = Json.ToJObject(responseText);
-                    // Only a Result value whose text is exactly "true" counts as success; if
+                    // Only a Result value whose text is "true", ignoring case, counts as success; if
                     // Result is absent, indexing gives null and the resulting exception is logged
                     // by the catch below.
-                    if (jobject["Result"].ToString() == "true")
+                    if (string.Equals(jobject["Result"].ToString(), "true", StringComparison.OrdinalIgnoreCase))
                     {
                         LogHelper.Debug("数据确认返回成功");
                         // Status 1 marks the record as uploaded, once the platform has confirmed
