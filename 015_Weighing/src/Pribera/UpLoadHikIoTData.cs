@@ -2,6 +2,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using NLog;
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Net;
@@ -46,9 +47,9 @@ namespace Weighing.Pribera
 
         private static object lockObj = new object();
         /// <summary>
-        /// Static, so the retry count is shared across every instance and every record.
+        /// Static, so the retry counts are shared across every instance; each record keeps its own count.
         /// </summary>
-        private static int tryCnt = 0;
+        private static Dictionary<string, int> tryCnts = new Dictionary<string, int>();
 
         public bool ConnectHikIoTService()
         {
@@ -256,14 +257,16 @@ namespace Weighing.Pribera
         {
             lock (lockObj)
             {
-                tryCnt += 1;
-                // After the fourth consecutive call the record is marked '2' and the count
-                // restarts at zero, so only that one record is given up on.
+                int tryCnt;
+                tryCnts.TryGetValue(weightInfoId, out tryCnt);
+                tryCnts[weightInfoId] = tryCnt += 1;
+                // After the record's fourth failure it is marked '2' and its count is dropped,
+                // so only that one record is given up on.
                 if (tryCnt > 3)
                 {
                     var sqlupdate = "update weight_information set isUpload = '" + 2 + "',updateTime ='" + DateTime.Now.ToString(DateTimeHelper.FullDateTimeFormatString) + "' where id = '" + weightInfoId + "'";
                     weight_informationBLL.Instance.Execute(sqlupdate);
-                    tryCnt = 0;//计数清0
+                    tryCnts.Remove(weightInfoId);//计数清0
                     return true;
                 }
                 return false;
