@@ -231,9 +231,7 @@ namespace Weighing.Pribera
                 LogHelper.Error("获取海康威视账号失败 {0}", ex);
                 Thread.Sleep(500);
                 logTrace.Trace($"上报扬市海康威视，获取账号失败");
-                // The retry recurses without any limit, so while the service keeps failing this
-                // keeps calling itself every half second.
-                this.PostAuth();
+                // No retry here; the next keep-alive or upload failure calls PostAuth again.
             }
         }
         private string SerializeExample()
@@ -384,9 +382,8 @@ namespace Weighing.Pribera
                     {
                         stringbuilder.Clear();
                         stringbuilder.Append("--" + nonce + "\r\n");
-                        stringbuilder.Append("Content-Disposition: attachment;");
+                        stringbuilder.Append($"Content-Disposition: attachment; filename={item.uuid}\r\n");
                         stringbuilder.Append($"Content-Length: {item.imageBytes.Length}\r\n");
-                        stringbuilder.Append($"filename={item.uuid}\r\n");
                         stringbuilder.Append("\r\n");
                         string strMessage = stringbuilder.ToString();
                         logTrace.Debug("扬市海康发送imageInfo\r\n" + strMessage);
