@@ -284,9 +284,8 @@ namespace Weighing.Pribera
                 if (!CheckToken())
                 {
                     msg = "获取剑桥平台token失败!";
-                    // result is still true here, so a token failure reports success, with only msg
-                    // showing the problem.
-                    return result;
+                    // A token failure reports failure, with msg showing the problem.
+                    return false;
                 }
 
                 string serialNumber = JsonConvert.SerializeObject(dicCarInfo);
@@ -569,13 +568,13 @@ namespace Weighing.Pribera
 
 
                 System.Text.Encoding encoding = System.Text.Encoding.UTF8;
-                string formdataTemplate = "Content-Disposition: form-data; name=\"{0}\"\r\n\r\n{1}";
+                string formdataTemplate = "Content-Disposition: form-data; name=\"{0}\"\r\n\r\n{1}\r\n";
                 using (Stream requestStream = request.GetRequestStream())
                 {
                     if (dic != null)
                     {
-                        // No CRLF is written after a field's value, so each value runs straight
-                        // into the next boundary line.
+                        // A CRLF is written after each field's value, ending it before the next
+                        // boundary line.
                         foreach (string key in dic.Keys)
                         {
                             requestStream.Write(startItemBoundary, 0, startItemBoundary.Length);
@@ -647,10 +646,9 @@ namespace Weighing.Pribera
                             if (i > 0)
                                 buffer.Append(',');
 
-                            // Values are written unquoted and unescaped. String values such as
-                            // names or plates therefore do not produce valid JSON strings; for
-                            // example "vehicleNum":SOLMEREN123.
-                            buffer.AppendFormat("\"{0}\":{1}", item.Key, item.Value);
+                            // Keys and values are written as JSON, so string values such as
+                            // names or plates are quoted and escaped.
+                            buffer.AppendFormat("{0}:{1}", JsonConvert.SerializeObject(item.Key), JsonConvert.SerializeObject(item.Value));
                         }
                         else
                         {
@@ -794,10 +792,8 @@ namespace Weighing.Pribera
         /// <returns>返回的Json字符串</returns>
         public string HttpRequest(string url, string data, string method = "PUT", string contentType = "application/json", Encoding encoding = null)
         {
-            // The body is encoded as ISO-8859-1 but sent as JSON. Characters outside Latin-1, such
-            // as Chinese plate prefixes, become '?'. The encoding parameter is never used for the
-            // body.
-            byte[] dataBytes = Encoding.GetEncoding("ISO-8859-1").GetBytes(data);
+            // The body is encoded with the given encoding, UTF-8 by default, and sent as JSON.
+            byte[] dataBytes = (encoding ?? System.Text.Encoding.UTF8).GetBytes(data);
 
             if (encoding == null)
             {
@@ -1063,10 +1059,7 @@ namespace Weighing.Pribera
 
                 string UCCMsg = string.Empty;
                 UpLoadJyptDataModel.UpdateWaybillData UWData = new UpLoadJyptDataModel.UpdateWaybillData();
-                // The list holds the literal "waybillNo", not this record's waybill. The result
-                // and message are ignored and do not affect the upload.
-                UWData.waybillNoList = new List<string>() { "waybillNo" };
-                UpDateWayBill(UWData, out UCCMsg);
+                // The waybill update is sent below, once this record's waybill is known.
 
                 #endregion
 
@@ -1127,6 +1120,12 @@ namespace Weighing.Pribera
                     return false;
                 }
                 #endregion
+
+                UWData.waybillNoList = new List<string>() { waybillNo };
+                if (!UpDateWayBill(UWData, out UCCMsg))
+                {
+                    logger.Error(string.Format("剑桥平台更新运单信息失败:称重编号({0}), {1}", WeightNum, UCCMsg));
+                }
 
                 UpLoadJyptDataModel.VehicleDataBean vehicleData = new UpLoadJyptDataModel.VehicleDataBean();
                 vehicleData.Entity = new UpLoadJyptDataModel.UploadWeightData();
