@@ -207,7 +207,7 @@ namespace Weighing.Pribera
                     {"gross_weight", grossWeight }, //毛重
                     {"tare_weight", tareWeight }, //皮重
                     {"net_weight", netWeight }, //净重
-                    {"fee_time", tareDate.AddSeconds(feeSeconds) },
+                    {"fee_time", tareDate },
                     {"bgy_code", "0" },
                     {"smallBillID", "9999" },
                     {"contractor_id", "0" },
