@@ -45,6 +45,8 @@ namespace Weighing.Pribera
         public UpLoadYsData()
         {
             _NlogObj = LogManager.GetLogger("logWebServiceLog");
+            tmerBatchSync = new System.Windows.Forms.Timer { Interval = 1000 };
+            tmerBatchSync.Tick += tmerBatchSync_Tick;
         }
 
         private void tmerBatchSync_Tick(object sender, EventArgs e)
@@ -83,8 +85,7 @@ namespace Weighing.Pribera
         /// </summary>
         public void Start()
         {
-            // tmerBatchSync is never assigned in this class. Start and Stop throw
-            // NullReferenceException unless it is set somewhere else first.
+            // tmerBatchSync is created in the constructor with a one-second interval.
             tmerBatchSync.Enabled = true;
         }
 
