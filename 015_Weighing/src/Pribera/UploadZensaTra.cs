@@ -193,10 +193,10 @@ namespace Weighing.Pribera
                     {
                         var items = jObject["Items"];
                         var presetInfoBLL = new PresetInfoBLL(PresetType.原材料);
-                        // IDs are handed out from the current maximum and go up by one per item,
+                        // IDs are handed out from one above the current maximum and go up by one per item,
                         // whether or not Save inserts or updates that row; with a maximum of 10
-                        // and three items, they get 10, 11 and 12.
-                        int id = presetInfoBLL.GetMaxId();
+                        // and three items, they get 11, 12 and 13.
+                        int id = presetInfoBLL.GetMaxId() + 1;
                         foreach (var item in items)
                         {
                             PresetInfoEntity dyson = new PresetInfoEntity()
