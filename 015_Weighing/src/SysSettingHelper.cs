@@ -167,9 +167,9 @@ namespace Weighing
             if (ds == null || string.IsNullOrEmpty(optionName)) return result;
 
             string error = string.Empty;
-            // Lookup runs only when no table named after the entity exists, and then searches the
-            // first table; when that named table is present, the default is returned untouched.
-            if (!ds.Tables.Contains(nameof(SystemSettingsEntity)))
+            // Lookup runs only when a table named after the entity exists, and then searches the
+            // first table; when that named table is absent, the default is returned untouched.
+            if (ds.Tables.Contains(nameof(SystemSettingsEntity)))
             {
                 // DataTable.Select uses its own expression syntax, where a doubled quote is also
                 // the escape for a quote inside a literal.
