@@ -29,8 +29,8 @@ namespace Weighing.UpDownLoad
         /// </summary>
         private string pictureReturnStr;
         /// <summary>
-        /// Picture reply strings for the record now being uploaded, in upload order; cleared at the
-        /// start of each UpLoadFile call.
+        /// Returned server paths of the pictures uploaded for the record now being uploaded, in upload
+        /// order; cleared at the start of each UpLoadFile call.
         /// </summary>
         private List<string> picList;
 
@@ -418,6 +418,7 @@ namespace Weighing.UpDownLoad
                         fm.FileName = fileName;
                         fm.FilePath = retDataMsg.path.ToString();
                         retFileList.Files[fileEnum] = fm;
+                        picList.Add(fm.FilePath);
 
                         return;
                     }
@@ -452,7 +453,6 @@ namespace Weighing.UpDownLoad
                 resultStr = Post(PublicUploadDataCommClass.pictureUrl, byteArray,
                 parameter);
                 pictureReturnStr = resultStr;
-                picList.Add(resultStr);
                 PublicUploadDataCommClass.logTrace.Trace("称重图片上传后返回的结果:" + resultStr);
             }
             catch (Exception e)
