@@ -32,6 +32,8 @@ namespace Weighing
             // lost at shutdown.
             System.Threading.Thread thread1 = new System.Threading.Thread(delegate ()
             {
+                try
+                {
                 //车数据ws上传
                 itms_ws.ITMSWebService service = new itms_ws.ITMSWebService();
                 //模型图片
@@ -90,9 +92,9 @@ namespace Weighing
                                 picsFile[1] = $@"{OptionsHelper.Options.WJStorePath}/{picsFile[1]}";
                             }
                             LogHelper.Debug("称重图片：", $"{picsFile[0]}:{picsFile[1]}");
-                            // The images array is reused from the first upload, so a missing
-                            // weighing photo leaves the earlier picture in that slot. Slots 2 and
-                            // 3 also carry over.
+                            // Each record gets a fresh images array, so a missing weighing photo
+                            // leaves its slot empty. Slots 2 and 3 stay empty.
+                            images = new itms_ws.Upload_Picture[4];
                             if (File.Exists(picsFile[0]))
                             {
                                 itms_ws.Upload_Picture modelFile5 = new itms_ws.Upload_Picture();
@@ -111,6 +113,11 @@ namespace Weighing
                     }
                 }
                 LogHelper.Info("上传模型图片结果", $"{modelImagesResult}");
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.Info("上传图片异常", $"{ex}");
+                }
             });
             thread1.IsBackground = true;
             thread1.Start();
