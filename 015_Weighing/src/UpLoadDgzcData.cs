@@ -66,9 +66,9 @@ namespace Weighing
                 if (!this.getplatform)
                 {
                     getNetWeigReallycount = 0;
-                    // This runs synchronously on the timer's thread, unlike the heartbeat below,
-                    // so a long retry run delays the following ticks.
-                    ReUploadFailedData();
+                    // This runs on a background thread, like the heartbeat below,
+                    // so a long retry run does not delay the following ticks.
+                    StartReUploadThread();
                 }
                 // After more than 10 scheduled passes the flag is cleared, so the next pass
                 // retries again whatever set it.
