@@ -535,9 +535,8 @@ namespace Weighing
                 if (!GetAccess_token())
                 {
                     msg = "Login Faulure";
-                    // Without a token this returns the initial value of result together with the
-                    // login message.
-                    return result;
+                    // Without a token this returns false together with the login message.
+                    return false;
                 }
 
                 string str_json = Newtonsoft.Json.JsonConvert.SerializeObject(dic);
