@@ -37,11 +37,13 @@ namespace Weighing
         string token;
         #endregion
 
-        NLog.Logger logerr;
+        NLog.Logger logerr = LogManager.GetCurrentClassLogger();
         private int timerCount;
         private System.Windows.Forms.Timer m_timer = null;
         public UpLoadNorlelixData()
         {
+            m_timer = new System.Windows.Forms.Timer { Interval = 1000 };
+            m_timer.Tick += m_timer_Tick;
         }
 
         [ExecutionPoint]
@@ -199,7 +201,7 @@ namespace Weighing
                     sql = "select * from weight_information where TO_DAYS(DateTime) = TO_DAYS(now()) and HasUpload ='" + zhanDian + "' and nCarSignalRet = 1";
                     break;
                 case DatabaseType.Sqlite:
-                    sql = "select * from weight_information where date('now') = date('now') and HasUpload ='" + zhanDian + "' and nCarSignalRet = 1";
+                    sql = "select * from weight_information where date(DateTime) = date('now', 'localtime') and HasUpload ='" + zhanDian + "' and nCarSignalRet = 1";
                     break;
                 default:
                     sql = "select * from weight_information where DATEDIFF(DAY, DateTime, '" +
