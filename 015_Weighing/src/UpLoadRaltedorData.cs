@@ -50,6 +50,8 @@ namespace Weighing
 
         System.Windows.Forms.Timer tm;
 
+        int uploadRunning;
+
         public UpLoadRaltedorData()
         {
             tm = new Timer();
@@ -73,7 +75,7 @@ namespace Weighing
                 if (!IsDelayedUpload)
                 {
                     DelaySeconds = 0;
-                    RuningUpload();
+                    RaltedorUpLoadOfflineData();
                 }
                 if (DelaySeconds>10)
                 {
@@ -321,7 +323,7 @@ namespace Weighing
             catch(Exception ex)
             {
                 log.Error(string.Format("上传称重数据，异常返回：{0}", ex.Message));
-                string strCommand = string.Format("update weight_information set isUpload={0},deleteRemark='{1}' where orderNo = '{2}'",2, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss:fff"), orderNo);
+                string strCommand = string.Format("update weight_information set deleteRemark='{0}' where orderNo = '{1}'", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss:fff"), orderNo);
 
                 weight_informationBLL.Instance.Execute(strCommand);
             }
@@ -344,7 +346,18 @@ namespace Weighing
         [ExecutionPoint]
         void RunUploadThread()
         {
-            RuningUpload();
+            if (System.Threading.Interlocked.CompareExchange(ref uploadRunning, 1, 0) != 0)
+            {
+                return;
+            }
+            try
+            {
+                RuningUpload();
+            }
+            finally
+            {
+                System.Threading.Interlocked.Exchange(ref uploadRunning, 0);
+            }
         }
 
         [ExecutionPoint]
