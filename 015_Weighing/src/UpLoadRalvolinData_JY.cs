@@ -115,6 +115,7 @@ namespace Weighing
             {
                 LogHelper.Debug("isin不合规");
                 ResetUploadStatus(sn);
+                return false;
             }//错误数据进入这里
 
             double kg = ConvertHelper.GetDouble(dr["weighingTotal"]);//毛重
@@ -124,6 +125,7 @@ namespace Weighing
             {
                 LogHelper.Debug("上传的皮重等于0");
                 ResetUploadStatus(sn);
+                return false;
             }
 
             double netWeight = ConvertHelper.GetDouble(dr["netWeight"]); //净重
