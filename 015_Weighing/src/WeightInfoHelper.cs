@@ -44,7 +44,7 @@ namespace Weighing
                 // Only SmartReceiving definitions with a non-blank formula take part.
                 foreach (var item in FieldDefinitionBLL.Instance.GetList(PoundTypes.SmartReceiving, false))
                 {
-                    if (item.is_UsingFormula && !string.IsNullOrWhiteSpace(item.Formula.Trim()))
+                    if (item.is_UsingFormula && !string.IsNullOrWhiteSpace(item.Formula))
                     {
                         formulaList.Add(item);
                     }
