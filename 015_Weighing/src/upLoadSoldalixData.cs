@@ -56,19 +56,30 @@ namespace Weighing
             tmJob.Enabled = false;
         }
 
+        private int scanRunning;
+
         private void doJob()
         {
+            if (Interlocked.CompareExchange(ref scanRunning, 1, 0) != 0)
+                return;
             new Thread(doThread) { IsBackground = true }.Start();
         }
 
         private void doThread()
         {
-            UpLoadList();
+            try
+            {
+                UpLoadList();
+            }
+            finally
+            {
+                Interlocked.Exchange(ref scanRunning, 0);
+            }
         }
 
         /// <summary>
-        /// Selects today's records on the configured lanes that have TrafficSignals above zero and
-        /// WeightState 0. Channels is pasted into the SQL as it stands, so it must already be a
+        /// Selects today's records on the configured lanes that have TrafficSignals above zero,
+        /// WeightState 0 and an UploadStatus other than 1. Channels is pasted into the SQL as it stands, so it must already be a
         /// valid comma-separated IN list.
         /// </summary>
         private void UpLoadList()
@@ -79,16 +90,16 @@ namespace Weighing
                 case DatabaseType.SqlServer:
                     // datediff in days being 0 means CrossWeightTime falls on the same calendar
                     // day as the local clock.
-                    sql = "select * from weight_information where TrafficSignals>0 and WeightState=0 and datediff(dd,CrossWeightTime,'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "') =0 and Channel in (" + Channels + ")";
+                    sql = "select * from weight_information where TrafficSignals>0 and WeightState=0 and (UploadStatus is null or UploadStatus<>1) and datediff(dd,CrossWeightTime,'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "') =0 and Channel in (" + Channels + ")";
                     break;
                 case DatabaseType.MySql:
-                    sql = "select * from weight_information where TrafficSignals>0 and WeightState=0 and TO_DAYS(CrossWeightTime)=TO_DAYS(now()) and Channel in (" + Channels + ")";
+                    sql = "select * from weight_information where TrafficSignals>0 and WeightState=0 and (UploadStatus is null or UploadStatus<>1) and TO_DAYS(CrossWeightTime)=TO_DAYS(now()) and Channel in (" + Channels + ")";
                     break;
                 case DatabaseType.Oracle:
-                    sql = "select * from weight_information where TrafficSignals>0 and WeightState=0 and TO_DAYS(CrossWeightTime)=TO_DAYS(now()) and Channel in (" + Channels + ")";
+                    sql = "select * from weight_information where TrafficSignals>0 and WeightState=0 and (UploadStatus is null or UploadStatus<>1) and trunc(CrossWeightTime)=trunc(sysdate) and Channel in (" + Channels + ")";
                     break;
                 default:
-                    sql = "select * from weight_information where TrafficSignals>0 and WeightState=0 and datediff(dd,CrossWeightTime,'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "') =0 and Channel in (" + Channels + ")";
+                    sql = "select * from weight_information where TrafficSignals>0 and WeightState=0 and (UploadStatus is null or UploadStatus<>1) and datediff(dd,CrossWeightTime,'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "') =0 and Channel in (" + Channels + ")";
                     break;
             }
             foreach (DataRow dr in weight_informationBLL.Instance.GetDataTable(sql).Rows)
@@ -109,13 +120,13 @@ namespace Weighing
                 TimeInterval = 0;
             if (TimeInterval % 60 == 0)
             {
-                // The pending list is scanned only while IsLogged is false. It runs on the timer's
-                // UI thread, so ticks that fall due during a long scan are handled after it
-                // returns.
+                // The pending list is scanned only while IsLogged is false. It runs on a
+                // background thread, and a check that falls due while a scan is still running
+                // is skipped.
                 if (!IsLogged)
                 {
                     StartCount = 0;
-                    UpLoadList();
+                    doJob();
                 }
                 // Once more than 10 minute-checks have passed, the counter and IsLogged are
                 // cleared so that scanning can resume.
