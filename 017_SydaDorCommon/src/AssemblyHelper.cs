@@ -79,7 +79,10 @@ namespace SydaDor.Common
             // names.
             var assemblyEntry = System.Reflection.Assembly.GetEntryAssembly();
 
-            this.RegAssembly(assemblyEntry, className);
+            if (assemblyEntry != null)
+            {
+                this.RegAssembly(assemblyEntry, className);
+            }
 
             return AssemblyPath;
         }
