@@ -288,12 +288,11 @@ namespace SydaDor.Common
                             object value = row[dc.ColumnName];
                             if (value != null && value != DBNull.Value)
                             {
-                                // A bool is set to true only when the cell boxes the int 1. A
-                                // boxed bool true, a long 1, or the string "1" all leave the
-                                // property false.
+                                // A bool is set to true only when the cell boxes the int 1 or a
+                                // bool true. A long 1 or the string "1" leaves the property false.
                                 if (pr.PropertyType == typeof(bool))
                                 {
-                                    if (value.Equals(1))
+                                    if (value.Equals(1) || value.Equals(true))
                                     {
                                         pr.SetValue(t, true, null);
                                     }
@@ -353,7 +352,7 @@ namespace SydaDor.Common
                                 }
                                 else if (pr.PropertyType == typeof(bool))
                                 {
-                                    if (value.Equals(1))
+                                    if (value.Equals(1) || value.Equals(true))
                                     {
                                         pr.SetValue(t, true, null);
                                     }
@@ -645,10 +644,10 @@ namespace SydaDor.Common
 		/// <returns>C#格式时间</returns>
 		public static DateTime? ConvertToDateTime(long unixTimeStamp)
         {
-            // Converts the epoch to local time before adding seconds. Because of that shift, the
-            // result depends on the machine's time zone and its DST rules at the epoch.
+            // Adds the seconds to the epoch in UTC, then converts to local time. The result
+            // depends on the machine's time zone and its DST rules at the resulting date.
             DateTime dt = new DateTime(1970, 1, 1);
-            return TimeZone.CurrentTimeZone.ToLocalTime(dt).AddSeconds(unixTimeStamp);
+            return TimeZone.CurrentTimeZone.ToLocalTime(dt.AddSeconds(unixTimeStamp));
         }
 
         /// <summary>
