@@ -59,7 +59,7 @@ namespace SydaDor.Common
             {
                 iniFile = GlobalVars.IniFilePath;
             }
-            if (File.Exists(iniFile) && WritePrivateProfileString(section, key, value, iniFile) > 0)
+            if (File.Exists(iniFile) && (int)WritePrivateProfileString(section, key, value, iniFile) != 0)
             {
                 return true;
             }
