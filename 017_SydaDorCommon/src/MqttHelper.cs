@@ -10,10 +10,13 @@ using MQTTnet.Server;
 using System;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 
 namespace SydaDor.Common {
   public class MqttHelper {
     MqttClient _client;
+
+    volatile bool _stopped;
 
     public event EventHandler<MessageArgs> MqttMessage;
 
@@ -74,11 +77,10 @@ namespace SydaDor.Common {
     // CLIENT OPERATIONS
 
     public async void Reconnect() {
-      // Throws NullReferenceException when Start has not created a client yet or Stop has cleared
-      // it. As an async void, such an exception escapes to the synchronization context instead of
-      // reaching the caller.
-      if(!_client.IsConnected)
-        await _client.ReconnectAsync();
+      // Does nothing when Start has not created a client yet or Stop has cleared it.
+      var client = _client;
+      if(client != null && !client.IsConnected)
+        await client.ReconnectAsync();
     }
 
     /// <summary>
@@ -86,6 +88,7 @@ namespace SydaDor.Common {
     /// </summary>
     public async void Start() {
       try {
+        _stopped = false;
         var factory = new MqttFactory();
         var options = new MqttClientOptions {
           ClientId = ClientId,
@@ -149,6 +152,7 @@ namespace SydaDor.Common {
         if(_client is null)
           return;
 
+        _stopped = true;
         await _client.DisconnectAsync();
 
         // Cleared only after a successful disconnect. If DisconnectAsync throws, the old client
@@ -252,13 +256,22 @@ namespace SydaDor.Common {
       }
     }
 
-    void handleDisconnected(MqttClientDisconnectedEventArgs e) {
+    async void handleDisconnected(MqttClientDisconnectedEventArgs e) {
       // Handlers run on library threads; this handler is re-entered for every dropped connection.
-      // The text says 1s, but the reconnect below starts at once with no delay or retry limit.
+      // The reconnect below waits 1s first and is skipped once Stop has been called.
+      if(_stopped)
+        return;
       Do("Disconnect from host. Reconnect after 1s");
-      // Not awaited, so a failed reconnect is not caught here and nothing is reported through Do.
-      // If Stop has already set _client to null, this line throws.
-      _client.ReconnectAsync();
+      try {
+        await Task.Delay(TimeSpan.FromSeconds(1));
+        var client = _client;
+        if(_stopped || client == null)
+          return;
+        await client.ReconnectAsync();
+      }
+      catch(Exception ex) {
+        Do("Reconnect failed: " + ex.Message);
+      }
     }
 
     /// <summary>
