@@ -131,7 +131,7 @@ namespace SydaDor.Common
                         // The version string needs at least 8 characters before the first check at
                         // offset 4. The else-if branch reads Substring(8, 4), which needs at least
                         // 12 characters. A string of 8 to 11 characters that fails the "R001" test
-                        // makes Substring throw, and the catch then returns false.
+                        // is treated as non-target, and the call returns false.
                         if (strVersion.Length > 7)
                         {
                             if (strVersion.Substring(4, 4) == "R001")
@@ -139,7 +139,7 @@ namespace SydaDor.Common
                                 strLog = "读写器连接成功:" + strVersion;
                                 isOk = true;
                             }
-                            else if (strVersion.Substring(8, 4) == "V101")
+                            else if (strVersion.Length > 11 && strVersion.Substring(8, 4) == "V101")
                             {
                                 strLog = "读写器连接成功:" + strVersion;
                                 isOk = true;
@@ -149,6 +149,11 @@ namespace SydaDor.Common
                                 strLog = "非目标服务器：" + strVersion;
                                 isOk = false;
                             }
+                        }
+                        if (!isOk)
+                        {
+                            DllClass.CommClose(comH);
+                            comH = 0;
                         }
                     }
                     else
