@@ -539,7 +539,18 @@ namespace SydaDor.BLL
                         break;
                 }
                 // The latest-ending matching plan is the one returned.
-                strSql += " order by EndTime desc limit 1 ";
+                switch (DatabaseHelper.DbType)
+                {
+                    case DatabaseType.SqlServer:
+                        strSql = strSql.Replace("select * from car_plan ", "select top 1 * from car_plan ") + " order by EndTime desc ";
+                        break;
+                    case DatabaseType.Oracle:
+                        strSql = $"select * from ({strSql} order by EndTime desc) where rownum<=1";
+                        break;
+                    default:
+                        strSql += " order by EndTime desc limit 1 ";
+                        break;
+                }
                 result = Select.WithSql(strSql).ToDataTable("Results");
                 if (result.Rows.Count != 0)
                     break;
