@@ -2,6 +2,7 @@ using FreeSql;
 using FreeSql.Internal.Model;
 using SydaDor.Common;
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 
@@ -24,6 +25,10 @@ namespace SydaDor.BLL
         /// 连接数据库
         /// </summary>
         protected DbSet dbSet = new DbSet();
+        /// <summary>
+        /// 已创建的 IFreeSql，按数据库类型与连接字符串共用
+        /// </summary>
+        private static readonly ConcurrentDictionary<string, IFreeSql> dbCache = new ConcurrentDictionary<string, IFreeSql>();
 
         /// <summary>
         /// EF
@@ -32,7 +37,7 @@ namespace SydaDor.BLL
         {
             get
             {
-                // Each read builds a new IFreeSql from the current settings, and Select, Update,
+                // Each read returns the shared IFreeSql for the current settings, and Select, Update,
                 // Delete, Insert and Save all go through it.
                 return Initialize();
             }
@@ -52,6 +57,11 @@ namespace SydaDor.BLL
             }
             FreeSqlBuilder builder = new FreeSqlBuilder();
             string connStr = dbSet.Build();
+            string cacheKey = dbSet.DbType + "|" + connStr;
+            if (dbCache.TryGetValue(cacheKey, out IFreeSql cached))
+            {
+                return cached;
+            }
             // A database type not listed here leaves the builder without a connection string.
             switch (dbSet.DbType)
             {
@@ -82,7 +92,12 @@ namespace SydaDor.BLL
                     LogHelper.Aop($@"RT={e.ElapsedMilliseconds}ms,SQL={e.Sql}");
                 }
             };
-            return fsql;
+            IFreeSql stored = dbCache.GetOrAdd(cacheKey, fsql);
+            if (!ReferenceEquals(stored, fsql))
+            {
+                fsql.Dispose();
+            }
+            return stored;
         }
 
         /// <summary>
@@ -169,13 +184,26 @@ namespace SydaDor.BLL
             // The total is counted before paging, so records reflects all matching rows.
             var list = Select.WhereDynamicFilter(pagination.filterInfo).Count(out long total)
                 .Page(pagination.page, pagination.rows)
-                .OrderBy(string.Format("{0} {1}", pagination.sidx, pagination.sord)).ToList();
+                .OrderBy(GetOrderBy(pagination)).ToList();
 
             pagination.records = total.ToInt();
             pagination.items = list;
 
             return list;
 
+        }
+
+        /// <summary>
+        /// 生成排序语句，排序列须为单个列名
+        /// </summary>
+        private string GetOrderBy(Pagination pagination)
+        {
+            string sidx = pagination.sidx;
+            if (!sidx.IsEmpty() && !System.Text.RegularExpressions.Regex.IsMatch(sidx, @"^\w+$"))
+            {
+                throw new ArgumentException("sidx");
+            }
+            return string.Format("{0} {1}", sidx, pagination.sord);
         }
 
 
