@@ -20,6 +20,7 @@ namespace SydaDor.BLL
 
         #region 公共方法
         private static SettingHelper<T> _Instance = null;
+        private static volatile bool _Loaded;
         private static readonly object LockObj = new object();
         private static PropertyInfo[] allProps = null;
         /// <summary>
@@ -38,15 +39,26 @@ namespace SydaDor.BLL
         private static void InitOptions()
         {
             // Double-checked locking lets only one thread create the instance and run loadDbOpts.
-            // Other threads wait at the lock and then see the instance already set.
-            if (_Instance == null)
+            // Other threads wait at the lock until loading has finished. The instance is set before
+            // loading because loading builds SystemSettingsBLL, whose DbContext base reads Options
+            // again on this thread. A failed load drops the instance, so the next read loads again.
+            if (!_Loaded)
             {
                 lock (LockObj)
                 {
                     if (_Instance == null)
                     {
                         _Instance = new SettingHelper<T>();
-                        _Instance.loadDbOpts();
+                        try
+                        {
+                            _Instance.loadDbOpts();
+                            _Loaded = true;
+                        }
+                        catch
+                        {
+                            _Instance = null;
+                            throw;
+                        }
                     }
                 }
             }
@@ -56,6 +68,7 @@ namespace SydaDor.BLL
         {
             // Dropping the instance makes the next Options read build a new T and reload it from
             // the database. Any unsaved in-memory changes are lost.
+            _Loaded = false;
             _Instance = null;
         }
 
@@ -152,7 +165,7 @@ namespace SydaDor.BLL
                 // SetValue throws if the value cannot be assigned to the property type. The value
                 // is then saved under the matched property's exact name.
                 prop.SetValue(_Instance._tRawOptions, value);
-                SaveOption(optName);
+                SaveOption(prop.Name);
             }
         }
         #endregion
@@ -179,9 +192,9 @@ namespace SydaDor.BLL
             Type tdouble = typeof(double);
             Type tdecimal = typeof(decimal);
             Type tstring = typeof(string);
-            // Builds a quoted, comma-separated list for the IN clause. For properties A and B it
-            // gives 'settings.A.Options','settings.B.Options'.
-            var keys = string.Concat(@"'", string.Join(@"','", props.Select(a => @"settings." + a.Name + @".Options")), @"'");
+            // Builds a quoted, comma-separated list for the IN clause from the getOptName key of
+            // each property.
+            var keys = string.Concat(@"'", string.Join(@"','", props.Select(a => getOptName(a))), @"'");
             var sql = "select Options,[bool],[int],[string] from SystemSettings WITH(NOLOCK) WHERE Options in (" + keys + ");";
             List<SystemSettings> dt = SystemSettingsBLL.Instance.Select.WithSql(sql).ToList();
             foreach (var prop in props)
@@ -288,6 +301,7 @@ namespace SydaDor.BLL
             // place.
             SystemSettings row = SystemSettingsBLL.Instance.Select.Where(a => a.Options == optName).ToOne();
             var tVal = val.GetType();
+            bool isNew = row == null;
             row = row ?? new SystemSettings() { Options = optName};
             if (tVal.Equals(tbool))
             {
@@ -301,8 +315,8 @@ namespace SydaDor.BLL
             {
                 row.@string = val?.ToString() ?? string.Empty;
             }
-            // This only updates existing rows. A key with no row affects 0 rows and returns false.
-            var r = SystemSettingsBLL.Instance.Update.SetDto(row).Where(a => a.Options == row.Options).ExecuteAffrows();
+            // Existing rows are updated. A key with no row gets a new row inserted.
+            var r = isNew ? SystemSettingsBLL.Instance.Insert(row) : SystemSettingsBLL.Instance.Update.SetDto(row).Where(a => a.Options == row.Options).ExecuteAffrows();
             result = r > 0;
             // More than one affected row means the key is duplicated in the table. This is logged,
             // and the method still reports success.
