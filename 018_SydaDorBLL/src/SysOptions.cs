@@ -4079,12 +4079,12 @@ namespace SydaDor.BLL
 
         /// <summary>
         /// 运输单同步时间
-        /// 相关的字段名: ZD_Task_LastTime
+        /// 相关的字段名: ZD_Order_LastTime
         /// </summary>
-        [DBKey("ZD_Task_LastTime")]
+        [DBKey("ZD_Order_LastTime")]
         public string ZD_Order_LastTime
         {
-            // The key string matches ZD_Task_LastTime's above, so both properties map to the same
+            // The key string differs from ZD_Task_LastTime's above, so each property has its own
             // stored key.
             get { return _ZD_Order_LastTime; }
             set { _ZD_Order_LastTime = value; }
