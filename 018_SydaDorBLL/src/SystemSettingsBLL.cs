@@ -22,8 +22,8 @@ namespace SydaDor.BLL
         [Weighing.Execute]
         public int BulkInsert(List<SystemSettings> entitys)
         {
-            // A failure is only logged. The caller gets the same return value whether the replace
-            // succeeded or not.
+            // A failure is logged and -1 is returned, so the caller can tell it from a successful
+            // replace.
             try
             {
                 using (var uow = db.CreateUnitOfWork())
@@ -41,9 +41,10 @@ namespace SydaDor.BLL
             catch (Exception ex)
             {
                 LogHelper.Error("系统维护设备操作流水操作失败：", ex);
+                return -1;
             }
 
-            // The method always returns 0, so the return value says nothing about how many rows
+            // On success the method returns 0, so the return value says nothing about how many rows
             // were written.
             return 0;
         }
