@@ -26,6 +26,13 @@ namespace SydaDor.BLL
             try
             {
                 var single = saveWightPaymentSingle(model);
+                if (single.PaidStatus == (int)PaymentStatus.Success)
+                {
+                    result.Code = ResultCode.Success;
+                    result.Msg = "操作成功";
+                    result.Data = single;
+                    return result;
+                }
                 // The payment record is saved or updated before the gateway is called. If the call
                 // then throws, the record is left with status 0.
                 result = saveWightPaymentData(single, model.paymentCode);
@@ -65,8 +72,8 @@ namespace SydaDor.BLL
                         || code == "INPUT_PWD")  //用户一直未输入密码
                     {
                         // A buyer who is still entering a password, or has entered it wrongly, is
-                        // reported as Faild and not as Paying.
-                        status = PaymentStatus.Faild; 
+                        // reported as Paying so that the order can be polled again.
+                        status = PaymentStatus.Paying; 
                     }
                 }
             }
@@ -233,6 +240,10 @@ namespace SydaDor.BLL
                     throw new Exception("保存称重过磅单据失败");
                 }
             }
+            if (entity.PaidStatus == (int)PaymentStatus.Success)
+            {
+                return entity;
+            }
             // An existing record takes the new price, weight and amount before the full update.
             // The amount charged therefore always reflects the latest request.
             entity.PayBusinessPrice = view.price;
@@ -270,8 +281,13 @@ namespace SydaDor.BLL
             }
             else//存在，重置支付状态和支付流水号
             {
+                if (data.PaidStatus == (int)PaymentStatus.Success)
+                {
+                    isNew = false;
+                    return data;
+                }
                 data.OperateDate = System.DateTime.Now;//操作时间
-                // Retrying resets the status to 0 even when an earlier attempt had already
+                // Retrying resets the status to 0 when no earlier attempt has
                 // succeeded.
                 data.PaidStatus = 0;
                 data.paySerialNumber = Guid.NewGuid().ToString("N");
