@@ -120,9 +120,8 @@ namespace Weighing.Entity
             // Only the exact string "1" counts as true; null, empty, "0" or "true" all read as
             // false.
             get { return this.Field3 == "1"; }
-            // Setting false leaves Field3 unchanged, so a card once marked "1" stays temporary
-            // through this property; clear Field3 directly to undo it.
-            set { if (value) Field3 = "1"; }
+            // Setting false turns a "1" into "0"; any other stored value is left as it is.
+            set { if (value) Field3 = "1"; else if (Field3 == "1") Field3 = "0"; }
         }
 
         [NotMap]
