@@ -102,7 +102,7 @@ namespace Weighing.Entity
 		/// <summary>
 		/// 获取 或设置 收料单/期初收料单/订单最后同步时间 
 		///</summary>		
-		[DBKeyAttribute("ZD_Task_LastTime")]
+		[DBKeyAttribute("ZD_Order_LastTime")]
 		public string ZD_Order_LastTime{get;set;} 
 		#endregion Model
 
