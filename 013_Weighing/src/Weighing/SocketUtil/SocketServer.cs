@@ -240,14 +240,24 @@ namespace Weighing.SocketUtil
                     clientIP,
                     clientPort));
                 // Each client gets a UTF-8 greeting with its own endpoint before any other data.
-                SocketClient.Send(sendBytes);
+                try
+                {
+                    SocketClient.Send(sendBytes);
+                }
+                catch (Exception ex)
+                {
+                    LoggerSend.Error("发送欢迎信息报错 原因：" + ex.Message);
+                }
 
                 //将与客户端连接的 端口号和IP地址 信息添加到键值对数组中
                 string SocketClientOnly = SocketClient.RemoteEndPoint.ToString();
                 LoggerRever.Trace("Key:" + SocketClientOnly + "-通讯已建立");
                 // The key must match what Recive and relays use, and Dictionary.Add throws if the
                 // key is already present.
-                dict.Add(SocketClientOnly, SocketClient);
+                lock (dict)
+                {
+                    dict.Add(SocketClientOnly, SocketClient);
+                }
 
                 //开启一个新线程不停的接收客户端发送过来的消息
                 System.Threading.Thread thread = new System.Threading.Thread(Recive)
@@ -378,27 +388,44 @@ namespace Weighing.SocketUtil
                         continue;
                     }
                     //向键值对数组中的所有与服务器通信的客户端发送相同内容数据
-                    foreach (KeyValuePair<string, Socket> send in dict)
+                    lock (dict)
                     {
-                        if (send.Value == SocketClient)
+                        foreach (KeyValuePair<string, Socket> send in dict)
                         {
-                            continue;
+                            if (send.Value == SocketClient)
+                            {
+                                continue;
+                            }
+                            try
+                            {
+                                send.Value.Send(data);
+                            }
+                            catch (Exception ex)
+                            {
+                                LoggerSend.Error(string.Format("转发到[{0}]失败 原因：{1}", send.Key, ex.Message));
+                            }
                         }
-                        send.Value.Send(data);
                     }
                 }
                 catch (Exception e)
                 {
                     // The entry is removed from the table before shutdown, so later relays stop
                     // targeting this socket.
-                    dict.Remove(SocketClient.RemoteEndPoint.ToString());
+                    lock (dict) { dict.Remove(SocketClient.RemoteEndPoint.ToString()); }
                     RecevieReStartNum1.Remove(SocketClient.RemoteEndPoint.ToString());
                     LoggerSend.Error(string.Format("当前连接数量：{0}", dict.Count));
                     LoggerSend.Error(string.Format("客户端[{0}]接收异常：\r\n原因：[{1}]\r\n原因：[{2}]", SocketClient.RemoteEndPoint, e.Message, e.StackTrace));
 
                     #region 防止Socket假死和报错
                     //关闭Socket连接
-                    SocketClient.Shutdown(SocketShutdown.Both);
+                    try
+                    {
+                        SocketClient.Shutdown(SocketShutdown.Both);
+                    }
+                    catch (Exception ex)
+                    {
+                        LoggerSend.Error("关闭Socket报错 原因：" + ex.Message);
+                    }
 
                     SocketClient.Close();
                     #endregion
