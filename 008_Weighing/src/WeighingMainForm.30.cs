@@ -437,7 +437,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 		}
 		else if (kind == StringResources.gwx(1031669008))
 		{
-			foreach (var item in contentPanel.Controls)
+			foreach (var item in contentPanel.Controls.Cast<Control>().ToList())
 			{
 				WeighingMainForm.FieldControlRemover remover = new WeighingMainForm.FieldControlRemover();
 				remover.Owner = this;
@@ -474,7 +474,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 		}
 		else if (kind == StringResources.gwx(1031684004))
 		{
-			foreach (var item in contentPanel.Controls)
+			foreach (var item in contentPanel.Controls.Cast<Control>().ToList())
 			{
 				WeighingMainForm.ControlDetacher detacher = new WeighingMainForm.ControlDetacher();
 				detacher.Owner = this;
@@ -512,7 +512,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 		}
 		else if (kind == StringResources.gwx(1031699569))
 		{
-			foreach (var item in contentPanel.Controls)
+			foreach (var item in contentPanel.Controls.Cast<Control>().ToList())
 			{
 				WeighingMainForm.ControlRemover remover = new WeighingMainForm.ControlRemover();
 				remover.Owner = this;
