@@ -485,7 +485,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, Weighi
 	}
 
 	private void ForwardCaptureWhenEnabled(string[] signal, string plate) {
-		if(signal[1].IndexOf(StringResources.gwx(1031734133)) > 0 && !this.StatusFlags[StringResources.gwx(1031734133)]) {
+		if(signal[1].IndexOf(StringResources.gwx(1031734133)) > -1 && !this.StatusFlags[StringResources.gwx(1031734133)]) {
 			this.QueueCaptureForPlate(plate,false);
 		}
 	}
