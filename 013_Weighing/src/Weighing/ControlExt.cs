@@ -929,8 +929,11 @@ namespace Weighing
             if (e.ScrollOrientation == ScrollOrientation.VerticalScroll)
             {
                 var dgv = sender as DataGridView;
-                // This reads CurrentRow without a null check, so it requires that a row is current
-                // when vertical scrolling happens.
+                // Nothing is moved when no row is current.
+                if (dgv.CurrentRow == null)
+                {
+                    return;
+                }
                 int curIdx = dgv.CurrentRow.Index;       //当前选中行的序号
                 int idxFirst = dgv.FirstDisplayedScrollingRowIndex;     //显示区域中第一行的索引
                 int idxLast = dgv.FirstDisplayedScrollingRowIndex + dgv.DisplayedRowCount(false) - 1; //显示区域中最后一行的索引
@@ -959,13 +962,12 @@ namespace Weighing
         internal static void HandleRowWheelScroll(object sender, MouseEventArgs e)
         {
             var dgv = sender as DataGridView;
-            if (dgv == null || dgv.Rows.Count < 1)
+            if (dgv == null || dgv.Rows.Count < 1 || dgv.CurrentCell == null)
             {
                 return;
             }
 
-            // This relies on CurrentCell being set. The Rows.Count check above only rules out an
-            // empty grid.
+            // CurrentCell can be null, for example when no cell is selected.
             int rowIdx = dgv.CurrentCell.RowIndex;
 
             // A positive Delta means the wheel was rolled away from the user, which is treated as
