@@ -321,9 +321,10 @@ namespace Weighing
 
             try
             {
-                // Expects a JSON list of key/value pairs; parse errors are logged and nothing is
-                // imported.
-                var veg = JsonExt.DeserializeObject<IEnumerable<KeyValuePair<string, string>>>(json, false);//不排序                
+                // A JSON object, as Export writes it, is read as a key-to-text map; otherwise a JSON
+                // list of key/value pairs is expected. Parse errors are logged and nothing is imported.
+                var veg = json?.TrimStart().StartsWith("{") == true ? JsonExt.DeserializeObject<Dictionary<string, string>>(json, false) :
+                    JsonExt.DeserializeObject<IEnumerable<KeyValuePair<string, string>>>(json, false);//不排序                
                 if (veg != null && veg.Count() > 0)
                 {
                     UpdateCustLang(veg);
