@@ -470,7 +470,7 @@ namespace Weighing.Comm
                         paramBuilder.Append('&');
                     }
 
-                    paramBuilder.AppendFormat("{0}={1}", item.Key, item.Value);
+                    paramBuilder.AppendFormat("{0}={1}", item.Key, Uri.EscapeDataString(Convert.ToString(item.Value)));
                 }
 
                 i++;
