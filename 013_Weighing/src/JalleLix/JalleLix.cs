@@ -356,9 +356,9 @@ namespace JalleLix
 		}
 
 		/// <summary>
-		/// Builds the body by hand from dic. Keys and values are neither escaped nor URL-encoded,
-		/// so quotes, "&amp;" or "=" inside values change the payload. Returns the response text,
-		/// or null on request failure.
+		/// Builds the body by hand from dic. Form values are URL-encoded; JSON keys and values are
+		/// not escaped, so quotes inside them change the payload. Returns the response text, or
+		/// null on request failure.
 		/// </summary>
 		private static string Post(string url,Dictionary<string,string> dic,bool isJson,out string sPost)
 		{
@@ -384,7 +384,7 @@ namespace JalleLix
 				{
 					if (i > 0)
 						builder.Append('&');
-					builder.AppendFormat("{0}={1}", item.Key, item.Value);
+					builder.AppendFormat("{0}={1}", item.Key, Uri.EscapeDataString(item.Value ?? string.Empty));
 				}
 				i++;
 			}
