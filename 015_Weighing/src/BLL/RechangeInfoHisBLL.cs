@@ -95,7 +95,7 @@ namespace Weighing.BLL
             //统计客户的缴费余额
             sql = "    select SUM(Amount) as qty FROM PayForMoneyAll where CustomName=@1 and CreateTime>=@0  AND (SettlementStatus=2 or CouponAmount>0)";
             LogHelper.Trace("根据客户查询余额 --->>>" + custName + " 查询该客户的缴费余额。 " + sql);
-            dt = db.GetDataTable(sql, rechange_time.ToString("yyyy-MM-dd"), custName);
+            dt = db.GetDataTable(sql, rechange_time.ToString("yyyy-MM-dd HH:mm:ss"), custName);
             if (dt != null && dt.Rows.Count > 0)
             {
                 decimal.TryParse(dt.Rows[0]["qty"].ToString(), out paymentAmount);
