@@ -423,6 +423,10 @@ namespace Weighing.BLL.VIC
                                 LogHelper.Trace("JSON串:" + jsonStr);
                                 this.ReceiveVICInfo(jsonStr);
                             }
+                            else
+                            {
+                                this.CloseDevice();
+                            }
                         }
                     }
                 }
