@@ -182,9 +182,9 @@ namespace Weighing.Pribera
                     // The number is left-padded to 16 characters, for example "12345" becomes
                     // "0000000000012345".
                     model.transId1 = transId.PadLeft(16, '0');
-                    // The stamp is 17 characters, for example "20210309090000123". PadLeft(16)
-                    // never shortens a string, so this field stays 17 long.
-                    model.transId2 = DateTime.Now.ToString("yyyyMMddHHmmssfff").PadLeft(16, '0');
+                    // The stamp is 16 characters, for example "2021030909000012", and fills the
+                    // field exactly.
+                    model.transId2 = DateTime.Now.ToString("yyyyMMddHHmmssff").PadLeft(16, '0');
                     // Right padding with '0' fills to 40 characters. Longer values are sent as
                     // they are, not cut.
                     model.deviceId = this._deviceId.PadRight(40, '0');
