@@ -19,6 +19,8 @@ namespace Weighing
 
         public UpLoadYsData()
         {
+            _timer = new System.Windows.Forms.Timer { Interval = 1000 };
+            _timer.Tick += timer_Tick;
         }
 
         private void timer_Tick(object sender, EventArgs e)
