@@ -195,10 +195,10 @@ namespace Weighing
                     {
                         var data = jsonobj["data"];
                         var dal = new PresetInfoBLL(PresetType.原材料);
-                        // IDs are taken from GetMaxId and increase by one per item. For example,
-                        // with 40 returned and 3 items, the IDs are 40, 41 and 42. Whether an
+                        // IDs start one above GetMaxId and increase by one per item. For example,
+                        // with 40 returned and 3 items, the IDs are 41, 42 and 43. Whether an
                         // existing row keeps its ID depends on Save, which matches on Field1.
-                        int newindex = dal.GetMaxId();
+                        int newindex = dal.GetMaxId() + 1;
                         foreach (var item in data)
                         {
                             var model = new PresetInfoEntity();
