@@ -35,6 +35,9 @@ namespace Weighing.Pribera
 
         public UpLoadNorlelixData()
         {
+            mainLogger = LogManager.GetCurrentClassLogger();
+            norlelixTimer = new System.Windows.Forms.Timer { Interval = 1000 };
+            norlelixTimer.Tick += norlelixTimer_Tick;
         }
 
         #region 过磅中心计算定时器
