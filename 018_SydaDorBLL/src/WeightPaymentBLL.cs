@@ -182,7 +182,7 @@ namespace SydaDor.BLL
                  || code == "USERPWD_ERROR" //用户连续输错多次密码
                  || code == "INPUT_PWD")  //用户一直未输入密码
                 {
-                    return PaymentStatus.Faild;
+                    return PaymentStatus.Paying;
                 }
             }
             // Codes that were not matched above, or data that is missing or empty, leave the order
