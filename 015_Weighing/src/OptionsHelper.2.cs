@@ -190,9 +190,9 @@ namespace Weighing
             {
                 // SetValue throws if value cannot be assigned to the property type.
                 pro.SetValue(instance.innerModel, value);
-                // SaveOption matches names exactly, so a differently cased name updates memory
-                // here but may find no property and skip the save.
-                SaveOption(optName);
+                // The value is saved under the matched property's exact name, since SaveOption
+                // matches names case-sensitively.
+                SaveOption(pro.Name);
             }
         }
 
