@@ -149,11 +149,14 @@ namespace Weighing
             }
         }
 
-        private void OnDisconnected(MqttClientDisconnectedEventArgs e)
+        private async void OnDisconnected(MqttClientDisconnectedEventArgs e)
         {
             OnMqttMessage("设备离线");
-            // The reconnect task is neither awaited nor observed, so a failed reconnect here is
-            // not reported; a later Publish retries through Reconnect under the lock.
+            // The reconnect waits 1s first, so a failed reconnect that raises this handler again
+            // does not loop without pause. The reconnect task is neither awaited nor observed, so
+            // a failed reconnect here is not reported; a later Publish retries through Reconnect
+            // under the lock.
+            await Task.Delay(1000);
             mqttClient?.ReconnectAsync();
         }
 
