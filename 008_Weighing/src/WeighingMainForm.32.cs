@@ -379,8 +379,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             }
             weighParams.DataAnalysisParameter2 = ClassifyWeightSeries(ref weighParams.ContinuousValue2, Convert.ToDouble(weighbridgeTwo.InstrumentSignal[0]), weighParams.Morethan2, weighParams.Lessthan2, weighParams.Oscillation2);
             SetState2((int)weighParams.DataAnalysisParameter2[0]);
-            // Stability for bridge 2 is judged from GetState1. That state is the one SetState2
-            // does not write on this pass.
+            // Stability for bridge 2 is judged from GetState1, which returns the state SetState2
+            // has just stored.
             int analysis = GetState1();
             if (analysis == 3 || analysis == 4 || analysis == 0)
             {
