@@ -47,7 +47,7 @@ namespace Weighing.Tests
                 RWini.WriteIniData("System", "WebServiceURL", governance.ServiceUrl, harness.Main.IniFilePsth);
                 harness.Sql("UPDATE SystemSettings SET bool='True' WHERE Options IN ('UpLoadData', 'DordadorEnble')");
                 harness.Sql("UPDATE SystemSettings SET string=@url WHERE Options='DordadorURL'", "@url", cloud.Url);
-                harness.Sql("UPDATE SystemSettings SET string='station1' WHERE Options='DordadorUserName'");
+                harness.Sql("UPDATE SystemSettings SET string='station+1' WHERE Options='DordadorUserName'");
                 // An overload station's field panel has the axles, the limit, the excess and its
                 // ratio (memo2 to memo5), which the governance platform requires.
                 harness.Sql("INSERT INTO FieldDefinition (FieldName, is_dispaly, is_UsingFormula) VALUES ('memo2', 'True', 'False'), ('memo3', 'True', 'False'), ('memo4', 'True', 'False'), ('memo5', 'True', 'False')");
@@ -60,7 +60,7 @@ namespace Weighing.Tests
                 // posts to the cloud (the record and its pictures), without a ticket, log in first.
                 Assert.True(harness.Until(() => governance.Requests.Count == 1 && cloud.Records.Count == 1, 20000));
                 Assert.Equal("", cloud.Records[0]["tareWeight"]);
-                Assert.Contains("station1", cloud.Logins);
+                Assert.Contains("station+1", cloud.Logins);
 
                 Save(harness, "京A12345", "gross_weight", "30000", "tare_weight", "12000", "net_weight", "18000");
                 string sn = (string)harness.Sql("SELECT serial_number FROM weight_information WHERE data_status='completed'");
