@@ -23,10 +23,10 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         /// </summary>
         internal void FillOrderControls()
         {
-            string sql = string.Format(StringResources.Get(1031787091), false, (CarNo ?? string.Empty).Replace("'", "''"));
+            string sql = string.Format(StringResources.Get(1031787091), false, SqlEscape(CarNo));
             if (DatabaseHelper.DbType == DatabaseType.MySql)
             {
-                sql = string.Format(StringResources.Get(1031787015), false, (CarNo ?? string.Empty).Replace("\\", "\\\\").Replace("'", "''"));
+                sql = string.Format(StringResources.Get(1031787015), false, SqlEscape(CarNo).Replace("\\", "\\\\"));
             }
             DataTable table = OrderCarDetailBLL.Instance.GetDataTable(sql);
             if (table.Rows.Count <= 0)
