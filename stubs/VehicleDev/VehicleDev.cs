@@ -1,5 +1,6 @@
 // Stands in for the Weighing.VehicleDev wrapper of another product's plate-camera SDK (not served
-// by any registry), as 008_Weighing/src/WeighingMainForm.24.cs/.25.cs call it. A plain device:
+// by any registry), as 008_Weighing/src/WeighingMainForm.CameraCallbacks.cs/.CameraConnections.cs
+// call it. A plain device:
 // cameras are added and connected at once, no picture or report ever arrives.
 using System;
 using System.Threading;
