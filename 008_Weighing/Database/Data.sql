@@ -1,9 +1,9 @@
 -- Tables and settings of the local SQLite database Database\Data.DB3 that the main window
--- (Weighing.Main) and its dialogs read and write through DatabaseCmd (Main.8.cs). The program
+-- (Weighing.Main) and its dialogs read and write through DatabaseCmd (Main.UploadAndDatabase.cs). The program
 -- creates no tables itself. Columns are the ones the code names; almost all are TEXT because the
 -- code compares and parses strings (bool values are the texts 'True'/'False' for Convert.ToBoolean).
 
--- Weighing records: DataSave/Wighing (Main.6.cs), Dataview (Main.7.cs), uploads (Main.8.cs),
+-- Weighing records: DataSave/Wighing (Main.WeighingAndSaving.cs), Dataview (Main.FieldsAndRecordView.cs), uploads (Main.UploadAndDatabase.cs),
 -- LedDisplay (Program.cs). id is a GUID; serial_number is yyyyMMdd plus a 5-digit counter.
 -- The counters and flags are INTEGER with default 0: Print does Convert.ToInt32(times_of_prints),
 -- DordadorUploadData does Convert.ToBoolean(is_upload), ReUpload selects is_upload=0.
@@ -77,7 +77,7 @@ CREATE TABLE SystemSettings (
     string TEXT
 );
 
--- Fields of the field panel (Pnl_FieldBoxRefresh, Main.7.cs): each FieldName is also a column
+-- Fields of the field panel (Pnl_FieldBoxRefresh, Main.FieldsAndRecordView.cs): each FieldName is also a column
 -- of weight_information (the panel's combo boxes are named Cmb_<FieldName> and saved to that
 -- column). Formula is evaluated by Calc when is_UsingFormula is 'True'. AssociatedField holds
 -- 'table/columns' for a drop-down list, SynchronizationUpdate the field it follows. FieldName is
@@ -93,7 +93,7 @@ CREATE TABLE FieldDefinition (
     SynchronizationUpdate TEXT
 );
 
--- The four weighbridges (LoadMainFrame, Main.2.cs; WeighingManagement). Read by row position.
+-- The four weighbridges (LoadMainFrame, Main.MainFrameLayout.cs; WeighingManagement). Read by row position.
 CREATE TABLE WeighbridgeSetting (
     WeighbridgeNum INTEGER PRIMARY KEY,
     WeighbridgeName TEXT,
@@ -114,7 +114,7 @@ CREATE TABLE WeighbridgeSetting (
     Grating_4 TEXT
 );
 
--- Serial ports (Sp_Open, Main.3.cs; CommPort.cs): rows 1-6 are the tabs 1#..4# (scales), io1,
+-- Serial ports (Sp_Open, Main.SerialPortsAndRecordList.cs; CommPort.cs): rows 1-6 are the tabs 1#..4# (scales), io1,
 -- AxleIdentification. ComParity and ComStopbits are the System.IO.Ports enum values.
 -- frame/start/end/decimal/Model/dataorder/datastart/datalength are the eight parameters of
 -- MeterDataAnalysis.dataprocessing in that order: frame length, start and end byte (decimal
@@ -161,7 +161,7 @@ CREATE TABLE NetPort (
     IsRecord TEXT
 );
 
--- Automatic weighing steps (ProcessExpression, Main.5.cs; WeighingManagement). ProcessName must
+-- Automatic weighing steps (ProcessExpression, Main.AutoWeighingSteps.cs; WeighingManagement). ProcessName must
 -- be the first column (WeighingManagement lists the columns from the second one on); every other
 -- column is a condition and holds '<step>_<group>' codes such as '3_A' (same group: OR, different
 -- groups: AND), several separated by commas.
