@@ -143,7 +143,7 @@ CREATE TABLE CommPort (
     IOaddress4 TEXT
 );
 
--- Cameras (NetPort.2.cs, CameraArming, Wighing): rows 1-8 plate-recognition cameras,
+-- Cameras (NetPort.LoadSavePreview.cs, CameraArming, Wighing): rows 1-8 plate-recognition cameras,
 -- rows 9-24 snapshot cameras, read by row position. Binding is the weighbridge number 1-4.
 CREATE TABLE NetPort (
     id INTEGER PRIMARY KEY,
