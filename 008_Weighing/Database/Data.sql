@@ -4,7 +4,7 @@
 -- code compares and parses strings (bool values are the texts 'True'/'False' for Convert.ToBoolean).
 
 -- Weighing records: DataSave/Wighing (Main.WeighingAndSaving.cs), Dataview (Main.FieldsAndRecordView.cs), uploads (Main.UploadAndDatabase.cs),
--- LedDisplay (Program.cs). id is a GUID; serial_number is yyyyMMdd plus a 5-digit counter.
+-- LedDisplay (Main.LedExcelAndAnalysis.cs). id is a GUID; serial_number is yyyyMMdd plus a 5-digit counter.
 -- The counters and flags are INTEGER with default 0: Print does Convert.ToInt32(times_of_prints),
 -- DordadorUploadData does Convert.ToBoolean(is_upload), ReUpload selects is_upload=0.
 CREATE TABLE weight_information (
@@ -201,7 +201,7 @@ CREATE TABLE ControlProcess (
     AxleDetection TEXT
 );
 
--- LED screen programs 1-10 (LEDsetting.cs, LedDisplay in Program.cs). Sizes are 'width*height',
+-- LED screen programs 1-10 (LEDsetting.cs, LedDisplay in Main.LedExcelAndAnalysis.cs). Sizes are 'width*height',
 -- locations 'x,y'; area texts may hold [column] placeholders of weight_information.
 CREATE TABLE LED_Program (
     ID INTEGER PRIMARY KEY,

@@ -15,7 +15,7 @@ namespace Weighing
 {
     /// <summary>
     /// The constructor, the fields and the start and close of the main window, whose other parts
-    /// are Main.cs, the other Main.*.cs files, mainfrm.cs and Program.cs.
+    /// are Main.cs, the other Main.*.cs files and mainfrm.cs.
     /// </summary>
     public partial class Main : Form
     {
