@@ -216,7 +216,7 @@ namespace Customize.ElraBex
 					ApiSecret = KDCrypto.KDDecode(ApiSecret) ?? ApiSecret;
 					string value = ApiAppId;
 					string value2 = ApiSecret;
-					string uRI = string.Concat(str2: $"{ay.va(521867141)}{HttpHelper.ToHttpParamString(new bb<string, string>(value, value2))}", str0: ApiDomain, str1: ApiGetToken);
+					string uRI = string.Concat(str2: $"{ay.va(521867141)}{HttpHelper.ToHttpParamString(new TokenQuery<string, string>(value, value2))}", str0: ApiDomain, str1: ApiGetToken);
 					string text = HttpHelper.Get(uRI);
 					Weighing.LogHelper.Trace(ay.va(521885402) + CustomizerKey + ay.va(521876784) + text);
 					TokenResponse tokenResponse = text.DeserializeObject<TokenResponse>();

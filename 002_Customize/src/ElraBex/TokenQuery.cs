@@ -1,13 +1,13 @@
 namespace Customize.ElraBex
 {
     /// <summary>
-    /// The obfuscator's name for the anonymous type of ElraBex's token request (new { …, … }):
+    /// Stands for the anonymous type of ElraBex's token request (new { …, … }):
     /// its two properties are what ToHttpParamString sends as the query's parameters. Their
     /// original names are not shown, so they keep the names ElraBex gives the two values.
     /// </summary>
-    internal sealed class bb<T1, T2>
+    internal sealed class TokenQuery<T1, T2>
     {
-        public bb(T1 apiAppId, T2 apiSecret)
+        public TokenQuery(T1 apiAppId, T2 apiSecret)
         {
             ApiAppId = apiAppId;
             ApiSecret = apiSecret;

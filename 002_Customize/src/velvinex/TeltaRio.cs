@@ -317,7 +317,7 @@ namespace Customize.velvinex
                     #endregion
                 }
                 // 回传MES
-                else if (entity.data_status == cb.ztfpch)
+                else if (entity.data_status == TeltaRioValues.ztfpch)
                 {
                     TraceLog($"开始回传MES信息");
 
@@ -492,7 +492,7 @@ namespace Customize.velvinex
                                     // 采购业务
                                     if (item.visitPurpose == "新建采购订单送货")
                                     {
-                                        pn.pound_type = cb.kc_chzc;
+                                        pn.pound_type = TeltaRioValues.kc_chzc;
                                         pn.consignee = "";
                                         if (item.extensions != null)
                                             pn.consigner = item.extensions.field002;
@@ -542,11 +542,11 @@ namespace Customize.velvinex
                                             pn.status = "1";//审核通过
                                             break;
                                         // A rejected visitor with a visit time and a memo21 equal
-                                        // to cb.kc_chzc only gets trace lines here. pn.status is
+                                        // to TeltaRioValues.kc_chzc only gets trace lines here. pn.status is
                                         // not assigned in that branch; every other rejected
                                         // visitor gets "2".
                                         case 2:
-                                            if (!string.IsNullOrWhiteSpace(pn.memo20) && pn.memo21 == cb.kc_chzc)
+                                            if (!string.IsNullOrWhiteSpace(pn.memo20) && pn.memo21 == TeltaRioValues.kc_chzc)
                                             {
                                                 TraceLog($"抽检预约单，KeyId={pn.memo1}");
                                                 TraceLog($"预约单【送货时间】【抽检状态】{pn.memo20}, {pn.memo21}");
@@ -627,7 +627,7 @@ namespace Customize.velvinex
             }
 
             TraceLog("计划单磅别：" + m.pound_type);
-            if (m.pound_type?.Trim() != cb.kc_chzc)
+            if (m.pound_type?.Trim() != TeltaRioValues.kc_chzc)
             {
                 TraceLog("不是采购计划单，不签离回传：" + m.KeyId);
                 return;
@@ -812,7 +812,7 @@ namespace Customize.velvinex
             TraceLog($"找到称重单对应计划单 car_serial:{entity.id}, 磅别:{entity.pound_type}, 抽检状态:{entity.memo15}-{weightinginformation.serial_number}");
 
             // 只回传采购业务
-            if (entity.pound_type?.Trim() != cb.kc_chzc)
+            if (entity.pound_type?.Trim() != TeltaRioValues.kc_chzc)
             {
                 TraceLog(
                     $"当前是【{entity.pound_type?.Trim()}】单，不是采购业务，不回传MES。称重单号:{weightinginformation.serial_number}");
@@ -882,7 +882,7 @@ namespace Customize.velvinex
                     {
                         new
                         {
-                            businessType = cb.kc_chzc,
+                            businessType = TeltaRioValues.kc_chzc,
                             quantity = e.memo14,
                             materialCode = materialCode,
                             productionDate = e.memo13,
@@ -1066,7 +1066,7 @@ namespace Customize.velvinex
                                 // 采购业务
                                 if (item.visitPurpose == "新建采购订单送货")
                                 {
-                                    pn.pound_type = cb.kc_chzc;
+                                    pn.pound_type = TeltaRioValues.kc_chzc;
                                     pn.consignee = "";
                                     if (item.extensions != null)
                                         pn.consigner = item.extensions.field002;
@@ -1114,7 +1114,7 @@ namespace Customize.velvinex
                                         pn.status = "1";//审核通过
                                         break;
                                     case 2:
-                                        if (!string.IsNullOrWhiteSpace(pn.memo20) && pn.memo21 == cb.kc_chzc)
+                                        if (!string.IsNullOrWhiteSpace(pn.memo20) && pn.memo21 == TeltaRioValues.kc_chzc)
                                         {
                                             TraceLog("抽检预约单，准备下载");
                                         }
