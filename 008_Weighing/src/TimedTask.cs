@@ -1,5 +1,5 @@
 /// <summary>
-/// Base of a task that logs the time it runs at (TimeLogger in a.cs logs DateTime.Now).
+/// Base of a task that logs the time it runs at (TimeLogger logs DateTime.Now).
 /// </summary>
 public abstract class TimedTask
 {
