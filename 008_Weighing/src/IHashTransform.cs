@@ -10,23 +10,3 @@ internal interface IHashTransform
     int GetOutputSize();
     int Transform(byte[] input, int inputOffset, int inputCount, byte[] output, int outputOffset, RandomNumberGenerator random);
 }
-
-internal interface IStateProvider
-{
-    IStateSource CreateState();
-}
-
-internal interface IResettable
-{
-    void Reset();
-}
-
-/// <summary>
-/// Advance moves to the next value, CurrentValue reads it, and Release ends use of the source.
-/// </summary>
-internal interface IStateSource
-{
-    bool Advance();
-    object CurrentValue();
-    void Release();
-}
