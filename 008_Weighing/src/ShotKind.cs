@@ -7,12 +7,3 @@ public enum ShotKind : int
     CloseShot = 2,
     Panoramic = 3,
 }
-
-public enum CaptureKind : int
-{
-    Plate = 1,
-    Capture = 2,
-    Face = 3,
-    Frame = 4,
-    PlateSnap = 5,
-}
