@@ -9,7 +9,7 @@ using Weighing.Entity;
 /// </summary>
 internal sealed class ReaderOptions
 {
-    private jf[] devices;
+    private ReaderDevice[] devices;
     private byte flags;
     private int channel;
     private string label;
@@ -20,12 +20,12 @@ internal sealed class ReaderOptions
     /// 所有配置
     /// </summary>
     /// <returns></returns>
-    public jf[] GetDevices()
+    public ReaderDevice[] GetDevices()
     {
         return this.devices;
     }
 
-    public void SetDevices(jf[] a)
+    public void SetDevices(ReaderDevice[] a)
     {
         this.devices = a;
     }

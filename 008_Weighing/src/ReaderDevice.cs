@@ -2,6 +2,6 @@
 /// One device of ReaderOptions' device list (所有配置), which holds them as an array; nothing reads a
 /// member of it.
 /// </summary>
-internal sealed class jf
+internal sealed class ReaderDevice
 {
 }
