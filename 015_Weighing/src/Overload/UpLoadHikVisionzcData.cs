@@ -127,7 +127,7 @@ namespace Weighing.Overload
 
         private string BuildDeviceContent()
         {
-            var deviceInfo = new d<string>(deviceId);
+            var deviceInfo = new DeviceContent<string>(deviceId);
             return Json.ToJson(deviceInfo);
         }
 

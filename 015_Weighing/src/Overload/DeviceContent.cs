@@ -3,9 +3,9 @@ namespace Weighing.Overload
     /// <summary>
     /// The register body of UpLoadHikVisionzcData (BuildDeviceContent): the device id.
     /// </summary>
-    public class d<T>
+    public class DeviceContent<T>
     {
-        public d(T deviceId)
+        public DeviceContent(T deviceId)
         {
             this.deviceId = deviceId;
         }
