@@ -14,7 +14,7 @@ namespace Weighing
     /// <summary>
     /// Base of the platform upload classes: HTTP posts (JSON, form, multipart with a file,
     /// extra headers), their trace and error logs, and the SQL queued during one upload
-    /// (PostBase.2.cs). Every post returns the reply text, or an empty string when the request
+    /// (PostBase.QueuedSql.cs). Every post returns the reply text, or an empty string when the request
     /// fails; the failure goes to the "LogError" log.
     /// </summary>
     public abstract partial class PostBase : Weighing.Comm.BaseResult

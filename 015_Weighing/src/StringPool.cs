@@ -1,7 +1,7 @@
 namespace Weighing
 {
     /// <summary>
-    /// The code's hidden-string table (DatabaseVer.4.cs). Its strings are not decoded here:
+    /// The code's hidden-string table (DatabaseVer.CreateTables.cs). Its strings are not decoded here:
     /// Get returns an empty string.
     /// </summary>
     public static class StringPool
@@ -13,7 +13,7 @@ namespace Weighing
     }
 
     /// <summary>
-    /// Another hidden-string table (DataOptions, DatabaseVer.2, ThirdPartyBLL, JalleLix). Not
+    /// Another hidden-string table (DataOptions, DatabaseVer.UpgradeTables, ThirdPartyBLL, JalleLix). Not
     /// decoded here: afp returns an empty string.
     /// </summary>
     public static class bf
