@@ -5,10 +5,10 @@ using System.Linq.Expressions;
 using Weighing.Comm;
 using Weighing.Entity;
 
-// The base data of the cloud price-scale version that DownloadData.2.cs downloads
+// The base data of the cloud price-scale version that DownloadData.CloudPriceScale.cs downloads
 // (DownLoadOtherData) and the tables it keeps them in: each set is a table of its own name, and
 // each BLL saves a downloaded list into that table, row by row (a row with the same key is
-// replaced). Only the members that DownloadData.2.cs uses.
+// replaced). Only the members that DownloadData.CloudPriceScale.cs uses.
 namespace Weighing
 {
     [Table("customer")]

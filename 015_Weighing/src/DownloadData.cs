@@ -13,7 +13,7 @@ using System.Windows.Forms;
 
 namespace Weighing
 {
-    // Weighing.DownloadType is built from dordador.user.cs (the version DownloadData.8.cs uses):
+    // Weighing.DownloadType is built from dordador.user.cs (the version DownloadData.ExecuteAndOrderSync.cs uses):
     //public enum DownloadType
     //{
     //    CarPlan = 0,//计划单

@@ -8,9 +8,9 @@ using Weighing.BLL;
 namespace Weighing
 {
     /// <summary>
-    /// The part of DownloadData (the SyraLixBase version, DownloadData.2.cs to .11.cs) that no
+    /// The part of DownloadData (the SyraLixBase version, the other DownloadData.*.cs parts) that no
     /// file holds: the fields those parts use and the entries that forward to the [Execution]
-    /// bodies of DownloadData.11.cs. Endpoint paths are hidden in the original code and
+    /// bodies of DownloadData.TokensAndRequests.cs. Endpoint paths are hidden in the original code and
     /// are left unset here; the logger writes to the program's trace log.
     /// </summary>
     public partial class DownloadData
@@ -23,7 +23,7 @@ namespace Weighing
         private string dgu = SysOptions.Instance.DordadorURL;
         /// <summary>磅站编号</summary>
         private string dgy = SysOptions.Instance.DordadorStationId;
-        /// <summary>上次取到的重启码 (DownloadData.7)</summary>
+        /// <summary>上次取到的重启码 (DownloadData.CustGoodsAndCloudChecks)</summary>
         private string dgt;
         private string dim;
         private string dju;
@@ -79,32 +79,32 @@ namespace Weighing
         private PresetInfoBLL djv = new PresetInfoBLL();
         private PresetInfo<PresetInfo10Entity> dka = new PresetInfo<PresetInfo10Entity>();
 
-        /// <summary>V1 令牌（SyraLixBase.TokenV1）; DownloadData.6/.7 read and clear it as Token.</summary>
+        /// <summary>V1 令牌（SyraLixBase.TokenV1）; DownloadData.CustomerDownloads/.CustGoodsAndCloudChecks read and clear it as Token.</summary>
         private string Token
         {
             get { return _Code; }
             set { _Code = value; }
         }
 
-        /// <summary>V1 令牌，请求头用 (DownloadData.4/.5/.9).</summary>
+        /// <summary>V1 令牌，请求头用 (DownloadData.AlarmsPlansBalances/.PresetsAndSettlements/.OrdersAndCameras).</summary>
         private string dkc()
         {
             return _Code;
         }
 
-        /// <summary>V1 令牌，请求头用 (DownloadData.10).</summary>
+        /// <summary>V1 令牌，请求头用 (DownloadData.WeightInfoAndUploads).</summary>
         private string GetTokenForHeader()
         {
             return _Code;
         }
 
-        /// <summary>V1 令牌，请求头用 (DownloadData.8).</summary>
+        /// <summary>V1 令牌，请求头用 (DownloadData.ExecuteAndOrderSync).</summary>
         private string downloadOrderdata()
         {
             return _Code;
         }
 
-        /// <summary>V2 令牌 (DownloadData.9).</summary>
+        /// <summary>V2 令牌 (DownloadData.OrdersAndCameras).</summary>
         private string dkd()
         {
             return _CodeV2;
@@ -231,13 +231,13 @@ namespace Weighing
             return UploadWeightInfo(dic);
         }
 
-        /// <summary>UploadEscapingRecords (the no-argument half of the dkm overload pair in DownloadData.4).</summary>
+        /// <summary>UploadEscapingRecords (the no-argument half of the dkm overload pair in DownloadData.AlarmsPlansBalances).</summary>
         private void dkm()
         {
             UploadEscapingRecords();
         }
 
-        /// <summary>UpdatePlanDownloadSign (the string half of the dkm overload pair in DownloadData.4).</summary>
+        /// <summary>UpdatePlanDownloadSign (the string half of the dkm overload pair in DownloadData.AlarmsPlansBalances).</summary>
         private void dkm(string b)
         {
             UpdatePlanDownloadSign(b);
@@ -265,10 +265,10 @@ namespace Weighing
         }
 
         // The obfuscator named the bodies in the order they are declared: the four dk* names
-        // between the dkm pair and dkx are the four no-argument bodies of DownloadData.4 between
+        // between the dkm pair and dkx are the four no-argument bodies of DownloadData.AlarmsPlansBalances between
         // UpdatePlanDownloadSign and UpdateWeChatBalance; dni to dnl are the four thread starters
-        // of DownloadData.6 that nothing else calls, in order; dnn and dno the two of
-        // DownloadData.7 after TimerDownloadCustGoods (dnm).
+        // of DownloadData.CustomerDownloads that nothing else calls, in order; dnn and dno the two of
+        // DownloadData.CustGoodsAndCloudChecks after TimerDownloadCustGoods (dnm).
         private void dko()
         {
             NoOperation();
@@ -603,7 +603,7 @@ namespace Weighing
             }
         }
 
-        // ---- Members that DownloadData.2.cs (the cloud price-scale version) uses and no part
+        // ---- Members that DownloadData.CloudPriceScale.cs (the cloud price-scale version) uses and no part
         // declares. Its cloud paths are hidden strings of the original code.
 
         /// <summary>

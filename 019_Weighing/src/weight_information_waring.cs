@@ -16,7 +16,7 @@ namespace Weighing
         {
         }
 
-        // The alarm values of the cloud price-scale version (DownloadData.2). They are fields, not
+        // The alarm values of the cloud price-scale version (DownloadData.CloudPriceScale). They are fields, not
         // properties, so that the table mapping takes none of them as a column.
         public System.DateTime startAlarmTime;
         public System.DateTime endAlarmTime;

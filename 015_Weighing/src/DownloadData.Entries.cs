@@ -262,7 +262,7 @@ namespace Weighing
         }
 
         // Public entries of the download jobs (004 SydaDor/Upload/DorsaNex): each runs the same
-        // work as the matching DownloadType step of _Execute (DownloadData.8.cs).
+        // work as the matching DownloadType step of _Execute (DownloadData.ExecuteAndOrderSync.cs).
 
         public void OrderDownLoad(bool b)
         {
