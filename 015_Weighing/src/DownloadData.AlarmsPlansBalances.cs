@@ -19,7 +19,7 @@ namespace Weighing
 			// upload for this equipment code is less than TaoyiSeconds old. Example: with
 			// TaoyiSeconds = 60 and a success at 10:00:00, a repeat at 10:00:45 returns false and
 			// one at 10:01:01 is sent.
-			if (type != AlarmTypeEnum.手动报警 && djz.TryGetValue(equipmentCode, out lastTime) && lastTime.AddSeconds(Options.TaoyiSeconds) > System.DateTime.Now)
+			if (type != AlarmTypeEnum.手动报警 && lastAlarmUploadTimes.TryGetValue(equipmentCode, out lastTime) && lastTime.AddSeconds(Options.TaoyiSeconds) > System.DateTime.Now)
 			{
 				return false;
 			}
@@ -28,7 +28,7 @@ namespace Weighing
 				["EquipmentCode"] = equipmentCode,
 				["CurrentDataDateTime"] = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
 				["Status"] = EnumHelper.GetValue<AlarmStatus>(AlarmStatus.UnHandle),
-				["StationID"] = ConvertHelper.GetInt(dgy),
+				["StationID"] = ConvertHelper.GetInt(platformStationId),
 				["Type"] = EnumHelper.GetValue<AlarmTypeEnum>(type)
 			};
 			try
@@ -39,7 +39,7 @@ namespace Weighing
 				{
 					RefreshTokenV1();
 				}
-				string url = string.Format("{0}/{1}", dgu.TrimEnd('/'), dhs);
+				string url = string.Format("{0}/{1}", platformUrl.TrimEnd('/'), alarmUploadPath);
 				string result = string.Empty;
 				// When at least one file is attached, the request goes through PostBase.Post with
 				// the files. An empty or null list sends the plain form data instead.
@@ -61,26 +61,26 @@ namespace Weighing
 				{
 					// Only a "0" reply refreshes the throttle timestamp, so a failed or "200"
 					// upload does not hold back the next alarm for this equipment.
-					djz[equipmentCode] = System.DateTime.Now;
-					djo.Trace("同步报警信息完成:" + equipmentCode);
+					lastAlarmUploadTimes[equipmentCode] = System.DateTime.Now;
+					processLogger.Trace("同步报警信息完成:" + equipmentCode);
 					return true;
 				}
 				// A "200" reply counts as success for the image upload, but it leaves the throttle
 				// timestamp unchanged.
 				if (code == "200")
 				{
-					djo.Trace("新增报警图片上传成功:" + result);
+					processLogger.Trace("新增报警图片上传成功:" + result);
 					return true;
 				}
 				// Any other code is treated as a possible token problem, so a new token is fetched
 				// before the failure is logged.
 				RefreshTokenV1();
-				djp.Trace("同步报警信息失败:" + json["Message"]?.ToString());
+				errorLogger.Trace("同步报警信息失败:" + json["Message"]?.ToString());
 			}
 			catch (System.Exception ex)
 			{
 				RefreshTokenV1();
-				djp.Trace("同步报警信息失败:" + ex.Message);
+				errorLogger.Trace("同步报警信息失败:" + ex.Message);
 			}
 			return false;
 		}
@@ -98,7 +98,7 @@ namespace Weighing
 				System.DateTime lastTime;
 				// The same per-equipment throttle as the overload that takes files. Manual alarms
 				// skip it as well as the WeiXinMessage check below.
-				if (djz.TryGetValue(equipmentCode, out lastTime) && lastTime.AddSeconds(Options.TaoyiSeconds) > System.DateTime.Now)
+				if (lastAlarmUploadTimes.TryGetValue(equipmentCode, out lastTime) && lastTime.AddSeconds(Options.TaoyiSeconds) > System.DateTime.Now)
 				{
 					return;
 				}
@@ -113,12 +113,12 @@ namespace Weighing
 				["EquipmentCode"] = equipmentCode,
 				["CurrentDataDateTime"] = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
 				["Status"] = EnumHelper.GetValue<AlarmStatus>(AlarmStatus.UnHandle),
-				["StationID"] = Utils.StrToInt(dgy, 0),
+				["StationID"] = Utils.StrToInt(platformStationId, 0),
 				["Type"] = EnumHelper.GetValue<AlarmTypeEnum>(type)
 			};
 			try
 			{
-				string url = string.Format("{0}/{1}", dgu.TrimEnd('/'), dhs);
+				string url = string.Format("{0}/{1}", platformUrl.TrimEnd('/'), alarmUploadPath);
 				string result = this.Post(url, this.dkc(), data, false);
 				if (string.IsNullOrEmpty(result))
 				{
@@ -127,7 +127,7 @@ namespace Weighing
 				Newtonsoft.Json.Linq.JObject json = Newtonsoft.Json.Linq.JObject.Parse(result);
 				if (json["Code"].ToString() == "0")
 				{
-					djz[equipmentCode] = System.DateTime.Now;
+					lastAlarmUploadTimes[equipmentCode] = System.DateTime.Now;
 					LogHelper.Trace("同步报警信息完成:" + equipmentCode);
 				}
 				else
@@ -224,25 +224,25 @@ namespace Weighing
 			dis = true;
 			try
 			{
-				string url = string.Format("{0}/{1}", dgu.TrimEnd('/'), CarPlanUrl);
+				string url = string.Format("{0}/{1}", platformUrl.TrimEnd('/'), CarPlanUrl);
 				LogHelper.Trace("计划下载地址:" + url);
 				System.Collections.Generic.Dictionary<string, object?> data = new System.Collections.Generic.Dictionary<string, object?>();
 				data["Token"] = AuthorizeKey;
 				CheckTokenV1();
-				djo.Trace("发送计划请求" + url + "，token=***");
+				processLogger.Trace("发送计划请求" + url + "，token=***");
 				string result = this.Post(url, this.dkc(), data, false);
 				if (Weighing.Comm.Extensions.IsEmpty(result))
 				{
 					LogHelper.Trace("计划下载返回数据为空");
 					return;
 				}
-				djo.Trace("计划请求" + url + "，返回:" + result);
+				processLogger.Trace("计划请求" + url + "，返回:" + result);
 				CarPlanDownLoad plan = JsonExt.DeserializeObject<CarPlanDownLoad>(result, false);
 				if (plan?.code == 0)
 				{
 					if (plan.data == null)
 					{
-						djp.Trace("下载计划失败，数据为null");
+						errorLogger.Trace("下载计划失败，数据为null");
 						return;
 					}
 					if (Options.SaveDebugLog)
@@ -266,12 +266,12 @@ namespace Weighing
 					// Any non-zero code, or a reply that did not deserialize, goes to
 					// HandleResponseMessage with the server message.
 					HandleResponseMessage(plan?.msg, false);
-					djp.Trace("下载计划失败，" + plan?.msg);
+					errorLogger.Trace("下载计划失败，" + plan?.msg);
 				}
 			}
 			catch (System.Exception ex)
 			{
-				djp.Trace("下载计划失败" + ex.Message);
+				errorLogger.Trace("下载计划失败" + ex.Message);
 			}
 			dis = false;
 		}
@@ -287,13 +287,13 @@ namespace Weighing
 		{
 			try
 			{
-				string url = string.Format("{0}/{1}", dgu.TrimEnd('/'), dhk);
+				string url = string.Format("{0}/{1}", platformUrl.TrimEnd('/'), carPlanUploadPath);
 				string result = this.Post(url, this.dkc(), data, true);
 				LogHelper.Download("已上传计划给科达:" + data + "【结果:" + result, new object[0]);
 			}
 			catch (System.Exception ex)
 			{
-				djp.Trace("上传计划失败:" + ex.Message);
+				errorLogger.Trace("上传计划失败:" + ex.Message);
 			}
 		}
 
@@ -335,7 +335,7 @@ namespace Weighing
 				// does not reach the trace log.
 				string logData = Newtonsoft.Json.JsonConvert.SerializeObject(data.Where(p => p.Key != "Token").ToDictionary(p => p.Key, p => p.Value));
 				LogHelper.Trace("开始请求修改为计划状态" + billNumber + "  data-" + logData);
-				string url = string.Format("{0}/{1}", dgu.TrimEnd('/'), dhl);
+				string url = string.Format("{0}/{1}", platformUrl.TrimEnd('/'), planStatePath);
 				result = this.Post(url, this.dkc(), data, false);
 				LogHelper.Trace("开始请求修改为计划状态" + billNumber + "  data-" + result);
 				if (!Weighing.Comm.Extensions.IsEmpty(result))
@@ -366,7 +366,7 @@ namespace Weighing
 			}
 			catch (System.Exception ex)
 			{
-				djp.Trace("修改为计划状态失败" + ex.Message);
+				errorLogger.Trace("修改为计划状态失败" + ex.Message);
 			}
 		}
 
@@ -469,7 +469,7 @@ namespace Weighing
 					};
 					try
 					{
-						string url = string.Format("{0}/{1}", dgu.TrimEnd('/'), dhz);
+						string url = string.Format("{0}/{1}", platformUrl.TrimEnd('/'), weChatBalancePath);
 						// This call is made without a token, unlike the other endpoints here.
 						string result = this.Post(url, null, data, false);
 						if (string.IsNullOrEmpty(result))
@@ -481,24 +481,24 @@ namespace Weighing
 						Newtonsoft.Json.Linq.JObject json = Newtonsoft.Json.Linq.JObject.Parse(result);
 						if (json["Code"].ToString() == "0")
 						{
-							djo.Trace("客户:" + customerCode + "更新客户上秤后余额成功,:");
+							processLogger.Trace("客户:" + customerCode + "更新客户上秤后余额成功,:");
 							// IsAsync is set only on a "0" reply. The update is matched on both
 							// the serial number and the F_HisId, so a record that was given a new
 							// F_HisId above is still found.
 							string sql = "Update T_ConsigneeDeductionRecord set IsAsync=1 where serial_number=@serial_number and F_HisId=@F_HisId";
 							if (Weighing.BLL.T_ConsigneeDeductionRecordBLL.Instance.Execute(sql, new object[2] { serialNumber, hisId }) == 0)
 							{
-								djp.Error(string.Format("更新记录表入库历史失败:{0},{1}", serialNumber, changeAmount));
+								errorLogger.Error(string.Format("更新记录表入库历史失败:{0},{1}", serialNumber, changeAmount));
 							}
 							continue;
 						}
 						RefreshTokenV1();
-						djp.Trace("客户:" + customerCode + "更新客户上秤后余额失败:" + json["Message"]?.ToString());
+						errorLogger.Trace("客户:" + customerCode + "更新客户上秤后余额失败:" + json["Message"]?.ToString());
 					}
 					catch (System.Exception ex)
 					{
 						RefreshTokenV1();
-						djp.Trace("客户:" + customerCode + "更新客户上秤后余额失败:" + ex.Message);
+						errorLogger.Trace("客户:" + customerCode + "更新客户上秤后余额失败:" + ex.Message);
 					}
 				}
 			}
@@ -550,10 +550,10 @@ namespace Weighing
 				bool isNew;
 				DownloadData.StationDownSignRequest sign;
 				int saved;
-				string url = string.Format("{0}/{1}", dgu.TrimEnd('/'), dhv);
+				string url = string.Format("{0}/{1}", platformUrl.TrimEnd('/'), presetCustomersPath);
 				data = new System.Collections.Generic.Dictionary<string, object>();
 				data["Token"] = AuthorizeKey;
-				data["StationID"] = dgy;
+				data["StationID"] = platformStationId;
 				result = this.Post(url, this.dkc(), data, false);
 				if (string.IsNullOrEmpty(result))
 				{
@@ -566,7 +566,7 @@ namespace Weighing
 					{
 						if (download.data.Count == 0)
 						{
-							djp.Trace("预设客户为空");
+							errorLogger.Trace("预设客户为空");
 							return;
 						}
 						LogHelper.Download("预设客户更新：" + result, new object[0]);
@@ -640,7 +640,7 @@ namespace Weighing
 						if (sign.downSign.Count > 0)
 						{
 							sign.authorizeKey = AuthorizeKey;
-							sign.stationId = dgy;
+							sign.stationId = platformStationId;
 							state.drk = Newtonsoft.Json.JsonConvert.SerializeObject(sign);
 							new System.Threading.Thread(new System.Threading.ThreadStart(state.drl))
 							{
@@ -653,13 +653,13 @@ namespace Weighing
 				else
 				{
 					RefreshTokenV1();
-					djp.Trace("预设客户下载失败:" + download.msg);
+					errorLogger.Trace("预设客户下载失败:" + download.msg);
 				}
 			}
 			catch (System.Exception ex)
 			{
 				RefreshTokenV1();
-				djp.Trace("预设客户下载失败:" + ex.Message);
+				errorLogger.Trace("预设客户下载失败:" + ex.Message);
 			}
 			diu = false;
 		}
@@ -675,14 +675,14 @@ namespace Weighing
 		{
 			try
 			{
-				string url = string.Format("{0}/{1}", dgu.TrimEnd('/'), dhw);
+				string url = string.Format("{0}/{1}", platformUrl.TrimEnd('/'), presetDownloadStatePath);
 				string result = this.Post(url, this.dkc(), data, true);
 				LogHelper.Download("更新预设客户已下载状态：" + data + "【结果:" + result, new object[0]);
 			}
 			catch (System.Exception ex)
 			{
 				RefreshTokenV1();
-				djp.Trace("更新预设客户已下载状态异常:" + ex.Message);
+				errorLogger.Trace("更新预设客户已下载状态异常:" + ex.Message);
 			}
 		}
 
@@ -697,14 +697,14 @@ namespace Weighing
 		{
 			try
 			{
-				string url = string.Format("{0}/{1}", dgu.TrimEnd('/'), dil);
+				string url = string.Format("{0}/{1}", platformUrl.TrimEnd('/'), pushDataPath);
 				string result = this.Post(url, this.dkc(), data, true);
 				LogHelper.Download("推送成功:" + data + "【结果:" + result, new object[0]);
 			}
 			catch (System.Exception ex)
 			{
 				RefreshTokenV1();
-				djp.Trace("推送异常:" + ex.Message);
+				errorLogger.Trace("推送异常:" + ex.Message);
 			}
 		}
 
@@ -736,7 +736,7 @@ namespace Weighing
 			{
 				string result;
 				ConsigneeTransRecordDownLoad response;
-				string url = string.Format("{0}/{1}", dgu.TrimEnd('/'), dhy);
+				string url = string.Format("{0}/{1}", platformUrl.TrimEnd('/'), consumeRecordStatePath);
 				// Every record is flagged isDownload = 1 in place before serializing. The caller's
 				// objects stay changed even if the post fails.
 				foreach (ConsigneeTransRecordModel? record in records)
@@ -755,14 +755,14 @@ namespace Weighing
 					if (response.code != 0)
 					{
 						RefreshTokenV1();
-						djp.Trace("更新消费记录异常" + response.msg);
+						errorLogger.Trace("更新消费记录异常" + response.msg);
 					}
 				}
 			}
 			catch (System.Exception ex)
 			{
 				RefreshTokenV1();
-				djp.Trace("更新消费记录异常" + ex.Message);
+				errorLogger.Trace("更新消费记录异常" + ex.Message);
 			}
 		}
 

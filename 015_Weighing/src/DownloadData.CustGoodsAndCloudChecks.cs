@@ -37,9 +37,9 @@ namespace Weighing
                     }
                     // TrimEnd avoids a double slash when the base URL ends with '/' and the path
                     // starts with one.
-                    var url = string.Format("{0}{1}", dgu.TrimEnd('/'), dij);
+                    var url = string.Format("{0}{1}", platformUrl.TrimEnd('/'), custGoodsQueryNewPath);
                     var dictionary = new Dictionary<string, object>();
-                    dictionary["stationCode"] = dgy;
+                    dictionary["stationCode"] = platformStationId;
                     dictionary["authorizeKey"] = AuthorizeKey;
 
                     var ret = Post(url, Token, dictionary, false);
@@ -48,7 +48,7 @@ namespace Weighing
                     if (string.IsNullOrEmpty(ret))
                         return;
 
-                    djo.Trace("下载客户商品信息:" + ret);
+                    processLogger.Trace("下载客户商品信息:" + ret);
                     var pd = Json.ToObject<CustGoodsPriceResult>(ret);
                     if (pd.code == 0)
                     {
@@ -56,7 +56,7 @@ namespace Weighing
                         // acknowledgement is sent.
                         if (!(pd.data.list.Count > 0))
                         {
-                            djp.Trace("未查询到客户商品信息");
+                            errorLogger.Trace("未查询到客户商品信息");
                             return;
                         }
 
@@ -157,7 +157,7 @@ namespace Weighing
                         if (down.downSign.Count > 0)
                         {
                             down.authorizeKey = AuthorizeKey;
-                            down.stationId = dgy;
+                            down.stationId = platformStationId;
                             // Serialized here so the background thread works on a fixed string and
                             // not on the shared DownData object.
                             var json = JsonConvert.SerializeObject(down);
@@ -177,13 +177,13 @@ namespace Weighing
                         // A non-zero code is handled as a token problem: request a new token, then
                         // log the server message.
                         RefreshTokenV1();
-                        djp.Trace("下载客户商品信息失败:" + pd.msg);
+                        errorLogger.Trace("下载客户商品信息失败:" + pd.msg);
                     }
                 }
                 catch (Exception ex)
                 {
                     RefreshTokenV1();
-                    djp.Trace("下载客户商品信息异常:" + ex.Message);
+                    errorLogger.Trace("下载客户商品信息异常:" + ex.Message);
                 }
                 #endregion
             }
@@ -210,9 +210,9 @@ namespace Weighing
                 #region 更改查询方式
                 try
                 {
-                    var url = string.Format("{0}{1}", dgu.TrimEnd('/'), dik);
+                    var url = string.Format("{0}{1}", platformUrl.TrimEnd('/'), custGoodsQueryPath);
                     var dictionary = new Dictionary<string, object>();
-                    dictionary["stationCode"] = dgy;
+                    dictionary["stationCode"] = platformStationId;
                     // Lets the server return only the prices changed since the version already
                     // held locally.
                     dictionary["syncVersion"] = CustGoodsInfoBLL.Instance.GetSyncVersion();
@@ -221,13 +221,13 @@ namespace Weighing
                     if (string.IsNullOrEmpty(ret))
                         return;
 
-                    djo.Trace("下载客户商品信息:" + ret);
+                    processLogger.Trace("下载客户商品信息:" + ret);
                     var pd = Json.ToObject<CustGoodsPriceResult>(ret);
                     if (pd.code == 0)
                     {
                         if (!(pd.data.list.Count > 0))
                         {
-                            djp.Trace("未查询到客户商品信息");
+                            errorLogger.Trace("未查询到客户商品信息");
                             return;
                         }
 
@@ -297,13 +297,13 @@ namespace Weighing
                     else
                     {
                         RefreshTokenV1();
-                        djp.Trace("下载客户商品信息失败:" + pd.msg);
+                        errorLogger.Trace("下载客户商品信息失败:" + pd.msg);
                     }
                 }
                 catch (Exception ex)
                 {
                     RefreshTokenV1();
-                    djp.Trace("下载客户商品信息异常:" + ex.Message);
+                    errorLogger.Trace("下载客户商品信息异常:" + ex.Message);
                 }
                 #endregion
             }
@@ -344,24 +344,24 @@ namespace Weighing
             {
                 if (Weighing.Comm.Extensions.IsEmpty(Token))
                 {
-                    djp.Trace("token为空，去获取一次token");
+                    errorLogger.Trace("token为空，去获取一次token");
                     RefreshTokenV1();
                 }
 
                 // opType is passed through unchanged. The server decides which documents of that
                 // type are due for this station.
-                var url = string.Format("{0}{1}", dgu.TrimEnd('/'), dhx);
+                var url = string.Format("{0}{1}", platformUrl.TrimEnd('/'), consigneeTransRecordPath);
 
                 var dictionary = new Dictionary<string, object>();
                 dictionary["opType"] = opType;
-                dictionary["stationCode"] = dgy;
+                dictionary["stationCode"] = platformStationId;
 
                 var ret = Post(url, Token, dictionary, false);
                 LogHelper.Debug($"请求单据接口：{url}\n参数：{Json.ToJson(dictionary, "yyyy-MM-dd HH:mm:ss")}\n结果:{ret}");
 
                 if (string.IsNullOrEmpty(ret))
                 {
-                    djp.Trace("请求单据接口结果为空：" + ret);
+                    errorLogger.Trace("请求单据接口结果为空：" + ret);
                     return;
                 }
 
@@ -370,7 +370,7 @@ namespace Weighing
                 if (obj.code != 0)
                 {
                     RefreshTokenV1();
-                    djp.Trace("请求单据接口结果:" + ret);
+                    errorLogger.Trace("请求单据接口结果:" + ret);
                     return;
                 }
 
@@ -378,7 +378,7 @@ namespace Weighing
                 // processing.
                 if (obj.data.Count > 0)
                 {
-                    LogHelper.Download("下载单据，类型:" + opType + "，工位:" + dgy + "，结果:" + ret);
+                    LogHelper.Download("下载单据，类型:" + opType + "，工位:" + platformStationId + "，结果:" + ret);
                     LogHelper.Trace($"收到包件:{obj.data.Count}");
                     ConsigneeTransRecord(obj);
                 }
@@ -386,7 +386,7 @@ namespace Weighing
             catch (Exception ex)
             {
                 RefreshTokenV1();
-                djp.Trace("请求单据接口异常:" + ex.ToString());
+                errorLogger.Trace("请求单据接口异常:" + ex.ToString());
             }
         }
 
@@ -423,7 +423,7 @@ namespace Weighing
                     stationCode = Options.DordadorStationId;
                 }
 
-                var getTokenUrl = dgu + GetToken_V1;
+                var getTokenUrl = platformUrl + GetToken_V1;
 
                 var dictionary = new Dictionary<string, object>();
                 dictionary["deviceId"] = AccountId;
@@ -531,14 +531,14 @@ namespace Weighing
                 CheckTokenV1();
                 // Without a station code the request is not sent. The exception is caught and
                 // logged below.
-                if (string.IsNullOrEmpty(dgy))
+                if (string.IsNullOrEmpty(platformStationId))
                 {
                     throw new Exception("工位编码不能为空");
                 }
 
-                var url = string.Format("{0}{1}", dgu.TrimEnd('/'), dha);
+                var url = string.Format("{0}{1}", platformUrl.TrimEnd('/'), serverCheckInfoPath);
                 var dictionary = new Dictionary<string, object>();
-                dictionary.Add("opType", dgy);
+                dictionary.Add("opType", platformStationId);
                 dictionary.Add("stationIndex", Options.LaneNum);
                 dictionary.Add("dealTime", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 
@@ -591,10 +591,10 @@ namespace Weighing
                         string sRebootCode = obj["data"]["rebootCodes"][0]?["rebootCode"]?.ToString();
                         // Remembers the last code so the trace is written only when the code
                         // changes, not on every poll.
-                        if (sRebootCode != dgt)
+                        if (sRebootCode != lastRebootCode)
                         {
                             LogHelper.Trace("重启检查数据返回值：" + sRebootCode);
-                            dgt = sRebootCode;
+                            lastRebootCode = sRebootCode;
                         }
                         //返回 0000重启(以后可能会增加其他的状态)，上位机退出重新登录
                         if (sRebootCode == "0000")
@@ -621,7 +621,7 @@ namespace Weighing
 
             try
             {
-                var url = string.Format("{0}{1}", dgu.TrimEnd('/'), dii);
+                var url = string.Format("{0}{1}", platformUrl.TrimEnd('/'), weightModePath);
                 var dictionary = new Dictionary<string, object>();
                 dictionary["authorizeKey"] = AuthorizeKey;
 
@@ -638,7 +638,7 @@ namespace Weighing
                 {
                     if (obj.data == null)
                     {
-                        djp.Trace($"请求下载是否超载检测出错：未收到服务器数据");
+                        errorLogger.Trace($"请求下载是否超载检测出错：未收到服务器数据");
                         return;
                     }
 
@@ -652,13 +652,13 @@ namespace Weighing
                     // As with the other downloads, a non-zero code is handled as a token problem
                     // and a new token is requested.
                     RefreshTokenV1();
-                    djp.Trace($"请求下载是否超载检测异常:{obj.msg}");
+                    errorLogger.Trace($"请求下载是否超载检测异常:{obj.msg}");
                 }
             }
             catch (Exception ex)
             {
                 RefreshTokenV1();
-                djp.Trace($"请求下载是否超载检测异常:{ex.Message}");
+                errorLogger.Trace($"请求下载是否超载检测异常:{ex.Message}");
             }
             finally
             {

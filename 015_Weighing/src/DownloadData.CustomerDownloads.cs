@@ -36,9 +36,9 @@ namespace Weighing
                     {
                         RefreshTokenV1();
                     }
-                    string url = string.Format(@"{0}/{1}", dgu.TrimEnd('/'), API.BasicData.product_list);
+                    string url = string.Format(@"{0}/{1}", platformUrl.TrimEnd('/'), API.BasicData.product_list);
                     Dictionary<string, object> datas = new Dictionary<string, object>();
-                    datas["deptId"] = dgy;
+                    datas["deptId"] = platformStationId;
                     datas["joinId"] = AuthorizeKey;
                     string ret = Post(url, Token, datas, false);
                     if (string.IsNullOrEmpty(ret))
@@ -51,7 +51,7 @@ namespace Weighing
                         // An empty data list ends the run without calling loadData.
                         if (!re.data.Any())
                         {
-                            djp.Trace("下载客户插入的商品信息完成");
+                            errorLogger.Trace("下载客户插入的商品信息完成");
                             return;
                         }
                         PresetInfoBLL bllPresetInfo = new PresetInfoBLL(PresetType.NumberPlate);
@@ -107,7 +107,7 @@ namespace Weighing
                         // A non-zero code is treated as a possibly expired token; refreshing here
                         // lets the next scheduled run use a new token.
                         RefreshTokenV1();
-                        djp.Trace("下载客户插入的商品信息数据错误：" + re.msg);
+                        errorLogger.Trace("下载客户插入的商品信息数据错误：" + re.msg);
                     }
                 }
                 catch (Exception ex)
@@ -115,7 +115,7 @@ namespace Weighing
                     // Any failure, including a JSON error or a null data list, also refreshes the
                     // token and is only traced, so the thread never throws.
                     RefreshTokenV1();
-                    djp.Trace($@"下载客户插入的商品信息数据错误：{ex.Message}");
+                    errorLogger.Trace($@"下载客户插入的商品信息数据错误：{ex.Message}");
                 }
             }
             catch (Exception ex)
@@ -157,7 +157,7 @@ namespace Weighing
             dip = true;
             try
             {
-                string api_url = string.Format(@"{0}/{1}", dgu.TrimEnd('/'), dhc);
+                string api_url = string.Format(@"{0}/{1}", platformUrl.TrimEnd('/'), balanceDownloadPath);
                 Dictionary<string, object> datas = new Dictionary<string, object>();
                 datas["joinId"] = AuthorizeKey;
                 string ret = Post(api_url, Token, datas, false);
@@ -173,7 +173,7 @@ namespace Weighing
                     //正常
                     if (re.data == null)
                     {
-                        djp.Trace("接收到客户二维码为空");
+                        errorLogger.Trace("接收到客户二维码为空");
                         return;
                     }
                     PresetInfoBLL bllCustomer = new PresetInfoBLL(PresetType.Qrcode);
@@ -196,12 +196,12 @@ namespace Weighing
                     // The error message goes to HandleResponseMessage as well as the trace; no
                     // token refresh is done here, unlike the other downloads.
                     HandleResponseMessage(re?.msg, false);
-                    djp.Trace("接收到客户二维码错误:" + re?.msg);
+                    errorLogger.Trace("接收到客户二维码错误:" + re?.msg);
                 }
             }
             catch (Exception ex)
             {
-                djp.Trace("接收到客户二维码错误:" + ex.Message);
+                errorLogger.Trace("接收到客户二维码错误:" + ex.Message);
             }
             dip = false;
         }
@@ -301,9 +301,9 @@ namespace Weighing
                 djc = true;
                 try
                 {
-                    string url = string.Format(@"{0}/{1}", dgu.TrimEnd('/'), did);
+                    string url = string.Format(@"{0}/{1}", platformUrl.TrimEnd('/'), deliveryOrderPath);
                     Dictionary<string, object> datas = new Dictionary<string, object>();
-                    datas["deptId"] = dgy;
+                    datas["deptId"] = platformStationId;
                     datas["joinId"] = AuthorizeKey;
                     string ret = Post(url, Token, datas, false);
                     if (string.IsNullOrEmpty(ret))
@@ -317,7 +317,7 @@ namespace Weighing
                         // list: loadSpecData is not called.
                         if (!re.data.Any())
                         {
-                            djp.Trace("下载合约品种完成");
+                            errorLogger.Trace("下载合约品种完成");
                             return;
                         }
                         List<CloudSpecModel> cloudSpecModels = new List<CloudSpecModel>();
@@ -363,18 +363,18 @@ namespace Weighing
                         // An error code refreshes the token so the next run can retry with a new
                         // one.
                         RefreshTokenV1();
-                        djp.Error("下载客户提货单错误：" + re.msg);
+                        errorLogger.Error("下载客户提货单错误：" + re.msg);
                     }
                 }
                 catch (Exception ex)
                 {
                     RefreshTokenV1();
-                    djp.Error("下载客户提货单错误：" + ex.Message);
+                    errorLogger.Error("下载客户提货单错误：" + ex.Message);
                 }
             }
             catch (Exception ex)
             {
-                djp.Error("下载客户提货单错误：" + ex.Message);
+                errorLogger.Error("下载客户提货单错误：" + ex.Message);
             }
             finally
             {
@@ -417,9 +417,9 @@ namespace Weighing
                     {
                         RefreshTokenV1();
                     }
-                    string api_url = string.Format(@"{0}/{1}", dgu.TrimEnd('/'), API.BasicData.car_number);
+                    string api_url = string.Format(@"{0}/{1}", platformUrl.TrimEnd('/'), API.BasicData.car_number);
                     Dictionary<string, object> datas = new Dictionary<string, object>();
-                    datas["deptId"] = dgy;
+                    datas["deptId"] = platformStationId;
                     datas["joinId"] = AuthorizeKey;
                     // syncVersion sends the local sync version so the cloud can return only
                     // changes since then.
@@ -455,13 +455,13 @@ namespace Weighing
                     else
                     {
                         RefreshTokenV1();
-                        djp.Trace("下载客户车辆档案错误：" + re.msg);
+                        errorLogger.Trace("下载客户车辆档案错误：" + re.msg);
                     }
                 }
                 catch (Exception ex)
                 {
                     RefreshTokenV1();
-                    djp.Trace("下载客户车辆档案错误：" + ex.Message);
+                    errorLogger.Trace("下载客户车辆档案错误：" + ex.Message);
                 }
             }
             catch (Exception ex)
@@ -540,11 +540,11 @@ namespace Weighing
                     {
                         RefreshTokenV1();
                     }
-                    string url = string.Format(@"{0}/{1}", dgu.TrimEnd('/'), API.BasicData.consigner_price);
+                    string url = string.Format(@"{0}/{1}", platformUrl.TrimEnd('/'), API.BasicData.consigner_price);
 
 
                     Dictionary<string, object> datas = new Dictionary<string, object>();
-                    datas["deptId"] = dgy;
+                    datas["deptId"] = platformStationId;
                     // Only deptId is sent for contract prices; joinId is not included.
                     string ret = Post(url, Token, datas, false);
 
@@ -560,7 +560,7 @@ namespace Weighing
 
                         if (!re.data.list.Any())
                         {
-                            djp.Trace("下载客户插入的买家信息完成");
+                            errorLogger.Trace("下载客户插入的买家信息完成");
                             return;
                         }
 
@@ -624,13 +624,13 @@ namespace Weighing
                     else
                     {
                         RefreshTokenV1();
-                        djp.Trace("下载客户插入的商品信息数据错误：" + re.msg);
+                        errorLogger.Trace("下载客户插入的商品信息数据错误：" + re.msg);
                     }
                 }
                 catch (Exception ex)
                 {
                     RefreshTokenV1();
-                    djp.Trace($@"下载客户插入的商品信息数据错误：{ex.Message}");
+                    errorLogger.Trace($@"下载客户插入的商品信息数据错误：{ex.Message}");
                 }
             }
             catch (Exception ex)

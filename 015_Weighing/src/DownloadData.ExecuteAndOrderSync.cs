@@ -25,23 +25,23 @@ namespace Weighing
         {
             //计数变量
             #region 增加时间判断机制，防止长期运转系统运行时间过长出现异常
-            if (djs >= 360000)
+            if (executeTicks >= 360000)
             {
-                // djs wraps to 0 at 360000. Since 360000 is a multiple of 300, 60 and 20, every
+                // executeTicks wraps to 0 at 360000. Since 360000 is a multiple of 300, 60 and 20, every
                 // modulo schedule below stays in phase across the wrap.
-                djs = 0;
+                executeTicks = 0;
             }
             #endregion
             #region 心跳包
-            // Runs on every 300th tick of djs, including tick 0, so a heartbeat goes out on the
+            // Runs on every 300th tick of executeTicks, including tick 0, so a heartbeat goes out on the
             // first pass after each reset.
-            if (djs % 300 == 0 && din[DownloadType.Heartbeat])
+            if (executeTicks % 300 == 0 && downloadEnabled[DownloadType.Heartbeat])
             {
                 Heartbeat();
             }
             #endregion
             #region 查询二维码
-            if (djs % 60 == 0 && din[DownloadType.QrCode])
+            if (executeTicks % 60 == 0 && downloadEnabled[DownloadType.QrCode])
             {
                 // dip works as a busy flag. A new QR query starts only while no earlier one is
                 // marked in progress.
@@ -65,10 +65,10 @@ namespace Weighing
             // Every table download shares this 20-tick cadence. The busy/counter pairs below
             // (diq/djg, dis/djh, dit/dji, diu/djj, div/djk, diw/djl, djd/djm, dje/djn) each follow
             // the same guard-and-reset rule as the QR block.
-            if (djs % 20 == 0)
+            if (executeTicks % 20 == 0)
             {
                 #region 计划下载
-                if (din[DownloadType.Order])
+                if (downloadEnabled[DownloadType.Order])
                 {
                     if (!diq)
                     {
@@ -88,7 +88,7 @@ namespace Weighing
                 #endregion
 
                 #region 台班下载
-                if (din[DownloadType.CarPlan])
+                if (downloadEnabled[DownloadType.CarPlan])
                 {
                     if (!dis)
                     {
@@ -107,7 +107,7 @@ namespace Weighing
                 #endregion
 
                 #region 发货单位下载
-                if (din[DownloadType.Consigner])
+                if (downloadEnabled[DownloadType.Consigner])
                 {
                     if (!dit)
                     {
@@ -126,7 +126,7 @@ namespace Weighing
                 #endregion
 
                 #region 收货单位下载
-                if (din[DownloadType.Consignee])
+                if (downloadEnabled[DownloadType.Consignee])
                 {
                     if (!diu)
                     {
@@ -145,7 +145,7 @@ namespace Weighing
                 #endregion
 
                 #region 扣杂信息下载
-                if (din[DownloadType.ConsigneeDeduction])
+                if (downloadEnabled[DownloadType.ConsigneeDeduction])
                 {
                     if (!div)
                     {
@@ -164,7 +164,7 @@ namespace Weighing
                 #endregion
 
                 #region 车牌识别结果下载
-                if (din[DownloadType.PlateResult])
+                if (downloadEnabled[DownloadType.PlateResult])
                 {
                     if (!diw)
                     {
@@ -186,56 +186,56 @@ namespace Weighing
                 // Unlike the blocks around it, this download and the ones below it up to goods and
                 // specs have no busy flag. They run on every 20-tick pass whether or not an
                 // earlier call has finished.
-                if (din[DownloadType.OrderSummary])
+                if (downloadEnabled[DownloadType.OrderSummary])
                 {
                     downLoadOrderSummary();
                 }
                 #endregion
 
                 #region 客户商品类型定价定价下载
-                if (din[DownloadType.CustomerGoodsPrice])
+                if (downloadEnabled[DownloadType.CustomerGoodsPrice])
                 {
                     adminCustomerGoodsPrice();
                 }
                 #endregion
 
                 #region 发货单位商品类型定价下载
-                if (din[DownloadType.ConsignerPrice])
+                if (downloadEnabled[DownloadType.ConsignerPrice])
                 {
                     adminConsignerPrice();
                 }
                 #endregion
 
                 #region 销售车次下载
-                if (din[DownloadType.CarNumbers])
+                if (downloadEnabled[DownloadType.CarNumbers])
                 {
                     downLoadCarNumbers();
                 }
                 #endregion
 
                 #region 划账记录下载
-                if (din[DownloadType.RechargeRecord])
+                if (downloadEnabled[DownloadType.RechargeRecord])
                 {
                     startDownLoadCustomerRecharge();
                 }
                 #endregion
 
                 #region 货物下载
-                if (din[DownloadType.Goods])
+                if (downloadEnabled[DownloadType.Goods])
                 {
                     downLoadGoods();
                 }
                 #endregion
 
                 #region 规格下载
-                if (din[DownloadType.Spec])
+                if (downloadEnabled[DownloadType.Spec])
                 {
                     startDownLoadDeliveryOrder();
                 }
                 #endregion
 
                 #region 车次下载
-                if (din[DownloadType.OrderCarNum])
+                if (downloadEnabled[DownloadType.OrderCarNum])
                 {
                     if (!djd)
                     {
@@ -254,7 +254,7 @@ namespace Weighing
                 #endregion
 
                 #region 超限下载
-                if (din[DownloadType.IsOverload])
+                if (downloadEnabled[DownloadType.IsOverload])
                 {
                     if (!dje)
                     {
@@ -294,7 +294,7 @@ namespace Weighing
                 var entity = SyncVersionBLL.Instance.Get(d => d.TableName == "order_car_detail");
                 // With no stored version, the request asks for everything since version "0".
                 string lastVersion = entity == null ? "0" : entity.LastVersion;
-                string url = String.Format("{0}/{1}", dgu.TrimEnd('/'), dih);
+                string url = String.Format("{0}/{1}", platformUrl.TrimEnd('/'), orderCarNumSyncPath);
                 Dictionary<string, object> param = new Dictionary<string, object>();
                 param[syralix.ReqKey.authorizeKey] = AuthorizeKey;
                 param["version"] = lastVersion;
@@ -310,7 +310,7 @@ namespace Weighing
                 {
                     if (oreder_carnum_sync.data == null)
                     {
-                        djp.Trace("请检查车次下载返回数据格式!");
+                        errorLogger.Trace("请检查车次下载返回数据格式!");
                         return;
                     }
 
@@ -378,7 +378,7 @@ namespace Weighing
                     // A non-zero code is treated as a possible token problem. A new token is
                     // requested, and the download retries on a later pass.
                     RefreshTokenV1();
-                    djp.Trace("获取车次返回数据:" + oreder_carnum_sync.msg);
+                    errorLogger.Trace("获取车次返回数据:" + oreder_carnum_sync.msg);
                 }
             }
             catch (Exception ex)
@@ -387,7 +387,7 @@ namespace Weighing
                 // already written before the failure stay written, and the version is not
                 // advanced.
                 RefreshTokenV1();
-                djp.Trace("获取车次返回数据:" + ex.Message);
+                errorLogger.Trace("获取车次返回数据:" + ex.Message);
             }
 
 
@@ -425,7 +425,7 @@ namespace Weighing
                 try
                 {
                     //自动下载数据
-                    string url = String.Format("{0}/{1}", dgu.TrimEnd('/'), dhe);
+                    string url = String.Format("{0}/{1}", platformUrl.TrimEnd('/'), orderDataDownloadPath);
                     Dictionary<string, object> param = new Dictionary<string, object>();
                     //变量赋值
                     param[syralix.ReqKey.authorizeKey] = AuthorizeKey;
@@ -568,14 +568,14 @@ namespace Weighing
                     else
                     {
                         RefreshTokenV1();
-                        djp.Trace("下载订单返回数据:" + downdata.msg);
+                        errorLogger.Trace("下载订单返回数据:" + downdata.msg);
                     }
 
                 }
                 catch (Exception ex)
                 {
                     RefreshTokenV1();
-                    djp.Trace("下载订单返回数据:" + ex.Message);
+                    errorLogger.Trace("下载订单返回数据:" + ex.Message);
                 }
 
                 diq = false;

@@ -39,9 +39,9 @@ namespace Weighing
 
                 var pars = new Dictionary<string, object>();
                 //新接口GetOrderList
-                var url = $"{dgu.TrimEnd('/')}/{dhf}";
+                var url = $"{platformUrl.TrimEnd('/')}/{orderListPath}";
 
-                pars["stationId"] = dgy;
+                pars["stationId"] = platformStationId;
 
                 CheckTokenV2();
                 // The token is refreshed first and then checked, so no request goes out without a
@@ -54,7 +54,7 @@ namespace Weighing
                 }
 
 
-                // The order list is requested for this station only, keyed by dgy.
+                // The order list is requested for this station only, keyed by platformStationId.
                 var jsonStr = Get(url, this.dkd(), pars);
 
                 if (jsonStr.IsEmpty())
@@ -79,7 +79,7 @@ namespace Weighing
 
                     if (orderDownLoad.result == null)
                     {
-                        djp.Trace("数据格式错误");
+                        errorLogger.Trace("数据格式错误");
                         diq = false;
                         return;
                     }
@@ -174,7 +174,7 @@ namespace Weighing
                     if (downloadInfo.downSign.Count > 0)
                     {
                         LogHelper.Download($"获取到{downloadInfo.downSign.Count}条订单信息，准备上传下载成功数据");
-                        downloadInfo.stationId = dgy;
+                        downloadInfo.stationId = platformStationId;
                         // The acknowledgement is serialized before the thread starts, so the
                         // thread sends a fixed snapshot of this pass.
                         var downloadJson = JsonConvert.SerializeObject(downloadInfo);
@@ -184,7 +184,7 @@ namespace Weighing
                         new Thread(() =>
                         {
 
-                            var updateUrl = $"{dgu.TrimEnd('/')}/{dhg}";
+                            var updateUrl = $"{platformUrl.TrimEnd('/')}/{orderDownloadStatePath}";
                             var token = this.dkc();
                             this.Post(updateUrl, token, downloadJson, true);
 
@@ -201,14 +201,14 @@ namespace Weighing
                 {
                     //code返回结果非200出错，重新登录再尝试
                     RefreshTokenV1();
-                    djp.Trace("下载厂家单出错：" + orderDownLoad.message);
+                    errorLogger.Trace("下载厂家单出错：" + orderDownLoad.message);
                 }
             }
             catch (Exception exc)
             {
                 //出现异常
                 RefreshTokenV1();
-                djp.Trace("下载厂家单出错：" + exc.Message);
+                errorLogger.Trace("下载厂家单出错：" + exc.Message);
             }
             diq = false;
 
@@ -229,25 +229,25 @@ namespace Weighing
 
                 if (useStatus == true)
                 {
-                    // useStatus picks both endpoint and token: dhh with dkc() when reporting
-                    // usage, dhg with dkd() when reporting download state.
-                    path = dhh;
+                    // useStatus picks both endpoint and token: orderUsedStatePath with dkc() when reporting
+                    // usage, orderDownloadStatePath with dkd() when reporting download state.
+                    path = orderUsedStatePath;
                     token = dkc();
                 }
                 else
                 {
-                    path = dhg;
+                    path = orderDownloadStatePath;
                     token = dkd();
                 }
 
-                var url = $"{dgu.TrimEnd('/')}/{path}";
+                var url = $"{platformUrl.TrimEnd('/')}/{path}";
                 var result = this.Post(url, token, json, true);
                 LogHelper.Download(url + "返回数据:" + result);
 
             }
             catch (Exception exc)
             {
-                djp.Trace("更新下载状态失败：" + exc.Message);
+                errorLogger.Trace("更新下载状态失败：" + exc.Message);
             }
 
 
@@ -259,7 +259,7 @@ namespace Weighing
         /// </summary>
         private void StartTimer()
         {
-            dio.Enabled = true;
+            downloadTimer.Enabled = true;
         }
 
         /// <summary>
@@ -267,7 +267,7 @@ namespace Weighing
         /// </summary>
         private void StopTimer()
         {
-            dio.Enabled = false;
+            downloadTimer.Enabled = false;
         }
 
         /// <summary>
@@ -285,7 +285,7 @@ namespace Weighing
                 downLoadSign.authorizeKey = AuthorizeKey;
                 // Only the first entry of downloadInfo.downSign is sent, with status fixed to "1".
                 downLoadSign.id = downloadInfo.downSign[0].id.ToInt32();
-                downLoadSign.stationId = dgy;
+                downLoadSign.stationId = platformStationId;
 
                 downLoadSign.status = "1";
 
@@ -310,7 +310,7 @@ namespace Weighing
 
                 var json = JsonConvert.SerializeObject(downLoadSign);
 
-                var url = $"{dgu.TrimEnd('/')}/{dhi}";
+                var url = $"{platformUrl.TrimEnd('/')}/{orderStatusPath}";
                 var token = this.dkc();
                 this.Post(url, token, json, true);
 
@@ -319,7 +319,7 @@ namespace Weighing
             {
                 //出现异常
                 RefreshTokenV1();
-                djp.Trace("更新订单状态失败：" + exc.Message);
+                errorLogger.Trace("更新订单状态失败：" + exc.Message);
             }
         }
 
@@ -333,9 +333,9 @@ namespace Weighing
             try
             {
 
-                var url = $"{dgu.TrimEnd('/')}/{dhm}";
+                var url = $"{platformUrl.TrimEnd('/')}/{printAddressPath}";
                 var pars = new Dictionary<string, object>();
-                pars["stationId"] = dgy;
+                pars["stationId"] = platformStationId;
                 // Unlike the order upload, this sends form parameters rather than a JSON body.
                 var jsonStr = this.Post(url, this.dkc(), pars, false, false);
                 if (string.IsNullOrEmpty(jsonStr))
@@ -354,18 +354,18 @@ namespace Weighing
                     }
                     else
                     {
-                        // djp is reassigned to the LogError logger, which also changes where later
+                        // errorLogger is reassigned to the LogError logger, which also changes where later
                         // traces in this class go.
-                        djp = LogManager.GetLogger("LogError");
-                        djp.Trace("打印地址未设置");
+                        errorLogger = LogManager.GetLogger("LogError");
+                        errorLogger.Trace("打印地址未设置");
                     }
                 }
                 else
                 {
                     //获取数据出错，登录后再尝试一次
                     RefreshTokenV1();
-                    djp = LogManager.GetLogger("LogError");
-                    djp.Trace("下载打印地址出错：" + printDownLoad.msg);
+                    errorLogger = LogManager.GetLogger("LogError");
+                    errorLogger.Trace("下载打印地址出错：" + printDownLoad.msg);
                 }
 
             }
@@ -374,7 +374,7 @@ namespace Weighing
                 //出现异常
                 RefreshTokenV1();
                 //log
-                djp.Trace("下载打印地址出错：" + exc.Message);
+                errorLogger.Trace("下载打印地址出错：" + exc.Message);
             }
 
             return null;
@@ -393,10 +393,10 @@ namespace Weighing
             try
             {
                 // diw marks a camera download in progress, like diq for orders.
-                var url = $"{dgu.TrimEnd('/')}/{dia}";
+                var url = $"{platformUrl.TrimEnd('/')}/{cameraDownloadPath}";
 
                 var pars = new Dictionary<string, object>();
-                pars["stationId"] = dgy;
+                pars["stationId"] = platformStationId;
                 var jsonStr = this.Post(url, this.dkc(), pars, false, false);
                 if (string.IsNullOrEmpty(jsonStr))
                 {
@@ -409,7 +409,7 @@ namespace Weighing
 
                     if (cameraDownLoad.data.Count == 0)
                     {
-                        djp.Trace("摄像头未设置");
+                        errorLogger.Trace("摄像头未设置");
                         diw = false;
                         return;
                     }
@@ -451,7 +451,7 @@ namespace Weighing
                         new Thread(() =>
                         {
 
-                            var uploadUrl = $"{dgu.TrimEnd('/')}/{dib}";
+                            var uploadUrl = $"{platformUrl.TrimEnd('/')}/{cameraDownloadStatePath}";
                             foreach (var item in cameraSigns.downSign)
                             {
                                 this.Post(uploadUrl, this.dkc(), new Dictionary<string, object>()
@@ -474,7 +474,7 @@ namespace Weighing
                     //获取数据出错，登录后再尝试一次
                     RefreshTokenV1();
                     //log
-                    djp.Trace("下载摄像头信息出错：" + cameraDownLoad.msg);
+                    errorLogger.Trace("下载摄像头信息出错：" + cameraDownLoad.msg);
                 }
             }
             catch (Exception exc)
@@ -482,7 +482,7 @@ namespace Weighing
                 //出现异常
                 RefreshTokenV1();
                 //log
-                djp.Trace("下载摄像头信息出错：" + exc.Message);
+                errorLogger.Trace("下载摄像头信息出错：" + exc.Message);
             }
             diw = false;
         }
@@ -495,7 +495,7 @@ namespace Weighing
             try
             {
 
-                var url = $"{dgu.TrimEnd('/')}/{dib}";
+                var url = $"{platformUrl.TrimEnd('/')}/{cameraDownloadStatePath}";
 
                 // Each sign is posted separately; an exception stops the remaining ones and
                 // requests a new token.
@@ -516,7 +516,7 @@ namespace Weighing
                 //出现异常
                 RefreshTokenV1();
                 //log
-                djp.Trace("上传摄像头下载状态出错：" + exc.Message);
+                errorLogger.Trace("上传摄像头下载状态出错：" + exc.Message);
             }
         }
 
@@ -531,7 +531,7 @@ namespace Weighing
             try
             {
 
-                var url = $"{dgu.TrimEnd('/')}/{dho}";
+                var url = $"{platformUrl.TrimEnd('/')}/{printAddressStatusPath}";
 
                 var pars = new Dictionary<string, object>();
                 pars["id"] = id;
@@ -545,14 +545,14 @@ namespace Weighing
                 var returnMsg = JsonConvert.DeserializeObject<ReturnMsg>(jsonStr);
                 if (returnMsg.code == 0)
                 {
-                    djo.Trace("更新打印地址状态成功");
+                    processLogger.Trace("更新打印地址状态成功");
                 }
                 else
                 {
                     //获取数据出错，登录后再尝试一次
                     RefreshTokenV1();
                     //log
-                    djp.Trace("更新打印地址状态 出错：" + returnMsg.msg);
+                    errorLogger.Trace("更新打印地址状态 出错：" + returnMsg.msg);
                 }
 
             }
@@ -561,7 +561,7 @@ namespace Weighing
                 //出现异常
                 RefreshTokenV1();
                 //log
-                djp.Trace("更新打印地址状态出错：" + exc.Message);
+                errorLogger.Trace("更新打印地址状态出错：" + exc.Message);
             }
         }
 
@@ -577,7 +577,7 @@ namespace Weighing
 
                 var json = JsonConvert.SerializeObject(downLoadSign);
 
-                var url = $"{dgu.TrimEnd('/')}/{dhd}";
+                var url = $"{platformUrl.TrimEnd('/')}/{orderDeletePath}";
                 var token = this.dkc();
                 this.Post(url, token, json, true);
 
@@ -586,7 +586,7 @@ namespace Weighing
             {
                 //出现异常
                 RefreshTokenV1();
-                djp.Trace("更新繁琐订单状态失败：" + exc.Message);
+                errorLogger.Trace("更新繁琐订单状态失败：" + exc.Message);
             }
         }
 
@@ -603,10 +603,10 @@ namespace Weighing
 
                 // This call uses CheckTokenV1 and passes AuthorizeKey in the query string instead
                 // of a token argument.
-                var url = $"{dgu + "/GetCheckStatus?serialNumber=" + serialNumber}&authorizeKey={AuthorizeKey}";
+                var url = $"{platformUrl + "/GetCheckStatus?serialNumber=" + serialNumber}&authorizeKey={AuthorizeKey}";
                 string jsonStr = Weighing.Comm.HttpHelper.HttpGet(url, null);
 
-                LogHelper.Debug("获取第一次称重通知结果", dgu + "/GetCheckStatus?serialNumber=" + serialNumber, jsonStr);
+                LogHelper.Debug("获取第一次称重通知结果", platformUrl + "/GetCheckStatus?serialNumber=" + serialNumber, jsonStr);
 
                 if (jsonStr.IsEmpty() == false)
                 {
@@ -817,12 +817,12 @@ namespace Weighing
         /// <param name="state"></param>
         private void SetDownloadState(DownloadType type, bool state)
         {
-            // din holds one flag per download type; any true flag starts the timer if it is
+            // downloadEnabled holds one flag per download type; any true flag starts the timer if it is
             // stopped, and clearing flags never stops it here.
-            din[type] = state;
+            downloadEnabled[type] = state;
             //容器有更新，不能用foreach来进行修改（会自动加锁）
-            var activeCount = din.Values.Where(i => i == true).Count();
-            if (dio.Enabled == false && activeCount > 0)
+            var activeCount = downloadEnabled.Values.Where(i => i == true).Count();
+            if (downloadTimer.Enabled == false && activeCount > 0)
             {
                 StartTimer();
             }
@@ -844,8 +844,8 @@ namespace Weighing
             }
             finally
             {
-                // djs counts every tick, including ticks where hto throws.
-                djs++;
+                // executeTicks counts every tick, including ticks where hto throws.
+                executeTicks++;
             }
         }
 
@@ -889,10 +889,10 @@ namespace Weighing
             // Only weighingInfoId and uploadStatus of each item are sent.
             var goodsStatus = goods.Select(x => new { c = x.weighingInfoId, d = x.uploadStatus }).ToList();
 
-            var url = $"{dgu.TrimEnd('/')}/{"updateStockStatus"}";
+            var url = $"{platformUrl.TrimEnd('/')}/{"updateStockStatus"}";
 
             var pars = new Dictionary<string, object>();
-            pars["stationId"] = dgy;
+            pars["stationId"] = platformStationId;
             pars["authorizeKey"] = AuthorizeKey;
             //提交格式直接修改为需要修改的数据
             pars["goods"] = goodsStatus;

@@ -29,10 +29,10 @@ namespace Weighing
             {
                 // The base URL's trailing slash is trimmed so the format string does not produce a
                 // double slash.
-                string requestUlr = string.Format(body_ReceiveUrl, dgu.TrimEnd('/'), dht);
+                string requestUlr = string.Format(body_ReceiveUrl, platformUrl.TrimEnd('/'), presetInfoDownloadPath);
                 Dictionary<string, object> dictPara1 = new Dictionary<string, object>();
                 dictPara1.Add("authorizeKey", AuthorizeKey);
-                dictPara1.Add("stationId", dgy);
+                dictPara1.Add("stationId", platformStationId);
                 var json = Post(requestUlr, dkc(), dictPara1, false, false);
                 // An empty response ends the run quietly. No token refresh and no log entry are
                 // made here.
@@ -49,7 +49,7 @@ namespace Weighing
                         // is sent.
                         if (devicedata.data.Count == 0)
                         {
-                            djp.Trace("下载预置信息已是最新");
+                            errorLogger.Trace("下载预置信息已是最新");
                             dit = false;
                             return;
                         }
@@ -123,7 +123,7 @@ namespace Weighing
                         {
                             //向服务器发送成功结果
                             modelback.authorizeKey = this.AuthorizeKey;
-                            modelback.stationId = dgy;
+                            modelback.stationId = platformStationId;
 
                             // The payload is serialized before the thread starts, so the thread
                             // works on a fixed string and not on the live object.
@@ -143,13 +143,13 @@ namespace Weighing
                     // Every failure path refreshes the token, on the assumption that an expired
                     // token may be the cause.
                     RefreshTokenV1();
-                    djp.Trace("下载预置信息失败:" + devicedata.msg);
+                    errorLogger.Trace("下载预置信息失败:" + devicedata.msg);
                 }
             }
             catch (Exception ex)
             {
                 RefreshTokenV1();
-                djp.Trace("下载预置信息失败:" + ex.Message);
+                errorLogger.Trace("下载预置信息失败:" + ex.Message);
             }
             dit = false;
         }
@@ -162,7 +162,7 @@ namespace Weighing
         {
             try
             {
-                string requestUlr = string.Format(body_ReceiveUrl, dgu.TrimEnd('/'), dhu);
+                string requestUlr = string.Format(body_ReceiveUrl, platformUrl.TrimEnd('/'), downloadFeedbackPath);
                 // This Post overload is called with the prepared JSON string and true, unlike the
                 // dictionary calls elsewhere.
                 var returnresult = Post(requestUlr, dkc(), json, true);
@@ -173,7 +173,7 @@ namespace Weighing
                 // A failed acknowledgement is only logged. These records are not acknowledged
                 // again from this method.
                 RefreshTokenV1();
-                djp.Trace("反馈服务器已下载成功出错:" + ex.Message);
+                errorLogger.Trace("反馈服务器已下载成功出错:" + ex.Message);
             }
         }
 
@@ -197,7 +197,7 @@ namespace Weighing
         {
             OrderSummaryDto order = new OrderSummaryDto();
             order.variety = v;
-            order.stationId = dgy;
+            order.stationId = platformStationId;
             order.type = item;
 
             // Types 1 to 3 sum Actual_loss, 4 sums NetWeight, 5 sums Settle_Weight and 6 sums
@@ -245,9 +245,9 @@ namespace Weighing
             {
                 try
                 {
-                    string requestUlr = string.Format(body_ReceiveUrl, dgu.TrimEnd('/'), "CalWeightInfo");
+                    string requestUlr = string.Format(body_ReceiveUrl, platformUrl.TrimEnd('/'), "CalWeightInfo");
                     Dictionary<string, object> dictPara1 = new Dictionary<string, object>();
-                    dictPara1.Add("stationId", dgy);
+                    dictPara1.Add("stationId", platformStationId);
                     dictPara1.Add("weight", v);
                     dictPara1.Add("date", DateTime.Now);
                     var json = Post(requestUlr, dkc(), dictPara1, false);
@@ -257,18 +257,18 @@ namespace Weighing
                     ReturnMsg myreturn = JsonConvert.DeserializeObject<ReturnMsg>(json);
                     if (myreturn.code == 0)
                     {
-                        djo.Trace("上传皮毛率结果返回成功");
+                        processLogger.Trace("上传皮毛率结果返回成功");
                     }
                     else
                     {
                         RefreshTokenV1();
-                        djp.Trace("上传皮毛率结果失败:" + myreturn.msg);
+                        errorLogger.Trace("上传皮毛率结果失败:" + myreturn.msg);
                     }
                 }
                 catch (Exception ex)
                 {
                     RefreshTokenV1();
-                    djp.Trace("上传皮毛率结果失败:" + ex.Message);
+                    errorLogger.Trace("上传皮毛率结果失败:" + ex.Message);
                 }
             });
             task.IsBackground = true;
@@ -283,9 +283,9 @@ namespace Weighing
         {
             try
             {
-                string requestUlr = string.Format(body_ReceiveUrl, dgu.TrimEnd('/'), dhn);
+                string requestUlr = string.Format(body_ReceiveUrl, platformUrl.TrimEnd('/'), daySettlePath);
                 Dictionary<string, object> dictPara1 = new Dictionary<string, object>();
-                dictPara1.Add("stationId", dgy);
+                dictPara1.Add("stationId", platformStationId);
                 dictPara1.Add("cargo", v);
                 dictPara1.Add("date", DateTime.Now);
                 // Unlike the rate upload, this call is synchronous and blocks the caller until the
@@ -296,18 +296,18 @@ namespace Weighing
                 ReturnMsg myreturn = JsonConvert.DeserializeObject<ReturnMsg>(json);
                 if (myreturn.code == 0)
                 {
-                    djo.Trace("上传日结果与服务器返回成功");
+                    processLogger.Trace("上传日结果与服务器返回成功");
                 }
                 else
                 {
                     RefreshTokenV1();
-                    djp.Trace("上传日结果失败:" + myreturn.msg);
+                    errorLogger.Trace("上传日结果失败:" + myreturn.msg);
                 }
             }
             catch (Exception ex)
             {
                 RefreshTokenV1();
-                djp.Trace("上传日结果失败:" + ex.Message);
+                errorLogger.Trace("上传日结果失败:" + ex.Message);
             }
         }
 
@@ -393,7 +393,7 @@ namespace Weighing
 
                     try
                     {
-                        string requestUlr = string.Format(body_ReceiveUrl, dgu.TrimEnd('/'), dif);
+                        string requestUlr = string.Format(body_ReceiveUrl, platformUrl.TrimEnd('/'), consigneeDeductionsPath);
                         var json = Post(requestUlr, dkc(), dicjo, false, false);
 
                         // An empty response returns from the whole method, not just this record.
@@ -409,7 +409,7 @@ namespace Weighing
                         if (code == "0")
                         {
                             //反馈到本地
-                            djo.Trace("过磅客户扣减余额记录上传服务器成功！");
+                            processLogger.Trace("过磅客户扣减余额记录上传服务器成功！");
                             // Single quotes are doubled because the values are placed inside SQL
                             // string literals. The remark begins with the same phrase that is
                             // passed to GetCustAmountList.
@@ -418,13 +418,13 @@ namespace Weighing
                             // still unmarked locally, so it can be selected and sent again.
                             if (T_ConsigneeDeductionRecordBLL.Instance.Execute(sql) == 0)
                             {
-                                djp.Error($"编号:{serialNumber},上传金额{changeAmount}，上传已成功，本地状态未修改 ,需要清库 ");
+                                errorLogger.Error($"编号:{serialNumber},上传金额{changeAmount}，上传已成功，本地状态未修改 ,需要清库 ");
                             }
                         }
                         else
                         {
                             RefreshTokenV1();
-                            djp.Trace("过磅客户扣减余额记录上传服务器失败," + model["msg"]?.ToString());
+                            errorLogger.Trace("过磅客户扣减余额记录上传服务器失败," + model["msg"]?.ToString());
                         }
                     }
                     catch (Exception ex)
@@ -432,7 +432,7 @@ namespace Weighing
                         // A failure on one record is caught here so the loop goes on with the next
                         // record.
                         RefreshTokenV1();
-                        djp.Trace("过磅客户扣减余额记录上传服务器失败," + ex.Message);
+                        errorLogger.Trace("过磅客户扣减余额记录上传服务器失败," + ex.Message);
                     }
                 }
 
@@ -464,16 +464,16 @@ namespace Weighing
                 // The token is checked before the station number, so a token problem surfaces
                 // first.
                 CheckTokenV1();
-                if (dgy.IsEmpty())
+                if (platformStationId.IsEmpty())
                 {
                     // This throw is caught below, so the method returns false instead of
                     // propagating it.
                     throw new Exception("站台未找到编号");
                 }
 
-                string requestUlr = string.Format(body_ReceiveUrl, dgu.TrimEnd('/'), dhb);
+                string requestUlr = string.Format(body_ReceiveUrl, platformUrl.TrimEnd('/'), weightInfoUploadPath);
                 Dictionary<string, object> dictPara1 = new Dictionary<string, object> {
-                    { "stationId", dgy },
+                    { "stationId", platformStationId },
                     { "carNumber", carNumber },
                     { "type", v }
                 };

@@ -34,7 +34,7 @@ namespace Weighing
         {
             // The configured base address loses any trailing slash before the path is appended, so
             // a base ending in "/" does not produce a doubled separator.
-            string url = string.Format("{0}{1}", dgu.TrimEnd('/'), djt);
+            string url = string.Format("{0}{1}", platformUrl.TrimEnd('/'), carPlanPicturePath);
             Dictionary<string, object> postData = new Dictionary<string, object>();
             postData["carPlanId"] = carPlanId;
             // The token check runs before the post so SessionId is current when it is sent.
@@ -47,7 +47,7 @@ namespace Weighing
                 LogHelper.Error("请求司磅图片接口出错", url);
                 return;
             }
-            djo.Trace("请求司磅图片Ret=" + result);
+            processLogger.Trace("请求司磅图片Ret=" + result);
             // A reply containing code 20001 clears SessionId so the next token check fetches a new
             // one, then hands off to downloadPic; execution still continues with the same reply
             // below.
@@ -155,7 +155,7 @@ namespace Weighing
         [Execution]
         private string _Host1
         {
-            get { return dhj; }
+            get { return mqttHost; }
         }
 
         [Execution]
@@ -170,7 +170,7 @@ namespace Weighing
                 {
                     value = "mqtt_tcp" + value;
                 }
-                dhj = value;
+                mqttHost = value;
             }
         }
         #endregion

@@ -29,10 +29,10 @@ namespace Weighing
 
 			var specArray = specs.Select(w => new { hopper = w.hopper, proportion = w.proportion });
 
-			string url = $"{dgu.TrimEnd('/')}/{die}";
+			string url = $"{platformUrl.TrimEnd('/')}/{specUploadPath}";
 
 			var post = new Dictionary<string, object>();
-			post["stationId"] = dgy;
+			post["stationId"] = platformStationId;
 			post["authorizeKey"] = AuthorizeKey;
 			post["spec_proportion"] = specArray;
 			string data = JsonConvert.SerializeObject(post);
@@ -185,7 +185,7 @@ namespace Weighing
 				cars = ",carNumberList:" + JsonConvert.SerializeObject(request.carNumberList);
 			}
 			string data = $@"data:{{variety:""{request.variety}"",stationId:""{request.stationId}"",type:{request.type}, amount:{request.amount} {cars} }}";
-			string url = $"{dgu?.TrimEnd('/')}/{Uploadordersummaryurl}";
+			string url = $"{platformUrl?.TrimEnd('/')}/{Uploadordersummaryurl}";
 			
 			string res = this.PostData(url, data, this.GetTokenForHeader());
 			JObject reqObj = JObject.Parse(res);
@@ -345,11 +345,11 @@ namespace Weighing
 			Entity.weight_informationEntity entity = null;
 			try
 			{
-				string curUrl = $"{dgu.TrimEnd('/')}/{dhq}";
+				string curUrl = $"{platformUrl.TrimEnd('/')}/{weightInfoDownloadPath}";
 				var post = new Dictionary<string, object>
 				{
 					["authorizeKey"] = AuthorizeKey,
-					["stationId"] = dgy
+					["stationId"] = platformStationId
 				};
 				/*  遍历特定编号的过磅信息 */
 				string result = Post(curUrl, GetTokenForHeader(), post, false);
@@ -364,10 +364,10 @@ namespace Weighing
 				if (weightInfoDownLoad.code != 0)
 				{
 					RefreshTokenV1();
-					djp.Trace(SALEWEIGHERROR + weightInfoDownLoad.msg);
+					errorLogger.Trace(SALEWEIGHERROR + weightInfoDownLoad.msg);
 					return;
 				}
-				if (weightInfoDownLoad.data.Count == 0) { djp.Trace(CLOUDNOWEIGHT); return; }
+				if (weightInfoDownLoad.data.Count == 0) { errorLogger.Trace(CLOUDNOWEIGHT); return; }
 				DownSignRequest down = new DownSignRequest();
 				foreach (WeightInfoModel w in weightInfoDownLoad.data)
 				{
@@ -406,21 +406,21 @@ namespace Weighing
 			catch (Exception ex)
 			{
 				RefreshTokenV1();
-				djp.Trace(SALEWEIGHERROR + ex.Message);
+				errorLogger.Trace(SALEWEIGHERROR + ex.Message);
 			}
 		}
 		public void downloadUploadMsg(string jsonStr)
 		{
 			try
 			{
-				string curUrl = $"{dgu.TrimEnd('/')}/{dhr}";
+				string curUrl = $"{platformUrl.TrimEnd('/')}/{uploadMsgDownloadPath}";
 
 				this.Post(curUrl, GetTokenForHeader(), jsonStr, false);
 			}
 			catch (Exception ex)
 			{
 				RefreshTokenV1();
-				djp.Trace(DOWNLOADSUCC + ex.Message);
+				errorLogger.Trace(DOWNLOADSUCC + ex.Message);
 			}
 		}
 
@@ -432,7 +432,7 @@ namespace Weighing
 		{
 			try
 			{
-				string curUrl = $"{dgu.TrimEnd('/')}/{dhp}";
+				string curUrl = $"{platformUrl.TrimEnd('/')}/{messageUploadPath}";
 
 				var post = new Dictionary<string, object>
 				{
@@ -447,17 +447,17 @@ namespace Weighing
 				ReturnMsg reJson = JsonConvert.DeserializeObject<ReturnMsg>(result);
 				if (reJson?.code == 0)
 				{
-					djo.Trace(CLOUDRECHARGEPICSUCC);
+					processLogger.Trace(CLOUDRECHARGEPICSUCC);
 				}
 				else
 				{
 					HandleResponseMessage(reJson?.msg, false);
-					djp.Trace(CLOUDRECHARGEPICFAIL + reJson.msg);
+					errorLogger.Trace(CLOUDRECHARGEPICFAIL + reJson.msg);
 				}
 			}
 			catch (Exception ex)
 			{
-				djp.Trace(CLOUDRECHARGEPICFAIL + ex.Message);
+				errorLogger.Trace(CLOUDRECHARGEPICFAIL + ex.Message);
 			}
 		}
 
@@ -468,25 +468,25 @@ namespace Weighing
 		{
 			try
 			{
-				string curUrl = $"{dgu.TrimEnd('/')}/{ApiUploadWeight}";
+				string curUrl = $"{platformUrl.TrimEnd('/')}/{ApiUploadWeight}";
 				ReturnMsg model = JsonConvert.DeserializeObject<ReturnMsg>(this.Post(curUrl, GetTokenForHeader(), post, false));
 				if (model?.code == 0)
 				{
-					djo.Trace(CLOUDNETSUCC);
+					processLogger.Trace(CLOUDNETSUCC);
 
 					return true;
 				}
 				else
 				{
 					HandleResponseMessage(model?.msg, false);
-					djp.Trace(CLOUDNETFAIL + model.msg);
+					errorLogger.Trace(CLOUDNETFAIL + model.msg);
 				}
 
 			}
 			catch (Exception ex)
 			{
 				RefreshTokenV1();
-				djp.Trace(CLOUDNETFAIL + ex.Message);
+				errorLogger.Trace(CLOUDNETFAIL + ex.Message);
 
 			}
 			return false;
@@ -571,7 +571,7 @@ namespace Weighing
 
 			try
 			{
-				string url = $"{dgu.TrimEnd('/')}/{dig}";
+				string url = $"{platformUrl.TrimEnd('/')}/{custMoneyUploadPath}";
 
 				string result = this.Post(url, GetTokenForHeader(), post3, false);
 
@@ -582,18 +582,18 @@ namespace Weighing
 				if (reJson["code"].ToString() == "1")
 				{
 					RechangeInfoHisBLL.Instance.Execute("$更新管理平台记录为已上传,ID={id}", entity.F_HisId);
-					djo.Trace("顾客余额变动");
+					processLogger.Trace("顾客余额变动");
 				}
 				else
 				{
 					RefreshTokenV1();
-					djp.Trace("换卡信息上传TaoYun失败:" + reJson["msg"]?.ToString());
+					errorLogger.Trace("换卡信息上传TaoYun失败:" + reJson["msg"]?.ToString());
 				}
 			}
 			catch (Exception ex)
 			{
 				RefreshTokenV1();
-				djp.Trace("换卡信息上传TaoYun失败:" + ex.Message);
+				errorLogger.Trace("换卡信息上传TaoYun失败:" + ex.Message);
 			}
 		}
 		#endregion 附件上传
@@ -630,7 +630,7 @@ namespace Weighing
 		[Description("同步堵塞]下载照片并上传至服务端")]
 		private void DownloadPic(string carNum)
 		{
-			string curUrl = $"{dgu.TrimEnd('/')}/{djt}";
+			string curUrl = $"{platformUrl.TrimEnd('/')}/{carPlanPicturePath}";
 			Dictionary<string, object> post = new Dictionary<string, object>();
 			post.Add("guid", carNum);
 			CheckTokenV1();

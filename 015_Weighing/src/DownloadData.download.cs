@@ -16,34 +16,34 @@ namespace Weighing
     public partial class DownloadData
     {
         /// <summary>
-        /// 平台地址: dgu and dgy stand where DorsaNexUpload (the other SyraLixBase class) uses
+        /// 平台地址: platformUrl and platformStationId stand where DorsaNexUpload (the other SyraLixBase class) uses
         /// Options.DordadorURL and Options.DordadorStationId; they are set here because the
         /// constructor is the one of DownloadData.cs.
         /// </summary>
-        private string dgu = SysOptions.Instance.DordadorURL;
+        private string platformUrl = SysOptions.Instance.DordadorURL;
         /// <summary>磅站编号</summary>
-        private string dgy = SysOptions.Instance.DordadorStationId;
+        private string platformStationId = SysOptions.Instance.DordadorStationId;
         /// <summary>上次取到的重启码 (DownloadData.CustGoodsAndCloudChecks)</summary>
-        private string dgt;
+        private string lastRebootCode;
         private string dim;
         private string dju;
-        private string dhj;
-        private string djt;
+        private string mqttHost;
+        private string carPlanPicturePath;
 
         // Endpoint paths and the request-address pattern: hidden strings of the original code.
         private string body_ReceiveUrl = Weighing.Comm.Extensions.JoinStr();
-        private string dha = Weighing.Comm.Extensions.JoinStr(), dhb = Weighing.Comm.Extensions.JoinStr(), dhc = Weighing.Comm.Extensions.JoinStr(),
-            dhd = Weighing.Comm.Extensions.JoinStr(), dhe = Weighing.Comm.Extensions.JoinStr(), dhf = Weighing.Comm.Extensions.JoinStr(),
-            dhg = Weighing.Comm.Extensions.JoinStr(), dhh = Weighing.Comm.Extensions.JoinStr(), dhi = Weighing.Comm.Extensions.JoinStr(),
-            dhk = Weighing.Comm.Extensions.JoinStr(), dhl = Weighing.Comm.Extensions.JoinStr(), dhm = Weighing.Comm.Extensions.JoinStr(),
-            dhn = Weighing.Comm.Extensions.JoinStr(), dho = Weighing.Comm.Extensions.JoinStr(), dhp = Weighing.Comm.Extensions.JoinStr(),
-            dhq = Weighing.Comm.Extensions.JoinStr(), dhr = Weighing.Comm.Extensions.JoinStr(), dhs = Weighing.Comm.Extensions.JoinStr(),
-            dht = Weighing.Comm.Extensions.JoinStr(), dhu = Weighing.Comm.Extensions.JoinStr(), dhv = Weighing.Comm.Extensions.JoinStr(),
-            dhw = Weighing.Comm.Extensions.JoinStr(), dhx = Weighing.Comm.Extensions.JoinStr(), dhy = Weighing.Comm.Extensions.JoinStr(),
-            dhz = Weighing.Comm.Extensions.JoinStr(), dia = Weighing.Comm.Extensions.JoinStr(), dib = Weighing.Comm.Extensions.JoinStr(),
-            did = Weighing.Comm.Extensions.JoinStr(), die = Weighing.Comm.Extensions.JoinStr(), dif = Weighing.Comm.Extensions.JoinStr(),
-            dig = Weighing.Comm.Extensions.JoinStr(), dih = Weighing.Comm.Extensions.JoinStr(), dii = Weighing.Comm.Extensions.JoinStr(),
-            dij = Weighing.Comm.Extensions.JoinStr(), dik = Weighing.Comm.Extensions.JoinStr(), dil = Weighing.Comm.Extensions.JoinStr();
+        private string serverCheckInfoPath = Weighing.Comm.Extensions.JoinStr(), weightInfoUploadPath = Weighing.Comm.Extensions.JoinStr(), balanceDownloadPath = Weighing.Comm.Extensions.JoinStr(),
+            orderDeletePath = Weighing.Comm.Extensions.JoinStr(), orderDataDownloadPath = Weighing.Comm.Extensions.JoinStr(), orderListPath = Weighing.Comm.Extensions.JoinStr(),
+            orderDownloadStatePath = Weighing.Comm.Extensions.JoinStr(), orderUsedStatePath = Weighing.Comm.Extensions.JoinStr(), orderStatusPath = Weighing.Comm.Extensions.JoinStr(),
+            carPlanUploadPath = Weighing.Comm.Extensions.JoinStr(), planStatePath = Weighing.Comm.Extensions.JoinStr(), printAddressPath = Weighing.Comm.Extensions.JoinStr(),
+            daySettlePath = Weighing.Comm.Extensions.JoinStr(), printAddressStatusPath = Weighing.Comm.Extensions.JoinStr(), messageUploadPath = Weighing.Comm.Extensions.JoinStr(),
+            weightInfoDownloadPath = Weighing.Comm.Extensions.JoinStr(), uploadMsgDownloadPath = Weighing.Comm.Extensions.JoinStr(), alarmUploadPath = Weighing.Comm.Extensions.JoinStr(),
+            presetInfoDownloadPath = Weighing.Comm.Extensions.JoinStr(), downloadFeedbackPath = Weighing.Comm.Extensions.JoinStr(), presetCustomersPath = Weighing.Comm.Extensions.JoinStr(),
+            presetDownloadStatePath = Weighing.Comm.Extensions.JoinStr(), consigneeTransRecordPath = Weighing.Comm.Extensions.JoinStr(), consumeRecordStatePath = Weighing.Comm.Extensions.JoinStr(),
+            weChatBalancePath = Weighing.Comm.Extensions.JoinStr(), cameraDownloadPath = Weighing.Comm.Extensions.JoinStr(), cameraDownloadStatePath = Weighing.Comm.Extensions.JoinStr(),
+            deliveryOrderPath = Weighing.Comm.Extensions.JoinStr(), specUploadPath = Weighing.Comm.Extensions.JoinStr(), consigneeDeductionsPath = Weighing.Comm.Extensions.JoinStr(),
+            custMoneyUploadPath = Weighing.Comm.Extensions.JoinStr(), orderCarNumSyncPath = Weighing.Comm.Extensions.JoinStr(), weightModePath = Weighing.Comm.Extensions.JoinStr(),
+            custGoodsQueryNewPath = Weighing.Comm.Extensions.JoinStr(), custGoodsQueryPath = Weighing.Comm.Extensions.JoinStr(), pushDataPath = Weighing.Comm.Extensions.JoinStr();
         private string Uploadordersummaryurl = Weighing.Comm.Extensions.JoinStr();
         private string GetToken_V1 = Weighing.Comm.Extensions.JoinStr();
 
@@ -54,24 +54,24 @@ namespace Weighing
             CLOUDNETFAIL = Weighing.Comm.Extensions.JoinStr();
 
         /// <summary>过程日志</summary>
-        private Logger djo = LogManager.GetLogger("Trace_Nlog");
+        private Logger processLogger = LogManager.GetLogger("Trace_Nlog");
         /// <summary>错误日志</summary>
-        private Logger djp = LogManager.GetLogger("Trace_Nlog");
+        private Logger errorLogger = LogManager.GetLogger("Trace_Nlog");
 
         private static object djq;
         private static object djr;
 
         /// <summary>各下载项是否开启 (SetDownloadState)</summary>
-        private Dictionary<DownloadType, bool> din = new Dictionary<DownloadType, bool>();
+        private Dictionary<DownloadType, bool> downloadEnabled = new Dictionary<DownloadType, bool>();
         /// <summary>各设备最后一次报警上传成功的时间</summary>
-        private Dictionary<string, DateTime> djz = new Dictionary<string, DateTime>();
+        private Dictionary<string, DateTime> lastAlarmUploadTimes = new Dictionary<string, DateTime>();
         /// <summary>下载定时器 (StartTimer/StopTimer)</summary>
-        private System.Windows.Forms.Timer dio = new System.Windows.Forms.Timer();
+        private System.Windows.Forms.Timer downloadTimer = new System.Windows.Forms.Timer();
 
         /// <summary>下载进行中标志</summary>
         private bool dip, diq, dis, dit, diu, div, diw, dix, diy, diz, dja, djb, djc, djd, dje, djw, djx, djy, dkb;
         /// <summary>_Execute 的计数与各下载的看门狗计数</summary>
-        private int djf, djg, djh, dji, djj, djk, djl, djm, djn, djs;
+        private int djf, djg, djh, dji, djj, djk, djl, djm, djn, executeTicks;
 
         private PresetInfoBLL dgq = new PresetInfoBLL();
         private PresetInfoBLL dgr = new PresetInfoBLL();
@@ -159,7 +159,7 @@ namespace Weighing
             DownOrderList();
         }
 
-        /// <summary>订单下载状态回传 (UpdateOrderState with the download-state endpoint dhg).</summary>
+        /// <summary>订单下载状态回传 (UpdateOrderState with the download-state endpoint orderDownloadStatePath).</summary>
         private void ayscdownDataResult(string json)
         {
             UpdateOrderState(json, false);
@@ -464,10 +464,10 @@ namespace Weighing
                 {
                     RefreshTokenV1();
                 }
-                var url = string.Format("{0}{1}", dgu.TrimEnd('/'), customerRechargeUrl);
+                var url = string.Format("{0}{1}", platformUrl.TrimEnd('/'), customerRechargeUrl);
                 var dictionary = new Dictionary<string, object>();
                 dictionary["consigneeId"] = code;
-                dictionary["stationCode"] = dgy;
+                dictionary["stationCode"] = platformStationId;
                 var ret = Post(url, Token, dictionary, false);
                 if (string.IsNullOrEmpty(ret))
                 {
@@ -477,7 +477,7 @@ namespace Weighing
                 if (obj.code != 0)
                 {
                     RefreshTokenV1();
-                    djp.Trace("下载充值记录结果:" + ret);
+                    errorLogger.Trace("下载充值记录结果:" + ret);
                     return;
                 }
                 if (obj.data != null && obj.data.Count > 0)
@@ -488,7 +488,7 @@ namespace Weighing
             catch (Exception ex)
             {
                 RefreshTokenV1();
-                djp.Trace("下载充值记录异常:" + ex.Message);
+                errorLogger.Trace("下载充值记录异常:" + ex.Message);
             }
         }
 
@@ -497,14 +497,14 @@ namespace Weighing
         {
             try
             {
-                var url = string.Format("{0}{1}", dgu.TrimEnd('/'), transRecordDoneUrl);
+                var url = string.Format("{0}{1}", platformUrl.TrimEnd('/'), transRecordDoneUrl);
                 var result = Post(url, dkc(), json, true);
                 LogHelper.Trace("单据已下载回执：" + json + "Result" + result);
             }
             catch (Exception ex)
             {
                 RefreshTokenV1();
-                djp.Trace("单据已下载回执出错:" + ex.Message);
+                errorLogger.Trace("单据已下载回执出错:" + ex.Message);
             }
         }
 
@@ -853,7 +853,7 @@ namespace Weighing
         /// <summary>从云平台读取车辆计划.</summary>
         private List<car_planEntity> LoadCarPlanFromCloud()
         {
-            string reply = Weighing.Comm.HttpHelper.Post(apiPath.DataCloudApi + Weighing.Comm.Extensions.JoinStr(), JsonConvert.SerializeObject(new { stationId = dgy }));
+            string reply = Weighing.Comm.HttpHelper.Post(apiPath.DataCloudApi + Weighing.Comm.Extensions.JoinStr(), JsonConvert.SerializeObject(new { stationId = platformStationId }));
             if (string.IsNullOrEmpty(reply))
             {
                 return new List<car_planEntity>();
