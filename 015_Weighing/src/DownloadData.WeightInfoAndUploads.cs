@@ -413,7 +413,7 @@ namespace Weighing
 		{
 			try
 			{
-				string curUrl = $"{platformUrl.TrimEnd('/')}/{uploadMsgDownloadPath}";
+				string curUrl = $"{platformUrl.TrimEnd('/')}/{downloadUploadMsgPath}";
 
 				this.Post(curUrl, GetTokenForHeader(), jsonStr, false);
 			}
@@ -432,7 +432,7 @@ namespace Weighing
 		{
 			try
 			{
-				string curUrl = $"{platformUrl.TrimEnd('/')}/{messageUploadPath}";
+				string curUrl = $"{platformUrl.TrimEnd('/')}/{rechargePictureUploadPath}";
 
 				var post = new Dictionary<string, object>
 				{
