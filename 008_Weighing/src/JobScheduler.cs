@@ -120,16 +120,16 @@ public sealed class JobScheduler
     /// </summary>
     public bool TryPostUrl(string stringURL)
     {
-        IComUploadService httpHelper = (HttpComClient)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid(StringResources.gwx(1031748343))));
+        IWinHttpRequest httpHelper = (WinHttpRequest)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid(StringResources.gwx(1031748343))));
         try
         {
-            httpHelper.__n376e765f34bf422ca21d7e4b(StringResources.gwx(1031748288), stringURL, false, null, null);
-            httpHelper.__n376e765f34bf422ca21d7e4b(null);
-            if (httpHelper.map == 200)
+            httpHelper.Open(StringResources.gwx(1031748288), stringURL, false, null, null);
+            httpHelper.Send(null);
+            if (httpHelper.Status == 200)
             {
                 return true;
             }
-            LogHelper.Debug(string.Format(StringResources.gwx(1031560361), httpHelper.map), new object[0]);
+            LogHelper.Debug(string.Format(StringResources.gwx(1031560361), httpHelper.Status), new object[0]);
         }
         catch (Exception exception)
         {

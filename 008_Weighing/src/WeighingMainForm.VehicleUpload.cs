@@ -395,13 +395,13 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
     {
         // Creates a COM HTTP client from a CLSID. Open with false for async makes Send block until
         // the reply arrives.
-        var client = (HttpComClient)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid(StringResources.Get(1031748343))));
+        var client = (WinHttpRequest)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid(StringResources.Get(1031748343))));
         try
         {
-            var request = (IComUploadService)client;
-            request.__n376e765f34bf422ca21d7e4b(StringResources.Get(1031748288), url, false, null, null);
-            request.__n376e765f34bf422ca21d7e4b((object)null);
-            var status = request.map;
+            var request = (IWinHttpRequest)client;
+            request.Open(StringResources.Get(1031748288), url, false, null, null);
+            request.Send(null);
+            var status = request.Status;
             // Only HTTP 200 counts as online. Other statuses are logged, exceptions such as a
             // refused connection are logged, and both return false.
             if (status == 200)
