@@ -4,7 +4,6 @@ using System.Linq;
 using Weighing.BLL;
 using Weighing.Entity;
 using WeighingComm;
-using MrAdvice7 = Weighing;
 
 namespace Weighing
 {
@@ -43,7 +42,7 @@ namespace Weighing
         /// Order matters: the log table first, then schema additions, then the version-gated data
         /// fix-ups, then the version stamp.
         /// </summary>
-        [MrAdvice7.Execute]
+        [Execute]
         public void ExecSql()
         {
             create_t_log_system();
@@ -150,7 +149,7 @@ namespace Weighing
         /// <summary>
         /// 手动执行SQL
         /// </summary>
-        [MrAdvice7.Execute]
+        [Execute]
         private void UpdateSql()
         {
             // c_task_record
@@ -168,7 +167,7 @@ namespace Weighing
         /// <summary>
         /// Runs on any version change, not only when upgrading from below 1.0.15.9.
         /// </summary>
-        [MrAdvice7.Execute]
+        [Execute]
         private void exec_1_0_15_9()
         {
             // 添加Lora主板设置表
@@ -184,7 +183,7 @@ namespace Weighing
         /// <summary>
         /// 添加ATG缸位校准表
         /// </summary>
-        [MrAdvice7.Execute]
+        [Execute]
         private void initTankConfig()
         {
             // These additions land in newTableStructList after the existence check and AddColumn
@@ -192,13 +191,13 @@ namespace Weighing
             newTableStructList = AddTableStruct(newTableStructList);
         }
 
-        [MrAdvice7.Execute]
+        [Execute]
         private void initLoraTable()
         {
             newTableStructList = AddTableStruct(newTableStructList);
         }
 
-        [MrAdvice7.Execute]
+        [Execute]
         private void initReceivableAccount()
         {
             newTableStructList = AddTableStruct(newTableStructList);
@@ -244,7 +243,7 @@ namespace Weighing
             SysInfo.Execute("update sys_options set DatabaseVer = @0", ConfigHelper.Instance.DatabaseVer);
         }
 
-        [MrAdvice7.Execute]
+        [Execute]
         private void create_t_log_system()
         {
         }
