@@ -354,26 +354,26 @@ public sealed class BrandingForm : Form
             // For example, a title of "X" gives "<Desktop>\ShortcutsX.url".
             string shortCutFileName = $"{desktop}\\{"Shortcuts"}{title}.url";
 
-            IShellLinkHost host = (IShellLinkHost)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("F935DC22-1CF0-11D0-ADB9-00C04FD58A0B")));
-            IDocumentProperties shell = host.__n7ca7822df38fed905be8c649(shortCutFileName) as IDocumentProperties;
+            IWshShell3 host = (IWshShell3)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("F935DC22-1CF0-11D0-ADB9-00C04FD58A0B")));
+            IWshShortcut shell = host.CreateShortcut(shortCutFileName) as IWshShortcut;
             if (shell == null)
             {
                 return false;
             }
 
-            shell.Label = startupPath;
-            shell.Name = Path.GetDirectoryName(startupPath);
-            shell.Mode = 1;
-            shell.Title = title;
+            shell.TargetPath = startupPath;
+            shell.WorkingDirectory = Path.GetDirectoryName(startupPath);
+            shell.WindowStyle = 1;
+            shell.Description = title;
             // Falls back to the program's own path when logo.jpg is missing.
-            shell.Caption = string.IsNullOrWhiteSpace(iconPath) || !File.Exists(iconPath) ? startupPath : iconPath;
-            // The old file is removed first so the check after Refresh sees only the new write.
+            shell.IconLocation = string.IsNullOrWhiteSpace(iconPath) || !File.Exists(iconPath) ? startupPath : iconPath;
+            // The old file is removed first so the check after Save sees only the new write.
             if (File.Exists(shortCutFileName))
             {
                 File.Delete(shortCutFileName);
             }
 
-            shell.Refresh();
+            shell.Save();
             flag = File.Exists(shortCutFileName);
         }
         catch (Exception ex)

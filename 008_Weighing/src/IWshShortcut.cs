@@ -4,19 +4,21 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 /// <summary>
+/// The Windows Script Host shortcut object (IWshRuntimeLibrary) that IWshShell3.CreateShortcut
+/// returns, as BrandingForm uses it.
 /// The default member attribute takes its name from a non-printable string.
 /// </summary>
 [DefaultMember("\u0002")]
 [Guid("F935DC23-1CF0-11D0-ADB9-00C04FD58A0B")]
 [ComImport]
 [TypeIdentifier]
-public interface IDocumentProperties
+public interface IWshShortcut
 {
     /// <summary>
-    /// DispId 0 makes DefaultText the COM default value of the object.
+    /// DispId 0 makes FullName the COM default value of the object.
     /// </summary>
     [DispId(0)]
-    string DefaultText
+    string FullName
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0)]
@@ -25,11 +27,11 @@ public interface IDocumentProperties
     }
 
     /// <summary>
-    /// Title, Caption, Label and Name are read-write BSTR properties whose setters take input-only
+    /// Description, IconLocation, TargetPath and WorkingDirectory are read-write BSTR properties whose setters take input-only
     /// arguments.
     /// </summary>
     [DispId(1001)]
-    string Title
+    string Description
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1001)]
@@ -48,7 +50,7 @@ public interface IDocumentProperties
     /// must not be renumbered.
     /// </summary>
     [DispId(1003)]
-    string Caption
+    string IconLocation
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1003)]
@@ -63,7 +65,7 @@ public interface IDocumentProperties
     }
 
     [DispId(1005)]
-    string Label
+    string TargetPath
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1005)]
@@ -78,10 +80,10 @@ public interface IDocumentProperties
     }
 
     /// <summary>
-    /// Mode is an int and needs no BSTR marshalling.
+    /// WindowStyle is an int and needs no BSTR marshalling.
     /// </summary>
     [DispId(1006)]
-    int Mode
+    int WindowStyle
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1006)]
@@ -94,7 +96,7 @@ public interface IDocumentProperties
     }
 
     [DispId(1007)]
-    string Name
+    string WorkingDirectory
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1007)]
@@ -109,9 +111,9 @@ public interface IDocumentProperties
     }
 
     /// <summary>
-    /// Refresh takes no arguments and returns nothing.
+    /// Save takes no arguments and returns nothing.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(2001)]
-    void Refresh();
+    void Save();
 }
