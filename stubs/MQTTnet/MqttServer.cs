@@ -316,8 +316,7 @@ namespace MQTTnet.Server
                 }
                 finally
                 {
-                    bool removed;
-                    server.sessions.TryRemove(this, out removed);
+                    server.sessions.TryRemove(this, out _);
                     Close();
                     if (accepted)
                         server.ClientDisconnectedHandler?.Handle(new MqttServerClientDisconnectedEventArgs { ClientId = clientId });
