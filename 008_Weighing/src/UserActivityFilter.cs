@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Weighing;
-using NotificationEventHandler = System.EventHandler;
 
 /// <summary>
 /// 监视用户的点击界面行为!
@@ -13,7 +12,7 @@ public sealed class UserActivityFilter : IMessageFilter
     private const int WM_RBUTTONDOWN = 0x0204;
     private const int WM_MOUSEWHEEL = 0x020A;
 
-    private NotificationEventHandler OnClicked;
+    private EventHandler OnClicked;
 
     public UserActivityFilter()
     {
@@ -23,25 +22,25 @@ public sealed class UserActivityFilter : IMessageFilter
     /// Lock-free add: retries the combine until no other thread has replaced the handler list in
     /// between.
     /// </summary>
-    public void AddMessageHandler(NotificationEventHandler Clicked)
+    public void AddMessageHandler(EventHandler Clicked)
     {
-        NotificationEventHandler preHandler;
-        NotificationEventHandler newHandler;
+        EventHandler preHandler;
+        EventHandler newHandler;
         do
         {
             preHandler = OnClicked;
-            newHandler = (NotificationEventHandler)Delegate.Combine(preHandler, Clicked);
+            newHandler = (EventHandler)Delegate.Combine(preHandler, Clicked);
         } while (System.Threading.Interlocked.CompareExchange(ref OnClicked, newHandler, preHandler) != preHandler);
     }
 
-    public void RemoveMessageHandler(NotificationEventHandler Clicked)
+    public void RemoveMessageHandler(EventHandler Clicked)
     {
-        NotificationEventHandler preHandler;
-        NotificationEventHandler newHandler;
+        EventHandler preHandler;
+        EventHandler newHandler;
         do
         {
             preHandler = OnClicked;
-            newHandler = (NotificationEventHandler)Delegate.Remove(preHandler, Clicked);
+            newHandler = (EventHandler)Delegate.Remove(preHandler, Clicked);
         } while (System.Threading.Interlocked.CompareExchange(ref OnClicked, newHandler, preHandler) != preHandler);
     }
 
