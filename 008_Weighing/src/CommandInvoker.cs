@@ -3,7 +3,7 @@ using System.IO;
 /// <summary>
 /// What ResourceStore.GetSource hands out: the entry of the obfuscator's virtual machine, whose mhz
 /// and gni would run the method body that the hidden key names in the resource stream. That runtime
-/// is not in the first commit, so no body is run here: mhz does nothing and gni returns null.
+/// is not in these sources, so no body is run here: mhz does nothing and gni returns null.
 /// </summary>
 internal sealed class CommandInvoker
 {

@@ -5,7 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 
 /// <summary>
-/// What DeviceSettingsForm.PortsAndChannels.cs and .ReadersAndConnections.cs use and the first commit does not hold: the form's designer
+/// What DeviceSettingsForm.PortsAndChannels.cs and .ReadersAndConnections.cs use: the form's designer
 /// part (InitializeComponent; its layout and the names the designer gave are not in the code, so
 /// each declared control is made and named after its field, grouped by the name it starts with,
 /// and the device slots are made under the names the code finds them by),

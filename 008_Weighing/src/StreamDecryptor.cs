@@ -2,7 +2,7 @@ using System.IO;
 
 /// <summary>
 /// Decoder of the obfuscator's encrypted resource that ResourceStore reads. That runtime is not in
-/// the first commit and no decoder is written here: the stream is handed back as given, undecoded.
+/// these sources and no decoder is written here: the stream is handed back as given, undecoded.
 /// </summary>
 internal static class StreamDecryptor
 {
