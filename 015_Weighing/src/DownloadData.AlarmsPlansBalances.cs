@@ -35,7 +35,7 @@ namespace Weighing
 			{
 				// A token is requested only when none is held yet. Later failures refresh it
 				// through GetToken below.
-				if (this.dkc() == string.Empty)
+				if (this.GetTokenV1Code() == string.Empty)
 				{
 					RefreshTokenV1();
 				}
@@ -45,11 +45,11 @@ namespace Weighing
 				// the files. An empty or null list sends the plain form data instead.
 				if (files != null && System.Linq.Enumerable.Count<Weighing.Entity.AlarmFileModel?>(files) > 0)
 				{
-					result = PostBase.Post(url, this.dkc(), files, data);
+					result = PostBase.Post(url, this.GetTokenV1Code(), files, data);
 				}
 				else
 				{
-					result = this.Post(url, this.dkc(), data, false);
+					result = this.Post(url, this.GetTokenV1Code(), data, false);
 				}
 				if (string.IsNullOrEmpty(result))
 				{
@@ -119,7 +119,7 @@ namespace Weighing
 			try
 			{
 				string url = string.Format("{0}/{1}", platformUrl.TrimEnd('/'), alarmUploadPath);
-				string result = this.Post(url, this.dkc(), data, false);
+				string result = this.Post(url, this.GetTokenV1Code(), data, false);
 				if (string.IsNullOrEmpty(result))
 				{
 					return;
@@ -230,7 +230,7 @@ namespace Weighing
 				data["Token"] = AuthorizeKey;
 				CheckTokenV1();
 				processLogger.Trace("发送计划请求" + url + "，token=***");
-				string result = this.Post(url, this.dkc(), data, false);
+				string result = this.Post(url, this.GetTokenV1Code(), data, false);
 				if (Weighing.Comm.Extensions.IsEmpty(result))
 				{
 					LogHelper.Trace("计划下载返回数据为空");
@@ -288,7 +288,7 @@ namespace Weighing
 			try
 			{
 				string url = string.Format("{0}/{1}", platformUrl.TrimEnd('/'), carPlanUploadPath);
-				string result = this.Post(url, this.dkc(), data, true);
+				string result = this.Post(url, this.GetTokenV1Code(), data, true);
 				LogHelper.Download("已上传计划给科达:" + data + "【结果:" + result, new object[0]);
 			}
 			catch (System.Exception ex)
@@ -306,7 +306,7 @@ namespace Weighing
 		[ArxOne.MrAdvice.Annotation.ExecutionPoint]
 		private void StartBackgroundWork1()
 		{
-			new System.Threading.Thread(new System.Threading.ThreadStart(this.dlk))
+			new System.Threading.Thread(new System.Threading.ThreadStart(this.StartBackgroundWork1Thread))
 			{
 				IsBackground = true
 			}.Start();
@@ -336,7 +336,7 @@ namespace Weighing
 				string logData = Newtonsoft.Json.JsonConvert.SerializeObject(data.Where(p => p.Key != "Token").ToDictionary(p => p.Key, p => p.Value));
 				LogHelper.Trace("开始请求修改为计划状态" + billNumber + "  data-" + logData);
 				string url = string.Format("{0}/{1}", platformUrl.TrimEnd('/'), planStatePath);
-				result = this.Post(url, this.dkc(), data, false);
+				result = this.Post(url, this.GetTokenV1Code(), data, false);
 				LogHelper.Trace("开始请求修改为计划状态" + billNumber + "  data-" + result);
 				if (!Weighing.Comm.Extensions.IsEmpty(result))
 				{
@@ -408,7 +408,7 @@ namespace Weighing
 				{
 					return;
 				}
-				if (Weighing.Comm.Extensions.IsEmpty(this.dkc()))
+				if (Weighing.Comm.Extensions.IsEmpty(this.GetTokenV1Code()))
 				{
 					RefreshTokenV1();
 				}
@@ -521,7 +521,7 @@ namespace Weighing
 		[ArxOne.MrAdvice.Annotation.ExecutionPoint]
 		private void StartBackgroundWork2()
 		{
-			new System.Threading.Thread(new System.Threading.ThreadStart(this.dlr))
+			new System.Threading.Thread(new System.Threading.ThreadStart(this.StartBackgroundWork2Thread))
 			{
 				IsBackground = true
 			}.Start();
@@ -554,7 +554,7 @@ namespace Weighing
 				data = new System.Collections.Generic.Dictionary<string, object>();
 				data["Token"] = AuthorizeKey;
 				data["StationID"] = platformStationId;
-				result = this.Post(url, this.dkc(), data, false);
+				result = this.Post(url, this.GetTokenV1Code(), data, false);
 				if (string.IsNullOrEmpty(result))
 				{
 					return;
@@ -676,7 +676,7 @@ namespace Weighing
 			try
 			{
 				string url = string.Format("{0}/{1}", platformUrl.TrimEnd('/'), presetDownloadStatePath);
-				string result = this.Post(url, this.dkc(), data, true);
+				string result = this.Post(url, this.GetTokenV1Code(), data, true);
 				LogHelper.Download("更新预设客户已下载状态：" + data + "【结果:" + result, new object[0]);
 			}
 			catch (System.Exception ex)
@@ -698,7 +698,7 @@ namespace Weighing
 			try
 			{
 				string url = string.Format("{0}/{1}", platformUrl.TrimEnd('/'), pushDataPath);
-				string result = this.Post(url, this.dkc(), data, true);
+				string result = this.Post(url, this.GetTokenV1Code(), data, true);
 				LogHelper.Download("推送成功:" + data + "【结果:" + result, new object[0]);
 			}
 			catch (System.Exception ex)
@@ -717,7 +717,7 @@ namespace Weighing
 		[ArxOne.MrAdvice.Annotation.ExecutionPoint]
 		private void StartBackgroundWork3()
 		{
-			new System.Threading.Thread(new System.Threading.ThreadStart(this.dln))
+			new System.Threading.Thread(new System.Threading.ThreadStart(this.StartBackgroundWork3Thread))
 			{
 				IsBackground = true
 			}.Start();
@@ -747,7 +747,7 @@ namespace Weighing
 				LogHelper.Debug("更新消费记录状态:" + json);
 				// The body is re-serialized with default Newtonsoft settings. The dated JSON above
 				// is used only for the debug log.
-				result = this.Post(url, this.dkc(), Newtonsoft.Json.JsonConvert.SerializeObject(records), true);
+				result = this.Post(url, this.GetTokenV1Code(), Newtonsoft.Json.JsonConvert.SerializeObject(records), true);
 				LogHelper.Debug("更新消费记录状态,返回:" + result);
 				if (!string.IsNullOrEmpty(result))
 				{

@@ -50,19 +50,19 @@ namespace Weighing
             dny();
         }
 
-        private void dkz()
+        private void DownCamerasEntry()
         {
-            dnx();
+            DownCamerasCore();
         }
 
-        private void dkc(StationDownSignRequest b)
+        private void UploadCameraDownloadStatusEntry(StationDownSignRequest b)
         {
             UploadCameraDownloadStatus(b);
         }
 
-        private void dla()
+        private void GetIsWeighEntry()
         {
-            dno();
+            GetIsWeighCore();
         }
 
         /// <summary>
@@ -72,37 +72,37 @@ namespace Weighing
         {
             // Per its summary, this only has an effect once the customer goods price setting is
             // turned on.
-            dnm();
+            DownloadCustGoodsPricesDataCore();
         }
 
-        private void dki(string b)
+        private void UpdatePlanDownloadSignEntry(string b)
         {
-            dkm(b);
+            UpdatePlanDownloadSignCore(b);
         }
 
-        private void dlb()
+        private void GetSeverCheckInfoEntry()
         {
-            dnn();
+            GetSeverCheckInfoCore();
         }
 
-        private void dlc()
+        private void ThreadDownLoadDeliveryOrderEntry()
         {
-            dnl();
+            ThreadDownLoadDeliveryOrderCore();
         }
 
-        private void dld()
+        private void ThreadDownLoadCustomerRechargeEntry()
         {
-            dnk();
+            ThreadDownLoadCustomerRechargeCore();
         }
 
-        private void dle()
+        private void ThreadDownLoadCustomerAttributeEntry()
         {
-            dnj();
+            ThreadDownLoadCustomerAttributeCore();
         }
 
-        private void dlf()
+        private void StartGetCustomerGoodsInfoEntry()
         {
-            dni();
+            StartGetCustomerGoodsInfoCore();
         }
 
         private void dlg()
@@ -115,15 +115,15 @@ namespace Weighing
         /// </summary>
         public void UploadOrderSummaryData()
         {
-            doe();
+            UploadOrderSummaryDataCore();
         }
 
-        private OrderSummaryDto dkc(string b, int e, IEnumerable<WeightSummaryData> k)
+        private OrderSummaryDto BuildOrderSummaryEntry(string b, int e, IEnumerable<WeightSummaryData> k)
         {
             return BuildOrderSummary(b, e, k);
         }
 
-        private void dkc(OrderSummaryDto b)
+        private void UploadOrderSummaryEntry(OrderSummaryDto b)
         {
             UploadOrderSummary(b);
         }
@@ -133,7 +133,7 @@ namespace Weighing
         /// </summary>
         public void QueryWeighInfo()
         {
-            dnz();
+            QueryWeighInfoCore();
         }
 
         /// <summary>
@@ -153,7 +153,7 @@ namespace Weighing
         /// <param name="cloudWeigh"></param>
         public void UpdateCheckStatus(CloudWeighInfo cloudWeigh)
         {
-            dkc(cloudWeigh);
+            UpdateCheckStatusCore(cloudWeigh);
         }
 
         /// <summary>
@@ -171,9 +171,9 @@ namespace Weighing
         /// <returns>true上传成功,false上传失败</returns>
         public bool UploadData(Dictionary<string, object> dic)
         {
-            // Returns true only if dkc reports success; the dictionary is passed through
+            // Returns true only if UploadDataCore reports success; the dictionary is passed through
             // unchanged.
-            return dkc(dic);
+            return UploadDataCore(dic);
         }
 
         private void dlh()
@@ -191,70 +191,70 @@ namespace Weighing
             dkj();
         }
 
-        private void dlk()
+        private void StartBackgroundWork1Thread()
         {
             CarPlanDownLoadTest();
         }
 
-        private void dll()
+        private void UploadEscapingRecordsEntry()
         {
-            dkm();
+            UploadEscapingRecordsCore();
         }
 
-        private void dlm()
+        private void StartFeedbackThread()
         {
-            dko();
+            NoOperationCore();
         }
 
-        private void dln()
+        private void StartBackgroundWork3Thread()
         {
-            dkq();
+            DownloadCarPlanCore();
         }
 
-        private void dlo()
+        private void StartBackgroundWork1Entry()
         {
-            dks();
+            StartBackgroundWork1Core();
         }
 
-        private void dlp()
+        private void DownLoadGoodsEntry()
         {
             DownLoadGoods();
         }
 
-        private void dlq()
+        private void SyncRechargeRecordsEntry()
         {
-            dkv();
+            SyncRechargeRecordsCore();
         }
 
-        private void dlr()
+        private void StartBackgroundWork2Thread()
         {
-            dkx();
+            UpdateWeChatBalanceCore();
         }
 
-        private void dls()
+        private void StartBackgroundDownloadThread()
         {
-            // Two hops: dls calls dkz, which in turn calls dnx.
-            dkz();
+            // Two hops: StartBackgroundDownloadThread calls DownCamerasEntry, which in turn calls DownCamerasCore.
+            DownCamerasEntry();
         }
 
-        private void dlt()
+        private void DownloadCustGoodsPricesDataEntry()
         {
             // Gives the job runner a private entry that does the same work as the public
             // DownloadCustGoodsPricesData.
             DownloadCustGoodsPricesData();
         }
 
-        private void dlu()
+        private void ThreadDownLoadCustomerRechargeRelay()
         {
-            dld();
+            ThreadDownLoadCustomerRechargeEntry();
         }
 
-        private void dlv()
+        private void StartGetCustomerGoodsInfoRelay()
         {
-            dlf();
+            StartGetCustomerGoodsInfoEntry();
         }
 
-        private void dlw()
+        private void UploadOrderSummaryDataEntry()
         {
             // Private entry for the upload job; it does exactly what the public
             // UploadOrderSummaryData does.

@@ -46,7 +46,7 @@ namespace Weighing
                 CheckTokenV2();
                 // The token is refreshed first and then checked, so no request goes out without a
                 // credential; an empty token ends this pass with only a log line.
-                if (this.dkd().IsEmpty())
+                if (this.GetTokenV2Code().IsEmpty())
                 {
                     LogHelper.Download("登录失效");
                     diq = false;
@@ -55,7 +55,7 @@ namespace Weighing
 
 
                 // The order list is requested for this station only, keyed by platformStationId.
-                var jsonStr = Get(url, this.dkd(), pars);
+                var jsonStr = Get(url, this.GetTokenV2Code(), pars);
 
                 if (jsonStr.IsEmpty())
                 {
@@ -185,7 +185,7 @@ namespace Weighing
                         {
 
                             var updateUrl = $"{platformUrl.TrimEnd('/')}/{orderDownloadStatePath}";
-                            var token = this.dkc();
+                            var token = this.GetTokenV1Code();
                             this.Post(updateUrl, token, downloadJson, true);
 
 
@@ -229,15 +229,15 @@ namespace Weighing
 
                 if (useStatus == true)
                 {
-                    // useStatus picks both endpoint and token: orderUsedStatePath with dkc() when reporting
-                    // usage, orderDownloadStatePath with dkd() when reporting download state.
+                    // useStatus picks both endpoint and token: orderUsedStatePath with GetTokenV1Code() when reporting
+                    // usage, orderDownloadStatePath with GetTokenV2Code() when reporting download state.
                     path = orderUsedStatePath;
-                    token = dkc();
+                    token = GetTokenV1Code();
                 }
                 else
                 {
                     path = orderDownloadStatePath;
-                    token = dkd();
+                    token = GetTokenV2Code();
                 }
 
                 var url = $"{platformUrl.TrimEnd('/')}/{path}";
@@ -311,7 +311,7 @@ namespace Weighing
                 var json = JsonConvert.SerializeObject(downLoadSign);
 
                 var url = $"{platformUrl.TrimEnd('/')}/{orderStatusPath}";
-                var token = this.dkc();
+                var token = this.GetTokenV1Code();
                 this.Post(url, token, json, true);
 
             }
@@ -337,7 +337,7 @@ namespace Weighing
                 var pars = new Dictionary<string, object>();
                 pars["stationId"] = platformStationId;
                 // Unlike the order upload, this sends form parameters rather than a JSON body.
-                var jsonStr = this.Post(url, this.dkc(), pars, false, false);
+                var jsonStr = this.Post(url, this.GetTokenV1Code(), pars, false, false);
                 if (string.IsNullOrEmpty(jsonStr))
                 {
                     return null;
@@ -397,7 +397,7 @@ namespace Weighing
 
                 var pars = new Dictionary<string, object>();
                 pars["stationId"] = platformStationId;
-                var jsonStr = this.Post(url, this.dkc(), pars, false, false);
+                var jsonStr = this.Post(url, this.GetTokenV1Code(), pars, false, false);
                 if (string.IsNullOrEmpty(jsonStr))
                 {
                     diw = false;
@@ -454,7 +454,7 @@ namespace Weighing
                             var uploadUrl = $"{platformUrl.TrimEnd('/')}/{cameraDownloadStatePath}";
                             foreach (var item in cameraSigns.downSign)
                             {
-                                this.Post(uploadUrl, this.dkc(), new Dictionary<string, object>()
+                                this.Post(uploadUrl, this.GetTokenV1Code(), new Dictionary<string, object>()
                                     {
                                         ["id"] = item.id,
                                         ["isDownload"] = item.isDownload
@@ -501,7 +501,7 @@ namespace Weighing
                 // requests a new token.
                 foreach (var item in signs.downSign)
                 {
-                    this.Post(url, this.dkc(), new Dictionary<string, object>()
+                    this.Post(url, this.GetTokenV1Code(), new Dictionary<string, object>()
                     {
                         ["id"] = item.id,
                         ["isDownload"] = item.isDownload
@@ -522,7 +522,7 @@ namespace Weighing
 
         private void StartBackgroundDownload()
         {
-            new Thread(dls)
+            new Thread(StartBackgroundDownloadThread)
             { IsBackground = true }.Start();
         }
 
@@ -537,7 +537,7 @@ namespace Weighing
                 pars["id"] = id;
                 // The cloud expects the flag as the string "1" or "0", not a boolean.
                 pars["isUsed"] = isUsed ? "1" : "0";
-                var jsonStr = this.Post(url, this.dkc(), pars, false, false);
+                var jsonStr = this.Post(url, this.GetTokenV1Code(), pars, false, false);
                 if (string.IsNullOrEmpty(jsonStr))
                 {
                     return;
@@ -578,7 +578,7 @@ namespace Weighing
                 var json = JsonConvert.SerializeObject(downLoadSign);
 
                 var url = $"{platformUrl.TrimEnd('/')}/{orderDeletePath}";
-                var token = this.dkc();
+                var token = this.GetTokenV1Code();
                 this.Post(url, token, json, true);
 
             }
@@ -760,7 +760,7 @@ namespace Weighing
 
 
                 // An empty token triggers a login, but the pass continues either way.
-                if (dkc().IsEmpty())
+                if (GetTokenV1Code().IsEmpty())
                 {
                     RefreshTokenV1();
                 }
@@ -902,7 +902,7 @@ namespace Weighing
             // The whole parameter set, including stationId and AuthorizeKey, goes as one JSON
             // body; the reply is not checked.
             var json = JsonConvert.SerializeObject(pars);
-            var token = this.dkc();
+            var token = this.GetTokenV1Code();
             var post = this.Post(url, token, json, true);
 
 

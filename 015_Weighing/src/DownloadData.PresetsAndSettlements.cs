@@ -33,7 +33,7 @@ namespace Weighing
                 Dictionary<string, object> dictPara1 = new Dictionary<string, object>();
                 dictPara1.Add("authorizeKey", AuthorizeKey);
                 dictPara1.Add("stationId", platformStationId);
-                var json = Post(requestUlr, dkc(), dictPara1, false, false);
+                var json = Post(requestUlr, GetTokenV1Code(), dictPara1, false, false);
                 // An empty response ends the run quietly. No token refresh and no log entry are
                 // made here.
                 if (string.IsNullOrEmpty(json)) { dit = false; return; }
@@ -165,7 +165,7 @@ namespace Weighing
                 string requestUlr = string.Format(body_ReceiveUrl, platformUrl.TrimEnd('/'), downloadFeedbackPath);
                 // This Post overload is called with the prepared JSON string and true, unlike the
                 // dictionary calls elsewhere.
-                var returnresult = Post(requestUlr, dkc(), json, true);
+                var returnresult = Post(requestUlr, GetTokenV1Code(), json, true);
                 LogHelper.Trace("反馈服务器已下载成功：" + json + "Result" + returnresult);
             }
             catch (Exception ex)
@@ -182,8 +182,8 @@ namespace Weighing
         /// </summary>
         private void StartFeedback()
         {
-            // The dlm delegate runs on a background thread, so the caller returns at once.
-            new Thread(dlm) { IsBackground = true }.Start();
+            // The StartFeedbackThread delegate runs on a background thread, so the caller returns at once.
+            new Thread(StartFeedbackThread) { IsBackground = true }.Start();
         }
 
         /// <summary>
@@ -250,7 +250,7 @@ namespace Weighing
                     dictPara1.Add("stationId", platformStationId);
                     dictPara1.Add("weight", v);
                     dictPara1.Add("date", DateTime.Now);
-                    var json = Post(requestUlr, dkc(), dictPara1, false);
+                    var json = Post(requestUlr, GetTokenV1Code(), dictPara1, false);
                     // An empty response exits without logging and without a token refresh.
                     if (string.IsNullOrEmpty(json)) return;
 
@@ -290,7 +290,7 @@ namespace Weighing
                 dictPara1.Add("date", DateTime.Now);
                 // Unlike the rate upload, this call is synchronous and blocks the caller until the
                 // server answers.
-                var json = Post(requestUlr, dkc(), dictPara1, false, false);
+                var json = Post(requestUlr, GetTokenV1Code(), dictPara1, false, false);
                 if (string.IsNullOrEmpty(json)) return;
 
                 ReturnMsg myreturn = JsonConvert.DeserializeObject<ReturnMsg>(json);
@@ -337,7 +337,7 @@ namespace Weighing
 
                 // A token is requested up front only when none is held. Otherwise the existing one
                 // is used.
-                if (dkc().IsEmpty())
+                if (GetTokenV1Code().IsEmpty())
                 {
                     RefreshTokenV1();
                 }
@@ -394,7 +394,7 @@ namespace Weighing
                     try
                     {
                         string requestUlr = string.Format(body_ReceiveUrl, platformUrl.TrimEnd('/'), consigneeDeductionsPath);
-                        var json = Post(requestUlr, dkc(), dicjo, false, false);
+                        var json = Post(requestUlr, GetTokenV1Code(), dicjo, false, false);
 
                         // An empty response returns from the whole method, not just this record.
                         // Later records wait for the next run, and finally still clears the flag.
@@ -593,7 +593,7 @@ namespace Weighing
 
                 // Only a response with code "0" counts as success. Every other outcome returns
                 // false.
-                var json = Post(requestUlr, dkc(), dictPara1, false, false);
+                var json = Post(requestUlr, GetTokenV1Code(), dictPara1, false, false);
                 LogHelper.Debug("返回值", json);
                 if (!string.IsNullOrEmpty(json))
                 {

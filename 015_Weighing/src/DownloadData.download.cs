@@ -87,7 +87,7 @@ namespace Weighing
         }
 
         /// <summary>V1 令牌，请求头用 (DownloadData.AlarmsPlansBalances/.PresetsAndSettlements/.OrdersAndCameras).</summary>
-        private string dkc()
+        private string GetTokenV1Code()
         {
             return _Code;
         }
@@ -105,7 +105,7 @@ namespace Weighing
         }
 
         /// <summary>V2 令牌 (DownloadData.OrdersAndCameras).</summary>
-        private string dkd()
+        private string GetTokenV2Code()
         {
             return _CodeV2;
         }
@@ -190,7 +190,7 @@ namespace Weighing
         }
 
         /// <summary>下载客户指定商品单价数据 (DownloadCustGoodsPricesData).</summary>
-        private void dnm()
+        private void DownloadCustGoodsPricesDataCore()
         {
             TimerDownloadCustGoods();
         }
@@ -202,49 +202,49 @@ namespace Weighing
         }
 
         /// <summary>后台下载 (StartBackgroundDownload, beside the camera download status upload).</summary>
-        private void dnx()
+        private void DownCamerasCore()
         {
             DownCameras();
         }
 
         /// <summary>汇总出磅记录数据上传 (PullAndSaveWeightInfoForThread: builds and uploads the order summaries).</summary>
-        private void doe()
+        private void UploadOrderSummaryDataCore()
         {
             PullAndSaveWeightInfoForThread();
         }
 
         /// <summary>出磅记录查询 (DownloadWeightInfoForThread).</summary>
-        private void dnz()
+        private void QueryWeighInfoCore()
         {
             DownloadWeightInfoForThread();
         }
 
         /// <summary>车辆安检审核 (AnalyseFirstCheck stores the check status of the weighing).</summary>
-        private void dkc(CloudWeighInfo cloudWeigh)
+        private void UpdateCheckStatusCore(CloudWeighInfo cloudWeigh)
         {
             AnalyseFirstCheck(cloudWeigh);
         }
 
         /// <summary>自定义数据上传 (UploadWeightInfo, 上传磅单).</summary>
-        private bool dkc(Dictionary<string, object> dic)
+        private bool UploadDataCore(Dictionary<string, object> dic)
         {
             return UploadWeightInfo(dic);
         }
 
-        /// <summary>UploadEscapingRecords (the no-argument half of the dkm overload pair in DownloadData.AlarmsPlansBalances).</summary>
-        private void dkm()
+        /// <summary>UploadEscapingRecords (DownloadData.AlarmsPlansBalances).</summary>
+        private void UploadEscapingRecordsCore()
         {
             UploadEscapingRecords();
         }
 
-        /// <summary>UpdatePlanDownloadSign (the string half of the dkm overload pair in DownloadData.AlarmsPlansBalances).</summary>
-        private void dkm(string b)
+        /// <summary>UpdatePlanDownloadSign (DownloadData.AlarmsPlansBalances).</summary>
+        private void UpdatePlanDownloadSignCore(string b)
         {
             UpdatePlanDownloadSign(b);
         }
 
-        /// <summary>UpdateWeChatBalance, the work that StartBackgroundWork2 starts (dlr).</summary>
-        private void dkx()
+        /// <summary>UpdateWeChatBalance, the work that StartBackgroundWork2 starts (StartBackgroundWork2Thread).</summary>
+        private void UpdateWeChatBalanceCore()
         {
             UpdateWeChatBalance();
         }
@@ -264,57 +264,57 @@ namespace Weighing
         {
         }
 
-        // The obfuscator named the bodies in the order they are declared: the four dk* names
-        // between the dkm pair and dkx are the four no-argument bodies of DownloadData.AlarmsPlansBalances between
-        // UpdatePlanDownloadSign and UpdateWeChatBalance; dni to dnl are the four thread starters
-        // of DownloadData.CustomerDownloads that nothing else calls, in order; dnn and dno the two of
-        // DownloadData.CustGoodsAndCloudChecks after TimerDownloadCustGoods (dnm).
-        private void dko()
+        // The obfuscator named the bodies in the order they are declared, which ties these
+        // forwarders to their bodies: NoOperationCore to SyncRechargeRecordsCore go to the four no-argument bodies of DownloadData.AlarmsPlansBalances between
+        // UpdatePlanDownloadSign and UpdateWeChatBalance; StartGetCustomerGoodsInfoCore to ThreadDownLoadDeliveryOrderCore to the four thread starters
+        // of DownloadData.CustomerDownloads that nothing else calls, in order; GetSeverCheckInfoCore and GetIsWeighCore to the two of
+        // DownloadData.CustGoodsAndCloudChecks after TimerDownloadCustGoods (DownloadCustGoodsPricesDataCore).
+        private void NoOperationCore()
         {
             NoOperation();
         }
 
-        private void dkq()
+        private void DownloadCarPlanCore()
         {
             DownloadCarPlan();
         }
 
-        private void dks()
+        private void StartBackgroundWork1Core()
         {
             StartBackgroundWork1();
         }
 
-        private void dkv()
+        private void SyncRechargeRecordsCore()
         {
             SyncRechargeRecords();
         }
 
-        private void dni()
+        private void StartGetCustomerGoodsInfoCore()
         {
             StartGetCustomerGoodsInfo();
         }
 
-        private void dnj()
+        private void ThreadDownLoadCustomerAttributeCore()
         {
             ThreadDownLoadCustomerAttribute();
         }
 
-        private void dnk()
+        private void ThreadDownLoadCustomerRechargeCore()
         {
             ThreadDownLoadCustomerRecharge();
         }
 
-        private void dnl()
+        private void ThreadDownLoadDeliveryOrderCore()
         {
             ThreadDownLoadDeliveryOrder();
         }
 
-        private void dnn()
+        private void GetSeverCheckInfoCore()
         {
             GetSeverCheckInfo();
         }
 
-        private void dno()
+        private void GetIsWeighCore()
         {
             GetIsWeigh();
         }
@@ -364,10 +364,10 @@ namespace Weighing
             public DownloadData drq;
             public StationDownSignRequest drr;
 
-            /// <summary>Reports the download mark (the StationDownSignRequest overload of dkc).</summary>
+            /// <summary>Reports the download mark (UploadCameraDownloadStatusEntry).</summary>
             public void drs()
             {
-                drq.dkc(drr);
+                drq.UploadCameraDownloadStatusEntry(drr);
             }
         }
 
@@ -498,7 +498,7 @@ namespace Weighing
             try
             {
                 var url = string.Format("{0}{1}", platformUrl.TrimEnd('/'), transRecordDoneUrl);
-                var result = Post(url, dkc(), json, true);
+                var result = Post(url, GetTokenV1Code(), json, true);
                 LogHelper.Trace("单据已下载回执：" + json + "Result" + result);
             }
             catch (Exception ex)
