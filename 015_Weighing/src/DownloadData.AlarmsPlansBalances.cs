@@ -218,10 +218,10 @@ namespace Weighing
 		[ArxOne.MrAdvice.Annotation.ExecutionPoint]
 		private void DownloadCarPlan()
 		{
-			// dis stays true while a plan download is in progress. The final assignment clears it
+			// carPlanDownloadBusy stays true while a plan download is in progress. The final assignment clears it
 			// on every path that reaches the end, including after an exception. The early returns
 			// for an empty reply or null data leave it set.
-			dis = true;
+			carPlanDownloadBusy = true;
 			try
 			{
 				string url = string.Format("{0}/{1}", platformUrl.TrimEnd('/'), CarPlanUrl);
@@ -249,7 +249,7 @@ namespace Weighing
 					{
 						LogHelper.Trace(string.Format("计划下载成功{0}条，url={1}", plan.data.list.Count, url));
 					}
-					// An empty list is still a successful download: dis is cleared, but nothing is
+					// An empty list is still a successful download: carPlanDownloadBusy is cleared, but nothing is
 					// saved.
 					if (plan.data.list.Count > 0)
 					{
@@ -259,7 +259,7 @@ namespace Weighing
 							LogHelper.Download(string.Format("计划入库成功{0}条", saved));
 						}
 					}
-					dis = false;
+					carPlanDownloadBusy = false;
 				}
 				else
 				{
@@ -273,7 +273,7 @@ namespace Weighing
 			{
 				errorLogger.Trace("下载计划失败" + ex.Message);
 			}
-			dis = false;
+			carPlanDownloadBusy = false;
 		}
 
 		private static object DownloadCarPlanStub(object instance, object?[] args)
@@ -395,9 +395,9 @@ namespace Weighing
 		[ArxOne.MrAdvice.Annotation.ExecutionPoint]
 		private void UpdateWeChatBalance()
 		{
-			// djx stops a second run from overlapping while one is still pushing balances. It is
+			// weChatBalanceBusy stops a second run from overlapping while one is still pushing balances. It is
 			// set only after work is found, and the finally block always clears it.
-			if (djx)
+			if (weChatBalanceBusy)
 			{
 				return;
 			}
@@ -412,7 +412,7 @@ namespace Weighing
 				{
 					RefreshTokenV1();
 				}
-				djx = true;
+				weChatBalanceBusy = true;
 				LogHelper.Download(string.Format("微信网页端需要更新余额的数量:{0}", records.Count));
 				foreach (Weighing.Entity.T_ConsigneeDeductionRecordEntity record in records)
 				{
@@ -508,7 +508,7 @@ namespace Weighing
 			}
 			finally
 			{
-				djx = false;
+				weChatBalanceBusy = false;
 			}
 		}
 
@@ -540,9 +540,9 @@ namespace Weighing
 			PresetInfo2DownLoad download;
 			DownloadData.ns state = new DownloadData.ns();
 			state.drj = this;
-			// diu stays true while presets are downloading. It is cleared at the end, but an empty
+			// presetCustomersDownloadBusy stays true while presets are downloading. It is cleared at the end, but an empty
 			// reply or an empty list returns early and leaves it set.
-			diu = true;
+			presetCustomersDownloadBusy = true;
 			try
 			{
 				System.Collections.Generic.Dictionary<string, object> data;
@@ -647,7 +647,7 @@ namespace Weighing
 								IsBackground = true
 							}.Start();
 						}
-						diu = false;
+						presetCustomersDownloadBusy = false;
 					}
 				}
 				else
@@ -661,7 +661,7 @@ namespace Weighing
 				RefreshTokenV1();
 				errorLogger.Trace("预设客户下载失败:" + ex.Message);
 			}
-			diu = false;
+			presetCustomersDownloadBusy = false;
 		}
 
 		private static object DownloadPresetCustomersStub(object instance, object?[] args)

@@ -24,7 +24,7 @@ namespace Weighing
                 // Busy flag read by TimerDownloadCustGoods. Set before any work so a second tick
                 // does not start an overlapping download. The finally block clears it on every
                 // exit path, including the early returns.
-                dix = true;
+                custGoodsQueryBusy = true;
 
                 #region 更改查询方式
                 try
@@ -170,7 +170,7 @@ namespace Weighing
                             })
                             { IsBackground = true }.Start();
                         }
-                        dix = false;
+                        custGoodsQueryBusy = false;
                     }
                     else
                     {
@@ -193,7 +193,7 @@ namespace Weighing
             }
             finally
             {
-                dix = false;
+                custGoodsQueryBusy = false;
             }
         }
 
@@ -205,7 +205,7 @@ namespace Weighing
         {
             try
             {
-                dix = true;
+                custGoodsQueryBusy = true;
 
                 #region 更改查询方式
                 try
@@ -292,7 +292,7 @@ namespace Weighing
                             CustGoodsInfoBLL.Instance.Save(customInfo, customInfo.ID);
                         }
 
-                        dix = false;
+                        custGoodsQueryBusy = false;
                     }
                     else
                     {
@@ -313,7 +313,7 @@ namespace Weighing
             }
             finally
             {
-                dix = false;
+                custGoodsQueryBusy = false;
             }
         }
 
@@ -325,7 +325,7 @@ namespace Weighing
             {
                 // Skip this tick while a download started earlier is still running. The flag is
                 // cleared by that run's finally block.
-                if (dix) return;
+                if (custGoodsQueryBusy) return;
                 // Runs the download off the timer thread, so this method returns at once.
                 new Thread(CustGoodsForQueryNew) { IsBackground = true }.Start();
             }
@@ -617,7 +617,7 @@ namespace Weighing
         {
             // Busy flag for the overload-mode request. It is cleared in the finally block on
             // every path, including the early returns.
-            dje = true;
+            weightModeBusy = true;
 
             try
             {
@@ -645,7 +645,7 @@ namespace Weighing
                     // Only isOverload equal to 1 enables standard-and-overload checking. Any other
                     // value turns it off.
                     Options.IsStandardAndOverload = obj.data.isOverload == 1 ? true : false;
-                    dje = false;
+                    weightModeBusy = false;
                 }
                 else
                 {
@@ -662,7 +662,7 @@ namespace Weighing
             }
             finally
             {
-                dje = false;
+                weightModeBusy = false;
             }
         }
 

@@ -22,14 +22,14 @@ namespace Weighing
         {
             try
             {
-                // djb is a re-entry guard: a second thread started while a goods download is
+                // goodsDownloadBusy is a re-entry guard: a second thread started while a goods download is
                 // running returns here, so only one goods download writes at a time. The check and
                 // the set are separate steps, so two threads starting together can both pass.
-                if (djb)
+                if (goodsDownloadBusy)
                 {
                     return;
                 }
-                djb = true;
+                goodsDownloadBusy = true;
                 try
                 {
                     if (Weighing.Comm.Extensions.IsEmpty(Token))
@@ -100,7 +100,7 @@ namespace Weighing
                             cloudGoodsModels.Add(car);
                         }
                         loadData(cloudGoodsModels);
-                        djb = false;
+                        goodsDownloadBusy = false;
                     }
                     else
                     {
@@ -126,7 +126,7 @@ namespace Weighing
             {
                 // The finally clears the guard on every exit, including the early returns on empty
                 // response or empty list, so the next trigger can run again.
-                djb = false;
+                goodsDownloadBusy = false;
             }
         }
 
@@ -151,10 +151,10 @@ namespace Weighing
         [ExecutionPoint]
         private void startDownLoadBalance()
         {
-            // dip is set on entry but never checked here, so this method does not block re-entry
+            // balanceDownloadBusy is set on entry but never checked here, so this method does not block re-entry
             // itself. It is cleared only at the end; the early returns for an empty response or
             // null data leave it true.
-            dip = true;
+            balanceDownloadBusy = true;
             try
             {
                 string api_url = string.Format(@"{0}/{1}", platformUrl.TrimEnd('/'), balanceDownloadPath);
@@ -203,7 +203,7 @@ namespace Weighing
             {
                 errorLogger.Trace("接收到客户二维码错误:" + ex.Message);
             }
-            dip = false;
+            balanceDownloadBusy = false;
         }
 
         [ExecutionPoint]
@@ -222,14 +222,14 @@ namespace Weighing
         {
             try
             {
-                // dja stops a second recharge download from starting while one is running; finally
+                // customerRechargeDownloadBusy stops a second recharge download from starting while one is running; finally
                 // clears it even after an error.
-                if (dja)
+                if (customerRechargeDownloadBusy)
                 {
                     LogHelper.Trace("客户充值记录线程已开启");
                     return;
                 }
-                dja = true;
+                customerRechargeDownloadBusy = true;
                 // In single mode each customer is downloaded separately by its code; otherwise one
                 // call with "0" covers all customers.
                 if (Options.DownloadRechargeRecordSingle)
@@ -265,7 +265,7 @@ namespace Weighing
             }
             finally
             {
-                dja = false;
+                customerRechargeDownloadBusy = false;
             }
         }
         /// <summary>
@@ -292,13 +292,13 @@ namespace Weighing
         {
             try
             {
-                // djc keeps specification downloads from overlapping; the finally clears it on all
+                // specDownloadBusy keeps specification downloads from overlapping; the finally clears it on all
                 // paths.
-                if (djc)
+                if (specDownloadBusy)
                 {
                     return;
                 }
-                djc = true;
+                specDownloadBusy = true;
                 try
                 {
                     string url = string.Format(@"{0}/{1}", platformUrl.TrimEnd('/'), deliveryOrderPath);
@@ -355,7 +355,7 @@ namespace Weighing
                         }
 
                         loadSpecData(cloudSpecModels);
-                        djc = false;
+                        specDownloadBusy = false;
 
                     }
                     else
@@ -378,7 +378,7 @@ namespace Weighing
             }
             finally
             {
-                djc = false;
+                specDownloadBusy = false;
             }
         }
 
@@ -406,9 +406,9 @@ namespace Weighing
         {
             try
             {
-                // diz is set inside the worker but tested in ThreadDownLoadCarNumber before the
+                // carNumberDownloadBusy is set inside the worker but tested in ThreadDownLoadCarNumber before the
                 // thread starts, so two quick calls can both start a thread before either sets it.
-                diz = true;
+                carNumberDownloadBusy = true;
                 try
                 {
                     // Unlike the other downloads this compares Token to string.Empty directly, so
@@ -448,7 +448,7 @@ namespace Weighing
                             {
                                 dgq.SaveCarInfo(car);
                             }
-                            diz = false;
+                            carNumberDownloadBusy = false;
                         }
 
                     }
@@ -470,7 +470,7 @@ namespace Weighing
             }
             finally
             {
-                diz = false;
+                carNumberDownloadBusy = false;
             }
         }
 
@@ -482,7 +482,7 @@ namespace Weighing
         {
             try
             {
-                if (diz)
+                if (carNumberDownloadBusy)
                 {
                     return;
                 }
@@ -530,9 +530,9 @@ namespace Weighing
         {
             try
             {
-                // diy guards against overlap together with the check in
-                // StartDownLoadCustGoodsInfo; like diz, it is set only after the thread starts.
-                diy = true;
+                // custGoodsInfoBusy guards against overlap together with the check in
+                // StartDownLoadCustGoodsInfo; like carNumberDownloadBusy, it is set only after the thread starts.
+                custGoodsInfoBusy = true;
 
                 try
                 {
@@ -619,7 +619,7 @@ namespace Weighing
                          
                         }
 
-                        diy = false;
+                        custGoodsInfoBusy = false;
                     }
                     else
                     {
@@ -639,7 +639,7 @@ namespace Weighing
             }
             finally
             {
-                diy = false;
+                custGoodsInfoBusy = false;
             }
         }
 
@@ -651,7 +651,7 @@ namespace Weighing
         {
             try
             {
-                if (diy)
+                if (custGoodsInfoBusy)
                 {
                     return;
                 }

@@ -43,142 +43,142 @@ namespace Weighing
             #region 查询二维码
             if (executeTicks % 60 == 0 && downloadEnabled[DownloadType.QrCode])
             {
-                // dip works as a busy flag. A new QR query starts only while no earlier one is
+                // balanceDownloadBusy works as a busy flag. A new QR query starts only while no earlier one is
                 // marked in progress.
-                if (!dip)
+                if (!balanceDownloadBusy)
                 {
-                    djf = 0;
+                    balanceDownloadWatchdog = 0;
                     startDownLoadBalance();
                 }
-                // Watchdog for the busy flag. If dip stays set for more than 10 scheduled passes
+                // Watchdog for the busy flag. If balanceDownloadBusy stays set for more than 10 scheduled passes
                 // (about 11 × 60 ticks), it is cleared so a stuck run cannot block queries for
                 // good.
-                if (djf > 10)
+                if (balanceDownloadWatchdog > 10)
                 {
-                    djf = 0;
-                    dip = false;
+                    balanceDownloadWatchdog = 0;
+                    balanceDownloadBusy = false;
                 }
 
-                djf++;
+                balanceDownloadWatchdog++;
             }
             #endregion
             // Every table download shares this 20-tick cadence. The busy/counter pairs below
-            // (diq/djg, dis/djh, dit/dji, diu/djj, div/djk, diw/djl, djd/djm, dje/djn) each follow
+            // (the ...Busy flag and ...Watchdog counter of each download) each follow
             // the same guard-and-reset rule as the QR block.
             if (executeTicks % 20 == 0)
             {
                 #region 计划下载
                 if (downloadEnabled[DownloadType.Order])
                 {
-                    if (!diq)
+                    if (!orderDownloadBusy)
                     {
                         // The counter is zeroed when a run starts, so the watchdog only counts
                         // passes made while the flag stays set.
-                        djg = 0;
+                        orderDownloadWatchdog = 0;
                         downLoadOrderData(false);
                     }
-                    if (djg > 10)
+                    if (orderDownloadWatchdog > 10)
                     {
-                        djg = 0;
-                        diq = false;
+                        orderDownloadWatchdog = 0;
+                        orderDownloadBusy = false;
                     }
 
-                    djg++;
+                    orderDownloadWatchdog++;
                 }
                 #endregion
 
                 #region 台班下载
                 if (downloadEnabled[DownloadType.CarPlan])
                 {
-                    if (!dis)
+                    if (!carPlanDownloadBusy)
                     {
-                        djh = 0;
+                        carPlanDownloadWatchdog = 0;
                         DownloadCarPlan();
                     }
 
-                    if (djh > 10)
+                    if (carPlanDownloadWatchdog > 10)
                     {
-                        djh = 0;
-                        dis = false;
+                        carPlanDownloadWatchdog = 0;
+                        carPlanDownloadBusy = false;
                     }
 
-                    djh++;
+                    carPlanDownloadWatchdog++;
                 }
                 #endregion
 
                 #region 发货单位下载
                 if (downloadEnabled[DownloadType.Consigner])
                 {
-                    if (!dit)
+                    if (!presetInfoDownloadBusy)
                     {
-                        dji = 0;
+                        presetInfoDownloadWatchdog = 0;
                         DownloadPresetInfo();
                     }
 
-                    if (dji > 10)
+                    if (presetInfoDownloadWatchdog > 10)
                     {
-                        dji = 0;
-                        dit = false;
+                        presetInfoDownloadWatchdog = 0;
+                        presetInfoDownloadBusy = false;
                     }
 
-                    dji++;
+                    presetInfoDownloadWatchdog++;
                 }
                 #endregion
 
                 #region 收货单位下载
                 if (downloadEnabled[DownloadType.Consignee])
                 {
-                    if (!diu)
+                    if (!presetCustomersDownloadBusy)
                     {
-                        djj = 0;
+                        presetCustomersDownloadWatchdog = 0;
                         DownloadPresetCustomers();
                     }
 
-                    if (djj > 10)
+                    if (presetCustomersDownloadWatchdog > 10)
                     {
-                        djj = 0;
-                        diu = false;
+                        presetCustomersDownloadWatchdog = 0;
+                        presetCustomersDownloadBusy = false;
                     }
 
-                    djj++;
+                    presetCustomersDownloadWatchdog++;
                 }
                 #endregion
 
                 #region 扣杂信息下载
                 if (downloadEnabled[DownloadType.ConsigneeDeduction])
                 {
-                    if (!div)
+                    if (!consigneeDeductionDownloadBusy)
                     {
-                        djk = 0;
+                        consigneeDeductionDownloadWatchdog = 0;
                         downLoadConsigneeDeductionData();
                     }
 
-                    if (djk > 10)
+                    if (consigneeDeductionDownloadWatchdog > 10)
                     {
-                        djk = 0;
-                        div = false;
+                        consigneeDeductionDownloadWatchdog = 0;
+                        consigneeDeductionDownloadBusy = false;
                     }
 
-                    djk++;
+                    consigneeDeductionDownloadWatchdog++;
                 }
                 #endregion
 
                 #region 车牌识别结果下载
                 if (downloadEnabled[DownloadType.PlateResult])
                 {
-                    if (!diw)
+                    if (!cameraDownloadBusy)
                     {
-                        djl = 0;
+                        cameraDownloadWatchdog = 0;
                         downLoadPlateResultData();
                     }
 
-                    if (djl > 10)
+                    if (cameraDownloadWatchdog > 10)
                     {
-                        djl = 0;
-                        diw = false;
+                        cameraDownloadWatchdog = 0;
+                        cameraDownloadBusy = false;
                     }
 
-                    djl++;
+                    cameraDownloadWatchdog++;
                 }
                 #endregion
 
@@ -237,38 +237,38 @@ namespace Weighing
                 #region 车次下载
                 if (downloadEnabled[DownloadType.OrderCarNum])
                 {
-                    if (!djd)
+                    if (!orderCarNumSyncBusy)
                     {
-                        djm = 0;
+                        orderCarNumSyncWatchdog = 0;
                         downLoadOrderCarNumSync();
                     }
 
-                    if (djm > 10)
+                    if (orderCarNumSyncWatchdog > 10)
                     {
-                        djm = 0;
-                        djd = false;
+                        orderCarNumSyncWatchdog = 0;
+                        orderCarNumSyncBusy = false;
                     }
 
-                    djm++;
+                    orderCarNumSyncWatchdog++;
                 }
                 #endregion
 
                 #region 超限下载
                 if (downloadEnabled[DownloadType.IsOverload])
                 {
-                    if (!dje)
+                    if (!weightModeBusy)
                     {
-                        djn = 0;
+                        weightModeWatchdog = 0;
                         GetWeightMode();
                     }
 
-                    if (djn > 10)
+                    if (weightModeWatchdog > 10)
                     {
-                        djn = 0;
-                        dje = false;
+                        weightModeWatchdog = 0;
+                        weightModeBusy = false;
                     }
 
-                    djn++;
+                    weightModeWatchdog++;
                 }
                 #endregion
 
@@ -288,7 +288,7 @@ namespace Weighing
             // Set before any work, so _Execute skips this download while it runs. Every exit path
             // clears it again, including the early returns, because the final assignment sits
             // after the try/catch.
-            djd = true;
+            orderCarNumSyncBusy = true;
             try
             {
                 var entity = SyncVersionBLL.Instance.Get(d => d.TableName == "order_car_detail");
@@ -371,7 +371,7 @@ namespace Weighing
                         }
                     }
 
-                    djd = false;
+                    orderCarNumSyncBusy = false;
                 }
                 else
                 {
@@ -391,7 +391,7 @@ namespace Weighing
             }
 
 
-            djd = false;
+            orderCarNumSyncBusy = false;
         }
 
 
@@ -414,14 +414,14 @@ namespace Weighing
         void downLoadOrderData(bool b)
         {
             // true takes the URL-based path, which sets no busy flag here. false runs the
-            // scheduled download guarded by diq.
+            // scheduled download guarded by orderDownloadBusy.
             if (b)
             {
                 downLoadOrderUrlData();
             }
             else
             {
-                diq = true;
+                orderDownloadBusy = true;
                 try
                 {
                     //自动下载数据
@@ -431,7 +431,7 @@ namespace Weighing
                     param[syralix.ReqKey.authorizeKey] = AuthorizeKey;
                     string result = Get(url, downloadOrderdata(), param);
 
-                    // Empty result: return early. The trailing diq = false below is not reached on
+                    // Empty result: return early. The trailing orderDownloadBusy = false below is not reached on
                     // this path, but the watchdog in _Execute clears it again after 10 passes.
                     if (result.IsEmpty())
                     {
@@ -444,7 +444,7 @@ namespace Weighing
                         if (downdata.data == null)
                         {
                             LogHelper.Download("请检查订单下载返回数据格式!");
-                            // Same as above: this early return leaves diq set until the watchdog
+                            // Same as above: this early return leaves orderDownloadBusy set until the watchdog
                             // clears it.
                             return;
                         }
@@ -563,7 +563,7 @@ namespace Weighing
 
                         // Cleared here and again after the try/catch. The second assignment covers
                         // the non-zero-code and exception paths.
-                        diq = false;
+                        orderDownloadBusy = false;
                     }
                     else
                     {
@@ -578,7 +578,7 @@ namespace Weighing
                     errorLogger.Trace("下载订单返回数据:" + ex.Message);
                 }
 
-                diq = false;
+                orderDownloadBusy = false;
             }
         }
     }

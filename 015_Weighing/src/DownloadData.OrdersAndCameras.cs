@@ -30,9 +30,9 @@ namespace Weighing
         /// </summary>
         private void DownOrderList()
         {
-            // diq is raised before any network work and lowered again after the try block, so
+            // orderDownloadBusy is raised before any network work and lowered again after the try block, so
             // other code can see that an order download is in progress.
-            diq = true;
+            orderDownloadBusy = true;
 
             try
             {
@@ -49,7 +49,7 @@ namespace Weighing
                 if (this.GetTokenV2Code().IsEmpty())
                 {
                     LogHelper.Download("登录失效");
-                    diq = false;
+                    orderDownloadBusy = false;
                     return;
                 }
 
@@ -59,7 +59,7 @@ namespace Weighing
 
                 if (jsonStr.IsEmpty())
                 {
-                    diq = false;
+                    orderDownloadBusy = false;
                     LogHelper.Download($"{url }数据下载失败");
                     return;
                 }
@@ -80,7 +80,7 @@ namespace Weighing
                     if (orderDownLoad.result == null)
                     {
                         errorLogger.Trace("数据格式错误");
-                        diq = false;
+                        orderDownloadBusy = false;
                         return;
                     }
                     //获取订单列表成功，
@@ -195,7 +195,7 @@ namespace Weighing
 
 
                     }
-                    diq = false;
+                    orderDownloadBusy = false;
                 }
                 else
                 {
@@ -210,7 +210,7 @@ namespace Weighing
                 RefreshTokenV1();
                 errorLogger.Trace("下载厂家单出错：" + exc.Message);
             }
-            diq = false;
+            orderDownloadBusy = false;
 
         }
 
@@ -388,11 +388,11 @@ namespace Weighing
         /// </summary>
         private void DownCameras()
         {
-            diw = true;
+            cameraDownloadBusy = true;
 
             try
             {
-                // diw marks a camera download in progress, like diq for orders.
+                // cameraDownloadBusy marks a camera download in progress, like orderDownloadBusy for orders.
                 var url = $"{platformUrl.TrimEnd('/')}/{cameraDownloadPath}";
 
                 var pars = new Dictionary<string, object>();
@@ -400,7 +400,7 @@ namespace Weighing
                 var jsonStr = this.Post(url, this.GetTokenV1Code(), pars, false, false);
                 if (string.IsNullOrEmpty(jsonStr))
                 {
-                    diw = false;
+                    cameraDownloadBusy = false;
                     return;
                 }
                 var cameraDownLoad = JsonConvert.DeserializeObject<PresetInfo12DownLoad>(jsonStr);
@@ -410,7 +410,7 @@ namespace Weighing
                     if (cameraDownLoad.data.Count == 0)
                     {
                         errorLogger.Trace("摄像头未设置");
-                        diw = false;
+                        cameraDownloadBusy = false;
                         return;
                     }
 
@@ -466,7 +466,7 @@ namespace Weighing
                         })
                         { IsBackground = true }.Start();
                     }
-                    diw = false;
+                    cameraDownloadBusy = false;
 
                 }
                 else
@@ -484,7 +484,7 @@ namespace Weighing
                 //log
                 errorLogger.Trace("下载摄像头信息出错：" + exc.Message);
             }
-            diw = false;
+            cameraDownloadBusy = false;
         }
 
         /// <summary>
@@ -679,15 +679,15 @@ namespace Weighing
         /// </summary>
         private void RefreshWeighStatus()
         {
-            // dkb stops overlapping runs; it is set inside the try and cleared in finally, so an
+            // weighStatusRefreshBusy stops overlapping runs; it is set inside the try and cleared in finally, so an
             // exception cannot leave it stuck.
-            if (dkb == true)
+            if (weighStatusRefreshBusy == true)
             {
                 return;
             }
             try
             {
-                dkb = true;
+                weighStatusRefreshBusy = true;
 
                 var serialNumbers = new List<string>();
 
@@ -740,7 +740,7 @@ namespace Weighing
             }
             finally
             {
-                dkb = false;
+                weighStatusRefreshBusy = false;
             }
         }
 
@@ -749,9 +749,9 @@ namespace Weighing
         /// </summary>
         private void UploadOfflineRecharge()
         {
-            // djw stops overlapping uploads; it is set only once there is work, and finally clears
+            // offlineRechargeUploadBusy stops overlapping uploads; it is set only once there is work, and finally clears
             // it on every exit after that.
-            if (djw == true)
+            if (offlineRechargeUploadBusy == true)
             {
                 return;
             }
@@ -777,7 +777,7 @@ namespace Weighing
                     return;
                 }
 
-                djw = true;
+                offlineRechargeUploadBusy = true;
 
                 LogHelper.Download($"有需要下载的卡充值单{recharges.Count}条");
 
@@ -805,7 +805,7 @@ namespace Weighing
             }
             finally
             {
-                djw = false;
+                offlineRechargeUploadBusy = false;
 
             }
         }

@@ -24,7 +24,7 @@ namespace Weighing
         {
             // The flag is raised for the whole download and lowered at the end on every path,
             // including the empty-response return and the catch.
-            dit = true;
+            presetInfoDownloadBusy = true;
             try
             {
                 // The base URL's trailing slash is trimmed so the format string does not produce a
@@ -36,7 +36,7 @@ namespace Weighing
                 var json = Post(requestUlr, GetTokenV1Code(), dictPara1, false, false);
                 // An empty response ends the run quietly. No token refresh and no log entry are
                 // made here.
-                if (string.IsNullOrEmpty(json)) { dit = false; return; }
+                if (string.IsNullOrEmpty(json)) { presetInfoDownloadBusy = false; return; }
 
                 PresetInfo1DownLoad devicedata = JsonConvert.DeserializeObject<PresetInfo1DownLoad>(json);
                 // Any non-zero code is treated as a failure, and it triggers a token refresh
@@ -50,7 +50,7 @@ namespace Weighing
                         if (devicedata.data.Count == 0)
                         {
                             errorLogger.Trace("下载预置信息已是最新");
-                            dit = false;
+                            presetInfoDownloadBusy = false;
                             return;
                         }
 
@@ -135,7 +135,7 @@ namespace Weighing
                             task.Start();
                         }
 
-                        dit = false;
+                        presetInfoDownloadBusy = false;
                     }
                 }
                 else
@@ -151,7 +151,7 @@ namespace Weighing
                 RefreshTokenV1();
                 errorLogger.Trace("下载预置信息失败:" + ex.Message);
             }
-            dit = false;
+            presetInfoDownloadBusy = false;
         }
 
         /// <summary>
@@ -318,7 +318,7 @@ namespace Weighing
         {
             string remarks = "";
             // This guard stops overlapping runs while a previous upload is still looping.
-            if (djy)
+            if (consigneeDeductionsUploadBusy)
             {
                 return;
             }
@@ -344,7 +344,7 @@ namespace Weighing
 
                 // The flag is raised only after the early exits, just before the loop that sends
                 // the records.
-                djy = true;
+                consigneeDeductionsUploadBusy = true;
                 LogHelper.Download($"{listData.Count}条客户扣减余额记录数据准备上传，，");
 
                 foreach (var item in listData)
@@ -445,7 +445,7 @@ namespace Weighing
             }
             finally
             {
-                djy = false;
+                consigneeDeductionsUploadBusy = false;
             }
         }
         #endregion

@@ -69,9 +69,9 @@ namespace Weighing
         private System.Windows.Forms.Timer downloadTimer = new System.Windows.Forms.Timer();
 
         /// <summary>下载进行中标志</summary>
-        private bool dip, diq, dis, dit, diu, div, diw, dix, diy, diz, dja, djb, djc, djd, dje, djw, djx, djy, dkb;
+        private bool balanceDownloadBusy, orderDownloadBusy, carPlanDownloadBusy, presetInfoDownloadBusy, presetCustomersDownloadBusy, consigneeDeductionDownloadBusy, cameraDownloadBusy, custGoodsQueryBusy, custGoodsInfoBusy, carNumberDownloadBusy, customerRechargeDownloadBusy, goodsDownloadBusy, specDownloadBusy, orderCarNumSyncBusy, weightModeBusy, offlineRechargeUploadBusy, weChatBalanceBusy, consigneeDeductionsUploadBusy, weighStatusRefreshBusy;
         /// <summary>_Execute 的计数与各下载的看门狗计数</summary>
-        private int djf, djg, djh, dji, djj, djk, djl, djm, djn, executeTicks;
+        private int balanceDownloadWatchdog, orderDownloadWatchdog, carPlanDownloadWatchdog, presetInfoDownloadWatchdog, presetCustomersDownloadWatchdog, consigneeDeductionDownloadWatchdog, cameraDownloadWatchdog, orderCarNumSyncWatchdog, weightModeWatchdog, executeTicks;
 
         private PresetInfoBLL dgq = new PresetInfoBLL();
         private PresetInfoBLL dgr = new PresetInfoBLL();
@@ -153,7 +153,7 @@ namespace Weighing
         // forwards to it; the bodies of the rest are in no part and nothing shows what they do,
         // so they do nothing.
 
-        /// <summary>计划下载 by URL (DownOrderList, 下载厂家单列表, shares diq with downLoadOrderData).</summary>
+        /// <summary>计划下载 by URL (DownOrderList, 下载厂家单列表, shares orderDownloadBusy with downLoadOrderData).</summary>
         private void downLoadOrderUrlData()
         {
             DownOrderList();
@@ -195,7 +195,7 @@ namespace Weighing
             TimerDownloadCustGoods();
         }
 
-        /// <summary>车牌识别结果下载: DownCameras, the download that sets its busy flag diw.</summary>
+        /// <summary>车牌识别结果下载: DownCameras, the download that sets its busy flag cameraDownloadBusy.</summary>
         private void downLoadPlateResultData()
         {
             DownCameras();
@@ -249,7 +249,7 @@ namespace Weighing
             UpdateWeChatBalance();
         }
 
-        /// <summary>扣杂信息下载: its body (the one that sets div) is in no part.</summary>
+        /// <summary>扣杂信息下载: its body (the one that sets consigneeDeductionDownloadBusy) is in no part.</summary>
         private void downLoadConsigneeDeductionData()
         {
         }
