@@ -180,19 +180,19 @@ namespace Weighing
 		[ArxOne.MrAdvice.Annotation.ExecutionPoint]
 		private void UpdatePlanDownloadSign(string? sid)
 		{
-			DownloadData.nv state = new DownloadData.nv();
-			state.drq = this;
-			state.drr = new DownloadData.StationDownSignRequest();
-			state.drr.authorizeKey = AuthorizeKey;
-			state.drr.stationId = Options.DordadorStationId;
-			state.drr.downSign.Add(new DownloadData.StationDownSignItem
+			DownloadData.PlanDownloadSignReport state = new DownloadData.PlanDownloadSignReport();
+			state.owner = this;
+			state.request = new DownloadData.StationDownSignRequest();
+			state.request.authorizeKey = AuthorizeKey;
+			state.request.stationId = Options.DordadorStationId;
+			state.request.downSign.Add(new DownloadData.StationDownSignItem
 			{
 				sid = sid,
 				isDownload = 1
 			});
 			// The download mark is reported on a background thread, so the caller is not blocked
 			// by the HTTP round trip. Any failure there is not seen by this method.
-			new System.Threading.Thread(new System.Threading.ThreadStart(state.drs))
+			new System.Threading.Thread(new System.Threading.ThreadStart(state.Report))
 			{
 				IsBackground = true
 			}.Start();
@@ -538,8 +538,8 @@ namespace Weighing
 		{
 			Weighing.Entity.PresetInfoEntity preset;
 			PresetInfo2DownLoad download;
-			DownloadData.ns state = new DownloadData.ns();
-			state.drj = this;
+			DownloadData.PresetDownloadStateReport state = new DownloadData.PresetDownloadStateReport();
+			state.owner = this;
 			// presetCustomersDownloadBusy stays true while presets are downloading. It is cleared at the end, but an empty
 			// reply or an empty list returns early and leaves it set.
 			presetCustomersDownloadBusy = true;
@@ -641,8 +641,8 @@ namespace Weighing
 						{
 							sign.authorizeKey = AuthorizeKey;
 							sign.stationId = platformStationId;
-							state.drk = Newtonsoft.Json.JsonConvert.SerializeObject(sign);
-							new System.Threading.Thread(new System.Threading.ThreadStart(state.drl))
+							state.data = Newtonsoft.Json.JsonConvert.SerializeObject(sign);
+							new System.Threading.Thread(new System.Threading.ThreadStart(state.Report))
 							{
 								IsBackground = true
 							}.Start();

@@ -359,28 +359,28 @@ namespace Weighing
         private StationDownSignRequest downloadInfo = new StationDownSignRequest();
 
         /// <summary>The state of UpdatePlanDownloadSign's background report.</summary>
-        private sealed class nv
+        private sealed class PlanDownloadSignReport
         {
-            public DownloadData drq;
-            public StationDownSignRequest drr;
+            public DownloadData owner;
+            public StationDownSignRequest request;
 
             /// <summary>Reports the download mark (UploadCameraDownloadStatusEntry).</summary>
-            public void drs()
+            public void Report()
             {
-                drq.UploadCameraDownloadStatusEntry(drr);
+                owner.UploadCameraDownloadStatusEntry(request);
             }
         }
 
         /// <summary>The state of DownloadPresetCustomers' background report.</summary>
-        private sealed class ns
+        private sealed class PresetDownloadStateReport
         {
-            public DownloadData drj;
-            public string drk;
+            public DownloadData owner;
+            public string data;
 
             /// <summary>Reports the download marks (更新预设客户已下载状态).</summary>
-            public void drl()
+            public void Report()
             {
-                drj.UpdatePresetDownloadState(drk);
+                owner.UpdatePresetDownloadState(data);
             }
         }
 
