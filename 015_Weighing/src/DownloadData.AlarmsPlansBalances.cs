@@ -444,7 +444,7 @@ namespace Weighing
 					}
 					// The customer is matched by name (Field2). Records for customers never
 					// downloaded as presets are skipped.
-					Weighing.Entity.PresetInfoEntity preset = dgr.Get((Weighing.Entity.PresetInfoEntity x) => x.Field2 == record.CustName);
+					Weighing.Entity.PresetInfoEntity preset = customerBll.Get((Weighing.Entity.PresetInfoEntity x) => x.Field2 == record.CustName);
 					if (preset == null)
 					{
 						LogHelper.Trace("未同步过客户数据，不需要更新预设信息:" + record.CustName + "" + hisId);
@@ -577,7 +577,7 @@ namespace Weighing
 							string consignee = item.consignee;
 							// Existing presets are matched by consignee name. A new entity gets
 							// the cloud ID as Field1.
-							preset = dgr.Get((Weighing.Entity.PresetInfoEntity x) => x.Field2 == consignee);
+							preset = customerBll.Get((Weighing.Entity.PresetInfoEntity x) => x.Field2 == consignee);
 							if (preset == null)
 							{
 								preset = new Weighing.Entity.PresetInfo2Entity();
@@ -593,7 +593,7 @@ namespace Weighing
 							// log entry is written only when something was deleted.
 							if (item.isDelete != 0)
 							{
-								int deleted = dgr.Delete((Weighing.Entity.PresetInfoEntity x) => x.Field9 == item.ID.ToString());
+								int deleted = customerBll.Delete((Weighing.Entity.PresetInfoEntity x) => x.Field9 == item.ID.ToString());
 								sign.downSign.Add(new DownloadData.StationDownSignItem
 								{
 									id = item.ID,
@@ -616,14 +616,14 @@ namespace Weighing
 								preset.Field10 = item.balance.ToString();
 								if (isNew)
 								{
-									saved = dgr.Insert(preset);
+									saved = customerBll.Insert(preset);
 								}
 								else
 								{
 									// An existing preset is saved keyed on Field9, which was just
 									// set to the cloud ID. Only saves that affected a row are
 									// acknowledged back.
-									saved = dgr.Save(preset, "Field9", "Field9=@Field9", preset.Field9);
+									saved = customerBll.Save(preset, "Field9", "Field9=@Field9", preset.Field9);
 								}
 								if (saved > 0)
 								{

@@ -78,7 +78,7 @@ namespace Weighing
                             var region = string.Empty;
                             var areaname = string.Empty;
                             decimal lossRate = 0;
-                            var custInfo = dgr.GetModel("EnumCode", info.consigneeId);
+                            var custInfo = customerBll.GetModel("EnumCode", info.consigneeId);
                             if (custInfo != null)
                             {
                                 region = custInfo.Field2;
@@ -88,14 +88,14 @@ namespace Weighing
                                 LogHelper.Debug("客户代码:" + info.consigneeId + "客户名称不存在：尝试获取地增客户");
                                 // Fallback lookup by station_code for customers not found by
                                 // EnumCode. Only this download variant does it.
-                                custInfo = dgr.GetModel("station_code", info.consigneeId);
+                                custInfo = customerBll.GetModel("station_code", info.consigneeId);
                                 if (custInfo != null)
                                 {
                                     region = custInfo.Field2;
                                 }
                             }
 
-                            var stockInfo = dgs.GetModel("EnumCode", info.varietyId);
+                            var stockInfo = varietyBll.GetModel("EnumCode", info.varietyId);
                             if (stockInfo != null)
                             {
                                 areaname = stockInfo.Field2;
@@ -243,13 +243,13 @@ namespace Weighing
                             var region = string.Empty;
                             var areaname = string.Empty;
                             decimal lossRate = 0;
-                            var custInfo = dgr.GetModel("EnumCode", info.consigneeId);
+                            var custInfo = customerBll.GetModel("EnumCode", info.consigneeId);
                             if (custInfo != null)
                             {
                                 region = custInfo.Field2;
                             }
 
-                            var stockInfo = dgs.GetModel("EnumCode", info.varietyId);
+                            var stockInfo = varietyBll.GetModel("EnumCode", info.varietyId);
                             if (stockInfo != null)
                             {
                                 areaname = stockInfo.Field2;

@@ -235,7 +235,7 @@ namespace Weighing
                 if (Options.DownloadRechargeRecordSingle)
                 {
 
-                    foreach (var item in dgr.GetList())
+                    foreach (var item in customerBll.GetList())
                     {
                         // Field9 is preferred as the customer code and Field1 is the fallback when
                         // Field9 is empty.
@@ -325,7 +325,7 @@ namespace Weighing
                         {
                             // Specifications are matched on Field1 equal to the cloud id; Field10
                             // keeps the cloud updateTime.
-                            var car = djv.GetModel("Field1", item.id);
+                            var car = specBll.GetModel("Field1", item.id);
                             if (car != null)
                             {
                                 if (item.isDelete != 0)
@@ -334,7 +334,7 @@ namespace Weighing
                                     // PresetType.Specification before removal and is still passed
                                     // on to loadSpecData.
                                     PresetInfoLogBLL.Instance.Write(car, PresetType.Specification);
-                                    djv.Delete(w => w.Field1 == item.id);
+                                    specBll.Delete(w => w.Field1 == item.id);
                                     cloudSpecModels.Add(item);
                                     continue;
                                 }
@@ -350,7 +350,7 @@ namespace Weighing
                                 car.Field9 = item.id;
                                 car.Field10 = item.updateTime;
                             }
-                            djv.Save(car, "Field1", item.id, true);
+                            specBll.Save(car, "Field1", item.id, true);
                             cloudSpecModels.Add(item);
                         }
 
@@ -580,11 +580,11 @@ namespace Weighing
                             }
                             else
                             {
-                                var consigner = dgr.Get(w => w.Field1 == item.consignerId);
+                                var consigner = customerBll.Get(w => w.Field1 == item.consignerId);
 
                                 // The variety id is compared as an integer with the local ID; a
                                 // variety that is not found leaves the name empty and credit 0.
-                                var varietybrand = dgs.Get(w => w.ID == item.varietyId.ToInt32());
+                                var varietybrand = varietyBll.Get(w => w.ID == item.varietyId.ToInt32());
 
                                 string consignerName = string.Empty;
                                 string varietyName = string.Empty;

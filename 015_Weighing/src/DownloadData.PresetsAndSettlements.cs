@@ -361,7 +361,7 @@ namespace Weighing
                     }
 
                     // 查询预置信息
-                    var presetInfo = dgr.Get(c => c.Field2 == item.CustName);
+                    var presetInfo = customerBll.Get(c => c.Field2 == item.CustName);
                     if (presetInfo == null)
                     {
                         remarks = "客户就不在服务器，无法上传，客户：" + item.CustName + "需要重新下载服务器预置信息表";
@@ -640,7 +640,7 @@ namespace Weighing
                     if (model1 == null)
                     {
                         // 名称
-                        var consiName = dgr.GetCustomerName(item.consigneeId);
+                        var consiName = customerBll.GetCustomerName(item.consigneeId);
                         // Records for unknown customers are skipped and not reported, so they stay
                         // unhandled.
                         if (consiName.IsEmpty())

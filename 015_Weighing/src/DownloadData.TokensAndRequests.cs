@@ -136,8 +136,8 @@ namespace Weighing
         [Execution]
         private string _SessionId
         {
-            get { return dim; }
-            set { dim = value; }
+            get { return sessionId; }
+            set { sessionId = value; }
         }
 
         [Execution]

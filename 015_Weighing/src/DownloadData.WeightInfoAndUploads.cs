@@ -543,7 +543,7 @@ namespace Weighing
 		public void UploadCustMoney(Entity.RechangeInfoHisEntity entity)
 		{
 			if (Weighing.Comm.Extensions.IsEmpty(GetTokenForHeader())) RefreshTokenV1();
-			PresetInfoBLL presetInfoBLL = dgr;
+			PresetInfoBLL presetInfoBLL = customerBll;
 			PresetInfoEntity presetInfo = presetInfoBLL.Get(a => a.Field2 == entity.CustName);
 
 			if (presetInfo == null)

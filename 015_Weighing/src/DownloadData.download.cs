@@ -25,7 +25,7 @@ namespace Weighing
         private string platformStationId = SysOptions.Instance.DordadorStationId;
         /// <summary>上次取到的重启码 (DownloadData.CustGoodsAndCloudChecks)</summary>
         private string lastRebootCode;
-        private string dim;
+        private string sessionId;
         private string dju;
         private string mqttHost;
         private string carPlanPicturePath;
@@ -74,9 +74,9 @@ namespace Weighing
         private int balanceDownloadWatchdog, orderDownloadWatchdog, carPlanDownloadWatchdog, presetInfoDownloadWatchdog, presetCustomersDownloadWatchdog, consigneeDeductionDownloadWatchdog, cameraDownloadWatchdog, orderCarNumSyncWatchdog, weightModeWatchdog, executeTicks;
 
         private PresetInfoBLL dgq = new PresetInfoBLL();
-        private PresetInfoBLL dgr = new PresetInfoBLL();
-        private PresetInfoBLL dgs = new PresetInfoBLL();
-        private PresetInfoBLL djv = new PresetInfoBLL();
+        private PresetInfoBLL customerBll = new PresetInfoBLL();
+        private PresetInfoBLL varietyBll = new PresetInfoBLL();
+        private PresetInfoBLL specBll = new PresetInfoBLL();
         private PresetInfo<PresetInfo10Entity> dka = new PresetInfo<PresetInfo10Entity>();
 
         /// <summary>V1 令牌（SyraLixBase.TokenV1）; DownloadData.CustomerDownloads/.CustGoodsAndCloudChecks read and clear it as Token.</summary>
