@@ -11,69 +11,69 @@ public sealed class PlayerHost : AxHost
     private IPlayerControl player;
     private PlayerEventSink eventSink;
     private AxHost.ConnectionPointCookie connectionCookie;
-    private TransferEventHandler openStateChanged;
-    private CaptureEventHandler playStateChanged;
-    private WeighEventHandler positionChanged;
+    private _WMPOCXEvents_OpenStateChangeEventHandler openStateChanged;
+    private _WMPOCXEvents_PlayStateChangeEventHandler playStateChanged;
+    private _WMPOCXEvents_AudioLanguageChangeEventHandler positionChanged;
     private EventHandler opened;
-    private BatchEventHandler mediaError;
+    private _WMPOCXEvents_ScriptCommandEventHandler mediaError;
     private EventHandler buffering;
-    private DeviceChangedHandler deviceChanged;
-    private DeviceEventHandler markerHit;
+    private _WMPOCXEvents_DisconnectEventHandler deviceChanged;
+    private _WMPOCXEvents_BufferingEventHandler markerHit;
     private EventHandler stopped;
-    private TerminalEventHandler scriptCommand;
-    private DownloadProgressHandler downloadProgress;
-    private ConfigEventHandler cdromChange;
-    private SessionEventHandler mediaChange;
-    private PlaylistChangeHandler playlistChange;
-    private ZoneEventHandler currentItemChange;
-    private ResultEventHandler currentPlaylistChange;
-    private ReceiptEventHandler mediaCollectionChange;
-    private SessionStateHandler mediaCollectionAttributeChange;
-    private AlarmEventHandler playlistCollectionChange;
-    private OrderEventHandler playlistCollectionAttributeChange;
-    private UserEventHandler modeChange;
+    private _WMPOCXEvents_WarningEventHandler scriptCommand;
+    private _WMPOCXEvents_EndOfStreamEventHandler downloadProgress;
+    private _WMPOCXEvents_PositionChangeEventHandler cdromChange;
+    private _WMPOCXEvents_MarkerHitEventHandler mediaChange;
+    private _WMPOCXEvents_DurationUnitChangeEventHandler playlistChange;
+    private _WMPOCXEvents_CdromMediaChangeEventHandler currentItemChange;
+    private _WMPOCXEvents_PlaylistChangeEventHandler currentPlaylistChange;
+    private _WMPOCXEvents_CurrentPlaylistChangeEventHandler mediaCollectionChange;
+    private _WMPOCXEvents_CurrentPlaylistItemAvailableEventHandler mediaCollectionAttributeChange;
+    private _WMPOCXEvents_MediaChangeEventHandler playlistCollectionChange;
+    private _WMPOCXEvents_CurrentMediaItemAvailableEventHandler playlistCollectionAttributeChange;
+    private _WMPOCXEvents_CurrentItemChangeEventHandler modeChange;
     private EventHandler rebuffering;
-    private ScaleEventHandler streamChange;
-    private VehicleEventHandler errorChange;
-    private TicketEventHandler warningChange;
+    private _WMPOCXEvents_MediaCollectionAttributeStringAddedEventHandler streamChange;
+    private _WMPOCXEvents_MediaCollectionAttributeStringRemovedEventHandler errorChange;
+    private _WMPOCXEvents_MediaCollectionAttributeStringChangedEventHandler warningChange;
     private EventHandler ready;
-    private SpeedEventHandler dvdChange;
-    private GateEventHandler closedCaptionChange;
-    private SignalEventHandler statusChange;
-    private PlateEventHandler newStream;
-    private CameraEventHandler networkStatusChange;
-    private StatusEventHandler captionChange;
-    private TimelineChangeHandler timelineChange;
+    private _WMPOCXEvents_PlaylistCollectionPlaylistAddedEventHandler dvdChange;
+    private _WMPOCXEvents_PlaylistCollectionPlaylistRemovedEventHandler closedCaptionChange;
+    private _WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler statusChange;
+    private _WMPOCXEvents_ModeChangeEventHandler newStream;
+    private _WMPOCXEvents_MediaErrorEventHandler networkStatusChange;
+    private _WMPOCXEvents_OpenPlaylistSwitchEventHandler captionChange;
+    private _WMPOCXEvents_DomainChangeEventHandler timelineChange;
     private EventHandler connecting;
     private EventHandler connected;
     private EventHandler disconnected;
     private EventHandler reconnecting;
-    private MeterEventHandler cursorChange;
-    private ViewChangeHandler viewChange;
-    private SelectionChangeHandler selectionChange;
-    private TrackChangeHandler trackChange;
-    private TitleChangeHandler titleChange;
-    private AlarmStateHandler captureChange;
-    private ScheduleEventHandler audioChange;
-    private ConnectionEventHandler videoChange;
-    private DriverEventHandler effectChange;
-    private ServiceEventHandler playlistTrackChange;
-    private BufferChangeHandler bufferChange;
-    private SeekChangeHandler seekChange;
-    private RateChangeHandler rateChange;
-    private BarrierEventHandler volumeChange;
-    private BalanceChangeHandler balanceChange;
-    private ScaleReadingHandler muteChange;
-    private LaneEventHandler scaleChange;
-    private ProgressEventHandler sizeChange;
-    private ErrorEventHandler positionTrackChange;
-    private LogEventHandler layoutChange;
-    private ThemeChangeHandler themeChange;
-    private RecordEventHandler languageChange;
-    private RegionChangeHandler regionChange;
-    private TicketStatusHandler userChange;
-    private ReportEventHandler sessionChange;
-    private ImageEventHandler profileChange;
+    private _WMPOCXEvents_ClickEventHandler cursorChange;
+    private _WMPOCXEvents_DoubleClickEventHandler viewChange;
+    private _WMPOCXEvents_KeyDownEventHandler selectionChange;
+    private _WMPOCXEvents_KeyPressEventHandler trackChange;
+    private _WMPOCXEvents_KeyUpEventHandler titleChange;
+    private _WMPOCXEvents_MouseDownEventHandler captureChange;
+    private _WMPOCXEvents_MouseMoveEventHandler audioChange;
+    private _WMPOCXEvents_MouseUpEventHandler videoChange;
+    private _WMPOCXEvents_DeviceConnectEventHandler effectChange;
+    private _WMPOCXEvents_DeviceDisconnectEventHandler playlistTrackChange;
+    private _WMPOCXEvents_DeviceStatusChangeEventHandler bufferChange;
+    private _WMPOCXEvents_DeviceSyncStateChangeEventHandler seekChange;
+    private _WMPOCXEvents_DeviceSyncErrorEventHandler rateChange;
+    private _WMPOCXEvents_CreatePartnershipCompleteEventHandler volumeChange;
+    private _WMPOCXEvents_DeviceEstimationEventHandler balanceChange;
+    private _WMPOCXEvents_CdromRipStateChangeEventHandler muteChange;
+    private _WMPOCXEvents_CdromRipMediaErrorEventHandler scaleChange;
+    private _WMPOCXEvents_CdromBurnStateChangeEventHandler sizeChange;
+    private _WMPOCXEvents_CdromBurnMediaErrorEventHandler positionTrackChange;
+    private _WMPOCXEvents_CdromBurnErrorEventHandler layoutChange;
+    private _WMPOCXEvents_LibraryConnectEventHandler themeChange;
+    private _WMPOCXEvents_LibraryDisconnectEventHandler languageChange;
+    private _WMPOCXEvents_FolderScanStateChangeEventHandler regionChange;
+    private _WMPOCXEvents_StringCollectionChangeEventHandler userChange;
+    private _WMPOCXEvents_MediaCollectionMediaAddedEventHandler sessionChange;
+    private _WMPOCXEvents_MediaCollectionMediaRemovedEventHandler profileChange;
 
     /// <summary>
     /// Passes the control's class identifier, read from the string resources, to AxHost. AxHost
@@ -460,10 +460,10 @@ public sealed class PlayerHost : AxHost
     /// Adds a handler without a lock. The loop retries until no other thread has changed the field
     /// between the read and the swap, so concurrent subscribes never lose each other's handlers.
     /// </summary>
-    public void SubscribeOpenStateChanged(TransferEventHandler handler)
+    public void SubscribeOpenStateChanged(_WMPOCXEvents_OpenStateChangeEventHandler handler)
     {
-        TransferEventHandler current = openStateChanged;
-        TransferEventHandler previous;
+        _WMPOCXEvents_OpenStateChangeEventHandler current = openStateChanged;
+        _WMPOCXEvents_OpenStateChangeEventHandler previous;
         do
         {
             // Keep the snapshot that the swap must still match. If another thread wrote first,
@@ -472,7 +472,7 @@ public sealed class PlayerHost : AxHost
             // Delegate.Combine returns a new invocation list and never mutates previous, so a
             // Raise call holding the old list is unaffected. A null handler leaves the list
             // unchanged, and adding the same handler twice makes it run twice.
-            var combined = (TransferEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_OpenStateChangeEventHandler)Delegate.Combine(previous, handler);
             // Writes combined only if the field still equals previous, and returns what the field
             // held either way. The loop ends when that value is the snapshot.
             current = Interlocked.CompareExchange(ref openStateChanged, combined, previous);
@@ -483,17 +483,17 @@ public sealed class PlayerHost : AxHost
     /// <summary>
     /// Removes a handler with the same lock-free retry loop as SubscribeOpenStateChanged.
     /// </summary>
-    public void UnsubscribeOpenStateChanged(TransferEventHandler handler)
+    public void UnsubscribeOpenStateChanged(_WMPOCXEvents_OpenStateChangeEventHandler handler)
     {
-        TransferEventHandler current = openStateChanged;
-        TransferEventHandler previous;
+        _WMPOCXEvents_OpenStateChangeEventHandler current = openStateChanged;
+        _WMPOCXEvents_OpenStateChangeEventHandler previous;
         do
         {
             previous = current;
             // Delegate.Remove drops only the last occurrence of handler. A handler that is not
             // subscribed leaves the list unchanged, and removing the last handler makes the field
             // null.
-            var remaining = (TransferEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_OpenStateChangeEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref openStateChanged, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
@@ -504,53 +504,53 @@ public sealed class PlayerHost : AxHost
     /// SubscribeOpenStateChanged and UnsubscribeOpenStateChanged. Only the field and the delegate
     /// type differ, so any change to the pattern has to be made in all of them.
     /// </summary>
-    public void SubscribePlayStateChanged(CaptureEventHandler handler)
+    public void SubscribePlayStateChanged(_WMPOCXEvents_PlayStateChangeEventHandler handler)
     {
-        CaptureEventHandler current = playStateChanged;
-        CaptureEventHandler previous;
+        _WMPOCXEvents_PlayStateChangeEventHandler current = playStateChanged;
+        _WMPOCXEvents_PlayStateChangeEventHandler previous;
         do
         {
             previous = current;
-            var combined = (CaptureEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_PlayStateChangeEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref playStateChanged, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribePlayStateChanged(CaptureEventHandler handler)
+    public void UnsubscribePlayStateChanged(_WMPOCXEvents_PlayStateChangeEventHandler handler)
     {
-        CaptureEventHandler current = playStateChanged;
-        CaptureEventHandler previous;
+        _WMPOCXEvents_PlayStateChangeEventHandler current = playStateChanged;
+        _WMPOCXEvents_PlayStateChangeEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (CaptureEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_PlayStateChangeEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref playStateChanged, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribePositionChanged(WeighEventHandler handler)
+    public void SubscribePositionChanged(_WMPOCXEvents_AudioLanguageChangeEventHandler handler)
     {
-        WeighEventHandler current = positionChanged;
-        WeighEventHandler previous;
+        _WMPOCXEvents_AudioLanguageChangeEventHandler current = positionChanged;
+        _WMPOCXEvents_AudioLanguageChangeEventHandler previous;
         do
         {
             previous = current;
-            var combined = (WeighEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_AudioLanguageChangeEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref positionChanged, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribePositionChanged(WeighEventHandler handler)
+    public void UnsubscribePositionChanged(_WMPOCXEvents_AudioLanguageChangeEventHandler handler)
     {
-        WeighEventHandler current = positionChanged;
-        WeighEventHandler previous;
+        _WMPOCXEvents_AudioLanguageChangeEventHandler current = positionChanged;
+        _WMPOCXEvents_AudioLanguageChangeEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (WeighEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_AudioLanguageChangeEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref positionChanged, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
@@ -582,27 +582,27 @@ public sealed class PlayerHost : AxHost
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeMediaError(BatchEventHandler handler)
+    public void SubscribeMediaError(_WMPOCXEvents_ScriptCommandEventHandler handler)
     {
-        BatchEventHandler current = mediaError;
-        BatchEventHandler previous;
+        _WMPOCXEvents_ScriptCommandEventHandler current = mediaError;
+        _WMPOCXEvents_ScriptCommandEventHandler previous;
         do
         {
             previous = current;
-            var combined = (BatchEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_ScriptCommandEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref mediaError, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeMediaError(BatchEventHandler handler)
+    public void UnsubscribeMediaError(_WMPOCXEvents_ScriptCommandEventHandler handler)
     {
-        BatchEventHandler current = mediaError;
-        BatchEventHandler previous;
+        _WMPOCXEvents_ScriptCommandEventHandler current = mediaError;
+        _WMPOCXEvents_ScriptCommandEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (BatchEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_ScriptCommandEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref mediaError, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
@@ -634,53 +634,53 @@ public sealed class PlayerHost : AxHost
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeDeviceChanged(DeviceChangedHandler handler)
+    public void SubscribeDeviceChanged(_WMPOCXEvents_DisconnectEventHandler handler)
     {
-        DeviceChangedHandler current = deviceChanged;
-        DeviceChangedHandler previous;
+        _WMPOCXEvents_DisconnectEventHandler current = deviceChanged;
+        _WMPOCXEvents_DisconnectEventHandler previous;
         do
         {
             previous = current;
-            var combined = (DeviceChangedHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_DisconnectEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref deviceChanged, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeDeviceChanged(DeviceChangedHandler handler)
+    public void UnsubscribeDeviceChanged(_WMPOCXEvents_DisconnectEventHandler handler)
     {
-        DeviceChangedHandler current = deviceChanged;
-        DeviceChangedHandler previous;
+        _WMPOCXEvents_DisconnectEventHandler current = deviceChanged;
+        _WMPOCXEvents_DisconnectEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (DeviceChangedHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_DisconnectEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref deviceChanged, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeMarkerHit(DeviceEventHandler handler)
+    public void SubscribeMarkerHit(_WMPOCXEvents_BufferingEventHandler handler)
     {
-        DeviceEventHandler current = markerHit;
-        DeviceEventHandler previous;
+        _WMPOCXEvents_BufferingEventHandler current = markerHit;
+        _WMPOCXEvents_BufferingEventHandler previous;
         do
         {
             previous = current;
-            var combined = (DeviceEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_BufferingEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref markerHit, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeMarkerHit(DeviceEventHandler handler)
+    public void UnsubscribeMarkerHit(_WMPOCXEvents_BufferingEventHandler handler)
     {
-        DeviceEventHandler current = markerHit;
-        DeviceEventHandler previous;
+        _WMPOCXEvents_BufferingEventHandler current = markerHit;
+        _WMPOCXEvents_BufferingEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (DeviceEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_BufferingEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref markerHit, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
@@ -712,313 +712,313 @@ public sealed class PlayerHost : AxHost
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeScriptCommand(TerminalEventHandler handler)
+    public void SubscribeScriptCommand(_WMPOCXEvents_WarningEventHandler handler)
     {
-        TerminalEventHandler current = scriptCommand;
-        TerminalEventHandler previous;
+        _WMPOCXEvents_WarningEventHandler current = scriptCommand;
+        _WMPOCXEvents_WarningEventHandler previous;
         do
         {
             previous = current;
-            var combined = (TerminalEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_WarningEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref scriptCommand, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeScriptCommand(TerminalEventHandler handler)
+    public void UnsubscribeScriptCommand(_WMPOCXEvents_WarningEventHandler handler)
     {
-        TerminalEventHandler current = scriptCommand;
-        TerminalEventHandler previous;
+        _WMPOCXEvents_WarningEventHandler current = scriptCommand;
+        _WMPOCXEvents_WarningEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (TerminalEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_WarningEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref scriptCommand, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeDownloadProgress(DownloadProgressHandler handler)
+    public void SubscribeDownloadProgress(_WMPOCXEvents_EndOfStreamEventHandler handler)
     {
-        DownloadProgressHandler current = downloadProgress;
-        DownloadProgressHandler previous;
+        _WMPOCXEvents_EndOfStreamEventHandler current = downloadProgress;
+        _WMPOCXEvents_EndOfStreamEventHandler previous;
         do
         {
             previous = current;
-            var combined = (DownloadProgressHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_EndOfStreamEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref downloadProgress, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeDownloadProgress(DownloadProgressHandler handler)
+    public void UnsubscribeDownloadProgress(_WMPOCXEvents_EndOfStreamEventHandler handler)
     {
-        DownloadProgressHandler current = downloadProgress;
-        DownloadProgressHandler previous;
+        _WMPOCXEvents_EndOfStreamEventHandler current = downloadProgress;
+        _WMPOCXEvents_EndOfStreamEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (DownloadProgressHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_EndOfStreamEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref downloadProgress, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeCdromChange(ConfigEventHandler handler)
+    public void SubscribeCdromChange(_WMPOCXEvents_PositionChangeEventHandler handler)
     {
-        ConfigEventHandler current = cdromChange;
-        ConfigEventHandler previous;
+        _WMPOCXEvents_PositionChangeEventHandler current = cdromChange;
+        _WMPOCXEvents_PositionChangeEventHandler previous;
         do
         {
             previous = current;
-            var combined = (ConfigEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_PositionChangeEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref cdromChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeCdromChange(ConfigEventHandler handler)
+    public void UnsubscribeCdromChange(_WMPOCXEvents_PositionChangeEventHandler handler)
     {
-        ConfigEventHandler current = cdromChange;
-        ConfigEventHandler previous;
+        _WMPOCXEvents_PositionChangeEventHandler current = cdromChange;
+        _WMPOCXEvents_PositionChangeEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (ConfigEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_PositionChangeEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref cdromChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeMediaChange(SessionEventHandler handler)
+    public void SubscribeMediaChange(_WMPOCXEvents_MarkerHitEventHandler handler)
     {
-        SessionEventHandler current = mediaChange;
-        SessionEventHandler previous;
+        _WMPOCXEvents_MarkerHitEventHandler current = mediaChange;
+        _WMPOCXEvents_MarkerHitEventHandler previous;
         do
         {
             previous = current;
-            var combined = (SessionEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_MarkerHitEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref mediaChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeMediaChange(SessionEventHandler handler)
+    public void UnsubscribeMediaChange(_WMPOCXEvents_MarkerHitEventHandler handler)
     {
-        SessionEventHandler current = mediaChange;
-        SessionEventHandler previous;
+        _WMPOCXEvents_MarkerHitEventHandler current = mediaChange;
+        _WMPOCXEvents_MarkerHitEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (SessionEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_MarkerHitEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref mediaChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribePlaylistChange(PlaylistChangeHandler handler)
+    public void SubscribePlaylistChange(_WMPOCXEvents_DurationUnitChangeEventHandler handler)
     {
-        PlaylistChangeHandler current = playlistChange;
-        PlaylistChangeHandler previous;
+        _WMPOCXEvents_DurationUnitChangeEventHandler current = playlistChange;
+        _WMPOCXEvents_DurationUnitChangeEventHandler previous;
         do
         {
             previous = current;
-            var combined = (PlaylistChangeHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_DurationUnitChangeEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref playlistChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribePlaylistChange(PlaylistChangeHandler handler)
+    public void UnsubscribePlaylistChange(_WMPOCXEvents_DurationUnitChangeEventHandler handler)
     {
-        PlaylistChangeHandler current = playlistChange;
-        PlaylistChangeHandler previous;
+        _WMPOCXEvents_DurationUnitChangeEventHandler current = playlistChange;
+        _WMPOCXEvents_DurationUnitChangeEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (PlaylistChangeHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_DurationUnitChangeEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref playlistChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeCurrentItemChange(ZoneEventHandler handler)
+    public void SubscribeCurrentItemChange(_WMPOCXEvents_CdromMediaChangeEventHandler handler)
     {
-        ZoneEventHandler current = currentItemChange;
-        ZoneEventHandler previous;
+        _WMPOCXEvents_CdromMediaChangeEventHandler current = currentItemChange;
+        _WMPOCXEvents_CdromMediaChangeEventHandler previous;
         do
         {
             previous = current;
-            var combined = (ZoneEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_CdromMediaChangeEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref currentItemChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeCurrentItemChange(ZoneEventHandler handler)
+    public void UnsubscribeCurrentItemChange(_WMPOCXEvents_CdromMediaChangeEventHandler handler)
     {
-        ZoneEventHandler current = currentItemChange;
-        ZoneEventHandler previous;
+        _WMPOCXEvents_CdromMediaChangeEventHandler current = currentItemChange;
+        _WMPOCXEvents_CdromMediaChangeEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (ZoneEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_CdromMediaChangeEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref currentItemChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeCurrentPlaylistChange(ResultEventHandler handler)
+    public void SubscribeCurrentPlaylistChange(_WMPOCXEvents_PlaylistChangeEventHandler handler)
     {
-        ResultEventHandler current = currentPlaylistChange;
-        ResultEventHandler previous;
+        _WMPOCXEvents_PlaylistChangeEventHandler current = currentPlaylistChange;
+        _WMPOCXEvents_PlaylistChangeEventHandler previous;
         do
         {
             previous = current;
-            var combined = (ResultEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_PlaylistChangeEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref currentPlaylistChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeCurrentPlaylistChange(ResultEventHandler handler)
+    public void UnsubscribeCurrentPlaylistChange(_WMPOCXEvents_PlaylistChangeEventHandler handler)
     {
-        ResultEventHandler current = currentPlaylistChange;
-        ResultEventHandler previous;
+        _WMPOCXEvents_PlaylistChangeEventHandler current = currentPlaylistChange;
+        _WMPOCXEvents_PlaylistChangeEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (ResultEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_PlaylistChangeEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref currentPlaylistChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeMediaCollectionChange(ReceiptEventHandler handler)
+    public void SubscribeMediaCollectionChange(_WMPOCXEvents_CurrentPlaylistChangeEventHandler handler)
     {
-        ReceiptEventHandler current = mediaCollectionChange;
-        ReceiptEventHandler previous;
+        _WMPOCXEvents_CurrentPlaylistChangeEventHandler current = mediaCollectionChange;
+        _WMPOCXEvents_CurrentPlaylistChangeEventHandler previous;
         do
         {
             previous = current;
-            var combined = (ReceiptEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_CurrentPlaylistChangeEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref mediaCollectionChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeMediaCollectionChange(ReceiptEventHandler handler)
+    public void UnsubscribeMediaCollectionChange(_WMPOCXEvents_CurrentPlaylistChangeEventHandler handler)
     {
-        ReceiptEventHandler current = mediaCollectionChange;
-        ReceiptEventHandler previous;
+        _WMPOCXEvents_CurrentPlaylistChangeEventHandler current = mediaCollectionChange;
+        _WMPOCXEvents_CurrentPlaylistChangeEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (ReceiptEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_CurrentPlaylistChangeEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref mediaCollectionChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeMediaCollectionAttributeChange(SessionStateHandler handler)
+    public void SubscribeMediaCollectionAttributeChange(_WMPOCXEvents_CurrentPlaylistItemAvailableEventHandler handler)
     {
-        SessionStateHandler current = mediaCollectionAttributeChange;
-        SessionStateHandler previous;
+        _WMPOCXEvents_CurrentPlaylistItemAvailableEventHandler current = mediaCollectionAttributeChange;
+        _WMPOCXEvents_CurrentPlaylistItemAvailableEventHandler previous;
         do
         {
             previous = current;
-            var combined = (SessionStateHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_CurrentPlaylistItemAvailableEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref mediaCollectionAttributeChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeMediaCollectionAttributeChange(SessionStateHandler handler)
+    public void UnsubscribeMediaCollectionAttributeChange(_WMPOCXEvents_CurrentPlaylistItemAvailableEventHandler handler)
     {
-        SessionStateHandler current = mediaCollectionAttributeChange;
-        SessionStateHandler previous;
+        _WMPOCXEvents_CurrentPlaylistItemAvailableEventHandler current = mediaCollectionAttributeChange;
+        _WMPOCXEvents_CurrentPlaylistItemAvailableEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (SessionStateHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_CurrentPlaylistItemAvailableEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref mediaCollectionAttributeChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribePlaylistCollectionChange(AlarmEventHandler handler)
+    public void SubscribePlaylistCollectionChange(_WMPOCXEvents_MediaChangeEventHandler handler)
     {
-        AlarmEventHandler current = playlistCollectionChange;
-        AlarmEventHandler previous;
+        _WMPOCXEvents_MediaChangeEventHandler current = playlistCollectionChange;
+        _WMPOCXEvents_MediaChangeEventHandler previous;
         do
         {
             previous = current;
-            var combined = (AlarmEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_MediaChangeEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref playlistCollectionChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribePlaylistCollectionChange(AlarmEventHandler handler)
+    public void UnsubscribePlaylistCollectionChange(_WMPOCXEvents_MediaChangeEventHandler handler)
     {
-        AlarmEventHandler current = playlistCollectionChange;
-        AlarmEventHandler previous;
+        _WMPOCXEvents_MediaChangeEventHandler current = playlistCollectionChange;
+        _WMPOCXEvents_MediaChangeEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (AlarmEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_MediaChangeEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref playlistCollectionChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribePlaylistCollectionAttributeChange(OrderEventHandler handler)
+    public void SubscribePlaylistCollectionAttributeChange(_WMPOCXEvents_CurrentMediaItemAvailableEventHandler handler)
     {
-        OrderEventHandler current = playlistCollectionAttributeChange;
-        OrderEventHandler previous;
+        _WMPOCXEvents_CurrentMediaItemAvailableEventHandler current = playlistCollectionAttributeChange;
+        _WMPOCXEvents_CurrentMediaItemAvailableEventHandler previous;
         do
         {
             previous = current;
-            var combined = (OrderEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_CurrentMediaItemAvailableEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref playlistCollectionAttributeChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribePlaylistCollectionAttributeChange(OrderEventHandler handler)
+    public void UnsubscribePlaylistCollectionAttributeChange(_WMPOCXEvents_CurrentMediaItemAvailableEventHandler handler)
     {
-        OrderEventHandler current = playlistCollectionAttributeChange;
-        OrderEventHandler previous;
+        _WMPOCXEvents_CurrentMediaItemAvailableEventHandler current = playlistCollectionAttributeChange;
+        _WMPOCXEvents_CurrentMediaItemAvailableEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (OrderEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_CurrentMediaItemAvailableEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref playlistCollectionAttributeChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeModeChange(UserEventHandler handler)
+    public void SubscribeModeChange(_WMPOCXEvents_CurrentItemChangeEventHandler handler)
     {
-        UserEventHandler current = modeChange;
-        UserEventHandler previous;
+        _WMPOCXEvents_CurrentItemChangeEventHandler current = modeChange;
+        _WMPOCXEvents_CurrentItemChangeEventHandler previous;
         do
         {
             previous = current;
-            var combined = (UserEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_CurrentItemChangeEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref modeChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeModeChange(UserEventHandler handler)
+    public void UnsubscribeModeChange(_WMPOCXEvents_CurrentItemChangeEventHandler handler)
     {
-        UserEventHandler current = modeChange;
-        UserEventHandler previous;
+        _WMPOCXEvents_CurrentItemChangeEventHandler current = modeChange;
+        _WMPOCXEvents_CurrentItemChangeEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (UserEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_CurrentItemChangeEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref modeChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
@@ -1050,79 +1050,79 @@ public sealed class PlayerHost : AxHost
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeStreamChange(ScaleEventHandler handler)
+    public void SubscribeStreamChange(_WMPOCXEvents_MediaCollectionAttributeStringAddedEventHandler handler)
     {
-        ScaleEventHandler current = streamChange;
-        ScaleEventHandler previous;
+        _WMPOCXEvents_MediaCollectionAttributeStringAddedEventHandler current = streamChange;
+        _WMPOCXEvents_MediaCollectionAttributeStringAddedEventHandler previous;
         do
         {
             previous = current;
-            var combined = (ScaleEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_MediaCollectionAttributeStringAddedEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref streamChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeStreamChange(ScaleEventHandler handler)
+    public void UnsubscribeStreamChange(_WMPOCXEvents_MediaCollectionAttributeStringAddedEventHandler handler)
     {
-        ScaleEventHandler current = streamChange;
-        ScaleEventHandler previous;
+        _WMPOCXEvents_MediaCollectionAttributeStringAddedEventHandler current = streamChange;
+        _WMPOCXEvents_MediaCollectionAttributeStringAddedEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (ScaleEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_MediaCollectionAttributeStringAddedEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref streamChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeErrorChange(VehicleEventHandler handler)
+    public void SubscribeErrorChange(_WMPOCXEvents_MediaCollectionAttributeStringRemovedEventHandler handler)
     {
-        VehicleEventHandler current = errorChange;
-        VehicleEventHandler previous;
+        _WMPOCXEvents_MediaCollectionAttributeStringRemovedEventHandler current = errorChange;
+        _WMPOCXEvents_MediaCollectionAttributeStringRemovedEventHandler previous;
         do
         {
             previous = current;
-            var combined = (VehicleEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_MediaCollectionAttributeStringRemovedEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref errorChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeErrorChange(VehicleEventHandler handler)
+    public void UnsubscribeErrorChange(_WMPOCXEvents_MediaCollectionAttributeStringRemovedEventHandler handler)
     {
-        VehicleEventHandler current = errorChange;
-        VehicleEventHandler previous;
+        _WMPOCXEvents_MediaCollectionAttributeStringRemovedEventHandler current = errorChange;
+        _WMPOCXEvents_MediaCollectionAttributeStringRemovedEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (VehicleEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_MediaCollectionAttributeStringRemovedEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref errorChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeWarningChange(TicketEventHandler handler)
+    public void SubscribeWarningChange(_WMPOCXEvents_MediaCollectionAttributeStringChangedEventHandler handler)
     {
-        TicketEventHandler current = warningChange;
-        TicketEventHandler previous;
+        _WMPOCXEvents_MediaCollectionAttributeStringChangedEventHandler current = warningChange;
+        _WMPOCXEvents_MediaCollectionAttributeStringChangedEventHandler previous;
         do
         {
             previous = current;
-            var combined = (TicketEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_MediaCollectionAttributeStringChangedEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref warningChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeWarningChange(TicketEventHandler handler)
+    public void UnsubscribeWarningChange(_WMPOCXEvents_MediaCollectionAttributeStringChangedEventHandler handler)
     {
-        TicketEventHandler current = warningChange;
-        TicketEventHandler previous;
+        _WMPOCXEvents_MediaCollectionAttributeStringChangedEventHandler current = warningChange;
+        _WMPOCXEvents_MediaCollectionAttributeStringChangedEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (TicketEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_MediaCollectionAttributeStringChangedEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref warningChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
@@ -1154,183 +1154,183 @@ public sealed class PlayerHost : AxHost
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeDvdChange(SpeedEventHandler handler)
+    public void SubscribeDvdChange(_WMPOCXEvents_PlaylistCollectionPlaylistAddedEventHandler handler)
     {
-        SpeedEventHandler current = dvdChange;
-        SpeedEventHandler previous;
+        _WMPOCXEvents_PlaylistCollectionPlaylistAddedEventHandler current = dvdChange;
+        _WMPOCXEvents_PlaylistCollectionPlaylistAddedEventHandler previous;
         do
         {
             previous = current;
-            var combined = (SpeedEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_PlaylistCollectionPlaylistAddedEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref dvdChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeDvdChange(SpeedEventHandler handler)
+    public void UnsubscribeDvdChange(_WMPOCXEvents_PlaylistCollectionPlaylistAddedEventHandler handler)
     {
-        SpeedEventHandler current = dvdChange;
-        SpeedEventHandler previous;
+        _WMPOCXEvents_PlaylistCollectionPlaylistAddedEventHandler current = dvdChange;
+        _WMPOCXEvents_PlaylistCollectionPlaylistAddedEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (SpeedEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_PlaylistCollectionPlaylistAddedEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref dvdChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeClosedCaptionChange(GateEventHandler handler)
+    public void SubscribeClosedCaptionChange(_WMPOCXEvents_PlaylistCollectionPlaylistRemovedEventHandler handler)
     {
-        GateEventHandler current = closedCaptionChange;
-        GateEventHandler previous;
+        _WMPOCXEvents_PlaylistCollectionPlaylistRemovedEventHandler current = closedCaptionChange;
+        _WMPOCXEvents_PlaylistCollectionPlaylistRemovedEventHandler previous;
         do
         {
             previous = current;
-            var combined = (GateEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_PlaylistCollectionPlaylistRemovedEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref closedCaptionChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeClosedCaptionChange(GateEventHandler handler)
+    public void UnsubscribeClosedCaptionChange(_WMPOCXEvents_PlaylistCollectionPlaylistRemovedEventHandler handler)
     {
-        GateEventHandler current = closedCaptionChange;
-        GateEventHandler previous;
+        _WMPOCXEvents_PlaylistCollectionPlaylistRemovedEventHandler current = closedCaptionChange;
+        _WMPOCXEvents_PlaylistCollectionPlaylistRemovedEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (GateEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_PlaylistCollectionPlaylistRemovedEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref closedCaptionChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeStatusChange(SignalEventHandler handler)
+    public void SubscribeStatusChange(_WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler handler)
     {
-        SignalEventHandler current = statusChange;
-        SignalEventHandler previous;
+        _WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler current = statusChange;
+        _WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler previous;
         do
         {
             previous = current;
-            var combined = (SignalEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref statusChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeStatusChange(SignalEventHandler handler)
+    public void UnsubscribeStatusChange(_WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler handler)
     {
-        SignalEventHandler current = statusChange;
-        SignalEventHandler previous;
+        _WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler current = statusChange;
+        _WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (SignalEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref statusChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeNewStream(PlateEventHandler handler)
+    public void SubscribeNewStream(_WMPOCXEvents_ModeChangeEventHandler handler)
     {
-        PlateEventHandler current = newStream;
-        PlateEventHandler previous;
+        _WMPOCXEvents_ModeChangeEventHandler current = newStream;
+        _WMPOCXEvents_ModeChangeEventHandler previous;
         do
         {
             previous = current;
-            var combined = (PlateEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_ModeChangeEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref newStream, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeNewStream(PlateEventHandler handler)
+    public void UnsubscribeNewStream(_WMPOCXEvents_ModeChangeEventHandler handler)
     {
-        PlateEventHandler current = newStream;
-        PlateEventHandler previous;
+        _WMPOCXEvents_ModeChangeEventHandler current = newStream;
+        _WMPOCXEvents_ModeChangeEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (PlateEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_ModeChangeEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref newStream, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeNetworkStatusChange(CameraEventHandler handler)
+    public void SubscribeNetworkStatusChange(_WMPOCXEvents_MediaErrorEventHandler handler)
     {
-        CameraEventHandler current = networkStatusChange;
-        CameraEventHandler previous;
+        _WMPOCXEvents_MediaErrorEventHandler current = networkStatusChange;
+        _WMPOCXEvents_MediaErrorEventHandler previous;
         do
         {
             previous = current;
-            var combined = (CameraEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_MediaErrorEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref networkStatusChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeNetworkStatusChange(CameraEventHandler handler)
+    public void UnsubscribeNetworkStatusChange(_WMPOCXEvents_MediaErrorEventHandler handler)
     {
-        CameraEventHandler current = networkStatusChange;
-        CameraEventHandler previous;
+        _WMPOCXEvents_MediaErrorEventHandler current = networkStatusChange;
+        _WMPOCXEvents_MediaErrorEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (CameraEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_MediaErrorEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref networkStatusChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeCaptionChange(StatusEventHandler handler)
+    public void SubscribeCaptionChange(_WMPOCXEvents_OpenPlaylistSwitchEventHandler handler)
     {
-        StatusEventHandler current = captionChange;
-        StatusEventHandler previous;
+        _WMPOCXEvents_OpenPlaylistSwitchEventHandler current = captionChange;
+        _WMPOCXEvents_OpenPlaylistSwitchEventHandler previous;
         do
         {
             previous = current;
-            var combined = (StatusEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_OpenPlaylistSwitchEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref captionChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeCaptionChange(StatusEventHandler handler)
+    public void UnsubscribeCaptionChange(_WMPOCXEvents_OpenPlaylistSwitchEventHandler handler)
     {
-        StatusEventHandler current = captionChange;
-        StatusEventHandler previous;
+        _WMPOCXEvents_OpenPlaylistSwitchEventHandler current = captionChange;
+        _WMPOCXEvents_OpenPlaylistSwitchEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (StatusEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_OpenPlaylistSwitchEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref captionChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeTimelineChange(TimelineChangeHandler handler)
+    public void SubscribeTimelineChange(_WMPOCXEvents_DomainChangeEventHandler handler)
     {
-        TimelineChangeHandler current = timelineChange;
-        TimelineChangeHandler previous;
+        _WMPOCXEvents_DomainChangeEventHandler current = timelineChange;
+        _WMPOCXEvents_DomainChangeEventHandler previous;
         do
         {
             previous = current;
-            var combined = (TimelineChangeHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_DomainChangeEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref timelineChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeTimelineChange(TimelineChangeHandler handler)
+    public void UnsubscribeTimelineChange(_WMPOCXEvents_DomainChangeEventHandler handler)
     {
-        TimelineChangeHandler current = timelineChange;
-        TimelineChangeHandler previous;
+        _WMPOCXEvents_DomainChangeEventHandler current = timelineChange;
+        _WMPOCXEvents_DomainChangeEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (TimelineChangeHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_DomainChangeEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref timelineChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
@@ -1440,677 +1440,677 @@ public sealed class PlayerHost : AxHost
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeCursorChange(MeterEventHandler handler)
+    public void SubscribeCursorChange(_WMPOCXEvents_ClickEventHandler handler)
     {
-        MeterEventHandler current = cursorChange;
-        MeterEventHandler previous;
+        _WMPOCXEvents_ClickEventHandler current = cursorChange;
+        _WMPOCXEvents_ClickEventHandler previous;
         do
         {
             previous = current;
-            var combined = (MeterEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_ClickEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref cursorChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeCursorChange(MeterEventHandler handler)
+    public void UnsubscribeCursorChange(_WMPOCXEvents_ClickEventHandler handler)
     {
-        MeterEventHandler current = cursorChange;
-        MeterEventHandler previous;
+        _WMPOCXEvents_ClickEventHandler current = cursorChange;
+        _WMPOCXEvents_ClickEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (MeterEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_ClickEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref cursorChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeViewChange(ViewChangeHandler handler)
+    public void SubscribeViewChange(_WMPOCXEvents_DoubleClickEventHandler handler)
     {
-        ViewChangeHandler current = viewChange;
-        ViewChangeHandler previous;
+        _WMPOCXEvents_DoubleClickEventHandler current = viewChange;
+        _WMPOCXEvents_DoubleClickEventHandler previous;
         do
         {
             previous = current;
-            var combined = (ViewChangeHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_DoubleClickEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref viewChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeViewChange(ViewChangeHandler handler)
+    public void UnsubscribeViewChange(_WMPOCXEvents_DoubleClickEventHandler handler)
     {
-        ViewChangeHandler current = viewChange;
-        ViewChangeHandler previous;
+        _WMPOCXEvents_DoubleClickEventHandler current = viewChange;
+        _WMPOCXEvents_DoubleClickEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (ViewChangeHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_DoubleClickEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref viewChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeSelectionChange(SelectionChangeHandler handler)
+    public void SubscribeSelectionChange(_WMPOCXEvents_KeyDownEventHandler handler)
     {
-        SelectionChangeHandler current = selectionChange;
-        SelectionChangeHandler previous;
+        _WMPOCXEvents_KeyDownEventHandler current = selectionChange;
+        _WMPOCXEvents_KeyDownEventHandler previous;
         do
         {
             previous = current;
-            var combined = (SelectionChangeHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_KeyDownEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref selectionChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeSelectionChange(SelectionChangeHandler handler)
+    public void UnsubscribeSelectionChange(_WMPOCXEvents_KeyDownEventHandler handler)
     {
-        SelectionChangeHandler current = selectionChange;
-        SelectionChangeHandler previous;
+        _WMPOCXEvents_KeyDownEventHandler current = selectionChange;
+        _WMPOCXEvents_KeyDownEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (SelectionChangeHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_KeyDownEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref selectionChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeTrackChange(TrackChangeHandler handler)
+    public void SubscribeTrackChange(_WMPOCXEvents_KeyPressEventHandler handler)
     {
-        TrackChangeHandler current = trackChange;
-        TrackChangeHandler previous;
+        _WMPOCXEvents_KeyPressEventHandler current = trackChange;
+        _WMPOCXEvents_KeyPressEventHandler previous;
         do
         {
             previous = current;
-            var combined = (TrackChangeHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_KeyPressEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref trackChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeTrackChange(TrackChangeHandler handler)
+    public void UnsubscribeTrackChange(_WMPOCXEvents_KeyPressEventHandler handler)
     {
-        TrackChangeHandler current = trackChange;
-        TrackChangeHandler previous;
+        _WMPOCXEvents_KeyPressEventHandler current = trackChange;
+        _WMPOCXEvents_KeyPressEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (TrackChangeHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_KeyPressEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref trackChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeTitleChange(TitleChangeHandler handler)
+    public void SubscribeTitleChange(_WMPOCXEvents_KeyUpEventHandler handler)
     {
-        TitleChangeHandler current = titleChange;
-        TitleChangeHandler previous;
+        _WMPOCXEvents_KeyUpEventHandler current = titleChange;
+        _WMPOCXEvents_KeyUpEventHandler previous;
         do
         {
             previous = current;
-            var combined = (TitleChangeHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_KeyUpEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref titleChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeTitleChange(TitleChangeHandler handler)
+    public void UnsubscribeTitleChange(_WMPOCXEvents_KeyUpEventHandler handler)
     {
-        TitleChangeHandler current = titleChange;
-        TitleChangeHandler previous;
+        _WMPOCXEvents_KeyUpEventHandler current = titleChange;
+        _WMPOCXEvents_KeyUpEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (TitleChangeHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_KeyUpEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref titleChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeCaptureChange(AlarmStateHandler handler)
+    public void SubscribeCaptureChange(_WMPOCXEvents_MouseDownEventHandler handler)
     {
-        AlarmStateHandler current = captureChange;
-        AlarmStateHandler previous;
+        _WMPOCXEvents_MouseDownEventHandler current = captureChange;
+        _WMPOCXEvents_MouseDownEventHandler previous;
         do
         {
             previous = current;
-            var combined = (AlarmStateHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_MouseDownEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref captureChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeCaptureChange(AlarmStateHandler handler)
+    public void UnsubscribeCaptureChange(_WMPOCXEvents_MouseDownEventHandler handler)
     {
-        AlarmStateHandler current = captureChange;
-        AlarmStateHandler previous;
+        _WMPOCXEvents_MouseDownEventHandler current = captureChange;
+        _WMPOCXEvents_MouseDownEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (AlarmStateHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_MouseDownEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref captureChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeAudioChange(ScheduleEventHandler handler)
+    public void SubscribeAudioChange(_WMPOCXEvents_MouseMoveEventHandler handler)
     {
-        ScheduleEventHandler current = audioChange;
-        ScheduleEventHandler previous;
+        _WMPOCXEvents_MouseMoveEventHandler current = audioChange;
+        _WMPOCXEvents_MouseMoveEventHandler previous;
         do
         {
             previous = current;
-            var combined = (ScheduleEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_MouseMoveEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref audioChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeAudioChange(ScheduleEventHandler handler)
+    public void UnsubscribeAudioChange(_WMPOCXEvents_MouseMoveEventHandler handler)
     {
-        ScheduleEventHandler current = audioChange;
-        ScheduleEventHandler previous;
+        _WMPOCXEvents_MouseMoveEventHandler current = audioChange;
+        _WMPOCXEvents_MouseMoveEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (ScheduleEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_MouseMoveEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref audioChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeVideoChange(ConnectionEventHandler handler)
+    public void SubscribeVideoChange(_WMPOCXEvents_MouseUpEventHandler handler)
     {
-        ConnectionEventHandler current = videoChange;
-        ConnectionEventHandler previous;
+        _WMPOCXEvents_MouseUpEventHandler current = videoChange;
+        _WMPOCXEvents_MouseUpEventHandler previous;
         do
         {
             previous = current;
-            var combined = (ConnectionEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_MouseUpEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref videoChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeVideoChange(ConnectionEventHandler handler)
+    public void UnsubscribeVideoChange(_WMPOCXEvents_MouseUpEventHandler handler)
     {
-        ConnectionEventHandler current = videoChange;
-        ConnectionEventHandler previous;
+        _WMPOCXEvents_MouseUpEventHandler current = videoChange;
+        _WMPOCXEvents_MouseUpEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (ConnectionEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_MouseUpEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref videoChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeEffectChange(DriverEventHandler handler)
+    public void SubscribeEffectChange(_WMPOCXEvents_DeviceConnectEventHandler handler)
     {
-        DriverEventHandler current = effectChange;
-        DriverEventHandler previous;
+        _WMPOCXEvents_DeviceConnectEventHandler current = effectChange;
+        _WMPOCXEvents_DeviceConnectEventHandler previous;
         do
         {
             previous = current;
-            var combined = (DriverEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_DeviceConnectEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref effectChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeEffectChange(DriverEventHandler handler)
+    public void UnsubscribeEffectChange(_WMPOCXEvents_DeviceConnectEventHandler handler)
     {
-        DriverEventHandler current = effectChange;
-        DriverEventHandler previous;
+        _WMPOCXEvents_DeviceConnectEventHandler current = effectChange;
+        _WMPOCXEvents_DeviceConnectEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (DriverEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_DeviceConnectEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref effectChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribePlaylistTrackChange(ServiceEventHandler handler)
+    public void SubscribePlaylistTrackChange(_WMPOCXEvents_DeviceDisconnectEventHandler handler)
     {
-        ServiceEventHandler current = playlistTrackChange;
-        ServiceEventHandler previous;
+        _WMPOCXEvents_DeviceDisconnectEventHandler current = playlistTrackChange;
+        _WMPOCXEvents_DeviceDisconnectEventHandler previous;
         do
         {
             previous = current;
-            var combined = (ServiceEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_DeviceDisconnectEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref playlistTrackChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribePlaylistTrackChange(ServiceEventHandler handler)
+    public void UnsubscribePlaylistTrackChange(_WMPOCXEvents_DeviceDisconnectEventHandler handler)
     {
-        ServiceEventHandler current = playlistTrackChange;
-        ServiceEventHandler previous;
+        _WMPOCXEvents_DeviceDisconnectEventHandler current = playlistTrackChange;
+        _WMPOCXEvents_DeviceDisconnectEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (ServiceEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_DeviceDisconnectEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref playlistTrackChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeBufferChange(BufferChangeHandler handler)
+    public void SubscribeBufferChange(_WMPOCXEvents_DeviceStatusChangeEventHandler handler)
     {
-        BufferChangeHandler current = bufferChange;
-        BufferChangeHandler previous;
+        _WMPOCXEvents_DeviceStatusChangeEventHandler current = bufferChange;
+        _WMPOCXEvents_DeviceStatusChangeEventHandler previous;
         do
         {
             previous = current;
-            var combined = (BufferChangeHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_DeviceStatusChangeEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref bufferChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeBufferChange(BufferChangeHandler handler)
+    public void UnsubscribeBufferChange(_WMPOCXEvents_DeviceStatusChangeEventHandler handler)
     {
-        BufferChangeHandler current = bufferChange;
-        BufferChangeHandler previous;
+        _WMPOCXEvents_DeviceStatusChangeEventHandler current = bufferChange;
+        _WMPOCXEvents_DeviceStatusChangeEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (BufferChangeHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_DeviceStatusChangeEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref bufferChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeSeekChange(SeekChangeHandler handler)
+    public void SubscribeSeekChange(_WMPOCXEvents_DeviceSyncStateChangeEventHandler handler)
     {
-        SeekChangeHandler current = seekChange;
-        SeekChangeHandler previous;
+        _WMPOCXEvents_DeviceSyncStateChangeEventHandler current = seekChange;
+        _WMPOCXEvents_DeviceSyncStateChangeEventHandler previous;
         do
         {
             previous = current;
-            var combined = (SeekChangeHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_DeviceSyncStateChangeEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref seekChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeSeekChange(SeekChangeHandler handler)
+    public void UnsubscribeSeekChange(_WMPOCXEvents_DeviceSyncStateChangeEventHandler handler)
     {
-        SeekChangeHandler current = seekChange;
-        SeekChangeHandler previous;
+        _WMPOCXEvents_DeviceSyncStateChangeEventHandler current = seekChange;
+        _WMPOCXEvents_DeviceSyncStateChangeEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (SeekChangeHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_DeviceSyncStateChangeEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref seekChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeRateChange(RateChangeHandler handler)
+    public void SubscribeRateChange(_WMPOCXEvents_DeviceSyncErrorEventHandler handler)
     {
-        RateChangeHandler current = rateChange;
-        RateChangeHandler previous;
+        _WMPOCXEvents_DeviceSyncErrorEventHandler current = rateChange;
+        _WMPOCXEvents_DeviceSyncErrorEventHandler previous;
         do
         {
             previous = current;
-            var combined = (RateChangeHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_DeviceSyncErrorEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref rateChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeRateChange(RateChangeHandler handler)
+    public void UnsubscribeRateChange(_WMPOCXEvents_DeviceSyncErrorEventHandler handler)
     {
-        RateChangeHandler current = rateChange;
-        RateChangeHandler previous;
+        _WMPOCXEvents_DeviceSyncErrorEventHandler current = rateChange;
+        _WMPOCXEvents_DeviceSyncErrorEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (RateChangeHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_DeviceSyncErrorEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref rateChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeVolumeChange(BarrierEventHandler handler)
+    public void SubscribeVolumeChange(_WMPOCXEvents_CreatePartnershipCompleteEventHandler handler)
     {
-        BarrierEventHandler current = volumeChange;
-        BarrierEventHandler previous;
+        _WMPOCXEvents_CreatePartnershipCompleteEventHandler current = volumeChange;
+        _WMPOCXEvents_CreatePartnershipCompleteEventHandler previous;
         do
         {
             previous = current;
-            var combined = (BarrierEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_CreatePartnershipCompleteEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref volumeChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeVolumeChange(BarrierEventHandler handler)
+    public void UnsubscribeVolumeChange(_WMPOCXEvents_CreatePartnershipCompleteEventHandler handler)
     {
-        BarrierEventHandler current = volumeChange;
-        BarrierEventHandler previous;
+        _WMPOCXEvents_CreatePartnershipCompleteEventHandler current = volumeChange;
+        _WMPOCXEvents_CreatePartnershipCompleteEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (BarrierEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_CreatePartnershipCompleteEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref volumeChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeBalanceChange(BalanceChangeHandler handler)
+    public void SubscribeBalanceChange(_WMPOCXEvents_DeviceEstimationEventHandler handler)
     {
-        BalanceChangeHandler current = balanceChange;
-        BalanceChangeHandler previous;
+        _WMPOCXEvents_DeviceEstimationEventHandler current = balanceChange;
+        _WMPOCXEvents_DeviceEstimationEventHandler previous;
         do
         {
             previous = current;
-            var combined = (BalanceChangeHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_DeviceEstimationEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref balanceChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeBalanceChange(BalanceChangeHandler handler)
+    public void UnsubscribeBalanceChange(_WMPOCXEvents_DeviceEstimationEventHandler handler)
     {
-        BalanceChangeHandler current = balanceChange;
-        BalanceChangeHandler previous;
+        _WMPOCXEvents_DeviceEstimationEventHandler current = balanceChange;
+        _WMPOCXEvents_DeviceEstimationEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (BalanceChangeHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_DeviceEstimationEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref balanceChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeMuteChange(ScaleReadingHandler handler)
+    public void SubscribeMuteChange(_WMPOCXEvents_CdromRipStateChangeEventHandler handler)
     {
-        ScaleReadingHandler current = muteChange;
-        ScaleReadingHandler previous;
+        _WMPOCXEvents_CdromRipStateChangeEventHandler current = muteChange;
+        _WMPOCXEvents_CdromRipStateChangeEventHandler previous;
         do
         {
             previous = current;
-            var combined = (ScaleReadingHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_CdromRipStateChangeEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref muteChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeMuteChange(ScaleReadingHandler handler)
+    public void UnsubscribeMuteChange(_WMPOCXEvents_CdromRipStateChangeEventHandler handler)
     {
-        ScaleReadingHandler current = muteChange;
-        ScaleReadingHandler previous;
+        _WMPOCXEvents_CdromRipStateChangeEventHandler current = muteChange;
+        _WMPOCXEvents_CdromRipStateChangeEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (ScaleReadingHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_CdromRipStateChangeEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref muteChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeScaleChange(LaneEventHandler handler)
+    public void SubscribeScaleChange(_WMPOCXEvents_CdromRipMediaErrorEventHandler handler)
     {
-        LaneEventHandler current = scaleChange;
-        LaneEventHandler previous;
+        _WMPOCXEvents_CdromRipMediaErrorEventHandler current = scaleChange;
+        _WMPOCXEvents_CdromRipMediaErrorEventHandler previous;
         do
         {
             previous = current;
-            var combined = (LaneEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_CdromRipMediaErrorEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref scaleChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeScaleChange(LaneEventHandler handler)
+    public void UnsubscribeScaleChange(_WMPOCXEvents_CdromRipMediaErrorEventHandler handler)
     {
-        LaneEventHandler current = scaleChange;
-        LaneEventHandler previous;
+        _WMPOCXEvents_CdromRipMediaErrorEventHandler current = scaleChange;
+        _WMPOCXEvents_CdromRipMediaErrorEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (LaneEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_CdromRipMediaErrorEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref scaleChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeSizeChange(ProgressEventHandler handler)
+    public void SubscribeSizeChange(_WMPOCXEvents_CdromBurnStateChangeEventHandler handler)
     {
-        ProgressEventHandler current = sizeChange;
-        ProgressEventHandler previous;
+        _WMPOCXEvents_CdromBurnStateChangeEventHandler current = sizeChange;
+        _WMPOCXEvents_CdromBurnStateChangeEventHandler previous;
         do
         {
             previous = current;
-            var combined = (ProgressEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_CdromBurnStateChangeEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref sizeChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeSizeChange(ProgressEventHandler handler)
+    public void UnsubscribeSizeChange(_WMPOCXEvents_CdromBurnStateChangeEventHandler handler)
     {
-        ProgressEventHandler current = sizeChange;
-        ProgressEventHandler previous;
+        _WMPOCXEvents_CdromBurnStateChangeEventHandler current = sizeChange;
+        _WMPOCXEvents_CdromBurnStateChangeEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (ProgressEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_CdromBurnStateChangeEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref sizeChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribePositionTrackChange(ErrorEventHandler handler)
+    public void SubscribePositionTrackChange(_WMPOCXEvents_CdromBurnMediaErrorEventHandler handler)
     {
-        ErrorEventHandler current = positionTrackChange;
-        ErrorEventHandler previous;
+        _WMPOCXEvents_CdromBurnMediaErrorEventHandler current = positionTrackChange;
+        _WMPOCXEvents_CdromBurnMediaErrorEventHandler previous;
         do
         {
             previous = current;
-            var combined = (ErrorEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_CdromBurnMediaErrorEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref positionTrackChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribePositionTrackChange(ErrorEventHandler handler)
+    public void UnsubscribePositionTrackChange(_WMPOCXEvents_CdromBurnMediaErrorEventHandler handler)
     {
-        ErrorEventHandler current = positionTrackChange;
-        ErrorEventHandler previous;
+        _WMPOCXEvents_CdromBurnMediaErrorEventHandler current = positionTrackChange;
+        _WMPOCXEvents_CdromBurnMediaErrorEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (ErrorEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_CdromBurnMediaErrorEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref positionTrackChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeLayoutChange(LogEventHandler handler)
+    public void SubscribeLayoutChange(_WMPOCXEvents_CdromBurnErrorEventHandler handler)
     {
-        LogEventHandler current = layoutChange;
-        LogEventHandler previous;
+        _WMPOCXEvents_CdromBurnErrorEventHandler current = layoutChange;
+        _WMPOCXEvents_CdromBurnErrorEventHandler previous;
         do
         {
             previous = current;
-            var combined = (LogEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_CdromBurnErrorEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref layoutChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeLayoutChange(LogEventHandler handler)
+    public void UnsubscribeLayoutChange(_WMPOCXEvents_CdromBurnErrorEventHandler handler)
     {
-        LogEventHandler current = layoutChange;
-        LogEventHandler previous;
+        _WMPOCXEvents_CdromBurnErrorEventHandler current = layoutChange;
+        _WMPOCXEvents_CdromBurnErrorEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (LogEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_CdromBurnErrorEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref layoutChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeThemeChange(ThemeChangeHandler handler)
+    public void SubscribeThemeChange(_WMPOCXEvents_LibraryConnectEventHandler handler)
     {
-        ThemeChangeHandler current = themeChange;
-        ThemeChangeHandler previous;
+        _WMPOCXEvents_LibraryConnectEventHandler current = themeChange;
+        _WMPOCXEvents_LibraryConnectEventHandler previous;
         do
         {
             previous = current;
-            var combined = (ThemeChangeHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_LibraryConnectEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref themeChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeThemeChange(ThemeChangeHandler handler)
+    public void UnsubscribeThemeChange(_WMPOCXEvents_LibraryConnectEventHandler handler)
     {
-        ThemeChangeHandler current = themeChange;
-        ThemeChangeHandler previous;
+        _WMPOCXEvents_LibraryConnectEventHandler current = themeChange;
+        _WMPOCXEvents_LibraryConnectEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (ThemeChangeHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_LibraryConnectEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref themeChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeLanguageChange(RecordEventHandler handler)
+    public void SubscribeLanguageChange(_WMPOCXEvents_LibraryDisconnectEventHandler handler)
     {
-        RecordEventHandler current = languageChange;
-        RecordEventHandler previous;
+        _WMPOCXEvents_LibraryDisconnectEventHandler current = languageChange;
+        _WMPOCXEvents_LibraryDisconnectEventHandler previous;
         do
         {
             previous = current;
-            var combined = (RecordEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_LibraryDisconnectEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref languageChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeLanguageChange(RecordEventHandler handler)
+    public void UnsubscribeLanguageChange(_WMPOCXEvents_LibraryDisconnectEventHandler handler)
     {
-        RecordEventHandler current = languageChange;
-        RecordEventHandler previous;
+        _WMPOCXEvents_LibraryDisconnectEventHandler current = languageChange;
+        _WMPOCXEvents_LibraryDisconnectEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (RecordEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_LibraryDisconnectEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref languageChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeRegionChange(RegionChangeHandler handler)
+    public void SubscribeRegionChange(_WMPOCXEvents_FolderScanStateChangeEventHandler handler)
     {
-        RegionChangeHandler current = regionChange;
-        RegionChangeHandler previous;
+        _WMPOCXEvents_FolderScanStateChangeEventHandler current = regionChange;
+        _WMPOCXEvents_FolderScanStateChangeEventHandler previous;
         do
         {
             previous = current;
-            var combined = (RegionChangeHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_FolderScanStateChangeEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref regionChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeRegionChange(RegionChangeHandler handler)
+    public void UnsubscribeRegionChange(_WMPOCXEvents_FolderScanStateChangeEventHandler handler)
     {
-        RegionChangeHandler current = regionChange;
-        RegionChangeHandler previous;
+        _WMPOCXEvents_FolderScanStateChangeEventHandler current = regionChange;
+        _WMPOCXEvents_FolderScanStateChangeEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (RegionChangeHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_FolderScanStateChangeEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref regionChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeUserChange(TicketStatusHandler handler)
+    public void SubscribeUserChange(_WMPOCXEvents_StringCollectionChangeEventHandler handler)
     {
-        TicketStatusHandler current = userChange;
-        TicketStatusHandler previous;
+        _WMPOCXEvents_StringCollectionChangeEventHandler current = userChange;
+        _WMPOCXEvents_StringCollectionChangeEventHandler previous;
         do
         {
             previous = current;
-            var combined = (TicketStatusHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_StringCollectionChangeEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref userChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeUserChange(TicketStatusHandler handler)
+    public void UnsubscribeUserChange(_WMPOCXEvents_StringCollectionChangeEventHandler handler)
     {
-        TicketStatusHandler current = userChange;
-        TicketStatusHandler previous;
+        _WMPOCXEvents_StringCollectionChangeEventHandler current = userChange;
+        _WMPOCXEvents_StringCollectionChangeEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (TicketStatusHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_StringCollectionChangeEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref userChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeSessionChange(ReportEventHandler handler)
+    public void SubscribeSessionChange(_WMPOCXEvents_MediaCollectionMediaAddedEventHandler handler)
     {
-        ReportEventHandler current = sessionChange;
-        ReportEventHandler previous;
+        _WMPOCXEvents_MediaCollectionMediaAddedEventHandler current = sessionChange;
+        _WMPOCXEvents_MediaCollectionMediaAddedEventHandler previous;
         do
         {
             previous = current;
-            var combined = (ReportEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_MediaCollectionMediaAddedEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref sessionChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeSessionChange(ReportEventHandler handler)
+    public void UnsubscribeSessionChange(_WMPOCXEvents_MediaCollectionMediaAddedEventHandler handler)
     {
-        ReportEventHandler current = sessionChange;
-        ReportEventHandler previous;
+        _WMPOCXEvents_MediaCollectionMediaAddedEventHandler current = sessionChange;
+        _WMPOCXEvents_MediaCollectionMediaAddedEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (ReportEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_MediaCollectionMediaAddedEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref sessionChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeProfileChange(ImageEventHandler handler)
+    public void SubscribeProfileChange(_WMPOCXEvents_MediaCollectionMediaRemovedEventHandler handler)
     {
-        ImageEventHandler current = profileChange;
-        ImageEventHandler previous;
+        _WMPOCXEvents_MediaCollectionMediaRemovedEventHandler current = profileChange;
+        _WMPOCXEvents_MediaCollectionMediaRemovedEventHandler previous;
         do
         {
             previous = current;
-            var combined = (ImageEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_MediaCollectionMediaRemovedEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref profileChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeProfileChange(ImageEventHandler handler)
+    public void UnsubscribeProfileChange(_WMPOCXEvents_MediaCollectionMediaRemovedEventHandler handler)
     {
-        ImageEventHandler current = profileChange;
-        ImageEventHandler previous;
+        _WMPOCXEvents_MediaCollectionMediaRemovedEventHandler current = profileChange;
+        _WMPOCXEvents_MediaCollectionMediaRemovedEventHandler previous;
         do
         {
             previous = current;
-            var remaining = (ImageEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (_WMPOCXEvents_MediaCollectionMediaRemovedEventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref profileChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
