@@ -2220,7 +2220,7 @@ public sealed class PlayerHost : AxHost
     /// local before invoking it, so a concurrent unsubscribe that sets the field to null cannot
     /// cause a NullReferenceException between the check and the call.
     /// </summary>
-    internal void RaiseOpenStateChanged(object sender, IdHolder e)
+    internal void RaiseOpenStateChanged(object sender, _WMPOCXEvents_OpenStateChangeEvent e)
     {
         // This single read is the snapshot. Handlers added after it will not see this event.
         var handler = openStateChanged;
@@ -2233,13 +2233,13 @@ public sealed class PlayerHost : AxHost
     /// Same snapshot-then-invoke rule as RaiseOpenStateChanged. It applies to every Raise method
     /// that follows.
     /// </summary>
-    internal void RaisePlayStateChanged(object sender, IndexHolder e)
+    internal void RaisePlayStateChanged(object sender, _WMPOCXEvents_PlayStateChangeEvent e)
     {
         var handler = playStateChanged;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaisePositionChanged(object sender, IndexHolder2 e)
+    internal void RaisePositionChanged(object sender, _WMPOCXEvents_AudioLanguageChangeEvent e)
     {
         var handler = positionChanged;
         if (handler != null) handler.Invoke(sender, e);
@@ -2251,7 +2251,7 @@ public sealed class PlayerHost : AxHost
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseMediaError(object sender, BatchEventArgs e)
+    internal void RaiseMediaError(object sender, _WMPOCXEvents_ScriptCommandEvent e)
     {
         var handler = mediaError;
         if (handler != null) handler.Invoke(sender, e);
@@ -2263,13 +2263,13 @@ public sealed class PlayerHost : AxHost
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseDeviceChanged(object sender, SequenceHolder e)
+    internal void RaiseDeviceChanged(object sender, _WMPOCXEvents_DisconnectEvent e)
     {
         var handler = deviceChanged;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseMarkerHit(object sender, FlagBox e)
+    internal void RaiseMarkerHit(object sender, _WMPOCXEvents_BufferingEvent e)
     {
         var handler = markerHit;
         if (handler != null) handler.Invoke(sender, e);
@@ -2281,73 +2281,73 @@ public sealed class PlayerHost : AxHost
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseScriptCommand(object sender, ScriptCommandEventArgs e)
+    internal void RaiseScriptCommand(object sender, _WMPOCXEvents_WarningEvent e)
     {
         var handler = scriptCommand;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseDownloadProgress(object sender, CountHolder e)
+    internal void RaiseDownloadProgress(object sender, _WMPOCXEvents_EndOfStreamEvent e)
     {
         var handler = downloadProgress;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseCdromChange(object sender, CdromChangeEventArgs e)
+    internal void RaiseCdromChange(object sender, _WMPOCXEvents_PositionChangeEvent e)
     {
         var handler = cdromChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseMediaChange(object sender, BoxedValue e)
+    internal void RaiseMediaChange(object sender, _WMPOCXEvents_MarkerHitEvent e)
     {
         var handler = mediaChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaisePlaylistChange(object sender, ValueHolder e)
+    internal void RaisePlaylistChange(object sender, _WMPOCXEvents_DurationUnitChangeEvent e)
     {
         var handler = playlistChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseCurrentItemChange(object sender, SequenceHolder2 e)
+    internal void RaiseCurrentItemChange(object sender, _WMPOCXEvents_CdromMediaChangeEvent e)
     {
         var handler = currentItemChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseCurrentPlaylistChange(object sender, ItemInfoPair e)
+    internal void RaiseCurrentPlaylistChange(object sender, _WMPOCXEvents_PlaylistChangeEvent e)
     {
         var handler = currentPlaylistChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseMediaCollectionChange(object sender, PayloadHolder e)
+    internal void RaiseMediaCollectionChange(object sender, _WMPOCXEvents_CurrentPlaylistChangeEvent e)
     {
         var handler = mediaCollectionChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseMediaCollectionAttributeChange(object sender, ResourceTag e)
+    internal void RaiseMediaCollectionAttributeChange(object sender, _WMPOCXEvents_CurrentPlaylistItemAvailableEvent e)
     {
         var handler = mediaCollectionAttributeChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaisePlaylistCollectionChange(object sender, ObjectHolder e)
+    internal void RaisePlaylistCollectionChange(object sender, _WMPOCXEvents_MediaChangeEvent e)
     {
         var handler = playlistCollectionChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaisePlaylistCollectionAttributeChange(object sender, OrderEventArgs e)
+    internal void RaisePlaylistCollectionAttributeChange(object sender, _WMPOCXEvents_CurrentMediaItemAvailableEvent e)
     {
         var handler = playlistCollectionAttributeChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseModeChange(object sender, ValueHolder3 e)
+    internal void RaiseModeChange(object sender, _WMPOCXEvents_CurrentItemChangeEvent e)
     {
         var handler = modeChange;
         if (handler != null) handler.Invoke(sender, e);
@@ -2359,19 +2359,19 @@ public sealed class PlayerHost : AxHost
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseStreamChange(object sender, NameValuePair e)
+    internal void RaiseStreamChange(object sender, _WMPOCXEvents_MediaCollectionAttributeStringAddedEvent e)
     {
         var handler = streamChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseErrorChange(object sender, StringPair e)
+    internal void RaiseErrorChange(object sender, _WMPOCXEvents_MediaCollectionAttributeStringRemovedEvent e)
     {
         var handler = errorChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseWarningChange(object sender, TextTriple e)
+    internal void RaiseWarningChange(object sender, _WMPOCXEvents_MediaCollectionAttributeStringChangedEvent e)
     {
         var handler = warningChange;
         if (handler != null) handler.Invoke(sender, e);
@@ -2383,43 +2383,43 @@ public sealed class PlayerHost : AxHost
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseDvdChange(object sender, TextHolder2 e)
+    internal void RaiseDvdChange(object sender, _WMPOCXEvents_PlaylistCollectionPlaylistAddedEvent e)
     {
         var handler = dvdChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseClosedCaptionChange(object sender, TextHolder e)
+    internal void RaiseClosedCaptionChange(object sender, _WMPOCXEvents_PlaylistCollectionPlaylistRemovedEvent e)
     {
         var handler = closedCaptionChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseStatusChange(object sender, TextFlag e)
+    internal void RaiseStatusChange(object sender, _WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEvent e)
     {
         var handler = statusChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseNewStream(object sender, NamedToggle e)
+    internal void RaiseNewStream(object sender, _WMPOCXEvents_ModeChangeEvent e)
     {
         var handler = newStream;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseNetworkStatusChange(object sender, ValueHolder2 e)
+    internal void RaiseNetworkStatusChange(object sender, _WMPOCXEvents_MediaErrorEvent e)
     {
         var handler = networkStatusChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseCaptionChange(object sender, PayloadBox e)
+    internal void RaiseCaptionChange(object sender, _WMPOCXEvents_OpenPlaylistSwitchEvent e)
     {
         var handler = captionChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseTimelineChange(object sender, MessageContainer e)
+    internal void RaiseTimelineChange(object sender, _WMPOCXEvents_DomainChangeEvent e)
     {
         var handler = timelineChange;
         if (handler != null) handler.Invoke(sender, e);
@@ -2449,157 +2449,157 @@ public sealed class PlayerHost : AxHost
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseCursorChange(object sender, CursorChangeEventArgs e)
+    internal void RaiseCursorChange(object sender, _WMPOCXEvents_ClickEvent e)
     {
         var handler = cursorChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseViewChange(object sender, ScreenRegion e)
+    internal void RaiseViewChange(object sender, _WMPOCXEvents_DoubleClickEvent e)
     {
         var handler = viewChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseSelectionChange(object sender, SelectionChangeEventArgs e)
+    internal void RaiseSelectionChange(object sender, _WMPOCXEvents_KeyDownEvent e)
     {
         var handler = selectionChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseTrackChange(object sender, ShortBox e)
+    internal void RaiseTrackChange(object sender, _WMPOCXEvents_KeyPressEvent e)
     {
         var handler = trackChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseTitleChange(object sender, ShortPoint e)
+    internal void RaiseTitleChange(object sender, _WMPOCXEvents_KeyUpEvent e)
     {
         var handler = titleChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseCaptureChange(object sender, ChannelInfo e)
+    internal void RaiseCaptureChange(object sender, _WMPOCXEvents_MouseDownEvent e)
     {
         var handler = captureChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseAudioChange(object sender, ShortPair e)
+    internal void RaiseAudioChange(object sender, _WMPOCXEvents_MouseMoveEvent e)
     {
         var handler = audioChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseVideoChange(object sender, WindowBounds e)
+    internal void RaiseVideoChange(object sender, _WMPOCXEvents_MouseUpEvent e)
     {
         var handler = videoChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseEffectChange(object sender, ServiceHolder e)
+    internal void RaiseEffectChange(object sender, _WMPOCXEvents_DeviceConnectEvent e)
     {
         var handler = effectChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaisePlaylistTrackChange(object sender, PlaylistTrackChangeEventArgs e)
+    internal void RaisePlaylistTrackChange(object sender, _WMPOCXEvents_DeviceDisconnectEvent e)
     {
         var handler = playlistTrackChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseBufferChange(object sender, BufferChangeEventArgs e)
+    internal void RaiseBufferChange(object sender, _WMPOCXEvents_DeviceStatusChangeEvent e)
     {
         var handler = bufferChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseSeekChange(object sender, TargetPair e)
+    internal void RaiseSeekChange(object sender, _WMPOCXEvents_DeviceSyncStateChangeEvent e)
     {
         var handler = seekChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseRateChange(object sender, RateChangeEventArgs e)
+    internal void RaiseRateChange(object sender, _WMPOCXEvents_DeviceSyncErrorEvent e)
     {
         var handler = rateChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseVolumeChange(object sender, BarrierEventArgs e)
+    internal void RaiseVolumeChange(object sender, _WMPOCXEvents_CreatePartnershipCompleteEvent e)
     {
         var handler = volumeChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseBalanceChange(object sender, SegmentInfo e)
+    internal void RaiseBalanceChange(object sender, _WMPOCXEvents_DeviceEstimationEvent e)
     {
         var handler = balanceChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseMuteChange(object sender, ReaderPair e)
+    internal void RaiseMuteChange(object sender, _WMPOCXEvents_CdromRipStateChangeEvent e)
     {
         var handler = muteChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseScaleChange(object sender, PortBinding e)
+    internal void RaiseScaleChange(object sender, _WMPOCXEvents_CdromRipMediaErrorEvent e)
     {
         var handler = scaleChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseSizeChange(object sender, TypedPair e)
+    internal void RaiseSizeChange(object sender, _WMPOCXEvents_CdromBurnStateChangeEvent e)
     {
         var handler = sizeChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaisePositionTrackChange(object sender, PairHolder e)
+    internal void RaisePositionTrackChange(object sender, _WMPOCXEvents_CdromBurnMediaErrorEvent e)
     {
         var handler = positionTrackChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseLayoutChange(object sender, ListItem e)
+    internal void RaiseLayoutChange(object sender, _WMPOCXEvents_CdromBurnErrorEvent e)
     {
         var handler = layoutChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseThemeChange(object sender, StateWrapper e)
+    internal void RaiseThemeChange(object sender, _WMPOCXEvents_LibraryConnectEvent e)
     {
         var handler = themeChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseLanguageChange(object sender, SourceHolder e)
+    internal void RaiseLanguageChange(object sender, _WMPOCXEvents_LibraryDisconnectEvent e)
     {
         var handler = languageChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseRegionChange(object sender, Wrapper e)
+    internal void RaiseRegionChange(object sender, _WMPOCXEvents_FolderScanStateChangeEvent e)
     {
         var handler = regionChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseUserChange(object sender, PositionedPayload e)
+    internal void RaiseUserChange(object sender, _WMPOCXEvents_StringCollectionChangeEvent e)
     {
         var handler = userChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseSessionChange(object sender, ObjectHolder2 e)
+    internal void RaiseSessionChange(object sender, _WMPOCXEvents_MediaCollectionMediaAddedEvent e)
     {
         var handler = sessionChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseProfileChange(object sender, ValueBox e)
+    internal void RaiseProfileChange(object sender, _WMPOCXEvents_MediaCollectionMediaRemovedEvent e)
     {
         var handler = profileChange;
         if (handler != null) handler.Invoke(sender, e);

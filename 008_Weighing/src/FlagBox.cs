@@ -1,9 +1,0 @@
-public sealed class FlagBox
-{
-	public bool Flag;
-
-	public FlagBox(bool flag)
-	{
-		this.Flag = flag;
-	}
-}

@@ -1,9 +1,0 @@
-public sealed class IndexHolder2
-{
-    public int index;
-
-    public IndexHolder2(int index)
-    {
-        this.index = index;
-    }
-}

@@ -1,9 +1,0 @@
-public sealed class StateWrapper
-{
-    public Library State;
-
-    public StateWrapper(Library state)
-    {
-        State = state;
-    }
-}

@@ -1,0 +1,18 @@
+/// <summary>
+/// Position uses short and size uses int.
+/// </summary>
+public sealed class _WMPOCXEvents_MouseUpEvent
+{
+    public short nButton;
+    public short nShiftState;
+    public int fX;
+    public int fY;
+
+    public _WMPOCXEvents_MouseUpEvent(short nButton, short nShiftState, int fX, int fY)
+    {
+        this.nButton = nButton;
+        this.nShiftState = nShiftState;
+        this.fX = fX;
+        this.fY = fY;
+    }
+}
