@@ -11,69 +11,69 @@ public sealed class PlayerHost : AxHost
     private IPlayerControl player;
     private PlayerEventSink eventSink;
     private AxHost.ConnectionPointCookie connectionCookie;
-    private _WMPOCXEvents_OpenStateChangeEventHandler openStateChanged;
-    private _WMPOCXEvents_PlayStateChangeEventHandler playStateChanged;
-    private _WMPOCXEvents_AudioLanguageChangeEventHandler positionChanged;
-    private EventHandler opened;
-    private _WMPOCXEvents_ScriptCommandEventHandler mediaError;
-    private EventHandler buffering;
-    private _WMPOCXEvents_DisconnectEventHandler deviceChanged;
-    private _WMPOCXEvents_BufferingEventHandler markerHit;
-    private EventHandler stopped;
-    private _WMPOCXEvents_WarningEventHandler scriptCommand;
-    private _WMPOCXEvents_EndOfStreamEventHandler downloadProgress;
-    private _WMPOCXEvents_PositionChangeEventHandler cdromChange;
-    private _WMPOCXEvents_MarkerHitEventHandler mediaChange;
-    private _WMPOCXEvents_DurationUnitChangeEventHandler playlistChange;
-    private _WMPOCXEvents_CdromMediaChangeEventHandler currentItemChange;
-    private _WMPOCXEvents_PlaylistChangeEventHandler currentPlaylistChange;
-    private _WMPOCXEvents_CurrentPlaylistChangeEventHandler mediaCollectionChange;
-    private _WMPOCXEvents_CurrentPlaylistItemAvailableEventHandler mediaCollectionAttributeChange;
-    private _WMPOCXEvents_MediaChangeEventHandler playlistCollectionChange;
-    private _WMPOCXEvents_CurrentMediaItemAvailableEventHandler playlistCollectionAttributeChange;
-    private _WMPOCXEvents_CurrentItemChangeEventHandler modeChange;
-    private EventHandler rebuffering;
-    private _WMPOCXEvents_MediaCollectionAttributeStringAddedEventHandler streamChange;
-    private _WMPOCXEvents_MediaCollectionAttributeStringRemovedEventHandler errorChange;
-    private _WMPOCXEvents_MediaCollectionAttributeStringChangedEventHandler warningChange;
-    private EventHandler ready;
-    private _WMPOCXEvents_PlaylistCollectionPlaylistAddedEventHandler dvdChange;
-    private _WMPOCXEvents_PlaylistCollectionPlaylistRemovedEventHandler closedCaptionChange;
-    private _WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler statusChange;
-    private _WMPOCXEvents_ModeChangeEventHandler newStream;
-    private _WMPOCXEvents_MediaErrorEventHandler networkStatusChange;
-    private _WMPOCXEvents_OpenPlaylistSwitchEventHandler captionChange;
-    private _WMPOCXEvents_DomainChangeEventHandler timelineChange;
-    private EventHandler connecting;
-    private EventHandler connected;
-    private EventHandler disconnected;
-    private EventHandler reconnecting;
-    private _WMPOCXEvents_ClickEventHandler cursorChange;
-    private _WMPOCXEvents_DoubleClickEventHandler viewChange;
-    private _WMPOCXEvents_KeyDownEventHandler selectionChange;
-    private _WMPOCXEvents_KeyPressEventHandler trackChange;
-    private _WMPOCXEvents_KeyUpEventHandler titleChange;
-    private _WMPOCXEvents_MouseDownEventHandler captureChange;
-    private _WMPOCXEvents_MouseMoveEventHandler audioChange;
-    private _WMPOCXEvents_MouseUpEventHandler videoChange;
-    private _WMPOCXEvents_DeviceConnectEventHandler effectChange;
-    private _WMPOCXEvents_DeviceDisconnectEventHandler playlistTrackChange;
-    private _WMPOCXEvents_DeviceStatusChangeEventHandler bufferChange;
-    private _WMPOCXEvents_DeviceSyncStateChangeEventHandler seekChange;
-    private _WMPOCXEvents_DeviceSyncErrorEventHandler rateChange;
-    private _WMPOCXEvents_CreatePartnershipCompleteEventHandler volumeChange;
-    private _WMPOCXEvents_DeviceEstimationEventHandler balanceChange;
-    private _WMPOCXEvents_CdromRipStateChangeEventHandler muteChange;
-    private _WMPOCXEvents_CdromRipMediaErrorEventHandler scaleChange;
-    private _WMPOCXEvents_CdromBurnStateChangeEventHandler sizeChange;
-    private _WMPOCXEvents_CdromBurnMediaErrorEventHandler positionTrackChange;
-    private _WMPOCXEvents_CdromBurnErrorEventHandler layoutChange;
-    private _WMPOCXEvents_LibraryConnectEventHandler themeChange;
-    private _WMPOCXEvents_LibraryDisconnectEventHandler languageChange;
-    private _WMPOCXEvents_FolderScanStateChangeEventHandler regionChange;
-    private _WMPOCXEvents_StringCollectionChangeEventHandler userChange;
-    private _WMPOCXEvents_MediaCollectionMediaAddedEventHandler sessionChange;
-    private _WMPOCXEvents_MediaCollectionMediaRemovedEventHandler profileChange;
+    private _WMPOCXEvents_OpenStateChangeEventHandler openStateChange;
+    private _WMPOCXEvents_PlayStateChangeEventHandler playStateChange;
+    private _WMPOCXEvents_AudioLanguageChangeEventHandler audioLanguageChange;
+    private EventHandler statusChange;
+    private _WMPOCXEvents_ScriptCommandEventHandler scriptCommand;
+    private EventHandler newStream;
+    private _WMPOCXEvents_DisconnectEventHandler disconnect;
+    private _WMPOCXEvents_BufferingEventHandler buffering;
+    private EventHandler error;
+    private _WMPOCXEvents_WarningEventHandler warning;
+    private _WMPOCXEvents_EndOfStreamEventHandler endOfStream;
+    private _WMPOCXEvents_PositionChangeEventHandler positionChange;
+    private _WMPOCXEvents_MarkerHitEventHandler markerHit;
+    private _WMPOCXEvents_DurationUnitChangeEventHandler durationUnitChange;
+    private _WMPOCXEvents_CdromMediaChangeEventHandler cdromMediaChange;
+    private _WMPOCXEvents_PlaylistChangeEventHandler playlistChange;
+    private _WMPOCXEvents_CurrentPlaylistChangeEventHandler currentPlaylistChange;
+    private _WMPOCXEvents_CurrentPlaylistItemAvailableEventHandler currentPlaylistItemAvailable;
+    private _WMPOCXEvents_MediaChangeEventHandler mediaChange;
+    private _WMPOCXEvents_CurrentMediaItemAvailableEventHandler currentMediaItemAvailable;
+    private _WMPOCXEvents_CurrentItemChangeEventHandler currentItemChange;
+    private EventHandler mediaCollectionChange;
+    private _WMPOCXEvents_MediaCollectionAttributeStringAddedEventHandler mediaCollectionAttributeStringAdded;
+    private _WMPOCXEvents_MediaCollectionAttributeStringRemovedEventHandler mediaCollectionAttributeStringRemoved;
+    private _WMPOCXEvents_MediaCollectionAttributeStringChangedEventHandler mediaCollectionAttributeStringChanged;
+    private EventHandler playlistCollectionChange;
+    private _WMPOCXEvents_PlaylistCollectionPlaylistAddedEventHandler playlistCollectionPlaylistAdded;
+    private _WMPOCXEvents_PlaylistCollectionPlaylistRemovedEventHandler playlistCollectionPlaylistRemoved;
+    private _WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler playlistCollectionPlaylistSetAsDeleted;
+    private _WMPOCXEvents_ModeChangeEventHandler modeChange;
+    private _WMPOCXEvents_MediaErrorEventHandler mediaError;
+    private _WMPOCXEvents_OpenPlaylistSwitchEventHandler openPlaylistSwitch;
+    private _WMPOCXEvents_DomainChangeEventHandler domainChange;
+    private EventHandler switchedToPlayerApplication;
+    private EventHandler switchedToControl;
+    private EventHandler playerDockedStateChange;
+    private EventHandler playerReconnect;
+    private _WMPOCXEvents_ClickEventHandler click;
+    private _WMPOCXEvents_DoubleClickEventHandler doubleClick;
+    private _WMPOCXEvents_KeyDownEventHandler keyDown;
+    private _WMPOCXEvents_KeyPressEventHandler keyPress;
+    private _WMPOCXEvents_KeyUpEventHandler keyUp;
+    private _WMPOCXEvents_MouseDownEventHandler mouseDown;
+    private _WMPOCXEvents_MouseMoveEventHandler mouseMove;
+    private _WMPOCXEvents_MouseUpEventHandler mouseUp;
+    private _WMPOCXEvents_DeviceConnectEventHandler deviceConnect;
+    private _WMPOCXEvents_DeviceDisconnectEventHandler deviceDisconnect;
+    private _WMPOCXEvents_DeviceStatusChangeEventHandler deviceStatusChange;
+    private _WMPOCXEvents_DeviceSyncStateChangeEventHandler deviceSyncStateChange;
+    private _WMPOCXEvents_DeviceSyncErrorEventHandler deviceSyncError;
+    private _WMPOCXEvents_CreatePartnershipCompleteEventHandler createPartnershipComplete;
+    private _WMPOCXEvents_DeviceEstimationEventHandler deviceEstimation;
+    private _WMPOCXEvents_CdromRipStateChangeEventHandler cdromRipStateChange;
+    private _WMPOCXEvents_CdromRipMediaErrorEventHandler cdromRipMediaError;
+    private _WMPOCXEvents_CdromBurnStateChangeEventHandler cdromBurnStateChange;
+    private _WMPOCXEvents_CdromBurnMediaErrorEventHandler cdromBurnMediaError;
+    private _WMPOCXEvents_CdromBurnErrorEventHandler cdromBurnError;
+    private _WMPOCXEvents_LibraryConnectEventHandler libraryConnect;
+    private _WMPOCXEvents_LibraryDisconnectEventHandler libraryDisconnect;
+    private _WMPOCXEvents_FolderScanStateChangeEventHandler folderScanStateChange;
+    private _WMPOCXEvents_StringCollectionChangeEventHandler stringCollectionChange;
+    private _WMPOCXEvents_MediaCollectionMediaAddedEventHandler mediaCollectionMediaAdded;
+    private _WMPOCXEvents_MediaCollectionMediaRemovedEventHandler mediaCollectionMediaRemoved;
 
     /// <summary>
     /// Passes the control's class identifier, read from the string resources, to AxHost. AxHost
@@ -460,9 +460,9 @@ public sealed class PlayerHost : AxHost
     /// Adds a handler without a lock. The loop retries until no other thread has changed the field
     /// between the read and the swap, so concurrent subscribes never lose each other's handlers.
     /// </summary>
-    public void SubscribeOpenStateChanged(_WMPOCXEvents_OpenStateChangeEventHandler handler)
+    public void SubscribeOpenStateChange(_WMPOCXEvents_OpenStateChangeEventHandler handler)
     {
-        _WMPOCXEvents_OpenStateChangeEventHandler current = openStateChanged;
+        _WMPOCXEvents_OpenStateChangeEventHandler current = openStateChange;
         _WMPOCXEvents_OpenStateChangeEventHandler previous;
         do
         {
@@ -475,17 +475,17 @@ public sealed class PlayerHost : AxHost
             var combined = (_WMPOCXEvents_OpenStateChangeEventHandler)Delegate.Combine(previous, handler);
             // Writes combined only if the field still equals previous, and returns what the field
             // held either way. The loop ends when that value is the snapshot.
-            current = Interlocked.CompareExchange(ref openStateChanged, combined, previous);
+            current = Interlocked.CompareExchange(ref openStateChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
     /// <summary>
-    /// Removes a handler with the same lock-free retry loop as SubscribeOpenStateChanged.
+    /// Removes a handler with the same lock-free retry loop as SubscribeOpenStateChange.
     /// </summary>
-    public void UnsubscribeOpenStateChanged(_WMPOCXEvents_OpenStateChangeEventHandler handler)
+    public void UnsubscribeOpenStateChange(_WMPOCXEvents_OpenStateChangeEventHandler handler)
     {
-        _WMPOCXEvents_OpenStateChangeEventHandler current = openStateChanged;
+        _WMPOCXEvents_OpenStateChangeEventHandler current = openStateChange;
         _WMPOCXEvents_OpenStateChangeEventHandler previous;
         do
         {
@@ -494,1624 +494,1624 @@ public sealed class PlayerHost : AxHost
             // subscribed leaves the list unchanged, and removing the last handler makes the field
             // null.
             var remaining = (_WMPOCXEvents_OpenStateChangeEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref openStateChanged, remaining, previous);
+            current = Interlocked.CompareExchange(ref openStateChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
     /// <summary>
     /// This and every other Subscribe and Unsubscribe pair below follow the retry loop in
-    /// SubscribeOpenStateChanged and UnsubscribeOpenStateChanged. Only the field and the delegate
+    /// SubscribeOpenStateChange and UnsubscribeOpenStateChange. Only the field and the delegate
     /// type differ, so any change to the pattern has to be made in all of them.
     /// </summary>
-    public void SubscribePlayStateChanged(_WMPOCXEvents_PlayStateChangeEventHandler handler)
+    public void SubscribePlayStateChange(_WMPOCXEvents_PlayStateChangeEventHandler handler)
     {
-        _WMPOCXEvents_PlayStateChangeEventHandler current = playStateChanged;
+        _WMPOCXEvents_PlayStateChangeEventHandler current = playStateChange;
         _WMPOCXEvents_PlayStateChangeEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_PlayStateChangeEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref playStateChanged, combined, previous);
+            current = Interlocked.CompareExchange(ref playStateChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribePlayStateChanged(_WMPOCXEvents_PlayStateChangeEventHandler handler)
+    public void UnsubscribePlayStateChange(_WMPOCXEvents_PlayStateChangeEventHandler handler)
     {
-        _WMPOCXEvents_PlayStateChangeEventHandler current = playStateChanged;
+        _WMPOCXEvents_PlayStateChangeEventHandler current = playStateChange;
         _WMPOCXEvents_PlayStateChangeEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_PlayStateChangeEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref playStateChanged, remaining, previous);
+            current = Interlocked.CompareExchange(ref playStateChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribePositionChanged(_WMPOCXEvents_AudioLanguageChangeEventHandler handler)
+    public void SubscribeAudioLanguageChange(_WMPOCXEvents_AudioLanguageChangeEventHandler handler)
     {
-        _WMPOCXEvents_AudioLanguageChangeEventHandler current = positionChanged;
+        _WMPOCXEvents_AudioLanguageChangeEventHandler current = audioLanguageChange;
         _WMPOCXEvents_AudioLanguageChangeEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_AudioLanguageChangeEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref positionChanged, combined, previous);
+            current = Interlocked.CompareExchange(ref audioLanguageChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribePositionChanged(_WMPOCXEvents_AudioLanguageChangeEventHandler handler)
+    public void UnsubscribeAudioLanguageChange(_WMPOCXEvents_AudioLanguageChangeEventHandler handler)
     {
-        _WMPOCXEvents_AudioLanguageChangeEventHandler current = positionChanged;
+        _WMPOCXEvents_AudioLanguageChangeEventHandler current = audioLanguageChange;
         _WMPOCXEvents_AudioLanguageChangeEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_AudioLanguageChangeEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref positionChanged, remaining, previous);
+            current = Interlocked.CompareExchange(ref audioLanguageChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeOpened(EventHandler handler)
+    public void SubscribeStatusChange(EventHandler handler)
     {
-        EventHandler current = opened;
+        EventHandler current = statusChange;
         EventHandler previous;
         do
         {
             previous = current;
             var combined = (EventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref opened, combined, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void UnsubscribeOpened(EventHandler handler)
-    {
-        EventHandler current = opened;
-        EventHandler previous;
-        do
-        {
-            previous = current;
-            var remaining = (EventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref opened, remaining, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void SubscribeMediaError(_WMPOCXEvents_ScriptCommandEventHandler handler)
-    {
-        _WMPOCXEvents_ScriptCommandEventHandler current = mediaError;
-        _WMPOCXEvents_ScriptCommandEventHandler previous;
-        do
-        {
-            previous = current;
-            var combined = (_WMPOCXEvents_ScriptCommandEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref mediaError, combined, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void UnsubscribeMediaError(_WMPOCXEvents_ScriptCommandEventHandler handler)
-    {
-        _WMPOCXEvents_ScriptCommandEventHandler current = mediaError;
-        _WMPOCXEvents_ScriptCommandEventHandler previous;
-        do
-        {
-            previous = current;
-            var remaining = (_WMPOCXEvents_ScriptCommandEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref mediaError, remaining, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void SubscribeBuffering(EventHandler handler)
-    {
-        EventHandler current = buffering;
-        EventHandler previous;
-        do
-        {
-            previous = current;
-            var combined = (EventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref buffering, combined, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void UnsubscribeBuffering(EventHandler handler)
-    {
-        EventHandler current = buffering;
-        EventHandler previous;
-        do
-        {
-            previous = current;
-            var remaining = (EventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref buffering, remaining, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void SubscribeDeviceChanged(_WMPOCXEvents_DisconnectEventHandler handler)
-    {
-        _WMPOCXEvents_DisconnectEventHandler current = deviceChanged;
-        _WMPOCXEvents_DisconnectEventHandler previous;
-        do
-        {
-            previous = current;
-            var combined = (_WMPOCXEvents_DisconnectEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref deviceChanged, combined, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void UnsubscribeDeviceChanged(_WMPOCXEvents_DisconnectEventHandler handler)
-    {
-        _WMPOCXEvents_DisconnectEventHandler current = deviceChanged;
-        _WMPOCXEvents_DisconnectEventHandler previous;
-        do
-        {
-            previous = current;
-            var remaining = (_WMPOCXEvents_DisconnectEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref deviceChanged, remaining, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void SubscribeMarkerHit(_WMPOCXEvents_BufferingEventHandler handler)
-    {
-        _WMPOCXEvents_BufferingEventHandler current = markerHit;
-        _WMPOCXEvents_BufferingEventHandler previous;
-        do
-        {
-            previous = current;
-            var combined = (_WMPOCXEvents_BufferingEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref markerHit, combined, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void UnsubscribeMarkerHit(_WMPOCXEvents_BufferingEventHandler handler)
-    {
-        _WMPOCXEvents_BufferingEventHandler current = markerHit;
-        _WMPOCXEvents_BufferingEventHandler previous;
-        do
-        {
-            previous = current;
-            var remaining = (_WMPOCXEvents_BufferingEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref markerHit, remaining, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void SubscribeStopped(EventHandler handler)
-    {
-        EventHandler current = stopped;
-        EventHandler previous;
-        do
-        {
-            previous = current;
-            var combined = (EventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref stopped, combined, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void UnsubscribeStopped(EventHandler handler)
-    {
-        EventHandler current = stopped;
-        EventHandler previous;
-        do
-        {
-            previous = current;
-            var remaining = (EventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref stopped, remaining, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void SubscribeScriptCommand(_WMPOCXEvents_WarningEventHandler handler)
-    {
-        _WMPOCXEvents_WarningEventHandler current = scriptCommand;
-        _WMPOCXEvents_WarningEventHandler previous;
-        do
-        {
-            previous = current;
-            var combined = (_WMPOCXEvents_WarningEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref scriptCommand, combined, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void UnsubscribeScriptCommand(_WMPOCXEvents_WarningEventHandler handler)
-    {
-        _WMPOCXEvents_WarningEventHandler current = scriptCommand;
-        _WMPOCXEvents_WarningEventHandler previous;
-        do
-        {
-            previous = current;
-            var remaining = (_WMPOCXEvents_WarningEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref scriptCommand, remaining, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void SubscribeDownloadProgress(_WMPOCXEvents_EndOfStreamEventHandler handler)
-    {
-        _WMPOCXEvents_EndOfStreamEventHandler current = downloadProgress;
-        _WMPOCXEvents_EndOfStreamEventHandler previous;
-        do
-        {
-            previous = current;
-            var combined = (_WMPOCXEvents_EndOfStreamEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref downloadProgress, combined, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void UnsubscribeDownloadProgress(_WMPOCXEvents_EndOfStreamEventHandler handler)
-    {
-        _WMPOCXEvents_EndOfStreamEventHandler current = downloadProgress;
-        _WMPOCXEvents_EndOfStreamEventHandler previous;
-        do
-        {
-            previous = current;
-            var remaining = (_WMPOCXEvents_EndOfStreamEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref downloadProgress, remaining, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void SubscribeCdromChange(_WMPOCXEvents_PositionChangeEventHandler handler)
-    {
-        _WMPOCXEvents_PositionChangeEventHandler current = cdromChange;
-        _WMPOCXEvents_PositionChangeEventHandler previous;
-        do
-        {
-            previous = current;
-            var combined = (_WMPOCXEvents_PositionChangeEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref cdromChange, combined, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void UnsubscribeCdromChange(_WMPOCXEvents_PositionChangeEventHandler handler)
-    {
-        _WMPOCXEvents_PositionChangeEventHandler current = cdromChange;
-        _WMPOCXEvents_PositionChangeEventHandler previous;
-        do
-        {
-            previous = current;
-            var remaining = (_WMPOCXEvents_PositionChangeEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref cdromChange, remaining, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void SubscribeMediaChange(_WMPOCXEvents_MarkerHitEventHandler handler)
-    {
-        _WMPOCXEvents_MarkerHitEventHandler current = mediaChange;
-        _WMPOCXEvents_MarkerHitEventHandler previous;
-        do
-        {
-            previous = current;
-            var combined = (_WMPOCXEvents_MarkerHitEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref mediaChange, combined, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void UnsubscribeMediaChange(_WMPOCXEvents_MarkerHitEventHandler handler)
-    {
-        _WMPOCXEvents_MarkerHitEventHandler current = mediaChange;
-        _WMPOCXEvents_MarkerHitEventHandler previous;
-        do
-        {
-            previous = current;
-            var remaining = (_WMPOCXEvents_MarkerHitEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref mediaChange, remaining, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void SubscribePlaylistChange(_WMPOCXEvents_DurationUnitChangeEventHandler handler)
-    {
-        _WMPOCXEvents_DurationUnitChangeEventHandler current = playlistChange;
-        _WMPOCXEvents_DurationUnitChangeEventHandler previous;
-        do
-        {
-            previous = current;
-            var combined = (_WMPOCXEvents_DurationUnitChangeEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref playlistChange, combined, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void UnsubscribePlaylistChange(_WMPOCXEvents_DurationUnitChangeEventHandler handler)
-    {
-        _WMPOCXEvents_DurationUnitChangeEventHandler current = playlistChange;
-        _WMPOCXEvents_DurationUnitChangeEventHandler previous;
-        do
-        {
-            previous = current;
-            var remaining = (_WMPOCXEvents_DurationUnitChangeEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref playlistChange, remaining, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void SubscribeCurrentItemChange(_WMPOCXEvents_CdromMediaChangeEventHandler handler)
-    {
-        _WMPOCXEvents_CdromMediaChangeEventHandler current = currentItemChange;
-        _WMPOCXEvents_CdromMediaChangeEventHandler previous;
-        do
-        {
-            previous = current;
-            var combined = (_WMPOCXEvents_CdromMediaChangeEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref currentItemChange, combined, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void UnsubscribeCurrentItemChange(_WMPOCXEvents_CdromMediaChangeEventHandler handler)
-    {
-        _WMPOCXEvents_CdromMediaChangeEventHandler current = currentItemChange;
-        _WMPOCXEvents_CdromMediaChangeEventHandler previous;
-        do
-        {
-            previous = current;
-            var remaining = (_WMPOCXEvents_CdromMediaChangeEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref currentItemChange, remaining, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void SubscribeCurrentPlaylistChange(_WMPOCXEvents_PlaylistChangeEventHandler handler)
-    {
-        _WMPOCXEvents_PlaylistChangeEventHandler current = currentPlaylistChange;
-        _WMPOCXEvents_PlaylistChangeEventHandler previous;
-        do
-        {
-            previous = current;
-            var combined = (_WMPOCXEvents_PlaylistChangeEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref currentPlaylistChange, combined, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void UnsubscribeCurrentPlaylistChange(_WMPOCXEvents_PlaylistChangeEventHandler handler)
-    {
-        _WMPOCXEvents_PlaylistChangeEventHandler current = currentPlaylistChange;
-        _WMPOCXEvents_PlaylistChangeEventHandler previous;
-        do
-        {
-            previous = current;
-            var remaining = (_WMPOCXEvents_PlaylistChangeEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref currentPlaylistChange, remaining, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void SubscribeMediaCollectionChange(_WMPOCXEvents_CurrentPlaylistChangeEventHandler handler)
-    {
-        _WMPOCXEvents_CurrentPlaylistChangeEventHandler current = mediaCollectionChange;
-        _WMPOCXEvents_CurrentPlaylistChangeEventHandler previous;
-        do
-        {
-            previous = current;
-            var combined = (_WMPOCXEvents_CurrentPlaylistChangeEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref mediaCollectionChange, combined, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void UnsubscribeMediaCollectionChange(_WMPOCXEvents_CurrentPlaylistChangeEventHandler handler)
-    {
-        _WMPOCXEvents_CurrentPlaylistChangeEventHandler current = mediaCollectionChange;
-        _WMPOCXEvents_CurrentPlaylistChangeEventHandler previous;
-        do
-        {
-            previous = current;
-            var remaining = (_WMPOCXEvents_CurrentPlaylistChangeEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref mediaCollectionChange, remaining, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void SubscribeMediaCollectionAttributeChange(_WMPOCXEvents_CurrentPlaylistItemAvailableEventHandler handler)
-    {
-        _WMPOCXEvents_CurrentPlaylistItemAvailableEventHandler current = mediaCollectionAttributeChange;
-        _WMPOCXEvents_CurrentPlaylistItemAvailableEventHandler previous;
-        do
-        {
-            previous = current;
-            var combined = (_WMPOCXEvents_CurrentPlaylistItemAvailableEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref mediaCollectionAttributeChange, combined, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void UnsubscribeMediaCollectionAttributeChange(_WMPOCXEvents_CurrentPlaylistItemAvailableEventHandler handler)
-    {
-        _WMPOCXEvents_CurrentPlaylistItemAvailableEventHandler current = mediaCollectionAttributeChange;
-        _WMPOCXEvents_CurrentPlaylistItemAvailableEventHandler previous;
-        do
-        {
-            previous = current;
-            var remaining = (_WMPOCXEvents_CurrentPlaylistItemAvailableEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref mediaCollectionAttributeChange, remaining, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void SubscribePlaylistCollectionChange(_WMPOCXEvents_MediaChangeEventHandler handler)
-    {
-        _WMPOCXEvents_MediaChangeEventHandler current = playlistCollectionChange;
-        _WMPOCXEvents_MediaChangeEventHandler previous;
-        do
-        {
-            previous = current;
-            var combined = (_WMPOCXEvents_MediaChangeEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref playlistCollectionChange, combined, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void UnsubscribePlaylistCollectionChange(_WMPOCXEvents_MediaChangeEventHandler handler)
-    {
-        _WMPOCXEvents_MediaChangeEventHandler current = playlistCollectionChange;
-        _WMPOCXEvents_MediaChangeEventHandler previous;
-        do
-        {
-            previous = current;
-            var remaining = (_WMPOCXEvents_MediaChangeEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref playlistCollectionChange, remaining, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void SubscribePlaylistCollectionAttributeChange(_WMPOCXEvents_CurrentMediaItemAvailableEventHandler handler)
-    {
-        _WMPOCXEvents_CurrentMediaItemAvailableEventHandler current = playlistCollectionAttributeChange;
-        _WMPOCXEvents_CurrentMediaItemAvailableEventHandler previous;
-        do
-        {
-            previous = current;
-            var combined = (_WMPOCXEvents_CurrentMediaItemAvailableEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref playlistCollectionAttributeChange, combined, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void UnsubscribePlaylistCollectionAttributeChange(_WMPOCXEvents_CurrentMediaItemAvailableEventHandler handler)
-    {
-        _WMPOCXEvents_CurrentMediaItemAvailableEventHandler current = playlistCollectionAttributeChange;
-        _WMPOCXEvents_CurrentMediaItemAvailableEventHandler previous;
-        do
-        {
-            previous = current;
-            var remaining = (_WMPOCXEvents_CurrentMediaItemAvailableEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref playlistCollectionAttributeChange, remaining, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void SubscribeModeChange(_WMPOCXEvents_CurrentItemChangeEventHandler handler)
-    {
-        _WMPOCXEvents_CurrentItemChangeEventHandler current = modeChange;
-        _WMPOCXEvents_CurrentItemChangeEventHandler previous;
-        do
-        {
-            previous = current;
-            var combined = (_WMPOCXEvents_CurrentItemChangeEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref modeChange, combined, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void UnsubscribeModeChange(_WMPOCXEvents_CurrentItemChangeEventHandler handler)
-    {
-        _WMPOCXEvents_CurrentItemChangeEventHandler current = modeChange;
-        _WMPOCXEvents_CurrentItemChangeEventHandler previous;
-        do
-        {
-            previous = current;
-            var remaining = (_WMPOCXEvents_CurrentItemChangeEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref modeChange, remaining, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void SubscribeRebuffering(EventHandler handler)
-    {
-        EventHandler current = rebuffering;
-        EventHandler previous;
-        do
-        {
-            previous = current;
-            var combined = (EventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref rebuffering, combined, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void UnsubscribeRebuffering(EventHandler handler)
-    {
-        EventHandler current = rebuffering;
-        EventHandler previous;
-        do
-        {
-            previous = current;
-            var remaining = (EventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref rebuffering, remaining, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void SubscribeStreamChange(_WMPOCXEvents_MediaCollectionAttributeStringAddedEventHandler handler)
-    {
-        _WMPOCXEvents_MediaCollectionAttributeStringAddedEventHandler current = streamChange;
-        _WMPOCXEvents_MediaCollectionAttributeStringAddedEventHandler previous;
-        do
-        {
-            previous = current;
-            var combined = (_WMPOCXEvents_MediaCollectionAttributeStringAddedEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref streamChange, combined, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void UnsubscribeStreamChange(_WMPOCXEvents_MediaCollectionAttributeStringAddedEventHandler handler)
-    {
-        _WMPOCXEvents_MediaCollectionAttributeStringAddedEventHandler current = streamChange;
-        _WMPOCXEvents_MediaCollectionAttributeStringAddedEventHandler previous;
-        do
-        {
-            previous = current;
-            var remaining = (_WMPOCXEvents_MediaCollectionAttributeStringAddedEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref streamChange, remaining, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void SubscribeErrorChange(_WMPOCXEvents_MediaCollectionAttributeStringRemovedEventHandler handler)
-    {
-        _WMPOCXEvents_MediaCollectionAttributeStringRemovedEventHandler current = errorChange;
-        _WMPOCXEvents_MediaCollectionAttributeStringRemovedEventHandler previous;
-        do
-        {
-            previous = current;
-            var combined = (_WMPOCXEvents_MediaCollectionAttributeStringRemovedEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref errorChange, combined, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void UnsubscribeErrorChange(_WMPOCXEvents_MediaCollectionAttributeStringRemovedEventHandler handler)
-    {
-        _WMPOCXEvents_MediaCollectionAttributeStringRemovedEventHandler current = errorChange;
-        _WMPOCXEvents_MediaCollectionAttributeStringRemovedEventHandler previous;
-        do
-        {
-            previous = current;
-            var remaining = (_WMPOCXEvents_MediaCollectionAttributeStringRemovedEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref errorChange, remaining, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void SubscribeWarningChange(_WMPOCXEvents_MediaCollectionAttributeStringChangedEventHandler handler)
-    {
-        _WMPOCXEvents_MediaCollectionAttributeStringChangedEventHandler current = warningChange;
-        _WMPOCXEvents_MediaCollectionAttributeStringChangedEventHandler previous;
-        do
-        {
-            previous = current;
-            var combined = (_WMPOCXEvents_MediaCollectionAttributeStringChangedEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref warningChange, combined, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void UnsubscribeWarningChange(_WMPOCXEvents_MediaCollectionAttributeStringChangedEventHandler handler)
-    {
-        _WMPOCXEvents_MediaCollectionAttributeStringChangedEventHandler current = warningChange;
-        _WMPOCXEvents_MediaCollectionAttributeStringChangedEventHandler previous;
-        do
-        {
-            previous = current;
-            var remaining = (_WMPOCXEvents_MediaCollectionAttributeStringChangedEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref warningChange, remaining, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void SubscribeReady(EventHandler handler)
-    {
-        EventHandler current = ready;
-        EventHandler previous;
-        do
-        {
-            previous = current;
-            var combined = (EventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref ready, combined, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void UnsubscribeReady(EventHandler handler)
-    {
-        EventHandler current = ready;
-        EventHandler previous;
-        do
-        {
-            previous = current;
-            var remaining = (EventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref ready, remaining, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void SubscribeDvdChange(_WMPOCXEvents_PlaylistCollectionPlaylistAddedEventHandler handler)
-    {
-        _WMPOCXEvents_PlaylistCollectionPlaylistAddedEventHandler current = dvdChange;
-        _WMPOCXEvents_PlaylistCollectionPlaylistAddedEventHandler previous;
-        do
-        {
-            previous = current;
-            var combined = (_WMPOCXEvents_PlaylistCollectionPlaylistAddedEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref dvdChange, combined, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void UnsubscribeDvdChange(_WMPOCXEvents_PlaylistCollectionPlaylistAddedEventHandler handler)
-    {
-        _WMPOCXEvents_PlaylistCollectionPlaylistAddedEventHandler current = dvdChange;
-        _WMPOCXEvents_PlaylistCollectionPlaylistAddedEventHandler previous;
-        do
-        {
-            previous = current;
-            var remaining = (_WMPOCXEvents_PlaylistCollectionPlaylistAddedEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref dvdChange, remaining, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void SubscribeClosedCaptionChange(_WMPOCXEvents_PlaylistCollectionPlaylistRemovedEventHandler handler)
-    {
-        _WMPOCXEvents_PlaylistCollectionPlaylistRemovedEventHandler current = closedCaptionChange;
-        _WMPOCXEvents_PlaylistCollectionPlaylistRemovedEventHandler previous;
-        do
-        {
-            previous = current;
-            var combined = (_WMPOCXEvents_PlaylistCollectionPlaylistRemovedEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref closedCaptionChange, combined, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void UnsubscribeClosedCaptionChange(_WMPOCXEvents_PlaylistCollectionPlaylistRemovedEventHandler handler)
-    {
-        _WMPOCXEvents_PlaylistCollectionPlaylistRemovedEventHandler current = closedCaptionChange;
-        _WMPOCXEvents_PlaylistCollectionPlaylistRemovedEventHandler previous;
-        do
-        {
-            previous = current;
-            var remaining = (_WMPOCXEvents_PlaylistCollectionPlaylistRemovedEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref closedCaptionChange, remaining, previous);
-        }
-        while (!ReferenceEquals(current, previous));
-    }
-
-    public void SubscribeStatusChange(_WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler handler)
-    {
-        _WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler current = statusChange;
-        _WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler previous;
-        do
-        {
-            previous = current;
-            var combined = (_WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref statusChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeStatusChange(_WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler handler)
+    public void UnsubscribeStatusChange(EventHandler handler)
     {
-        _WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler current = statusChange;
-        _WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler previous;
+        EventHandler current = statusChange;
+        EventHandler previous;
         do
         {
             previous = current;
-            var remaining = (_WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (EventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref statusChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeNewStream(_WMPOCXEvents_ModeChangeEventHandler handler)
+    public void SubscribeScriptCommand(_WMPOCXEvents_ScriptCommandEventHandler handler)
     {
-        _WMPOCXEvents_ModeChangeEventHandler current = newStream;
-        _WMPOCXEvents_ModeChangeEventHandler previous;
+        _WMPOCXEvents_ScriptCommandEventHandler current = scriptCommand;
+        _WMPOCXEvents_ScriptCommandEventHandler previous;
         do
         {
             previous = current;
-            var combined = (_WMPOCXEvents_ModeChangeEventHandler)Delegate.Combine(previous, handler);
+            var combined = (_WMPOCXEvents_ScriptCommandEventHandler)Delegate.Combine(previous, handler);
+            current = Interlocked.CompareExchange(ref scriptCommand, combined, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void UnsubscribeScriptCommand(_WMPOCXEvents_ScriptCommandEventHandler handler)
+    {
+        _WMPOCXEvents_ScriptCommandEventHandler current = scriptCommand;
+        _WMPOCXEvents_ScriptCommandEventHandler previous;
+        do
+        {
+            previous = current;
+            var remaining = (_WMPOCXEvents_ScriptCommandEventHandler)Delegate.Remove(previous, handler);
+            current = Interlocked.CompareExchange(ref scriptCommand, remaining, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void SubscribeNewStream(EventHandler handler)
+    {
+        EventHandler current = newStream;
+        EventHandler previous;
+        do
+        {
+            previous = current;
+            var combined = (EventHandler)Delegate.Combine(previous, handler);
             current = Interlocked.CompareExchange(ref newStream, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeNewStream(_WMPOCXEvents_ModeChangeEventHandler handler)
+    public void UnsubscribeNewStream(EventHandler handler)
     {
-        _WMPOCXEvents_ModeChangeEventHandler current = newStream;
-        _WMPOCXEvents_ModeChangeEventHandler previous;
+        EventHandler current = newStream;
+        EventHandler previous;
         do
         {
             previous = current;
-            var remaining = (_WMPOCXEvents_ModeChangeEventHandler)Delegate.Remove(previous, handler);
+            var remaining = (EventHandler)Delegate.Remove(previous, handler);
             current = Interlocked.CompareExchange(ref newStream, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeNetworkStatusChange(_WMPOCXEvents_MediaErrorEventHandler handler)
+    public void SubscribeDisconnect(_WMPOCXEvents_DisconnectEventHandler handler)
     {
-        _WMPOCXEvents_MediaErrorEventHandler current = networkStatusChange;
+        _WMPOCXEvents_DisconnectEventHandler current = disconnect;
+        _WMPOCXEvents_DisconnectEventHandler previous;
+        do
+        {
+            previous = current;
+            var combined = (_WMPOCXEvents_DisconnectEventHandler)Delegate.Combine(previous, handler);
+            current = Interlocked.CompareExchange(ref disconnect, combined, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void UnsubscribeDisconnect(_WMPOCXEvents_DisconnectEventHandler handler)
+    {
+        _WMPOCXEvents_DisconnectEventHandler current = disconnect;
+        _WMPOCXEvents_DisconnectEventHandler previous;
+        do
+        {
+            previous = current;
+            var remaining = (_WMPOCXEvents_DisconnectEventHandler)Delegate.Remove(previous, handler);
+            current = Interlocked.CompareExchange(ref disconnect, remaining, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void SubscribeBuffering(_WMPOCXEvents_BufferingEventHandler handler)
+    {
+        _WMPOCXEvents_BufferingEventHandler current = buffering;
+        _WMPOCXEvents_BufferingEventHandler previous;
+        do
+        {
+            previous = current;
+            var combined = (_WMPOCXEvents_BufferingEventHandler)Delegate.Combine(previous, handler);
+            current = Interlocked.CompareExchange(ref buffering, combined, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void UnsubscribeBuffering(_WMPOCXEvents_BufferingEventHandler handler)
+    {
+        _WMPOCXEvents_BufferingEventHandler current = buffering;
+        _WMPOCXEvents_BufferingEventHandler previous;
+        do
+        {
+            previous = current;
+            var remaining = (_WMPOCXEvents_BufferingEventHandler)Delegate.Remove(previous, handler);
+            current = Interlocked.CompareExchange(ref buffering, remaining, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void SubscribeError(EventHandler handler)
+    {
+        EventHandler current = error;
+        EventHandler previous;
+        do
+        {
+            previous = current;
+            var combined = (EventHandler)Delegate.Combine(previous, handler);
+            current = Interlocked.CompareExchange(ref error, combined, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void UnsubscribeError(EventHandler handler)
+    {
+        EventHandler current = error;
+        EventHandler previous;
+        do
+        {
+            previous = current;
+            var remaining = (EventHandler)Delegate.Remove(previous, handler);
+            current = Interlocked.CompareExchange(ref error, remaining, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void SubscribeWarning(_WMPOCXEvents_WarningEventHandler handler)
+    {
+        _WMPOCXEvents_WarningEventHandler current = warning;
+        _WMPOCXEvents_WarningEventHandler previous;
+        do
+        {
+            previous = current;
+            var combined = (_WMPOCXEvents_WarningEventHandler)Delegate.Combine(previous, handler);
+            current = Interlocked.CompareExchange(ref warning, combined, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void UnsubscribeWarning(_WMPOCXEvents_WarningEventHandler handler)
+    {
+        _WMPOCXEvents_WarningEventHandler current = warning;
+        _WMPOCXEvents_WarningEventHandler previous;
+        do
+        {
+            previous = current;
+            var remaining = (_WMPOCXEvents_WarningEventHandler)Delegate.Remove(previous, handler);
+            current = Interlocked.CompareExchange(ref warning, remaining, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void SubscribeEndOfStream(_WMPOCXEvents_EndOfStreamEventHandler handler)
+    {
+        _WMPOCXEvents_EndOfStreamEventHandler current = endOfStream;
+        _WMPOCXEvents_EndOfStreamEventHandler previous;
+        do
+        {
+            previous = current;
+            var combined = (_WMPOCXEvents_EndOfStreamEventHandler)Delegate.Combine(previous, handler);
+            current = Interlocked.CompareExchange(ref endOfStream, combined, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void UnsubscribeEndOfStream(_WMPOCXEvents_EndOfStreamEventHandler handler)
+    {
+        _WMPOCXEvents_EndOfStreamEventHandler current = endOfStream;
+        _WMPOCXEvents_EndOfStreamEventHandler previous;
+        do
+        {
+            previous = current;
+            var remaining = (_WMPOCXEvents_EndOfStreamEventHandler)Delegate.Remove(previous, handler);
+            current = Interlocked.CompareExchange(ref endOfStream, remaining, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void SubscribePositionChange(_WMPOCXEvents_PositionChangeEventHandler handler)
+    {
+        _WMPOCXEvents_PositionChangeEventHandler current = positionChange;
+        _WMPOCXEvents_PositionChangeEventHandler previous;
+        do
+        {
+            previous = current;
+            var combined = (_WMPOCXEvents_PositionChangeEventHandler)Delegate.Combine(previous, handler);
+            current = Interlocked.CompareExchange(ref positionChange, combined, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void UnsubscribePositionChange(_WMPOCXEvents_PositionChangeEventHandler handler)
+    {
+        _WMPOCXEvents_PositionChangeEventHandler current = positionChange;
+        _WMPOCXEvents_PositionChangeEventHandler previous;
+        do
+        {
+            previous = current;
+            var remaining = (_WMPOCXEvents_PositionChangeEventHandler)Delegate.Remove(previous, handler);
+            current = Interlocked.CompareExchange(ref positionChange, remaining, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void SubscribeMarkerHit(_WMPOCXEvents_MarkerHitEventHandler handler)
+    {
+        _WMPOCXEvents_MarkerHitEventHandler current = markerHit;
+        _WMPOCXEvents_MarkerHitEventHandler previous;
+        do
+        {
+            previous = current;
+            var combined = (_WMPOCXEvents_MarkerHitEventHandler)Delegate.Combine(previous, handler);
+            current = Interlocked.CompareExchange(ref markerHit, combined, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void UnsubscribeMarkerHit(_WMPOCXEvents_MarkerHitEventHandler handler)
+    {
+        _WMPOCXEvents_MarkerHitEventHandler current = markerHit;
+        _WMPOCXEvents_MarkerHitEventHandler previous;
+        do
+        {
+            previous = current;
+            var remaining = (_WMPOCXEvents_MarkerHitEventHandler)Delegate.Remove(previous, handler);
+            current = Interlocked.CompareExchange(ref markerHit, remaining, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void SubscribeDurationUnitChange(_WMPOCXEvents_DurationUnitChangeEventHandler handler)
+    {
+        _WMPOCXEvents_DurationUnitChangeEventHandler current = durationUnitChange;
+        _WMPOCXEvents_DurationUnitChangeEventHandler previous;
+        do
+        {
+            previous = current;
+            var combined = (_WMPOCXEvents_DurationUnitChangeEventHandler)Delegate.Combine(previous, handler);
+            current = Interlocked.CompareExchange(ref durationUnitChange, combined, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void UnsubscribeDurationUnitChange(_WMPOCXEvents_DurationUnitChangeEventHandler handler)
+    {
+        _WMPOCXEvents_DurationUnitChangeEventHandler current = durationUnitChange;
+        _WMPOCXEvents_DurationUnitChangeEventHandler previous;
+        do
+        {
+            previous = current;
+            var remaining = (_WMPOCXEvents_DurationUnitChangeEventHandler)Delegate.Remove(previous, handler);
+            current = Interlocked.CompareExchange(ref durationUnitChange, remaining, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void SubscribeCdromMediaChange(_WMPOCXEvents_CdromMediaChangeEventHandler handler)
+    {
+        _WMPOCXEvents_CdromMediaChangeEventHandler current = cdromMediaChange;
+        _WMPOCXEvents_CdromMediaChangeEventHandler previous;
+        do
+        {
+            previous = current;
+            var combined = (_WMPOCXEvents_CdromMediaChangeEventHandler)Delegate.Combine(previous, handler);
+            current = Interlocked.CompareExchange(ref cdromMediaChange, combined, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void UnsubscribeCdromMediaChange(_WMPOCXEvents_CdromMediaChangeEventHandler handler)
+    {
+        _WMPOCXEvents_CdromMediaChangeEventHandler current = cdromMediaChange;
+        _WMPOCXEvents_CdromMediaChangeEventHandler previous;
+        do
+        {
+            previous = current;
+            var remaining = (_WMPOCXEvents_CdromMediaChangeEventHandler)Delegate.Remove(previous, handler);
+            current = Interlocked.CompareExchange(ref cdromMediaChange, remaining, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void SubscribePlaylistChange(_WMPOCXEvents_PlaylistChangeEventHandler handler)
+    {
+        _WMPOCXEvents_PlaylistChangeEventHandler current = playlistChange;
+        _WMPOCXEvents_PlaylistChangeEventHandler previous;
+        do
+        {
+            previous = current;
+            var combined = (_WMPOCXEvents_PlaylistChangeEventHandler)Delegate.Combine(previous, handler);
+            current = Interlocked.CompareExchange(ref playlistChange, combined, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void UnsubscribePlaylistChange(_WMPOCXEvents_PlaylistChangeEventHandler handler)
+    {
+        _WMPOCXEvents_PlaylistChangeEventHandler current = playlistChange;
+        _WMPOCXEvents_PlaylistChangeEventHandler previous;
+        do
+        {
+            previous = current;
+            var remaining = (_WMPOCXEvents_PlaylistChangeEventHandler)Delegate.Remove(previous, handler);
+            current = Interlocked.CompareExchange(ref playlistChange, remaining, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void SubscribeCurrentPlaylistChange(_WMPOCXEvents_CurrentPlaylistChangeEventHandler handler)
+    {
+        _WMPOCXEvents_CurrentPlaylistChangeEventHandler current = currentPlaylistChange;
+        _WMPOCXEvents_CurrentPlaylistChangeEventHandler previous;
+        do
+        {
+            previous = current;
+            var combined = (_WMPOCXEvents_CurrentPlaylistChangeEventHandler)Delegate.Combine(previous, handler);
+            current = Interlocked.CompareExchange(ref currentPlaylistChange, combined, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void UnsubscribeCurrentPlaylistChange(_WMPOCXEvents_CurrentPlaylistChangeEventHandler handler)
+    {
+        _WMPOCXEvents_CurrentPlaylistChangeEventHandler current = currentPlaylistChange;
+        _WMPOCXEvents_CurrentPlaylistChangeEventHandler previous;
+        do
+        {
+            previous = current;
+            var remaining = (_WMPOCXEvents_CurrentPlaylistChangeEventHandler)Delegate.Remove(previous, handler);
+            current = Interlocked.CompareExchange(ref currentPlaylistChange, remaining, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void SubscribeCurrentPlaylistItemAvailable(_WMPOCXEvents_CurrentPlaylistItemAvailableEventHandler handler)
+    {
+        _WMPOCXEvents_CurrentPlaylistItemAvailableEventHandler current = currentPlaylistItemAvailable;
+        _WMPOCXEvents_CurrentPlaylistItemAvailableEventHandler previous;
+        do
+        {
+            previous = current;
+            var combined = (_WMPOCXEvents_CurrentPlaylistItemAvailableEventHandler)Delegate.Combine(previous, handler);
+            current = Interlocked.CompareExchange(ref currentPlaylistItemAvailable, combined, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void UnsubscribeCurrentPlaylistItemAvailable(_WMPOCXEvents_CurrentPlaylistItemAvailableEventHandler handler)
+    {
+        _WMPOCXEvents_CurrentPlaylistItemAvailableEventHandler current = currentPlaylistItemAvailable;
+        _WMPOCXEvents_CurrentPlaylistItemAvailableEventHandler previous;
+        do
+        {
+            previous = current;
+            var remaining = (_WMPOCXEvents_CurrentPlaylistItemAvailableEventHandler)Delegate.Remove(previous, handler);
+            current = Interlocked.CompareExchange(ref currentPlaylistItemAvailable, remaining, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void SubscribeMediaChange(_WMPOCXEvents_MediaChangeEventHandler handler)
+    {
+        _WMPOCXEvents_MediaChangeEventHandler current = mediaChange;
+        _WMPOCXEvents_MediaChangeEventHandler previous;
+        do
+        {
+            previous = current;
+            var combined = (_WMPOCXEvents_MediaChangeEventHandler)Delegate.Combine(previous, handler);
+            current = Interlocked.CompareExchange(ref mediaChange, combined, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void UnsubscribeMediaChange(_WMPOCXEvents_MediaChangeEventHandler handler)
+    {
+        _WMPOCXEvents_MediaChangeEventHandler current = mediaChange;
+        _WMPOCXEvents_MediaChangeEventHandler previous;
+        do
+        {
+            previous = current;
+            var remaining = (_WMPOCXEvents_MediaChangeEventHandler)Delegate.Remove(previous, handler);
+            current = Interlocked.CompareExchange(ref mediaChange, remaining, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void SubscribeCurrentMediaItemAvailable(_WMPOCXEvents_CurrentMediaItemAvailableEventHandler handler)
+    {
+        _WMPOCXEvents_CurrentMediaItemAvailableEventHandler current = currentMediaItemAvailable;
+        _WMPOCXEvents_CurrentMediaItemAvailableEventHandler previous;
+        do
+        {
+            previous = current;
+            var combined = (_WMPOCXEvents_CurrentMediaItemAvailableEventHandler)Delegate.Combine(previous, handler);
+            current = Interlocked.CompareExchange(ref currentMediaItemAvailable, combined, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void UnsubscribeCurrentMediaItemAvailable(_WMPOCXEvents_CurrentMediaItemAvailableEventHandler handler)
+    {
+        _WMPOCXEvents_CurrentMediaItemAvailableEventHandler current = currentMediaItemAvailable;
+        _WMPOCXEvents_CurrentMediaItemAvailableEventHandler previous;
+        do
+        {
+            previous = current;
+            var remaining = (_WMPOCXEvents_CurrentMediaItemAvailableEventHandler)Delegate.Remove(previous, handler);
+            current = Interlocked.CompareExchange(ref currentMediaItemAvailable, remaining, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void SubscribeCurrentItemChange(_WMPOCXEvents_CurrentItemChangeEventHandler handler)
+    {
+        _WMPOCXEvents_CurrentItemChangeEventHandler current = currentItemChange;
+        _WMPOCXEvents_CurrentItemChangeEventHandler previous;
+        do
+        {
+            previous = current;
+            var combined = (_WMPOCXEvents_CurrentItemChangeEventHandler)Delegate.Combine(previous, handler);
+            current = Interlocked.CompareExchange(ref currentItemChange, combined, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void UnsubscribeCurrentItemChange(_WMPOCXEvents_CurrentItemChangeEventHandler handler)
+    {
+        _WMPOCXEvents_CurrentItemChangeEventHandler current = currentItemChange;
+        _WMPOCXEvents_CurrentItemChangeEventHandler previous;
+        do
+        {
+            previous = current;
+            var remaining = (_WMPOCXEvents_CurrentItemChangeEventHandler)Delegate.Remove(previous, handler);
+            current = Interlocked.CompareExchange(ref currentItemChange, remaining, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void SubscribeMediaCollectionChange(EventHandler handler)
+    {
+        EventHandler current = mediaCollectionChange;
+        EventHandler previous;
+        do
+        {
+            previous = current;
+            var combined = (EventHandler)Delegate.Combine(previous, handler);
+            current = Interlocked.CompareExchange(ref mediaCollectionChange, combined, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void UnsubscribeMediaCollectionChange(EventHandler handler)
+    {
+        EventHandler current = mediaCollectionChange;
+        EventHandler previous;
+        do
+        {
+            previous = current;
+            var remaining = (EventHandler)Delegate.Remove(previous, handler);
+            current = Interlocked.CompareExchange(ref mediaCollectionChange, remaining, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void SubscribeMediaCollectionAttributeStringAdded(_WMPOCXEvents_MediaCollectionAttributeStringAddedEventHandler handler)
+    {
+        _WMPOCXEvents_MediaCollectionAttributeStringAddedEventHandler current = mediaCollectionAttributeStringAdded;
+        _WMPOCXEvents_MediaCollectionAttributeStringAddedEventHandler previous;
+        do
+        {
+            previous = current;
+            var combined = (_WMPOCXEvents_MediaCollectionAttributeStringAddedEventHandler)Delegate.Combine(previous, handler);
+            current = Interlocked.CompareExchange(ref mediaCollectionAttributeStringAdded, combined, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void UnsubscribeMediaCollectionAttributeStringAdded(_WMPOCXEvents_MediaCollectionAttributeStringAddedEventHandler handler)
+    {
+        _WMPOCXEvents_MediaCollectionAttributeStringAddedEventHandler current = mediaCollectionAttributeStringAdded;
+        _WMPOCXEvents_MediaCollectionAttributeStringAddedEventHandler previous;
+        do
+        {
+            previous = current;
+            var remaining = (_WMPOCXEvents_MediaCollectionAttributeStringAddedEventHandler)Delegate.Remove(previous, handler);
+            current = Interlocked.CompareExchange(ref mediaCollectionAttributeStringAdded, remaining, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void SubscribeMediaCollectionAttributeStringRemoved(_WMPOCXEvents_MediaCollectionAttributeStringRemovedEventHandler handler)
+    {
+        _WMPOCXEvents_MediaCollectionAttributeStringRemovedEventHandler current = mediaCollectionAttributeStringRemoved;
+        _WMPOCXEvents_MediaCollectionAttributeStringRemovedEventHandler previous;
+        do
+        {
+            previous = current;
+            var combined = (_WMPOCXEvents_MediaCollectionAttributeStringRemovedEventHandler)Delegate.Combine(previous, handler);
+            current = Interlocked.CompareExchange(ref mediaCollectionAttributeStringRemoved, combined, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void UnsubscribeMediaCollectionAttributeStringRemoved(_WMPOCXEvents_MediaCollectionAttributeStringRemovedEventHandler handler)
+    {
+        _WMPOCXEvents_MediaCollectionAttributeStringRemovedEventHandler current = mediaCollectionAttributeStringRemoved;
+        _WMPOCXEvents_MediaCollectionAttributeStringRemovedEventHandler previous;
+        do
+        {
+            previous = current;
+            var remaining = (_WMPOCXEvents_MediaCollectionAttributeStringRemovedEventHandler)Delegate.Remove(previous, handler);
+            current = Interlocked.CompareExchange(ref mediaCollectionAttributeStringRemoved, remaining, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void SubscribeMediaCollectionAttributeStringChanged(_WMPOCXEvents_MediaCollectionAttributeStringChangedEventHandler handler)
+    {
+        _WMPOCXEvents_MediaCollectionAttributeStringChangedEventHandler current = mediaCollectionAttributeStringChanged;
+        _WMPOCXEvents_MediaCollectionAttributeStringChangedEventHandler previous;
+        do
+        {
+            previous = current;
+            var combined = (_WMPOCXEvents_MediaCollectionAttributeStringChangedEventHandler)Delegate.Combine(previous, handler);
+            current = Interlocked.CompareExchange(ref mediaCollectionAttributeStringChanged, combined, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void UnsubscribeMediaCollectionAttributeStringChanged(_WMPOCXEvents_MediaCollectionAttributeStringChangedEventHandler handler)
+    {
+        _WMPOCXEvents_MediaCollectionAttributeStringChangedEventHandler current = mediaCollectionAttributeStringChanged;
+        _WMPOCXEvents_MediaCollectionAttributeStringChangedEventHandler previous;
+        do
+        {
+            previous = current;
+            var remaining = (_WMPOCXEvents_MediaCollectionAttributeStringChangedEventHandler)Delegate.Remove(previous, handler);
+            current = Interlocked.CompareExchange(ref mediaCollectionAttributeStringChanged, remaining, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void SubscribePlaylistCollectionChange(EventHandler handler)
+    {
+        EventHandler current = playlistCollectionChange;
+        EventHandler previous;
+        do
+        {
+            previous = current;
+            var combined = (EventHandler)Delegate.Combine(previous, handler);
+            current = Interlocked.CompareExchange(ref playlistCollectionChange, combined, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void UnsubscribePlaylistCollectionChange(EventHandler handler)
+    {
+        EventHandler current = playlistCollectionChange;
+        EventHandler previous;
+        do
+        {
+            previous = current;
+            var remaining = (EventHandler)Delegate.Remove(previous, handler);
+            current = Interlocked.CompareExchange(ref playlistCollectionChange, remaining, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void SubscribePlaylistCollectionPlaylistAdded(_WMPOCXEvents_PlaylistCollectionPlaylistAddedEventHandler handler)
+    {
+        _WMPOCXEvents_PlaylistCollectionPlaylistAddedEventHandler current = playlistCollectionPlaylistAdded;
+        _WMPOCXEvents_PlaylistCollectionPlaylistAddedEventHandler previous;
+        do
+        {
+            previous = current;
+            var combined = (_WMPOCXEvents_PlaylistCollectionPlaylistAddedEventHandler)Delegate.Combine(previous, handler);
+            current = Interlocked.CompareExchange(ref playlistCollectionPlaylistAdded, combined, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void UnsubscribePlaylistCollectionPlaylistAdded(_WMPOCXEvents_PlaylistCollectionPlaylistAddedEventHandler handler)
+    {
+        _WMPOCXEvents_PlaylistCollectionPlaylistAddedEventHandler current = playlistCollectionPlaylistAdded;
+        _WMPOCXEvents_PlaylistCollectionPlaylistAddedEventHandler previous;
+        do
+        {
+            previous = current;
+            var remaining = (_WMPOCXEvents_PlaylistCollectionPlaylistAddedEventHandler)Delegate.Remove(previous, handler);
+            current = Interlocked.CompareExchange(ref playlistCollectionPlaylistAdded, remaining, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void SubscribePlaylistCollectionPlaylistRemoved(_WMPOCXEvents_PlaylistCollectionPlaylistRemovedEventHandler handler)
+    {
+        _WMPOCXEvents_PlaylistCollectionPlaylistRemovedEventHandler current = playlistCollectionPlaylistRemoved;
+        _WMPOCXEvents_PlaylistCollectionPlaylistRemovedEventHandler previous;
+        do
+        {
+            previous = current;
+            var combined = (_WMPOCXEvents_PlaylistCollectionPlaylistRemovedEventHandler)Delegate.Combine(previous, handler);
+            current = Interlocked.CompareExchange(ref playlistCollectionPlaylistRemoved, combined, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void UnsubscribePlaylistCollectionPlaylistRemoved(_WMPOCXEvents_PlaylistCollectionPlaylistRemovedEventHandler handler)
+    {
+        _WMPOCXEvents_PlaylistCollectionPlaylistRemovedEventHandler current = playlistCollectionPlaylistRemoved;
+        _WMPOCXEvents_PlaylistCollectionPlaylistRemovedEventHandler previous;
+        do
+        {
+            previous = current;
+            var remaining = (_WMPOCXEvents_PlaylistCollectionPlaylistRemovedEventHandler)Delegate.Remove(previous, handler);
+            current = Interlocked.CompareExchange(ref playlistCollectionPlaylistRemoved, remaining, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void SubscribePlaylistCollectionPlaylistSetAsDeleted(_WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler handler)
+    {
+        _WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler current = playlistCollectionPlaylistSetAsDeleted;
+        _WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler previous;
+        do
+        {
+            previous = current;
+            var combined = (_WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler)Delegate.Combine(previous, handler);
+            current = Interlocked.CompareExchange(ref playlistCollectionPlaylistSetAsDeleted, combined, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void UnsubscribePlaylistCollectionPlaylistSetAsDeleted(_WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler handler)
+    {
+        _WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler current = playlistCollectionPlaylistSetAsDeleted;
+        _WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler previous;
+        do
+        {
+            previous = current;
+            var remaining = (_WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEventHandler)Delegate.Remove(previous, handler);
+            current = Interlocked.CompareExchange(ref playlistCollectionPlaylistSetAsDeleted, remaining, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void SubscribeModeChange(_WMPOCXEvents_ModeChangeEventHandler handler)
+    {
+        _WMPOCXEvents_ModeChangeEventHandler current = modeChange;
+        _WMPOCXEvents_ModeChangeEventHandler previous;
+        do
+        {
+            previous = current;
+            var combined = (_WMPOCXEvents_ModeChangeEventHandler)Delegate.Combine(previous, handler);
+            current = Interlocked.CompareExchange(ref modeChange, combined, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void UnsubscribeModeChange(_WMPOCXEvents_ModeChangeEventHandler handler)
+    {
+        _WMPOCXEvents_ModeChangeEventHandler current = modeChange;
+        _WMPOCXEvents_ModeChangeEventHandler previous;
+        do
+        {
+            previous = current;
+            var remaining = (_WMPOCXEvents_ModeChangeEventHandler)Delegate.Remove(previous, handler);
+            current = Interlocked.CompareExchange(ref modeChange, remaining, previous);
+        }
+        while (!ReferenceEquals(current, previous));
+    }
+
+    public void SubscribeMediaError(_WMPOCXEvents_MediaErrorEventHandler handler)
+    {
+        _WMPOCXEvents_MediaErrorEventHandler current = mediaError;
         _WMPOCXEvents_MediaErrorEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_MediaErrorEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref networkStatusChange, combined, previous);
+            current = Interlocked.CompareExchange(ref mediaError, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeNetworkStatusChange(_WMPOCXEvents_MediaErrorEventHandler handler)
+    public void UnsubscribeMediaError(_WMPOCXEvents_MediaErrorEventHandler handler)
     {
-        _WMPOCXEvents_MediaErrorEventHandler current = networkStatusChange;
+        _WMPOCXEvents_MediaErrorEventHandler current = mediaError;
         _WMPOCXEvents_MediaErrorEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_MediaErrorEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref networkStatusChange, remaining, previous);
+            current = Interlocked.CompareExchange(ref mediaError, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeCaptionChange(_WMPOCXEvents_OpenPlaylistSwitchEventHandler handler)
+    public void SubscribeOpenPlaylistSwitch(_WMPOCXEvents_OpenPlaylistSwitchEventHandler handler)
     {
-        _WMPOCXEvents_OpenPlaylistSwitchEventHandler current = captionChange;
+        _WMPOCXEvents_OpenPlaylistSwitchEventHandler current = openPlaylistSwitch;
         _WMPOCXEvents_OpenPlaylistSwitchEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_OpenPlaylistSwitchEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref captionChange, combined, previous);
+            current = Interlocked.CompareExchange(ref openPlaylistSwitch, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeCaptionChange(_WMPOCXEvents_OpenPlaylistSwitchEventHandler handler)
+    public void UnsubscribeOpenPlaylistSwitch(_WMPOCXEvents_OpenPlaylistSwitchEventHandler handler)
     {
-        _WMPOCXEvents_OpenPlaylistSwitchEventHandler current = captionChange;
+        _WMPOCXEvents_OpenPlaylistSwitchEventHandler current = openPlaylistSwitch;
         _WMPOCXEvents_OpenPlaylistSwitchEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_OpenPlaylistSwitchEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref captionChange, remaining, previous);
+            current = Interlocked.CompareExchange(ref openPlaylistSwitch, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeTimelineChange(_WMPOCXEvents_DomainChangeEventHandler handler)
+    public void SubscribeDomainChange(_WMPOCXEvents_DomainChangeEventHandler handler)
     {
-        _WMPOCXEvents_DomainChangeEventHandler current = timelineChange;
+        _WMPOCXEvents_DomainChangeEventHandler current = domainChange;
         _WMPOCXEvents_DomainChangeEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_DomainChangeEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref timelineChange, combined, previous);
+            current = Interlocked.CompareExchange(ref domainChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeTimelineChange(_WMPOCXEvents_DomainChangeEventHandler handler)
+    public void UnsubscribeDomainChange(_WMPOCXEvents_DomainChangeEventHandler handler)
     {
-        _WMPOCXEvents_DomainChangeEventHandler current = timelineChange;
+        _WMPOCXEvents_DomainChangeEventHandler current = domainChange;
         _WMPOCXEvents_DomainChangeEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_DomainChangeEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref timelineChange, remaining, previous);
+            current = Interlocked.CompareExchange(ref domainChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeConnecting(EventHandler handler)
+    public void SubscribeSwitchedToPlayerApplication(EventHandler handler)
     {
-        EventHandler current = connecting;
+        EventHandler current = switchedToPlayerApplication;
         EventHandler previous;
         do
         {
             previous = current;
             var combined = (EventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref connecting, combined, previous);
+            current = Interlocked.CompareExchange(ref switchedToPlayerApplication, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeConnecting(EventHandler handler)
+    public void UnsubscribeSwitchedToPlayerApplication(EventHandler handler)
     {
-        EventHandler current = connecting;
+        EventHandler current = switchedToPlayerApplication;
         EventHandler previous;
         do
         {
             previous = current;
             var remaining = (EventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref connecting, remaining, previous);
+            current = Interlocked.CompareExchange(ref switchedToPlayerApplication, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeConnected(EventHandler handler)
+    public void SubscribeSwitchedToControl(EventHandler handler)
     {
-        EventHandler current = connected;
+        EventHandler current = switchedToControl;
         EventHandler previous;
         do
         {
             previous = current;
             var combined = (EventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref connected, combined, previous);
+            current = Interlocked.CompareExchange(ref switchedToControl, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeConnected(EventHandler handler)
+    public void UnsubscribeSwitchedToControl(EventHandler handler)
     {
-        EventHandler current = connected;
+        EventHandler current = switchedToControl;
         EventHandler previous;
         do
         {
             previous = current;
             var remaining = (EventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref connected, remaining, previous);
+            current = Interlocked.CompareExchange(ref switchedToControl, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeDisconnected(EventHandler handler)
+    public void SubscribePlayerDockedStateChange(EventHandler handler)
     {
-        EventHandler current = disconnected;
+        EventHandler current = playerDockedStateChange;
         EventHandler previous;
         do
         {
             previous = current;
             var combined = (EventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref disconnected, combined, previous);
+            current = Interlocked.CompareExchange(ref playerDockedStateChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeDisconnected(EventHandler handler)
+    public void UnsubscribePlayerDockedStateChange(EventHandler handler)
     {
-        EventHandler current = disconnected;
+        EventHandler current = playerDockedStateChange;
         EventHandler previous;
         do
         {
             previous = current;
             var remaining = (EventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref disconnected, remaining, previous);
+            current = Interlocked.CompareExchange(ref playerDockedStateChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeReconnecting(EventHandler handler)
+    public void SubscribePlayerReconnect(EventHandler handler)
     {
-        EventHandler current = reconnecting;
+        EventHandler current = playerReconnect;
         EventHandler previous;
         do
         {
             previous = current;
             var combined = (EventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref reconnecting, combined, previous);
+            current = Interlocked.CompareExchange(ref playerReconnect, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeReconnecting(EventHandler handler)
+    public void UnsubscribePlayerReconnect(EventHandler handler)
     {
-        EventHandler current = reconnecting;
+        EventHandler current = playerReconnect;
         EventHandler previous;
         do
         {
             previous = current;
             var remaining = (EventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref reconnecting, remaining, previous);
+            current = Interlocked.CompareExchange(ref playerReconnect, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeCursorChange(_WMPOCXEvents_ClickEventHandler handler)
+    public void SubscribeClick(_WMPOCXEvents_ClickEventHandler handler)
     {
-        _WMPOCXEvents_ClickEventHandler current = cursorChange;
+        _WMPOCXEvents_ClickEventHandler current = click;
         _WMPOCXEvents_ClickEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_ClickEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref cursorChange, combined, previous);
+            current = Interlocked.CompareExchange(ref click, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeCursorChange(_WMPOCXEvents_ClickEventHandler handler)
+    public void UnsubscribeClick(_WMPOCXEvents_ClickEventHandler handler)
     {
-        _WMPOCXEvents_ClickEventHandler current = cursorChange;
+        _WMPOCXEvents_ClickEventHandler current = click;
         _WMPOCXEvents_ClickEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_ClickEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref cursorChange, remaining, previous);
+            current = Interlocked.CompareExchange(ref click, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeViewChange(_WMPOCXEvents_DoubleClickEventHandler handler)
+    public void SubscribeDoubleClick(_WMPOCXEvents_DoubleClickEventHandler handler)
     {
-        _WMPOCXEvents_DoubleClickEventHandler current = viewChange;
+        _WMPOCXEvents_DoubleClickEventHandler current = doubleClick;
         _WMPOCXEvents_DoubleClickEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_DoubleClickEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref viewChange, combined, previous);
+            current = Interlocked.CompareExchange(ref doubleClick, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeViewChange(_WMPOCXEvents_DoubleClickEventHandler handler)
+    public void UnsubscribeDoubleClick(_WMPOCXEvents_DoubleClickEventHandler handler)
     {
-        _WMPOCXEvents_DoubleClickEventHandler current = viewChange;
+        _WMPOCXEvents_DoubleClickEventHandler current = doubleClick;
         _WMPOCXEvents_DoubleClickEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_DoubleClickEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref viewChange, remaining, previous);
+            current = Interlocked.CompareExchange(ref doubleClick, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeSelectionChange(_WMPOCXEvents_KeyDownEventHandler handler)
+    public void SubscribeKeyDown(_WMPOCXEvents_KeyDownEventHandler handler)
     {
-        _WMPOCXEvents_KeyDownEventHandler current = selectionChange;
+        _WMPOCXEvents_KeyDownEventHandler current = keyDown;
         _WMPOCXEvents_KeyDownEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_KeyDownEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref selectionChange, combined, previous);
+            current = Interlocked.CompareExchange(ref keyDown, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeSelectionChange(_WMPOCXEvents_KeyDownEventHandler handler)
+    public void UnsubscribeKeyDown(_WMPOCXEvents_KeyDownEventHandler handler)
     {
-        _WMPOCXEvents_KeyDownEventHandler current = selectionChange;
+        _WMPOCXEvents_KeyDownEventHandler current = keyDown;
         _WMPOCXEvents_KeyDownEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_KeyDownEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref selectionChange, remaining, previous);
+            current = Interlocked.CompareExchange(ref keyDown, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeTrackChange(_WMPOCXEvents_KeyPressEventHandler handler)
+    public void SubscribeKeyPress(_WMPOCXEvents_KeyPressEventHandler handler)
     {
-        _WMPOCXEvents_KeyPressEventHandler current = trackChange;
+        _WMPOCXEvents_KeyPressEventHandler current = keyPress;
         _WMPOCXEvents_KeyPressEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_KeyPressEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref trackChange, combined, previous);
+            current = Interlocked.CompareExchange(ref keyPress, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeTrackChange(_WMPOCXEvents_KeyPressEventHandler handler)
+    public void UnsubscribeKeyPress(_WMPOCXEvents_KeyPressEventHandler handler)
     {
-        _WMPOCXEvents_KeyPressEventHandler current = trackChange;
+        _WMPOCXEvents_KeyPressEventHandler current = keyPress;
         _WMPOCXEvents_KeyPressEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_KeyPressEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref trackChange, remaining, previous);
+            current = Interlocked.CompareExchange(ref keyPress, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeTitleChange(_WMPOCXEvents_KeyUpEventHandler handler)
+    public void SubscribeKeyUp(_WMPOCXEvents_KeyUpEventHandler handler)
     {
-        _WMPOCXEvents_KeyUpEventHandler current = titleChange;
+        _WMPOCXEvents_KeyUpEventHandler current = keyUp;
         _WMPOCXEvents_KeyUpEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_KeyUpEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref titleChange, combined, previous);
+            current = Interlocked.CompareExchange(ref keyUp, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeTitleChange(_WMPOCXEvents_KeyUpEventHandler handler)
+    public void UnsubscribeKeyUp(_WMPOCXEvents_KeyUpEventHandler handler)
     {
-        _WMPOCXEvents_KeyUpEventHandler current = titleChange;
+        _WMPOCXEvents_KeyUpEventHandler current = keyUp;
         _WMPOCXEvents_KeyUpEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_KeyUpEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref titleChange, remaining, previous);
+            current = Interlocked.CompareExchange(ref keyUp, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeCaptureChange(_WMPOCXEvents_MouseDownEventHandler handler)
+    public void SubscribeMouseDown(_WMPOCXEvents_MouseDownEventHandler handler)
     {
-        _WMPOCXEvents_MouseDownEventHandler current = captureChange;
+        _WMPOCXEvents_MouseDownEventHandler current = mouseDown;
         _WMPOCXEvents_MouseDownEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_MouseDownEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref captureChange, combined, previous);
+            current = Interlocked.CompareExchange(ref mouseDown, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeCaptureChange(_WMPOCXEvents_MouseDownEventHandler handler)
+    public void UnsubscribeMouseDown(_WMPOCXEvents_MouseDownEventHandler handler)
     {
-        _WMPOCXEvents_MouseDownEventHandler current = captureChange;
+        _WMPOCXEvents_MouseDownEventHandler current = mouseDown;
         _WMPOCXEvents_MouseDownEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_MouseDownEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref captureChange, remaining, previous);
+            current = Interlocked.CompareExchange(ref mouseDown, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeAudioChange(_WMPOCXEvents_MouseMoveEventHandler handler)
+    public void SubscribeMouseMove(_WMPOCXEvents_MouseMoveEventHandler handler)
     {
-        _WMPOCXEvents_MouseMoveEventHandler current = audioChange;
+        _WMPOCXEvents_MouseMoveEventHandler current = mouseMove;
         _WMPOCXEvents_MouseMoveEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_MouseMoveEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref audioChange, combined, previous);
+            current = Interlocked.CompareExchange(ref mouseMove, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeAudioChange(_WMPOCXEvents_MouseMoveEventHandler handler)
+    public void UnsubscribeMouseMove(_WMPOCXEvents_MouseMoveEventHandler handler)
     {
-        _WMPOCXEvents_MouseMoveEventHandler current = audioChange;
+        _WMPOCXEvents_MouseMoveEventHandler current = mouseMove;
         _WMPOCXEvents_MouseMoveEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_MouseMoveEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref audioChange, remaining, previous);
+            current = Interlocked.CompareExchange(ref mouseMove, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeVideoChange(_WMPOCXEvents_MouseUpEventHandler handler)
+    public void SubscribeMouseUp(_WMPOCXEvents_MouseUpEventHandler handler)
     {
-        _WMPOCXEvents_MouseUpEventHandler current = videoChange;
+        _WMPOCXEvents_MouseUpEventHandler current = mouseUp;
         _WMPOCXEvents_MouseUpEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_MouseUpEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref videoChange, combined, previous);
+            current = Interlocked.CompareExchange(ref mouseUp, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeVideoChange(_WMPOCXEvents_MouseUpEventHandler handler)
+    public void UnsubscribeMouseUp(_WMPOCXEvents_MouseUpEventHandler handler)
     {
-        _WMPOCXEvents_MouseUpEventHandler current = videoChange;
+        _WMPOCXEvents_MouseUpEventHandler current = mouseUp;
         _WMPOCXEvents_MouseUpEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_MouseUpEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref videoChange, remaining, previous);
+            current = Interlocked.CompareExchange(ref mouseUp, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeEffectChange(_WMPOCXEvents_DeviceConnectEventHandler handler)
+    public void SubscribeDeviceConnect(_WMPOCXEvents_DeviceConnectEventHandler handler)
     {
-        _WMPOCXEvents_DeviceConnectEventHandler current = effectChange;
+        _WMPOCXEvents_DeviceConnectEventHandler current = deviceConnect;
         _WMPOCXEvents_DeviceConnectEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_DeviceConnectEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref effectChange, combined, previous);
+            current = Interlocked.CompareExchange(ref deviceConnect, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeEffectChange(_WMPOCXEvents_DeviceConnectEventHandler handler)
+    public void UnsubscribeDeviceConnect(_WMPOCXEvents_DeviceConnectEventHandler handler)
     {
-        _WMPOCXEvents_DeviceConnectEventHandler current = effectChange;
+        _WMPOCXEvents_DeviceConnectEventHandler current = deviceConnect;
         _WMPOCXEvents_DeviceConnectEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_DeviceConnectEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref effectChange, remaining, previous);
+            current = Interlocked.CompareExchange(ref deviceConnect, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribePlaylistTrackChange(_WMPOCXEvents_DeviceDisconnectEventHandler handler)
+    public void SubscribeDeviceDisconnect(_WMPOCXEvents_DeviceDisconnectEventHandler handler)
     {
-        _WMPOCXEvents_DeviceDisconnectEventHandler current = playlistTrackChange;
+        _WMPOCXEvents_DeviceDisconnectEventHandler current = deviceDisconnect;
         _WMPOCXEvents_DeviceDisconnectEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_DeviceDisconnectEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref playlistTrackChange, combined, previous);
+            current = Interlocked.CompareExchange(ref deviceDisconnect, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribePlaylistTrackChange(_WMPOCXEvents_DeviceDisconnectEventHandler handler)
+    public void UnsubscribeDeviceDisconnect(_WMPOCXEvents_DeviceDisconnectEventHandler handler)
     {
-        _WMPOCXEvents_DeviceDisconnectEventHandler current = playlistTrackChange;
+        _WMPOCXEvents_DeviceDisconnectEventHandler current = deviceDisconnect;
         _WMPOCXEvents_DeviceDisconnectEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_DeviceDisconnectEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref playlistTrackChange, remaining, previous);
+            current = Interlocked.CompareExchange(ref deviceDisconnect, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeBufferChange(_WMPOCXEvents_DeviceStatusChangeEventHandler handler)
+    public void SubscribeDeviceStatusChange(_WMPOCXEvents_DeviceStatusChangeEventHandler handler)
     {
-        _WMPOCXEvents_DeviceStatusChangeEventHandler current = bufferChange;
+        _WMPOCXEvents_DeviceStatusChangeEventHandler current = deviceStatusChange;
         _WMPOCXEvents_DeviceStatusChangeEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_DeviceStatusChangeEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref bufferChange, combined, previous);
+            current = Interlocked.CompareExchange(ref deviceStatusChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeBufferChange(_WMPOCXEvents_DeviceStatusChangeEventHandler handler)
+    public void UnsubscribeDeviceStatusChange(_WMPOCXEvents_DeviceStatusChangeEventHandler handler)
     {
-        _WMPOCXEvents_DeviceStatusChangeEventHandler current = bufferChange;
+        _WMPOCXEvents_DeviceStatusChangeEventHandler current = deviceStatusChange;
         _WMPOCXEvents_DeviceStatusChangeEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_DeviceStatusChangeEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref bufferChange, remaining, previous);
+            current = Interlocked.CompareExchange(ref deviceStatusChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeSeekChange(_WMPOCXEvents_DeviceSyncStateChangeEventHandler handler)
+    public void SubscribeDeviceSyncStateChange(_WMPOCXEvents_DeviceSyncStateChangeEventHandler handler)
     {
-        _WMPOCXEvents_DeviceSyncStateChangeEventHandler current = seekChange;
+        _WMPOCXEvents_DeviceSyncStateChangeEventHandler current = deviceSyncStateChange;
         _WMPOCXEvents_DeviceSyncStateChangeEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_DeviceSyncStateChangeEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref seekChange, combined, previous);
+            current = Interlocked.CompareExchange(ref deviceSyncStateChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeSeekChange(_WMPOCXEvents_DeviceSyncStateChangeEventHandler handler)
+    public void UnsubscribeDeviceSyncStateChange(_WMPOCXEvents_DeviceSyncStateChangeEventHandler handler)
     {
-        _WMPOCXEvents_DeviceSyncStateChangeEventHandler current = seekChange;
+        _WMPOCXEvents_DeviceSyncStateChangeEventHandler current = deviceSyncStateChange;
         _WMPOCXEvents_DeviceSyncStateChangeEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_DeviceSyncStateChangeEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref seekChange, remaining, previous);
+            current = Interlocked.CompareExchange(ref deviceSyncStateChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeRateChange(_WMPOCXEvents_DeviceSyncErrorEventHandler handler)
+    public void SubscribeDeviceSyncError(_WMPOCXEvents_DeviceSyncErrorEventHandler handler)
     {
-        _WMPOCXEvents_DeviceSyncErrorEventHandler current = rateChange;
+        _WMPOCXEvents_DeviceSyncErrorEventHandler current = deviceSyncError;
         _WMPOCXEvents_DeviceSyncErrorEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_DeviceSyncErrorEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref rateChange, combined, previous);
+            current = Interlocked.CompareExchange(ref deviceSyncError, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeRateChange(_WMPOCXEvents_DeviceSyncErrorEventHandler handler)
+    public void UnsubscribeDeviceSyncError(_WMPOCXEvents_DeviceSyncErrorEventHandler handler)
     {
-        _WMPOCXEvents_DeviceSyncErrorEventHandler current = rateChange;
+        _WMPOCXEvents_DeviceSyncErrorEventHandler current = deviceSyncError;
         _WMPOCXEvents_DeviceSyncErrorEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_DeviceSyncErrorEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref rateChange, remaining, previous);
+            current = Interlocked.CompareExchange(ref deviceSyncError, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeVolumeChange(_WMPOCXEvents_CreatePartnershipCompleteEventHandler handler)
+    public void SubscribeCreatePartnershipComplete(_WMPOCXEvents_CreatePartnershipCompleteEventHandler handler)
     {
-        _WMPOCXEvents_CreatePartnershipCompleteEventHandler current = volumeChange;
+        _WMPOCXEvents_CreatePartnershipCompleteEventHandler current = createPartnershipComplete;
         _WMPOCXEvents_CreatePartnershipCompleteEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_CreatePartnershipCompleteEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref volumeChange, combined, previous);
+            current = Interlocked.CompareExchange(ref createPartnershipComplete, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeVolumeChange(_WMPOCXEvents_CreatePartnershipCompleteEventHandler handler)
+    public void UnsubscribeCreatePartnershipComplete(_WMPOCXEvents_CreatePartnershipCompleteEventHandler handler)
     {
-        _WMPOCXEvents_CreatePartnershipCompleteEventHandler current = volumeChange;
+        _WMPOCXEvents_CreatePartnershipCompleteEventHandler current = createPartnershipComplete;
         _WMPOCXEvents_CreatePartnershipCompleteEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_CreatePartnershipCompleteEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref volumeChange, remaining, previous);
+            current = Interlocked.CompareExchange(ref createPartnershipComplete, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeBalanceChange(_WMPOCXEvents_DeviceEstimationEventHandler handler)
+    public void SubscribeDeviceEstimation(_WMPOCXEvents_DeviceEstimationEventHandler handler)
     {
-        _WMPOCXEvents_DeviceEstimationEventHandler current = balanceChange;
+        _WMPOCXEvents_DeviceEstimationEventHandler current = deviceEstimation;
         _WMPOCXEvents_DeviceEstimationEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_DeviceEstimationEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref balanceChange, combined, previous);
+            current = Interlocked.CompareExchange(ref deviceEstimation, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeBalanceChange(_WMPOCXEvents_DeviceEstimationEventHandler handler)
+    public void UnsubscribeDeviceEstimation(_WMPOCXEvents_DeviceEstimationEventHandler handler)
     {
-        _WMPOCXEvents_DeviceEstimationEventHandler current = balanceChange;
+        _WMPOCXEvents_DeviceEstimationEventHandler current = deviceEstimation;
         _WMPOCXEvents_DeviceEstimationEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_DeviceEstimationEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref balanceChange, remaining, previous);
+            current = Interlocked.CompareExchange(ref deviceEstimation, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeMuteChange(_WMPOCXEvents_CdromRipStateChangeEventHandler handler)
+    public void SubscribeCdromRipStateChange(_WMPOCXEvents_CdromRipStateChangeEventHandler handler)
     {
-        _WMPOCXEvents_CdromRipStateChangeEventHandler current = muteChange;
+        _WMPOCXEvents_CdromRipStateChangeEventHandler current = cdromRipStateChange;
         _WMPOCXEvents_CdromRipStateChangeEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_CdromRipStateChangeEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref muteChange, combined, previous);
+            current = Interlocked.CompareExchange(ref cdromRipStateChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeMuteChange(_WMPOCXEvents_CdromRipStateChangeEventHandler handler)
+    public void UnsubscribeCdromRipStateChange(_WMPOCXEvents_CdromRipStateChangeEventHandler handler)
     {
-        _WMPOCXEvents_CdromRipStateChangeEventHandler current = muteChange;
+        _WMPOCXEvents_CdromRipStateChangeEventHandler current = cdromRipStateChange;
         _WMPOCXEvents_CdromRipStateChangeEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_CdromRipStateChangeEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref muteChange, remaining, previous);
+            current = Interlocked.CompareExchange(ref cdromRipStateChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeScaleChange(_WMPOCXEvents_CdromRipMediaErrorEventHandler handler)
+    public void SubscribeCdromRipMediaError(_WMPOCXEvents_CdromRipMediaErrorEventHandler handler)
     {
-        _WMPOCXEvents_CdromRipMediaErrorEventHandler current = scaleChange;
+        _WMPOCXEvents_CdromRipMediaErrorEventHandler current = cdromRipMediaError;
         _WMPOCXEvents_CdromRipMediaErrorEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_CdromRipMediaErrorEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref scaleChange, combined, previous);
+            current = Interlocked.CompareExchange(ref cdromRipMediaError, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeScaleChange(_WMPOCXEvents_CdromRipMediaErrorEventHandler handler)
+    public void UnsubscribeCdromRipMediaError(_WMPOCXEvents_CdromRipMediaErrorEventHandler handler)
     {
-        _WMPOCXEvents_CdromRipMediaErrorEventHandler current = scaleChange;
+        _WMPOCXEvents_CdromRipMediaErrorEventHandler current = cdromRipMediaError;
         _WMPOCXEvents_CdromRipMediaErrorEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_CdromRipMediaErrorEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref scaleChange, remaining, previous);
+            current = Interlocked.CompareExchange(ref cdromRipMediaError, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeSizeChange(_WMPOCXEvents_CdromBurnStateChangeEventHandler handler)
+    public void SubscribeCdromBurnStateChange(_WMPOCXEvents_CdromBurnStateChangeEventHandler handler)
     {
-        _WMPOCXEvents_CdromBurnStateChangeEventHandler current = sizeChange;
+        _WMPOCXEvents_CdromBurnStateChangeEventHandler current = cdromBurnStateChange;
         _WMPOCXEvents_CdromBurnStateChangeEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_CdromBurnStateChangeEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref sizeChange, combined, previous);
+            current = Interlocked.CompareExchange(ref cdromBurnStateChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeSizeChange(_WMPOCXEvents_CdromBurnStateChangeEventHandler handler)
+    public void UnsubscribeCdromBurnStateChange(_WMPOCXEvents_CdromBurnStateChangeEventHandler handler)
     {
-        _WMPOCXEvents_CdromBurnStateChangeEventHandler current = sizeChange;
+        _WMPOCXEvents_CdromBurnStateChangeEventHandler current = cdromBurnStateChange;
         _WMPOCXEvents_CdromBurnStateChangeEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_CdromBurnStateChangeEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref sizeChange, remaining, previous);
+            current = Interlocked.CompareExchange(ref cdromBurnStateChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribePositionTrackChange(_WMPOCXEvents_CdromBurnMediaErrorEventHandler handler)
+    public void SubscribeCdromBurnMediaError(_WMPOCXEvents_CdromBurnMediaErrorEventHandler handler)
     {
-        _WMPOCXEvents_CdromBurnMediaErrorEventHandler current = positionTrackChange;
+        _WMPOCXEvents_CdromBurnMediaErrorEventHandler current = cdromBurnMediaError;
         _WMPOCXEvents_CdromBurnMediaErrorEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_CdromBurnMediaErrorEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref positionTrackChange, combined, previous);
+            current = Interlocked.CompareExchange(ref cdromBurnMediaError, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribePositionTrackChange(_WMPOCXEvents_CdromBurnMediaErrorEventHandler handler)
+    public void UnsubscribeCdromBurnMediaError(_WMPOCXEvents_CdromBurnMediaErrorEventHandler handler)
     {
-        _WMPOCXEvents_CdromBurnMediaErrorEventHandler current = positionTrackChange;
+        _WMPOCXEvents_CdromBurnMediaErrorEventHandler current = cdromBurnMediaError;
         _WMPOCXEvents_CdromBurnMediaErrorEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_CdromBurnMediaErrorEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref positionTrackChange, remaining, previous);
+            current = Interlocked.CompareExchange(ref cdromBurnMediaError, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeLayoutChange(_WMPOCXEvents_CdromBurnErrorEventHandler handler)
+    public void SubscribeCdromBurnError(_WMPOCXEvents_CdromBurnErrorEventHandler handler)
     {
-        _WMPOCXEvents_CdromBurnErrorEventHandler current = layoutChange;
+        _WMPOCXEvents_CdromBurnErrorEventHandler current = cdromBurnError;
         _WMPOCXEvents_CdromBurnErrorEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_CdromBurnErrorEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref layoutChange, combined, previous);
+            current = Interlocked.CompareExchange(ref cdromBurnError, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeLayoutChange(_WMPOCXEvents_CdromBurnErrorEventHandler handler)
+    public void UnsubscribeCdromBurnError(_WMPOCXEvents_CdromBurnErrorEventHandler handler)
     {
-        _WMPOCXEvents_CdromBurnErrorEventHandler current = layoutChange;
+        _WMPOCXEvents_CdromBurnErrorEventHandler current = cdromBurnError;
         _WMPOCXEvents_CdromBurnErrorEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_CdromBurnErrorEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref layoutChange, remaining, previous);
+            current = Interlocked.CompareExchange(ref cdromBurnError, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeThemeChange(_WMPOCXEvents_LibraryConnectEventHandler handler)
+    public void SubscribeLibraryConnect(_WMPOCXEvents_LibraryConnectEventHandler handler)
     {
-        _WMPOCXEvents_LibraryConnectEventHandler current = themeChange;
+        _WMPOCXEvents_LibraryConnectEventHandler current = libraryConnect;
         _WMPOCXEvents_LibraryConnectEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_LibraryConnectEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref themeChange, combined, previous);
+            current = Interlocked.CompareExchange(ref libraryConnect, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeThemeChange(_WMPOCXEvents_LibraryConnectEventHandler handler)
+    public void UnsubscribeLibraryConnect(_WMPOCXEvents_LibraryConnectEventHandler handler)
     {
-        _WMPOCXEvents_LibraryConnectEventHandler current = themeChange;
+        _WMPOCXEvents_LibraryConnectEventHandler current = libraryConnect;
         _WMPOCXEvents_LibraryConnectEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_LibraryConnectEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref themeChange, remaining, previous);
+            current = Interlocked.CompareExchange(ref libraryConnect, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeLanguageChange(_WMPOCXEvents_LibraryDisconnectEventHandler handler)
+    public void SubscribeLibraryDisconnect(_WMPOCXEvents_LibraryDisconnectEventHandler handler)
     {
-        _WMPOCXEvents_LibraryDisconnectEventHandler current = languageChange;
+        _WMPOCXEvents_LibraryDisconnectEventHandler current = libraryDisconnect;
         _WMPOCXEvents_LibraryDisconnectEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_LibraryDisconnectEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref languageChange, combined, previous);
+            current = Interlocked.CompareExchange(ref libraryDisconnect, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeLanguageChange(_WMPOCXEvents_LibraryDisconnectEventHandler handler)
+    public void UnsubscribeLibraryDisconnect(_WMPOCXEvents_LibraryDisconnectEventHandler handler)
     {
-        _WMPOCXEvents_LibraryDisconnectEventHandler current = languageChange;
+        _WMPOCXEvents_LibraryDisconnectEventHandler current = libraryDisconnect;
         _WMPOCXEvents_LibraryDisconnectEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_LibraryDisconnectEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref languageChange, remaining, previous);
+            current = Interlocked.CompareExchange(ref libraryDisconnect, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeRegionChange(_WMPOCXEvents_FolderScanStateChangeEventHandler handler)
+    public void SubscribeFolderScanStateChange(_WMPOCXEvents_FolderScanStateChangeEventHandler handler)
     {
-        _WMPOCXEvents_FolderScanStateChangeEventHandler current = regionChange;
+        _WMPOCXEvents_FolderScanStateChangeEventHandler current = folderScanStateChange;
         _WMPOCXEvents_FolderScanStateChangeEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_FolderScanStateChangeEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref regionChange, combined, previous);
+            current = Interlocked.CompareExchange(ref folderScanStateChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeRegionChange(_WMPOCXEvents_FolderScanStateChangeEventHandler handler)
+    public void UnsubscribeFolderScanStateChange(_WMPOCXEvents_FolderScanStateChangeEventHandler handler)
     {
-        _WMPOCXEvents_FolderScanStateChangeEventHandler current = regionChange;
+        _WMPOCXEvents_FolderScanStateChangeEventHandler current = folderScanStateChange;
         _WMPOCXEvents_FolderScanStateChangeEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_FolderScanStateChangeEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref regionChange, remaining, previous);
+            current = Interlocked.CompareExchange(ref folderScanStateChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeUserChange(_WMPOCXEvents_StringCollectionChangeEventHandler handler)
+    public void SubscribeStringCollectionChange(_WMPOCXEvents_StringCollectionChangeEventHandler handler)
     {
-        _WMPOCXEvents_StringCollectionChangeEventHandler current = userChange;
+        _WMPOCXEvents_StringCollectionChangeEventHandler current = stringCollectionChange;
         _WMPOCXEvents_StringCollectionChangeEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_StringCollectionChangeEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref userChange, combined, previous);
+            current = Interlocked.CompareExchange(ref stringCollectionChange, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeUserChange(_WMPOCXEvents_StringCollectionChangeEventHandler handler)
+    public void UnsubscribeStringCollectionChange(_WMPOCXEvents_StringCollectionChangeEventHandler handler)
     {
-        _WMPOCXEvents_StringCollectionChangeEventHandler current = userChange;
+        _WMPOCXEvents_StringCollectionChangeEventHandler current = stringCollectionChange;
         _WMPOCXEvents_StringCollectionChangeEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_StringCollectionChangeEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref userChange, remaining, previous);
+            current = Interlocked.CompareExchange(ref stringCollectionChange, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeSessionChange(_WMPOCXEvents_MediaCollectionMediaAddedEventHandler handler)
+    public void SubscribeMediaCollectionMediaAdded(_WMPOCXEvents_MediaCollectionMediaAddedEventHandler handler)
     {
-        _WMPOCXEvents_MediaCollectionMediaAddedEventHandler current = sessionChange;
+        _WMPOCXEvents_MediaCollectionMediaAddedEventHandler current = mediaCollectionMediaAdded;
         _WMPOCXEvents_MediaCollectionMediaAddedEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_MediaCollectionMediaAddedEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref sessionChange, combined, previous);
+            current = Interlocked.CompareExchange(ref mediaCollectionMediaAdded, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeSessionChange(_WMPOCXEvents_MediaCollectionMediaAddedEventHandler handler)
+    public void UnsubscribeMediaCollectionMediaAdded(_WMPOCXEvents_MediaCollectionMediaAddedEventHandler handler)
     {
-        _WMPOCXEvents_MediaCollectionMediaAddedEventHandler current = sessionChange;
+        _WMPOCXEvents_MediaCollectionMediaAddedEventHandler current = mediaCollectionMediaAdded;
         _WMPOCXEvents_MediaCollectionMediaAddedEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_MediaCollectionMediaAddedEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref sessionChange, remaining, previous);
+            current = Interlocked.CompareExchange(ref mediaCollectionMediaAdded, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void SubscribeProfileChange(_WMPOCXEvents_MediaCollectionMediaRemovedEventHandler handler)
+    public void SubscribeMediaCollectionMediaRemoved(_WMPOCXEvents_MediaCollectionMediaRemovedEventHandler handler)
     {
-        _WMPOCXEvents_MediaCollectionMediaRemovedEventHandler current = profileChange;
+        _WMPOCXEvents_MediaCollectionMediaRemovedEventHandler current = mediaCollectionMediaRemoved;
         _WMPOCXEvents_MediaCollectionMediaRemovedEventHandler previous;
         do
         {
             previous = current;
             var combined = (_WMPOCXEvents_MediaCollectionMediaRemovedEventHandler)Delegate.Combine(previous, handler);
-            current = Interlocked.CompareExchange(ref profileChange, combined, previous);
+            current = Interlocked.CompareExchange(ref mediaCollectionMediaRemoved, combined, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
 
-    public void UnsubscribeProfileChange(_WMPOCXEvents_MediaCollectionMediaRemovedEventHandler handler)
+    public void UnsubscribeMediaCollectionMediaRemoved(_WMPOCXEvents_MediaCollectionMediaRemovedEventHandler handler)
     {
-        _WMPOCXEvents_MediaCollectionMediaRemovedEventHandler current = profileChange;
+        _WMPOCXEvents_MediaCollectionMediaRemovedEventHandler current = mediaCollectionMediaRemoved;
         _WMPOCXEvents_MediaCollectionMediaRemovedEventHandler previous;
         do
         {
             previous = current;
             var remaining = (_WMPOCXEvents_MediaCollectionMediaRemovedEventHandler)Delegate.Remove(previous, handler);
-            current = Interlocked.CompareExchange(ref profileChange, remaining, previous);
+            current = Interlocked.CompareExchange(ref mediaCollectionMediaRemoved, remaining, previous);
         }
         while (!ReferenceEquals(current, previous));
     }
@@ -2220,388 +2220,388 @@ public sealed class PlayerHost : AxHost
     /// local before invoking it, so a concurrent unsubscribe that sets the field to null cannot
     /// cause a NullReferenceException between the check and the call.
     /// </summary>
-    internal void RaiseOpenStateChanged(object sender, _WMPOCXEvents_OpenStateChangeEvent e)
+    internal void RaiseOpenStateChange(object sender, _WMPOCXEvents_OpenStateChangeEvent e)
     {
         // This single read is the snapshot. Handlers added after it will not see this event.
-        var handler = openStateChanged;
+        var handler = openStateChange;
         // With no subscribers the event is dropped silently. An exception from one handler stops
         // the rest of the invocation list and passes back to the caller.
         if (handler != null) handler.Invoke(sender, e);
     }
 
     /// <summary>
-    /// Same snapshot-then-invoke rule as RaiseOpenStateChanged. It applies to every Raise method
+    /// Same snapshot-then-invoke rule as RaiseOpenStateChange. It applies to every Raise method
     /// that follows.
     /// </summary>
-    internal void RaisePlayStateChanged(object sender, _WMPOCXEvents_PlayStateChangeEvent e)
+    internal void RaisePlayStateChange(object sender, _WMPOCXEvents_PlayStateChangeEvent e)
     {
-        var handler = playStateChanged;
+        var handler = playStateChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaisePositionChanged(object sender, _WMPOCXEvents_AudioLanguageChangeEvent e)
+    internal void RaiseAudioLanguageChange(object sender, _WMPOCXEvents_AudioLanguageChangeEvent e)
     {
-        var handler = positionChanged;
+        var handler = audioLanguageChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseOpened(object sender, EventArgs e)
-    {
-        var handler = opened;
-        if (handler != null) handler.Invoke(sender, e);
-    }
-
-    internal void RaiseMediaError(object sender, _WMPOCXEvents_ScriptCommandEvent e)
-    {
-        var handler = mediaError;
-        if (handler != null) handler.Invoke(sender, e);
-    }
-
-    internal void RaiseBuffering(object sender, EventArgs e)
-    {
-        var handler = buffering;
-        if (handler != null) handler.Invoke(sender, e);
-    }
-
-    internal void RaiseDeviceChanged(object sender, _WMPOCXEvents_DisconnectEvent e)
-    {
-        var handler = deviceChanged;
-        if (handler != null) handler.Invoke(sender, e);
-    }
-
-    internal void RaiseMarkerHit(object sender, _WMPOCXEvents_BufferingEvent e)
-    {
-        var handler = markerHit;
-        if (handler != null) handler.Invoke(sender, e);
-    }
-
-    internal void RaiseStopped(object sender, EventArgs e)
-    {
-        var handler = stopped;
-        if (handler != null) handler.Invoke(sender, e);
-    }
-
-    internal void RaiseScriptCommand(object sender, _WMPOCXEvents_WarningEvent e)
-    {
-        var handler = scriptCommand;
-        if (handler != null) handler.Invoke(sender, e);
-    }
-
-    internal void RaiseDownloadProgress(object sender, _WMPOCXEvents_EndOfStreamEvent e)
-    {
-        var handler = downloadProgress;
-        if (handler != null) handler.Invoke(sender, e);
-    }
-
-    internal void RaiseCdromChange(object sender, _WMPOCXEvents_PositionChangeEvent e)
-    {
-        var handler = cdromChange;
-        if (handler != null) handler.Invoke(sender, e);
-    }
-
-    internal void RaiseMediaChange(object sender, _WMPOCXEvents_MarkerHitEvent e)
-    {
-        var handler = mediaChange;
-        if (handler != null) handler.Invoke(sender, e);
-    }
-
-    internal void RaisePlaylistChange(object sender, _WMPOCXEvents_DurationUnitChangeEvent e)
-    {
-        var handler = playlistChange;
-        if (handler != null) handler.Invoke(sender, e);
-    }
-
-    internal void RaiseCurrentItemChange(object sender, _WMPOCXEvents_CdromMediaChangeEvent e)
-    {
-        var handler = currentItemChange;
-        if (handler != null) handler.Invoke(sender, e);
-    }
-
-    internal void RaiseCurrentPlaylistChange(object sender, _WMPOCXEvents_PlaylistChangeEvent e)
-    {
-        var handler = currentPlaylistChange;
-        if (handler != null) handler.Invoke(sender, e);
-    }
-
-    internal void RaiseMediaCollectionChange(object sender, _WMPOCXEvents_CurrentPlaylistChangeEvent e)
-    {
-        var handler = mediaCollectionChange;
-        if (handler != null) handler.Invoke(sender, e);
-    }
-
-    internal void RaiseMediaCollectionAttributeChange(object sender, _WMPOCXEvents_CurrentPlaylistItemAvailableEvent e)
-    {
-        var handler = mediaCollectionAttributeChange;
-        if (handler != null) handler.Invoke(sender, e);
-    }
-
-    internal void RaisePlaylistCollectionChange(object sender, _WMPOCXEvents_MediaChangeEvent e)
-    {
-        var handler = playlistCollectionChange;
-        if (handler != null) handler.Invoke(sender, e);
-    }
-
-    internal void RaisePlaylistCollectionAttributeChange(object sender, _WMPOCXEvents_CurrentMediaItemAvailableEvent e)
-    {
-        var handler = playlistCollectionAttributeChange;
-        if (handler != null) handler.Invoke(sender, e);
-    }
-
-    internal void RaiseModeChange(object sender, _WMPOCXEvents_CurrentItemChangeEvent e)
-    {
-        var handler = modeChange;
-        if (handler != null) handler.Invoke(sender, e);
-    }
-
-    internal void RaiseRebuffering(object sender, EventArgs e)
-    {
-        var handler = rebuffering;
-        if (handler != null) handler.Invoke(sender, e);
-    }
-
-    internal void RaiseStreamChange(object sender, _WMPOCXEvents_MediaCollectionAttributeStringAddedEvent e)
-    {
-        var handler = streamChange;
-        if (handler != null) handler.Invoke(sender, e);
-    }
-
-    internal void RaiseErrorChange(object sender, _WMPOCXEvents_MediaCollectionAttributeStringRemovedEvent e)
-    {
-        var handler = errorChange;
-        if (handler != null) handler.Invoke(sender, e);
-    }
-
-    internal void RaiseWarningChange(object sender, _WMPOCXEvents_MediaCollectionAttributeStringChangedEvent e)
-    {
-        var handler = warningChange;
-        if (handler != null) handler.Invoke(sender, e);
-    }
-
-    internal void RaiseReady(object sender, EventArgs e)
-    {
-        var handler = ready;
-        if (handler != null) handler.Invoke(sender, e);
-    }
-
-    internal void RaiseDvdChange(object sender, _WMPOCXEvents_PlaylistCollectionPlaylistAddedEvent e)
-    {
-        var handler = dvdChange;
-        if (handler != null) handler.Invoke(sender, e);
-    }
-
-    internal void RaiseClosedCaptionChange(object sender, _WMPOCXEvents_PlaylistCollectionPlaylistRemovedEvent e)
-    {
-        var handler = closedCaptionChange;
-        if (handler != null) handler.Invoke(sender, e);
-    }
-
-    internal void RaiseStatusChange(object sender, _WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEvent e)
+    internal void RaiseStatusChange(object sender, EventArgs e)
     {
         var handler = statusChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseNewStream(object sender, _WMPOCXEvents_ModeChangeEvent e)
+    internal void RaiseScriptCommand(object sender, _WMPOCXEvents_ScriptCommandEvent e)
+    {
+        var handler = scriptCommand;
+        if (handler != null) handler.Invoke(sender, e);
+    }
+
+    internal void RaiseNewStream(object sender, EventArgs e)
     {
         var handler = newStream;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseNetworkStatusChange(object sender, _WMPOCXEvents_MediaErrorEvent e)
+    internal void RaiseDisconnect(object sender, _WMPOCXEvents_DisconnectEvent e)
     {
-        var handler = networkStatusChange;
+        var handler = disconnect;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseCaptionChange(object sender, _WMPOCXEvents_OpenPlaylistSwitchEvent e)
+    internal void RaiseBuffering(object sender, _WMPOCXEvents_BufferingEvent e)
     {
-        var handler = captionChange;
+        var handler = buffering;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseTimelineChange(object sender, _WMPOCXEvents_DomainChangeEvent e)
+    internal void RaiseError(object sender, EventArgs e)
     {
-        var handler = timelineChange;
+        var handler = error;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseConnecting(object sender, EventArgs e)
+    internal void RaiseWarning(object sender, _WMPOCXEvents_WarningEvent e)
     {
-        var handler = connecting;
+        var handler = warning;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseConnected(object sender, EventArgs e)
+    internal void RaiseEndOfStream(object sender, _WMPOCXEvents_EndOfStreamEvent e)
     {
-        var handler = connected;
+        var handler = endOfStream;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseDisconnected(object sender, EventArgs e)
+    internal void RaisePositionChange(object sender, _WMPOCXEvents_PositionChangeEvent e)
     {
-        var handler = disconnected;
+        var handler = positionChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseReconnecting(object sender, EventArgs e)
+    internal void RaiseMarkerHit(object sender, _WMPOCXEvents_MarkerHitEvent e)
     {
-        var handler = reconnecting;
+        var handler = markerHit;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseCursorChange(object sender, _WMPOCXEvents_ClickEvent e)
+    internal void RaiseDurationUnitChange(object sender, _WMPOCXEvents_DurationUnitChangeEvent e)
     {
-        var handler = cursorChange;
+        var handler = durationUnitChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseViewChange(object sender, _WMPOCXEvents_DoubleClickEvent e)
+    internal void RaiseCdromMediaChange(object sender, _WMPOCXEvents_CdromMediaChangeEvent e)
     {
-        var handler = viewChange;
+        var handler = cdromMediaChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseSelectionChange(object sender, _WMPOCXEvents_KeyDownEvent e)
+    internal void RaisePlaylistChange(object sender, _WMPOCXEvents_PlaylistChangeEvent e)
     {
-        var handler = selectionChange;
+        var handler = playlistChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseTrackChange(object sender, _WMPOCXEvents_KeyPressEvent e)
+    internal void RaiseCurrentPlaylistChange(object sender, _WMPOCXEvents_CurrentPlaylistChangeEvent e)
     {
-        var handler = trackChange;
+        var handler = currentPlaylistChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseTitleChange(object sender, _WMPOCXEvents_KeyUpEvent e)
+    internal void RaiseCurrentPlaylistItemAvailable(object sender, _WMPOCXEvents_CurrentPlaylistItemAvailableEvent e)
     {
-        var handler = titleChange;
+        var handler = currentPlaylistItemAvailable;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseCaptureChange(object sender, _WMPOCXEvents_MouseDownEvent e)
+    internal void RaiseMediaChange(object sender, _WMPOCXEvents_MediaChangeEvent e)
     {
-        var handler = captureChange;
+        var handler = mediaChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseAudioChange(object sender, _WMPOCXEvents_MouseMoveEvent e)
+    internal void RaiseCurrentMediaItemAvailable(object sender, _WMPOCXEvents_CurrentMediaItemAvailableEvent e)
     {
-        var handler = audioChange;
+        var handler = currentMediaItemAvailable;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseVideoChange(object sender, _WMPOCXEvents_MouseUpEvent e)
+    internal void RaiseCurrentItemChange(object sender, _WMPOCXEvents_CurrentItemChangeEvent e)
     {
-        var handler = videoChange;
+        var handler = currentItemChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseEffectChange(object sender, _WMPOCXEvents_DeviceConnectEvent e)
+    internal void RaiseMediaCollectionChange(object sender, EventArgs e)
     {
-        var handler = effectChange;
+        var handler = mediaCollectionChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaisePlaylistTrackChange(object sender, _WMPOCXEvents_DeviceDisconnectEvent e)
+    internal void RaiseMediaCollectionAttributeStringAdded(object sender, _WMPOCXEvents_MediaCollectionAttributeStringAddedEvent e)
     {
-        var handler = playlistTrackChange;
+        var handler = mediaCollectionAttributeStringAdded;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseBufferChange(object sender, _WMPOCXEvents_DeviceStatusChangeEvent e)
+    internal void RaiseMediaCollectionAttributeStringRemoved(object sender, _WMPOCXEvents_MediaCollectionAttributeStringRemovedEvent e)
     {
-        var handler = bufferChange;
+        var handler = mediaCollectionAttributeStringRemoved;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseSeekChange(object sender, _WMPOCXEvents_DeviceSyncStateChangeEvent e)
+    internal void RaiseMediaCollectionAttributeStringChanged(object sender, _WMPOCXEvents_MediaCollectionAttributeStringChangedEvent e)
     {
-        var handler = seekChange;
+        var handler = mediaCollectionAttributeStringChanged;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseRateChange(object sender, _WMPOCXEvents_DeviceSyncErrorEvent e)
+    internal void RaisePlaylistCollectionChange(object sender, EventArgs e)
     {
-        var handler = rateChange;
+        var handler = playlistCollectionChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseVolumeChange(object sender, _WMPOCXEvents_CreatePartnershipCompleteEvent e)
+    internal void RaisePlaylistCollectionPlaylistAdded(object sender, _WMPOCXEvents_PlaylistCollectionPlaylistAddedEvent e)
     {
-        var handler = volumeChange;
+        var handler = playlistCollectionPlaylistAdded;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseBalanceChange(object sender, _WMPOCXEvents_DeviceEstimationEvent e)
+    internal void RaisePlaylistCollectionPlaylistRemoved(object sender, _WMPOCXEvents_PlaylistCollectionPlaylistRemovedEvent e)
     {
-        var handler = balanceChange;
+        var handler = playlistCollectionPlaylistRemoved;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseMuteChange(object sender, _WMPOCXEvents_CdromRipStateChangeEvent e)
+    internal void RaisePlaylistCollectionPlaylistSetAsDeleted(object sender, _WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEvent e)
     {
-        var handler = muteChange;
+        var handler = playlistCollectionPlaylistSetAsDeleted;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseScaleChange(object sender, _WMPOCXEvents_CdromRipMediaErrorEvent e)
+    internal void RaiseModeChange(object sender, _WMPOCXEvents_ModeChangeEvent e)
     {
-        var handler = scaleChange;
+        var handler = modeChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseSizeChange(object sender, _WMPOCXEvents_CdromBurnStateChangeEvent e)
+    internal void RaiseMediaError(object sender, _WMPOCXEvents_MediaErrorEvent e)
     {
-        var handler = sizeChange;
+        var handler = mediaError;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaisePositionTrackChange(object sender, _WMPOCXEvents_CdromBurnMediaErrorEvent e)
+    internal void RaiseOpenPlaylistSwitch(object sender, _WMPOCXEvents_OpenPlaylistSwitchEvent e)
     {
-        var handler = positionTrackChange;
+        var handler = openPlaylistSwitch;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseLayoutChange(object sender, _WMPOCXEvents_CdromBurnErrorEvent e)
+    internal void RaiseDomainChange(object sender, _WMPOCXEvents_DomainChangeEvent e)
     {
-        var handler = layoutChange;
+        var handler = domainChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseThemeChange(object sender, _WMPOCXEvents_LibraryConnectEvent e)
+    internal void RaiseSwitchedToPlayerApplication(object sender, EventArgs e)
     {
-        var handler = themeChange;
+        var handler = switchedToPlayerApplication;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseLanguageChange(object sender, _WMPOCXEvents_LibraryDisconnectEvent e)
+    internal void RaiseSwitchedToControl(object sender, EventArgs e)
     {
-        var handler = languageChange;
+        var handler = switchedToControl;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseRegionChange(object sender, _WMPOCXEvents_FolderScanStateChangeEvent e)
+    internal void RaisePlayerDockedStateChange(object sender, EventArgs e)
     {
-        var handler = regionChange;
+        var handler = playerDockedStateChange;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseUserChange(object sender, _WMPOCXEvents_StringCollectionChangeEvent e)
+    internal void RaisePlayerReconnect(object sender, EventArgs e)
     {
-        var handler = userChange;
+        var handler = playerReconnect;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseSessionChange(object sender, _WMPOCXEvents_MediaCollectionMediaAddedEvent e)
+    internal void RaiseClick(object sender, _WMPOCXEvents_ClickEvent e)
     {
-        var handler = sessionChange;
+        var handler = click;
         if (handler != null) handler.Invoke(sender, e);
     }
 
-    internal void RaiseProfileChange(object sender, _WMPOCXEvents_MediaCollectionMediaRemovedEvent e)
+    internal void RaiseDoubleClick(object sender, _WMPOCXEvents_DoubleClickEvent e)
     {
-        var handler = profileChange;
+        var handler = doubleClick;
+        if (handler != null) handler.Invoke(sender, e);
+    }
+
+    internal void RaiseKeyDown(object sender, _WMPOCXEvents_KeyDownEvent e)
+    {
+        var handler = keyDown;
+        if (handler != null) handler.Invoke(sender, e);
+    }
+
+    internal void RaiseKeyPress(object sender, _WMPOCXEvents_KeyPressEvent e)
+    {
+        var handler = keyPress;
+        if (handler != null) handler.Invoke(sender, e);
+    }
+
+    internal void RaiseKeyUp(object sender, _WMPOCXEvents_KeyUpEvent e)
+    {
+        var handler = keyUp;
+        if (handler != null) handler.Invoke(sender, e);
+    }
+
+    internal void RaiseMouseDown(object sender, _WMPOCXEvents_MouseDownEvent e)
+    {
+        var handler = mouseDown;
+        if (handler != null) handler.Invoke(sender, e);
+    }
+
+    internal void RaiseMouseMove(object sender, _WMPOCXEvents_MouseMoveEvent e)
+    {
+        var handler = mouseMove;
+        if (handler != null) handler.Invoke(sender, e);
+    }
+
+    internal void RaiseMouseUp(object sender, _WMPOCXEvents_MouseUpEvent e)
+    {
+        var handler = mouseUp;
+        if (handler != null) handler.Invoke(sender, e);
+    }
+
+    internal void RaiseDeviceConnect(object sender, _WMPOCXEvents_DeviceConnectEvent e)
+    {
+        var handler = deviceConnect;
+        if (handler != null) handler.Invoke(sender, e);
+    }
+
+    internal void RaiseDeviceDisconnect(object sender, _WMPOCXEvents_DeviceDisconnectEvent e)
+    {
+        var handler = deviceDisconnect;
+        if (handler != null) handler.Invoke(sender, e);
+    }
+
+    internal void RaiseDeviceStatusChange(object sender, _WMPOCXEvents_DeviceStatusChangeEvent e)
+    {
+        var handler = deviceStatusChange;
+        if (handler != null) handler.Invoke(sender, e);
+    }
+
+    internal void RaiseDeviceSyncStateChange(object sender, _WMPOCXEvents_DeviceSyncStateChangeEvent e)
+    {
+        var handler = deviceSyncStateChange;
+        if (handler != null) handler.Invoke(sender, e);
+    }
+
+    internal void RaiseDeviceSyncError(object sender, _WMPOCXEvents_DeviceSyncErrorEvent e)
+    {
+        var handler = deviceSyncError;
+        if (handler != null) handler.Invoke(sender, e);
+    }
+
+    internal void RaiseCreatePartnershipComplete(object sender, _WMPOCXEvents_CreatePartnershipCompleteEvent e)
+    {
+        var handler = createPartnershipComplete;
+        if (handler != null) handler.Invoke(sender, e);
+    }
+
+    internal void RaiseDeviceEstimation(object sender, _WMPOCXEvents_DeviceEstimationEvent e)
+    {
+        var handler = deviceEstimation;
+        if (handler != null) handler.Invoke(sender, e);
+    }
+
+    internal void RaiseCdromRipStateChange(object sender, _WMPOCXEvents_CdromRipStateChangeEvent e)
+    {
+        var handler = cdromRipStateChange;
+        if (handler != null) handler.Invoke(sender, e);
+    }
+
+    internal void RaiseCdromRipMediaError(object sender, _WMPOCXEvents_CdromRipMediaErrorEvent e)
+    {
+        var handler = cdromRipMediaError;
+        if (handler != null) handler.Invoke(sender, e);
+    }
+
+    internal void RaiseCdromBurnStateChange(object sender, _WMPOCXEvents_CdromBurnStateChangeEvent e)
+    {
+        var handler = cdromBurnStateChange;
+        if (handler != null) handler.Invoke(sender, e);
+    }
+
+    internal void RaiseCdromBurnMediaError(object sender, _WMPOCXEvents_CdromBurnMediaErrorEvent e)
+    {
+        var handler = cdromBurnMediaError;
+        if (handler != null) handler.Invoke(sender, e);
+    }
+
+    internal void RaiseCdromBurnError(object sender, _WMPOCXEvents_CdromBurnErrorEvent e)
+    {
+        var handler = cdromBurnError;
+        if (handler != null) handler.Invoke(sender, e);
+    }
+
+    internal void RaiseLibraryConnect(object sender, _WMPOCXEvents_LibraryConnectEvent e)
+    {
+        var handler = libraryConnect;
+        if (handler != null) handler.Invoke(sender, e);
+    }
+
+    internal void RaiseLibraryDisconnect(object sender, _WMPOCXEvents_LibraryDisconnectEvent e)
+    {
+        var handler = libraryDisconnect;
+        if (handler != null) handler.Invoke(sender, e);
+    }
+
+    internal void RaiseFolderScanStateChange(object sender, _WMPOCXEvents_FolderScanStateChangeEvent e)
+    {
+        var handler = folderScanStateChange;
+        if (handler != null) handler.Invoke(sender, e);
+    }
+
+    internal void RaiseStringCollectionChange(object sender, _WMPOCXEvents_StringCollectionChangeEvent e)
+    {
+        var handler = stringCollectionChange;
+        if (handler != null) handler.Invoke(sender, e);
+    }
+
+    internal void RaiseMediaCollectionMediaAdded(object sender, _WMPOCXEvents_MediaCollectionMediaAddedEvent e)
+    {
+        var handler = mediaCollectionMediaAdded;
+        if (handler != null) handler.Invoke(sender, e);
+    }
+
+    internal void RaiseMediaCollectionMediaRemoved(object sender, _WMPOCXEvents_MediaCollectionMediaRemovedEvent e)
+    {
+        var handler = mediaCollectionMediaRemoved;
         if (handler != null) handler.Invoke(sender, e);
     }
 }
