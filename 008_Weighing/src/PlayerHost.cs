@@ -8,8 +8,8 @@ using System.Windows.Forms;
 [DesignTimeVisible(true)]
 public sealed class PlayerHost : AxHost
 {
-    private IPlayerControl player;
-    private PlayerEventSink eventSink;
+    private WMPLib.IWMPPlayer4 player;
+    private AxWindowsMediaPlayerEventMulticaster eventSink;
     private AxHost.ConnectionPointCookie connectionCookie;
     private _WMPOCXEvents_OpenStateChangeEventHandler openStateChange;
     private _WMPOCXEvents_PlayStateChangeEventHandler playStateChange;
@@ -90,7 +90,7 @@ public sealed class PlayerHost : AxHost
     /// </summary>
     [DispId(1)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-    public string Url
+    public string URL
     {
         get
         {
@@ -98,361 +98,361 @@ public sealed class PlayerHost : AxHost
             // for both kinds of access.
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703556), AxHost.ActiveXInvokeKind.PropertyGet);
-            return player.lzo;
+            return player.URL;
         }
         set
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703556), AxHost.ActiveXInvokeKind.PropertySet);
-            player.lzo = value;
+            player.URL = value;
         }
     }
 
     [DispId(2)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-    public new ControlCollection2 Controls
+    public WMPLib.WMPOpenState openState
     {
         get
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703806), AxHost.ActiveXInvokeKind.PropertyGet);
-            return player.lzp;
+            return player.openState;
         }
     }
 
     [DispId(10)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-    public PlaylistItems PlaylistItems
+    public WMPLib.WMPPlayState playState
     {
         get
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703790), AxHost.ActiveXInvokeKind.PropertyGet);
-            return player.lzq;
+            return player.playState;
         }
     }
 
     [DispId(4)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     [Browsable(false)]
-    public NetworkSettings NetworkSettings
+    public WMPLib.IWMPControls Ctlcontrols
     {
         get
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703774), AxHost.ActiveXInvokeKind.PropertyGet);
-            return player.lzr;
+            return player.Ctlcontrols;
         }
     }
 
     [DispId(5)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     [Browsable(false)]
-    public CdromCollection CdromCollection
+    public WMPLib.IWMPSettings settings
     {
         get
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703744), AxHost.ActiveXInvokeKind.PropertyGet);
-            return player.lzs;
+            return player.settings;
         }
     }
 
     [DispId(6)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     [Browsable(false)]
-    public MediaItem CurrentPlaylist
+    public WMPLib.IWMPMedia currentMedia
     {
         get
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703729), AxHost.ActiveXInvokeKind.PropertyGet);
-            return player.lzt;
+            return player.currentMedia;
         }
         set
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703729), AxHost.ActiveXInvokeKind.PropertySet);
-            player.lzt = value;
+            player.currentMedia = value;
         }
     }
 
     [DispId(8)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     [Browsable(false)]
-    public PlayerSettingsObject PlayerSettings
+    public WMPLib.IWMPMediaCollection mediaCollection
     {
         get
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703714), AxHost.ActiveXInvokeKind.PropertyGet);
-            return player.lzu;
+            return player.mediaCollection;
         }
     }
 
     [DispId(9)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     [Browsable(false)]
-    public PlaylistCollection Playlists
+    public WMPLib.IWMPPlaylistCollection playlistCollection
     {
         get
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703688), AxHost.ActiveXInvokeKind.PropertyGet);
-            return player.lzv;
+            return player.playlistCollection;
         }
     }
 
     [DispId(11)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-    public string StatusText
+    public string versionInfo
     {
         get
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703411), AxHost.ActiveXInvokeKind.PropertyGet);
-            return player.lzw;
+            return player.versionInfo;
         }
     }
 
     [DispId(7)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     [Browsable(false)]
-    public MediaSource2 CurrentMedia
+    public WMPLib.IWMPNetwork network
     {
         get
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703397), AxHost.ActiveXInvokeKind.PropertyGet);
-            return player.lzx;
+            return player.network;
         }
     }
 
     [DispId(13)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     [Browsable(false)]
-    public MediaList MediaList
+    public WMPLib.IWMPPlaylist currentPlaylist
     {
         get
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703379), AxHost.ActiveXInvokeKind.PropertyGet);
-            return player.lzy;
+            return player.currentPlaylist;
         }
         set
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703379), AxHost.ActiveXInvokeKind.PropertySet);
-            player.lzy = value;
+            player.currentPlaylist = value;
         }
     }
 
     [DispId(14)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     [Browsable(false)]
-    public ErrorCollection ErrorCollection
+    public WMPLib.IWMPCdromCollection cdromCollection
     {
         get
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703353), AxHost.ActiveXInvokeKind.PropertyGet);
-            return player.lzz;
+            return player.cdromCollection;
         }
     }
 
     [DispId(15)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     [Browsable(false)]
-    public ErrorInfo ErrorInfo
+    public WMPLib.IWMPClosedCaption closedCaption
     {
         get
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703343), AxHost.ActiveXInvokeKind.PropertyGet);
-            return player.maa;
+            return player.closedCaption;
         }
     }
 
     [DispId(16)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-    public bool IsBuffering
+    public bool isOnline
     {
         get
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703315), AxHost.ActiveXInvokeKind.PropertyGet);
-            return player.mab;
+            return player.isOnline;
         }
     }
 
     [DispId(17)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     [Browsable(false)]
-    public PlaybackStatistics PlaybackStatistics
+    public WMPLib.IWMPError Error
     {
         get
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703296), AxHost.ActiveXInvokeKind.PropertyGet);
-            return player.mac;
+            return player.Error;
         }
     }
 
     [DispId(18)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-    public string VersionString
+    public string status
     {
         get
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703548), AxHost.ActiveXInvokeKind.PropertyGet);
-            return player.mad;
+            return player.status;
         }
     }
 
     [DispId(40)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     [Browsable(false)]
-    public WarningCollection WarningCollection
+    public WMPLib.IWMPDvd dvd
     {
         get
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703531), AxHost.ActiveXInvokeKind.PropertyGet);
-            return player.mae;
+            return player.dvd;
         }
     }
 
     [DispId(19)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-    public bool AutoStart
+    public bool enabled
     {
         get
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703525), AxHost.ActiveXInvokeKind.PropertyGet);
-            return player.maf;
+            return player.enabled;
         }
         set
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703525), AxHost.ActiveXInvokeKind.PropertySet);
-            player.maf = value;
+            player.enabled = value;
         }
     }
 
     [DispId(21)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-    public bool Mute
+    public bool fullScreen
     {
         get
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703508), AxHost.ActiveXInvokeKind.PropertyGet);
-            return player.mag;
+            return player.fullScreen;
         }
         set
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703508), AxHost.ActiveXInvokeKind.PropertySet);
-            player.mag = value;
+            player.fullScreen = value;
         }
     }
 
     [DispId(22)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-    public bool ShowControls
+    public bool enableContextMenu
     {
         get
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703495), AxHost.ActiveXInvokeKind.PropertyGet);
-            return player.mah;
+            return player.enableContextMenu;
         }
         set
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703495), AxHost.ActiveXInvokeKind.PropertySet);
-            player.mah = value;
+            player.enableContextMenu = value;
         }
     }
 
     [DispId(23)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-    public string FileName
+    public string uiMode
     {
         get
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703471), AxHost.ActiveXInvokeKind.PropertyGet);
-            return player.mai;
+            return player.uiMode;
         }
         set
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703471), AxHost.ActiveXInvokeKind.PropertySet);
-            player.mai = value;
+            player.uiMode = value;
         }
     }
 
     [DispId(24)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-    public bool Loop
+    public bool stretchToFit
     {
         get
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703450), AxHost.ActiveXInvokeKind.PropertyGet);
-            return player.maj;
+            return player.stretchToFit;
         }
         set
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703450), AxHost.ActiveXInvokeKind.PropertySet);
-            player.maj = value;
+            player.stretchToFit = value;
         }
     }
 
     [DispId(25)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-    public bool FullScreen
+    public bool windowlessVideo
     {
         get
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703439), AxHost.ActiveXInvokeKind.PropertyGet);
-            return player.mak;
+            return player.windowlessVideo;
         }
         set
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703439), AxHost.ActiveXInvokeKind.PropertySet);
-            player.mak = value;
+            player.windowlessVideo = value;
         }
     }
 
     [DispId(26)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-    public bool IsReadOnly
+    public bool isRemote
     {
         get
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703157), AxHost.ActiveXInvokeKind.PropertyGet);
-            return player.mal;
+            return player.isRemote;
         }
     }
 
     [DispId(27)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     [Browsable(false)]
-    public DvdSource DvdSource
+    public WMPLib.IWMPPlayerApplication playerApplication
     {
         get
         {
             if (player == null)
                 throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703138), AxHost.ActiveXInvokeKind.PropertyGet);
-            return player.mam;
+            return player.playerApplication;
         }
     }
 
@@ -2120,46 +2120,46 @@ public sealed class PlayerHost : AxHost
     /// Each method throws InvalidActiveXStateException with MethodInvoke while player is null, then
     /// forwards to the control.
     /// </summary>
-    public void Play()
+    public void close()
     {
         if (player == null)
             throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703114), AxHost.ActiveXInvokeKind.MethodInvoke);
-        player.__n9df9d3cdc5ca948aa4f6dce5();
+        player.close();
     }
 
-    public void SetSource(string a)
+    public void launchURL(string bstrURL)
     {
         if (player == null)
             throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703110), AxHost.ActiveXInvokeKind.MethodInvoke);
-        player.__nd97a825f42f9784ca3fe327b(a);
+        player.launchURL(bstrURL);
     }
 
     /// <summary>
-    /// Same member name as the calls in Play and GetMediaItem. Which overload runs depends only on
-    /// the argument count and types.
+    /// Asks the control for a new playlist named bstrName, filled from bstrURL. The control, not this
+    /// wrapper, checks both arguments.
     /// </summary>
-    public MediaList Open(string a, string b)
+    public WMPLib.IWMPPlaylist newPlaylist(string bstrName, string bstrURL)
     {
         if (player == null)
             throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703094), AxHost.ActiveXInvokeKind.MethodInvoke);
-        return player.__n9df9d3cdc5ca948aa4f6dce5(a, b);
+        return player.newPlaylist(bstrName, bstrURL);
     }
 
-    public MediaItem GetMediaItem(string a)
+    public WMPLib.IWMPMedia newMedia(string bstrURL)
     {
         if (player == null)
             throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703064), AxHost.ActiveXInvokeKind.MethodInvoke);
-        return player.__n9df9d3cdc5ca948aa4f6dce5(a);
+        return player.newMedia(bstrURL);
     }
 
     /// <summary>
-    /// Forwards a to the control unchanged. Null and empty strings are not checked here.
+    /// Forwards bstrURL to the control unchanged. Null and empty strings are not checked here.
     /// </summary>
-    public void Reset(string a)
+    public void openPlayer(string bstrURL)
     {
         if (player == null)
             throw new AxHost.InvalidActiveXStateException(StringResources.gwx(1031703049), AxHost.ActiveXInvokeKind.MethodInvoke);
-        player.__na13f7153cf4c9853e8a2c577(a);
+        player.openPlayer(bstrURL);
     }
 
     /// <summary>
@@ -2172,7 +2172,7 @@ public sealed class PlayerHost : AxHost
         try
         {
             // The sink gets this host so its callbacks can call the internal Raise methods.
-            eventSink = new PlayerEventSink(this);
+            eventSink = new AxWindowsMediaPlayerEventMulticaster(this);
             // This runs with whatever player holds at this point. If player is still null, the
             // cookie constructor fails, the catch swallows it, and connectionCookie stays null.
             connectionCookie = new AxHost.ConnectionPointCookie(player, eventSink, typeof(WMPLib._WMPOCXEvents));
@@ -2208,7 +2208,7 @@ public sealed class PlayerHost : AxHost
         {
             // The cast is what binds player. Until this runs, or if it throws, every member
             // guarded by a player null check throws.
-            player = (IPlayerControl)GetOcx();
+            player = (WMPLib.IWMPPlayer4)GetOcx();
         }
         catch (Exception)
         {
