@@ -1,5 +1,5 @@
 /// <summary>
-/// Pairs an item with its position in a list.
+/// Pairs the CD burner with the error code it reported.
 /// </summary>
 public sealed class _WMPOCXEvents_CdromBurnErrorEvent
 {

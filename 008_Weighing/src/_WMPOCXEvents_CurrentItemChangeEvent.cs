@@ -1,5 +1,5 @@
 /// <summary>
-/// Carries the selected row to an add or edit window.
+/// Carries the media item that became current.
 /// </summary>
 public sealed class _WMPOCXEvents_CurrentItemChangeEvent
 {

@@ -1,6 +1,6 @@
 /// <summary>
-/// Holds a byte range StartPosition..EndPosition inside its owning source, along with the segment's
-/// index.
+/// The sync device, the estimation's result code, and the space it estimates as used and in
+/// total.
 /// </summary>
 public sealed class _WMPOCXEvents_DeviceEstimationEvent
 {

@@ -1,5 +1,5 @@
 /// <summary>
-/// X and Y are short while Width and Height are int, so positions stay within -32768 to 32767.
+/// The button and shift state are short while the coordinates fX and fY are int.
 /// </summary>
 public sealed class _WMPOCXEvents_DoubleClickEvent
 {

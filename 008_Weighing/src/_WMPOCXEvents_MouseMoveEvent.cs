@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 
 /// <summary>
-/// Plain holder of two short codes plus an index and length; the constructor copies its arguments
+/// Plain holder of the button and shift state plus the coordinates; the constructor copies its arguments
 /// in order with no checks.
 /// </summary>
 public sealed class _WMPOCXEvents_MouseMoveEvent

@@ -1,5 +1,5 @@
 /// <summary>
-/// Position uses short and size uses int.
+/// The button and shift state use short and the coordinates use int.
 /// </summary>
 public sealed class _WMPOCXEvents_MouseUpEvent
 {

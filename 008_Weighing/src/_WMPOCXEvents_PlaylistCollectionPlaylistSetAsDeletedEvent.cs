@@ -1,6 +1,6 @@
 /// <summary>
-/// Holds a text value and an enabled flag; the constructor argument names differ from the fields
-/// they fill.
+/// The playlist name and whether it is now marked deleted; the constructor stores both as
+/// given.
 /// </summary>
 public sealed class _WMPOCXEvents_PlaylistCollectionPlaylistSetAsDeletedEvent
 {

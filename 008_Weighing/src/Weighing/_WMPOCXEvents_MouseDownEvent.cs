@@ -1,7 +1,7 @@
 namespace Weighing
 {
     /// <summary>
-    /// Plain data holder; the constructor does no range checks on offset or length.
+    /// Plain data holder; the constructor does no range checks on the coordinates.
     /// </summary>
     public sealed class _WMPOCXEvents_MouseDownEvent
     {
