@@ -229,23 +229,23 @@ public sealed class FrameGrabber
 			return 1;
 		}
 		FrameRecord frame = new FrameRecord();
-		frame.dto = FromUnixMilliseconds(uint64_dt);
-		frame.dud(DEVTYPE);
-		frame.due(PWEIGHTTYPE);
-		frame.duf(stationnumber);
-		frame.dud(uint64_dt);
+		frame.Time = FromUnixMilliseconds(uint64_dt);
+		frame.SetDeviceType(DEVTYPE);
+		frame.SetWeighType(PWEIGHTTYPE);
+		frame.SetStationNumber(stationnumber);
+		frame.SetTimestamp(uint64_dt);
 		// A plate containing "※" is stored whole with an empty first part; otherwise the first
 		// character and the remainder are stored separately.
 		if (carNumber.Length == 0 || carNumber.IndexOf("※") > -1)
 		{
-			frame.dud(carNumber);
-			frame.due(string.Empty);
+			frame.SetPlate(carNumber);
+			frame.SetPlateColor(string.Empty);
 		}
 		else
 		{
 			int length = carNumber.Length;
-			frame.due(carNumber.Substring(0, 1));
-			frame.dud(carNumber.Substring(1, length - 1));
+			frame.SetPlateColor(carNumber.Substring(0, 1));
+			frame.SetPlate(carNumber.Substring(1, length - 1));
 		}
 		string text = string.Empty;
 		try
@@ -256,13 +256,13 @@ public sealed class FrameGrabber
 			HvDeviceApi.HVAPIUTILS_ParsePlateXmlStringEx(Encoding.Default.GetBytes(stationdata), array, 10240);
 			text = Encoding.Default.GetString(array);
 			// The first character of the parsed text is dropped.
-			frame.duf(text.Substring(1, text.Length - 1));
+			frame.SetStationText(text.Substring(1, text.Length - 1));
 			array = null;
 		}
 		catch (Exception ex)
 		{
-			frame.duf(string.Empty);
-			log.Error($"实时称重数据拆分工号失败：stationdata:{stationdata},Stationnumber:{frame.meg()}, Exception:{ex.Message}");
+			frame.SetStationText(string.Empty);
+			log.Error($"实时称重数据拆分工号失败：stationdata:{stationdata},Stationnumber:{frame.GetPlate()}, Exception:{ex.Message}");
 		}
 		// Each picture has its own try block, so one failed copy clears only that slot and the
 		// record is still queued with the others.
@@ -270,136 +270,136 @@ public sealed class FrameGrabber
 		{
 			if (frontpic.Status == 1 && frontpic.Length > 0)
 			{
-				frame.dud(new ImagePayload());
-				frame.mei().fge = frontpic.Token;
-				frame.mei().fgd = frontpic.Length;
-				frame.mei().fgb = frontpic.Depth;
-				frame.mei().fga = frontpic.Height;
-				frame.mei().ffz = frontpic.Width;
+				frame.SetFront(new ImagePayload());
+				frame.GetFront().fge = frontpic.Token;
+				frame.GetFront().fgd = frontpic.Length;
+				frame.GetFront().fgb = frontpic.Depth;
+				frame.GetFront().fga = frontpic.Height;
+				frame.GetFront().ffz = frontpic.Width;
 				// The bytes are copied into a managed array before the callback returns, so the
 				// queued record does not depend on the native buffer.
-				frame.mei().fgc = new byte[frontpic.Length];
-				Marshal.Copy(frontpic.Handle, frame.mei().fgc, 0, (int)frontpic.Length);
+				frame.GetFront().fgc = new byte[frontpic.Length];
+				Marshal.Copy(frontpic.Handle, frame.GetFront().fgc, 0, (int)frontpic.Length);
 			}
 		}
 		catch (Exception ex2)
 		{
-			frame.dud((ImagePayload)null);
-			log.Error($"获取前置摄像头图片失败：静态数据:{frame.meg()},{frontpic.Length},{frontpic.Depth},{frontpic.Height},{frontpic.Width}, Exception:{ex2.Message}");
+			frame.SetFront(null);
+			log.Error($"获取前置摄像头图片失败：静态数据:{frame.GetPlate()},{frontpic.Length},{frontpic.Depth},{frontpic.Height},{frontpic.Width}, Exception:{ex2.Message}");
 		}
 		try
 		{
 			if (backpic.Status == 1 && backpic.Length > 0)
 			{
-				frame.due(new ImagePayload());
-				frame.mek().fge = backpic.Token;
-				frame.mek().fgd = backpic.Length;
-				frame.mek().fgb = backpic.Depth;
-				frame.mek().fga = backpic.Height;
-				frame.mek().ffz = backpic.Width;
-				frame.mek().fgc = new byte[backpic.Length];
-				Marshal.Copy(backpic.Handle, frame.mek().fgc, 0, (int)backpic.Length);
+				frame.SetBack(new ImagePayload());
+				frame.GetBack().fge = backpic.Token;
+				frame.GetBack().fgd = backpic.Length;
+				frame.GetBack().fgb = backpic.Depth;
+				frame.GetBack().fga = backpic.Height;
+				frame.GetBack().ffz = backpic.Width;
+				frame.GetBack().fgc = new byte[backpic.Length];
+				Marshal.Copy(backpic.Handle, frame.GetBack().fgc, 0, (int)backpic.Length);
 			}
 		}
 		catch (Exception ex3)
 		{
-			frame.due((ImagePayload)null);
-			log.Error($"获取后置摄像头图片失败：静态数据:{frame.meg()},{backpic.Length},{backpic.Depth},{backpic.Height},{backpic.Width}, Exception:{ex3.Message}");
+			frame.SetBack(null);
+			log.Error($"获取后置摄像头图片失败：静态数据:{frame.GetPlate()},{backpic.Length},{backpic.Depth},{backpic.Height},{backpic.Width}, Exception:{ex3.Message}");
 		}
 		try
 		{
 			if (video1.Status == 1 && video1.Length > 0)
 			{
-				frame.duf(new ImagePayload());
-				frame.mem().fge = video1.Token;
-				frame.mem().fgd = video1.Length;
-				frame.mem().fgb = video1.Depth;
-				frame.mem().fga = video1.Height;
-				frame.mem().ffz = video1.Width;
-				frame.mem().fgc = new byte[video1.Length];
-				Marshal.Copy(video1.Handle, frame.mem().fgc, 0, (int)video1.Length);
+				frame.SetVideo1(new ImagePayload());
+				frame.GetVideo1().fge = video1.Token;
+				frame.GetVideo1().fgd = video1.Length;
+				frame.GetVideo1().fgb = video1.Depth;
+				frame.GetVideo1().fga = video1.Height;
+				frame.GetVideo1().ffz = video1.Width;
+				frame.GetVideo1().fgc = new byte[video1.Length];
+				Marshal.Copy(video1.Handle, frame.GetVideo1().fgc, 0, (int)video1.Length);
 			}
 		}
 		catch (Exception ex4)
 		{
-			frame.duf((ImagePayload)null);
-			log.Error($"获取一号视频流失败：静态数据:{frame.meg()},{video1.Length},{video1.Depth},{video1.Height},{video1.Width}, Exception:{ex4.Message}");
+			frame.SetVideo1(null);
+			log.Error($"获取一号视频流失败：静态数据:{frame.GetPlate()},{video1.Length},{video1.Depth},{video1.Height},{video1.Width}, Exception:{ex4.Message}");
 		}
 		try
 		{
 			if (video2.Status == 1 && video2.Length > 0)
 			{
-				frame.dug(new ImagePayload());
-				frame.dug().fge = video2.Token;
-				frame.dug().fgd = video2.Length;
-				frame.dug().fgb = video2.Depth;
-				frame.dug().fga = video2.Height;
-				frame.dug().ffz = video2.Width;
-				frame.dug().fgc = new byte[video2.Length];
-				Marshal.Copy(video2.Handle, frame.dug().fgc, 0, (int)video2.Length);
+				frame.SetVideo2(new ImagePayload());
+				frame.GetVideo2().fge = video2.Token;
+				frame.GetVideo2().fgd = video2.Length;
+				frame.GetVideo2().fgb = video2.Depth;
+				frame.GetVideo2().fga = video2.Height;
+				frame.GetVideo2().ffz = video2.Width;
+				frame.GetVideo2().fgc = new byte[video2.Length];
+				Marshal.Copy(video2.Handle, frame.GetVideo2().fgc, 0, (int)video2.Length);
 			}
 		}
 		catch (Exception ex5)
 		{
-			frame.dug(null);
-			log.Error($"获取二号视频流失败：静态数据:{frame.meg()},{video2.Length},{video2.Depth},{video2.Height},{video2.Width}, Exception:{ex5.Message}");
+			frame.SetVideo2(null);
+			log.Error($"获取二号视频流失败：静态数据:{frame.GetPlate()},{video2.Length},{video2.Depth},{video2.Height},{video2.Width}, Exception:{ex5.Message}");
 		}
 		try
 		{
 			if (video3.Status == 1 && video3.Length > 0)
 			{
-				frame.duh(new ImagePayload());
-				frame.duh().fge = video3.Token;
-				frame.duh().fgd = video3.Length;
-				frame.duh().fgb = video3.Depth;
-				frame.duh().fga = video3.Height;
-				frame.duh().ffz = video3.Width;
-				frame.duh().fgc = new byte[video3.Length];
-				Marshal.Copy(video3.Handle, frame.duh().fgc, 0, (int)video3.Length);
+				frame.SetVideo3(new ImagePayload());
+				frame.GetVideo3().fge = video3.Token;
+				frame.GetVideo3().fgd = video3.Length;
+				frame.GetVideo3().fgb = video3.Depth;
+				frame.GetVideo3().fga = video3.Height;
+				frame.GetVideo3().ffz = video3.Width;
+				frame.GetVideo3().fgc = new byte[video3.Length];
+				Marshal.Copy(video3.Handle, frame.GetVideo3().fgc, 0, (int)video3.Length);
 			}
 		}
 		catch (Exception ex6)
 		{
-			frame.duh(null);
-			log.Error($"获取三号视频流失败：静态数据:{frame.meg()},{video3.Length},{video3.Depth},{video3.Height},{video3.Width}, Exception:{ex6.Message}");
+			frame.SetVideo3(null);
+			log.Error($"获取三号视频流失败：静态数据:{frame.GetPlate()},{video3.Length},{video3.Depth},{video3.Height},{video3.Width}, Exception:{ex6.Message}");
 		}
 		try
 		{
 			if (video4.Status == 1 && video4.Length > 0)
 			{
-				frame.dui(new ImagePayload());
-				frame.dui().fge = video4.Token;
-				frame.dui().fgd = video4.Length;
-				frame.dui().fgb = video4.Depth;
-				frame.dui().fga = video4.Height;
-				frame.dui().ffz = video4.Width;
-				frame.dui().fgc = new byte[video4.Length];
-				Marshal.Copy(video4.Handle, frame.dui().fgc, 0, (int)video4.Length);
+				frame.SetVideo4(new ImagePayload());
+				frame.GetVideo4().fge = video4.Token;
+				frame.GetVideo4().fgd = video4.Length;
+				frame.GetVideo4().fgb = video4.Depth;
+				frame.GetVideo4().fga = video4.Height;
+				frame.GetVideo4().ffz = video4.Width;
+				frame.GetVideo4().fgc = new byte[video4.Length];
+				Marshal.Copy(video4.Handle, frame.GetVideo4().fgc, 0, (int)video4.Length);
 			}
 		}
 		catch (Exception ex7)
 		{
-			frame.dui(null);
-			log.Error($"获取四号视频流：静态数据:{frame.meg()},{video4.Length},{video4.Depth},{video4.Height},{video4.Width}, Exception:{ex7.Message}");
+			frame.SetVideo4(null);
+			log.Error($"获取四号视频流：静态数据:{frame.GetPlate()},{video4.Length},{video4.Depth},{video4.Height},{video4.Width}, Exception:{ex7.Message}");
 		}
 		try
 		{
 			if (cameraConnect.Status == 1 && cameraConnect.Length > 0)
 			{
-				frame.duj(new ImagePayload());
-				frame.duj().fge = cameraConnect.Token;
-				frame.duj().fgd = cameraConnect.Length;
-				frame.duj().fgb = cameraConnect.Depth;
-				frame.duj().fga = cameraConnect.Height;
-				frame.duj().ffz = cameraConnect.Width;
-				frame.duj().fgc = new byte[cameraConnect.Length];
-				Marshal.Copy(cameraConnect.Handle, frame.duj().fgc, 0, (int)cameraConnect.Length);
+				frame.SetCapture(new ImagePayload());
+				frame.GetCapture().fge = cameraConnect.Token;
+				frame.GetCapture().fgd = cameraConnect.Length;
+				frame.GetCapture().fgb = cameraConnect.Depth;
+				frame.GetCapture().fga = cameraConnect.Height;
+				frame.GetCapture().ffz = cameraConnect.Width;
+				frame.GetCapture().fgc = new byte[cameraConnect.Length];
+				Marshal.Copy(cameraConnect.Handle, frame.GetCapture().fgc, 0, (int)cameraConnect.Length);
 			}
 		}
 		catch (Exception ex8)
 		{
-			frame.duj(null);
-			log.Error($"获取摄像头抓拍照片失败：静态数据:{frame.meg()},{cameraConnect.Length},{cameraConnect.Depth},{cameraConnect.Height},{cameraConnect.Width}, Exception:{ex8.Message}");
+			frame.SetCapture(null);
+			log.Error($"获取摄像头抓拍照片失败：静态数据:{frame.GetPlate()},{cameraConnect.Length},{cameraConnect.Depth},{cameraConnect.Height},{cameraConnect.Width}, Exception:{ex8.Message}");
 		}
 		_queue.Enqueue(frame);
 		return 0;
@@ -424,21 +424,21 @@ public sealed class FrameGrabber
 					string composedPath = string.Empty;
 					string capturePath = string.Empty;
 					string plateColor;
-					// The board mode saves the front picture and the dug() image. Every other mode
-					// saves the duj() capture and a composed overview.
+					// The board mode saves the front picture and the GetVideo2() image. Every other mode
+					// saves the GetCapture() picture and a composed overview.
 					if (_mode == CaptureMode.hina200_v8_big_board)
 					{
-						if (result.mei() != null && result.mei().fgd > 0)
+						if (result.GetFront() != null && result.GetFront().fgd > 0)
 						{
-							frontPath = SaveRawImage(savePath, result.mei().fgc, result.mei().fgd, result.mei().fga, result.mei().fgb, result.meg(), string.Empty);
+							frontPath = SaveRawImage(savePath, result.GetFront().fgc, result.GetFront().fgd, result.GetFront().fga, result.GetFront().fgb, result.GetPlate(), string.Empty);
 							if (frontPath != string.Empty)
 							{
 								StaticClass.ImageToBase64(frontPath, true);
 							}
 						}
-						if (result.dug() != null && result.dug().fgd > 0)
+						if (result.GetVideo2() != null && result.GetVideo2().fgd > 0)
 						{
-							composedPath = SaveBitmap(savePath, result.dug().fgc, (int)result.dug().fgd, result.meg(), string.Empty, string.Empty, false, result.dto);
+							composedPath = SaveBitmap(savePath, result.GetVideo2().fgc, (int)result.GetVideo2().fgd, result.GetPlate(), string.Empty, string.Empty, false, result.Time);
 							if (composedPath != string.Empty)
 							{
 								StaticClass.ImageToBase64(composedPath, true);
@@ -451,29 +451,29 @@ public sealed class FrameGrabber
 						// Takes the text before the first goods keyword as a prefix for the
 						// overview caption. Keywords are tried longest first, so "货物名称" wins over
 						// "货物" when both occur. The prefix stays empty when none is found.
-						if (result.mel() != string.Empty)
+						if (result.GetStationText() != string.Empty)
 						{
-							int index = result.mel().IndexOf("货物名称");
+							int index = result.GetStationText().IndexOf("货物名称");
 							if (index == -1)
 							{
-								index = result.mel().IndexOf("货物名");
+								index = result.GetStationText().IndexOf("货物名");
 							}
 							if (index == -1)
 							{
-								index = result.mel().IndexOf("货物");
+								index = result.GetStationText().IndexOf("货物");
 							}
 							if (index == -1)
 							{
-								index = result.mel().IndexOf("品名");
+								index = result.GetStationText().IndexOf("品名");
 							}
 							if (index != -1)
 							{
-								goodsPrefix = result.mel().Substring(0, index);
+								goodsPrefix = result.GetStationText().Substring(0, index);
 							}
 						}
-						if (result.duj() != null && result.duj().fgd > 0)
+						if (result.GetCapture() != null && result.GetCapture().fgd > 0)
 						{
-							capturePath = SaveRawFileWithTime(savePath, result.duj().fgc, (int)result.duj().fgd, result.meh(), result.duf(), result.meg());
+							capturePath = SaveRawFileWithTime(savePath, result.GetCapture().fgc, (int)result.GetCapture().fgd, result.GetTimestamp(), result.GetStationNumber(), result.GetPlate());
 							if (capturePath != string.Empty)
 							{
 								StaticClass.ImageToBase64(capturePath, true);
@@ -481,12 +481,12 @@ public sealed class FrameGrabber
 						}
 						byte[] jpegdata = null;
 						int jpeglen = 0;
-						// Argument order sets the layout: duh() goes top left, dui() along the
-						// bottom, duj() top right, and mei() is decoded as raw data into the small
+						// Argument order sets the layout: GetVideo3() goes top left, GetVideo4() along the
+						// bottom, GetCapture() top right, and GetFront() is decoded as raw data into the small
 						// top-centre frame.
-						if (ComposeImage(result.duh(), result.dui(), result.duj(), result.mei(), result.meg() + goodsPrefix, out jpegdata, out jpeglen))
+						if (ComposeImage(result.GetVideo3(), result.GetVideo4(), result.GetCapture(), result.GetFront(), result.GetPlate() + goodsPrefix, out jpegdata, out jpeglen))
 						{
-							composedPath = SaveRawFileShared(savePath, jpegdata, jpeglen, result.meh(), result.duf(), result.meg());
+							composedPath = SaveRawFileShared(savePath, jpegdata, jpeglen, result.GetTimestamp(), result.GetStationNumber(), result.GetPlate());
 							if (composedPath != string.Empty)
 							{
 								StaticClass.ImageToBase64(composedPath, true);
@@ -495,7 +495,7 @@ public sealed class FrameGrabber
 						jpegdata = null;
 					}
 					plateColor = string.Empty;
-					string info = result.mel();
+					string info = result.GetStationText();
 					if (info != string.Empty)
 					{
 						// Uses the first line containing "车牌颜色" and takes the text after its first
@@ -513,12 +513,12 @@ public sealed class FrameGrabber
 					}
 					record.Note2(plateColor.TrimEnd(default(char)));
 					record.Device2(_mode);
-					record.Sequence2(result.duf());
+					record.Sequence2(result.GetStationNumber());
 					record.Unit2(_deviceName);
-					record.Code2(result.meg());
-					record.Name2(result.mej());
-					record.Barcode2(result.mel().TrimEnd(default(char)));
-					record.Timestamp2(result.dto);
+					record.Code2(result.GetPlate());
+					record.Name2(result.GetPlateColor());
+					record.Barcode2(result.GetStationText().TrimEnd(default(char)));
+					record.Timestamp2(result.Time);
 					record.Batch2(frontPath);
 					record.Remark2(composedPath);
 					record.Operator2(capturePath);

@@ -4,11 +4,11 @@ using System;
 /// One weighing result that FrameGrabber.OnRecordResult queues for ProcessQueue: the device and
 /// weigh type codes, station number, time, the plate split into its leading colour character
 /// (empty for an unrecognised "※" plate) and the rest, the parsed station text and up to seven
-/// pictures. Each value is set with the overload of its type and read with its own getter.
+/// pictures. Each value has its own setter and getter.
 /// </summary>
 public sealed class FrameRecord : IDisposable
 {
-    public DateTime dto;
+    public DateTime Time;
 
     private uint deviceType;
     private uint weighType;
@@ -25,34 +25,34 @@ public sealed class FrameRecord : IDisposable
     private ImagePayload video4;
     private ImagePayload capture;
 
-    public void dud(uint value) { deviceType = value; }
-    public void due(uint value) { weighType = value; }
-    public void duf(uint value) { stationNumber = value; }
-    public uint duf() { return stationNumber; }
-    public void dud(ulong value) { timestamp = value; }
-    public ulong meh() { return timestamp; }
+    public void SetDeviceType(uint value) { deviceType = value; }
+    public void SetWeighType(uint value) { weighType = value; }
+    public void SetStationNumber(uint value) { stationNumber = value; }
+    public uint GetStationNumber() { return stationNumber; }
+    public void SetTimestamp(ulong value) { timestamp = value; }
+    public ulong GetTimestamp() { return timestamp; }
 
-    public void dud(string value) { plate = value; }
-    public string meg() { return plate; }
-    public void due(string value) { plateColor = value; }
-    public string mej() { return plateColor; }
-    public void duf(string value) { stationText = value; }
-    public string mel() { return stationText; }
+    public void SetPlate(string value) { plate = value; }
+    public string GetPlate() { return plate; }
+    public void SetPlateColor(string value) { plateColor = value; }
+    public string GetPlateColor() { return plateColor; }
+    public void SetStationText(string value) { stationText = value; }
+    public string GetStationText() { return stationText; }
 
-    public void dud(ImagePayload value) { front = value; }
-    public ImagePayload mei() { return front; }
-    public void due(ImagePayload value) { back = value; }
-    public ImagePayload mek() { return back; }
-    public void duf(ImagePayload value) { video1 = value; }
-    public ImagePayload mem() { return video1; }
-    public void dug(ImagePayload value) { video2 = value; }
-    public ImagePayload dug() { return video2; }
-    public void duh(ImagePayload value) { video3 = value; }
-    public ImagePayload duh() { return video3; }
-    public void dui(ImagePayload value) { video4 = value; }
-    public ImagePayload dui() { return video4; }
-    public void duj(ImagePayload value) { capture = value; }
-    public ImagePayload duj() { return capture; }
+    public void SetFront(ImagePayload value) { front = value; }
+    public ImagePayload GetFront() { return front; }
+    public void SetBack(ImagePayload value) { back = value; }
+    public ImagePayload GetBack() { return back; }
+    public void SetVideo1(ImagePayload value) { video1 = value; }
+    public ImagePayload GetVideo1() { return video1; }
+    public void SetVideo2(ImagePayload value) { video2 = value; }
+    public ImagePayload GetVideo2() { return video2; }
+    public void SetVideo3(ImagePayload value) { video3 = value; }
+    public ImagePayload GetVideo3() { return video3; }
+    public void SetVideo4(ImagePayload value) { video4 = value; }
+    public ImagePayload GetVideo4() { return video4; }
+    public void SetCapture(ImagePayload value) { capture = value; }
+    public ImagePayload GetCapture() { return capture; }
 
     /// <summary>Drops the picture buffers once the record has been handed on.</summary>
     public void Dispose()
