@@ -271,15 +271,15 @@ public sealed class FrameGrabber
 			if (frontpic.Status == 1 && frontpic.Length > 0)
 			{
 				frame.SetFront(new ImagePayload());
-				frame.GetFront().fge = frontpic.Token;
-				frame.GetFront().fgd = frontpic.Length;
-				frame.GetFront().fgb = frontpic.Depth;
-				frame.GetFront().fga = frontpic.Height;
-				frame.GetFront().ffz = frontpic.Width;
+				frame.GetFront().Token = frontpic.Token;
+				frame.GetFront().Length = frontpic.Length;
+				frame.GetFront().Depth = frontpic.Depth;
+				frame.GetFront().Height = frontpic.Height;
+				frame.GetFront().Width = frontpic.Width;
 				// The bytes are copied into a managed array before the callback returns, so the
 				// queued record does not depend on the native buffer.
-				frame.GetFront().fgc = new byte[frontpic.Length];
-				Marshal.Copy(frontpic.Handle, frame.GetFront().fgc, 0, (int)frontpic.Length);
+				frame.GetFront().Data = new byte[frontpic.Length];
+				Marshal.Copy(frontpic.Handle, frame.GetFront().Data, 0, (int)frontpic.Length);
 			}
 		}
 		catch (Exception ex2)
@@ -292,13 +292,13 @@ public sealed class FrameGrabber
 			if (backpic.Status == 1 && backpic.Length > 0)
 			{
 				frame.SetBack(new ImagePayload());
-				frame.GetBack().fge = backpic.Token;
-				frame.GetBack().fgd = backpic.Length;
-				frame.GetBack().fgb = backpic.Depth;
-				frame.GetBack().fga = backpic.Height;
-				frame.GetBack().ffz = backpic.Width;
-				frame.GetBack().fgc = new byte[backpic.Length];
-				Marshal.Copy(backpic.Handle, frame.GetBack().fgc, 0, (int)backpic.Length);
+				frame.GetBack().Token = backpic.Token;
+				frame.GetBack().Length = backpic.Length;
+				frame.GetBack().Depth = backpic.Depth;
+				frame.GetBack().Height = backpic.Height;
+				frame.GetBack().Width = backpic.Width;
+				frame.GetBack().Data = new byte[backpic.Length];
+				Marshal.Copy(backpic.Handle, frame.GetBack().Data, 0, (int)backpic.Length);
 			}
 		}
 		catch (Exception ex3)
@@ -311,13 +311,13 @@ public sealed class FrameGrabber
 			if (video1.Status == 1 && video1.Length > 0)
 			{
 				frame.SetVideo1(new ImagePayload());
-				frame.GetVideo1().fge = video1.Token;
-				frame.GetVideo1().fgd = video1.Length;
-				frame.GetVideo1().fgb = video1.Depth;
-				frame.GetVideo1().fga = video1.Height;
-				frame.GetVideo1().ffz = video1.Width;
-				frame.GetVideo1().fgc = new byte[video1.Length];
-				Marshal.Copy(video1.Handle, frame.GetVideo1().fgc, 0, (int)video1.Length);
+				frame.GetVideo1().Token = video1.Token;
+				frame.GetVideo1().Length = video1.Length;
+				frame.GetVideo1().Depth = video1.Depth;
+				frame.GetVideo1().Height = video1.Height;
+				frame.GetVideo1().Width = video1.Width;
+				frame.GetVideo1().Data = new byte[video1.Length];
+				Marshal.Copy(video1.Handle, frame.GetVideo1().Data, 0, (int)video1.Length);
 			}
 		}
 		catch (Exception ex4)
@@ -330,13 +330,13 @@ public sealed class FrameGrabber
 			if (video2.Status == 1 && video2.Length > 0)
 			{
 				frame.SetVideo2(new ImagePayload());
-				frame.GetVideo2().fge = video2.Token;
-				frame.GetVideo2().fgd = video2.Length;
-				frame.GetVideo2().fgb = video2.Depth;
-				frame.GetVideo2().fga = video2.Height;
-				frame.GetVideo2().ffz = video2.Width;
-				frame.GetVideo2().fgc = new byte[video2.Length];
-				Marshal.Copy(video2.Handle, frame.GetVideo2().fgc, 0, (int)video2.Length);
+				frame.GetVideo2().Token = video2.Token;
+				frame.GetVideo2().Length = video2.Length;
+				frame.GetVideo2().Depth = video2.Depth;
+				frame.GetVideo2().Height = video2.Height;
+				frame.GetVideo2().Width = video2.Width;
+				frame.GetVideo2().Data = new byte[video2.Length];
+				Marshal.Copy(video2.Handle, frame.GetVideo2().Data, 0, (int)video2.Length);
 			}
 		}
 		catch (Exception ex5)
@@ -349,13 +349,13 @@ public sealed class FrameGrabber
 			if (video3.Status == 1 && video3.Length > 0)
 			{
 				frame.SetVideo3(new ImagePayload());
-				frame.GetVideo3().fge = video3.Token;
-				frame.GetVideo3().fgd = video3.Length;
-				frame.GetVideo3().fgb = video3.Depth;
-				frame.GetVideo3().fga = video3.Height;
-				frame.GetVideo3().ffz = video3.Width;
-				frame.GetVideo3().fgc = new byte[video3.Length];
-				Marshal.Copy(video3.Handle, frame.GetVideo3().fgc, 0, (int)video3.Length);
+				frame.GetVideo3().Token = video3.Token;
+				frame.GetVideo3().Length = video3.Length;
+				frame.GetVideo3().Depth = video3.Depth;
+				frame.GetVideo3().Height = video3.Height;
+				frame.GetVideo3().Width = video3.Width;
+				frame.GetVideo3().Data = new byte[video3.Length];
+				Marshal.Copy(video3.Handle, frame.GetVideo3().Data, 0, (int)video3.Length);
 			}
 		}
 		catch (Exception ex6)
@@ -368,13 +368,13 @@ public sealed class FrameGrabber
 			if (video4.Status == 1 && video4.Length > 0)
 			{
 				frame.SetVideo4(new ImagePayload());
-				frame.GetVideo4().fge = video4.Token;
-				frame.GetVideo4().fgd = video4.Length;
-				frame.GetVideo4().fgb = video4.Depth;
-				frame.GetVideo4().fga = video4.Height;
-				frame.GetVideo4().ffz = video4.Width;
-				frame.GetVideo4().fgc = new byte[video4.Length];
-				Marshal.Copy(video4.Handle, frame.GetVideo4().fgc, 0, (int)video4.Length);
+				frame.GetVideo4().Token = video4.Token;
+				frame.GetVideo4().Length = video4.Length;
+				frame.GetVideo4().Depth = video4.Depth;
+				frame.GetVideo4().Height = video4.Height;
+				frame.GetVideo4().Width = video4.Width;
+				frame.GetVideo4().Data = new byte[video4.Length];
+				Marshal.Copy(video4.Handle, frame.GetVideo4().Data, 0, (int)video4.Length);
 			}
 		}
 		catch (Exception ex7)
@@ -387,13 +387,13 @@ public sealed class FrameGrabber
 			if (cameraConnect.Status == 1 && cameraConnect.Length > 0)
 			{
 				frame.SetCapture(new ImagePayload());
-				frame.GetCapture().fge = cameraConnect.Token;
-				frame.GetCapture().fgd = cameraConnect.Length;
-				frame.GetCapture().fgb = cameraConnect.Depth;
-				frame.GetCapture().fga = cameraConnect.Height;
-				frame.GetCapture().ffz = cameraConnect.Width;
-				frame.GetCapture().fgc = new byte[cameraConnect.Length];
-				Marshal.Copy(cameraConnect.Handle, frame.GetCapture().fgc, 0, (int)cameraConnect.Length);
+				frame.GetCapture().Token = cameraConnect.Token;
+				frame.GetCapture().Length = cameraConnect.Length;
+				frame.GetCapture().Depth = cameraConnect.Depth;
+				frame.GetCapture().Height = cameraConnect.Height;
+				frame.GetCapture().Width = cameraConnect.Width;
+				frame.GetCapture().Data = new byte[cameraConnect.Length];
+				Marshal.Copy(cameraConnect.Handle, frame.GetCapture().Data, 0, (int)cameraConnect.Length);
 			}
 		}
 		catch (Exception ex8)
@@ -428,17 +428,17 @@ public sealed class FrameGrabber
 					// saves the GetCapture() picture and a composed overview.
 					if (_mode == CaptureMode.hina200_v8_big_board)
 					{
-						if (result.GetFront() != null && result.GetFront().fgd > 0)
+						if (result.GetFront() != null && result.GetFront().Length > 0)
 						{
-							frontPath = SaveRawImage(savePath, result.GetFront().fgc, result.GetFront().fgd, result.GetFront().fga, result.GetFront().fgb, result.GetPlate(), string.Empty);
+							frontPath = SaveRawImage(savePath, result.GetFront().Data, result.GetFront().Length, result.GetFront().Height, result.GetFront().Depth, result.GetPlate(), string.Empty);
 							if (frontPath != string.Empty)
 							{
 								StaticClass.ImageToBase64(frontPath, true);
 							}
 						}
-						if (result.GetVideo2() != null && result.GetVideo2().fgd > 0)
+						if (result.GetVideo2() != null && result.GetVideo2().Length > 0)
 						{
-							composedPath = SaveBitmap(savePath, result.GetVideo2().fgc, (int)result.GetVideo2().fgd, result.GetPlate(), string.Empty, string.Empty, false, result.Time);
+							composedPath = SaveBitmap(savePath, result.GetVideo2().Data, (int)result.GetVideo2().Length, result.GetPlate(), string.Empty, string.Empty, false, result.Time);
 							if (composedPath != string.Empty)
 							{
 								StaticClass.ImageToBase64(composedPath, true);
@@ -471,9 +471,9 @@ public sealed class FrameGrabber
 								goodsPrefix = result.GetStationText().Substring(0, index);
 							}
 						}
-						if (result.GetCapture() != null && result.GetCapture().fgd > 0)
+						if (result.GetCapture() != null && result.GetCapture().Length > 0)
 						{
-							capturePath = SaveRawFileWithTime(savePath, result.GetCapture().fgc, (int)result.GetCapture().fgd, result.GetTimestamp(), result.GetStationNumber(), result.GetPlate());
+							capturePath = SaveRawFileWithTime(savePath, result.GetCapture().Data, (int)result.GetCapture().Length, result.GetTimestamp(), result.GetStationNumber(), result.GetPlate());
 							if (capturePath != string.Empty)
 							{
 								StaticClass.ImageToBase64(capturePath, true);
@@ -950,34 +950,34 @@ public sealed class FrameGrabber
 		System.Drawing.Imaging.EncoderParameters encoderParameters = null;
 		try
 		{
-			if (frontpic != null && frontpic.fgc != null && frontpic.fgd > 0 && ImageFormatChecker.IsJpeg(frontpic.fgc, (int)frontpic.fgd))
+			if (frontpic != null && frontpic.Data != null && frontpic.Length > 0 && ImageFormatChecker.IsJpeg(frontpic.Data, (int)frontpic.Length))
 			{
-				frontStream = new MemoryStream(frontpic.fgc);
+				frontStream = new MemoryStream(frontpic.Data);
 				frontImage = new System.Drawing.Bitmap(frontStream);
 			}
-			if (backpic != null && backpic.fgc != null && backpic.fgd > 0 && ImageFormatChecker.IsJpeg(backpic.fgc, (int)backpic.fgd))
+			if (backpic != null && backpic.Data != null && backpic.Length > 0 && ImageFormatChecker.IsJpeg(backpic.Data, (int)backpic.Length))
 			{
-				backStream = new MemoryStream(backpic.fgc);
+				backStream = new MemoryStream(backpic.Data);
 				backImage = new System.Drawing.Bitmap(backStream);
 			}
-			if (video3 != null && video3.fgc != null && video3.fgd > 0 && ImageFormatChecker.IsJpeg(video3.fgc, (int)video3.fgd))
+			if (video3 != null && video3.Data != null && video3.Length > 0 && ImageFormatChecker.IsJpeg(video3.Data, (int)video3.Length))
 			{
-				videoStream = new MemoryStream(video3.fgc);
+				videoStream = new MemoryStream(video3.Data);
 				videoImage = new System.Drawing.Bitmap(videoStream);
 			}
-			if (video4 != null && video4.fgc != null && video4.fgd > 0)
+			if (video4 != null && video4.Data != null && video4.Length > 0)
 			{
 				byte[] frameData = null;
 				int frameLength = 0;
 				IntPtr intPtr = IntPtr.Zero;
 				try
 				{
-					intPtr = Marshal.AllocHGlobal((int)video4.fgd);
+					intPtr = Marshal.AllocHGlobal((int)video4.Length);
 					if (intPtr != IntPtr.Zero)
 					{
-						Marshal.Copy(video4.fgc, 0, intPtr, (int)video4.fgd);
-						// fga is passed as the width and fgb as the height.
-						if (ReadRawImage(intPtr, video4.fga, video4.fgb, out frameData, ref frameLength) && ImageFormatChecker.IsBmp(frameData, frameLength))
+						Marshal.Copy(video4.Data, 0, intPtr, (int)video4.Length);
+						// Height is passed as the width and Depth as the height.
+						if (ReadRawImage(intPtr, video4.Height, video4.Depth, out frameData, ref frameLength) && ImageFormatChecker.IsBmp(frameData, frameLength))
 						{
 							frameStream = new MemoryStream(frameData);
 							frameImage = new System.Drawing.Bitmap(frameStream);
@@ -986,7 +986,7 @@ public sealed class FrameGrabber
 				}
 				catch (Exception ex)
 				{
-					log.Error($"获取视频帧失败：video4.fgd:{video4.fgd},width:{video4.fga},height:{video4.fgb},{ex.Message}");
+					log.Error($"获取视频帧失败：video4.Length:{video4.Length},width:{video4.Height},height:{video4.Depth},{ex.Message}");
 				}
 				finally
 				{
@@ -1018,13 +1018,13 @@ public sealed class FrameGrabber
 			{
 				// A bottom image at least 1920 wide is scaled to the full width; a narrower one
 				// keeps its own width.
-				if (backpic.fga >= 1920)
+				if (backpic.Height >= 1920)
 				{
 					graphics.DrawImage(backImage, 0, 428, 1920, 653);
 				}
 				else
 				{
-					graphics.DrawImage(backImage, 0f, 428f, backpic.fga, 653f);
+					graphics.DrawImage(backImage, 0f, 428f, backpic.Height, 653f);
 				}
 			}
 			if (realplate != string.Empty)
@@ -1060,7 +1060,7 @@ public sealed class FrameGrabber
 		{
 			jpegdata = null;
 			jpeglen = 0;
-			log.Error($"拼接视频抓拍图片失败：静态数据:{video4?.fgd},{video4?.fga},{video4?.fgb},前置图高{frontpic?.fgd},宽{frontpic?.fga},高{frontpic?.fgb}后置图高{backpic?.fgd},宽{backpic?.fga},高{backpic?.fgb},视频图高{video3?.fgd},宽{video3?.fga},高{video3?.fgb},{ex2.Message}");
+			log.Error($"拼接视频抓拍图片失败：静态数据:{video4?.Length},{video4?.Height},{video4?.Depth},前置图高{frontpic?.Length},宽{frontpic?.Height},高{frontpic?.Depth}后置图高{backpic?.Length},宽{backpic?.Height},高{backpic?.Depth},视频图高{video3?.Length},宽{video3?.Height},高{video3?.Depth},{ex2.Message}");
 			return false;
 		}
 		finally

@@ -5,20 +5,20 @@
 public sealed class ImagePayload
 {
     /// <summary>Width (RegionInfo.Width).</summary>
-    public uint ffz;
+    public uint Width;
 
     /// <summary>Height (RegionInfo.Height).</summary>
-    public uint fga;
+    public uint Height;
 
     /// <summary>Depth (RegionInfo.Depth).</summary>
-    public uint fgb;
+    public uint Depth;
 
     /// <summary>The picture's bytes.</summary>
-    public byte[] fgc;
+    public byte[] Data;
 
     /// <summary>Byte length (RegionInfo.Length).</summary>
-    public uint fgd;
+    public uint Length;
 
     /// <summary>Token (RegionInfo.Token).</summary>
-    public ulong fge;
+    public ulong Token;
 }
