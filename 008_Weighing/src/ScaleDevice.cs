@@ -105,9 +105,9 @@ public class ScaleDevice
             for (int i = this.receivedFrames.Count - 1; i > -1; i--)
             {
                 TimedFrame frame = this.receivedFrames[i];
-                if (frame.fvs.Subtract(DateTime.Now).TotalSeconds > -1.0)
+                if (frame.ReceivedAt.Subtract(DateTime.Now).TotalSeconds > -1.0)
                 {
-                    this.currentState.Prepend(this.receivedFrames[i].fvt);
+                    this.currentState.Prepend(this.receivedFrames[i].Frame);
                 }
             }
             this.receivedFrames.Clear();
@@ -274,7 +274,7 @@ public class ScaleDevice
             while (index < this.receivedFrames.Count)
             {
                 TimedFrame stored = this.receivedFrames[index];
-                if (stored.fvs.Subtract(DateTime.Now).TotalSeconds < -1.0)
+                if (stored.ReceivedAt.Subtract(DateTime.Now).TotalSeconds < -1.0)
                 {
                     this.receivedFrames.RemoveAt(index);
                 }
@@ -284,8 +284,8 @@ public class ScaleDevice
                 }
             }
             TimedFrame item = default(TimedFrame);
-            item.fvs = DateTime.Now;
-            item.fvt = frame;
+            item.ReceivedAt = DateTime.Now;
+            item.Frame = frame;
             this.receivedFrames.Add(item);
             return;
         }

@@ -5,7 +5,7 @@ using System;
 /// </summary>
 public struct TimedFrame
 {
-    public DateTime fvs;
+    public DateTime ReceivedAt;
 
-    public byte[] fvt;
+    public byte[] Frame;
 }
