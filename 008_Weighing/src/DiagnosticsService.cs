@@ -59,25 +59,20 @@ public sealed class DiagnosticsService
         return File.ReadAllText(fileName).ToObject<DiagnosticsService>();
     }
 
-    public static DiagnosticsService jav(string fileName)
-    {
-        return LoadFromFile(fileName);
-    }
-
     /// <summary>Adds a listener for the progress texts (TextEventArgs) of Apply.</summary>
-    public void jav(EventHandler handler)
+    public void AddStatusHandler(EventHandler handler)
     {
         statusChanged += handler;
     }
 
     /// <summary>The header of the package.</summary>
-    public ExportHeader jav()
+    public ExportHeader GetHeader()
     {
         return Header;
     }
 
     /// <summary>The clients of the package, one "a|b|c|d" line each.</summary>
-    public List<string> mll()
+    public List<string> GetClients()
     {
         return Clients;
     }

@@ -112,19 +112,19 @@ public sealed partial class PackageViewerForm : Form
         var path = node.Tag.ToString();
         if (!path.IsNullOrWhiteSpace() && File.Exists(node.Tag.ToString()))
         {
-            package = DiagnosticsService.jav(path);
-            package.jav(new EventHandler(Package_StatusChanged));
+            package = DiagnosticsService.LoadFromFile(path);
+            package.AddStatusHandler(new EventHandler(Package_StatusChanged));
             //当前版本
             fileStatusLabel.Text = versionLabel.Text = Path.GetFileName(path);
             //客户端状态
-            if (package.mll() != null)
+            if (package.GetClients() != null)
             {
                 // Only lines with exactly four '|' fields become clients; the key is field 0 and
                 // the shown text joins fields 0 and 3 with a full-width bar, e.g. "A|b|c|D" shows
                 // "A｜D". A repeated field 0 makes ToDictionary throw.
                 try
                 {
-                    var clients = package.mll().Where(line => line.Split('|').Length == 4)
+                    var clients = package.GetClients().Where(line => line.Split('|').Length == 4)
                         .ToDictionary(line => line.Split('|')[0], line => line.Split('|')[0] + '｜' + line.Split('|')[3]);
 
                     clientListBox.SetDataSouce<string, string>(clients);
@@ -138,9 +138,9 @@ public sealed partial class PackageViewerForm : Form
                 }
             }
 
-            if (package.jav() != null)
+            if (package.GetHeader() != null)
             {
-                var header = package.jav();
+                var header = package.GetHeader();
                 appVerLabel.Text = header.AppVer;
                 dogVerLabel.Text = header.DogVer.Translate(string.Empty);
                 configVerLabel.Text = header.ConfigVer;
@@ -217,21 +217,21 @@ public sealed partial class PackageViewerForm : Form
         // a blank or missing name does nothing.
         if (!fileName.IsNullOrWhiteSpace() && File.Exists(fileName))
         {
-            package = DiagnosticsService.jav(fileName);
-            package.jav(new EventHandler(Package_StatusChanged));
+            package = DiagnosticsService.LoadFromFile(fileName);
+            package.AddStatusHandler(new EventHandler(Package_StatusChanged));
             versionLabel.Text = Path.GetFileName(fileName);
-            if (package.mll() != null)
+            if (package.GetClients() != null)
             {
-                var clients = package.mll().Where(line => line.Split('|').Length == 4)
+                var clients = package.GetClients().Where(line => line.Split('|').Length == 4)
                     .ToDictionary(line => line.Split('|')[0], line => line.Split('|')[0] + '｜' + line.Split('|')[3]);
 
                 clientListBox.SetDataSouce(clients);
                 for (int i = 0; i < clientListBox.Items.Count; i += 1) { clientListBox.SetItemChecked(i, true); }
             }
 
-            if (package.jav() != null)
+            if (package.GetHeader() != null)
             {
-                var header = package.jav();
+                var header = package.GetHeader();
                 appVerLabel.Text = header.AppVer;
                 dogVerLabel.Text = header.DogVer.Translate(string.Empty);
                 configVerLabel.Text = header.ConfigVer;
