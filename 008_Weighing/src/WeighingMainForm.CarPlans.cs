@@ -666,10 +666,10 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                             {
                                 string str = dt.Rows[0][control.Name.Replace("cmb", string.Empty)].ToString().Replace("01", string.Empty);
 
-                                if (hopperNo > 0 && item.Contains("package_goods") && session.ffw() != null)
+                                if (hopperNo > 0 && item.Contains("package_goods") && session.GetCarInfo() != null)
                                 {
-                                    string diaoTxt = $"{session.ffw().CarNumber}调度去皮，切换为[{str}]货物,切换通知计量值{hopperNo}";
-                                    session.ffw().CarNumber = str;
+                                    string diaoTxt = $"{session.GetCarInfo().CarNumber}调度去皮，切换为[{str}]货物,切换通知计量值{hopperNo}";
+                                    session.GetCarInfo().CarNumber = str;
                                     SetControlProperty(control, "CarNo", str);
                                     LogHelper.Trace(diaoTxt);
                                     ShowMsg(diaoTxt);
@@ -683,10 +683,10 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                         }
                     }
 
-                    if (dt.Columns.Contains("serial") && session.ffw() != null)
+                    if (dt.Columns.Contains("serial") && session.GetCarInfo() != null)
                     {
-                        session.ffw().CarSerial = pendingCount.ToString();
-                        LogHelper.Trace($"{session.ffw().CarNumber}发现卸货关联，关联车辆调度[{pendingCount}]");
+                        session.GetCarInfo().CarSerial = pendingCount.ToString();
+                        LogHelper.Trace($"{session.GetCarInfo().CarNumber}发现卸货关联，关联车辆调度[{pendingCount}]");
                     }
 
                     if (sysOptions.AppointmentIsMonthPayment)

@@ -273,7 +273,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             session = new WeighingSession();
         }
 
-        var carInfo = session.ffw();
+        var carInfo = session.GetCarInfo();
         // A plate typed in the panel's car-number box overrides the session's car; with no box and
         // no car, the no-plate placeholder is used.
         if (contentPanel2.Controls.Find(StringResources.gwx(1031676983), false).Length != 0)
@@ -342,12 +342,12 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         // saved time and plate, and the pending plate is cleared so the same read is not reused.
         if (!ConfirmButton.Enabled)
         {
-            session.ffv(true);
-            session.ffv(DateTime.Now);
-            session.ffv(carInfo.CarNumber);
-            if (session.ffw() != null)
+            session.SetSaveStatus(true);
+            session.SetSaveStatusUpdateTime(DateTime.Now);
+            session.SetSavedCarNumber(carInfo.CarNumber);
+            if (session.GetCarInfo() != null)
             {
-                session.ffw().CarNumber = string.Empty;
+                session.GetCarInfo().CarNumber = string.Empty;
             }
             // After saving, the form is either reset or the clicked bridge's state is set to 3.
             // The mapping from bridge number to state property is fixed: 2, 3, 4, and everything
@@ -421,7 +421,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             return;
         }
 
-        var remoteCardNumber = session?.ffw()?.RemoteCardNumber;
+        var remoteCardNumber = session?.GetCarInfo()?.RemoteCardNumber;
         if (!string.IsNullOrWhiteSpace(remoteCardNumber))
         {
             var presetBll = new PresetInfoBLL(PresetType.RemoteCard);
@@ -524,7 +524,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             {
                 // A plate is refused if it is still in the short-interval queue, or if it matches
                 // the session's last saved plate while the session flag is set.
-                if (weighParams.CarNoListAfterSaved.Any(o => o.CarNo == carNo) || session.ffv() == carNo && session.mgi() && session.ffv() == StringResources.gwx(1031786894))
+                if (weighParams.CarNoListAfterSaved.Any(o => o.CarNo == carNo) || session.GetSavedCarNumber() == carNo && session.GetIsSaved() && session.GetSavedCarNumber() == StringResources.gwx(1031786894))
                 {
                     // The alarm text is shown at most once every 10 seconds so repeated plate
                     // reads do not flood the screen; the plate is rejected whether or not the
@@ -532,7 +532,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     if (lastAlarm.AddSeconds(10d) < DateTime.Now)
                     {
                         lastAlarm = DateTime.Now;
-                        var message = string.Format(StringResources.gwx(1031788990), session.ffv(), carNo, sysOptions.WeightShortTime, session.mgj());
+                        var message = string.Format(StringResources.gwx(1031788990), session.GetSavedCarNumber(), carNo, sysOptions.WeightShortTime, session.GetSavedTime());
                         logger.Trace(message);
                         ShowMsg(message);
                     }
@@ -565,26 +565,26 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         // This happens only when no car is pending and no PLC signal triggered the read.
         if (currentWeight < threshold || sysOptions.GetCarNumAfterStable || sysOptions.IsReSetPlate)
         {
-            if (session.ffx() == null && !triggeredBySignal)
+            if (session.GetInputWeightServer() == null && !triggeredBySignal)
             {
                 // The first plate read, or one whose camera IP is unknown, replaces the candidate
                 // list. Later reads from the same camera are appended, and reads from another
                 // camera are ignored.
-                if (session.ffw() == null || session.ffw()?.Ip == null)
+                if (session.GetCarInfo() == null || session.GetCarInfo()?.Ip == null)
                 {
                     logger.Trace(StringResources.gwx(1031788593) + channelName + StringResources.gwx(1031788562) + carNo + StringResources.gwx(1031788545) + grossWeight.ToString() + StringResources.gwx(1031788780) + tareWeight.ToString() + StringResources.gwx(1031788763) + netWeight.ToString());
                     var carInfo = BuildPlateCarInfo(carNo, terminalIp, channelName, grossWeight, tareWeight, netWeight, plateColor, photoPath);
-                    session.mgh().Clear();
-                    session.mgh().Add(carInfo);
-                    session.ffw(carInfo);
+                    session.GetPreweightedCarList().Clear();
+                    session.GetPreweightedCarList().Add(carInfo);
+                    session.SetCarInfo(carInfo);
                     return;
                 }
-                if (session.ffw().Ip == terminalIp)
+                if (session.GetCarInfo().Ip == terminalIp)
                 {
                     logger.Trace(StringResources.gwx(1031788758) + channelName + StringResources.gwx(1031788719) + carNo + StringResources.gwx(1031788700));
                     var carInfo = BuildPlateCarInfo(carNo, terminalIp, channelName, grossWeight, tareWeight, netWeight, plateColor, photoPath);
-                    session.mgh().Add(carInfo);
-                    session.ffw(carInfo);
+                    session.GetPreweightedCarList().Add(carInfo);
+                    session.SetCarInfo(carInfo);
                 }
                 return;
             }
@@ -599,7 +599,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         else if (sysOptions.GetCarNumAfterStable)
         {
             logger.Trace(StringResources.gwx(1031792427) + carNo + StringResources.gwx(1031792400));
-            session.ffx((CarInfo)null);
+            session.SetInputWeightServer(null);
         }
         else
         {

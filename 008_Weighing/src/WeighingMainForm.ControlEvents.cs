@@ -710,15 +710,15 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			}
 			// Marking the plate as new before ShowCarInfo makes the selected scale's car details
 			// display again.
-			bool noCar = this.CarContextOne == null || this.CarContextOne.ffw() == null;
+			bool noCar = this.CarContextOne == null || this.CarContextOne.GetCarInfo() == null;
 			if (noCar)
 			{
 				LogHelper.Trace("皮1全局磅控件为空");
 			}
 			else
 			{
-				this.CarContextOne.ffw().IsNewPlate = true;
-				this.ShowCarInfo(this.CarContextOne.ffw());
+				this.CarContextOne.GetCarInfo().IsNewPlate = true;
+				this.ShowCarInfo(this.CarContextOne.GetCarInfo());
 			}
 			// Peek leaves the packet queued, so the barcode label shows the oldest pending packet
 			// without consuming it. Invoke is used when the caller is off the UI thread.
@@ -763,15 +763,15 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			{
 				this.weighbridgeFour.SetBackColor = Color.FromArgb(5, 42, 106);
 			}
-			bool noCar = this.CarContextTwo == null || this.CarContextTwo.ffw() == null;
+			bool noCar = this.CarContextTwo == null || this.CarContextTwo.GetCarInfo() == null;
 			if (noCar)
 			{
 				LogHelper.Trace("皮2全局磅控件为空");
 			}
 			else
 			{
-				this.CarContextTwo.ffw().IsNewPlate = true;
-				this.ShowCarInfo(this.CarContextTwo.ffw());
+				this.CarContextTwo.GetCarInfo().IsNewPlate = true;
+				this.ShowCarInfo(this.CarContextTwo.GetCarInfo());
 			}
 			bool showBarcode = this.contentPanel2.Controls.Find("lblBarcode", false).Length != 0 && this.AckPackets.Count > 0;
 			if (showBarcode)
@@ -814,15 +814,15 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			{
 				this.weighbridgeFour.SetBackColor = Color.FromArgb(5, 42, 106);
 			}
-			bool noCar = this.CarContextThree == null || this.CarContextThree.ffw() == null;
+			bool noCar = this.CarContextThree == null || this.CarContextThree.GetCarInfo() == null;
 			if (noCar)
 			{
 				LogHelper.Trace("皮3全局磅控件为空");
 			}
 			else
 			{
-				this.CarContextThree.ffw().IsNewPlate = true;
-				this.ShowCarInfo(this.CarContextThree.ffw());
+				this.CarContextThree.GetCarInfo().IsNewPlate = true;
+				this.ShowCarInfo(this.CarContextThree.GetCarInfo());
 			}
 			bool showBarcode = this.contentPanel2.Controls.Find("lblBarcode", false).Length != 0 && this.CommandPackets.Count > 0;
 			if (showBarcode)
@@ -865,15 +865,15 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			{
 				this.weighbridgeFour.SetBackColor = Color.Black;
 			}
-			bool noCar = this.CarContextFour == null || this.CarContextFour.ffw() == null;
+			bool noCar = this.CarContextFour == null || this.CarContextFour.GetCarInfo() == null;
 			if (noCar)
 			{
 				LogHelper.Trace("皮4全局磅控件为空");
 			}
 			else
 			{
-				this.CarContextFour.ffw().IsNewPlate = true;
-				this.ShowCarInfo(this.CarContextFour.ffw());
+				this.CarContextFour.GetCarInfo().IsNewPlate = true;
+				this.ShowCarInfo(this.CarContextFour.GetCarInfo());
 			}
 			bool showBarcode = this.contentPanel2.Controls.Find("lblBarcode", false).Length != 0 && this.GateFourQueue.Count > 0;
 			if (showBarcode)
@@ -932,10 +932,10 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					float.TryParse(this.weighbridgeOne.InstrumentSignal[0], out weight);
 					// A weight that fails to parse is read as 0, so it counts as an empty scale
 					// and clears the gate model.
-					bool clearGate = weight <= this.weighParams.Lessthan1 && this.CarContextOne != null && this.CarContextOne.mgk() != null;
+					bool clearGate = weight <= this.weighParams.Lessthan1 && this.CarContextOne != null && this.CarContextOne.GetGateController() != null;
 					if (clearGate)
 					{
-						this.CarContextOne.mgk().GateModel = null;
+						this.CarContextOne.GetGateController().GateModel = null;
 						logger.Trace("重置清除门禁组合控件");
 					}
 				}

@@ -541,7 +541,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             LogHelper.Error(StringResources.gwx(1031734300) + ex.ToString());
             ShowMsg(StringResources.gwx(1031734279));
             this.messageQueue.Enqueue(StringResources.gwx(1031734498));
-            LedDisplay(this.CarContextOne.ffw().CarNumber, StringResources.gwx(1031794744), StringResources.gwx(1031734441), StringResources.gwx(1031794707));
+            LedDisplay(this.CarContextOne.GetCarInfo().CarNumber, StringResources.gwx(1031794744), StringResources.gwx(1031734441), StringResources.gwx(1031794707));
             ResetWeighingState(this.GateIds[0], this.CarContextOne, ref this.ErrorPackets, ref this.LinePackets, ref this.FrameStack, ref this.RecordCount, ref this.ActiveCarSlot, this.StatusFlags);
         }
     }

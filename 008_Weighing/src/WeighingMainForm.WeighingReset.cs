@@ -144,10 +144,10 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         // The plate camera IP is read here because the session's car info is set to null further
         // down. The plate reset near the end of the method depends on this copy.
         string ipAddressNoPort = string.Empty;
-        bool flag = session != null && session.ffw() != null;
+        bool flag = session != null && session.GetCarInfo() != null;
         if (flag)
         {
-            ipAddressNoPort = session.ffw().Ip;
+            ipAddressNoPort = session.GetCarInfo().Ip;
         }
         Logger logger = LogManager.GetLogger("ExitProcessQuery");
         logger.Trace("Start");
@@ -215,13 +215,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         if (flag9)
         {
             // The car number is handed back to the session before the car info is cleared, but
-            // only when mgi() is false. Otherwise it is lost with the car info.
-            bool flag10 = !session.mgi() && session.ffw() != null;
+            // only when GetIsSaved() is false. Otherwise it is lost with the car info.
+            bool flag10 = !session.GetIsSaved() && session.GetCarInfo() != null;
             if (flag10)
             {
-                session.ffv(session.ffw().CarNumber);
+                session.SetSavedCarNumber(session.GetCarInfo().CarNumber);
             }
-            session.ffw(null);
+            session.SetCarInfo(null);
         }
         // A cursor of -1 with step 0 marks that no step is in progress for the next vehicle.
         cursor = -1;
@@ -689,11 +689,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             string carNumber = byNo.car_number;
             // Slot one gets a fresh CarInfo, marked by this Ip value, when no slot is active or
             // slot one has none.
-            bool flag2 = this.ActiveCarSlot <= 0 || this.CarContextOne.ffw() == null;
+            bool flag2 = this.ActiveCarSlot <= 0 || this.CarContextOne.GetCarInfo() == null;
             if (flag2)
             {
-                this.CarContextOne.ffw(new CarInfo());
-                this.CarContextOne.ffw().Ip = "WeightInfoDisplayUserControlQuery";
+                this.CarContextOne.SetCarInfo(new CarInfo());
+                this.CarContextOne.GetCarInfo().Ip = "WeightInfoDisplayUserControlQuery";
             }
             // The lookup does not search nested controls. The gate opens only when the car number
             // control is found, yet true is returned whenever the record exists.
@@ -703,7 +703,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 bool flag4 = text == "CarNumber" && !string.IsNullOrEmpty(carNumber);
                 if (flag4)
                 {
-                    this.CarContextOne.ffw().CarNumber = carNumber;
+                    this.CarContextOne.GetCarInfo().CarNumber = carNumber;
                 }
                 this.SetControlProperty(this.contentPanel2.Controls.Find("WeightInfoDisplayUserControl" + text, false)[0], "Text", carNumber);
                 this.RequestGateOpen();

@@ -7,8 +7,9 @@ using Weighing.Entity;
 /// One lane's vehicle in the WeighingMainForm version (CarContextOne..Four): the car read at the
 /// lane by plate or card, the plates read before the scale settled, the gate controller, and
 /// whether, when and for which plate its weighing was saved. Written from its callers, which
-/// reach the same fields under several accessor names (ffw/GetCarInfo/GetData/GetMene/Getcarid
-/// for the current car, ffv/mgi/mgj for the saved plate, status and time).
+/// reach the same fields under several accessor names (GetCarInfo/GetData/GetMene/Getcarid
+/// for the current car, SaveStatus/GetIsSaved and SaveStatusUpdateTime/GetSavedTime for the
+/// saved status and time).
 /// </summary>
 public sealed class WeighingSession
 {
@@ -42,8 +43,6 @@ public sealed class WeighingSession
         set { carInfo = value; }
     }
 
-    public CarInfo ffw() { return carInfo; }
-    public void ffw(CarInfo value) { carInfo = value; }
     public CarInfo GetCarInfo() { return carInfo; }
     public void SetCarInfo(CarInfo value) { carInfo = value; }
     public CarInfo GetData() { return carInfo; }
@@ -56,31 +55,24 @@ public sealed class WeighingSession
     /// <summary>The car read at the exit side of the lane.</summary>
     public CarInfo GetCarInfoOut() { return carInfoOut; }
 
-    public List<CarInfo> mgh() { return PreweightedCarList; }
+    public List<CarInfo> GetPreweightedCarList() { return PreweightedCarList; }
 
-    public CarInfo ffx() { return InputWeightServer; }
-    public void ffx(CarInfo value) { InputWeightServer = value; }
+    public CarInfo GetInputWeightServer() { return InputWeightServer; }
+    public void SetInputWeightServer(CarInfo value) { InputWeightServer = value; }
 
     /// <summary>Opens and closes the lane gates from weight and signals (OpenGateInfo).</summary>
-    public OpenGateInfo mgk() { return gateController; }
     public OpenGateInfo GetGateController() { return gateController; }
     public OpenGateInfo GetTruckMqttExecutor() { return gateController; }
 
-    public bool mgi() { return isSaved; }
     public bool SaveStatus() { return isSaved; }
     public bool GetIsSaved() { return isSaved; }
-    public void ffv(bool value) { isSaved = value; }
     public void SetSaveStatus(bool value) { isSaved = value; }
 
-    public DateTime mgj() { return savedTime; }
     public DateTime SaveStatusUpdateTime() { return savedTime; }
     public DateTime GetSavedTime() { return savedTime; }
-    public void ffv(DateTime value) { savedTime = value; }
     public void SetSaveStatusUpdateTime(DateTime value) { savedTime = value; }
 
-    public string ffv() { return savedCarNumber; }
     public string GetSavedCarNumber() { return savedCarNumber; }
-    public void ffv(string value) { savedCarNumber = value; }
     public void SetSavedCarNumber(string value) { savedCarNumber = value; }
 
     public string Getweightid() { return weightId; }
