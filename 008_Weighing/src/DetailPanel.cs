@@ -24,7 +24,7 @@ public sealed class DetailPanel : UserControl
     }
 
     /// <summary>Takes the window the panel locks and the panel's designed size, and fits the panel to the window's font.</summary>
-    public void jbj(WeighingMainForm form, int width, int height)
+    public void Initialize(WeighingMainForm form, int width, int height)
     {
         lockLabel.Font = form.Font;
         MinimumSize = new Size(System.Math.Min(width, Width), System.Math.Min(height, Height));

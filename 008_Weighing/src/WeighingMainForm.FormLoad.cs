@@ -434,13 +434,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         detailPanel = new DetailPanel(this);
         if (contentPanel != null)
         {
-            // The panel's designed size is captured before it is resized and then passed to jbj
+            // The panel's designed size is captured before it is resized and then passed to Initialize
             // together with the form.
             int panelWidth = detailPanel.Width;
             int panelHeight = detailPanel.Height;
             detailPanel.Location = new Point(10, 221);
             detailPanel.Size = new Size(contentPanel.Width - 50, 341);
-            detailPanel.jbj(this, panelWidth, panelHeight);
+            detailPanel.Initialize(this, panelWidth, panelHeight);
             mainFrame.pictureBox1.Controls.Add(detailPanel);
             detailPanel.Visible = false;
             detailPanel.BringToFront();
