@@ -40,7 +40,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
                 if (!busy)
                 {
                     IEnumerable<string> files = ((IEnumerable<string>)FileHelper.GetFiles(snapshotDir, StringResources.gwx(1031703982), SearchOption.TopDirectoryOnly))
-                        .Where(DelegateCache.StringIsValid ?? (DelegateCache.StringIsValid = new Func<string, bool>(DelegateCache.Instance.mqf)));
+                        .Where(DelegateCache.StringIsValid ?? (DelegateCache.StringIsValid = new Func<string, bool>(DelegateCache.Instance.IsNotEmpty)));
                     foreach (string file in files)
                     {
                         string lowerName = file.ToLower();
@@ -733,7 +733,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 
         string[] texts = items
             .Where(new Func<DropDownListModel, bool>(context.MatchesAnyText))
-            .Select(DelegateCache.DropDownLabelSelector ?? (DelegateCache.DropDownLabelSelector = new Func<DropDownListModel, string>(DelegateCache.Instance.lba)))
+            .Select(DelegateCache.DropDownLabelSelector ?? (DelegateCache.DropDownLabelSelector = new Func<DropDownListModel, string>(DelegateCache.Instance.GetFieldName)))
             .ToArray();
         // The list is replaced only when something matches, so a non-matching text keeps the old
         // items.

@@ -450,7 +450,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                             return;
                         }
 
-                        Thread thread = new Thread(printJob.ljc);
+                        Thread thread = new Thread(printJob.Print);
                         thread.IsBackground = true;
                         thread.SetApartmentState(ApartmentState.STA);
                         thread.Start();

@@ -642,7 +642,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
         public WeighingMainForm Owner;
 
         /// <summary>Prints the record in Table, as PrintJob prints a saved one.</summary>
-        internal void ljc()
+        internal void Print()
         {
             DataSet data = new DataSet();
             data.Tables.Add(Table);
@@ -1238,13 +1238,13 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
         public static Func<CommPortEntity, bool> CommPortEnabledFilter;
 
         /// <summary>A file name that is not empty.</summary>
-        internal bool mqf(string file)
+        internal bool IsNotEmpty(string file)
         {
             return !string.IsNullOrEmpty(file);
         }
 
         /// <summary>The text a drop-down item shows: its field name.</summary>
-        internal string lba(DropDownListModel item)
+        internal string GetFieldName(DropDownListModel item)
         {
             return item.FieldName;
         }
