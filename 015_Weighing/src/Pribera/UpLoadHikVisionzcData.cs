@@ -156,28 +156,27 @@ namespace Weighing.Pribera
                     // Only a hikauth challenge whose parameter starts with request_type is used;
                     // its request_type value becomes alg and its sess value becomes Nonce, other
                     // keys are ignored.
-                    var au = response.Headers.WwwAuthenticate.FirstOrDefault(m => m.Scheme == "hikauth"&& m.Parameter.StartsWith("request_type"));
-                    if (au != null)
+                    var challenge = response.Headers.WwwAuthenticate.FirstOrDefault(m => m.Scheme == "hikauth"&& m.Parameter.StartsWith("request_type"));
+                    if (challenge != null)
                     {
-                        foreach (string text in Utils.SplitString(au.Parameter, ","))
+                        foreach (string pair in Utils.SplitString(challenge.Parameter, ","))
                         {
-                            string[] array = Utils.SplitString(text, "=");
+                            string[] array = Utils.SplitString(pair, "=");
                             if (array.Length > 1)
                             {
-                                string text2 = array[0];
-                                string text3 = array[1].Replace("\"", string.Empty);
-                                string text4 = text2;
-                                if (!(text4 == "request_type"))
+                                string key = array[0];
+                                string value = array[1].Replace("\"", string.Empty);
+                                if (!(key == "request_type"))
                                 {
-                                    if (!(text4 == "sess"))
+                                    if (!(key == "sess"))
                                     {
                                         continue;
                                     }
-                                    this.Nonce = text3;
+                                    this.Nonce = value;
                                 }
                                 else
                                 {
-                                    this.alg = text3;
+                                    this.alg = value;
                                 }
                             }
                         }
@@ -191,8 +190,8 @@ namespace Weighing.Pribera
                 {
                     // A redirect gives a different endpoint for the second, token-bearing request;
                     // it is stored in extraSessionInfo and replaces the URL below.
-                    string url2 = response.Headers.Location.ToString();
-                    this.extraSessionInfo = url2;
+                    string redirectUrl = response.Headers.Location.ToString();
+                    this.extraSessionInfo = redirectUrl;
                 }
                 Thread.Sleep(300);
                 if (!this.extraSessionInfo.IsEmpty())
@@ -215,13 +214,13 @@ namespace Weighing.Pribera
                         var json = response2.Content.ReadAsStringAsync().Result;
                         LogHelper.Debug("第二次获取HikVison账号->结果数据数据{0}", json);
                         JObject jobject = Json.ToJObject(json);
-                        JToken jobject2 = jobject["stat"];
+                        JToken stat = jobject["stat"];
                         // The session is replaced only when stat is "ok"; otherwise it stays empty
                         // from the reset above.
-                        if (jobject2.ToString() == "ok")
+                        if (stat.ToString() == "ok")
                         {
-                            JToken jobject3 = jobject["data"];
-                            this.sessionValue = jobject3["session"].ToString();
+                            JToken sessionData = jobject["data"];
+                            this.sessionValue = sessionData["session"].ToString();
                         }
                     }
                 }
@@ -243,13 +242,13 @@ namespace Weighing.Pribera
             // The token is three MD5 steps: hash of snr:alg:Signature, hash of "POST:" plus the
             // auth URL, then hash of the first:Nonce:second. Nonce and alg come from the challenge
             // parsed in PostAuth, so this must run after a successful PostAuth.
-            string text = Weighing.Comm.Md5Helper.Md5(snr + ":" + alg + ":" + Signature);
-            string text2 = Weighing.Comm.Md5Helper.Md5("POST:" + URL_PostAuth);
-            string text3 = Weighing.Comm.Md5Helper.Md5(text + ":" + Nonce + ":" + text2);
+            string credentialHash = Weighing.Comm.Md5Helper.Md5(snr + ":" + alg + ":" + Signature);
+            string requestHash = Weighing.Comm.Md5Helper.Md5("POST:" + URL_PostAuth);
+            string tokenHash = Weighing.Comm.Md5Helper.Md5(credentialHash + ":" + Nonce + ":" + requestHash);
             return string.Concat(new string[]
             {
                 "OPERATEID=",
-                snr, " SN=", alg, " CNONCE=", Nonce, " URI=", URL_PostAuth, " HASH1=", text3, "\""
+                snr, " SN=", alg, " CNONCE=", Nonce, " URI=", URL_PostAuth, " HASH1=", tokenHash, "\""
             });
         }
 
