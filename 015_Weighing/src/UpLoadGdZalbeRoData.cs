@@ -164,15 +164,15 @@ namespace Weighing
                 Dictionary<string, object> body = new Dictionary<string, object>(){
                     {"message",JsonConvert.SerializeObject(message) }
                 };
-                var il_tmp = vehicleData.imageArray.Count;
-                var vl_tmp = vehicleData.videoArray.Count;
+                var imageCount = vehicleData.imageArray.Count;
+                var videoCount = vehicleData.videoArray.Count;
                 //设置为赋空值
                 vehicleData.imageArray = null;
                 vehicleData.videoArray = null;
                 string exdata = Json.ToJson(vehicleData);
                 if (this.ignoreRepeat)
                 {
-                    log.Trace($"追加上传{ticketNumber}, ip:{ip}, data:${exdata}, imageargcount:{il_tmp}, videoargcount:{vl_tmp}");
+                    log.Trace($"追加上传{ticketNumber}, ip:{ip}, data:${exdata}, imageargcount:{imageCount}, videoargcount:{videoCount}");
                 }
 
                 //上传
@@ -342,15 +342,15 @@ namespace Weighing
                 Dictionary<string, object> body = new Dictionary<string, object>(){
                     {"message",Json.ToJson(message) }
                 };
-                var il_tmp = vehicleData.imageArray.Count;
-                var vl_tmp = vehicleData.videoArray.Count;
+                var imageCount = vehicleData.imageArray.Count;
+                var videoCount = vehicleData.videoArray.Count;
                 //设置为赋空值
                 vehicleData.imageArray = null;
                 vehicleData.videoArray = null;
                 string exdata = Json.ToJson(vehicleData);
                 if (this.ignoreRepeat)
                 {
-                    log.Trace($"追加上传{ticketNumber}, ip:{ip2}, data:${exdata}, imageargcount:{il_tmp}, videoargcount:{vl_tmp}");
+                    log.Trace($"追加上传{ticketNumber}, ip:{ip2}, data:${exdata}, imageargcount:{imageCount}, videoargcount:{videoCount}");
                 }
 
                 //上传
@@ -417,22 +417,22 @@ namespace Weighing
                     { "venderreqmessage", Json.ToJson(message1)}
                 };
 
-                string hooStr = PostHeaders(heartbeatUrl, new Dictionary<string, string>() { }, message2, false, false, 2);
+                string heartbeatResult = PostHeaders(heartbeatUrl, new Dictionary<string, string>() { }, message2, false, false, 2);
                 if (ignoreRepeat)
                 {
-                    log.Trace($"发送心跳信息结果:{hooStr}, {heartbeatUrl}");
+                    log.Trace($"发送心跳信息结果:{heartbeatResult}, {heartbeatUrl}");
                 }
 
-                if (!hooStr.IsEmpty())
+                if (!heartbeatResult.IsEmpty())
                 {
-                    string ticket = Json.ToJObject(hooStr)["result"].ToString();
+                    string ticket = Json.ToJObject(heartbeatResult)["result"].ToString();
                     if (ticket == "1")
                     {
                         log2.Trace($"注册成功" );
                     }
                     else
                     {
-                        log2.Trace($"注册发送失败:  {hooStr}");
+                        log2.Trace($"注册发送失败:  {heartbeatResult}");
                     }
                 }
                 else
@@ -491,11 +491,11 @@ namespace Weighing
                     return false;
                 }
 
-                foreach (var bn in allFiles)
+                foreach (var filePath in allFiles)
                 {
-                    string fileName = Path.GetFileNameWithoutExtension(bn);
+                    string fileName = Path.GetFileNameWithoutExtension(filePath);
                     //图片特征（ 1-11 序 列 ）： WC-称重 CR-车辆侧面视频截图 CB-车辆后面视频截图 FR-车辆正面截图 LS-车牌识别
-                    byte[] bytes = StaticClass.FileToByte(bn);
+                    byte[] bytes = StaticClass.FileToByte(filePath);
                     if (bytes == null)
                     {
                         return false;
@@ -522,17 +522,17 @@ namespace Weighing
                     {
                         try
                         {
-                            string vStr = Post(token.TrimEnd('/') + "/image/upload/stream", bytes, new Dictionary<string, object>()
+                            string uploadResult = Post(token.TrimEnd('/') + "/image/upload/stream", bytes, new Dictionary<string, object>()
                                 {
-                                    {"name",Path.GetFileName(bn)},
+                                    {"name",Path.GetFileName(filePath)},
                                     {"token",type}
                                 }
                             );
-                            if (string.IsNullOrEmpty(vStr))
+                            if (string.IsNullOrEmpty(uploadResult))
                             {
                                 continue;
                             }
-                            JObject json = JObject.Parse(vStr);
+                            JObject json = JObject.Parse(uploadResult);
                             if (Convert.ToInt32(json["returnCode"]) != 200)
                             {
                                 log2.Trace($"上传图片失败:{json["returnStr"]}");
@@ -580,10 +580,10 @@ namespace Weighing
                         return false;
                     }
 
-                    foreach (var bn in allFiles2)
+                    foreach (var filePath in allFiles2)
                     {
-                        string fileName = Path.GetFileName(bn);
-                        byte[] bytes = StaticClass.FileToByte(bn);
+                        string fileName = Path.GetFileName(filePath);
+                        byte[] bytes = StaticClass.FileToByte(filePath);
                         if (bytes == null)
                         {
                             return false;
