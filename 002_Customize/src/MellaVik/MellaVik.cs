@@ -279,7 +279,7 @@ namespace Customize.MellaVik
                                     // Every incomplete order (state1<1) for this plate gets
                                     // attribute3 set. With several results, the last id written
                                     // wins.
-                                    var sql = $"update [dbo].[weight_information] set  attribute3 ='{EscapeSql(result.iid())}'  where state1<1  and  carnumber= '{EscapeSql(carNumber)}' ";
+                                    var sql = $"update [dbo].[weight_information] set  attribute3 ='{EscapeSql(result.IdText())}'  where state1<1  and  carnumber= '{EscapeSql(carNumber)}' ";
                                     weight_informationBLL.Instance.Execute(sql);
                                 }                              
                                 return base.Success("api工单生成", resultlist);
@@ -395,7 +395,7 @@ namespace Customize.MellaVik
         }
 
         /// <summary>
-        /// Only id is used. iid gives it as text for the attribute3 update.
+        /// Only id is used. IdText gives it as text for the attribute3 update.
         /// </summary>
         private sealed class CreateApprovalResult
         {
@@ -403,7 +403,7 @@ namespace Customize.MellaVik
             public long busiCode;
             public string vendorCode;
             public string prodCode;
-            public string iid() { return id.ToString(); }
+            public string IdText() { return id.ToString(); }
         }
        
         private sealed class GetDataDto
