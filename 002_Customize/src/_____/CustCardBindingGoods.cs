@@ -12,7 +12,7 @@ namespace Customize.刷卡带货品
     [CustomizeKey("5833EEBD-4413-4287-AFA0-0A6A3371B9E6", "刷卡带出货品")]
     public class CustCardBindingGoods : CustomizerBase
     {
-        private readonly CarFileBLL evr = CarFileBLL.Instance;
+        private readonly CarFileBLL carFileBLL = CarFileBLL.Instance;
         private CustCardBindingGoods()
         {
         }
@@ -32,7 +32,7 @@ namespace Customize.刷卡带货品
             {
                 if (!string.IsNullOrWhiteSpace(cardId))
                 {
-                    var carFile = evr.GetCarFileByCardId(cardId);
+                    var carFile = carFileBLL.GetCarFileByCardId(cardId);
                     if (carFile != null)
                     {
                         // A non-blank Material field means the form already shows goods fields, so
