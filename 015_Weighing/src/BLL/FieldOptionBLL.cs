@@ -14,7 +14,7 @@ namespace Weighing.BLL
     {
         #region 构造
 
-        readonly MultiLanguage bun = MultiLanguage.Instance;
+        readonly MultiLanguage multiLanguage = MultiLanguage.Instance;
         /// <summary>
         /// 构造函数
         /// </summary>
@@ -638,7 +638,7 @@ namespace Weighing.BLL
                         list.Add(tmp);
                         // The drop-down choices here are translated through MultiLanguage, unlike
                         // the literal choices in the other cases.
-                        tmp = new FieldOptionEntity() { TableName = table, FieldName = "Field03", Remark = "说明01", DropDownList = new string[] { bun.Trans("preset_option_1", "选项22"), bun.Trans("preset_option_2", "选项23") }.Join("|") };
+                        tmp = new FieldOptionEntity() { TableName = table, FieldName = "Field03", Remark = "说明01", DropDownList = new string[] { multiLanguage.Trans("preset_option_1", "选项22"), multiLanguage.Trans("preset_option_2", "选项23") }.Join("|") };
                         list.Add(tmp);
                         break;
                     case "preset_table_02":
