@@ -134,10 +134,10 @@ namespace Customize.misatec
                 DateTime dt = new DateTime(1970, 1, 1, 8, 0, 0);
 
                 weigthinfo.id = wi.id;
-                // eut is a static field shared by every call, so the photo and video names built
+                // recordId is a static field shared by every call, so the photo and video names built
                 // in UploadOverloadData depend on GetDataUpload having run first for the same
                 // record.
-                eut = weigthinfo.id;
+                recordId = weigthinfo.id;
                 weigthinfo.t = Convert.ToInt32((wi.gross_weight_time.ToDateTime() - dt).TotalSeconds);
                 weigthinfo.p = wi.car_number;
                 // GetCarNumberType never returns null; unknown plate types map to "0", so cl is
@@ -304,13 +304,13 @@ namespace Customize.misatec
                     // Only front, back and side pictures are sent, each renamed to the record id
                     // plus a fixed suffix; other pictures are skipped and are not counted.
                     if (pictureSn.Contains(PictureManager.PictureSpcae.Front))
-                        pictureSn =  eut + "_jg_front" + ".jpg";
+                        pictureSn =  recordId + "_jg_front" + ".jpg";
 
                     else if (pictureSn.Contains(PictureManager.PictureSpcae.Back))
-                        pictureSn =  eut + "_jg_back" + ".jpg";
+                        pictureSn =  recordId + "_jg_back" + ".jpg";
 
                     else if (pictureSn.Contains(PictureManager.PictureSpcae.Side))
-                        pictureSn =  eut + "_jg_side" + ".jpg";
+                        pictureSn =  recordId + "_jg_side" + ".jpg";
 
                     else
                         continue ;
@@ -334,7 +334,7 @@ namespace Customize.misatec
                 { 
                     // Every video of a record gets the same upload name, so several videos for one
                     // record are sent under one file name.
-                    var videoSn = eut + "_jg_video" + ".mp4";
+                    var videoSn = recordId + "_jg_video" + ".mp4";
                     TraceLog($"上传视频路径==={vpath}");
                     // A missing video file throws here and stops the remaining videos of this
                     // record; the caller logs it as a failure.
@@ -446,7 +446,7 @@ namespace Customize.misatec
             }
         }
 
-        static string eut;
+        static string recordId;
 
         public class Weight
         {
