@@ -10,7 +10,7 @@ namespace Customize.eldelix {
     public class Order : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
         
         [System.NonSerializedAttribute()]
-        private System.Runtime.Serialization.ExtensionDataObject fgp;
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string AppraiseeField;
@@ -180,10 +180,10 @@ namespace Customize.eldelix {
         [global::System.ComponentModel.BrowsableAttribute(false)]
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
             get {
-                return this.fgp;
+                return this.extensionDataField;
             }
             set {
-                this.fgp = value;
+                this.extensionDataField = value;
             }
         }
         
