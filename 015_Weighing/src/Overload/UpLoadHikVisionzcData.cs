@@ -165,9 +165,9 @@ namespace Weighing.Overload
                     {
                         var h = Utils.SplitString(header, "=");
                         if (h.Length <= 1) continue;
-                        var kay = h[0];
+                        var key = h[0];
                         var val = h[1].Replace("\"", String.Empty);
-                        switch (kay)
+                        switch (key)
                         {
                             case "qop":
                                 digestQop = val;
@@ -203,8 +203,8 @@ namespace Weighing.Overload
                 httpClient.DefaultRequestHeaders.Add("Authorization", cnonce);
                 var content2 = new StringContent(body);
                 content2.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-                var tast = httpClient.PostAsync(url, content2);
-                var response1 = tast.Result;
+                var postTask = httpClient.PostAsync(url, content2);
+                var response1 = postTask.Result;
                 if (response1.IsSuccessStatusCode)
                 {
                     try
