@@ -211,7 +211,7 @@ namespace Weighing
 
             string sourceTbName = model.TableName;
             string dstTbName = sourceTbName + dbSet.TableSuffix;
-            string seve = string.Empty;
+            string copySql = string.Empty;
             string timeWhere = GetDateTimeWhere2(model.DateField, strMonth);
             string fieldstr = string.Empty;
 
@@ -228,33 +228,33 @@ namespace Weighing
             {
                 if (this.dbSet.DbType == DatabaseType.MySql)
                 {
-                    seve = $"insert into {dstTbName}  select {fieldstr} from {sourceTbName} where {timeWhere}";
+                    copySql = $"insert into {dstTbName}  select {fieldstr} from {sourceTbName} where {timeWhere}";
                 }
                 else if (this.dbSet.DbType == DatabaseType.SqlServer)
                 {
-                    seve = $"insert into {dstTbName}  select {fieldstr} from {sourceTbName} where {timeWhere}";
+                    copySql = $"insert into {dstTbName}  select {fieldstr} from {sourceTbName} where {timeWhere}";
                 }
                 else if (this.dbSet.DbType == DatabaseType.Sqlite)
                 {
-                    seve = $"insert into {dstTbName}  select {fieldstr} from {sourceTbName} where {timeWhere}";
+                    copySql = $"insert into {dstTbName}  select {fieldstr} from {sourceTbName} where {timeWhere}";
                 }
             }
             else
             {
                 if (this.dbSet.DbType == DatabaseType.SqlServer)
                 {
-                    seve = $"SELECT {fieldstr}  INTO {dstTbName}  FROM {sourceTbName} where {timeWhere}";
+                    copySql = $"SELECT {fieldstr}  INTO {dstTbName}  FROM {sourceTbName} where {timeWhere}";
                 }
                 else if (this.dbSet.DbType == DatabaseType.MySql)
                 {
-                    seve = $"create table {dstTbName}  select {fieldstr} from {sourceTbName} where {timeWhere}";
+                    copySql = $"create table {dstTbName}  select {fieldstr} from {sourceTbName} where {timeWhere}";
                 }
                 else if (this.dbSet.DbType == DatabaseType.Sqlite)
                 {
-                    seve = $"create table  {dstTbName} as select {fieldstr} from {sourceTbName} where {timeWhere}";
+                    copySql = $"create table  {dstTbName} as select {fieldstr} from {sourceTbName} where {timeWhere}";
                 }
             }
-            int sql = this.db.Execute(seve);
+            int sql = this.db.Execute(copySql);
             if (sql > 0)
             {
                 var list = new List<string>();
