@@ -70,7 +70,7 @@ namespace Weighing.BLL
                 var entity = weight_informationBLL.Instance.Get(a => a.serial_number == serial_number);
                 if (entity != null)
                 {
-                    var sss = entity.pound_type;
+                    var poundType = entity.pound_type;
                     var pound_type = entity?.pound_type?.ToLower() == bf.afp(1907755876) ? bf.afp(1907813599) : bf.afp(1907813538);
                     text = string.Empty;
                     string value = entity.order_serial;
@@ -103,7 +103,7 @@ namespace Weighing.BLL
                     till,
                     value
                         });
-                        LogHelper.Trace(sss + bf.afp(1907798852) + serial_number + bf.afp(1907755742) + text);
+                        LogHelper.Trace(poundType + bf.afp(1907798852) + serial_number + bf.afp(1907755742) + text);
                         num = db.Execute(text);
                         text2 = string.Format(bf.afp(1907755773), value, pound_type, num2);
                     }
@@ -133,7 +133,7 @@ namespace Weighing.BLL
                     num9,
                     value
                         });
-                        LogHelper.Trace(sss + bf.afp(1907798852) + serial_number + bf.afp(1907755617) + text);
+                        LogHelper.Trace(poundType + bf.afp(1907798852) + serial_number + bf.afp(1907755617) + text);
                         num = db.Execute(text);
                         if (opt.CarPlanMode && car_planBLL.Instance.Execute(bf.afp(1907755396), entity.card_id) > 0)
                         {
@@ -144,7 +144,7 @@ namespace Weighing.BLL
                     }
 
                     LogHelper.Trace(string.Format(bf.afp(1907755271), serial_number, text, num));
-                    DayLogBLL.Instance.WriteLog(string.Format(bf.afp(1907755348), serial_number, sss, title, text2, num));
+                    DayLogBLL.Instance.WriteLog(string.Format(bf.afp(1907755348), serial_number, poundType, title, text2, num));
                 }
             }
             catch (Exception ex)
