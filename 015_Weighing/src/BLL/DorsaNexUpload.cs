@@ -1300,12 +1300,12 @@ namespace Weighing.BLL
                     weight_informationBLL.Instance.Execute(sql);
                     return false;
                 }
-                var ssss = parm.Count - 1;
+                var imageCount = parm.Count - 1;
                 parm[DataKeyName.credential] = DownloadData.Instance.AuthorizeKey;
 
                 var jalleLix = new global::JalleLix.JalleLix();
                 var tokens = new string[] { Options.DordadorUserName, Options.DordadorPassword, this.Kedatoken };
-                LogHelper.Download($"{SN}科达上传图片数量===" + ssss);
+                LogHelper.Download($"{SN}科达上传图片数量===" + imageCount);
                 var utestds = jalleLix.UploadImageV1(Options.DordadorImageURL, parm, tokens);
 
                 if (utestds.Tables.Contains("ex_msg"))
