@@ -302,9 +302,9 @@ namespace Weighing.Entity
         {
             // DateTime.Now is local machine time, so the expiry follows the station clock's time
             // zone.
-            var sssq = DateTime.Now;
-            sssq = sssq.AddDays(1);
-            this.expire_time = sssq.ToString(DateTimeFormat.Short);
+            var expireTime = DateTime.Now;
+            expireTime = expireTime.AddDays(1);
+            this.expire_time = expireTime.ToString(DateTimeFormat.Short);
             // Counts against usedNumber; a new plan starts with room for exactly one use unless a
             // caller raises it.
             this.useNumber = 1;
