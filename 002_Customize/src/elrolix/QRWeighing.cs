@@ -317,8 +317,8 @@ namespace Customize.ElroLix
             {
                 if (AutoObsoleteInvalidWeight && IsNetError && !string.IsNullOrWhiteSpace(ErrorSN))
                 {
-                    var lbpr = weight_informationBLL.Instance.ObsoleteUndone(ErrorSN, "称重门过期数据强制作废");
-                    if (lbpr > 0) TraceLog("强制作废完毕: " + ErrorSN, false);
+                    var obsoleteCount = weight_informationBLL.Instance.ObsoleteUndone(ErrorSN, "称重门过期数据强制作废");
+                    if (obsoleteCount > 0) TraceLog("强制作废完毕: " + ErrorSN, false);
                     else TraceLog("强制作废失败: " + ErrorSN, false);
                 }
             } catch (Exception ex)
