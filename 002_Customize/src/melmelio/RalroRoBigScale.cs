@@ -984,14 +984,14 @@ namespace Customize.melmelio
 
                 string reqno = req.orderSerial;
 
-                bool bwr = false;
+                bool hasWeight = false;
                 float? weight = null;
 
                 getWeighingTimes++;
                 weight = IMain.GetStableWeight(0);
                 if (weight.HasValue)
                 {
-                    bwr = true;
+                    hasWeight = true;
                     Weighing.LogHelper.Trace(string.Format("GetStableWeight接口 发现可用重量{0}", weight.HasValue));
                 }
                 else if (isRedsignal)
@@ -1029,12 +1029,12 @@ namespace Customize.melmelio
 
                         if (weightInts.Count >= times)
                         {
-                            bwr = true;
+                            hasWeight = true;
                             Weighing.LogHelper.Trace("GetStableWeight接口 非称重中状态,当前称重因调用接口有稳定重量" + weightInts.ToJson());
                         }
                     }
                 }
-                if (bwr == false)
+                if (hasWeight == false)
                 {
                     Weighing.LogHelper.Trace(photoPath + "GetStableWeight接口,未发现可使用重量");
                     response.msg = "当前未发现使用重量";
