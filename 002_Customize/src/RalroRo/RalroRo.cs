@@ -179,7 +179,7 @@ namespace Customize.RalroRo
         /// <param name="wi"></param>
         public bool UploadPushWeighBill(weight_informationEntity wi)
         {
-            bool rstb = false;
+            bool success = false;
             try
             {
                 // Sending needs both URL parts and a live token. Without them the method returns
@@ -240,7 +240,7 @@ namespace Customize.RalroRo
                     // does not parse counts as failure.
                     if (respmodel != null && respmodel.IsError == false)
                     {
-                        rstb = true;
+                        success = true;
                     }
                 }
             }
@@ -249,7 +249,7 @@ namespace Customize.RalroRo
                 LogHelper.Error("客户化接接口GZMD推送磅单(" + wi.serial_number + ")出现异常：" + ex.Message);
             }
 
-            return rstb;
+            return success;
 
 
         }
