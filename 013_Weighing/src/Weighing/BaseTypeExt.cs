@@ -41,21 +41,21 @@ namespace Weighing
         /// </summary>
         public static TEnum ToEnum<TEnum>(this int num) where TEnum : Enum
         {
-            TEnum eunm = default;
+            TEnum value = default;
             // Only values with a named member convert. Anything else, including a combined flags
             // value like 3 when only 1 and 2 are declared, returns default.
             if (Enum.IsDefined(typeof(TEnum), num))
             {
                 try
                 {
-                    eunm = (TEnum)Enum.ToObject(typeof(TEnum), num);
+                    value = (TEnum)Enum.ToObject(typeof(TEnum), num);
                 }
                 catch (Exception)
                 {
                 }
 
             }
-            return eunm;
+            return value;
         }
 
         /// <summary>
