@@ -473,13 +473,13 @@ namespace SydaDor.Common
             }
             try
             {
-                string meg = string.Empty;
+                string statusText = string.Empty;
                 if (comH <= 0)
                 {
                     // When there is no handle, this attempts a reconnect but does not query
                     // status, so the model keeps its default values.
                     Connect(this._comName, this._baudrate);
-                    meg = "读写器未连接。";
+                    statusText = "读写器未连接。";
                 }
                 else
                 {
@@ -539,11 +539,11 @@ namespace SydaDor.Common
                                 break;
                         }
 
-                        meg = readerMsg + "|" + boxMsg;
+                        statusText = readerMsg + "|" + boxMsg;
                     }
                     else
                     {
-                        meg = "检查设备状态出错。";
+                        statusText = "检查设备状态出错。";
                         // The retry's result is thrown away, so this call still returns the model
                         // without status values even if a later attempt succeeds.
                         Disconnect();
@@ -551,7 +551,7 @@ namespace SydaDor.Common
                         this.Status(num + 1);
                     }
                 }
-                LogHelper.Trace("读写器状态：" + meg);
+                LogHelper.Trace("读写器状态：" + statusText);
             }
             catch (Exception ex)
             {
