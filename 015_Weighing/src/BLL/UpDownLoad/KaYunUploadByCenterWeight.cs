@@ -1242,14 +1242,14 @@ namespace Weighing.BLL.UpDownLoad
                     paras.Add("password", Option.DordadorPassword);
                     // Only the first row's "token" column is read. A table without that column is
                     // logged and leaves the code empty.
-                    var redt = new JalleLix.JalleLix().Login(Option.DordadorURL, paras).Tables[0];
-                    if (redt?.Columns.Contains("token") == true)
+                    var tokenTable = new JalleLix.JalleLix().Login(Option.DordadorURL, paras).Tables[0];
+                    if (tokenTable?.Columns.Contains("token") == true)
                     {
-                        _Token.Code = redt.Rows[0]["token"].ToString();
+                        _Token.Code = tokenTable.Rows[0]["token"].ToString();
                     }
                     else
                     {
-                        LogHelper.Download($"CheckToken:检查开云授权码失败,返回：{(redt != null ? JsonExt.SerializeObject(redt, false, "yyyy-MM-dd HH:mm:ss") : null)}");
+                        LogHelper.Download($"CheckToken:检查开云授权码失败,返回：{(tokenTable != null ? JsonExt.SerializeObject(tokenTable, false, "yyyy-MM-dd HH:mm:ss") : null)}");
                     }
                 }
             }
