@@ -357,7 +357,7 @@ namespace Weighing
                 List<UpLoadRalvolinDataModel.VideoArray> videoArray = new List<UpLoadRalvolinDataModel.VideoArray>();
                 // Fills the lists in place through ref. A false result, or an empty image or video
                 // list, counts as a failed upload below.
-                bool falg = GetImageVideo(serialNumber, _picturePath, _videoPath, WF.Ko(), ref imageArray, ref videoArray);
+                bool hasFiles = GetImageVideo(serialNumber, _picturePath, _videoPath, WF.Ko(), ref imageArray, ref videoArray);
                 if (_isWritePriberaLog)
                 {
                     if (imageArray != null && videoArray != null)
@@ -372,7 +372,7 @@ namespace Weighing
 
                 // A record needs at least one image and at least one video, otherwise it is never
                 // posted. The failure counter goes up for this case as well.
-                if (!falg || imageArray == null || imageArray.Count < 1 || videoArray == null || videoArray.Count < 1)
+                if (!hasFiles || imageArray == null || imageArray.Count < 1 || videoArray == null || videoArray.Count < 1)
                 {
                     lock (_dataLock)
                     {
