@@ -187,13 +187,13 @@ namespace Customize.DalnoTia
         /// <summary>
         /// 重新上传数据
         /// </summary>
-        /// <param name="h9">称重流水号</param>
-        private void ReuploadData(string h9)
+        /// <param name="serialNumber">称重流水号</param>
+        private void ReuploadData(string serialNumber)
         {
-            Weighing.LogHelper.Debug("TorveNo上传主流程" + h9);
-            // h9 is the local serial_number. It is also sent as WEIGHBRIDGE_ID, which is the key
+            Weighing.LogHelper.Debug("TorveNo上传主流程" + serialNumber);
+            // serialNumber is the local serial_number. It is also sent as WEIGHBRIDGE_ID, which is the key
             // used on the partner side.
-            weight_informationEntity tempWeight = weightInformationBLL.Get(w1 => w1.serial_number == h9);
+            weight_informationEntity tempWeight = weightInformationBLL.Get(w1 => w1.serial_number == serialNumber);
             CaldaTiaWeight Weighinfo = new CaldaTiaWeight();
             if (tempWeight != null)
             {
@@ -201,10 +201,10 @@ namespace Customize.DalnoTia
                 // case. Any other state returns without touching the upload state.
                 if (tempWeight.data_status.ToLower() != WeighDataStatus.ConfirmReceive.ToString().ToLower()) //若记录状态非已确认状态（即已第二次过磅）
                 {
-                    Weighing.LogHelper.Debug(h9 + "未到第二次过磅" + tempWeight.data_status);
+                    Weighing.LogHelper.Debug(serialNumber + "未到第二次过磅" + tempWeight.data_status);
                     return;
                 }
-                Weighing.LogHelper.Debug(h9 + "状态" + tempWeight.data_status);
+                Weighing.LogHelper.Debug(serialNumber + "状态" + tempWeight.data_status);
                 Weighinfo.WEIGHBRIDGE_MACHINE = tempWeight.tare_pound_number;//称重设备编码,皮重榜编号
                 // If weighing_time cannot be parsed, TRANSACTION_DATE stays DateTime.MinValue.
                 DateTime.TryParse(tempWeight.weighing_time, out DateTime tempTime);
@@ -223,7 +223,7 @@ namespace Customize.DalnoTia
             }
             else
             {
-                Weighing.LogHelper.Debug(h9 + "未查找到称重记录");
+                Weighing.LogHelper.Debug(serialNumber + "未查找到称重记录");
                 return;
             }
 
@@ -273,13 +273,13 @@ namespace Customize.DalnoTia
             //若插入成功
             if (i > 0)
             {
-                Weighing.LogHelper.Debug($"{h9}插入成功" );
-                SetZcUploadState(h9, ThirdUploadState.Success);
+                Weighing.LogHelper.Debug($"{serialNumber}插入成功" );
+                SetZcUploadState(serialNumber, ThirdUploadState.Success);
             }
             else
             {
-                Weighing.LogHelper.Debug($"{h9}插入失败" );
-                SetZcUploadState(h9, ThirdUploadState.Rejected);
+                Weighing.LogHelper.Debug($"{serialNumber}插入失败" );
+                SetZcUploadState(serialNumber, ThirdUploadState.Rejected);
             }
         }
         #endregion
