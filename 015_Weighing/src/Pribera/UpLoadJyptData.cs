@@ -202,8 +202,8 @@ namespace Weighing.Pribera
                 }
                 else
                 {
-                    UpLoadJyptDataModel.ReturnMsg ddd = JsonConvert.DeserializeObject<UpLoadJyptDataModel.ReturnMsg>(GET_Token);
-                    logger.Error(string.Format("获取剑桥平台token信息失败:{0}", ddd.msg));
+                    UpLoadJyptDataModel.ReturnMsg returnMsg = JsonConvert.DeserializeObject<UpLoadJyptDataModel.ReturnMsg>(GET_Token);
+                    logger.Error(string.Format("获取剑桥平台token信息失败:{0}", returnMsg.msg));
                 }
             }
         }
