@@ -301,8 +301,8 @@ namespace Weighing
             string base64Str = Convert.ToBase64String(File.ReadAllBytes(filename));
             string fileTo = Path.ChangeExtension(filename, "kd");
             using (FileStream toFs = new FileStream(fileTo, FileMode.Create, FileAccess.Write))
-            using (GZipStream kds = new GZipStream(toFs, CompressionMode.Compress))
-            using (StreamWriter writer = new StreamWriter(kds))
+            using (GZipStream gzipStream = new GZipStream(toFs, CompressionMode.Compress))
+            using (StreamWriter writer = new StreamWriter(gzipStream))
             {
                 writer.Write(base64Str);
             }
@@ -326,8 +326,8 @@ namespace Weighing
             }
             string fileTo = Path.ChangeExtension(filename, "kd");
             using (FileStream toFs = new FileStream(fileTo, FileMode.Create, FileAccess.Write))
-            using (GZipStream kds = new GZipStream(toFs, CompressionMode.Compress))
-            using (StreamWriter writer = new StreamWriter(kds))
+            using (GZipStream gzipStream = new GZipStream(toFs, CompressionMode.Compress))
+            using (StreamWriter writer = new StreamWriter(gzipStream))
             {
                 writer.Write(base64Str);
             }
