@@ -15,8 +15,8 @@ namespace Weighing
             Key = key??string.Empty;
         }
 
-        private string btn;
+        private string key;
 
-        public string Key { get => btn; set => btn = value; }
+        public string Key { get => key; set => key = value; }
     }
 }
