@@ -1742,7 +1742,7 @@ namespace Weighing.BLL
 
                             if (wI != null)
                             {
-                                var dataStatus = hsy(wI.dataStatus) ?? string.Empty;
+                                var dataStatus = ToLocalWeighingStatus(wI.dataStatus) ?? string.Empty;
 
                                 //3.2  判断数据外部查询结果数据比较
                                 if (!(dataStatus != (weight.data_status ?? string.Empty))
@@ -1919,7 +1919,7 @@ namespace Weighing.BLL
         #endregion
 
 
-        private string hsy(string word)
+        private string ToLocalWeighingStatus(string word)
         {
             //结算系统状态转本地称重状态
             var lwzt = string.Empty;
