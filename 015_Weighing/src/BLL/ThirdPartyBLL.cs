@@ -61,8 +61,8 @@ namespace Weighing.BLL
         public bool UpdateCarPlanInfo(string serial_number, bool isFirst)
         {
             int _parstoer = 1000;
-            string text = string.Empty;
-            int num = 0;
+            string sql = string.Empty;
+            int affectedRows = 0;
             try
             {
                 var till = DateTime.Now.ToString(bf.afp(1907798342));
@@ -72,12 +72,12 @@ namespace Weighing.BLL
                 {
                     var poundType = entity.pound_type;
                     var pound_type = entity?.pound_type?.ToLower() == bf.afp(1907755876) ? bf.afp(1907813599) : bf.afp(1907813538);
-                    text = string.Empty;
+                    sql = string.Empty;
                     string value = entity.order_serial;
                     var title = bf.afp(1907815767);
-                    Decimal? num2 = default(Decimal?);
-                    Decimal? num3 = default(Decimal?);
-                    string text2 = string.Empty;
+                    Decimal? grossWeight = default(Decimal?);
+                    Decimal? tareWeight = default(Decimal?);
+                    string logText = string.Empty;
                     if (opt.CarPlanMode)
                     {
                         title = bf.afp(1907816121);
@@ -87,64 +87,62 @@ namespace Weighing.BLL
                     if (isFirst)
                     {
                         var type = 2;
-                        num2 = entity.gross_weight;
+                        grossWeight = entity.gross_weight;
                         if (entity.unit1 == bf.afp(1907801255))
                         {
                             Decimal num4 = Convert.ToDecimal(_parstoer);
-                            num2 = ((entity.gross_weight == null) ? null : new Decimal?(entity.gross_weight.GetValueOrDefault() * num4));
+                            grossWeight = ((entity.gross_weight == null) ? null : new Decimal?(entity.gross_weight.GetValueOrDefault() * num4));
                         }
 
-                        text = string.Format(bf.afp(1907755880), new object[6]
+                        sql = string.Format(bf.afp(1907755880), new object[6]
                         {
                     title,
                     type,
                     pound_type,
-                    num2,
+                    grossWeight,
                     till,
                     value
                         });
-                        LogHelper.Trace(poundType + bf.afp(1907798852) + serial_number + bf.afp(1907755742) + text);
-                        num = db.Execute(text);
-                        text2 = string.Format(bf.afp(1907755773), value, pound_type, num2);
+                        LogHelper.Trace(poundType + bf.afp(1907798852) + serial_number + bf.afp(1907755742) + sql);
+                        affectedRows = db.Execute(sql);
+                        logText = string.Format(bf.afp(1907755773), value, pound_type, grossWeight);
                     }
                     else
                     {
                         var type2 = 3;
-                        num2 = entity.gross_weight;
-                        num3 = entity.tare_weight;
+                        grossWeight = entity.gross_weight;
+                        tareWeight = entity.tare_weight;
                         if (entity.unit1 == bf.afp(1907801255))
                         {
                             Decimal num5 = Convert.ToDecimal(_parstoer);
-                            num2 = ((entity.gross_weight == null) ? null : new Decimal?(entity.gross_weight.GetValueOrDefault() * num5));
+                            grossWeight = ((entity.gross_weight == null) ? null : new Decimal?(entity.gross_weight.GetValueOrDefault() * num5));
                             Decimal num6 = Convert.ToDecimal(_parstoer);
-                            num3 = ((entity.tare_weight == null) ? null : new Decimal?(entity.tare_weight.GetValueOrDefault() * num6));
+                            tareWeight = ((entity.tare_weight == null) ? null : new Decimal?(entity.tare_weight.GetValueOrDefault() * num6));
                         }
 
-                        Decimal? num7 = num2;
-                        Decimal? num8 = num3;
-                        Decimal? num9 = (num7 == null || num8 == null) ? null : new Decimal?(num7.GetValueOrDefault() - num8.GetValueOrDefault());
-                        text = string.Format(bf.afp(1907755755), new object[7]
+                        Decimal? netWeight = (grossWeight == null || tareWeight == null) ? null : new Decimal?(grossWeight.GetValueOrDefault() - tareWeight.GetValueOrDefault());
+                        sql = string.Format(bf.afp(1907755755), new object[7]
                         {
                     title,
                     type2,
-                    num2,
+                    grossWeight,
                         till,
-                    num3,
-                    num9,
+                    tareWeight,
+                    netWeight,
                     value
                         });
-                        LogHelper.Trace(poundType + bf.afp(1907798852) + serial_number + bf.afp(1907755617) + text);
-                        num = db.Execute(text);
+                        LogHelper.Trace(poundType + bf.afp(1907798852) + serial_number + bf.afp(1907755617) + sql);
+                        affectedRows = db.Execute(sql);
                         if (opt.CarPlanMode && car_planBLL.Instance.Execute(bf.afp(1907755396), entity.card_id) > 0)
                         {
                             LogHelper.Trace(bf.afp(1907755477) + entity.card_id + bf.afp(1907755508) + ((MemoModel)entity).memo4);
                         }
 
-                        text2 = string.Format(bf.afp(1907755519), value, num2, num3, num9);
+                        logText = string.Format(bf.afp(1907755519), value, grossWeight, tareWeight, netWeight);
                     }
 
-                    LogHelper.Trace(string.Format(bf.afp(1907755271), serial_number, text, num));
-                    DayLogBLL.Instance.WriteLog(string.Format(bf.afp(1907755348), serial_number, poundType, title, text2, num));
+                    LogHelper.Trace(string.Format(bf.afp(1907755271), serial_number, sql, affectedRows));
+                    DayLogBLL.Instance.WriteLog(string.Format(bf.afp(1907755348), serial_number, poundType, title, logText, affectedRows));
                 }
             }
             catch (Exception ex)
@@ -152,7 +150,7 @@ namespace Weighing.BLL
                 LogHelper.Error(bf.afp(1907755137) + serial_number + bf.afp(1907755188) + ex.Message);
             }
 
-            return num > 0;
+            return affectedRows > 0;
         }
     }
 
