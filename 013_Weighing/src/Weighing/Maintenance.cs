@@ -25,36 +25,36 @@ namespace Weighing
         public static void LocalDBBackup()
         {
             // The db2A copy is made only when the database type is local.
-            bool flag = DatabaseHelper.DbType == DatabaseType.Local;
-            string text = "\\Data";
-            string text2 = text + "\\Backup";
-            string text3 = text + "\\db1.sqlite3";
-            string text4 = text + "\\db2A.sqlite3";
+            bool isLocalDb = DatabaseHelper.DbType == DatabaseType.Local;
+            string dataDir = "\\Data";
+            string backupDir = dataDir + "\\Backup";
+            string db1Path = dataDir + "\\db1.sqlite3";
+            string db2APath = dataDir + "\\db2A.sqlite3";
             try
             {
-                if (!Directory.Exists(text2))
+                if (!Directory.Exists(backupDir))
                 {
-                    Directory.CreateDirectory(text2);
+                    Directory.CreateDirectory(backupDir);
                 }
 
-                if (Directory.Exists(text2))
+                if (Directory.Exists(backupDir))
                 {
-                    string text5 = DateTime.Today.ToString("yyyyMMdd");
-                    string text6 = text2 + "\\db1_" + text5 + ".sqlite3";
+                    string backupDay = DateTime.Today.ToString("yyyyMMdd");
+                    string db1BackupPath = backupDir + "\\db1_" + backupDay + ".sqlite3";
                     // An existing copy for today is kept, so running this again the same day does
                     // nothing.
-                    if (!File.Exists(text6))
+                    if (!File.Exists(db1BackupPath))
                     {
-                        File.Copy(text3, text6);
+                        File.Copy(db1Path, db1BackupPath);
                     }
 
-                    string text7 = text2 + "\\db2A_" + text5 + ".sqlite3";
-                    if (!File.Exists(text7) && flag)
+                    string db2ABackupPath = backupDir + "\\db2A_" + backupDay + ".sqlite3";
+                    if (!File.Exists(db2ABackupPath) && isLocalDb)
                     {
-                        File.Copy(text4, text7);
+                        File.Copy(db2APath, db2ABackupPath);
                     }
 
-                    List<string> files = FileHelper.GetFiles(text2, "db1_*.sqlite3", SearchOption.TopDirectoryOnly).ToList();
+                    List<string> files = FileHelper.GetFiles(backupDir, "db1_*.sqlite3", SearchOption.TopDirectoryOnly).ToList();
                     files = files.Where((string e) => true).ToList();
                     if (files != null || files.Count > 10)
                     {
@@ -72,7 +72,7 @@ namespace Weighing
                         }
                     }
 
-                    files = FileHelper.GetFiles(text2, "db2A_*.sqlite3", SearchOption.TopDirectoryOnly).ToList();
+                    files = FileHelper.GetFiles(backupDir, "db2A_*.sqlite3", SearchOption.TopDirectoryOnly).ToList();
                     // Length check guards Substring against short paths.
                     files = files.Where((string e) => e.Length >= 20).ToList();
                     if (files != null || files.Count > 10)
