@@ -34,13 +34,13 @@ namespace Weighing
                     // A missing type name yields null here, and the next member lookup then
                     // throws.
                     Type type = this.speechAssembly.GetType(className);
-                    Type type2 = this.speechAssembly.GetType("SpeechLib.SpeechVoiceSpeakFlags");
-                    FieldInfo field = type2.GetField("SVSFlagsAsync");
-                    object obj2 = Enum.ToObject(type2, field.GetValue(type2));
-                    object obj3 = Activator.CreateInstance(type);
-                    MethodInfo info2 = type.GetMethod("Speak", new Type[] { typeof(string), type2 });
-                    object[] parameters = new object[] { str, obj2 };
-                    info2.Invoke(obj3, parameters);
+                    Type flagsType = this.speechAssembly.GetType("SpeechLib.SpeechVoiceSpeakFlags");
+                    FieldInfo field = flagsType.GetField("SVSFlagsAsync");
+                    object asyncFlag = Enum.ToObject(flagsType, field.GetValue(flagsType));
+                    object spVoice = Activator.CreateInstance(type);
+                    MethodInfo speakMethod = type.GetMethod("Speak", new Type[] { typeof(string), flagsType });
+                    object[] parameters = new object[] { str, asyncFlag };
+                    speakMethod.Invoke(spVoice, parameters);
                 }
                 catch (Exception exception)
                 {
