@@ -312,14 +312,14 @@ namespace Weighing.SocketUtil
                 EndPoint remote = new IPEndPoint(IPAddress.Parse(ip), port);
                 if (socket_ret != null) socket_ret.SendTo(bytes, remote);
                 EndPoint endPoint = new IPEndPoint(IPAddress.Any, 0);
-                byte[] buffers3 = new byte[1024];
+                byte[] replyBuffer = new byte[1024];
                 // ReceiveTimeout is left at its default, so this blocks until a reply arrives. A
                 // reply longer than 1024 bytes throws and is only logged.
-                int num3 = socket_ret.ReceiveFrom(buffers3, SocketFlags.None, ref endPoint);
-                string str12 = Encoding.UTF8.GetString(buffers3, 0, num3);
+                int replyLength = socket_ret.ReceiveFrom(replyBuffer, SocketFlags.None, ref endPoint);
+                string reply = Encoding.UTF8.GetString(replyBuffer, 0, replyLength);
                 // The reply is decoded as UTF-8, not GB2312, and raised whole, without splitting
                 // at "{End}".
-                if (_RevMsg != null) _RevMsg(str12);
+                if (_RevMsg != null) _RevMsg(reply);
                 socket_ret.Close();
             }
             catch (Exception ex)
