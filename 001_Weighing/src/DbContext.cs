@@ -424,8 +424,8 @@ namespace Weighing
                                     }
                                     catch
                                     {
-                                        string str3 = GetAdapter(dbset.DbType).AddDatabaseSql(dbName, string.Empty);
-                                        connection.Execute(str3);
+                                        string createDbSql = GetAdapter(dbset.DbType).AddDatabaseSql(dbName, string.Empty);
+                                        connection.Execute(createDbSql);
                                     }
 
                                     blHaveData = false;
