@@ -513,23 +513,23 @@ namespace Customize.TorsaFen
                 base.TraceLog("开始上传运政数据 " + sn, false);
                 string[] picturesBySerialNumber = PictureManager.GetPicturesBySerialNumber(sn);
                 int num = 0;
-                foreach (string text in picturesBySerialNumber)
+                foreach (string picturePath in picturesBySerialNumber)
                 {
-                    string text2 = text;
-                    if (text2.Contains("Capture_Front"))
+                    string uploadName = picturePath;
+                    if (uploadName.Contains("Capture_Front"))
                     {
                         // upload_sn was set by the GetDataUpload call above, so the file names
                         // carry this record's id: "<id>_1.jpg" for the front, "_2" for the left,
                         // "_3" for the right.
-                        text2 = upload_sn + "_1.jpg";
+                        uploadName = upload_sn + "_1.jpg";
                     }
-                    else if (text2.Contains("Capture_Left"))
+                    else if (uploadName.Contains("Capture_Left"))
                     {
-                        text2 = upload_sn + "_2.jpg";
+                        uploadName = upload_sn + "_2.jpg";
                     }
-                    else if (text2.Contains("Capture_Right"))
+                    else if (uploadName.Contains("Capture_Right"))
                     {
-                        text2 = upload_sn + "_3.jpg";
+                        uploadName = upload_sn + "_3.jpg";
                     }
                     else
                     {
@@ -538,25 +538,25 @@ namespace Customize.TorsaFen
                         continue;
                     }
                     num++;
-                    byte[] imageData = KDImage.DecodeToBytes(text);
-                    if (text?.Length > 0)
+                    byte[] imageData = KDImage.DecodeToBytes(picturePath);
+                    if (picturePath?.Length > 0)
                     {
-                        GetPicUpload(imageData, text2, sn);
+                        GetPicUpload(imageData, uploadName, sn);
                     }
                     else
                     {
-                        base.TraceLog("文件 " + sn + " 读取失败： " + text, false);
+                        base.TraceLog("文件 " + sn + " 读取失败： " + picturePath, false);
                     }
                 }
                 base.TraceLog($"运政文件 {sn} 视频，开始上传，共【 {num} 】个", false);
                 string[] videoBySerialNumber = VideoManager.GetVideoBySerialNumber(sn);
                 base.TraceLog($"运政文件 {sn} 视频，开始上传，共【 {videoBySerialNumber?.Count()} 】个", false);
-                foreach (string text3 in videoBySerialNumber)
+                foreach (string videoPath in videoBySerialNumber)
                 {
                     // Every video of the record is sent under the same name, "<id>_0.mp4".
                     string path = $"{upload_sn}_0.mp4";
-                    base.TraceLog("运政文件 " + text3, false);
-                    byte[] video = FileHelper.ReadAllBytes(text3);
+                    base.TraceLog("运政文件 " + videoPath, false);
+                    byte[] video = FileHelper.ReadAllBytes(videoPath);
                     GetVideoUpload(video, path, sn);
                 }
             }
@@ -576,29 +576,29 @@ namespace Customize.TorsaFen
             weight_informationEntity weight_InformationEntity = bll.Get((weight_informationEntity p) => p.serial_number == sn);
             string[] picturesBySerialNumber = PictureManager.GetPicturesBySerialNumber(sn);
 
-            foreach (string text in picturesBySerialNumber)
+            foreach (string picturePath in picturesBySerialNumber)
             {
-                string text2 = text;
-                if (text2.Contains("Capture_Front"))
+                string uploadName = picturePath;
+                if (uploadName.Contains("Capture_Front"))
                 {
                     // On retry the name comes from the stored record's id. It follows the same _1,
                     // _2, _3 scheme as UploadOverloadData.
-                    text2 = weight_InformationEntity.id + "_1.jpg";
+                    uploadName = weight_InformationEntity.id + "_1.jpg";
                 }
-                else if (text2.Contains("Capture_Left"))
+                else if (uploadName.Contains("Capture_Left"))
                 {
-                    text2 = weight_InformationEntity.id + "_2.jpg";
+                    uploadName = weight_InformationEntity.id + "_2.jpg";
                 }
-                else if (text2.Contains("Capture_Right"))
+                else if (uploadName.Contains("Capture_Right"))
                 {
-                    text2 = weight_InformationEntity.id + "_3.jpg";
+                    uploadName = weight_InformationEntity.id + "_3.jpg";
                 }
                 else
                 {
                     continue;
                 }
-                byte[] imageData = KDImage.DecodeToBytes(text);
-                GetPicUpload(imageData, text2, sn);
+                byte[] imageData = KDImage.DecodeToBytes(picturePath);
+                GetPicUpload(imageData, uploadName, sn);
             }
         }
 
@@ -611,11 +611,11 @@ namespace Customize.TorsaFen
 
             string[] videoBySerialNumber = VideoManager.GetVideoBySerialNumber(sn);
             base.TraceLog($"运政文件 {sn} 视频，开始上传，共【 {videoBySerialNumber?.Count()} 】个", false);
-            foreach (string text3 in videoBySerialNumber)
+            foreach (string videoPath in videoBySerialNumber)
             {
                 string path = $"{wi.id}_0.mp4";
-                base.TraceLog("运政文件 " + text3, false);
-                byte[] video = FileHelper.ReadAllBytes(text3);
+                base.TraceLog("运政文件 " + videoPath, false);
+                byte[] video = FileHelper.ReadAllBytes(videoPath);
                 GetVideoUpload(video, path, sn);
             }
         }
