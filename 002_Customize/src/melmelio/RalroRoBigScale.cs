@@ -490,11 +490,11 @@ namespace Customize.melmelio
                     if (checkPhotoChangeDateTime.AddSeconds(tipTime) < DateTime.Now)
                     {
                         checkPhotoChangeDateTime = DateTime.Now;
-                        string str3 = photoPath + "请刷安检卡";
+                        string ledText = photoPath + "请刷安检卡";
                         response.LEDMessage = string.Empty;
                         response.VoiceMessage = "请刷安检卡";
                         response.NotifyMessage = "请刷安检卡";
-                        IMain.LedDisplayLines2(str3.Split(new[] { " " }, StringSplitOptions.None), LEDColor.Green, LedShowColorType.绿黄模式);
+                        IMain.LedDisplayLines2(ledText.Split(new[] { " " }, StringSplitOptions.None), LEDColor.Green, LedShowColorType.绿黄模式);
                     }
                     Weighing.LogHelper.Trace("当前有过磅有刷需要刷安检卡");
                     IMain.TriggerIdCardReading(false);//触发IC卡读卡
@@ -515,11 +515,11 @@ namespace Customize.melmelio
                 if (checkPhotoChangeDateTime.AddSeconds(tipTime) < DateTime.Now)
                 {
                     checkPhotoChangeDateTime = DateTime.Now;
-                    string str3 = photoPath + "抓拍完成";
+                    string ledText = photoPath + "抓拍完成";
                     response.LEDMessage = string.Empty;
                     response.VoiceMessage = "请刷IC卡";
                     response.NotifyMessage = "请刷IC卡";
-                    IMain.LedDisplayLines2(str3.Split(new[] { " " }, StringSplitOptions.None), LEDColor.Green, LedShowColorType.绿黄模式);
+                    IMain.LedDisplayLines2(ledText.Split(new[] { " " }, StringSplitOptions.None), LEDColor.Green, LedShowColorType.绿黄模式);
                 }
                 Weighing.LogHelper.Trace("不需要安检刷卡或已刷卡");
                 IMain.TriggerIdCardReading(true);//不触发IC卡读卡
@@ -547,11 +547,11 @@ namespace Customize.melmelio
                         if (isTheCardNumberBrushFinished)
                         {
                             Weighing.LogHelper.Trace(photoPath + "安检口已读到卡号 状态为红灯");
-                            string str3 = photoPath + "安检口已读到卡号";
+                            string ledText = photoPath + "安检口已读到卡号";
                             response.LEDMessage = string.Empty;
                             response.VoiceMessage = "请刷IC卡";
                             response.NotifyMessage = "请刷IC卡";
-                            IMain.LedDisplayLines2(str3.Split(new[] { " " }, StringSplitOptions.None), LEDColor.Green, LedShowColorType.绿黄模式);
+                            IMain.LedDisplayLines2(ledText.Split(new[] { " " }, StringSplitOptions.None), LEDColor.Green, LedShowColorType.绿黄模式);
                         }
                         else
                         {
@@ -621,11 +621,11 @@ namespace Customize.melmelio
                         if (checkPhotoChangeDateTime.AddSeconds(tipTime) < DateTime.Now)
                         {
                             checkPhotoChangeDateTime = DateTime.Now;
-                            string str3 = photoPath + "安检口已读到卡号";
+                            string ledText = photoPath + "安检口已读到卡号";
                             response.LEDMessage = string.Empty;
                             response.VoiceMessage = "请刷IC卡";
                             response.NotifyMessage = "请刷IC卡";
-                            IMain.LedDisplayLines2(str3.Split(new[] { " " }, StringSplitOptions.None), LEDColor.Green, LedShowColorType.绿黄模式);
+                            IMain.LedDisplayLines2(ledText.Split(new[] { " " }, StringSplitOptions.None), LEDColor.Green, LedShowColorType.绿黄模式);
                         }
                     }
                     if (isTheCardNumberBrushFinished && !string.IsNullOrWhiteSpace(MyCardNo))
@@ -831,12 +831,12 @@ namespace Customize.melmelio
                         Weighing.LogHelper.Trace(photoPath + "抓拍未通过.");
                         response.Cancel = true;
 
-                        string str3 = photoPath + "抓拍未通过";
+                        string ledText = photoPath + "抓拍未通过";
                         response.LEDMessage = string.Empty;
                         response.VoiceMessage = "抓拍未通过";
                         response.NotifyMessage = photoPath + "抓拍未通过.";
                         response.LedDelaySeconds = 10;
-                        IMain.LedDisplayLines2(str3.Split(new[] { " " }, StringSplitOptions.None), LEDColor.Red, LedShowColorType.绿黄模式);
+                        IMain.LedDisplayLines2(ledText.Split(new[] { " " }, StringSplitOptions.None), LEDColor.Red, LedShowColorType.绿黄模式);
                     }
                     else if (scRes.data?.status != 0)
                     {
@@ -863,11 +863,11 @@ namespace Customize.melmelio
                         Weighing.LogHelper.Trace(photoPath + "抓拍通过");
                         response.Cancel = false;
 
-                        string str3 = photoPath + "抓拍通过,请刷卡";
+                        string ledText = photoPath + "抓拍通过,请刷卡";
                         response.LEDMessage = string.Empty;
                         response.VoiceMessage = DigitalConversion(photoPath) + "请刷IC卡";
                         response.NotifyMessage = photoPath + "抓拍通过";
-                        IMain.LedDisplayLines2(str3.Split(new[] { " " }, StringSplitOptions.None), LEDColor.Green, LedShowColorType.绿黄模式);
+                        IMain.LedDisplayLines2(ledText.Split(new[] { " " }, StringSplitOptions.None), LEDColor.Green, LedShowColorType.绿黄模式);
                         IMain.Itrafficlightopen1 = false;
                         isRedsignal = false;
                         FirstWeighingResult();
