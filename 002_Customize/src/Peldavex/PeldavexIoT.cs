@@ -94,20 +94,20 @@ public class PeldavexIoT : CustomizerBase
 
             // Negative limits are taken as their magnitude, so -5 stores 5; int.MinValue has no
             // positive form and throws, landing in the catch.
-            int num = Math.Abs(request.AmountLimited.ToInt32());
+            int numberOfEntries = Math.Abs(request.AmountLimited.ToInt32());
             // The in-memory option changes before saving, so it keeps the new value even when the
             // save fails.
-            Options.NumberOfEntries = num;
-            int num2 = OptionsHelper.SaveAllOptions(Options);
-            if (num2 > 0)
+            Options.NumberOfEntries = numberOfEntries;
+            int saveResult = OptionsHelper.SaveAllOptions(Options);
+            if (saveResult > 0)
             {
-                dayLogEntity.logtext = string.Format("设置{0},{1}", text, num);
+                dayLogEntity.logtext = string.Format("设置{0},{1}", text, numberOfEntries);
                 response.status = "success";
             }
             else
             {
                 // The save result is appended so a zero or negative count is visible in the log.
-                dayLogEntity.logtext = $"设置{text},{num},{num2}";
+                dayLogEntity.logtext = $"设置{text},{numberOfEntries},{saveResult}";
             }
         }
         catch (Exception ex)
