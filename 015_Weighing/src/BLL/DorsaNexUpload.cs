@@ -1490,8 +1490,8 @@ namespace Weighing.BLL
                             ++uploadPictureCount;
                             continue;
                         }
-                        var str21 = resultModel.Tables[0].Rows[0][DataKeyName.VideoResultMsg].ToString();
-                        LogHelper.Trace(string.Format(string.Format("上传视频返回结果：{2}=={0}=={1}", 0, 1, SN), uploadVideopreUrl, str21));
+                        var videoResultMsg = resultModel.Tables[0].Rows[0][DataKeyName.VideoResultMsg].ToString();
+                        LogHelper.Trace(string.Format(string.Format("上传视频返回结果：{2}=={0}=={1}", 0, 1, SN), uploadVideopreUrl, videoResultMsg));
                     }
                 }
                 if (uploadPictureCount == allFiles.Length)
