@@ -294,9 +294,9 @@ namespace Weighing
                     {
                         // The upload time and the uploaded flag are written together, so that one
                         // update records both.
-                        string str2 = String.Format("Update weight_information Set SystemUploadtime = '{0}',nUpLoad = 1 Where SN = '{1}'",
+                        string updateSql = String.Format("Update weight_information Set SystemUploadtime = '{0}',nUpLoad = 1 Where SN = '{1}'",
                             System.DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"), SN.Replace("'", "''"));
-                        int res = weight_informationBLL.Instance.Execute(str2);
+                        int res = weight_informationBLL.Instance.Execute(updateSql);
                         // True is returned only when the update actually matched a row. A record
                         // the platform accepted but that was not updated locally is logged and
                         // reported as false.
