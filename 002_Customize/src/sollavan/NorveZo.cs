@@ -102,21 +102,21 @@ namespace Customize.sollavan
             ResetExpiredTimerUploadState();
 
             // Takes at most 100 pending serial numbers per tick; the rest wait for later ticks.
-            var rt1 = this.WeightBll.GetZcUploadSerialNumbers(100, false, false);
+            var serialNumbers = this.WeightBll.GetZcUploadSerialNumbers(100, false, false);
             // count is null when the query returns null, and null > 0 is false, so a null result
             // uploads nothing.
-            var count = rt1?.Count();
+            var count = serialNumbers?.Count();
             if (count > 0) {
                 this.TraceLog($"上传重车数量：{count}。");
-                foreach (var wi in rt1) {
+                foreach (var wi in serialNumbers) {
                     UploadWeight(wi);
                 }
             }
             if (IsUploadCarPlan) {
-                var rt2 = this.CarPlanBll.GetKeyIdsForUpload(100);
-                count = rt2?.Count();
+                var planKeyIds = this.CarPlanBll.GetKeyIdsForUpload(100);
+                count = planKeyIds?.Count();
                 if (count > 0) {
-                    foreach (var plan in rt2) {
+                    foreach (var plan in planKeyIds) {
                         UploadCarPlan(plan);
                     }
                 }
