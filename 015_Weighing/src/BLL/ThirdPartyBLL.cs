@@ -60,7 +60,7 @@ namespace Weighing.BLL
         /// </param>
         public bool UpdateCarPlanInfo(string serial_number, bool isFirst)
         {
-            int _parstoer = 1000;
+            int unitFactor = 1000;
             string sql = string.Empty;
             int affectedRows = 0;
             try
@@ -90,7 +90,7 @@ namespace Weighing.BLL
                         grossWeight = entity.gross_weight;
                         if (entity.unit1 == bf.afp(1907801255))
                         {
-                            Decimal num4 = Convert.ToDecimal(_parstoer);
+                            Decimal num4 = Convert.ToDecimal(unitFactor);
                             grossWeight = ((entity.gross_weight == null) ? null : new Decimal?(entity.gross_weight.GetValueOrDefault() * num4));
                         }
 
@@ -114,9 +114,9 @@ namespace Weighing.BLL
                         tareWeight = entity.tare_weight;
                         if (entity.unit1 == bf.afp(1907801255))
                         {
-                            Decimal num5 = Convert.ToDecimal(_parstoer);
+                            Decimal num5 = Convert.ToDecimal(unitFactor);
                             grossWeight = ((entity.gross_weight == null) ? null : new Decimal?(entity.gross_weight.GetValueOrDefault() * num5));
-                            Decimal num6 = Convert.ToDecimal(_parstoer);
+                            Decimal num6 = Convert.ToDecimal(unitFactor);
                             tareWeight = ((entity.tare_weight == null) ? null : new Decimal?(entity.tare_weight.GetValueOrDefault() * num6));
                         }
 
