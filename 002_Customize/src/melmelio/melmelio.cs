@@ -376,11 +376,11 @@ namespace Customize.melmelio
         private void SetPics(WeightData b, bool mt)
         {
             var sn = b.serialNo;
-            var ss = PictureManager.GetPicturesBySerialNumber(sn);
+            var pictures = PictureManager.GetPicturesBySerialNumber(sn);
             // Photos whose names contain "_A_" fill the gross slots and "_B_" the tare slots. At
             // most 6 of each are taken, matching the six Image properties per side on WeightData.
-            var p1 = ss.Where(w => w.Contains("_A_")).Take(6).ToArray();
-            var p2 = ss.Where(w => w.Contains("_B_")).Take(6).ToArray();
+            var p1 = pictures.Where(w => w.Contains("_A_")).Take(6).ToArray();
+            var p2 = pictures.Where(w => w.Contains("_B_")).Take(6).ToArray();
             // When the tare came first, the A and B photo sets trade places along with the
             // weights.
             if (!mt)//皮重时间在毛重时间之前，照片信息调序
