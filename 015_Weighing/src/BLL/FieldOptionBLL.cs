@@ -755,9 +755,9 @@ namespace Weighing.BLL
                 {
                     // Preset names that are not real columns match no rows in these UPDATEs and
                     // are silently skipped.
-                    var ff = list.Select(b => b.FieldName);
+                    var fieldNames = list.Select(b => b.FieldName);
                     //设置指定字段参与查询
-                    result = SetVisibleInListAndEditor(table, ff, true);
+                    result = SetVisibleInListAndEditor(table, fieldNames, true);
 
                     //设定初始化的字段顺序
                     result = SetOrderInList(list);
