@@ -427,10 +427,10 @@ namespace Customize.MelvoTo
                     string[] arrDir = new[] { "Front_T_", "Back_T_", "Front_F_", "Back_F_" };
                     for (int i = 0; i < arrDir.Length; i++)
                     {
-                        var pp = paths.FirstOrDefault(m => m.Contains(arrDir[i]));
-                        if (!string.IsNullOrWhiteSpace(pp))
+                        var matchedPath = paths.FirstOrDefault(m => m.Contains(arrDir[i]));
+                        if (!string.IsNullOrWhiteSpace(matchedPath))
                         {
-                            srcPaths.Add(pp);
+                            srcPaths.Add(matchedPath);
                         }
                     }
                 }
