@@ -292,34 +292,34 @@ namespace Customize.dalrira
                     if (!string.IsNullOrWhiteSpace(docNumber))
                     {
                         var lineNumber = IMain.GetFieldText(Wlst.排单行号);
-                        IEnumerable<MesOrderEntity> ee;
+                        IEnumerable<MesOrderEntity> matchingOrders;
                         if (!string.IsNullOrWhiteSpace(lineNumber))
                         {
                             // The document number and line number are joined as strings before
                             // comparing. For example, "A1"+"23" and "A12"+"3" both give "A123".
                             var docLineNumber = docNumber + lineNumber;
-                            // ee is lazily evaluated, so every Count() below runs the filter again
+                            // matchingOrders is lazily evaluated, so every Count() below runs the filter again
                             // over ds.
-                            ee = ds.Where(r => r.docNumber + r.docLineNumber == docLineNumber);
+                            matchingOrders = ds.Where(r => r.docNumber + r.docLineNumber == docLineNumber);
                         }
                         else
                         {
-                            ee = ds.Where(r => r.docNumber == docNumber);
+                            matchingOrders = ds.Where(r => r.docNumber == docNumber);
                         }
 
-                        if (ee != null && ee.Count() > 0)
+                        if (matchingOrders != null && matchingOrders.Count() > 0)
                         {
                             //如果是只有一个mes任务单则自动赋值上，超过一个则提示，手动进行赋值
-                            if (ee != null && ee.Count() > 1)
+                            if (matchingOrders != null && matchingOrders.Count() > 1)
                             {
                                 response.LEDMessage = $"{carNumber}存在多个对应待生产mes任务单，请先接单完再保存过磅数据";
                                 response.VoiceMessage = "请先接单完再保存过磅数据";
                                 response.NotifyMessage = "请先接单完再保存过磅数据";
                                 response.Cancel = true;
                             }
-                            else if (ee != null && ee.Count() == 1)
+                            else if (matchingOrders != null && matchingOrders.Count() == 1)
                             {
-                                var data = ee.FirstOrDefault();
+                                var data = matchingOrders.FirstOrDefault();
                                 // Multi-weigh and mixed-batch orders may be refused for automatic
                                 // weighing, but the order fields are still filled in after a
                                 // refusal.
@@ -426,15 +426,15 @@ namespace Customize.dalrira
 
                                 // This finds orders still open for the same document or plate, so
                                 // the truck's next leg can start from this ticket's second weight.
-                                var ee = _SetMultiMesOrderDataToMainForm(item);
-                                if (ee != null && ee.Count() > 0)
+                                var matchingOrders = _SetMultiMesOrderDataToMainForm(item);
+                                if (matchingOrders != null && matchingOrders.Count() > 0)
                                 {
                                     string newDocNumber = null;
                                     MesOrderEntity newDoc = null;
                                     //更新完对应的任务单数据后，创建新的磅单进行混批组合
-                                    if (ee != null && ee.Count() == 1)
+                                    if (matchingOrders != null && matchingOrders.Count() == 1)
                                     {
-                                        newDoc = ee.FirstOrDefault();
+                                        newDoc = matchingOrders.FirstOrDefault();
                                         newDocNumber = newDoc?.docNumber;
                                     }
                                     else if (item.memo17 == MesSpcTypeEntity.MOSPCTYPE_MIX)
