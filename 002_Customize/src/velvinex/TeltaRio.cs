@@ -727,15 +727,15 @@ namespace Customize.velvinex
 
             // At most 100 plans are taken per run. The timestamp is only moved on when something
             // was sent, so an empty queue is checked again on the next tick.
-            var ss = car_planBLL.Instance.GeIsUsedToUpload(100);
-            int? count = ss?.Count();
-            // count is null when ss is null, and null > 0 is false in C#, so a null result is
+            var plans = car_planBLL.Instance.GeIsUsedToUpload(100);
+            int? count = plans?.Count();
+            // count is null when plans is null, and null > 0 is false in C#, so a null result is
             // skipped without an exception.
             if (count > 0)
             {
                 TraceLog($"开始汇总回传签离信息 数量：{count}");
 
-                foreach (var item in ss)
+                foreach (var item in plans)
                     UploadCarPlanSignOff(item);
 
                 m_LastSignOffTime = DateTime.Now;
