@@ -25,25 +25,25 @@ namespace Weighing.BLL
             // The data repairs run once, when the single instance is built.
             DataFix();
         }
-        private static Device_LedBLL msgboard = null;
+        private static Device_LedBLL instance = null;
         private static readonly object lock_helper = new object();
         public static Device_LedBLL Instance
         {
             get
             {
                 // Double-checked locking so only one instance is ever built.
-                if (msgboard == null)
+                if (instance == null)
                 {
                     lock (lock_helper)
                     {
-                        if (msgboard == null)
+                        if (instance == null)
                         {
-                            msgboard = new Device_LedBLL();
+                            instance = new Device_LedBLL();
                         }
                     }
 
                 }
-                return msgboard;
+                return instance;
             }
         }
         public IEnumerable<Device_LedEntity> GetTrafficLightLeds()
