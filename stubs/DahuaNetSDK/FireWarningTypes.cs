@@ -1,5 +1,5 @@
 // Stand-in for two types of the Dahua NetSDK (NetSDKCS) wrapper, which no registry serves:
-// 013_Weighing/src/Weighing/Weighing.cs lays out ALARM_FIREWARNING_INFO_DETAIL and
+// src/Weighing/Weighing.cs lays out ALARM_FIREWARNING_INFO_DETAIL and
 // CITIZEN_PICTURE_COMPARE_IMAGE_INFO_EX with them. Nothing reads their contents.
 namespace Weighing
 {

@@ -1,4 +1,4 @@
-// Stand-in for the Dordador weighing cloud that JalleLix (013_Weighing/src/JalleLix) posts to at
+// Stand-in for the Dordador weighing cloud that JalleLix (src/JalleLix) posts to at
 // DordadorURL: "login" (form account/pwd) hands out a ticket; "upLoadWhnyWeighBill/<ticket>"
 // (a weighing record) and "p_appUploadImage/<ticket>" (its pictures) take JSON objects of strings.
 // Every answer is JalleLix's JSON { code, msg, data }: code 0 is success, and an unknown ticket

@@ -1,4 +1,4 @@
-// Stand-in for the rtcMW database middleware that 011_httprtcMW (Http_rtcMW) talks to when
+// Stand-in for the rtcMW database middleware that Http_rtcMW (src/http_rtcMW) talks to when
 // DatabaseModel is not "Local": GET /rest/user/login (db_name, user_name, password) hands out a
 // token and an app secret; /rest/db/opensql and /rest/db/execsql (token, data = JSON
 // { db_name, sql }, sign_method, timestamp, sign) run the SQL on a SQLite file and answer the

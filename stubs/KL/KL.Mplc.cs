@@ -1,5 +1,5 @@
 // Stand-in for KL.Mplc, the KL-MPLC weighing control board's protocol library (served by no registry):
-// only what 008_Weighing/src/Weighing/KlMplcHelper.cs calls. No board answers here: the poller and the
+// only what src/Weighing/KlMplcHelper.cs calls. No board answers here: the poller and the
 // writer send nothing, and a write command reports failure.
 using System;
 using System.IO.Ports;

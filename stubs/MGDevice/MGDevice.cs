@@ -1,5 +1,5 @@
 // Stand-in for MGDevice, the MG camera SDK's wrapper (AVIOCTRLDEFs, served by no registry): only the calls
-// 008_Weighing/src/Weighing/CameraMonitor.cs makes. No camera answers here: the remote login gives its
+// src/Weighing/CameraMonitor.cs makes. No camera answers here: the remote login gives its
 // failure value (0 or above, as the caller reads it) and the other calls report failure (non-zero).
 using System;
 

@@ -1,5 +1,5 @@
 // Stand-in for SVT_STTC_ANPR, the plate-recognition camera SDK's wrapper (native ipcsdk, served by no
-// registry): only the calls and callback types that 008_Weighing/src/Weighing/CameraMonitor.cs uses.
+// registry): only the calls and callback types that src/Weighing/CameraMonitor.cs uses.
 // No camera answers here: a login gives no handle, the other calls do nothing and report failure.
 using System;
 using System.Runtime.InteropServices;

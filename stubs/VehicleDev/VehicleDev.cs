@@ -1,5 +1,5 @@
 // Stands in for the Weighing.VehicleDev wrapper of another product's plate-camera SDK (not served
-// by any registry), as 008_Weighing/src/WeighingMainForm.CameraCallbacks.cs/.CameraConnections.cs
+// by any registry), as src/WeighingMainForm.CameraCallbacks.cs/.CameraConnections.cs
 // call it. A plain device:
 // cameras are added and connected at once, no picture or report ever arrives.
 using System;
