@@ -36,7 +36,7 @@ namespace Weighing.printer
         public DeltaPLC_TCP plc;
         public int plcComNo;
         //打印队列
-        List<byte[]> ckt = new List<byte[]>();
+        List<byte[]> printCommands = new List<byte[]>();
         /// <summary>
         /// 串口打印
         /// </summary>
@@ -64,95 +64,95 @@ namespace Weighing.printer
         public override void Print(DataRow printds)
         {
             //初始化打印内容，将排队打印的内容加入打印队列
-            ckt.Clear();
-            ckt.Add(new byte[] { 0x1b, 0x32 });              //设置默认行距
-            ckt.Add(new byte[] { 0x1d, 0x21, 0x02 });        //放大标题
+            printCommands.Clear();
+            printCommands.Add(new byte[] { 0x1b, 0x32 });              //设置默认行距
+            printCommands.Add(new byte[] { 0x1d, 0x21, 0x02 });        //放大标题
 
             // The two bytes after 0x1d 0x4c are the left margin, low byte first, so 0x04 0x00
             // gives 4.
-            ckt.Add(new byte[] { 0x1d, 0x4c, 0x04, 0x00 ,});    //标题左边距离X=4
-            ckt.Add(new byte[] { 0x1b, 0x63, 0x34, 0x02 });
-            ckt.Add(new byte[] { 0x1b, 0x61, 0x49 });        //水平对齐方式=居中
-            ckt.Add(new byte[] { 0x1c, 0x26 });     
+            printCommands.Add(new byte[] { 0x1d, 0x4c, 0x04, 0x00 ,});    //标题左边距离X=4
+            printCommands.Add(new byte[] { 0x1b, 0x63, 0x34, 0x02 });
+            printCommands.Add(new byte[] { 0x1b, 0x61, 0x49 });        //水平对齐方式=居中
+            printCommands.Add(new byte[] { 0x1c, 0x26 });     
 
             //表头内容 
-            ckt.Add(GetGBcode("过磅单"));
-            ckt.Add(new byte[] { 0x0a });
-            ckt.Add(GetGBcode("Weighing Bill"));
-            ckt.Add(new byte[] { 0x0a });
+            printCommands.Add(GetGBcode("过磅单"));
+            printCommands.Add(new byte[] { 0x0a });
+            printCommands.Add(GetGBcode("Weighing Bill"));
+            printCommands.Add(new byte[] { 0x0a });
 
             // Alignment is switched back after the two centered title lines so that the field
             // lines that follow are printed from the left.
-            ckt.Add(new byte[] { 0x1b, 0x61, 0x48 });        //水平对齐方式=居左
+            printCommands.Add(new byte[] { 0x1b, 0x61, 0x48 });        //水平对齐方式=居左
 
             //开始写入称重偏移量=极差/2
             string nt = string.Format("{0,-10}{1}", "偏移量", printds["WeighOffset"].ToString());
-            ckt.Add(GetGBcode(nt));
-            ckt.Add(new byte[] { 0x0a });
+            printCommands.Add(GetGBcode(nt));
+            printCommands.Add(new byte[] { 0x0a });
             //开始写入称重项目代码
             nt = string.Format("{0,-10}{1}", "项目编号", printds["WeighItemsCode"].ToString());
-            ckt.Add(GetGBcode(nt));
-            ckt.Add(new byte[] { 0x0a });
+            printCommands.Add(GetGBcode(nt));
+            printCommands.Add(new byte[] { 0x0a });
             //开始写入称重日期
             nt = string.Format("{0,-10}{1}", "称重日期", printds["WeighingDate"].ToString());
-            ckt.Add(GetGBcode(nt));
-            ckt.Add(new byte[] { 0x0a });
+            printCommands.Add(GetGBcode(nt));
+            printCommands.Add(new byte[] { 0x0a });
             //开始写入称重时间
             nt = string.Format("{0,-10}{1}", "称重时间", printds["WeighingTime"].ToString());
-            ckt.Add(GetGBcode(nt));
-            ckt.Add(new byte[] { 0x0a });
+            printCommands.Add(GetGBcode(nt));
+            printCommands.Add(new byte[] { 0x0a });
 
             //开始写入客户名称
             nt = string.Format("{0,-10}{1}", "客户名称", printds["CustomerName"].ToString().PadRight(10));
-            ckt.Add(GetGBcode(nt));
-            ckt.Add(new byte[] { 0x0a });
+            printCommands.Add(GetGBcode(nt));
+            printCommands.Add(new byte[] { 0x0a });
             //开始写入称重级别
             nt = string.Format("{0,-10}{1}", "称重级别", printds["WeighingLevel"].ToString());
-            ckt.Add(GetGBcode(nt));
-            ckt.Add(new byte[] { 0x0a });
+            printCommands.Add(GetGBcode(nt));
+            printCommands.Add(new byte[] { 0x0a });
             //开始写入车号
             nt = string.Format("{0,-10}{1}", "车牌号码", printds["Car_number"].ToString());
-            ckt.Add(GetGBcode(nt));
-            ckt.Add(new byte[] { 0x0a });
+            printCommands.Add(GetGBcode(nt));
+            printCommands.Add(new byte[] { 0x0a });
 
             //开始写入皮重1
             nt = string.Format("{0,-10}{1}", "皮重1", printds["currenttare"].ToString());
-            ckt.Add(GetGBcode(nt));
-            ckt.Add(new byte[] { 0x0a });
+            printCommands.Add(GetGBcode(nt));
+            printCommands.Add(new byte[] { 0x0a });
             //开始写入皮重2
             nt = string.Format("{0,-10}{1}", "皮重2", printds["oldtare"].ToString());
-            ckt.Add(GetGBcode(nt));
-            ckt.Add(new byte[] { 0x0a });
+            printCommands.Add(GetGBcode(nt));
+            printCommands.Add(new byte[] { 0x0a });
             //开始写入皮重3
             nt = string.Format("{0,-10}{1}", "皮重3", printds["goodstare"].ToString());
-            ckt.Add(GetGBcode(nt));
-            ckt.Add(new byte[] { 0x0a });
+            printCommands.Add(GetGBcode(nt));
+            printCommands.Add(new byte[] { 0x0a });
 
             //开始写入收光率
             nt = string.Format("{0,-10}{1}", "收光率", printds["ChargeRate"].ToString());
-            ckt.Add(GetGBcode(nt));
-            ckt.Add(new byte[] { 0x0a });
+            printCommands.Add(GetGBcode(nt));
+            printCommands.Add(new byte[] { 0x0a });
 
             //开始写入净重
             nt = string.Format("{0,-10}{1}", "净   重", printds["NetWeight"].ToString());
-            ckt.Add(GetGBcode(nt));
-            ckt.Add(new byte[] { 0x0a });
+            printCommands.Add(GetGBcode(nt));
+            printCommands.Add(new byte[] { 0x0a });
 
             //开始写入配方号
             nt = string.Format("{0,-10}{1}", "配 方 号", printds["RecipeCode"].ToString());
-            ckt.Add(GetGBcode(nt));
-            ckt.Add(new byte[] { 0x0a });
+            printCommands.Add(GetGBcode(nt));
+            printCommands.Add(new byte[] { 0x0a });
 
             //开始写入插入个数
             nt = string.Format("{0,-10}{1}", "插入数", printds["InsertCount"].ToString());
-            ckt.Add(GetGBcode(nt));
-            ckt.Add(new byte[] { 0x0a });
+            printCommands.Add(GetGBcode(nt));
+            printCommands.Add(new byte[] { 0x0a });
 
 
 
 
             //开始切纸
-            ckt.Add(new byte[] { 0x1b, 0x6d });            //开始切纸
+            printCommands.Add(new byte[] { 0x1b, 0x6d });            //开始切纸
 
             // Each queued command and text line goes out as a separate write with a 50 ms pause
             // after it, so a full slip takes about one second. Any sendType other than "plc" or
@@ -161,25 +161,25 @@ namespace Weighing.printer
             {
                 case "plc":
                     //将打印队列发送到打印机
-                    while (ckt.Count>0)
+                    while (printCommands.Count>0)
                     {
                         // The queue is sent one entry at a time through the PLC relay rather than
                         // as one combined buffer.
-                        plc.SendData(ckt.First());
-                        ckt.RemoveAt(0);
+                        plc.SendData(printCommands.First());
+                        printCommands.RemoveAt(0);
                         System.Threading.Thread.Sleep(50);
                     }
                     break;
                 case "com":
                     //将打印队列发送到打印机
-                    while (ckt.Count > 0)
+                    while (printCommands.Count > 0)
                     {
                         // Entries are removed from the front only after they are written, so if a
                         // write throws, the unsent entries stay queued until the next Print call
                         // clears them.
-                        byte[] nb = ckt.First();
+                        byte[] nb = printCommands.First();
                         sp.Write(nb, 0, nb.Length);
-                        ckt.RemoveAt(0);
+                        printCommands.RemoveAt(0);
                         System.Threading.Thread.Sleep(50);
                     }
                     break;
