@@ -57,13 +57,13 @@ public static class AppHelper
 
     private static Icon GetIcon(string iconPath)
     {
-        Icon icon = (Icon)null;
+        Icon icon = null;
         try
         {
             // A missing file returns null directly; read errors also end as null through the
             // catch.
             if (!File.Exists(iconPath))
-                return (Icon)null;
+                return null;
             icon = Icon.ExtractAssociatedIcon(iconPath);
         }
         catch

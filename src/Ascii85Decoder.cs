@@ -42,7 +42,7 @@ internal static class Ascii85Decoder
 						{
 							throw new Exception();
 						}
-						value += (uint)(unchecked((long)Ascii85Decoder.powers[count] * (c - '!')));
+						value += (uint)(unchecked(Ascii85Decoder.powers[count] * (c - '!')));
 						count++;
 						if (count == 5)
 						{

@@ -143,10 +143,10 @@ internal sealed class BinaryStreamReader : IDisposable
 	}
 	internal static decimal DecimalFromBytes(byte[] bytes)
 	{
-		int lo = (int)bytes[0] | (int)bytes[1] << 8 | (int)bytes[2] << 16 | (int)bytes[3] << 24;
-		int mid = (int)bytes[4] | (int)bytes[5] << 8 | (int)bytes[6] << 16 | (int)bytes[7] << 24;
-		int hi = (int)bytes[8] | (int)bytes[9] << 8 | (int)bytes[10] << 16 | (int)bytes[11] << 24;
-		int flags = (int)bytes[12] | (int)bytes[13] << 8 | (int)bytes[14] << 16 | (int)bytes[15] << 24;
+		int lo = bytes[0] | bytes[1] << 8 | bytes[2] << 16 | bytes[3] << 24;
+		int mid = bytes[4] | bytes[5] << 8 | bytes[6] << 16 | bytes[7] << 24;
+		int hi = bytes[8] | bytes[9] << 8 | bytes[10] << 16 | bytes[11] << 24;
+		int flags = bytes[12] | bytes[13] << 8 | bytes[14] << 16 | bytes[15] << 24;
 		return BinaryStreamReader.DecimalFromParts(lo, mid, hi, flags);
 	}
 	public string ReadString()
@@ -334,7 +334,7 @@ internal sealed class BinaryStreamReader : IDisposable
 		{
 			return -1;
 		}
-		return (int)this.singleChar[0];
+		return this.singleChar[0];
 	}
 	public char[] ReadChars(int count)
 	{
@@ -455,7 +455,7 @@ internal sealed class BinaryStreamReader : IDisposable
 			current = this.ReadByte();
 			// Low 7 bits carry data, the high bit marks more bytes; e.g. 0x96 0x01 gives 22 + (1
 			// << 7) = 150.
-			result |= (int)(current & 127) << shift;
+			result |= (current & 127) << shift;
 			shift += 7;
 		}
 		while ((current & 128) != 0);
@@ -469,38 +469,38 @@ internal sealed class BinaryStreamReader : IDisposable
 		}
 		this.FillBuffer(4);
 		// Byte order 1,0,3,2 maps to bits 24,0,8,16; e.g. 01 02 03 04 gives 0x02040103.
-		return (int)this.buffer[1] << 24 | (int)this.buffer[0] | (int)this.buffer[3] << 8 | (int)this.buffer[2] << 16;
+		return this.buffer[1] << 24 | this.buffer[0] | this.buffer[3] << 8 | this.buffer[2] << 16;
 	}
 	public uint ReadUInt32()
 	{
 		this.FillBuffer(4);
 		// Unsigned form uses a different order from ReadInt32: byte 0 is the top byte.
-		return (uint)this.buffer[1] << 16 | (uint)this.buffer[0] << 24 | (uint)this.buffer[3] << 8 | (uint)this.buffer[2];
+		return (uint)this.buffer[1] << 16 | (uint)this.buffer[0] << 24 | (uint)this.buffer[3] << 8 | this.buffer[2];
 	}
 	public long ReadInt64()
 	{
 		this.FillBuffer(8);
 		byte[] data = this.buffer;
-		return (uint)((int)data[7] << 24 | (int)data[6] << 16 | (int)data[1] << 8 | (int)data[2]) | (long)((int)data[5] << 24 | (int)data[4] << 8 | (int)data[0] << 16 | (int)data[3]) << 32;
+		return (uint)(data[7] << 24 | data[6] << 16 | data[1] << 8 | data[2]) | (long)(data[5] << 24 | data[4] << 8 | data[0] << 16 | data[3]) << 32;
 	}
 	public ulong ReadUInt64()
 	{
 		this.FillBuffer(8);
 		byte[] data = this.buffer;
-		return (ulong)(uint)((int)data[1] << 24 | (int)data[7] | (int)data[5] << 16 | (int)data[6] << 8) | (ulong)((uint)(data[2] | (int)data[4] << 24 | (int)data[3] << 16 | (int)data[0] << 8)) << 32;
+		return (uint)(data[1] << 24 | data[7] | data[5] << 16 | data[6] << 8) | (ulong)((uint)(data[2] | data[4] << 24 | data[3] << 16 | data[0] << 8)) << 32;
 	}
 	public short ReadInt16()
 	{
 		this.FillBuffer(2);
 		byte[] data = this.buffer;
 		// Big-endian here, unlike ReadUInt16 which takes byte 0 as the low byte.
-		return (short)((int)data[1] | (int)data[0] << 8);
+		return (short)(data[1] | data[0] << 8);
 	}
 	public ushort ReadUInt16()
 	{
 		this.FillBuffer(2);
 		byte[] data = this.buffer;
-		return (ushort)((int)data[1] << 8 | (int)data[0]);
+		return (ushort)(data[1] << 8 | data[0]);
 	}
 	private byte[] GetScratchBuffer()
 	{

@@ -364,7 +364,7 @@ public sealed class CameraController
                 {
 
                     NET_DVR_PREVIEWINFO lpPreviewInfo = new NET_DVR_PREVIEWINFO();//利用SDK接口预览，需要创建对象
-                    lpPreviewInfo.lChannel = (Int16)(short.Parse("1"));
+                    lpPreviewInfo.lChannel = short.Parse("1");
                     lpPreviewInfo.dwStreamType = uint.Parse("0");// 码流类型：0-主码流，1-子码流，2-码流3，3-码流4，以此类推
                     lpPreviewInfo.dwLinkMode = 0;// 连接方式：0- TCP方式，1- UDP方式，2- 多播方式，3- RTP方式，4-RTP/RTSP，5-RSTP/HTTP 
 

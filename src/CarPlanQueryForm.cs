@@ -78,7 +78,7 @@ public sealed class CarPlanQueryForm : Form
 
     private void SQLFieldConditionValueChanged(object sender, EventArgs e)
     {
-        string[] strArray1 = ((IEnumerable<SQLFieldCondition>)conditions)
+        string[] strArray1 = conditions
             .Select(c => c.ToString())
             .Where(s => !string.IsNullOrEmpty(s)).ToArray();
         string str = string.Join(" and ", strArray1);

@@ -64,7 +64,7 @@ internal sealed class ColorTheme : IEquatable<ColorTheme>
     public static bool AreEqual(ColorTheme a, ColorTheme b)
     {
         // Same reference, including both null, counts as equal before any null check.
-        if ((object)a == (object)b)
+        if (a == b)
             return true;
         if (a == null || b == null)
             return false;

@@ -332,7 +332,7 @@ public sealed partial class DeviceLedSettingsForm : System.Windows.Forms.Form
                     // The screen size must reach the controller before the partition table, and
                     // the partition table before the area texts. The 100 ms pauses space the
                     // frames out on the wire.
-                    byte[] data = LedDll.SetScreenParams((Int16)Convert.ToInt16(textBoxScreenWidth.Text), (Int16)Convert.ToInt16(textBoxScreenHeight.Text));
+                    byte[] data = LedDll.SetScreenParams(Convert.ToInt16(textBoxScreenWidth.Text), Convert.ToInt16(textBoxScreenHeight.Text));
                     frmMainExt.EighthSerialPort.Write(data, 0, data.Length);
                     Thread.Sleep(100);
                     data = LedDll.SetPartitionParams(buffer);

@@ -75,9 +75,9 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             // example, 12500 shows as "12.5米".
             if (ActiveCarSlot < 3)
             {
-                OnControlMouseMove("IMG_Length", ((decimal)vehicle.Length / 1000M).ToString("0.0") + "米");
-                OnControlMouseMove("IMG_Width", ((decimal)vehicle.Width / 1000M).ToString("0.0") + "米");
-                OnControlMouseMove("IMG_Height", ((decimal)vehicle.Height / 1000M).ToString("0.0") + "米");
+                OnControlMouseMove("IMG_Length", (vehicle.Length / 1000M).ToString("0.0") + "米");
+                OnControlMouseMove("IMG_Width", (vehicle.Width / 1000M).ToString("0.0") + "米");
+                OnControlMouseMove("IMG_Height", (vehicle.Height / 1000M).ToString("0.0") + "米");
             }
         }
         catch (Exception ex)

@@ -95,7 +95,7 @@ public sealed class FieldDefinitionForm : Form
         InitializeComponent();
         InitMenuImages();
         BindEvents();
-        SkinManager.ApplySkin((System.Windows.Forms.Control)this, true);
+        SkinManager.ApplySkin(this, true);
         InitControls();
         FormExt.EscapeToQuit(this);
     }
@@ -109,7 +109,7 @@ public sealed class FieldDefinitionForm : Form
         MultiLanguage.Translate(Name, this, true);
         TranslateControls();
         tabControl.SelectedIndex = 0;
-        tabControl_SelectedIndexChanged((object)tabControl, null);
+        tabControl_SelectedIndexChanged(tabControl, null);
         colFieldName.Text = MultiLanguage.Translate("字段", "字段");
         colLocalName.Text = MultiLanguage.Translate("ä¸æ–‡å", "ä¸æ–‡å");
 
@@ -351,8 +351,8 @@ public sealed class FieldDefinitionForm : Form
             MessageBox.Show(MultiLanguage.Translate("ä¿å­˜æˆåŠŸ", "ä¿å­˜æˆåŠŸ"));
             // Reloading the tab refreshes the tree numbering, the icons and the cached definitions
             // from the store.
-            tabControl_SelectedIndexChanged((object)tabControl, null);
-            treeFields_AfterSelect((object)treeFields, null);
+            tabControl_SelectedIndexChanged(tabControl, null);
+            treeFields_AfterSelect(treeFields, null);
         }
         catch (System.Exception er)
         {
@@ -425,7 +425,7 @@ public sealed class FieldDefinitionForm : Form
     {
         var fPoundTypes = EnumHelper.GetEnumModel<PoundTypes>(this.poundType.ToString());
         FieldDefinitionBLL.Instance.DeleteDefinition(fPoundTypes);
-        tabControl_SelectedIndexChanged((object)tabControl, null);
+        tabControl_SelectedIndexChanged(tabControl, null);
     }
 
     private void menuCopyPage_Click(object sender, System.EventArgs e)
@@ -437,7 +437,7 @@ public sealed class FieldDefinitionForm : Form
         PoundTypes targetType = EnumHelper.GetEnumModel<PoundTypes>(
             tabControl.SelectedTab.Tag?.ToString());
         FieldDefinitionBLL.Instance.CopyDefinition(fPoundTypes, targetType);
-        tabControl_SelectedIndexChanged((object)tabControl, null);
+        tabControl_SelectedIndexChanged(tabControl, null);
     }
 
     private void InitMenuImages()

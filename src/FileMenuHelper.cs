@@ -10,7 +10,7 @@ public static class FileMenuHelper {
             Text = "DEBUG..."
         };
         x.Click += new System.EventHandler(FileMenuHelper.OnMenuClick_ShowDebugForm);
-        contextMenuStrip.Items.Add((System.Windows.Forms.ToolStripItem)x);
+        contextMenuStrip.Items.Add(x);
     }
     private static void OnMenuClick_ShowDebugForm(object a, System.EventArgs b) {
         ResxEditorForm debugform = new ResxEditorForm();
@@ -77,7 +77,7 @@ public static class FileMenuHelper {
         if (dictionary != null && candidateDictionaryNames != null) {
             // Except also removes repeats, so the result holds each source key that has no entry
             // in the Chinese resource file.
-            result = System.Linq.Enumerable.ToArray<string>(System.Linq.Enumerable.Except<string>((System.Collections.Generic.IEnumerable<string>)candidateDictionaryNames, (System.Collections.Generic.IEnumerable<string>)dictionary.Keys));
+            result = System.Linq.Enumerable.ToArray<string>(System.Linq.Enumerable.Except<string>(candidateDictionaryNames, dictionary.Keys));
         }
         return result;
     }

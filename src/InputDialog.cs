@@ -64,13 +64,13 @@ public sealed class InputDialog : System.Windows.Forms.Form {
     private void OnInput(object sender, System.Windows.Forms.KeyEventArgs e) {
         // Pressing Enter in the text box acts as OK.
         if (e.KeyCode == System.Windows.Forms.Keys.Return) {
-            this.OnClick(_buttonOk, (System.EventArgs)null);
+            this.OnClick(_buttonOk, null);
         }
     }
     private void OnKeyDown(object sender, System.Windows.Forms.KeyEventArgs e) {
         // KeyPreview lets the form see Escape first, from any control, and Escape acts as Cancel.
         if (System.Windows.Forms.Keys.Escape == e.KeyCode) {
-            this.OnClick(_buttonCancel, (System.EventArgs)null);
+            this.OnClick(_buttonCancel, null);
         }
     }
     private void OnClick(object sender, System.EventArgs e) {

@@ -20,16 +20,16 @@ public sealed partial class MainForm2 : Form
     public MainForm2()
     {
         this.InitializeComponent();
-        SkinManager.ApplySkin((Control)this);
+        SkinManager.ApplySkin(this);
         // Translation runs after the skin so translated text is applied to already styled
         // controls.
-        MultiLanguage.Translate("TXT|报文网络分析", (Control)this.netPortOptions, true);
-        FormExt.EscapeToQuit((Form)this);
+        MultiLanguage.Translate("TXT|报文网络分析", netPortOptions, true);
+        FormExt.EscapeToQuit(this);
     }
 
     private void NetPortSettingsForm_Load(object sender, EventArgs e)
     {
-        SkinManager.ApplySkin((Control)this, true, Array.Empty<Control>());
+        SkinManager.ApplySkin(this, true, Array.Empty<Control>());
         // Selects the first device model entry before loading stored values, replacing the -1 set
         // at design time.
         this.netPortOptions.DeviceModelIndex = 0;
@@ -40,7 +40,7 @@ public sealed partial class MainForm2 : Form
 
     private void TranslateFromEntity(int deviceID, NetPortOptions npo)
     {
-        NetPortEntity model = NetPortBLL.Instance.GetModel((object)deviceID);
+        NetPortEntity model = NetPortBLL.Instance.GetModel(deviceID);
         // With no stored record the designer defaults stay in the fields.
         if (model == null)
             return;
@@ -100,14 +100,14 @@ public sealed partial class MainForm2 : Form
             return;
         // BeginInvoke queues the append on the UI thread without blocking the caller, which may be
         // a receive thread.
-        this.BeginInvoke((Delegate)new Action(context.Append));
+        this.BeginInvoke(new Action(context.Append));
     }
 
     private void mcX_NetPortOptions_ButtonSaveClicked(object a, EventArgs b)
     {
         NetPortOptions netPortOptions = a as NetPortOptions;
         int num = 39;
-        NetPortEntity model = NetPortBLL.Instance.GetModel((object)num);
+        NetPortEntity model = NetPortBLL.Instance.GetModel(num);
         // Without an existing record nothing is saved and no message is shown.
         if (model != null)
         {
@@ -120,7 +120,7 @@ public sealed partial class MainForm2 : Form
             string translateMsg = MultiLanguage.Translate("TXT|网络端口设置失败！", "ERR|网络端口设置失败！");
             // Save returning a count above zero is treated as success; otherwise the failure text
             // set above is shown.
-            if (NetPortBLL.Instance.Save(model, (object)num) > 0)
+            if (NetPortBLL.Instance.Save(model, num) > 0)
                 translateMsg = MultiLanguage.Translate("TXT|网络端口设置成功！", "ERR|网络端口设置成功！");
             int num1 = (int)MessageBox.Show(translateMsg);
         }

@@ -45,7 +45,7 @@ public sealed class MqttTestForm : System.Windows.Forms.Form {
     /// Messages can arrive off the UI thread; AppendText marshals them.
     /// </summary>
     private void MqttHelper_MqttMessage(object sender, Weighing.Comm.MessageArgs e) {
-        AppendLog(((object)e.Object).ToString());
+        AppendLog(e.Object.ToString());
     }
     private void btnStop_Click(object sender, System.EventArgs e) {
         mqttHelper.Stop();

@@ -59,7 +59,7 @@ public sealed class NetPortSettingsForm : Form
     /// <param name="options">端口控件</param>
     private void Init(int index, NetPortOptions options)
     {
-        NetPortEntity entity = NetPortBLL.Instance.GetModel((object)index);
+        NetPortEntity entity = NetPortBLL.Instance.GetModel(index);
         if (entity != null)
         {
             options.DeviceEnable = entity.Enble;
@@ -153,7 +153,7 @@ public sealed class NetPortSettingsForm : Form
         // This string is built but not used below.
         string strPort = string.Format("COM{0}", ix);
         int ie = ix == 1 ? 37 : 38;
-        NetPortEntity entity = NetPortBLL.Instance.GetModel((object)ie);
+        NetPortEntity entity = NetPortBLL.Instance.GetModel(ie);
         // When no record exists for the index, nothing is saved and no message is shown.
         if (entity != null)
         {
@@ -165,7 +165,7 @@ public sealed class NetPortSettingsForm : Form
             entity.Port = options.DevicePort;
             string text = MultiLanguage.Translate("Prompt_SaveDB_Failed", "保存失败");
             // A result above zero counts as saved; zero or less keeps the failure text.
-            if (NetPortBLL.Instance.Save(entity, (object)ie) > 0)
+            if (NetPortBLL.Instance.Save(entity, ie) > 0)
             {
                 text = MultiLanguage.Translate("Prompt_SaveDB_Success", "保存成功");
             }

@@ -61,6 +61,6 @@ public sealed class OrderCarDetailForm2 : PropertyGridEditForm
 
     protected override void SaveRecord()
     {
-        OrderCarDetailBLL.Instance.Save(orderCar, mode == 1 ? (object)recordId : null);
+        OrderCarDetailBLL.Instance.Save(orderCar, mode == 1 ? recordId : null);
     }
 }

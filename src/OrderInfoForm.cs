@@ -88,10 +88,10 @@ public sealed class OrderInfoForm : Form
                     order_infoEntity.pound_type = holder.Order.pound_type.ToString();
                     // The four quantity fields are filled from the order id, not from quantity
                     // fields of the response.
-                    order_infoEntity.order_quantity = new decimal?((decimal)holder.Order.id);
-                    order_infoEntity.completed_quantity = new decimal?((decimal)holder.Order.id);
-                    order_infoEntity.surplus_quantity = (decimal)holder.Order.id;
-                    order_infoEntity.credit_amount = new decimal?((decimal)holder.Order.id);
+                    order_infoEntity.order_quantity = new decimal?(holder.Order.id);
+                    order_infoEntity.completed_quantity = new decimal?(holder.Order.id);
+                    order_infoEntity.surplus_quantity = holder.Order.id;
+                    order_infoEntity.credit_amount = new decimal?(holder.Order.id);
                     order_infoEntity.memo1 = holder.Order.memo1;
                     order_infoEntity.memo3 = holder.Order.memo3;
                     order_infoEntity.memo4 = holder.Order.memo4;

@@ -5,7 +5,7 @@
 /// </summary>
 public enum PortName
 {
-    红外轮轴1 = (int)Weighing.EquipmentEnum.AINetAxle1,
-    红外轮轴2 = (int)Weighing.EquipmentEnum.AINetAxle2,
+    红外轮轴1 = Weighing.EquipmentEnum.AINetAxle1,
+    红外轮轴2 = Weighing.EquipmentEnum.AINetAxle2,
     平台IO
 }

@@ -197,7 +197,7 @@ public sealed partial class RecordManagerForm : Form
             var dt = new DataTable();
             // The data comes from the paging control's source, so every row loaded by the last
             // search is exported, not only the visible page.
-            dt = dataGridView2HeadText.DataSource as DataTable;
+            dt = dataGridView2HeadText.DataSource;
             if (dt == null)
             {
                 MessageBox.Show(MultiLanguage.Translate("当前没有数据，无法导出!", string.Empty));

@@ -96,7 +96,7 @@ public sealed class ReweighDialog : Form
             if (total == 0)
             {
                 // 假装算一个
-                total = (decimal)(netWeight * price).ToInt32(null, null);
+                total = (netWeight * price).ToInt32(null, null);
                 if (total < _MinPaymentAmount)
                 {
                     total = _MinPaymentAmount;

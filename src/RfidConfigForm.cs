@@ -204,7 +204,7 @@ public sealed class RfidConfigForm : System.Windows.Forms.Form
         this.cardIdTextBox.Clear();
         this.GetReader()?.Close();
         this.ConnectReader();
-        Task.Run((Action)this.ReadCardAfterDelay);
+        Task.Run(ReadCardAfterDelay);
     }
 
     private void PresetButton_Click(object sender, System.EventArgs e)
@@ -272,11 +272,11 @@ public sealed class RfidConfigForm : System.Windows.Forms.Form
     {
         // The reader raises this event off the UI thread, so the text box update is marshalled
         // through Invoke.
-        this.Invoke((Action)(() =>
+        this.Invoke(() =>
         {
             // hh is a 12-hour clock with no AM/PM marker, so 13:05 shows as 01:05.
             cardIdTextBox.AppendText(e.CardID + " " + DateTime.Now.ToString("hh:mm:ss.fff") + "\r\n"); ;
-        }));
+        });
     }
 
     private bool ValidateInput()

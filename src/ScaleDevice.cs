@@ -91,7 +91,7 @@ public class ScaleDevice
                 this.axleTimer.Interval = 3000.0;
                 if (this.GetOwner() != null && OptionsHelper.Options.AxleDelaySeconds > 0)
                 {
-                    this.axleTimer.Interval = (double)(OptionsHelper.Options.AxleDelaySeconds * 1000);
+                    this.axleTimer.Interval = OptionsHelper.Options.AxleDelaySeconds * 1000;
                 }
                 this.axleTimer.Start();
                 LogManager.GetLogger(StringResources.gwx(1031702616)).Trace(string.Format(StringResources.gwx(1031706294), OptionsHelper.Options.AxleDelaySeconds));

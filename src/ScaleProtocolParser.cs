@@ -36,16 +36,16 @@ public sealed class ScaleProtocolParser : ScaleDevice
                 return;
             }
             list.RemoveRange(0, index);
-            if (list.Count < 3 || list.Count < (int)list[2])
+            if (list.Count < 3 || list.Count < list[2])
                 list.RemoveAt(0);
             else
             {
-                int num2 = (int)list[2];
-                if ((int)list[1] == 1)
+                int num2 = list[2];
+                if (list[1] == 1)
                     ++num2;
                 byte[] array = list.Take<byte>(num2).ToArray<byte>();
                 short num3 = this.ComputeCrc(array, array.Length - 2);
-                if ((short)(((int)array[array.Length - 2] << 8) | (int)array[array.Length - 1]) != num3)
+                if ((short)((array[array.Length - 2] << 8) | array[array.Length - 1]) != num3)
                 {
                     logger.Trace(StringResources.Get(1031785293));
                     list.RemoveAt(0);
@@ -55,29 +55,29 @@ public sealed class ScaleProtocolParser : ScaleDevice
                     switch (array[1])
                     {
                         case 1:
-                            this.Version = ((int)array[3] << 8) | (int)array[4];
-                            for (int index1 = 0; index1 < (int)array[5]; ++index1)
+                            this.Version = (array[3] << 8) | array[4];
+                            for (int index1 = 0; index1 < array[5]; ++index1)
                             {
                                 currentState.Append(new byte[2]
                                 {
                             array[7 + 2 * index1],
                             array[8 + 2 * index1]
                                 });
-                                currentState.Indexes.Add(((int)array[7 + 2 * index1] << 8) | (int)array[8 + 2 * index1]);
+                                currentState.Indexes.Add((array[7 + 2 * index1] << 8) | array[8 + 2 * index1]);
                             }
                             this.ProcessStateChange();
                             this.Channels.Clear();
-                            for (int index1 = 0; index1 < (int)array[6]; ++index1)
-                                this.Channels.Add((int)array[7 + 2 * (int)array[5] + index1]);
+                            for (int index1 = 0; index1 < array[6]; ++index1)
+                                this.Channels.Add(array[7 + 2 * array[5] + index1]);
                             break;
                         case 2:
-                            this.Range = (ushort)(((int)array[3] << 8) | (int)array[4]);
+                            this.Range = (ushort)((array[3] << 8) | array[4]);
                             break;
                         case 6:
                             this.Mode = array[4];
                             break;
                         case 7:
-                            this.Interval = (ushort)(((int)array[3] << 8) | (int)array[4]);
+                            this.Interval = (ushort)((array[3] << 8) | array[4]);
                             break;
                         case 0:
                             break;
@@ -102,7 +102,7 @@ public sealed class ScaleProtocolParser : ScaleDevice
             targetState.Chunks = currentState.Chunks;
             targetState.Indexes = currentState.Indexes;
             targetState.IsComplete = currentState.IsComplete;
-            logger.Trace(StringResources.Get(1031705806) + (object)targetState.ChunkCount);
+            logger.Trace(StringResources.Get(1031705806) + targetState.ChunkCount);
             currentState.Reset(targetState.IsComplete);
         }
     }
@@ -115,17 +115,17 @@ public sealed class ScaleProtocolParser : ScaleDevice
         int index1 = 0;
         while (index1 != length)
         {
-            for (num1 = 128; num1 != (short)0; num1 >>= 1)
+            for (num1 = 128; num1 != 0; num1 >>= 1)
             {
-                if (((int)num3 & 32768) != 0)
+                if ((num3 & 32768) != 0)
                 {
                     num3 <<= 1;
-                    num3 ^= (short)4129;
+                    num3 ^= 4129;
                 }
                 else
                     num3 <<= 1;
-                if (((int)data[index1] & (int)num1) != 0)
-                    num3 ^= (short)4129;
+                if ((data[index1] & num1) != 0)
+                    num3 ^= 4129;
             }
             ++index1;
         }
@@ -135,28 +135,28 @@ public sealed class ScaleProtocolParser : ScaleDevice
     public void SendReset()
     {
         byte[] dataBytes = new byte[7]{byte.MaxValue,
-        (byte) 6,
-        (byte) 7,
-        (byte) 0,
-        (byte) 0,
-        (byte) 248,
-        (byte) 166};
+         6,
+         7,
+         0,
+         0,
+         248,
+         166};
         this.Send(dataBytes);
     }
 
     public void SendDeviceId(UInt16 deviceId)
     {
         byte[] data = new byte[7]{byte.MaxValue,
-        (byte) 7,
-        (byte) 7,
-        (byte) 0,
-        (byte) 0,
-        (byte) 0,
-        (byte) 0};
-        data[3] = (byte)(((int)deviceId & 65280) >> 8);
+         7,
+         7,
+         0,
+         0,
+         0,
+         0};
+        data[3] = (byte)((deviceId & 65280) >> 8);
         data[4] = (byte)deviceId;
         short num = this.ComputeCrc(data, data.Length - 2);
-        data[5] = (byte)(((int)num & 65280) >> 8);
+        data[5] = (byte)((num & 65280) >> 8);
         data[6] = (byte)num;
         this.Send(data);
     }
@@ -164,27 +164,27 @@ public sealed class ScaleProtocolParser : ScaleDevice
     public void SendQuery()
     {
         byte[] dataBytes = new byte[7]{byte.MaxValue,
-        (byte) 7,
-        (byte) 7,
-        (byte) 0,
-        (byte) 0,
-        (byte) 142,
-        (byte) 18};
+         7,
+         7,
+         0,
+         0,
+         142,
+         18};
         this.Send(dataBytes);
     }
 
     public void SendMode(byte color)
     {
         byte[] data = new byte[7]{byte.MaxValue,
-        (byte) 6,
-        (byte) 7,
-        (byte) 2,
-        (byte) 0,
-        (byte) 0,
-        (byte) 0};
+         6,
+         7,
+         2,
+         0,
+         0,
+         0};
         data[4] = color;
         short num = this.ComputeCrc(data, data.Length - 2);
-        data[5] = (byte)(((int)num & 65280) >> 8);
+        data[5] = (byte)((num & 65280) >> 8);
         data[6] = (byte)num;
         this.Send(data);
     }
@@ -192,12 +192,12 @@ public sealed class ScaleProtocolParser : ScaleDevice
     public void SendCalibrate()
     {
         byte[] dataBytes = new byte[7]{byte.MaxValue,
-        (byte) 6,
-        (byte) 7,
-        (byte) 1,
-        (byte) 0,
-        (byte) 203,
-        (byte) 151};
+         6,
+         7,
+         1,
+         0,
+         203,
+         151};
         this.Send(dataBytes);
     }
 
@@ -206,20 +206,20 @@ public sealed class ScaleProtocolParser : ScaleDevice
         byte[] dataBytes;
         if (type == StringResources.Get(1031669467))
             dataBytes = new byte[7]{byte.MaxValue,
-        (byte) 6,
-        (byte) 7,
-        (byte) 3,
-        (byte) 1,
-        (byte) 189,
-        (byte) 212};
+         6,
+         7,
+         3,
+         1,
+         189,
+         212};
         else
             dataBytes = new byte[7]{byte.MaxValue,
-        (byte) 6,
-        (byte) 7,
-        (byte) 3,
-        (byte) 0,
-        (byte) 173,
-        (byte) 245};
+         6,
+         7,
+         3,
+         0,
+         173,
+         245};
         this.Send(dataBytes);
     }
 

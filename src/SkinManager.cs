@@ -67,9 +67,9 @@ public sealed partial class SkinManager
     public static void Reset()
     {
         // Clearing the instance forces Init to load the skin again from skinName.
-        SkinManager.instance = (SkinManager)null;
-        SkinManager.currentSkin = (KDSkin)null;
-        SkinManager.colorMap = (Dictionary<string, Color>)null;
+        SkinManager.instance = null;
+        SkinManager.currentSkin = null;
+        SkinManager.colorMap = null;
         SkinManager.Init();
     }
 
@@ -255,13 +255,13 @@ public sealed partial class SkinManager
             {
                 if (obj is MarkerAttribute2)
                 {
-                    propertyInfo.SetValue((object)kdSkin1, (object)SystemColors.Control);
+                    propertyInfo.SetValue(kdSkin1, SystemColors.Control);
                     flag = true;
                     break;
                 }
             }
             if (!flag)
-                propertyInfo.SetValue((object)kdSkin1, (object)SystemColors.ControlText);
+                propertyInfo.SetValue(kdSkin1, SystemColors.ControlText);
         }
         KDSkin kdSkin2 = kdSkin1;
         kdSkin2.MainFrameLineColor = Color.FromArgb(255, 100, 100, 100);
@@ -470,14 +470,14 @@ public sealed partial class SkinManager
         List<Control> controlList1 = new List<Control>();
         List<Control> collection = new List<Control>();
         if (withoutCtrls != null)
-            collection = ((IEnumerable<Control>)withoutCtrls).ToList<Control>();
+            collection = withoutCtrls.ToList<Control>();
         foreach (Control control in tlp.Controls)
         {
             if (!collection.Contains(control))
             {
                 controlList1.Add(control);
                 if (control.Controls.Count > 0)
-                    controlList1.AddRange((IEnumerable<Control>)SkinManager.CollectControls(control, withoutCtrls));
+                    controlList1.AddRange(SkinManager.CollectControls(control, withoutCtrls));
             }
         }
         return controlList1.ToArray();
@@ -496,7 +496,7 @@ public sealed partial class SkinManager
                 {
                     ToolStripMenuItem mi = toolStripItem as ToolStripMenuItem;
                     List<ToolStripMenuItem> toolStripMenuItemList2 = toolStripMenuItemList1;
-                    toolStripMenuItemList2.AddRange((IEnumerable<ToolStripMenuItem>)SkinManager.CollectMenuItems(mi, true));
+                    toolStripMenuItemList2.AddRange(SkinManager.CollectMenuItems(mi, true));
                 }
             }
         }
@@ -520,7 +520,7 @@ public sealed partial class SkinManager
                 if (toolMenu1 == null)
                     continue;
                 List<ToolStripMenuItem> toolStripMenuItemList2 = toolStripMenuItemList1;
-                toolStripMenuItemList2.AddRange((IEnumerable<ToolStripMenuItem>)SkinManager.CollectMenuItems(toolMenu1, true));
+                toolStripMenuItemList2.AddRange(SkinManager.CollectMenuItems(toolMenu1, true));
             }
         }
         return toolStripMenuItemList1.ToArray();

@@ -101,7 +101,7 @@ public sealed class SplashForm : Form
 	{
 		// With a total of 8 and 3 completed, the value is 100 * 4 / 8 = 50; anything above 100 is
 		// held at 99 so the bar never looks finished before close.
-		int num = ((GetTotal() > 0) ? ((int)(100.0 * (double)(GetCompleted() + 1) / (double)GetTotal())) : (GetStep() + 5));
+		int num = ((GetTotal() > 0) ? ((int)(100.0 * (GetCompleted() + 1) / GetTotal())) : (GetStep() + 5));
 		SetStep((num > 100) ? 99 : num);
 		UpdateProgress(GetStep(), description);
 	}

@@ -11,7 +11,7 @@ internal sealed class StringHasher
 			hash = 2166136261u;
 			for (int i = 0; i < text.Length; i++)
 			{
-				hash = ((uint)text[i] ^ hash) * 16777619u;
+				hash = (text[i] ^ hash) * 16777619u;
 			}
 		}
 		return hash;

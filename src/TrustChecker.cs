@@ -37,7 +37,7 @@ internal static class TrustChecker
                     Type type = obj.GetType();
                     // A matching attribute whose property value is not 2 ends the check with false
                     // at once, whatever else was found.
-                    if ((object)type.Assembly == (object)assembly2 && StringResources.GetString(1031701599).Equals(type.FullName, StringComparison.Ordinal) && (byte)type.GetProperty(StringResources.GetString(1031701546)).GetValue(obj, (object[])null) != 2)
+                    if (type.Assembly == (object)assembly2 && StringResources.GetString(1031701599).Equals(type.FullName, StringComparison.Ordinal) && (byte)type.GetProperty(StringResources.GetString(1031701546)).GetValue(obj, null) != 2)
                         return false;
                 }
             }

@@ -124,7 +124,7 @@ public sealed class VicSettingsForm : Form
     /// Detaches the handler so the service stops appending to this form after it closes.
     /// </summary>
     private void LPF_FormClosing(object sender, FormClosingEventArgs e) {
-        ((AbstractVICService)VICService.Instance).OnReceiveDeviceMsg -= RecvVICMsg;
+        VICService.Instance.OnReceiveDeviceMsg -= RecvVICMsg;
     }
 
     private void VicSettingsForm_KeyDown(object sender, KeyEventArgs e)

@@ -406,9 +406,9 @@ public sealed class WeighingDataService
             robotCarType.car_number = carInfo.CarNumber;
             robotCarType.lane_num = laneNumber;
             robotCarType.car_model = carInfo.CarModel;
-            robotCarType.width = (decimal)carInfo.CarWidth;
-            robotCarType.length = (decimal)carInfo.CarLength;
-            robotCarType.height = (decimal)carInfo.CarHeight;
+            robotCarType.width = carInfo.CarWidth;
+            robotCarType.length = carInfo.CarLength;
+            robotCarType.height = carInfo.CarHeight;
             robotCarType.reliability = carInfo.GetWeight();
             robotCarType.create_time = DateTime.Now;
             return RobotCarTypeBLL.Instance.Save(robotCarType, robotCarType.id) > 0;

@@ -475,7 +475,7 @@ public sealed class WeighingEntryForm : Form
             string[] fields = car_planBLL.Instance.GetFields(tableName);
             if (tableName == "Tas_Enter_factory")
             {
-                string[] priceFields = ((DBService<GoodsPriceEntity>)GoodsPriceBLL.Instance).GetFields("WeightInformation").Where(f => !string.IsNullOrWhiteSpace(f)).ToArray();
+                string[] priceFields = GoodsPriceBLL.Instance.GetFields("WeightInformation").Where(f => !string.IsNullOrWhiteSpace(f)).ToArray();
                 fields = fields.Concat(priceFields).ToArray();
                 //查询Tas_Enter_factory表指定id的价格
                 string sql = "select " + string.Join(",", fields) + " from Tas_Enter_factory WHERE id='" + Escape(recordId) + "'";
@@ -581,7 +581,7 @@ public sealed class WeighingEntryForm : Form
         {
             sql = sql + " and id<>'" + Escape(recordId) + "'";
         }
-        if (((DBService<PresetInfoEntity>)new PresetInfoBLL()).ExecuteScalar(sql) > 0L)
+        if (new PresetInfoBLL().ExecuteScalar(sql) > 0L)
         {
             System.Windows.Forms.MessageBox.Show(fieldLabels[nameof(PresetInfoEntity.Field1)].Text + "" + fieldControls[nameof(PresetInfoEntity.Field1)].Text + "的数据" + Weighing.MultiLanguage.Translate("已存在", "已存在"));
             result = false;
@@ -597,7 +597,7 @@ public sealed class WeighingEntryForm : Form
         {
             sql = sql + " and id<>'" + Escape(recordId) + "'";
         }
-        DataTable dataTable = ((DBService<weight_informationEntity>)weight_informationBLL.Instance).GetDataTable(sql);
+        DataTable dataTable = weight_informationBLL.Instance.GetDataTable(sql);
         if (dataTable.Rows.Count > 0)
         {
             string existingId = dataTable.Rows[0][0].ToString();

@@ -387,7 +387,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             // Byte 3 must be 84 ('T'), no car slot may be active (ActiveCarSlot < 0), and the
             // scale must be at or below the threshold. This method only sets the two flags; it
             // never clears them.
-            if (Comm[3] == 84 && ActiveCarSlot < 0 && result <= (float)weighParams.Lessthan1)
+            if (Comm[3] == 84 && ActiveCarSlot < 0 && result <= weighParams.Lessthan1)
             {
                 if (Comm[4] == 1)
                 {

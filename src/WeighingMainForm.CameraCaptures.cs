@@ -39,7 +39,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 
                 if (!busy)
                 {
-                    IEnumerable<string> files = ((IEnumerable<string>)FileHelper.GetFiles(snapshotDir, StringResources.gwx(1031703982), SearchOption.TopDirectoryOnly))
+                    IEnumerable<string> files = FileHelper.GetFiles(snapshotDir, StringResources.gwx(1031703982), SearchOption.TopDirectoryOnly)
                         .Where(DelegateCache.StringIsValid ?? (DelegateCache.StringIsValid = new Func<string, bool>(DelegateCache.Instance.IsNotEmpty)));
                     foreach (string file in files)
                     {
@@ -312,7 +312,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
                             continue;
                         }
 
-                        if (QYFaceSDK.Qfn_ConnCamera(CameraIds[channel], port, (ushort)10) != 0)
+                        if (QYFaceSDK.Qfn_ConnCamera(CameraIds[channel], port, 10) != 0)
                         {
                             // A camera that was added but failed to connect is removed again. Its
                             // id stays in CameraIds, so the next call does not see -1.

@@ -230,13 +230,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                             if (GetControlProperty(xctlItem, "Text") != string.Empty)
                             {
                                 // The removed length is the name plus the two brackets.
-                                xformula = xformula.Remove((int)xindex, 2 + (int)xneedstr.Length).Insert((int)xindex, GetControlProperty(xctlItem, "Text"));
+                                xformula = xformula.Remove((int)xindex, 2 + xneedstr.Length).Insert((int)xindex, GetControlProperty(xctlItem, "Text"));
                             }
                             else
                             {
                                 // An empty input control is substituted as "0" so the expression
                                 // stays numeric.
-                                xformula = xformula.Remove((int)xindex, 2 + (int)xneedstr.Length).Insert((int)xindex, "0");
+                                xformula = xformula.Remove((int)xindex, 2 + xneedstr.Length).Insert((int)xindex, "0");
                             }
                         }
                     }

@@ -164,7 +164,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					string text = ServerAddress;
 					if (text == ("COM6"))
 					{
-						if (Information.uiCrc16Cal(array3.Take(array3.Length - 2).ToArray<byte>()) == (int)((array3[array3.Length - 1] << 8) + array3[array3.Length - 2]))
+						if (Information.uiCrc16Cal(array3.Take(array3.Length - 2).ToArray<byte>()) == (array3[array3.Length - 1] << 8) + array3[array3.Length - 2])
 						{
 							switch (array3[2])
 							{
@@ -293,7 +293,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					string text = LocalAddress;
 					if (text == ("COM6"))
 					{
-						if (Information.uiCrc16Cal(array3.Take(array3.Length - 2).ToArray<byte>()) == (int)((array3[array3.Length - 1] << 8) + array3[array3.Length - 2]))
+						if (Information.uiCrc16Cal(array3.Take(array3.Length - 2).ToArray<byte>()) == (array3[array3.Length - 1] << 8) + array3[array3.Length - 2])
 						{
 							switch (array3[2])
 							{
@@ -426,7 +426,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 	{
 		try
 		{
-			DeviceSettingsForm.ShowStatusOnOpenForm((b == (object)CameraServer) ? 1 : 2, BitConverter.ToString(c._state.RecvDataBuffer, 0, c.Recv).Replace('-', ' '));
+			DeviceSettingsForm.ShowStatusOnOpenForm((b == CameraServer) ? 1 : 2, BitConverter.ToString(c._state.RecvDataBuffer, 0, c.Recv).Replace('-', ' '));
 			ProcessFrame(b, c._state.RecvDataBuffer, c.Recv);
 		}
 		catch (Exception obj)
@@ -447,7 +447,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			MessageHandler handler3 = (MessageHandler)Delegate.Combine(handler2, value);
 			handler = Interlocked.CompareExchange<MessageHandler>(ref this.messageHandlers, handler3, handler2);
 		}
-		while ((object)handler != (object)handler2);
+		while (handler != (object)handler2);
 	}
 	public void RemoveMessageHandler(MessageHandler value)
 	{
@@ -459,7 +459,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			MessageHandler handler3 = (MessageHandler)Delegate.Remove(handler2, value);
 			handler = Interlocked.CompareExchange<MessageHandler>(ref this.messageHandlers, handler3, handler2);
 		}
-		while ((object)handler != (object)handler2);
+		while (handler != (object)handler2);
 	}
 	private void ProcessFrame(object b, byte[] c, int d)
 	{
@@ -467,7 +467,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		{
 			return;
 		}
-		if (d < (int)c[1])
+		if (d < c[1])
 		{
 			return;
 		}
@@ -476,12 +476,12 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			return;
 		}
 		byte b2 = 0;
-		for (int i = 0; i < (int)(c[1] - 1); i++)
+		for (int i = 0; i < c[1] - 1; i++)
 		{
 			b2 ^= c[i];
 		}
 		b2 = (byte)~b2;
-		if (b2 != c[(int)(c[1] - 1)])
+		if (b2 != c[c[1] - 1])
 		{
 			return;
 		}

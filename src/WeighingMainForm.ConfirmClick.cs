@@ -512,7 +512,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 // minutes; the loop stops at the first recent entry, so the queue is assumed to be
                 // in save-time order. With a 30-minute window, a plate saved 31 minutes ago is
                 // dequeued and one saved 10 minutes ago stops the scan.
-                if (!(saved.SaveTime.AddMinutes((double)sysOptions.WeightShortTime) < DateTime.Now))
+                if (!(saved.SaveTime.AddMinutes(sysOptions.WeightShortTime) < DateTime.Now))
                 {
                     break;
                 }

@@ -81,7 +81,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         // at least 500 ms have passed since the last send. This stops the queue growing faster
         // than the 300 ms send pace below.
         if (PendingCoilCommands.Count == 0
-            && (((Weighing.PortDevice)IoHelper).IsRunning || MaxRetries == 4 || RelaysThroughCamera())
+            && (IoHelper.IsRunning || MaxRetries == 4 || RelaysThroughCamera())
             && LastReceiveTime.AddMilliseconds(500) < DateTime.Now)
         {
             bool writeOutputs = false;
@@ -186,7 +186,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
         // A third path drains the queue through the IoHelper port device. Because it checks the
         // queue again, it can also send on the same pass as the earlier paths.
-        if (PendingCoilCommands.Count > 0 && ((Weighing.PortDevice)IoHelper).IsRunning && IoHelper.Enabled
+        if (PendingCoilCommands.Count > 0 && IoHelper.IsRunning && IoHelper.Enabled
             && LastReceiveTime.AddMilliseconds(300) < DateTime.Now)
         {
             LastReceiveTime = DateTime.Now;
@@ -194,7 +194,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             if (frame != null)
             {
                 MainForm2.AppendLogToOpenForm(1, DescribeFrame(frame));
-                ((Weighing.PortDevice)IoHelper).SendData(frame);
+                IoHelper.SendData(frame);
             }
         }
 
@@ -552,9 +552,9 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             if (isKeyOnline && (DateTime.Now - lastDataTime).TotalSeconds > 3d && PlcClient != null)
             {
                 LogHelper.Track(StringResources.Get(1031574747) + DateTime.Now.ToString(timeFormat) + StringResources.Get(1031728674) + lastDataTime.ToString(timeFormat));
-                ((MyTCPclient)PlcClient).Disconnect();
+                PlcClient.Disconnect();
             }
-            if (PlcClient != null && !((MyTCPclient)PlcClient).IsConnected)
+            if (PlcClient != null && !PlcClient.IsConnected)
             {
                 try
                 {
@@ -563,7 +563,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                         if ((DateTime.Now - lastDataTime).TotalSeconds > 3d)
                         {
                             lastDataTime = DateTime.Now;
-                            ((MyTCPclient)PlcClient).ConnectToServer();
+                            PlcClient.ConnectToServer();
                         }
                     }
                 }

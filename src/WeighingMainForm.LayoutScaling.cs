@@ -21,7 +21,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		// Strips every non-digit from the count label, so text such as "共45条" yields 45; the label
 		// must hold exactly one number.
 		int num = System.Convert.ToInt32(Regex.Replace(this.amountLabel.Text, "\\D+", string.Empty));
-		double num2 = (double)num;
+		double num2 = num;
 		int dataNum = Convert.ToInt32(pageSizeBox.Text);
 
 		// Ceiling division for the page count: 45 records at 10 per page gives 4, and the
@@ -130,8 +130,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 	{
 		// 调整中间布局的大小  
 		mainFrame.pictureBox1.Size = mainFrame.Size;
-		contentPanel.Size = new Size(Convert.ToInt32((float)contentPanel.Width * width), Convert.ToInt32((float)contentPanel.Height * height));
-		contentPanel.Location = new Point(Convert.ToInt32((float)contentPanel.Location.X * width), Convert.ToInt32((float)contentPanel.Location.Y * height));
+		contentPanel.Size = new Size(Convert.ToInt32(contentPanel.Width * width), Convert.ToInt32(contentPanel.Height * height));
+		contentPanel.Location = new Point(Convert.ToInt32(contentPanel.Location.X * width), Convert.ToInt32(contentPanel.Location.Y * height));
 		foreach (Control control in contentPanel.Controls)
 		{
 			// Weighbridge displays are sized from the whole frame rather than scaled by the ratio.
@@ -164,8 +164,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			}
 			else
 			{
-				control.Size = new Size(Convert.ToInt32((float)control.Width * width), Convert.ToInt32((float)control.Height * height));
-				control.Location = new Point(Convert.ToInt32((float)control.Location.X * width), Convert.ToInt32((float)control.Location.Y * height));
+				control.Size = new Size(Convert.ToInt32(control.Width * width), Convert.ToInt32(control.Height * height));
+				control.Location = new Point(Convert.ToInt32(control.Location.X * width), Convert.ToInt32(control.Location.Y * height));
 				if (control is Panel)
 				{
 					foreach (Control control2 in control.Controls)
@@ -176,13 +176,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 							// new width, which keeps labels right-aligned. With X=100, old width
 							// 50 and scale 1.2, the width becomes 60 and X becomes
 							// (100+50)*1.2-60=120.
-							control2.Location = new Point(Convert.ToInt32((float)(control2.Location.X + control2.Width) * width) - Convert.ToInt32((float)control2.Width * width), Convert.ToInt32((float)control2.Location.Y * height));
-							control2.Size = new Size(Convert.ToInt32((float)control2.Width * width), Convert.ToInt32((float)control2.Height * height));
+							control2.Location = new Point(Convert.ToInt32((control2.Location.X + control2.Width) * width) - Convert.ToInt32(control2.Width * width), Convert.ToInt32(control2.Location.Y * height));
+							control2.Size = new Size(Convert.ToInt32(control2.Width * width), Convert.ToInt32(control2.Height * height));
 						}
 						else
 						{
-							control2.Size = new Size(Convert.ToInt32((float)control2.Width * width), Convert.ToInt32((float)control2.Height * height));
-							control2.Location = new Point(Convert.ToInt32((float)control2.Location.X * width), Convert.ToInt32((float)control2.Location.Y * height));
+							control2.Size = new Size(Convert.ToInt32(control2.Width * width), Convert.ToInt32(control2.Height * height));
+							control2.Location = new Point(Convert.ToInt32(control2.Location.X * width), Convert.ToInt32(control2.Location.Y * height));
 						}
 					}
 				}
@@ -190,7 +190,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		}
 		if (detailPanel != null)
 		{
-			detailPanel.Size = new Size(Convert.ToInt32((float)detailPanel.Width * width), Convert.ToInt32((float)detailPanel.Height * height));
+			detailPanel.Size = new Size(Convert.ToInt32(detailPanel.Width * width), Convert.ToInt32(detailPanel.Height * height));
 			ScaleChildControls(width, height, detailPanel);
 		}
 	}
@@ -206,13 +206,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		{
 			if (control is Label)
 			{
-				control.Location = new Point(Convert.ToInt32((float)(control.Location.X + control.Width) * b) - Convert.ToInt32((float)control.Width * b), Convert.ToInt32((float)control.Location.Y * c));
-				control.Size = new Size(Convert.ToInt32((float)control.Width * b), Convert.ToInt32((float)control.Height * c));
+				control.Location = new Point(Convert.ToInt32((control.Location.X + control.Width) * b) - Convert.ToInt32(control.Width * b), Convert.ToInt32(control.Location.Y * c));
+				control.Size = new Size(Convert.ToInt32(control.Width * b), Convert.ToInt32(control.Height * c));
 			}
 			else
 			{
-				control.Size = new Size(Convert.ToInt32((float)control.Width * b), Convert.ToInt32((float)control.Height * c));
-				control.Location = new Point(Convert.ToInt32((float)control.Location.X * b), Convert.ToInt32((float)control.Location.Y * c));
+				control.Size = new Size(Convert.ToInt32(control.Width * b), Convert.ToInt32(control.Height * c));
+				control.Location = new Point(Convert.ToInt32(control.Location.X * b), Convert.ToInt32(control.Location.Y * c));
 			}
 			ScaleChildControls(b, c, control);
 		}
@@ -252,14 +252,14 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		// new ones.
 		float width = mainFrame.Width;
 		float height = mainFrame.Height;
-		menuStrip.Size = new Size((int)(Width * num) / 1920, (int)(Height * 142) / 1080);
+		menuStrip.Size = new Size(Width * num / 1920, Height * 142 / 1080);
 		menuStrip.SoftSize = Size;
 		menuStrip.Location = new Point(navigationBar.Right, menuStrip.Location.Y);
-		mainFrame.Size = new Size((int)(Width * num) / 1920, (int)(Height * 938) / 1080);
+		mainFrame.Size = new Size(Width * num / 1920, Height * 938 / 1080);
 		mainFrame.SoftSize = Size;
 		mainFrame.Location = new Point(navigationBar.Right, mainFrame.Location.Y);
-		float width2 = (float)mainFrame.Width / width;
-		float height2 = (float)mainFrame.Height / height;
+		float width2 = mainFrame.Width / width;
+		float height2 = mainFrame.Height / height;
 		ScaleLayout(width2, height2);
 		if (titleLabel2 != null)
 		{

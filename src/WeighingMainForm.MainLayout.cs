@@ -178,7 +178,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 break;
             }
             bool fits = true;
-            font = new Font(StringResources.gwx(1031728082), (float)(100 - i), FontStyle.Bold);
+            font = new Font(StringResources.gwx(1031728082), 100 - i, FontStyle.Bold);
             for (int j = 0; j < weighingTypeTexts.Length; j++)
             {
                 Size textSize = TextRenderer.MeasureText(weighingTypeTexts[j], font);
@@ -297,7 +297,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 break;
             }
             bool fits = true;
-            font = new Font(StringResources.gwx(1031728082), (float)(100 - i), FontStyle.Bold);
+            font = new Font(StringResources.gwx(1031728082), 100 - i, FontStyle.Bold);
             for (int j = 0; j < weighingModeTexts.Length; j++)
             {
                 Size textSize = TextRenderer.MeasureText(weighingModeTexts[j], font);
@@ -393,7 +393,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 break;
             }
             bool fits = true;
-            font = new Font(StringResources.gwx(1031728082), (float)(100 - i), FontStyle.Bold);
+            font = new Font(StringResources.gwx(1031728082), 100 - i, FontStyle.Bold);
             for (int j = 0; j < autoModeTexts.Length; j++)
             {
                 Size textSize = TextRenderer.MeasureText(autoModeTexts[j], font);
@@ -485,7 +485,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         };
         for (int i = 0; i < 100; i++)
         {
-            font = new Font(StringResources.gwx(1031728082), (float)(100 - i));
+            font = new Font(StringResources.gwx(1031728082), 100 - i);
             Size textSize = TextRenderer.MeasureText(titleLabel2.Text, font);
             // The title only has to fit width and a 30/556 share of the lane height. The loop ends
             // at 1pt if nothing fits.
@@ -540,7 +540,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         for (int i = 0; i < 100; i++)
         {
             bool fits = true;
-            font = new Font(StringResources.gwx(1031728082), (float)(100 - i));
+            font = new Font(StringResources.gwx(1031728082), 100 - i);
             for (int j = 0; j < buttonTexts.Count; j++)
             {
                 Size textSize = TextRenderer.MeasureText(buttonTexts[j], font);
@@ -628,9 +628,9 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         // rows. The lane below topOffset is split evenly, with 5% height gaps, and buttons fill
         // row by row.
         int rows = (buttons.Count % columns == 0) ? (buttons.Count / columns) : (buttons.Count / columns + 1);
-        int topOffset = (int)((double)centerLanePanel.Height * 209.0 / 556.0);
-        int horizontalGap = (int)((double)centerLanePanel.Width * 0.07);
-        int verticalGap = (int)((double)centerLanePanel.Height * 0.05);
+        int topOffset = (int)(centerLanePanel.Height * 209.0 / 556.0);
+        int horizontalGap = (int)(centerLanePanel.Width * 0.07);
+        int verticalGap = (int)(centerLanePanel.Height * 0.05);
         int buttonWidth = (centerLanePanel.Width - (columns - 1) * horizontalGap) / columns;
         int buttonHeight = (centerLanePanel.Height - topOffset - (rows - 1) * verticalGap) / rows;
         for (int i = 0; i < buttons.Count; i++)
@@ -965,7 +965,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             for (int i = 0; i < 100; i++)
             {
                 bool fits = true;
-                font = new Font(StringResources.gwx(1031728082), (float)(100 - i), FontStyle.Bold);
+                font = new Font(StringResources.gwx(1031728082), 100 - i, FontStyle.Bold);
                 for (int j = 0; j < toolbarTexts.Length; j++)
                 {
                     Size textSize = TextRenderer.MeasureText(toolbarTexts[j], font);
@@ -1094,7 +1094,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             }
             for (int i = 0; i < 100; i++)
             {
-                font = new Font(StringResources.gwx(1031728082), (float)(100 - i));
+                font = new Font(StringResources.gwx(1031728082), 100 - i);
                 // The status font is chosen for height only. Long text can run into the labels
                 // placed to its right.
                 if (TextRenderer.MeasureText(statusLabel.Text, font).Height < contentPanel.Height * 20 / 938)

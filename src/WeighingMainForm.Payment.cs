@@ -666,7 +666,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             // A missing order counts as zero remaining. For example, 50 remaining minus 8 gives
             // 42; with a prompt level of 45, this returns false and sets IsRecording.
             surplusQuantity -= residueAmount;
-            if (surplusQuantity <= (decimal)sysOptions.OrderQuantityPrompt)
+            if (surplusQuantity <= sysOptions.OrderQuantityPrompt)
             {
                 result = false;
                 this.IsRecording = true;

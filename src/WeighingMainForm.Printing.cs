@@ -738,8 +738,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
             // The scale is the actual frame size over the size just requested. It is 1 unless the
             // frame ended up at a different size than requested.
-            float wscale = (float)mainFrame.Width / (float)(this.Width * 1632 / 1920);
-            float hscale = (float)mainFrame.Height / (float)(this.Height * (938) / 1080);
+            float wscale = mainFrame.Width / (float)(this.Width * 1632 / 1920);
+            float hscale = mainFrame.Height / (float)(this.Height * (938) / 1080);
             ScaleLayout(wscale, hscale);
         }
         else
@@ -756,8 +756,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             mainFrame.LeftMenuDispaly = navigationBar.LeftMenuDispaly;
             mainFrame.Location = new Point(navigationBar.Right, mainFrame.Location.Y);
 
-            float wscale = (float)mainFrame.Width / (float)(this.Width * 1898 / 1920);
-            float hscale = (float)mainFrame.Height / (float)(this.Height * (938) / 1080);
+            float wscale = mainFrame.Width / (float)(this.Width * 1898 / 1920);
+            float hscale = mainFrame.Height / (float)(this.Height * (938) / 1080);
             ScaleLayout(wscale, hscale);
         }
 

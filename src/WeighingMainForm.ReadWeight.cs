@@ -405,7 +405,7 @@ using Weighing;
                     }
                     // The tare and weight comparison is shown only in mode one, for users with the
                     // tare-edit privilege, and only during a running read.
-                    if (IsWeighingModeOneSelected() && ((PrivilegeButton)UserPrivilegesHelper.CurrentUserPrivileges).ModifyTareWeight && isRunning
+                    if (IsWeighingModeOneSelected() && UserPrivilegesHelper.CurrentUserPrivileges.ModifyTareWeight && isRunning
                         && contentPanel2.Controls.Find(tb_tareWeight, false).Length != 0)
                     {
                         this.ShowWeightValues(this.GetControlProperty(contentPanel2.Controls.Find(tb_tareWeight, false)[0], propValue), weight);

@@ -37,7 +37,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 					// = 255.
 					if (bytes.Length > 23)
 					{
-						if ((int)bytes[0] == 170 && (int)bytes[1] == 176 && (int)bytes[23] == 255)
+						if (bytes[0] == 170 && bytes[1] == 176 && bytes[23] == 255)
 						{
 							LogHelper.Trace("心跳");
 							var alarmModel = new AlarmModel();
@@ -109,7 +109,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 					}
 					// The UHF CRC is stored little-endian, low byte first, unlike the controller
 					// frames.
-					if (Information.uiCrc16Cal(param.Take(param.Length - 2).ToArray()) == (int)((param[param.Length - 1] << 8) + param[param.Length - 2]))
+					if (Information.uiCrc16Cal(param.Take(param.Length - 2).ToArray()) == (param[param.Length - 1] << 8) + param[param.Length - 2])
 					{
 						switch (param[2])
 						{
@@ -230,7 +230,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 					{
 						return;
 					}
-					if (Information.uiCrc16Cal(param.Take(param.Length - 2).ToArray()) == (int)((param[param.Length - 1] << 8) + param[param.Length - 2]))
+					if (Information.uiCrc16Cal(param.Take(param.Length - 2).ToArray()) == (param[param.Length - 1] << 8) + param[param.Length - 2])
 					{
 						switch (param[2])
 						{
@@ -513,7 +513,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 		int crc = ComputeCrc16(frame.Take(frame.Length - 2).ToArray<byte>());
 		// This CRC is read big-endian, high byte first, which is the reverse of the UHF reader
 		// frames.
-		if ((int)((frame[frame.Length - 2] << 8) + frame[frame.Length - 1]) != crc)
+		if ((frame[frame.Length - 2] << 8) + frame[frame.Length - 1] != crc)
 		{
 			array = new byte[1];
 			return array;
@@ -527,48 +527,48 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 				this.ReportAlarmFlags(alarmFlags);
 				// Tare is a 16-bit big-endian value in tenths. Bytes 0x01 0x2C give 300 * 0.1 =
 				// 30.0.
-				this.TareValue = (double)((frame[13] << 8) + frame[14]) * 0.1;
+				this.TareValue = ((frame[13] << 8) + frame[14]) * 0.1;
 				// The gross byte is a signed 8-bit value. For 0xFE, ~0xFE & 127 = 1, plus 1 gives
 				// 2, so GrossValue is -2 and becomes -0.2 after scaling.
-				if ((int)(frame[15] & 128) > 0)
+				if ((frame[15] & 128) > 0)
 				{
-					byte magnitude = (byte)(~(int)frame[15] & 127);
+					byte magnitude = (byte)(~frame[15] & 127);
 					magnitude += 1;
-					this.GrossValue = 0 - (int)magnitude;
+					this.GrossValue = 0 - magnitude;
 				}
 				else
 				{
-					this.GrossValue = (double)(frame[15] & 127);
+					this.GrossValue = frame[15] & 127;
 				}
 				this.GrossValue *= 0.1;
 				this.ChannelIndexes.Clear();
 				// frame[16] holds the channel count and frame[17] the value count. Channel indexes
 				// start at byte 19 as big-endian pairs multiplied by 10.
-				for (int i = 0; i < (int)frame[16]; i++)
+				for (int i = 0; i < frame[16]; i++)
 				{
-					this.ChannelIndexes.Add((int)((frame[19 + 2 * i] << 8) + frame[20 + 2 * i]) * 10);
+					this.ChannelIndexes.Add(((frame[19 + 2 * i] << 8) + frame[20 + 2 * i]) * 10);
 				}
 				this.ChannelValues.Clear();
 				// The offsets follow from those counts. With frame[16]=2 and frame[17]=3, values
 				// start at 23, the one-byte codes at 29 and the factors at 32.
-				int valueOffset = 19 + (int)frame[16] * 2;
-				for (int j = 0; j < (int)frame[17]; j++)
+				int valueOffset = 19 + frame[16] * 2;
+				for (int j = 0; j < frame[17]; j++)
 				{
-					this.ChannelValues.Add((int)((frame[valueOffset + 2 * j] << 8) + frame[valueOffset + 1 + 2 * j]) * 10);
+					this.ChannelValues.Add(((frame[valueOffset + 2 * j] << 8) + frame[valueOffset + 1 + 2 * j]) * 10);
 				}
 				this.ChannelCodes.Clear();
-				int codeOffset = 19 + (int)frame[16] * 2 + (int)frame[17] * 2;
-				for (int k = 0; k < (int)frame[17]; k++)
+				int codeOffset = 19 + frame[16] * 2 + frame[17] * 2;
+				for (int k = 0; k < frame[17]; k++)
 				{
-					this.ChannelCodes.Add((int)frame[codeOffset + k]);
+					this.ChannelCodes.Add(frame[codeOffset + k]);
 				}
 				this.ItemFactors.Clear();
-				int factorOffset = 19 + (int)frame[16] * 2 + (int)frame[17] * 3;
+				int factorOffset = 19 + frame[16] * 2 + frame[17] * 3;
 				// This loop reads one fewer factor than there are channels, each factor in
 				// hundredths.
-				for (int l = 0; l < (int)(frame[16] - 1); l++)
+				for (int l = 0; l < frame[16] - 1; l++)
 				{
-					this.ItemFactors.Add((double)((int)((frame[factorOffset + 2 * l] << 8) + frame[factorOffset + 1 + 2 * l]) * 0.01));
+					this.ItemFactors.Add((double)(((frame[factorOffset + 2 * l] << 8) + frame[factorOffset + 1 + 2 * l]) * 0.01));
 				}
 				this.StatusFlags["称量数据正确"] = true;
 				// The acknowledgement echoes the address and command with a zero byte, then
@@ -592,40 +592,40 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 			{
 				byte alarmFlags = frame[13];
 				this.ReportAlarmFlags(alarmFlags);
-				this.TareValue = (double)((frame[14] << 8) + frame[15]) * 0.1;
-				if ((int)(frame[16] & 128) > 0)
+				this.TareValue = ((frame[14] << 8) + frame[15]) * 0.1;
+				if ((frame[16] & 128) > 0)
 				{
-					byte magnitude = (byte)(~(int)frame[16] & 127);
+					byte magnitude = (byte)(~frame[16] & 127);
 					magnitude += 1;
-					this.GrossValue = 0 - (int)magnitude;
+					this.GrossValue = 0 - magnitude;
 				}
 				else
 				{
-					this.GrossValue = (double)(frame[16] & 127);
+					this.GrossValue = frame[16] & 127;
 				}
 				this.GrossValue *= 0.1;
 				this.ChannelIndexes.Clear();
-				for (int m = 0; m < (int)frame[17]; m++)
+				for (int m = 0; m < frame[17]; m++)
 				{
-					this.ChannelIndexes.Add((int)((frame[20 + 2 * m] << 8) + frame[21 + 2 * m]) * 10);
+					this.ChannelIndexes.Add(((frame[20 + 2 * m] << 8) + frame[21 + 2 * m]) * 10);
 				}
 				this.ChannelValues.Clear();
-				int offset = 20 + (int)frame[17] * 2;
-				for (int n = 0; n < (int)frame[18]; n++)
+				int offset = 20 + frame[17] * 2;
+				for (int n = 0; n < frame[18]; n++)
 				{
-					this.ChannelValues.Add((int)((frame[offset + 2 * n] << 8) + frame[offset + 1 + 2 * n]) * 10);
+					this.ChannelValues.Add(((frame[offset + 2 * n] << 8) + frame[offset + 1 + 2 * n]) * 10);
 				}
-				offset = 20 + (int)frame[17] * 2 + (int)frame[18] * 2;
+				offset = 20 + frame[17] * 2 + frame[18] * 2;
 				this.ChannelCodes.Clear();
-				for (int k = 0; k < (int)frame[18]; k++)
+				for (int k = 0; k < frame[18]; k++)
 				{
-					this.ChannelCodes.Add((int)frame[offset + k]);
+					this.ChannelCodes.Add(frame[offset + k]);
 				}
 				this.ItemFactors.Clear();
-				int factorOffset = 20 + (int)frame[17] * 2 + (int)frame[18] * 3;
-				for (int l = 0; l < (int)(frame[17] - 1); l++)
+				int factorOffset = 20 + frame[17] * 2 + frame[18] * 3;
+				for (int l = 0; l < frame[17] - 1; l++)
 				{
-					this.ItemFactors.Add((double)((int)((frame[factorOffset + 2 * l] << 8) + frame[factorOffset + 1 + 2 * l]) * 0.01));
+					this.ItemFactors.Add((double)(((frame[factorOffset + 2 * l] << 8) + frame[factorOffset + 1 + 2 * l]) * 0.01));
 				}
 				// Data is flagged correct only when byte 5 is 1, whereas command 2 sets the flag
 				// every time.
@@ -651,7 +651,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 			{
 				string text = string.Concat(new object[]
 				{
-					(int)((frame[4] << 8) + frame[5]),
+                    (frame[4] << 8) + frame[5],
 					"  总重量: ",
 					frame[6],
 					"  提货量: ",
@@ -695,7 +695,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 			{
 				string text = string.Concat(new object[]
 				{
-					(int)((frame[4] << 8) + frame[5]),
+                    (frame[4] << 8) + frame[5],
 					"  总重量: ",
 					frame[6],
 					"  提货量: ",
@@ -727,7 +727,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 			{
 				string text = string.Concat(new object[]
 				{
-					(int)((frame[4] << 8) + frame[5]),
+                    (frame[4] << 8) + frame[5],
 					"  总重量: ",
 					frame[6],
 					"  提货量: ",
@@ -820,24 +820,24 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 			sum += samples[j];
 			// Each step adds 0.1 to x. For n = 5 the x values are 0.1..0.5, so indexMean is 0.3
 			// and indexVariance is 0.04+0.01+0+0.01+0.04 = 0.1.
-			indexSum += ((double)(j + 1)) * 0.1;
+			indexSum += (j + 1) * 0.1;
 		}
-		double mean = sum / ((double)samples.Length);
-		double indexMean = indexSum / ((double)samples.Length);
+		double mean = sum / samples.Length;
+		double indexMean = indexSum / samples.Length;
 		double variance = 0.0;
 		for (int j = 0; j < samples.Length; j++)
 		{
 			variance += Math.Pow(samples[j] - mean, 2.0);
 		}
 		// This is the population variance, divided by n rather than n-1.
-		variance /= (double)samples.Length;
+		variance /= samples.Length;
 		double stdDev = Math.Sqrt(variance);
 		double covariance = 0.0;
 		double indexVariance = 0.0;
 		for (int j = 0; j < samples.Length; j++)
 		{
-			covariance += (((double)(j + 1)) * 0.1 - indexMean) * (samples[j] - mean);
-			indexVariance += Math.Pow(((double)(j + 1)) * 0.1 - indexMean, 2.0);
+			covariance += ((j + 1) * 0.1 - indexMean) * (samples[j] - mean);
+			indexVariance += Math.Pow((j + 1) * 0.1 - indexMean, 2.0);
 		}
 		// Slope is in weight units per 1.0 of x, which is ten samples. Samples 100,110,120,130,140
 		// give covariance 10 and slope 10/0.1 = 100. With a single sample indexVariance is 0, and
@@ -849,7 +849,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 		// takes place here.
 		if (indexVariance != 0.0 && variance != 0.0)
 		{
-			correlation = covariance / Math.Sqrt(indexVariance * variance * (double)samples.Length);
+			correlation = covariance / Math.Sqrt(indexVariance * variance * samples.Length);
 		}
 		double[] result;
 		// Only the standard deviation decides "stable". The slope is checked only after stdDev

@@ -47,7 +47,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
         {
             // Every "1_" in the control name is removed before the comparison, e.g. "1_CarNo"
             // matches the field "CarNo". The match must be exact.
-            return ((Weighing.Entity.FieldDefinitionEntity)field).FieldName == SearchControl.Name.Replace("1_", string.Empty);
+            return field.FieldName == SearchControl.Name.Replace("1_", string.Empty);
         }
     }
 
@@ -101,7 +101,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
             // Hex or text logging is decided by the first port that passes the enabled filter, and
             // it is re-read from the database on every received chunk, so a setting change applies
             // to the next chunk.
-            Weighing.Entity.CommPortEntity port = ((Weighing.DBService<Weighing.Entity.CommPortEntity>)portBll).GetList(m => m.ID > 0).FirstOrDefault(DelegateCache.CommPortEnabledFilter ?? (DelegateCache.CommPortEnabledFilter = new Func<Weighing.Entity.CommPortEntity, bool>(DelegateCache.Instance.IsCommPortEnabled)));
+            Weighing.Entity.CommPortEntity port = portBll.GetList(m => m.ID > 0).FirstOrDefault(DelegateCache.CommPortEnabledFilter ?? (DelegateCache.CommPortEnabledFilter = new Func<Weighing.Entity.CommPortEntity, bool>(DelegateCache.Instance.IsCommPortEnabled)));
             logLine = string.Empty;
             if (!port.HexEnable)
             {
@@ -548,7 +548,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
             // Splitting on both CR and LF and dropping empty entries turns "A\r\nB\r\n" into two
             // lines, "A" and "B", with no blank lines in between.
             string[] lines = Lines.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
-            Owner.LedDisplay((IEnumerable<string>)lines);
+            Owner.LedDisplay(lines);
         }
 
         internal void Speak2()
@@ -1111,7 +1111,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
         {
             // This is a substring match, unlike the exact match used by the field-control filter,
             // so a short name can match several fields.
-            return ((FieldDefinitionEntity)field).FieldName.Contains(Combo.Name.Replace("1_", string.Empty));
+            return field.FieldName.Contains(Combo.Name.Replace("1_", string.Empty));
         }
 
         internal bool MatchesCode(DropDownListModel item)

@@ -368,7 +368,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 			{
 				remover = new WeighingMainForm.ControlRemover();
 				remover.Owner = this;
-				remover.Target = item as Control;
+				remover.Target = item;
 				if ((remover.Target as Weighbridge.Weighbridge) != null)
 				{
 					bridgeCount++;
@@ -441,7 +441,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 			{
 				WeighingMainForm.FieldControlRemover remover = new WeighingMainForm.FieldControlRemover();
 				remover.Owner = this;
-				remover.Target = item as Control;
+				remover.Target = item;
 				if ((remover.Target as Weighbridge.Weighbridge) != null)
 				{
 					bridgeCount++;
@@ -478,7 +478,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 			{
 				WeighingMainForm.ControlDetacher detacher = new WeighingMainForm.ControlDetacher();
 				detacher.Owner = this;
-				detacher.Target = item as Control;
+				detacher.Target = item;
 				if ((detacher.Target as Weighbridge.Weighbridge) != null)
 				{
 					bridgeCount++;
@@ -516,7 +516,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 			{
 				WeighingMainForm.ControlRemover remover = new WeighingMainForm.ControlRemover();
 				remover.Owner = this;
-				remover.Target = item as Control;
+				remover.Target = item;
 				if ((remover.Target as Weighbridge.Weighbridge) != null)
 				{
 					bridgeCount++;
@@ -760,7 +760,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 			// passed to ApplySkin.
 			skinControls.AddRange(mainLayout.SubControls(false).Where(m => !string.IsNullOrWhiteSpace(m.AccessibleDescription) && m.AccessibleDescription.Contains(StringResources.gwx(1031575534)))
 				.Select(control => control as Button).ToArray());
-			SkinManager.ApplySkin((IEnumerable<Control>)skinControls);
+			SkinManager.ApplySkin(skinControls);
 		}
 
 	}

@@ -393,40 +393,40 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, Weighi
 			// share this port. Bridge 1 is polled only when its parameter at index 4 matches the
 			// resource value.
 			if(this.weighbridgeOne != null && this.weighbridgeOne.Enabled && this.weighParams.sp1_DataParam != null && this.weighParams.sp1_DataParam[4] == StringResources.gwx(1031571270)) {
-				addresses.Add((byte)1);
+				addresses.Add(1);
 			}
 
 			if(this.weighbridgeTwo != null && this.weighbridgeTwo.Enabled && this.weighParams.sp2_DataParam == null) {
-				addresses.Add((byte)2);
+				addresses.Add(2);
 			}
 
 			if(this.weighbridgeThree != null && this.weighbridgeThree.Enabled && this.weighParams.sp3_DataParam == null) {
-				addresses.Add((byte)3);
+				addresses.Add(3);
 			}
 
 			if(this.weighbridgeFour != null && this.weighbridgeFour.Enabled && this.weighParams.sp4_DataParam == null) {
-				addresses.Add((byte)4);
+				addresses.Add(4);
 			}
 
 			logger.DeviceId = DeviceKit.Device.CommPortDeviceID.sp1;
 		}
 		else if(port.Equals(this.Port2)) {
 			if(this.weighbridgeTwo != null && this.weighbridgeTwo.Enabled && this.weighParams.sp2_DataParam != null && this.weighParams.sp2_DataParam[4] == StringResources.gwx(1031571270)) {
-				addresses.Add((byte)2);
+				addresses.Add(2);
 			}
 
 			logger.DeviceId = DeviceKit.Device.CommPortDeviceID.sp2;
 		}
 		else if(port.Equals(this.BarcodePort)) {
 			if(this.weighbridgeThree != null && this.weighbridgeThree.Enabled && this.weighParams.sp3_DataParam != null && this.weighParams.sp3_DataParam[4] == StringResources.gwx(1031571270)) {
-				addresses.Add((byte)3);
+				addresses.Add(3);
 			}
 
 			logger.DeviceId = DeviceKit.Device.CommPortDeviceID.sp3;
 		}
 		else if(port.Equals(this.FourthSerialPort)) {
 			if(this.weighbridgeFour != null && this.weighbridgeFour.Enabled && this.weighParams.sp4_DataParam != null && this.weighParams.sp4_DataParam[4] == StringResources.gwx(1031571270)) {
-				addresses.Add((byte)4);
+				addresses.Add(4);
 			}
 
 			logger.DeviceId = DeviceKit.Device.CommPortDeviceID.sp4;

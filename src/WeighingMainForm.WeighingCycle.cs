@@ -698,7 +698,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     alarm.Warning = new WaringModel();
                     alarm.Warning.Serial_number = DefaultPlate;
                     alarm.Warning.CarNumber = session.GetCarInfo().CarNumber;
-                    alarm.Warning.GateName = ((Control)weighbridge).Name;
+                    alarm.Warning.GateName = weighbridge.Name;
                     alarm.Warning.Weight = (decimal)zoomFactor;
                     alarm.Warning.ExceptionType = ExceptionTypeEnum.Weighing;
                     alarm.Warning.AlarmTypeName = AlarmTypeEnum.UnweighedVehicles;

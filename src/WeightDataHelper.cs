@@ -170,16 +170,16 @@ public sealed class WeightDataHelper
                 // significant first otherwise.
                 if (settings[5] == StringResources.gwx(1031703182))
                 {
-                    weight += (digits[n] - 48) * Math.Pow(10d, (double)(digits.Count - 1 - n));
+                    weight += (digits[n] - 48) * Math.Pow(10d, digits.Count - 1 - n);
                 }
                 else
                 {
-                    weight += (digits[n] - 48) * Math.Pow(10d, (double)n);
+                    weight += (digits[n] - 48) * Math.Pow(10d, n);
                 }
             }
             // settings[3] sets the number of decimal places, e.g. digits "12345" with 2 gives
             // 123.45.
-            weight /= Math.Pow(10d, (double)Convert.ToSByte(settings[3]));
+            weight /= Math.Pow(10d, Convert.ToSByte(settings[3]));
             if (!positive)
             {
                 weight = 0d - weight;

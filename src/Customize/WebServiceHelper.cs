@@ -67,7 +67,7 @@ namespace Customize
             // 创建基本 Http 绑定或自定义绑定
             result =
               (bindingType == BindingTypes.BasicHttpBinding) ?
-              (Binding)new BasicHttpBinding() :
+              new BasicHttpBinding() :
               new CustomBinding();
 
             // 自定义绑定

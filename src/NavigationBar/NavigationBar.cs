@@ -380,13 +380,13 @@ namespace NavigationBar
             for (int i = 0; i < 100; i++)
             {
                 sizeF = graphics.MeasureString(corporateName, font);
-                if (sizeF.Width <= (float)(point3.X - point.X) && sizeF.Height <= (float)(point3.Y - point.Y))
+                if (sizeF.Width <= point3.X - point.X && sizeF.Height <= point3.Y - point.Y)
                 {
                     break;
                 }
-                font = new Font("微软雅黑", (float)(100 - i), FontStyle.Bold);
+                font = new Font("微软雅黑", 100 - i, FontStyle.Bold);
             }
-            graphics.DrawString(corporateName, font, new SolidBrush(this._skinColor["NavigationBar_buttonForeColor"]), ((float)(point3.X - point.X) - sizeF.Width) / 2f + (float)point.X, ((float)(point3.Y - point.Y) - sizeF.Height) / 2f + (float)point.Y);
+            graphics.DrawString(corporateName, font, new SolidBrush(this._skinColor["NavigationBar_buttonForeColor"]), (point3.X - point.X - sizeF.Width) / 2f + point.X, (point3.Y - point.Y - sizeF.Height) / 2f + point.Y);
             // At most 13 option rows are laid out. Rows are 60/1080 of the height apart starting
             // at 229, so at 1080 high row 12 spans 949 to 986, which still sits inside the frame's
             // bottom edge at 1032; a fourteenth row would start at 1009 and cross that edge at
@@ -399,7 +399,7 @@ namespace NavigationBar
             for (int j = 0; j < 100; j++)
             {
                 bool flag = true;
-                font = new Font("微软雅黑", (float)(100 - j), FontStyle.Bold);
+                font = new Font("微软雅黑", 100 - j, FontStyle.Bold);
                 // One font size is chosen for all labels: it is the largest size, stepping down
                 // one point from 100, at which every entry of DisplayOptionsName fits in 75% of a
                 // row. At 288x1080 that box is 186*0.75 = 139.5 px wide and 37*0.75 = 27.75 px
@@ -407,7 +407,7 @@ namespace NavigationBar
                 for (int k = 0; k < this._DisplayOptionsName.Length; k++)
                 {
                     sizeF = graphics.MeasureString(this._DisplayOptionsName[k], font);
-                    if ((double)sizeF.Width > (double)(this.Width * 186 / 288) * 0.75 || (double)sizeF.Height > (double)(this.Height * 37 / 1080) * 0.75)
+                    if ((double)sizeF.Width > this.Width * 186 / 288 * 0.75 || (double)sizeF.Height > this.Height * 37 / 1080 * 0.75)
                     {
                         flag = false;
                         break;

@@ -39,14 +39,14 @@ namespace UHFReader18demomain
         /// <returns>Byte Array</returns>
         public static byte[] GetReaderInformation()
         {
-            byte[] Information = { ((byte)(0x04)), ((byte)(0xff)), ((byte)(0x21)), ((byte)(0x19)), ((byte)(0x95)) };
+            byte[] Information = { 0x04, 0xff, 0x21, 0x19, 0x95 };
             return Information;
         }
 
 
         public static byte[] GetWorkModeParameter(byte UHFReaderAdr)
         {
-            byte[] GetModeParameter = { ((byte)(0x04)), UHFReaderAdr, ((byte)(0x36)), ((byte)(0x00)), ((byte)(0x00)) };
+            byte[] GetModeParameter = { 0x04, UHFReaderAdr, 0x36, 0x00, 0x00 };
             int CrcValue = uiCrc16Cal(GetModeParameter.Take(3).ToArray());
             GetModeParameter[3] = Convert.ToByte((CrcValue & 0xff));
             GetModeParameter[4] = Convert.ToByte((CrcValue & 0xff00) >> 8);
@@ -55,7 +55,7 @@ namespace UHFReader18demomain
 
         public static byte[] SetWorkMode(byte UHFReaderAdr, byte[] Parameter)
         {
-            byte[] ClearBuffer = { ((byte)(0x0A)), UHFReaderAdr, ((byte)(0x35)), Parameter[0], Parameter[1], Parameter[2], Parameter[3], Parameter[4], Parameter[5], ((byte)(0x00)), ((byte)(0x00)) };
+            byte[] ClearBuffer = { 0x0A, UHFReaderAdr, 0x35, Parameter[0], Parameter[1], Parameter[2], Parameter[3], Parameter[4], Parameter[5], 0x00, 0x00 };
             int CrcValue = uiCrc16Cal(ClearBuffer.Take(9).ToArray());
             ClearBuffer[9] = Convert.ToByte((CrcValue & 0xff));
             ClearBuffer[10] = Convert.ToByte((CrcValue & 0xff00) >> 8);
@@ -66,7 +66,7 @@ namespace UHFReader18demomain
 
         public static byte[] Inventory_G2()
         {
-            byte[] Inventory_G2 = { ((byte)(0x04)), ((byte)(0xff)), ((byte)(0x01)), ((byte)(0x1b)), ((byte)(0xb4)) };
+            byte[] Inventory_G2 = { 0x04, 0xff, 0x01, 0x1b, 0xb4 };
             return Inventory_G2;
         }
 
@@ -96,8 +96,8 @@ namespace UHFReader18demomain
 
             Outdata = new byte[writedata.Length + 10];
             Outdata[0] = ((byte)(writedata.Length + 9));
-            Outdata[1] = ((byte)(0xff));
-            Outdata[2] = ((byte)(0x04));
+            Outdata[1] = 0xff;
+            Outdata[2] = 0x04;
             Outdata[3] = ((byte)(EPCnum.Length / 2 + 1));
             for (int i = 0; i < writedata.Length; i++)
                 Outdata[8 + i] = writedata[i];
@@ -123,18 +123,18 @@ namespace UHFReader18demomain
 
         public static byte[] JTInventory_G2()
         {
-            byte[] Inventory_G2 = { ((byte)(0xa0)), ((byte)(0x03)), ((byte)(0x82)), ((byte)(0x00)), ((byte)(0xdb)) };
+            byte[] Inventory_G2 = { 0xa0, 0x03, 0x82, 0x00, 0xdb };
             return Inventory_G2;
         }
 
         public static byte[] JTStopRead()
         {
-            byte[] Inventory_G2 = { ((byte)(0xa0)), ((byte)(0x03)), ((byte)(0xa8)), ((byte)(0x00)), ((byte)(0xb5)) };
+            byte[] Inventory_G2 = { 0xa0, 0x03, 0xa8, 0x00, 0xb5 };
             return Inventory_G2;
         }
         public static byte[] JTResetReader()
         {
-            byte[] Inventory_G2 = { ((byte)(0xa0)), ((byte)(0x03)), ((byte)(0x65)), ((byte)(0x00)), ((byte)(0xf8)) };
+            byte[] Inventory_G2 = { 0xa0, 0x03, 0x65, 0x00, 0xf8 };
             return Inventory_G2;
         }
 

@@ -805,7 +805,7 @@ namespace Weighbridge
             Graphics g = PnlTrafficLightPanel.CreateGraphics();
             g.SmoothingMode = SmoothingMode.AntiAlias;
             GraphicsPath p = new GraphicsPath();
-            RectangleF PnlTrafficLightRectangle = new RectangleF(0, 0, (float)PnlTrafficLightPanel.Width, (float)PnlTrafficLightPanel.Height);
+            RectangleF PnlTrafficLightRectangle = new RectangleF(0, 0, PnlTrafficLightPanel.Width, PnlTrafficLightPanel.Height);
             p.AddEllipse(PnlTrafficLightRectangle);
             PathGradientBrush pgb = new PathGradientBrush(p);
             pgb.CenterColor = Color.FromArgb(72, 72, 72);

@@ -101,7 +101,7 @@ namespace Weighing
         {
             Nullable<DateTime> datetime;
             DateTime dt;
-            datetime = DateTime.TryParse(str, out dt) ? (Nullable<DateTime>)dt : null;
+            datetime = DateTime.TryParse(str, out dt) ? dt : null;
 
             return datetime;
         }

@@ -573,7 +573,7 @@ namespace Weighing
             String strClolor = struITSPlateResultInfo.struPlateInfo.byColor.ToString();
             // Only the first custom-info byte is used. It is formatted by
             // ByteToString.FormatBinary and appended after "_" when the result is non-empty.
-            string customInfo = ByteToString.FormatBinary((int)struITSPlateResultInfo.struVehicleInfo.byCustomInfo[0]);
+            string customInfo = ByteToString.FormatBinary(struITSPlateResultInfo.struVehicleInfo.byCustomInfo[0]);
             if (!string.IsNullOrEmpty(customInfo))
             {
                 str = str + "_" + customInfo;
@@ -1007,7 +1007,7 @@ namespace Weighing
                             return;//已经登录的情况下会返回一个唯一个编号值（demo代码在登录成功的情况下不会再重复登录）
                         }
                         //Login 第二步
-                        if (MGDevice.AVIOCTRLDEFs_MsgLogin(UserID, wPort, (ushort)3) != 0)
+                        if (MGDevice.AVIOCTRLDEFs_MsgLogin(UserID, wPort, 3) != 0)
                         {
                             MGDevice.AVIOCTRLDEFs_RemoteMsgLogout(UserID);
                             if (IsEquipmentAbnormalAlarm)

@@ -83,7 +83,7 @@ namespace Weighing
             this.prevHome.HomeClick += PrevHome_HomeClick;
             this.prevHome.PrevClick += PrevHome_PrevClick;
             this.carNumber.FontClick += CarNumber_FontClick;
-            if (ClientData.WeightInfo != null) this.txtCarNo.Text = ((weight_information)ClientData.WeightInfo).car_number;
+            if (ClientData.WeightInfo != null) this.txtCarNo.Text = ClientData.WeightInfo.car_number;
             // Runs after the WeightInfo plate, so a recognised or typed plate takes precedence.
             if (ClientData.CarNumber != null) this.txtCarNo.Text = ClientData.CarNumber;
             var cps = NetPortBLL.Instance.Select.Where(p => p.Enble && p.PortName.Contains(PluginIn.Camera)).ToList();
@@ -189,7 +189,7 @@ namespace Weighing
                     }
                 }
             }
-            ((weight_information)ClientData.WeightInfo).car_number = no;
+            ClientData.WeightInfo.car_number = no;
             if (ClientData.IsFirst)
             {
                 // The plate check runs only when LimitPlateNumber is on and a VIP was matched.
@@ -214,7 +214,7 @@ namespace Weighing
                     {
                         // Takes only the newest record for this plate by weighing_time. The
                         // weighing record is then found through its serial_number.
-                        var second = weight_informationBLL.Instance.Select.Where(p => p.car_number == ((weight_information)ClientData.WeightInfo).car_number)
+                        var second = weight_informationBLL.Instance.Select.Where(p => p.car_number == ClientData.WeightInfo.car_number)
                             .OrderByDescending(p => p.weighing_time).ToOne();
                         if (second != null)
                         {
@@ -278,7 +278,7 @@ namespace Weighing
                     }
                     else
                     {
-                        var info = weight_informationBLL.Instance.GetModelByCarNumber(((weight_information)ClientData.WeightInfo).car_number);
+                        var info = weight_informationBLL.Instance.GetModelByCarNumber(ClientData.WeightInfo.car_number);
                         if (info != null)
                         {
                             ClientData.WeightInfo = Bus_WeightBLL.Instance.Select.Where(p => p.serial_number == info.serial_number)

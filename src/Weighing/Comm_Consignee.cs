@@ -33,7 +33,7 @@ namespace Weighing
             this.inputInfo.DictType = DictType.Consignee.ToString();
             // The field shows the consignee already on the shared record, so coming back to this
             // screen keeps what was typed.
-            this.inputInfo.ItemContent = ((weight_information)ClientData.WeightInfo).consignee;
+            this.inputInfo.ItemContent = ClientData.WeightInfo.consignee;
             this.inputInfo.ConfirmClick += InputInfo_ConfirmClick;
         }
 
@@ -43,7 +43,7 @@ namespace Weighing
         /// </summary>
         private void InputInfo_ConfirmClick(object sender, EventArgs e)
         {
-            ((weight_information)ClientData.WeightInfo).consignee = this.inputInfo.ItemContent;
+            ClientData.WeightInfo.consignee = this.inputInfo.ItemContent;
             // IsFirst is set on the choice screen; it decides whether the wizard goes on in the
             // first or second weighing flow.
             if (ClientData.IsFirst)

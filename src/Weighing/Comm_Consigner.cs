@@ -33,7 +33,7 @@ namespace Weighing
             this.inputInfo.DictType = DictType.Consigner.ToString();
             // The field starts from the consigner already on the shared record, so a return visit
             // keeps the earlier entry.
-            this.inputInfo.ItemContent = ((weight_information)ClientData.WeightInfo).consigner;
+            this.inputInfo.ItemContent = ClientData.WeightInfo.consigner;
             this.inputInfo.ConfirmClick += InputInfo_ConfirmClick;
         }
 
@@ -42,7 +42,7 @@ namespace Weighing
         /// </summary>
         private void InputInfo_ConfirmClick(object sender, EventArgs e)
         {
-            ((weight_information)ClientData.WeightInfo).consigner = this.inputInfo.ItemContent;
+            ClientData.WeightInfo.consigner = this.inputInfo.ItemContent;
             // IsFirst from the choice screen picks the first or second weighing flow to go on in.
             if (ClientData.IsFirst)
             {

@@ -31,7 +31,7 @@ namespace Weighing
             this.inputInfo.ItemTitle = "备注";
             // The field is filled from the record's remarks, so returning to this screen shows the
             // earlier text.
-            this.inputInfo.ItemContent = ((weight_information)ClientData.WeightInfo).remarks;
+            this.inputInfo.ItemContent = ClientData.WeightInfo.remarks;
             this.inputInfo.DictType = DictType.Remark.ToString();
             this.inputInfo.ConfirmClick += InputInfo_ConfirmClick;
         }
@@ -41,7 +41,7 @@ namespace Weighing
         /// </summary>
         private void InputInfo_ConfirmClick(object sender, EventArgs e)
         {
-            ((weight_information)ClientData.WeightInfo).remarks = this.inputInfo.ItemContent;
+            ClientData.WeightInfo.remarks = this.inputInfo.ItemContent;
             // IsFirst, set on the choice screen, picks the first or second weighing flow to go on
             // in.
             if (ClientData.IsFirst)

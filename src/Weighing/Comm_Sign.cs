@@ -22,7 +22,7 @@ namespace Weighing
             prevHome.PrevClick += PrevHome_PrevClick;
             inputInfo.ItemTitle = "备注";
             // WeightInfo must hold a weight_information, or this cast throws InvalidCastException.
-            inputInfo.ItemContent = ((weight_information)ClientData.WeightInfo).memo1;
+            inputInfo.ItemContent = ClientData.WeightInfo.memo1;
             // Confirm copies the typed remark into memo10 before moving on.
             inputInfo.ConfirmClick += this.InputInfo_ConfirmClick;
         }
@@ -35,7 +35,7 @@ namespace Weighing
         /// <param name="e"></param>
         private void InputInfo_ConfirmClick(object sender, EventArgs e)
         {
-            ((weight_information)ClientData.WeightInfo).memo10 = inputInfo.ItemContent;
+            ClientData.WeightInfo.memo10 = inputInfo.ItemContent;
             // First weighings continue to First_Step3, later ones to Second_Step4.
             if (ClientData.IsFirst)
             {

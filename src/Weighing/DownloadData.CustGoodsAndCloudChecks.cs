@@ -547,12 +547,12 @@ namespace Weighing
                 if (!string.IsNullOrEmpty(response))
                 {
                     JObject obj = (JObject)JsonConvert.DeserializeObject(response);
-                    var code = ((object)obj["code"]).ToString();
+                    var code = obj["code"].ToString();
                     // An incorrect-token reply clears Token, so the next call that checks for an
                     // empty token fetches a new one.
                     if (code == "100001")
                     {
-                        if (((object)obj["msg"]).ToString() == "token不正确")
+                        if (obj["msg"].ToString() == "token不正确")
                         {
                             this.Token = string.Empty;
                         }
@@ -584,7 +584,7 @@ namespace Weighing
                 if (!Weighing.Comm.Extensions.IsEmpty(sCheck))
                 {
                     JObject obj = Json.ToJObject(sCheck);
-                    if (((object)obj["code"]).ToString() == "0")
+                    if (obj["code"].ToString() == "0")
                     {
                         // Takes the first entry only. An empty rebootCodes array throws, which is
                         // caught below and reported as no restart.

@@ -152,7 +152,7 @@ namespace Weighing
             byte sum = 0;
             for (int i = 0; i < bytes.Length; i++)
             {
-                sum = (byte)((byte)sum + (byte)bytes[i]);
+                sum = (byte)(sum + bytes[i]);
             }
 
             // Two's complement of the byte sum, so the bytes plus the checksum add up to 0 mod
@@ -169,7 +169,7 @@ namespace Weighing
             byte sum = 0;
             for (int i = start; i < (start + length); i++)
             {
-                sum = (byte)((byte)sum + (byte)bytes[i]);
+                sum = (byte)(sum + bytes[i]);
             }
 
             sum = (byte)(~sum + 1);

@@ -31,7 +31,7 @@ namespace Weighing
                 // Overloaded when the scale weight differs from the third-party weight by more
                 // than the configured range, either way. For example, 30.5 against 30.0 with a
                 // range of 0.3 gives a difference of 0.5, which is overloaded.
-                return Math.Abs(weight - value) > (decimal)_options.LoadingAreaWeightRange;
+                return Math.Abs(weight - value) > _options.LoadingAreaWeightRange;
             }
             catch (Exception ex)
             {

@@ -449,8 +449,8 @@ namespace Weighing
 		public void MainFrameSizeChange(float WidthScale, float HeightScale)
 		{
 			MainFrame.pictureBox1.Size = MainFrame.Size;
-			Pnl_MainFrame.Size = new Size(Convert.ToInt32((float)Pnl_MainFrame.Width * WidthScale), Convert.ToInt32((float)Pnl_MainFrame.Height * HeightScale));
-			Pnl_MainFrame.Location = new Point(Convert.ToInt32((float)Pnl_MainFrame.Location.X * WidthScale), Convert.ToInt32((float)Pnl_MainFrame.Location.Y * HeightScale));
+			Pnl_MainFrame.Size = new Size(Convert.ToInt32(Pnl_MainFrame.Width * WidthScale), Convert.ToInt32(Pnl_MainFrame.Height * HeightScale));
+			Pnl_MainFrame.Location = new Point(Convert.ToInt32(Pnl_MainFrame.Location.X * WidthScale), Convert.ToInt32(Pnl_MainFrame.Location.Y * HeightScale));
 			foreach (Control item in Pnl_MainFrame.Controls)
 			{
 				// Weighbridge controls are not scaled by factor here; each one is given the new
@@ -476,8 +476,8 @@ namespace Weighing
 				}
 				else
 				{
-					item.Size = new Size(Convert.ToInt32((float)item.Width * WidthScale), Convert.ToInt32((float)item.Height * HeightScale));
-					item.Location = new Point(Convert.ToInt32((float)item.Location.X * WidthScale), Convert.ToInt32((float)item.Location.Y * HeightScale));
+					item.Size = new Size(Convert.ToInt32(item.Width * WidthScale), Convert.ToInt32(item.Height * HeightScale));
+					item.Location = new Point(Convert.ToInt32(item.Location.X * WidthScale), Convert.ToInt32(item.Location.Y * HeightScale));
 					if (!(item is Panel panel))
 					{
 						continue;
@@ -486,16 +486,16 @@ namespace Weighing
 					{
 						if (item2 is Label)
 						{
-							item2.Size = new Size(Convert.ToInt32((float)item2.Width * WidthScale), Convert.ToInt32((float)item2.Height * HeightScale));
+							item2.Size = new Size(Convert.ToInt32(item2.Width * WidthScale), Convert.ToInt32(item2.Height * HeightScale));
 							// Labels are scaled around their right edge, so right-aligned captions
 							// stay lined up with the field next to them; note the subtraction uses
 							// the already scaled width.
-							item2.Location = new Point(Convert.ToInt32(((float)(item2.Location.X + item2.Width) * WidthScale) - (float)item2.Width), Convert.ToInt32((float)item2.Location.Y * HeightScale));
+							item2.Location = new Point(Convert.ToInt32(((item2.Location.X + item2.Width) * WidthScale) - item2.Width), Convert.ToInt32(item2.Location.Y * HeightScale));
 						}
 						else
 						{
-							item2.Size = new Size(Convert.ToInt32((float)item2.Width * WidthScale), Convert.ToInt32((float)item2.Height * HeightScale));
-							item2.Location = new Point(Convert.ToInt32((float)item2.Location.X * WidthScale), Convert.ToInt32((float)item2.Location.Y * HeightScale));
+							item2.Size = new Size(Convert.ToInt32(item2.Width * WidthScale), Convert.ToInt32(item2.Height * HeightScale));
+							item2.Location = new Point(Convert.ToInt32(item2.Location.X * WidthScale), Convert.ToInt32(item2.Location.Y * HeightScale));
 						}
 					}
 				}
@@ -527,8 +527,8 @@ namespace Weighing
 			// Scale factors are new size over previous size, so each resize multiplies the current
 			// control sizes again; rounding in Convert.ToInt32 therefore accumulates over repeated
 			// resizes.
-			float WidthScale2 = (float)((double)MainFrame.Width / (double)lastFixedWidth);
-			float HeightScale2 = (float)((double)MainFrame.Height / (double)lastFixedHeight);
+			float WidthScale2 = (float)(MainFrame.Width / (double)lastFixedWidth);
+			float HeightScale2 = (float)(MainFrame.Height / (double)lastFixedHeight);
 			MainFrameSizeChange(WidthScale2, HeightScale2);
 			Lbl_DateTime.Location = new Point(0, 0);
 		}

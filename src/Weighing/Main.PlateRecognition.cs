@@ -201,7 +201,7 @@ namespace Weighing
                 return;
             }
             //ICE_VDC_PICTRUE_INFO_S
-            UInt64 u64Value = (((UInt64)u32ResultHigh) << 32) + (UInt64)u32ResultLow;
+            UInt64 u64Value = (((UInt64)u32ResultHigh) << 32) + u32ResultLow;
             IntPtr lAddr = (IntPtr)u64Value;
 
             //结果判断，避免指针异常

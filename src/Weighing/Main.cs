@@ -56,8 +56,8 @@ namespace Weighing
                             // This divides the frame's current width by the target width, with the
                             // target computed by the same integer formula. The integer division
                             // happens before the cast to float, so both sides are truncated alike.
-                            float percentWidth = (float)MainFrame.Width / (float)(Width * 1632 / 1920);
-                            float percentHeight = (float)MainFrame.Height / (float)(Height * 938 / 1080);
+                            float percentWidth = MainFrame.Width / (float)(Width * 1632 / 1920);
+                            float percentHeight = MainFrame.Height / (float)(Height * 938 / 1080);
                             MainFrameSizeChange(percentWidth, percentHeight);
                         }
                         else
@@ -73,8 +73,8 @@ namespace Weighing
                             MainFrame.SoftSize = Size;
                             MainFrame.LeftMenuDispaly = NavigationBar.LeftMenuDispaly;
                             MainFrame.Location = new Point(NavigationBar.Right, MainFrame.Location.Y);
-                            float percentWidth = (float)MainFrame.Width / (float)(Width * 1898 / 1920);
-                            float percentHeight = (float)MainFrame.Height / (float)(Height * 938 / 1080);
+                            float percentWidth = MainFrame.Width / (float)(Width * 1898 / 1920);
+                            float percentHeight = MainFrame.Height / (float)(Height * 938 / 1080);
                             MainFrameSizeChange(percentWidth, percentHeight);
                         }
                     }

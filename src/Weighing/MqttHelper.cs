@@ -236,7 +236,7 @@ namespace Weighing
                 // With a 10 second keep-alive a dead link is noticed within about 15 seconds, the
                 // spec allowing one and a half periods.
                 mqttClientOptions.KeepAlivePeriod = TimeSpan.FromSeconds(10);//心跳间隔时间
-                this.mqttClient = mqttFactory.CreateMqttClient() as MqttClient;
+                this.mqttClient = mqttFactory.CreateMqttClient();
                 // Handlers are attached before ConnectAsync so the first connect already raises
                 // OnConnected.
                 this.mqttClient.ConnectedHandler = new MqttClientConnectedHandlerDelegate(OnConnected);
@@ -415,7 +415,7 @@ namespace Weighing
                     {
                         c.AcceptPublish = true;
                     });
-                mqttServer = new MqttFactory().CreateMqttServer() as MqttServer;
+                mqttServer = new MqttFactory().CreateMqttServer();
                 mqttServer.StartedHandler = new MqttServerStartedHandlerDelegate(OnStarted);
                 mqttServer.StoppedHandler = new MqttServerStoppedHandlerDelegate(OnStopped);
                 mqttServer.ClientConnectedHandler = new MqttServerClientConnectedHandlerDelegate(OnClientConnected);

@@ -77,7 +77,7 @@ namespace Weighing
                     this.Controls.Find("Txt_MaxRecordDuration" + i.ToString(), true)[0].Text = data.Tables[0].Rows[i - 1]["MaxRecordDuration"].ToString();
 
                     //启用 是否启用
-                    CheckBox checkBox = (CheckBox)this.Controls.Find("Chk_Enble" + i.ToString(), true)[0] as CheckBox;
+                    CheckBox checkBox = (CheckBox)this.Controls.Find("Chk_Enble" + i.ToString(), true)[0];
                     checkBox.Checked = Convert.ToBoolean(data.Tables[0].Rows[i - 1]["Enble"]);
 
                     // Cameras 1-8 are plate-recognition cameras and 9-24 are snapshot cameras;
@@ -85,7 +85,7 @@ namespace Weighing
                     // titled as number 1, since 9 - 8 = 1.
                     if (i > 8)
                     {
-                        checkBox = (CheckBox)this.Controls.Find("Chk_IsRecord" + i.ToString(), true)[0] as CheckBox;
+                        checkBox = (CheckBox)this.Controls.Find("Chk_IsRecord" + i.ToString(), true)[0];
                         checkBox.Checked = Convert.ToBoolean(data.Tables[0].Rows[i - 1]["IsRecord"].ToString());
                         this.Controls.Find("Grp" + i.ToString(), true)[0].Text = Str_SnapshotCamera + (i - 8).ToString();
                     }
@@ -129,7 +129,7 @@ namespace Weighing
 
             Main Main = new Main();
             //启用 是否启用
-            CheckBox checkBox = (CheckBox)btn.Parent.Controls.Find("Chk_Enble" + Num, false)[0] as CheckBox;
+            CheckBox checkBox = (CheckBox)btn.Parent.Controls.Find("Chk_Enble" + Num, false)[0];
             // Plate-recognition cameras have no Chk_IsRecord box, so IsRecord is saved as False
             // for them.
             if (btn.Parent.Controls.Find("Chk_IsRecord" + Num, false).Length != 0)

@@ -116,7 +116,7 @@ namespace Weighing
             {
                 // Each lambda body must be a plain member access like x => x.Name; any other shape
                 // throws InvalidCastException.
-                var list = dic.Select(b => ((MemberExpression)((LambdaExpression)b.Value).Body).Member.Name + (b.Key == OrderEnum.Asc ? " asc" : " desc")).ToList();
+                var list = dic.Select(b => ((MemberExpression)b.Value.Body).Member.Name + (b.Key == OrderEnum.Asc ? " asc" : " desc")).ToList();
                 if (list?.Count > 0)
                 {
                     this.SqlOrderBy = $" order by {String.Join(",", list)}";

@@ -209,7 +209,7 @@ namespace Weighing
             for (; index < data.Length && index < 15; ++index)
             {
                 //如果当前字节是帧头  且该字节的下一个字节不为数组的最后一个字节 后面两个字节为下位机返回的完整命令的帧头
-                if (index < data.Length - 1 && data[index].Equals((byte)0x48) && data[index + 1].Equals((byte)0x3A))
+                if (index < data.Length - 1 && data[index].Equals(0x48) && data[index + 1].Equals(0x3A))
                 {
                     // Once a header is seen, later bytes are stored at their offset from that
                     // header.
@@ -231,7 +231,7 @@ namespace Weighing
                 }
                 else if (flag && index - recv >= 2 && index - recv < 4 + dataLength) //当前读到的字符个数大于等于2小于数据长度 此时正在读取数据域 数据域开始位置是命令位置+2
                     bytes[index - recv] = data[index];
-                else if (flag && index < data.Length - 1 && data[index].Equals((byte)0x45) && data[index + 1].Equals((byte)0x44))
+                else if (flag && index < data.Length - 1 && data[index].Equals(0x45) && data[index + 1].Equals(0x44))
                 {
                     //如果读到结束码
                     bytes[index - recv] = data[index];

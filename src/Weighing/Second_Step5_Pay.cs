@@ -58,7 +58,7 @@ namespace Weighing
 
             if (opt.ShowPaymentAmount)
             {
-                lblPayMsg.Text = "您的费用 " + ((weight_information)ClientData.WeightInfo).memo21 + " 元。";
+                lblPayMsg.Text = "您的费用 " + ClientData.WeightInfo.memo21 + " 元。";
             }
             else
             {
@@ -73,17 +73,17 @@ namespace Weighing
                 lblTitle.Visible = false;
                 string payCode = string.Empty;  //付款码Payld
 
-                string serial_number = ((weight_information)ClientData.WeightInfo).serial_number;
+                string serial_number = ClientData.WeightInfo.serial_number;
                 // A dashless GUID gives 32 hex characters. In platform mode it is replaced by the
                 // order number that CreateOrder returns.
                 string paySerialNumber = Guid.NewGuid().ToString().Replace("-", string.Empty);
-                decimal amount = ((weight_information)ClientData.WeightInfo).weighing_charges.ToDecimal();
+                decimal amount = ClientData.WeightInfo.weighing_charges.ToDecimal();
 
                 if (opt.PlatformPaymentMode)
                 {
-                    string car_number = ((weight_information)ClientData.WeightInfo).car_number; //车牌号， 不超过12字节
-                    string platformId = ((SettingModel)opt).DordadorStationId; //台站编号，不超过6字节
-                    decimal weight = ((weight_information)ClientData.WeightInfo).gross_weight.ToDecimal();  //毛重，不超过6字节
+                    string car_number = ClientData.WeightInfo.car_number; //车牌号， 不超过12字节
+                    string platformId = opt.DordadorStationId; //台站编号，不超过6字节
+                    decimal weight = ClientData.WeightInfo.gross_weight.ToDecimal();  //毛重，不超过6字节
 
                     // 生成缴费订单
                     paySerialNumber = WeightPaymentService.Instance.GetCRC(car_number, platformId, serial_number, weight, amount);
@@ -335,19 +335,19 @@ namespace Weighing
         {
             try
             {
-                ((weight_information)ClientData.WeightInfo).data_status = DataStatusEnum.Unloaded.ToString();
+                ClientData.WeightInfo.data_status = DataStatusEnum.Unloaded.ToString();
                 // data is null when no payment record exists; then only the weighing row is
                 // updated and no payment status is written.
                 if (data != null)
                 {
-                    ((weight_information)ClientData.WeightInfo).memo11 = data.PaymentType;
-                    ((weight_information)ClientData.WeightInfo).memo12 = data.paySerialNumber;
+                    ClientData.WeightInfo.memo11 = data.PaymentType;
+                    ClientData.WeightInfo.memo12 = data.paySerialNumber;
                 }
 
                 // 更新数据
                 Bus_WeightBLL.Instance.Update
                     .SetDto(ClientData.WeightInfo)
-                    .Where(p => p.id == ((weight_information)ClientData.WeightInfo).id)
+                    .Where(p => p.id == ClientData.WeightInfo.id)
                     .ExecuteAffrows();
                 if (data != null)
                 {
@@ -359,14 +359,14 @@ namespace Weighing
                 // saved with its Unloaded status and payment fields, so the copy carries them.
                 ClientData.IsShow = true;
                 //将数据转储到已完成司磅表中
-                int resCount = weight_informationBLL.Instance.CopyTable(((weight_information)ClientData.WeightInfo).serial_number);
+                int resCount = weight_informationBLL.Instance.CopyTable(ClientData.WeightInfo.serial_number);
                 if (resCount > 0)
                 {
-                    LogHelper.Debug("过磅完成转移到已过磅表中", ((weight_information)ClientData.WeightInfo).serial_number);
+                    LogHelper.Debug("过磅完成转移到已过磅表中", ClientData.WeightInfo.serial_number);
                 }
                 else
                 {
-                    LogHelper.Debug("过磅完成转移到已过磅表中失败", ((weight_information)ClientData.WeightInfo).serial_number);
+                    LogHelper.Debug("过磅完成转移到已过磅表中失败", ClientData.WeightInfo.serial_number);
                 }
             }
             catch (Exception ex)
@@ -503,16 +503,16 @@ namespace Weighing
                 var paymentDto = new WeightPaymentDto();
                 // The amount due is the charge minus the money already recorded; both must have
                 // values, or .Value throws and the catch returns Error.
-                paymentDto.amount = ((weight_information)ClientData.WeightInfo).weighing_charges.Value - ((weight_information)ClientData.WeightInfo).money.Value;
-                paymentDto.car_number = ((weight_information)ClientData.WeightInfo).car_number;
+                paymentDto.amount = ClientData.WeightInfo.weighing_charges.Value - ClientData.WeightInfo.money.Value;
+                paymentDto.car_number = ClientData.WeightInfo.car_number;
                 paymentDto.paymentCode = payCode;
-                paymentDto.price = ((weight_information)ClientData.WeightInfo).price.ToDecimal();
+                paymentDto.price = ClientData.WeightInfo.price.ToDecimal();
                 // A fixed suffix is added so the payment order number differs from the weighing
                 // serial number.
-                paymentDto.serial_number = ((weight_information)ClientData.WeightInfo).serial_number + "付款单";
+                paymentDto.serial_number = ClientData.WeightInfo.serial_number + "付款单";
                 // The weight sent with a barcode payment is the tare weight, while the QR platform
                 // order uses the gross weight.
-                paymentDto.weight = ((weight_information)ClientData.WeightInfo).tare_weight.Value;
+                paymentDto.weight = ClientData.WeightInfo.tare_weight.Value;
 
                 resData = WeightPaymentBLL.Instance.CodePayment(paymentDto);
             }

@@ -321,9 +321,9 @@ namespace Weighing
                     if (!ecs.Contains(item))
                     {
                         ctls.Add(item);
-                        if ((item as Control).Controls.Count > 0)
+                        if (item.Controls.Count > 0)
                         {
-                            ctls.AddRange(SubControls(item as Control, exceptions));
+                            ctls.AddRange(SubControls(item, exceptions));
                         }
                     }
                 }

@@ -226,8 +226,8 @@ namespace Weighing
                 if (!resultMessage.IsEmpty())
                 {
                     JObject jo = Json.ToJObject(resultMessage);
-                    string code = ((object)jo["code"]).ToString();
-                    string msg = ((object)jo["msg"]).ToString();
+                    string code = jo["code"].ToString();
+                    string msg = jo["msg"].ToString();
                     if (msg == "访问成功")
                     {
                         if (weight_informationBLL.Instance.UpdateZCStatus(sn, 1, ts) > 0)
@@ -394,8 +394,8 @@ namespace Weighing
                 if (!result_Json.IsEmpty())
                 {
                     JObject jo = Json.ToJObject(result_Json);
-                    string code = ((object)jo["code"]).ToString();
-                    string msg = ((object)jo["msg"]).ToString();
+                    string code = jo["code"].ToString();
+                    string msg = jo["msg"].ToString();
                     if (msg == "访问成功")
                     {
                         uploadLogger.Trace("空车上传成功");

@@ -189,7 +189,7 @@ namespace Weighing
             chkStartDirectly.Checked = sysOptions.StartProcessDirectly;
             // Users without the weighing-process right lose the conditions tab and the process
             // tab. Setting Parent to null takes the page off the TabControl.
-            if (!((PrivilegeButton)UserPrivilegesHelper.CurrentUserPrivileges).WeighingProcess)
+            if (!UserPrivilegesHelper.CurrentUserPrivileges.WeighingProcess)
             {
                 tabSettings.TabPages[StringResources.gwx(1031568817)].Parent = null;
                 tabSettings.TabPages[StringResources.gwx(1031568814)].Parent = null;

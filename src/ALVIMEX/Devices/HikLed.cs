@@ -382,10 +382,10 @@ namespace ALVIMEX.Devices
                 bytes[13] = (byte)(this.Coordinate.Bottom >> 8);
                 //文字颜色
                 bytes[14] = (byte)this.FontColor;                
-                bytes[15] = (byte)(0); //文字背景颜色
+                bytes[15] = 0; //文字背景颜色
 
                 //字体
-                bytes[16] = (byte)0;
+                bytes[16] = 0;
 
                 //切换模式
                 bytes[17] = (byte)this.Actions;

@@ -175,15 +175,15 @@ namespace ALVIMEX.Devices
                 //多种颜色最多支持4组颜色，每组有两行组成，字体颜色都一样。可支持480乘以4的屏，即120列4行。
                 if (gb2312.Length <= 8)
                 {
-                    pubData[1] = (byte)(0);
-                    pubData[2] = (byte)(1); //横坐标起始
+                    pubData[1] = 0;
+                    pubData[2] = 1; //横坐标起始
                 }
                 else
                 {
-                    pubData[1] = (byte)(21);
-                    pubData[2] = (byte)(3); //横坐标起始
+                    pubData[1] = 21;
+                    pubData[2] = 3; //横坐标起始
                 }
-                pubData[3] = (byte)(0); //纵坐标起始
+                pubData[3] = 0; //纵坐标起始
                                         //pubData[4、5：设置起始坐标显示时的入场方式 
                                         //pubData[6]：设置起始坐标显示时的出场方式 
                                         //pubData[7]：设置起始坐标显示时的停留时间，单位为秒。 
@@ -192,26 +192,26 @@ namespace ALVIMEX.Devices
                 pubData[5] = 0;
                 pubData[6] = 0;
                 pubData[7] = 3;
-                pubData[8] = (byte)0;  //保留
+                pubData[8] = 0;  //保留
 
                 //文本块[9-12]：文本颜色
                 pubData[9] = textRgbColor.R;  //文本颜色红色分量		
                 pubData[10] = textRgbColor.G;  //文本颜色绿色分量		
                 pubData[11] = textRgbColor.B;  //文本颜色蓝色分量	
-                pubData[12] = (byte)0;   //保留
+                pubData[12] = 0;   //保留
 
                 //文本块[13]、[14]：文本高度区域坐标
                 pubData[13] = 0;   //文本高度终止坐标，Y方向的坐标是从显示屏的下往上计算的
                 pubData[14] = 0;   //文本高度起始坐标 ，Y方向的坐标是从显示屏的下往上计算的
 
                 //文本块[15]：保留
-                pubData[15] = (byte)0;
+                pubData[15] = 0;
 
                 //文本块[16]、[17]：文本编码长度
-                pubData[16] = (byte)0;  //文本编码长度(高8位)
+                pubData[16] = 0;  //文本编码长度(高8位)
                 // Only the low byte of the length is written, and the high byte is fixed at 0.
                 pubData[17] = (byte)(gb2312.Length);  //文本编码长度(低8位) 
-                pubData[18] = (byte)0;  //保留
+                pubData[18] = 0;  //保留
 
                 bytes.AddRange(pubData);
                 bytes.AddRange(gb2312);
@@ -267,10 +267,10 @@ namespace ALVIMEX.Devices
                 // The version byte is 0x88 for the special version and 0x64 otherwise.
                 byte specialByte = (byte)(IsSpecialVer ? 0x88 : 0x64);
 
-                bytes[0] = (byte)0; //帧头	
+                bytes[0] = 0; //帧头	
                 bytes[1] = specialByte; //协议版本号	
-                bytes[2] = (byte)(0xFF); //接收方ID,单个设备时为0X00
-                bytes[3] = (byte)(0xFF); //发送方ID	
+                bytes[2] = 0xFF; //接收方ID,单个设备时为0X00
+                bytes[3] = 0xFF; //发送方ID	
                 bytes[4] = (byte)cmdType; //命令
                 // The content length takes a single byte.
                 bytes[5] = (byte)(data.Length); //帧内容长度

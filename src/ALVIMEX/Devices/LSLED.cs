@@ -993,7 +993,7 @@ namespace ALVIMEX.Devices
             // Estimated width: each non-ASCII character counts about WordPoint, and two characters
             // below 256 count like one of them, plus one pixel between characters. For example,
             // "AB中" with WordPoint 12 gives (3 - 1) * 12 + 2 = 26.
-            var wh = (str.Length - str.Count(x => (int)x < 256) / 2) * this.WordPoint + str.Length - 1;
+            var wh = (str.Length - str.Count(x => x < 256) / 2) * this.WordPoint + str.Length - 1;
             var paddingWidth = (maxWidth - wh) / 2;
             if (paddingWidth > 0)
             {

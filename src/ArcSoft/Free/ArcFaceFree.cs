@@ -44,7 +44,7 @@ namespace ArcSoft.Free
                         default:
                             // This assignment has no effect, because code already holds the same
                             // value.
-                            code = (ArcError) code;
+                            code = code;
                             LogHelper.Error(string.Format("虹软算法服务 ArcSdk.ASFActivation 错误代号{0}", code));
                             break;
                     }
@@ -62,7 +62,7 @@ namespace ArcSoft.Free
                             ref ImageEngineHandle);
                         if (code != ArcError.OK)
                         {
-                            code = (ArcError) code;
+                            code = code;
                             LogHelper.Trace(string.Format("虹软算法服务 ArcSdk.ASFInitEngine 错误代号{0}", code));
                         }
                         else

@@ -65,7 +65,7 @@ namespace ArcSoft.Free
         /// <returns></returns>
         public static T PtrToStructure<T>(IntPtr ptr)
         {
-            return (T)Marshal.PtrToStructure<T>(ptr);
+            return Marshal.PtrToStructure<T>(ptr);
         }
 
         /// <summary>

@@ -472,7 +472,7 @@ namespace Customize.DalberaThai
                     this.EnsureToken();
                     string responseText;
                     string url = this.ApiDomain + this.ApiUploadBill;
-                    string json = JsonExt.SerializeObject((object) weight, false, az.sf(333105490));
+                    string json = JsonExt.SerializeObject(weight, false, az.sf(333105490));
                     responseText = this.PostJson(url, json, this.token.Code);
                     base.TraceLog(az.sf(333069659) + json + az.sf(333069612) + responseText);
                     if (!string.IsNullOrWhiteSpace(responseText))

@@ -96,26 +96,26 @@ namespace Customize.DalnoTia
 
                 // All matched rows are logged, even though only row 0 is copied below.
                 TraceLog($"备份匹配到的车牌记录,{Weighing.Json.ToJson(dt)}");
-                ((ConcurrentDictionary<string, object>)OrderInfo)["PLAN_NO"] = dt.Rows[0]["PLAN_NO"].ToString();//计划编号
-                ((ConcurrentDictionary<string, object>)OrderInfo)["GATE_CODE"] = dt.Rows[0]["GATE_CODE"].ToString();
-                ((ConcurrentDictionary<string, object>)OrderInfo)["CONTRACT_PLAN_NO"] = dt.Rows[0]["CONTRACT_PLAN_NO"].ToString();//合同编号
-                ((ConcurrentDictionary<string, object>)OrderInfo)["FACTORY_AREA"] = dt.Rows[0]["FACTORY_AREA"].ToString();
-                ((ConcurrentDictionary<string, object>)OrderInfo)["DELIVERY_TIME"] = dt.Rows[0]["DELIVERY_TIME"].ToString();
-                ((ConcurrentDictionary<string, object>)OrderInfo)["SHELVES_NAME"] = dt.Rows[0]["SHELVES_NAME"].ToString();
-                ((ConcurrentDictionary<string, object>)OrderInfo)["WORKSHOP_CODE"] = dt.Rows[0]["WORKSHOP_CODE"].ToString();
-                ((ConcurrentDictionary<string, object>)OrderInfo)["MATERIAL_NAME"] = dt.Rows[0]["MATERIAL_NAME"].ToString();
-                ((ConcurrentDictionary<string, object>)OrderInfo)["STORAGE_NO"] = dt.Rows[0]["STORAGE_NO"].ToString();
-                ((ConcurrentDictionary<string, object>)OrderInfo)["DELIVERY_NUM"] = dt.Rows[0]["DELIVERY_NUM"].ToString();
-                ((ConcurrentDictionary<string, object>)OrderInfo)["DELIVERY_QTY"] = dt.Rows[0]["DELIVERY_QTY"].ToString();
-                ((ConcurrentDictionary<string, object>)OrderInfo)["DELIVERY_QTY_UNIT"] = dt.Rows[0]["DELIVERY_QTY_UNIT"].ToString();
-                ((ConcurrentDictionary<string, object>)OrderInfo)["FACTORY_CODE"] = dt.Rows[0]["FACTORY_CODE"].ToString();
-                ((ConcurrentDictionary<string, object>)OrderInfo)["BUSINESS_TYPE"] = dt.Rows[0]["BUSINESS_TYPE"].ToString();
-                ((ConcurrentDictionary<string, object>)OrderInfo)["STORAGE_LOCATION_CODE"] = dt.Rows[0]["STORAGE_LOCATION_CODE"].ToString();
+                OrderInfo["PLAN_NO"] = dt.Rows[0]["PLAN_NO"].ToString();//计划编号
+                OrderInfo["GATE_CODE"] = dt.Rows[0]["GATE_CODE"].ToString();
+                OrderInfo["CONTRACT_PLAN_NO"] = dt.Rows[0]["CONTRACT_PLAN_NO"].ToString();//合同编号
+                OrderInfo["FACTORY_AREA"] = dt.Rows[0]["FACTORY_AREA"].ToString();
+                OrderInfo["DELIVERY_TIME"] = dt.Rows[0]["DELIVERY_TIME"].ToString();
+                OrderInfo["SHELVES_NAME"] = dt.Rows[0]["SHELVES_NAME"].ToString();
+                OrderInfo["WORKSHOP_CODE"] = dt.Rows[0]["WORKSHOP_CODE"].ToString();
+                OrderInfo["MATERIAL_NAME"] = dt.Rows[0]["MATERIAL_NAME"].ToString();
+                OrderInfo["STORAGE_NO"] = dt.Rows[0]["STORAGE_NO"].ToString();
+                OrderInfo["DELIVERY_NUM"] = dt.Rows[0]["DELIVERY_NUM"].ToString();
+                OrderInfo["DELIVERY_QTY"] = dt.Rows[0]["DELIVERY_QTY"].ToString();
+                OrderInfo["DELIVERY_QTY_UNIT"] = dt.Rows[0]["DELIVERY_QTY_UNIT"].ToString();
+                OrderInfo["FACTORY_CODE"] = dt.Rows[0]["FACTORY_CODE"].ToString();
+                OrderInfo["BUSINESS_TYPE"] = dt.Rows[0]["BUSINESS_TYPE"].ToString();
+                OrderInfo["STORAGE_LOCATION_CODE"] = dt.Rows[0]["STORAGE_LOCATION_CODE"].ToString();
 
-                ((ConcurrentDictionary<string, object>)OrderInfo)["VEHICLE_NO"] = dt.Rows[0]["VEHICLE_NO"].ToString();
-                ((ConcurrentDictionary<string, object>)OrderInfo)["FRAME_ID"] = dt.Rows[0]["FRAME_ID"].ToString();
-                ((ConcurrentDictionary<string, object>)OrderInfo)["FRAME_NAME"] = dt.Rows[0]["FRAME_NAME"].ToString();
-                ((ConcurrentDictionary<string, object>)OrderInfo)["FRAME_WEIGHT"] = dt.Rows[0]["FRAME_WEIGHT"].ToString();
+                OrderInfo["VEHICLE_NO"] = dt.Rows[0]["VEHICLE_NO"].ToString();
+                OrderInfo["FRAME_ID"] = dt.Rows[0]["FRAME_ID"].ToString();
+                OrderInfo["FRAME_NAME"] = dt.Rows[0]["FRAME_NAME"].ToString();
+                OrderInfo["FRAME_WEIGHT"] = dt.Rows[0]["FRAME_WEIGHT"].ToString();
                 #endregion
 
 

@@ -122,7 +122,7 @@ namespace Customize.DrasaZa
             // 
             // _apiDomainTextBox
             // 
-            this._apiDomainTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this._apiDomainTextBox.Anchor = (System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             this._apiDomainTextBox.Location = new System.Drawing.Point(107, 12);
             this._apiDomainTextBox.Name = "_apiDomainTextBox";
             this._apiDomainTextBox.Size = new System.Drawing.Size(417, 25);
@@ -181,7 +181,7 @@ namespace Customize.DrasaZa
             // 
             // _picturePrefixTextBox
             // 
-            this._picturePrefixTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this._picturePrefixTextBox.Anchor = (System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             this._picturePrefixTextBox.Location = new System.Drawing.Point(107, 92);
             this._picturePrefixTextBox.Name = "_picturePrefixTextBox";
             this._picturePrefixTextBox.Size = new System.Drawing.Size(417, 25);
@@ -189,7 +189,7 @@ namespace Customize.DrasaZa
             // 
             // _uploadApiTextBox
             // 
-            this._uploadApiTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this._uploadApiTextBox.Anchor = (System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             this._uploadApiTextBox.Location = new System.Drawing.Point(107, 52);
             this._uploadApiTextBox.Name = "_uploadApiTextBox";
             this._uploadApiTextBox.ReadOnly = true;

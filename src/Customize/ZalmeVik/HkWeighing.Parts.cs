@@ -47,10 +47,10 @@ namespace Customize.ZalmeVik
 
         public PriceRule(string carLength, string price, string salesPrice)
         {
-            CarLength = int.TryParse(carLength, out var len) ? len : (int?)null;
+            CarLength = int.TryParse(carLength, out var len) ? len : null;
             Level = carLength;
-            Price = decimal.TryParse(price, out var p) ? p : (decimal?)null;
-            SalesPrice = decimal.TryParse(salesPrice, out var sp) ? sp : (decimal?)null;
+            Price = decimal.TryParse(price, out var p) ? p : null;
+            SalesPrice = decimal.TryParse(salesPrice, out var sp) ? sp : null;
         }
 
         public int Id { get; set; }

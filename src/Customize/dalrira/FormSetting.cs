@@ -284,7 +284,7 @@ namespace Customize.dalrira
 			this.AutoScaleMode = AutoScaleMode.None;
 			this.ClientSize = new Size(522, 400);
 			this.Controls.Add(this.tableLayoutPanel1);
-			this.Font = new Font("微软雅黑", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+			this.Font = new Font("微软雅黑", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 134);
 			this.Name = "FormSetting";
 			this.Padding = new Padding(10);
 			this.StartPosition = FormStartPosition.CenterScreen;

@@ -137,7 +137,7 @@ namespace Customize.dalrira
 			this.rbnDone.AutoSize = true;
 			this.rbnDone.FlatAppearance.BorderSize = 0;
 			this.rbnDone.FlatStyle = FlatStyle.Flat;
-			this.rbnDone.Font = new System.Drawing.Font("微软雅黑", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+			this.rbnDone.Font = new System.Drawing.Font("微软雅黑", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
 			this.rbnDone.Location = new System.Drawing.Point(231, 24);
 			this.rbnDone.Name = "rbnDone";
 			this.rbnDone.Size = new System.Drawing.Size(113, 32);
@@ -152,7 +152,7 @@ namespace Customize.dalrira
 			this.rbnUndone.AutoSize = true;
 			this.rbnUndone.FlatAppearance.BorderSize = 0;
 			this.rbnUndone.FlatStyle = FlatStyle.Flat;
-			this.rbnUndone.Font = new System.Drawing.Font("微软雅黑", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+			this.rbnUndone.Font = new System.Drawing.Font("微软雅黑", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
 			this.rbnUndone.Location = new System.Drawing.Point(50, 24);
 			this.rbnUndone.Name = "rbnUndone";
 			this.rbnUndone.Size = new System.Drawing.Size(92, 32);
@@ -177,7 +177,7 @@ namespace Customize.dalrira
 			this.AutoScaleMode = AutoScaleMode.None;
 			this.ClientSize = new System.Drawing.Size(384, 161);
 			this.Controls.Add(this.tableLayoutPanel1);
-			this.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+			this.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.Name = "FrmMultiWeighState";

@@ -257,7 +257,7 @@ namespace Customize.velvinex
             Button btnOK = new Button() { Text = "确定", Location = new System.Drawing.Point(140, 90), Size = new System.Drawing.Size(100, 30) };
 
             // 将AcceptButton关联到我们/已定义的btnOK，这样用户按回车就相当于点了确定
-            (dialog as Form).AcceptButton = btnOK;
+            dialog.AcceptButton = btnOK;
 
             // The trimmed text is captured before the dialog closes and is read only after
             // ShowDialog returns OK.

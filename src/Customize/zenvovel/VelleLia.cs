@@ -213,7 +213,7 @@ namespace Customize.zenvovel
             try
             {
                 var plate = IMain.GetFieldText("license_plate");
-                var txt_wucha = IMain.GetFieldControl("txt_wucha") as System.Windows.Forms.ComboBox;
+                var txt_wucha = IMain.GetFieldControl("txt_wucha");
                 if (!string.IsNullOrWhiteSpace(plate) && txt_wucha != null)
                 {
                     var txt = txt_wucha.GetText();

@@ -39,7 +39,7 @@ namespace SydaDor.BLL
                 }
                 string _business_no = string.Join(",", names);
                 string sql = $"select * from order_info where business_no in({_business_no}) and charge_status=1";
-                var dt = (DataTable)Select.WithSql(sql, parms).ToDataTable("aaa");
+                var dt = Select.WithSql(sql, parms).ToDataTable("aaa");
                 if (dt.Rows.Count > 0)
                 {
                     return dt.AsEnumerable().Select(s => s["business_no"].ToString()).ToArray();

@@ -37,7 +37,7 @@ namespace SydaDor.Common
 		{
 			short pendingBytes = 0;
 			byte[] array = bytes;
-			for (int i = 0; i < (int)array.Length; i++)
+			for (int i = 0; i < array.Length; i++)
 			{
 				byte current = array[i];
 				// Inside a multi-byte sequence each byte must look like 10xxxxxx.

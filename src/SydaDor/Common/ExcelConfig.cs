@@ -30,7 +30,7 @@ namespace SydaDor.Common
         /// </summary>
         public static void ToExcel(this DataTable table, ExcelConfig config)
         {
-            IWorkbook book = Path.GetExtension(config.FileName).ToLower() == ".xls" ? (IWorkbook)new HSSFWorkbook() : new XSSFWorkbook();
+            IWorkbook book = Path.GetExtension(config.FileName).ToLower() == ".xls" ? new HSSFWorkbook() : new XSSFWorkbook();
             ISheet sheet = book.CreateSheet(string.IsNullOrEmpty(config.Title) ? "Sheet1" : config.Title);
             var columns = new List<ColumnModel>();
             if (config.ColumnModels != null && config.ColumnModels.Count > 0)

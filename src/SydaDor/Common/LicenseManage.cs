@@ -143,7 +143,7 @@ namespace SydaDor.Common
                 {
                     if (enumerator.MoveNext())
                     {
-                        CpuId = (string)(((ManagementObject)enumerator.Current).Properties["ProcessorId"].Value.ToString());
+                        CpuId = ((ManagementObject)enumerator.Current).Properties["ProcessorId"].Value.ToString();
                     }
                 }
                 return CpuId;

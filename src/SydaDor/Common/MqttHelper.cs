@@ -128,7 +128,7 @@ namespace SydaDor.Common {
 
         // Get the mqttClient and then set it all up
         // I have called this client not mqttClient so that all other references in my code can stay the same
-        _client = factory.CreateMqttClient() as MqttClient;
+        _client = factory.CreateMqttClient();
 
         // Assign event handlers
         _client.ConnectedHandler = new MqttClientConnectedHandlerDelegate((e) => handleConnected(e));
@@ -385,7 +385,7 @@ namespace SydaDor.Common {
           });
 
         var factory = new MqttFactory();
-        _mqttServer = factory.CreateMqttServer() as MqttServer;
+        _mqttServer = factory.CreateMqttServer();
 
         // Assign events
         _mqttServer.StartedHandler = new MqttServerStartedHandlerDelegate((e) => Handle_ServerStarted(e));

@@ -161,7 +161,7 @@ namespace Weighing.BLL
                 // Each model is saved on its own, so a failure partway through leaves the earlier
                 // rows written.
                 var val = columnInfo.GetValue(model);
-                this.Save((object)model, tableName, keyName, val, autoIncrement);
+                this.Save(model, tableName, keyName, val, autoIncrement);
             }
         }
 

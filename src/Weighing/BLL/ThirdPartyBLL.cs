@@ -135,7 +135,7 @@ namespace Weighing.BLL
                         affectedRows = db.Execute(sql);
                         if (opt.CarPlanMode && car_planBLL.Instance.Execute(bf.afp(1907755396), entity.card_id) > 0)
                         {
-                            LogHelper.Trace(bf.afp(1907755477) + entity.card_id + bf.afp(1907755508) + ((MemoModel)entity).memo4);
+                            LogHelper.Trace(bf.afp(1907755477) + entity.card_id + bf.afp(1907755508) + entity.memo4);
                         }
 
                         logText = string.Format(bf.afp(1907755519), value, grossWeight, tareWeight, netWeight);

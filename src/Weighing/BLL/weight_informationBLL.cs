@@ -2179,7 +2179,7 @@ update weight_information set data_status='1',EepCardId='' where serial_number=@
             querys.Add("data_source != 2");
             if (opt.IsWeightLongTime && opt.WeightLongTime > 0)
             {
-                string gross_weight_time = DateTime.Now.AddHours((double)(-opt.WeightLongTime)).ToString("yyyy-MM-dd HH:mm:ss");
+                string gross_weight_time = DateTime.Now.AddHours(-opt.WeightLongTime).ToString("yyyy-MM-dd HH:mm:ss");
                 querys.Add("gross_weight_time>='" + gross_weight_time + "'");
             }
             string where_str = string.Join(" and ", querys);

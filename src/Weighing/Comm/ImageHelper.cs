@@ -57,7 +57,7 @@ namespace Weighing.Comm
                 case "Cut"://指定高宽裁减
                     // Compare aspect ratios in double so integer division does not round both
                     // sides to the same value.
-                    if ((double)originalImage.Width / (double)originalImage.Height > (double)towidth / (double)toheight)
+                    if (originalImage.Width / (double)originalImage.Height > towidth / (double)toheight)
                     {
                         oh = originalImage.Height;
                         // Source is wider than the target: keep full height, crop width. A
@@ -173,13 +173,13 @@ namespace Weighing.Comm
 
             // Target aspect ratio in decimal; the original aspect ratio is compared against it to
             // choose which side to fit.
-            decimal maxWidthAndHeight = (decimal)maxWidth / (decimal)maxHeight;
+            decimal maxWidthAndHeight = maxWidth / (decimal)maxHeight;
 
 
             //判断生成是几倍的缩略图
             int newWidth, newHeight;
             decimal decimalWidthAndHeight, decimalWidthValue, decimalHeightValue;
-            decimalWidthAndHeight = (decimal)originalWidth / (decimal)originalHeight;
+            decimalWidthAndHeight = originalWidth / (decimal)originalHeight;
 
             // Images already inside both limits are never upscaled.
             if (originalWidth > maxWidth || originalHeight > maxHeight)

@@ -224,7 +224,7 @@ namespace Weighing.Comm
             List<byte> Buffer = new List<byte>();
 
             Buffer.AddRange(new byte[] { 2, 16, 0, 0, 0, 9, 0x12, 0, 0, 0, 0, 0, 5, 0, 0, 0 });
-            Buffer.Add(GetColor(string.IsNullOrEmpty(Color) ? (System.Drawing.Color?)null : System.Drawing.Color.FromName(Color)));
+            Buffer.Add(GetColor(string.IsNullOrEmpty(Color) ? null : System.Drawing.Color.FromName(Color)));
             // Converting UTF-16 bytes to GB2312 gives the same result as encoding directly to
             // GB2312. Characters GB2312 lacks are replaced by the encoder's fallback.
             Encoding src = Encoding.GetEncoding("UTF-16");

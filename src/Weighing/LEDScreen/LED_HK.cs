@@ -264,9 +264,9 @@ namespace Weighing.LEDScreen
             AreaData.Add(StringData.Length < 9 ? (byte)0x01 : (byte)0x20);//显示模式： 0x01-正常A,0x20-整屏滚动
 
             AreaData.Add(0x00);//特彩模式
-            AreaData.Add((byte)0xff);//颜色
-            AreaData.Add((byte)0xff);
-            AreaData.Add((byte)0x10);//VER_CLK_JUS
+            AreaData.Add(0xff);//颜色
+            AreaData.Add(0xff);
+            AreaData.Add(0x10);//VER_CLK_JUS
             AreaData.Add((byte)StringData.Length);
             AreaData.Add((byte)((StringData.Length & 0xFF00) >> 8));
             AreaData.Add((byte)((StringData.Length & 0xFF0000) >> 16));

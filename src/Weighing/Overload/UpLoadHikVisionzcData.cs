@@ -436,7 +436,7 @@ namespace Weighing.Overload
                 };
                 target.vehicle.plateColor = new VehicleInfo
                 {
-                    value = (string)str,
+                    value = str,
                     confidence = 100F
                 };
                 target.vehicle.vehicleType = new VehicleInfo

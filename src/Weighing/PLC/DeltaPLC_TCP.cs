@@ -255,13 +255,13 @@ namespace Weighing.PLC
             {
                 writeValue |= 0x1;
             }
-            writeValue |= (byte)((int)param.check << 1 & 0x6);
+            writeValue |= (byte)(param.check << 1 & 0x6);
             if (param.stopBit)
             {
                 writeValue |= 0x8;
             }
             // Baud values above 15 are cut to their low 4 bits by the mask.
-            writeValue |= (byte)((int)param.Baud << 4 & 0xF0);
+            writeValue |= (byte)(param.Baud << 4 & 0xF0);
             // One register written from "X4" text is read as two bytes, so it fills the whole
             // register.
             string value = writeValue.ToString("X4");
@@ -299,7 +299,7 @@ namespace Weighing.PLC
                 }
                 WriteRegister(0x106E, (ushort)data.Length, System.BitConverter.ToString(Pdata).Replace("-", string.Empty));
                 // "X4" gives two bytes, so the length fills the whole register.
-                WriteRegister((ushort)0x1064, 1, data.Length.ToString("X4"));
+                WriteRegister(0x1064, 1, data.Length.ToString("X4"));
                 switch (comNo)
                 {
                     case (int)PenetrateCom.com1:

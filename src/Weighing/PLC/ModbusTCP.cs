@@ -33,11 +33,11 @@ namespace Weighing.PLC
             byte[] sendBuffer = new byte[12];
             sendBuffer[0] = (byte)((frameNumber & 0xFF00) >> 8);
             sendBuffer[1] = (byte)(frameNumber & 0x00FF);
-            sendBuffer[2] = (byte)0x00;
-            sendBuffer[3] = (byte)0x00;
-            sendBuffer[4] = (byte)0x00;
-            sendBuffer[5] = (byte)0x06; //后面报文的长度
-            sendBuffer[6] = (byte)slaveAddress;
+            sendBuffer[2] = 0x00;
+            sendBuffer[3] = 0x00;
+            sendBuffer[4] = 0x00;
+            sendBuffer[5] = 0x06; //后面报文的长度
+            sendBuffer[6] = slaveAddress;
             sendBuffer[7] = functionCode;
             sendBuffer[8] = (byte)((starAddress & 0xFF00) >> 8);
             sendBuffer[9] = (byte)(starAddress & 0x00FF);
@@ -68,15 +68,15 @@ namespace Weighing.PLC
 
             sendBuffer[0] = (byte)((frameNumber & 0xFF00) >> 8);
             sendBuffer[1] = (byte)(frameNumber & 0x00FF);
-            sendBuffer[2] = (byte)0x00;
-            sendBuffer[3] = (byte)0x00;
-            sendBuffer[4] = (byte)0x00;
+            sendBuffer[2] = 0x00;
+            sendBuffer[3] = 0x00;
+            sendBuffer[4] = 0x00;
             // The length byte counts from the unit id onward: unit, function, address(2),
             // count(2), byte count(1) = 7 plus data. It is truncated to a byte once data exceeds
             // 248 bytes.
             sendBuffer[5] = (byte)(7 + byteNumber);//后面报文的长度
-            sendBuffer[6] = (byte)slaveAddress;
-            sendBuffer[7] = (byte)0x0F;
+            sendBuffer[6] = slaveAddress;
+            sendBuffer[7] = 0x0F;
             sendBuffer[8] = (byte)((starAddress & 0xFF00) >> 8);
             sendBuffer[9] = (byte)(starAddress & 0x00FF);
             sendBuffer[10] = (byte)((count & 0xFF00) >> 8);
@@ -108,12 +108,12 @@ namespace Weighing.PLC
 
             sendBuffer[0] = (byte)((frameNumber & 0xFF00) >> 8);
             sendBuffer[1] = (byte)(frameNumber & 0x00FF);
-            sendBuffer[2] = (byte)0x00;
-            sendBuffer[3] = (byte)0x00;
-            sendBuffer[4] = (byte)0x00;
+            sendBuffer[2] = 0x00;
+            sendBuffer[3] = 0x00;
+            sendBuffer[4] = 0x00;
             sendBuffer[5] = (byte)(7 + byteNumber);//后面报文的长度
-            sendBuffer[6] = (byte)slaveAddress;
-            sendBuffer[7] = (byte)0x10;
+            sendBuffer[6] = slaveAddress;
+            sendBuffer[7] = 0x10;
             sendBuffer[8] = (byte)((starAddress & 0xFF00) >> 8);
             sendBuffer[9] = (byte)(starAddress & 0x00FF);
             sendBuffer[10] = (byte)((count & 0xFF00) >> 8);

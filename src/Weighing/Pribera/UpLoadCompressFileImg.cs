@@ -23,7 +23,7 @@ namespace Weighing.Pribera
             using (EncoderParameters parameters = new EncoderParameters(1))
             using (MemoryStream stream = new MemoryStream())
             {
-                parameters.Param[0] = new EncoderParameter(Encoder.Quality, (long)quality);
+                parameters.Param[0] = new EncoderParameter(Encoder.Quality, quality);
                 image.Save(stream, jpeg, parameters);
                 return stream.ToArray();
             }

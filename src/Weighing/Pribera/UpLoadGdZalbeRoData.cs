@@ -549,7 +549,7 @@ namespace Weighing.Pribera
                                 continue;
                             }
                             Newtonsoft.Json.Linq.JObject resJo = Newtonsoft.Json.Linq.JObject.Parse(rst);
-                            if (Convert.ToInt32((object)resJo["IsSuccess"]) != 200)
+                            if (Convert.ToInt32(resJo["IsSuccess"]) != 200)
                             {
                                 logCheck.Trace(string.Format("过磅图片上传失败：{0}", resJo["Msg"]));
                                 continue;
@@ -679,7 +679,7 @@ namespace Weighing.Pribera
                 {
                     Newtonsoft.Json.Linq.JObject jObject = Json.ToJObject(re);
 
-                    var status = ((object)jObject["status"]).ToString();
+                    var status = jObject["status"].ToString();
 
                     if (status == "0000")
                     {

@@ -45,7 +45,7 @@ namespace Weighing.Sugar
         public SimpleClient<T> GetEntityDB<T>() where T : class, new()
         {
             // Each call wraps the shared client in a new SimpleClient for T.
-            ISqlSugarClient cli = db as ISqlSugarClient;
+            ISqlSugarClient cli = db;
             return new SimpleClient<T>(cli);
         }
 
@@ -54,7 +54,7 @@ namespace Weighing.Sugar
         /// </summary>
         public SimpleClient<T> GetEntityDB<T>(SqlSugarClient db) where T : class, new()
         {
-            ISqlSugarClient cli = db as ISqlSugarClient;
+            ISqlSugarClient cli = db;
             return new SimpleClient<T>(cli);
         }
 

@@ -105,53 +105,53 @@ public class PrintControl : UserControl
         // With no current record nothing is reset, so labels keep text from the last call.
         if (ClientData.WeightInfo != null)
         {
-            this.lblCarNumber.Text = ((weight_information)ClientData.WeightInfo).car_number;
-            this.lblVariety.Text = ((weight_information)ClientData.WeightInfo).variety;
-            this.lblSpecification.Text = ((weight_information)ClientData.WeightInfo).specification;
-            this.lblRemark.Text = ((weight_information)ClientData.WeightInfo).remarks;
-            this.lblConsignee.Text = ((weight_information)ClientData.WeightInfo).consignee;
-            this.lblConsigner.Text = ((weight_information)ClientData.WeightInfo).consigner;
+            this.lblCarNumber.Text = ClientData.WeightInfo.car_number;
+            this.lblVariety.Text = ClientData.WeightInfo.variety;
+            this.lblSpecification.Text = ClientData.WeightInfo.specification;
+            this.lblRemark.Text = ClientData.WeightInfo.remarks;
+            this.lblConsignee.Text = ClientData.WeightInfo.consignee;
+            this.lblConsigner.Text = ClientData.WeightInfo.consigner;
             // The entered weight is shown only on a first, non-automatic weighing; otherwise
             // lblWeight keeps whatever text it already had.
             if (ClientData.IsFirst && !ClientData.IsAuto)
             {
-                this.lblWeight.Text = ((weight_information)ClientData.WeightInfo).InputWeight.ToString();
+                this.lblWeight.Text = ClientData.WeightInfo.InputWeight.ToString();
             }
-            this.lblSign.Text = ((weight_information)ClientData.WeightInfo).memo10;
-            this.lblCode.Text = ((weight_information)ClientData.WeightInfo).serial_number;
-            this.lblPrintDate.Text = ((weight_information)ClientData.WeightInfo).update_time;
-            this.lblStationName.Text = ((weight_information)ClientData.WeightInfo).stationname;
+            this.lblSign.Text = ClientData.WeightInfo.memo10;
+            this.lblCode.Text = ClientData.WeightInfo.serial_number;
+            this.lblPrintDate.Text = ClientData.WeightInfo.update_time;
+            this.lblStationName.Text = ClientData.WeightInfo.stationname;
 
             DateTime dt1;
             // Both the empty check and TryParse must pass; an unparseable time leaves the four
             // first-weighing labels untouched rather than throwing.
-            if (!((weight_information)ClientData.WeightInfo).gross_weight_time.IsEmpty() && DateTime.TryParse(((weight_information)ClientData.WeightInfo).gross_weight_time, out dt1))
+            if (!ClientData.WeightInfo.gross_weight_time.IsEmpty() && DateTime.TryParse(ClientData.WeightInfo.gross_weight_time, out dt1))
             {
                 this.lblWeightDate1.Text = dt1.ToString(Strings.DateFormat);
                 this.lblWeightTime1.Text = dt1.ToString(Strings.TimeFormat);
                 // Both weighing columns show the record's current station name, not a station
                 // stored per weighing.
-                this.lblWeightName1.Text = ((weight_information)ClientData.WeightInfo).stationname;
-                this.lblWeightType1.Text = ((weight_information)ClientData.WeightInfo).weighing_type;
+                this.lblWeightName1.Text = ClientData.WeightInfo.stationname;
+                this.lblWeightType1.Text = ClientData.WeightInfo.weighing_type;
             }
             DateTime dt2;
             // Same rule for the tare time: on failure the second-weighing labels keep their
             // previous text.
-            if (!((weight_information)ClientData.WeightInfo).tare_weight_time.IsEmpty() && DateTime.TryParse(((weight_information)ClientData.WeightInfo).tare_weight_time, out dt2))
+            if (!ClientData.WeightInfo.tare_weight_time.IsEmpty() && DateTime.TryParse(ClientData.WeightInfo.tare_weight_time, out dt2))
             {
                 this.lblWeightDate2.Text = dt2.ToString(Strings.DateFormat);
                 this.lblWeightTime2.Text = dt2.ToString(Strings.TimeFormat);
-                this.lblWeightName2.Text = ((weight_information)ClientData.WeightInfo).stationname;
-                this.lblWeightType2.Text = ((weight_information)ClientData.WeightInfo).weighing_type;
+                this.lblWeightName2.Text = ClientData.WeightInfo.stationname;
+                this.lblWeightType2.Text = ClientData.WeightInfo.weighing_type;
             }
             // When IsShow is false, weights and fee are replaced by placeholder text; only the fee
             // can be restored below.
             if (ClientData.IsShow)
             {
-                this.lblWeightFee.Text = ((weight_information)(ClientData.WeightInfo)).weighing_charges.ToString() + Strings.FeeUnit;
-                this.lblGrossWeight.Text = ((weight_information)ClientData.WeightInfo).gross_weight.ToString() + Strings.WeightUnit + ((weight_information)ClientData.WeightInfo).memo8;
-                this.lblTareWeight.Text = ((weight_information)ClientData.WeightInfo).tare_weight.ToString() + Strings.WeightUnit + ((weight_information)ClientData.WeightInfo).memo9;
-                this.lblNetWeight.Text = ((weight_information)ClientData.WeightInfo).net_weight.ToString() + Strings.WeightUnit;
+                this.lblWeightFee.Text = ClientData.WeightInfo.weighing_charges.ToString() + Strings.FeeUnit;
+                this.lblGrossWeight.Text = ClientData.WeightInfo.gross_weight.ToString() + Strings.WeightUnit + ClientData.WeightInfo.memo8;
+                this.lblTareWeight.Text = ClientData.WeightInfo.tare_weight.ToString() + Strings.WeightUnit + ClientData.WeightInfo.memo9;
+                this.lblNetWeight.Text = ClientData.WeightInfo.net_weight.ToString() + Strings.WeightUnit;
             }
             else
             {
@@ -164,9 +164,9 @@ public class PrintControl : UserControl
                     // With SecondPayPrint on, the fee appears only once net_weight is set, so a
                     // first weighing prints no fee. With it off, the fee always shows when
                     // ShowPaymentAmount is set.
-                    if (!opt.SecondPayPrint || ((weight_information)ClientData.WeightInfo).net_weight != null)
+                    if (!opt.SecondPayPrint || ClientData.WeightInfo.net_weight != null)
                     {
-                        this.lblWeightFee.Text = ((weight_information)ClientData.WeightInfo).weighing_charges.ToString() + Strings.FeeUnit;
+                        this.lblWeightFee.Text = ClientData.WeightInfo.weighing_charges.ToString() + Strings.FeeUnit;
                     }
                 }
             }
@@ -175,8 +175,8 @@ public class PrintControl : UserControl
             {
                 this.lblWeightFee.Text = string.Empty;
             }
-            this.lblPayType.Text = ((weight_information)ClientData.WeightInfo).memo11;
-            this.lblPayOrderNo.Text = ((weight_information)ClientData.WeightInfo).memo12;
+            this.lblPayType.Text = ClientData.WeightInfo.memo11;
+            this.lblPayOrderNo.Text = ClientData.WeightInfo.memo12;
         }
     }
 
