@@ -313,8 +313,7 @@ namespace Weighing
                     CloudSpecListModel re = Newtonsoft.Json.JsonConvert.DeserializeObject<CloudSpecListModel>(ret);
                     if (re.code == 0)
                     {
-                        // HasItems is used here rather than Any, with the same result for an empty
-                        // list: loadSpecData is not called.
+                        // An empty list ends the download here: loadSpecData is not called.
                         if (!re.data.Any())
                         {
                             errorLogger.Trace("下载合约品种完成");
