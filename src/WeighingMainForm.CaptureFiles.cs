@@ -24,7 +24,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
     }
 
     /// <summary>
-    /// Starts the background table refresh only when the tracker is not already busy. With no
+    /// Starts the background snapshot capture only when the tracker is not already busy. With no
     /// tracker the work always starts.
     /// </summary>
     private void StartBackgroundWork(ActivityTracker tracker, string source, bool flag)
@@ -32,7 +32,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         BackgroundContext xcontext = new BackgroundContext();
         xcontext.Owner = this;
         xcontext.Flag = flag;
-        // A null tracker counts as not busy, so the refresh still runs.
+        // A null tracker counts as not busy, so the capture still runs.
         bool xbusy = false;
         if (tracker != null)
         {
@@ -45,11 +45,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         xcontext.FieldName = DateTime.Now.ToString(StringResources.gwx(1031698004)) + StringResources.gwx(1031578727);
         if (!xbusy)
         {
-            // The refresh runs on its own thread so the form's UI thread is not blocked by the
-            // table work.
-            Thread xworker = new Thread(new ThreadStart(xcontext.RefreshTable));
+            // The capture runs on its own thread so the form's UI thread is not blocked by the
+            // camera work.
+            Thread xworker = new Thread(new ThreadStart(xcontext.CaptureSnapshots));
             xworker.Start();
-            // The tracker is only flagged when a refresh was actually started, the source is not
+            // The tracker is only flagged when a capture was actually started, the source is not
             // the excluded one, and the context flag is off.
             if (tracker != null && source != StringResources.gwx(1031786894) && !xcontext.Flag)
             {
@@ -60,7 +60,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
     /// <summary>
     /// Same as StartBackgroundWork, but the caller supplies the field name and nothing checks
-    /// whether a refresh is already running.
+    /// whether a capture is already running.
     /// </summary>
     private void LaunchNetPortTask(string fieldName)
     {
@@ -68,9 +68,9 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         string xsql = StringResources.gwx(1031793016);
         xcontext.Table = NetPortBLL.Instance.GetDataTable(xsql);
         xcontext.FieldName = fieldName + StringResources.gwx(1031578727);
-        // A new thread is started on every call, so repeated calls can run refreshes at the same
+        // A new thread is started on every call, so repeated calls can run captures at the same
         // time.
-        Thread xworker = new Thread(new ThreadStart(xcontext.RefreshTable));
+        Thread xworker = new Thread(new ThreadStart(xcontext.CaptureSnapshots));
         xworker.Start();
     }
 
@@ -992,7 +992,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
         public string FieldName;
 
-        internal void RefreshTable()
+        internal void CaptureSnapshots()
         {
             // Quality 0 is the camera SDK's best JPEG quality.
             Owner.ProcessCaptureRecords(Table, FieldName, 0, Flag);
