@@ -563,7 +563,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 
         public SerialContext Context;
 
-        internal void RefreshTable()
+        internal void Print()
         {
             Context.Owner.PrintDirectionally(Data, Context.Owner.activeBridge);
         }

@@ -197,7 +197,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             printJob.Data.Tables.Add(table);
             // Printing runs on its own STA thread so dialogs and COM-based print components work.
             // It is a background thread so it does not keep the process alive.
-            var thread = new Thread(printJob.RefreshTable) { IsBackground = true };
+            var thread = new Thread(printJob.Print) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
         }
