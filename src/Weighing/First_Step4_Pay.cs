@@ -325,12 +325,12 @@ namespace Weighing
                     if (opt.PlatformPaymentMode)
                     {
                         var payment = WeightPaymentService.Instance.QueryPayment(payModel.paySerialNumber);
-                        if (payment != null && payment.OrderStatus == 3)
+                        if (payment != null && payment.OrderStatus == (int)OrderStatus.Paid)
                         {
                             OnPaySuccessed(payModel);
                             break;
                         }
-                        if (payment != null && payment.OrderStatus == 4)
+                        if (payment != null && payment.OrderStatus == (int)OrderStatus.PaidFailed)
                         {
                             OnPayFailed();
                             break;

@@ -300,7 +300,7 @@ namespace Weighing.BLL.Process
                     {
                         // Order status 3 means success; the amount the server reports replaces the
                         // plan's amount.
-                        if (model.OrderStatus == 3) //支付成功
+                        if (model.OrderStatus == (int)PaymentStatusEnum.Successed) //支付成功
                         {
                             planModel.amount = model.Amount;
                             this.PaymentStatus = PaymentStatusEnum.Successed;
@@ -313,7 +313,7 @@ namespace Weighing.BLL.Process
                             this.PaymentStatus = PaymentStatusEnum.Failed;
                             return; // 支付失败的话 退出查询
                         }
-                        else if (model.OrderStatus == 2)//支付中 查询超时
+                        else if (model.OrderStatus == (int)PaymentStatusEnum.Paying)//支付中 查询超时
                         {
                             SetProgressBar(_multiLanguage.Trans("PaymentTimeout", "查询支付超时") + " ", true);
                             this.PaymentStatus = PaymentStatusEnum.Failed;
