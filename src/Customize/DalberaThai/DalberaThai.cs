@@ -492,7 +492,7 @@ namespace Customize.DalberaThai
                     }
                     else
                     {
-                        this.weightInfoBll.SetZcUploadState(weight.fbillNumber, 2);
+                        this.weightInfoBll.SetZcUploadState(weight.fbillNumber, (int)ThirdUploadState.NoAnswer);
                     }
                 }
                 catch (Exception ex)

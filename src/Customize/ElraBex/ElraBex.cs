@@ -295,19 +295,19 @@ namespace Customize.ElraBex
 				Weighing.LogHelper.Customize(ay.va(521876882) + wi.serial_number + ay.va(521876936) + text);
 				if (string.IsNullOrWhiteSpace(text))
 				{
-					weightInformationBll.SetZcUploadState(sn, 2);
+					weightInformationBll.SetZcUploadState(sn, (int)ThirdUploadState.NoAnswer);
 					TraceLog(sn + ay.va(521867168));
 					return;
 				}
 				Response response = text.DeserializeObject<Response>();
 				if (response?.Code == 200)
 				{
-					weightInformationBll.SetZcUploadState(sn, 1);
+					weightInformationBll.SetZcUploadState(sn, (int)ThirdUploadState.Success);
 					TraceLog(sn + ay.va(521885466));
 				}
 				else
 				{
-					weightInformationBll.SetZcUploadState(sn, 3);
+					weightInformationBll.SetZcUploadState(sn, (int)ThirdUploadState.Rejected);
 					TraceLog(sn + ay.va(521867217) + response?.message);
 				}
 			}
@@ -375,12 +375,12 @@ namespace Customize.ElraBex
 			// ZC status 1 marks a successful withdrawal, 2 a failed one.
 			if (UploadDelWeighBill(wi))
 			{
-				weightInformationBll.UpdateZCStatus(sn, 1);
+				weightInformationBll.UpdateZCStatus(sn, (int)UploadResponseType.Success);
 				Weighing.LogHelper.Trace(ay.va(521876966) + sn);
 			}
 			else
 			{
-				weightInformationBll.UpdateZCStatus(sn, 2);
+				weightInformationBll.UpdateZCStatus(sn, (int)UploadResponseType.Failed);
 				Weighing.LogHelper.Trace(ay.va(521876981) + sn + ay.va(521890448));
 			}
 		}

@@ -273,13 +273,13 @@ namespace Customize.RalroRo
             if (UploadPushWeighBill(wie))
             {
                 // Upload status 1 marks success and 2 marks failure.
-                weight_informationBLL.UpdateZCStatus(sn, 1);
+                weight_informationBLL.UpdateZCStatus(sn, (int)UploadResponseType.Success);
                 LogHelper.Customize("补传推送成功：单号" + sn);
 
             }
             else
             {
-                weight_informationBLL.UpdateZCStatus(sn, 2);
+                weight_informationBLL.UpdateZCStatus(sn, (int)UploadResponseType.Failed);
                 LogHelper.Customize("客户化接接口GZMD推送磅单(" + sn + ")补传推送失败");
             }
 

@@ -409,7 +409,7 @@ namespace Customize.TorsaFen
                     // Status codes written to the picture record: 1 accepted, 2 no response or
                     // exception (retried), 3 rejected by the platform, 4 the platform reports the
                     // picture already exists.
-                    int num = 2;
+                    int num = (int)UploadResponseType.Failed;
                     if (!string.IsNullOrWhiteSpace(response))
                     {
                         Response response2 = response.DeserializeObject<Response>();
@@ -421,7 +421,7 @@ namespace Customize.TorsaFen
                         }
                         else if (response2.Code == 1)
                         {
-                            num = 1;
+                            num = (int)UploadResponseType.Success;
                         }
                         else
                         {
@@ -430,7 +430,7 @@ namespace Customize.TorsaFen
                     }
                     else
                     {
-                        num = 2;
+                        num = (int)UploadResponseType.Failed;
                     }
 
                     // Written even when the response is blank, so the picture leaves its pending
@@ -441,7 +441,7 @@ namespace Customize.TorsaFen
                 {
                     // Any failure during posting or parsing marks the picture 2 so a later batch
                     // picks it up again.
-                    bll.UpdateZCPictureStatus(sn, 2, string.Empty);
+                    bll.UpdateZCPictureStatus(sn, (int)UploadResponseType.Failed, string.Empty);
                     base.ErrorLog("上传图片错误：" + ex.Message);
                 }
             }
@@ -471,7 +471,7 @@ namespace Customize.TorsaFen
                 base.TraceLog($"上传视频 {url} 数据：{list?.SerializeObject()} 响应: {response}", false);
                 // Uses the same status codes as GetPicUpload: 1 accepted, 2 no response, 3
                 // rejected, 4 already exists.
-                int num = 2;
+                int num = (int)UploadResponseType.Failed;
                 Response data = response.DeserializeObject<Response>();
                 if (!string.IsNullOrWhiteSpace(response))
                 {
@@ -481,7 +481,7 @@ namespace Customize.TorsaFen
                     }
                     else if (data.Code == 1)
                     {
-                        num = 1;
+                        num = (int)UploadResponseType.Success;
                     }
                     else
                     {
@@ -493,7 +493,7 @@ namespace Customize.TorsaFen
             catch (Exception ex)
             {
                 // Any exception marks the video 2 so ReUpload retries it.
-                bll.UpdateZCVideoStatus(sn, 2, string.Empty);
+                bll.UpdateZCVideoStatus(sn, (int)UploadResponseType.Failed, string.Empty);
                 base.ErrorLog("上传视频错误：" + ex.Message);
             }
         }
@@ -509,7 +509,7 @@ namespace Customize.TorsaFen
             {
                 // The record is marked uploaded before its files go, so a failure while sending
                 // files does not resend the record.
-                bll.UpdateZCStatus(sn, 1, string.Empty);
+                bll.UpdateZCStatus(sn, (int)UploadResponseType.Success, string.Empty);
                 base.TraceLog("开始上传运政数据 " + sn, false);
                 string[] picturesBySerialNumber = PictureManager.GetPicturesBySerialNumber(sn);
                 int num = 0;
@@ -562,7 +562,7 @@ namespace Customize.TorsaFen
             }
             else
             {
-                bll.UpdateZCStatus(sn, 2, "");
+                bll.UpdateZCStatus(sn, (int)UploadResponseType.Failed, "");
                 base.TraceLog("运政数据 " + sn + " 上传失败！", false);
             }
         }

@@ -485,7 +485,7 @@ namespace Customize.ValbeRex
 				if (apiRes?.result?.response == "success")
 				{
 					res = true;
-					if (_weightBll.UpdateZCStatus(num, 1) > 0)
+					if (_weightBll.UpdateZCStatus(num, (int)UploadResponseType.Success) > 0)
 					{
 						LogHelper.Trace($"[{num}]调用[firstWeigh]接口成功,更新ZC上传状态为1");
 					}
@@ -496,7 +496,7 @@ namespace Customize.ValbeRex
 				}
 				else
 				{
-					if (_weightBll.UpdateZCStatus(num, 2) > 0)
+					if (_weightBll.UpdateZCStatus(num, (int)UploadResponseType.Failed) > 0)
 					{
 						LogHelper.Trace($"[{num}]调用[firstWeigh]接口失败,{apiRes?.msg},更新ZC上传状态为2");
 					}
@@ -559,12 +559,12 @@ namespace Customize.ValbeRex
 
 				res = apiRes?.result?.response == "success";
 				var resultStr = "失败";
-				var uploadSttaus = 2;
+				var uploadSttaus = (int)UploadResponseType.Failed;
 
 				if (res)
 				{
 					resultStr = "成功";
-					uploadSttaus = 1;
+					uploadSttaus = (int)UploadResponseType.Success;
 				}
 
 				// Upload status 1 means sent, 2 means failed; ResetUploadFlag later returns failed

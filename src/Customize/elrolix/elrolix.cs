@@ -204,7 +204,7 @@ HAVING
                 // is skipped and left untouched.
                 if (items.Any(x =>
                 {
-                    return x.uploadZcState == 1 || x.uploadZcState == 3 || !string.IsNullOrEmpty(x.remarks);
+                    return x.uploadZcState == (int)ThirdUploadState.Success || x.uploadZcState == (int)ThirdUploadState.Rejected || !string.IsNullOrEmpty(x.remarks);
                 }))
                 {
                     TraceLog(bn + "的已存在上传错误或取消的流水，停止上传");

@@ -351,24 +351,24 @@ namespace Customize.melmelio
                     // state 3, separate from state 2, which means no reply or an exception.
                     if (res.code == 1)
                     {
-                        this._weight_InformationBLL.SetZcUploadState(sn, 1, string.Empty);
+                        this._weight_InformationBLL.SetZcUploadState(sn, (int)ThirdUploadState.Success, string.Empty);
                         this.TraceLog("上传完成状态");
                     }
                     else
                     {
-                        this._weight_InformationBLL.SetZcUploadState(sn, 3, string.Empty);
+                        this._weight_InformationBLL.SetZcUploadState(sn, (int)ThirdUploadState.Rejected, string.Empty);
                     }
                 }
                 else//未收到相应
                 {
-                    this._weight_InformationBLL.SetZcUploadState(sn, 2, string.Empty);
+                    this._weight_InformationBLL.SetZcUploadState(sn, (int)ThirdUploadState.NoAnswer, string.Empty);
                 }
             }
             catch (System.Exception ex)
             {
                 // Any failure, including one from building the payload or the photos, marks the
                 // record state 2 so it stays eligible for retry.
-                this._weight_InformationBLL.SetZcUploadState(sn, 2, string.Empty);
+                this._weight_InformationBLL.SetZcUploadState(sn, (int)ThirdUploadState.NoAnswer, string.Empty);
                 this.ErrorLog($"上传{sn}时出错：{ex}");
             }
         }

@@ -55,7 +55,7 @@ namespace Customize.synenia
 
 		void ResetAndUpload(string serialNumber)
 		{
-			_weighInfoBLL.SetZcUploadState(serialNumber, 0, string.Empty);
+			_weighInfoBLL.SetZcUploadState(serialNumber, (int)ThirdUploadState.None, string.Empty);
 			UploadWeighInfo(serialNumber);
 		}
 		#endregion
