@@ -368,8 +368,7 @@ internal sealed class BufferedByteSource : StreamBase, IDisposable
             bool mustZero = _position > _length;
             if (i > _capacity)
             {
-                bool allocatedNewArray = EnsureCapacity(i);
-                if (allocatedNewArray)
+                if (EnsureCapacity(i))
                     mustZero = false;
             }
             if (mustZero)
@@ -401,8 +400,7 @@ internal sealed class BufferedByteSource : StreamBase, IDisposable
             bool mustZero = _position > _length;
             if (newLength >= _capacity)
             {
-                bool allocatedNewArray = EnsureCapacity(newLength);
-                if (allocatedNewArray)
+                if (EnsureCapacity(newLength))
                     mustZero = false;
             }
             if (mustZero)

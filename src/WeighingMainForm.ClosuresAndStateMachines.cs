@@ -913,8 +913,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
                     // The customizer is skipped when there is none, when the plate is blank, or
                     // when in/out mode is off and the plate already has an incomplete order. In
                     // each of these cases the plate is accepted.
-                    bool skip = state != 0 && (owner.GetCustomizer() == null || String.IsNullOrWhiteSpace(PlateNumber) || (!owner.sysOptions.IsInOut && weight_informationBLL.Instance.ExistsIncompletedOrder(PlateNumber)));
-                    if (!skip)
+                    if (!(state != 0 && (owner.GetCustomizer() == null || String.IsNullOrWhiteSpace(PlateNumber) || (!owner.sysOptions.IsInOut && weight_informationBLL.Instance.ExistsIncompletedOrder(PlateNumber)))))
                     {
                         TaskAwaiter<CustomizePlateResponse> currentAwaiter;
                         if (state != 0)

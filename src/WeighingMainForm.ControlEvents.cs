@@ -270,13 +270,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 	{
 		try
 		{
-			bool alreadyOpen = FormHelper.ActivateForm<ImageViewerForm>();
-			if (!alreadyOpen)
+			if (!FormHelper.ActivateForm<ImageViewerForm>())
 			{
 				// With an empty grid, the gallery opens with all three paths left null.
 				string[] paths = new string[3];
-				bool hasRows = this.RecordGrid.Rows.Count > 0;
-				if (hasRows)
+				if (this.RecordGrid.Rows.Count > 0)
 				{
 					paths[0] = this.sysOptions.PicturePath;
 					paths[1] = this.sysOptions.VideoPath;
@@ -287,14 +285,12 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					// to "P:\ABCD\ABCDEF\ABCDEFGH\". An ID shorter than 8 characters makes
 					// Substring throw, and the catch below reports it.
 					paths[0] = string.Concat(paths[0], value.Substring(0, 4), "\\", value.Substring(0, 6), "\\", value.Substring(0, 8), "\\");
-					bool pictureDirMissing = !Directory.Exists(paths[0]);
-					if (pictureDirMissing)
+					if (!Directory.Exists(paths[0]))
 					{
 						Directory.CreateDirectory(paths[0]);
 					}
 					paths[1] = string.Concat(paths[1], value.Substring(0, 4), "\\", value.Substring(0, 6), "\\", value.Substring(0, 8), "\\");
-					bool videoDirMissing = !Directory.Exists(paths[1]);
-					if (videoDirMissing)
+					if (!Directory.Exists(paths[1]))
 					{
 						Directory.CreateDirectory(paths[1]);
 					}
@@ -315,8 +311,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 	{
 		try
 		{
-			bool hasRows = this.RecordGrid.Rows.Count > 0;
-			if (hasRows)
+			if (this.RecordGrid.Rows.Count > 0)
 			{
 				string[] paths = new string[3];
 				paths[0] = this.sysOptions.PicturePath;
@@ -324,20 +319,17 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				string value = this.RecordGrid.Rows[this.RecordGrid.CurrentRow.Index].Cells["WeightID"].Value.ToString();
 				paths[2] = value;
 				paths[0] = string.Concat(paths[0], value.Substring(0, 4), "\\", value.Substring(0, 6), "\\", value.Substring(0, 8), "\\");
-				bool pictureDirMissing = !Directory.Exists(paths[0]);
-				if (pictureDirMissing)
+				if (!Directory.Exists(paths[0]))
 				{
 					Directory.CreateDirectory(paths[0]);
 				}
 				paths[1] = string.Concat(paths[1], value.Substring(0, 4), "\\", value.Substring(0, 6), "\\", value.Substring(0, 8), "\\");
-				bool videoDirMissing = !Directory.Exists(paths[1]);
-				if (videoDirMissing)
+				if (!Directory.Exists(paths[1]))
 				{
 					Directory.CreateDirectory(paths[1]);
 				}
 				FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
-				bool confirmed = folderBrowserDialog.ShowDialog() == DialogResult.OK;
-				if (confirmed)
+				if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
 				{
 					// Stored photos and videos are text files of base64 named with the WeightID
 					// prefix. They are written to the chosen folder under the same base name as
@@ -363,15 +355,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
 	private void OnManualReplenishClick(object sender, EventArgs e)
 	{
-		bool notAllowed = !UserPrivilegesHelper.CurrentUserPrivileges.ManualReplenishment;
-		if (notAllowed)
+		if (!UserPrivilegesHelper.CurrentUserPrivileges.ManualReplenishment)
 		{
 			MessageBox.Show(MultiLanguage.Translate("当前用户组没有这个功能权限", string.Empty));
 		}
 		else
 		{
-			bool alreadyOpen = FormHelper.ActivateForm<WeighingRecordForm>();
-			if (!alreadyOpen)
+			if (!FormHelper.ActivateForm<WeighingRecordForm>())
 			{
 				WeighingRecordForm recordForm = new WeighingRecordForm(string.Empty);
 				this.HookFormClosed(recordForm);
@@ -382,8 +372,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
 	private void OnReportClick(object sender, EventArgs e)
 	{
-		bool alreadyOpen = FormHelper.ActivateForm<ReportViewerForm>();
-		if (!alreadyOpen)
+		if (!FormHelper.ActivateForm<ReportViewerForm>())
 		{
 			ReportViewerForm reportForm = new ReportViewerForm(this.weighParams.ReportCmdstr);
 			reportForm.Show(this);
@@ -392,8 +381,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
 	private void ShowGridPopup(object sender, EventArgs e)
 	{
-		bool noRows = this.RecordGrid.Rows.Count <= 0;
-		if (!noRows)
+		if (!(this.RecordGrid.Rows.Count <= 0))
 		{
 			try
 			{
@@ -408,23 +396,20 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
 	private void OnEditRecordClick(object sender, EventArgs e)
 	{
-		bool notAllowed = !UserPrivilegesHelper.CurrentUserPrivileges.EditRecord;
-		if (notAllowed)
+		if (!UserPrivilegesHelper.CurrentUserPrivileges.EditRecord)
 		{
 			MessageBox.Show(MultiLanguage.Translate("当前用户组没有这个功能权限", string.Empty));
 		}
 		else
 		{
-			bool alreadyOpen = FormHelper.ActivateForm<DeductionForm>();
-			if (!alreadyOpen)
+			if (!FormHelper.ActivateForm<DeductionForm>())
 			{
 				List<string> list = new List<string>();
 				for (int i = 0; i < this.RecordGrid.Rows.Count; i++)
 				{
 					// Rows are selected when the first column's formatted value is the tick mark
 					// "√". The chosen WeightIDs are passed in grid order.
-					bool isChecked = this.RecordGrid.Rows[i].Cells[0].FormattedValue.ToString() == "√";
-					if (isChecked)
+					if (this.RecordGrid.Rows[i].Cells[0].FormattedValue.ToString() == "√")
 					{
 						list.Add(this.RecordGrid.Rows[i].Cells["WeightID"].Value.ToString());
 					}
@@ -438,8 +423,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
 	private void OnSettingsClick(object sender, EventArgs e)
 	{
-		bool alreadyOpen = FormHelper.ActivateForm<ShowFieldsForm>();
-		if (!alreadyOpen)
+		if (!FormHelper.ActivateForm<ShowFieldsForm>())
 		{
 			ShowFieldsForm fieldsForm = new ShowFieldsForm();
 			fieldsForm.ShowDialog(this);
@@ -460,8 +444,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		int pageCount;
 		// This is ceiling division: 25 records at page size 10 give 3 pages. pageSizeBox must hold
 		// a nonzero integer, or the division throws.
-		bool hasRemainder = recordCount % Convert.ToInt32(this.pageSizeBox.Text) != 0;
-		if (hasRemainder)
+		if (recordCount % Convert.ToInt32(this.pageSizeBox.Text) != 0)
 		{
 			pageCount = recordCount / Convert.ToInt32(this.pageSizeBox.Text) + 1;
 		}
@@ -471,8 +454,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		}
 		// An empty result still counts as one page, so the last-page branches never produce page
 		// 0.
-		bool noPages = pageCount < 1;
-		if (noPages)
+		if (pageCount < 1)
 		{
 			pageCount = 1;
 		}
@@ -495,8 +477,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		{
 			// Back ten from page 15 gives Key "4" and box "5". From page 11 or lower it clamps to
 			// Key "0" and box "1".
-			bool canGoBackTen = Convert.ToInt32(this.pageNumberBox.Text) - 11 > 0;
-			if (canGoBackTen)
+			if (Convert.ToInt32(this.pageNumberBox.Text) - 11 > 0)
 			{
 				forwarder.Key = (Convert.ToInt32(this.pageNumberBox.Text) - 11).ToString();
 				this.pageNumberBox.Text = (Convert.ToInt32(this.pageNumberBox.Text) - 10).ToString();
@@ -513,8 +494,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		}
 		else if (text == "btnbtnPreBottom")
 		{
-			bool canGoBack = Convert.ToInt32(this.pageNumberBox.Text) - 2 > 0;
-			if (canGoBack)
+			if (Convert.ToInt32(this.pageNumberBox.Text) - 2 > 0)
 			{
 				forwarder.Key = (Convert.ToInt32(this.pageNumberBox.Text) - 2).ToString();
 				this.pageNumberBox.Text = (Convert.ToInt32(this.pageNumberBox.Text) - 1).ToString();
@@ -533,8 +513,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		{
 			// Forward is clamped to the last page. With 3 pages, any page from 2 upward ends at
 			// Key "2" and box "3".
-			bool canGoForward = Convert.ToInt32(this.pageNumberBox.Text) + 1 < pageCount;
-			if (canGoForward)
+			if (Convert.ToInt32(this.pageNumberBox.Text) + 1 < pageCount)
 			{
 				forwarder.Key = Convert.ToInt32(this.pageNumberBox.Text).ToString();
 				this.pageNumberBox.Text = (Convert.ToInt32(this.pageNumberBox.Text) + 1).ToString();
@@ -553,8 +532,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		{
 			// Forward ten from page 4 with 20 pages gives Key "13" and box "14". Otherwise it
 			// clamps to the last page.
-			bool canGoForwardTen = Convert.ToInt32(this.pageNumberBox.Text) + 9 < pageCount;
-			if (canGoForwardTen)
+			if (Convert.ToInt32(this.pageNumberBox.Text) + 9 < pageCount)
 			{
 				forwarder.Key = (Convert.ToInt32(this.pageNumberBox.Text) + 9).ToString();
 				this.pageNumberBox.Text = (Convert.ToInt32(this.pageNumberBox.Text) + 10).ToString();
@@ -585,11 +563,9 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		try
 		{
 			WeighingMainForm.FormCloser closer = new WeighingMainForm.FormCloser();
-			bool notAllowed = !UserPrivilegesHelper.CurrentUserPrivileges.Monitor;
-			if (notAllowed)
+			if (!UserPrivilegesHelper.CurrentUserPrivileges.Monitor)
 			{
-				bool fromButton = sender != null;
-				if (fromButton)
+				if (sender != null)
 				{
 					MessageBox.Show(MultiLanguage.Translate("当前用户组没有这个功能权限", string.Empty));
 				}
@@ -601,8 +577,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				this.Location = new Point(0, 0);
 				Rectangle workingArea = Screen.GetWorkingArea(this);
 				closer.Form = FormHelper.FindOpenedForm<CameraPreviewForm>();
-				bool previewOpen = closer.Form != null;
-				if (previewOpen)
+				if (closer.Form != null)
 				{
 					// The preview form is closed through BeginInvoke, so it closes asynchronously
 					// on its own thread while this form maximises.
@@ -611,8 +586,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				}
 				else
 				{
-					bool maximized = this.WindowState == FormWindowState.Maximized;
-					if (maximized)
+					if (this.WindowState == FormWindowState.Maximized)
 					{
 						this.WindowState = FormWindowState.Normal;
 					}
@@ -635,8 +609,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 	{
 		Button button = (Button)sender;
 		LogHelper.Trace("执行" + button.Text + "按钮操作");
-		bool notAllowed = !UserPrivilegesHelper.CurrentUserPrivileges.Control;
-		if (notAllowed)
+		if (!UserPrivilegesHelper.CurrentUserPrivileges.Control)
 		{
 			MessageBox.Show(MultiLanguage.Translate("当前用户组没有这个功能权限", string.Empty));
 		}
@@ -650,8 +623,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 	{
 		Button button = (Button)sender;
 		LogHelper.Trace("执行" + button.Text + "按钮操作");
-		bool notAllowed = !UserPrivilegesHelper.CurrentUserPrivileges.Control;
-		if (notAllowed)
+		if (!UserPrivilegesHelper.CurrentUserPrivileges.Control)
 		{
 			MessageBox.Show(MultiLanguage.Translate("当前用户组没有这个功能权限", string.Empty));
 		}
@@ -664,15 +636,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 	private void OnDetailClick(object sender, EventArgs e)
 	{
 		Button button = (Button)sender;
-		bool notAllowed = !UserPrivilegesHelper.CurrentUserPrivileges.Control;
-		if (notAllowed)
+		if (!UserPrivilegesHelper.CurrentUserPrivileges.Control)
 		{
 			MessageBox.Show(MultiLanguage.Translate("当前用户组没有这个功能权限", string.Empty));
 		}
 		else
 		{
-			bool alreadyOpen = FormHelper.ActivateForm<WeighbridgeForm>();
-			if (!alreadyOpen)
+			if (!FormHelper.ActivateForm<WeighbridgeForm>())
 			{
 				using (WeighbridgeForm weighbridgeForm = new WeighbridgeForm())
 				{
@@ -907,15 +877,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 	private void OnClearClick(object sender, EventArgs e)
 	{
 		// Once payment is finished, a reset is refused before the privilege check runs.
-		bool finished = this.paymentProcess.PaymentStatus == PaymentStatusEnum.Successed;
-		if (finished)
+		if (this.paymentProcess.PaymentStatus == PaymentStatusEnum.Successed)
 		{
 			this.ShowMsg("密度测量完成。");
 		}
 		else
 		{
-			bool notAllowed = !UserPrivilegesHelper.CurrentUserPrivileges.Clear;
-			if (notAllowed)
+			if (!UserPrivilegesHelper.CurrentUserPrivileges.Clear)
 			{
 				MessageBox.Show(MultiLanguage.Translate("当前用户组没有这个功能权限", string.Empty));
 			}
@@ -925,15 +893,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				logger.Trace("执行重置操作！");
 				this.ClearAutoClearCombos();
 				this.SetControlProperty(this.ConfirmButton, "开始测量", "取消测量");
-				bool openGateOnSignal = this.sysOptions.OpenGateOnSignal;
-				if (openGateOnSignal)
+				if (this.sysOptions.OpenGateOnSignal)
 				{
 					float weight;
 					float.TryParse(this.weighbridgeOne.InstrumentSignal[0], out weight);
 					// A weight that fails to parse is read as 0, so it counts as an empty scale
 					// and clears the gate model.
-					bool clearGate = weight <= this.weighParams.Lessthan1 && this.CarContextOne != null && this.CarContextOne.GetGateController() != null;
-					if (clearGate)
+					if (weight <= this.weighParams.Lessthan1 && this.CarContextOne != null && this.CarContextOne.GetGateController() != null)
 					{
 						this.CarContextOne.GetGateController().GateModel = null;
 						logger.Trace("重置清除门禁组合控件");

@@ -212,8 +212,7 @@ using Weighing;
             float weight;
             // ActualWeight is the raw device text. A read that does not parse aborts before any
             // field is written.
-            bool flag = float.TryParse(dev.ActualWeight.ToString(), out weight);
-            if (!flag)
+            if (!float.TryParse(dev.ActualWeight.ToString(), out weight))
             {
                 LogHelper.Error($"重量解析错误！");
                 ShowMsg($"重量解析错误！");

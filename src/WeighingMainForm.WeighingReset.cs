@@ -25,8 +25,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         DataTable dataTable = SystemSettingsBLL.Instance.GetDataTable(text, new object[0]);
         // On an empty result the error is logged and RecordTable, columnFlags and filters keep
         // their previous values.
-        bool flag = dataTable.Rows.Count < 1;
-        if (flag)
+        if (dataTable.Rows.Count < 1)
         {
             LogHelper.Error("Read failed: " + text);
         }
@@ -36,42 +35,36 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             for (int i = 0; i < this.RecordTable.Columns.Count; i++)
             {
                 // Every column gets a flag entry, and flags that already exist keep their value.
-                bool flag2 = !columnFlags.ContainsKey(this.RecordTable.Columns[i].ColumnName);
-                if (flag2)
+                if (!columnFlags.ContainsKey(this.RecordTable.Columns[i].ColumnName))
                 {
                     columnFlags.Add(this.RecordTable.Columns[i].ColumnName, false);
                 }
                 int num = this.RecordTable.Rows[0][i].ToString().IndexOf("ITEM1");
-                bool flag3 = num > -1;
-                if (flag3)
+                if (num > -1)
                 {
                     string text2 = this.RecordTable.Rows[0][i].ToString().Substring(num, 3);
                     filters[0] = this.BuildColumnFilter(text2, ref filters[0]);
                 }
                 num = this.RecordTable.Rows[0][i].ToString().IndexOf("ITEM2");
-                bool flag4 = num > -1;
-                if (flag4)
+                if (num > -1)
                 {
                     string text3 = this.RecordTable.Rows[0][i].ToString().Substring(num, 3);
                     filters[1] = this.BuildColumnFilter(text3, ref filters[1]);
                 }
                 num = this.RecordTable.Rows[0][i].ToString().IndexOf("ITEM3");
-                bool flag5 = num > -1;
-                if (flag5)
+                if (num > -1)
                 {
                     string text4 = this.RecordTable.Rows[0][i].ToString().Substring(num, 3);
                     filters[2] = this.BuildColumnFilter(text4, ref filters[2]);
                 }
                 num = this.RecordTable.Rows[0][i].ToString().IndexOf("ITEM4");
-                bool flag6 = num > -1;
-                if (flag6)
+                if (num > -1)
                 {
                     string text5 = this.RecordTable.Rows[0][i].ToString().Substring(num, 3);
                     filters[3] = this.BuildColumnFilter(text5, ref filters[3]);
                 }
                 num = this.RecordTable.Rows[0][i].ToString().IndexOf("ITEM5");
-                bool flag7 = num > -1;
-                if (flag7)
+                if (num > -1)
                 {
                     string text6 = this.RecordTable.Rows[0][i].ToString().Substring(num, 3);
                     filters[4] = this.BuildColumnFilter(text6, ref filters[4]);
@@ -90,24 +83,20 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         List<string> list = new List<string>();
         for (int i = 0; i < this.RecordTable.Columns.Count; i++)
         {
-            bool flag = this.RecordTable.Rows[0][i].ToString().IndexOf(tag) > -1;
-            if (flag)
+            if (this.RecordTable.Rows[0][i].ToString().IndexOf(tag) > -1)
             {
                 // The scan stops at the first matching column already named in filter, and columns
                 // collected before it are still appended.
-                bool flag2 = filter.IndexOf(this.RecordTable.Columns[i].ColumnName) > -1;
-                if (flag2)
+                if (filter.IndexOf(this.RecordTable.Columns[i].ColumnName) > -1)
                 {
                     break;
                 }
                 list.Add(this.RecordTable.Columns[i].ColumnName);
             }
         }
-        bool flag3 = list.Count > 0;
-        if (flag3)
+        if (list.Count > 0)
         {
-            bool flag4 = filter == string.Empty;
-            if (flag4)
+            if (filter == string.Empty)
             {
                 filter = "WHERE ";
             }
@@ -117,8 +106,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             }
             for (int j = 0; j < list.Count; j++)
             {
-                bool flag5 = j == 0;
-                if (flag5)
+                if (j == 0)
                 {
                     filter += list[j];
                 }
@@ -130,8 +118,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             filter += "='1'";
         }
         // Any "AND WHERE" pair in the text is collapsed to a single "WHERE".
-        bool flag6 = filter.Contains("AND WHERE");
-        if (flag6)
+        if (filter.Contains("AND WHERE"))
         {
             filter = filter.Replace("AND WHERE", "WHERE");
         }
@@ -144,8 +131,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         // The plate camera IP is read here because the session's car info is set to null further
         // down. The plate reset near the end of the method depends on this copy.
         string ipAddressNoPort = string.Empty;
-        bool flag = session != null && session.GetCarInfo() != null;
-        if (flag)
+        if (session != null && session.GetCarInfo() != null)
         {
             ipAddressNoPort = session.GetCarInfo().Ip;
         }
@@ -153,20 +139,17 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         logger.Trace("Start");
         this.DefaultPlate = DateTime.Now.ToString("yyyy年MM月dd日 HH:mm:ss");
         this.lastResetTime = DateTime.MinValue;
-        bool flag2 = this.RawFrames != null && this.RawFrames.Count > 0;
-        if (flag2)
+        if (this.RawFrames != null && this.RawFrames.Count > 0)
         {
             this.RawFrames.Clear();
         }
-        bool flag3 = frameStack.Count > 0;
-        if (flag3)
+        if (frameStack.Count > 0)
         {
             // The top frame list is discarded. If more than one list remains after that, only the
             // next one is kept, so the stack ends with at most one entry. For example, 4 entries
             // become 3 after the pop and then 1.
             frameStack.Pop();
-            bool flag4 = frameStack.Count > 1;
-            if (flag4)
+            if (frameStack.Count > 1)
             {
                 Stack<List<byte[]>> stack = new Stack<List<byte[]>>();
                 stack.Push(frameStack.Pop());
@@ -177,13 +160,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         logger.Trace("ExitProcessQuery-->检查重量是否归零");
         // Bridge 1, or a left channel of the parser type, zeroes the right channel and syncs the
         // left one. Bridge 2 does the mirror. Any other value touches neither channel.
-        bool flag5 = this.activeBridge == 1 || this.LeftAxleChannel is ScaleProtocolParser;
-        if (flag5)
+        if (this.activeBridge == 1 || this.LeftAxleChannel is ScaleProtocolParser)
         {
             // ResetStates runs only when either stored weight is above zero, while the sync on the
             // other channel always runs.
-            bool flag6 = this.RightAxleChannel.targetState.ChunkCount > 0U || this.RightAxleChannel.currentState.ChunkCount > 0U;
-            if (flag6)
+            if (this.RightAxleChannel.targetState.ChunkCount > 0U || this.RightAxleChannel.currentState.ChunkCount > 0U)
             {
                 logger.Trace("ExitProcessQuery-->地磅对象1重量归零_Weighbridge1.ZeroNoCommit1--data1:" + this.RightAxleChannel.targetState.ChunkCount.ToString() + "--data2:" + this.RightAxleChannel.currentState.ChunkCount.ToString());
                 this.RightAxleChannel.ResetStates();
@@ -192,11 +173,9 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         }
         else
         {
-            bool flag7 = this.activeBridge == 2;
-            if (flag7)
+            if (this.activeBridge == 2)
             {
-                bool flag8 = this.LeftAxleChannel.targetState.ChunkCount > 0U || this.LeftAxleChannel.currentState.ChunkCount > 0U;
-                if (flag8)
+                if (this.LeftAxleChannel.targetState.ChunkCount > 0U || this.LeftAxleChannel.currentState.ChunkCount > 0U)
                 {
                     logger.Trace("ExitProcessQuery-->地磅对象1重量归零_Weighbridge1.ZeroNoCommit1--data1:" + this.LeftAxleChannel.targetState.ChunkCount.ToString() + "--data2:" + this.LeftAxleChannel.currentState.ChunkCount.ToString());
                     this.LeftAxleChannel.ResetStates();
@@ -211,13 +190,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         this.weighParams.sendResult = true;
         this.weighParams.SingleSensorWeight = new float[4];
         logger.Trace("ExitProcessQuery-->开始更新Parameter参数");
-        bool flag9 = session != null;
-        if (flag9)
+        if (session != null)
         {
             // The car number is handed back to the session before the car info is cleared, but
             // only when GetIsSaved() is false. Otherwise it is lost with the car info.
-            bool flag10 = !session.GetIsSaved() && session.GetCarInfo() != null;
-            if (flag10)
+            if (!session.GetIsSaved() && session.GetCarInfo() != null)
             {
                 session.SetSavedCarNumber(session.GetCarInfo().CarNumber);
             }
@@ -246,13 +223,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     this.ApplyFlagsAsync(flags, "ITEM16", "0X0F");
                 }
                 string text = this.ChannelOneTags[4];
-                bool flag11 = text.IndexOf("ITEM14") > -1;
-                if (flag11)
+                if (text.IndexOf("ITEM14") > -1)
                 {
                     this.ApplyFlagsAsync(flags, "ITEM14", "0X05");
                 }
-                bool flag12 = text.IndexOf("ITEM9") > -1;
-                if (flag12)
+                if (text.IndexOf("ITEM9") > -1)
                 {
                     this.ApplyFlagsAsync(flags, "ITEM9", "0X05");
                 }
@@ -265,8 +240,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             case 2:
             case 3:
             {
-                bool closeGateWhenResetting = this.sysOptions.CloseGateWhenResetting;
-                if (closeGateWhenResetting)
+                if (this.sysOptions.CloseGateWhenResetting)
                 {
                     this.IsManualMode = true;
                     this.IsLocked = true;
@@ -290,8 +264,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         // LED boards get the cleared fault and ready flags only while the port is open. When it is
         // closed, an alarm is uploaded only if both the equipment alarm and message options are
         // on.
-        bool flag13 = this.EighthSerialPort.IsOpen;
-        if (flag13)
+        if (this.EighthSerialPort.IsOpen)
         {
             logger.Trace("ExitProcessQuery-->准备数据准备发送_ComPort.IsOpen");
             this.IsAxleFault = false;
@@ -300,24 +273,21 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             foreach (Device_LedEntity device_LedEntity in this.ledDevices)
             {
                 string f_Model = device_LedEntity.F_Model;
-                bool flag14 = f_Model == "LED6050";
-                if (flag14)
+                if (f_Model == "LED6050")
                 {
                     byte[] u = LedDll.UpdateIOStatus(this.IsAxleReady, this.IsAxleFault);
                     this.EighthSerialPort.Write(u, 0, u.Length);
                 }
                 else
                 {
-                    bool flag15 = f_Model == "LED6060";
-                    if (flag15)
+                    if (f_Model == "LED6060")
                     {
                         byte[] i = LedDll.SSUpdateIOStatus(this.IsAxleReady, this.IsAxleFault);
                         this.EighthSerialPort.Write(i, 0, i.Length);
                     }
                     else
                     {
-                        bool flag16 = f_Model == "LED60120";
-                        if (flag16)
+                        if (f_Model == "LED60120")
                         {
                             byte[] i = LedDll.XKUpdateIOStatus(this.IsAxleReady, this.IsAxleFault);
                             this.EighthSerialPort.Write(i, 0, i.Length);
@@ -328,8 +298,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         }
         else
         {
-            bool flag17 = this.sysOptions.IsEquipmentAbnormalAlarm && this.sysOptions.WeiXinMessage;
-            if (flag17)
+            if (this.sysOptions.IsEquipmentAbnormalAlarm && this.sysOptions.WeiXinMessage)
             {
                 this.downloadData.AlarmMessageUpload(AlarmTypeEnum.设备故障, "串口通信异常");
             }
@@ -347,8 +316,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         // Each bridge block runs when the session is that bridge's car context or when that bridge
         // was clicked, so a null session can still reset the clicked bridge. A session matching
         // several contexts resets each of them.
-        bool flag18 = (session != null && session.Equals(this.CarContextOne)) || this.weighParams.Weighbridge_Clicked == 1;
-        if (flag18)
+        if ((session != null && session.Equals(this.CarContextOne)) || this.weighParams.Weighbridge_Clicked == 1)
         {
             logger.Trace("ExitProcessQuery-->A_1.Equals(EntryCarInfo)设置Parameter1.Message1");
             this.weighParams.Message1 = MultiLanguage.Translate("MSG1032", string.Empty);
@@ -357,8 +325,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             this.weighParams.StableValue1.Clear();
             this.AxleFlags[0] = false;
         }
-        bool flag19 = (session != null && session.Equals(this.CarContextTwo)) || this.weighParams.Weighbridge_Clicked == 2;
-        if (flag19)
+        if ((session != null && session.Equals(this.CarContextTwo)) || this.weighParams.Weighbridge_Clicked == 2)
         {
             logger.Trace("ExitProcessQuery-->A_1.Equals(EntryCarInfo2)设置Parameter1.Message2");
             this.weighParams.Message2 = MultiLanguage.Translate("MSG1032", string.Empty);
@@ -367,8 +334,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             this.weighParams.StableValue2.Clear();
             this.AxleFlags[1] = false;
         }
-        bool flag20 = (session != null && session.Equals(this.CarContextThree)) || this.weighParams.Weighbridge_Clicked == 3;
-        if (flag20)
+        if ((session != null && session.Equals(this.CarContextThree)) || this.weighParams.Weighbridge_Clicked == 3)
         {
             logger.Trace("ExitProcessQuery-->A_1.Equals(EntryCarInfo3)设置Parameter1.Message3");
             this.weighParams.Message3 = MultiLanguage.Translate("MSG1032", string.Empty);
@@ -377,8 +343,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             this.weighParams.StableValue3.Clear();
             this.AxleFlags[2] = false;
         }
-        bool flag21 = (session != null && session.Equals(this.CarContextFour)) || this.weighParams.Weighbridge_Clicked == 4;
-        if (flag21)
+        if ((session != null && session.Equals(this.CarContextFour)) || this.weighParams.Weighbridge_Clicked == 4)
         {
             logger.Trace("ExitProcessQuery-->A_1.Equals(EntryCarInfo4)设置Parameter1.Message4");
             this.weighParams.Message4 = MultiLanguage.Translate("MSG1032", string.Empty);
@@ -396,8 +361,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         this.SetControlProperty(this.ConfirmButton, "TextVisible", "False");
         // The plate is reset only when the option is on and the session had car info carrying an
         // IP.
-        bool flag22 = this.sysOptions.IsReSetPlate && !string.IsNullOrEmpty(ipAddressNoPort);
-        if (flag22)
+        if (this.sysOptions.IsReSetPlate && !string.IsNullOrEmpty(ipAddressNoPort))
         {
             PlateUtils.PlateCarNumber(ipAddressNoPort);
         }
@@ -421,25 +385,20 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
     /// </summary>
     public bool CheckInfraredAlarm(Weighbridge.Weighbridge bridge, ref SyncStatus status, int lane, string ledKey)
     {
-        bool signalReady = WeighbridgeSignalGate.CheckWeighbridgeSignal(ref status, bridge, 300);
-        if (signalReady)
+        if (WeighbridgeSignalGate.CheckWeighbridgeSignal(ref status, bridge, 300))
         {
             // Inputs 7 and 8 are indices 6 and 7, and each one counts only when the matching
             // configuration entry is enabled.
-            bool flag = (bridge.DeviceConfiguration[6] && bridge.PlcSignal[6]) || (bridge.DeviceConfiguration[7] && bridge.PlcSignal[7]);
-            if (flag)
+            if ((bridge.DeviceConfiguration[6] && bridge.PlcSignal[6]) || (bridge.DeviceConfiguration[7] && bridge.PlcSignal[7]))
             {
-                bool flag2 = !this.isAutoConfirmPending && lane == 1;
-                if (flag2)
+                if (!this.isAutoConfirmPending && lane == 1)
                 {
                     DateTime now = DateTime.Now;
                     // The voice and LED alarm repeats at most once every 5 seconds, but the method
                     // still returns true inside that window.
-                    bool flag3 = now.AddSeconds(-5.0) > this.lastAlarmTime;
-                    if (flag3)
+                    if (now.AddSeconds(-5.0) > this.lastAlarmTime)
                     {
-                        bool irAlarmVoice = this.sysOptions.IRAlarmVoice;
-                        if (irAlarmVoice)
+                        if (this.sysOptions.IRAlarmVoice)
                         {
                             string text = MultiLanguage.Translate("MSG1134", "MSG1129");
                             this.messageQueue.Enqueue(this.FillTemplate(text));
@@ -474,24 +433,21 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         bool @checked = this.cardRadio.Checked;
         if (@checked)
         {
-            bool isSaveByExternalSignal = this.sysOptions.IsSaveByExternalSignal;
-            if (isSaveByExternalSignal)
+            if (this.sysOptions.IsSaveByExternalSignal)
             {
                 LogHelper.Trace("进入到外设保存流程 ");
                 string text = string.Empty;
                 // With no first weight taken, only the first-save signal allows a save. After the
                 // first weight, only the second-save signal allows it, and that case alone sets
                 // isFirstSave to false.
-                bool flag = this.weighParams.IsFirstWeight && !this.weighParams.SaveFirstButtonSignal;
-                if (flag)
+                if (this.weighParams.IsFirstWeight && !this.weighParams.SaveFirstButtonSignal)
                 {
                     text = "未计重不允许保存";
                     result = false;
                 }
                 else
                 {
-                    bool flag2 = this.weighParams.IsFirstWeight && this.weighParams.SaveFirstButtonSignal;
-                    if (flag2)
+                    if (this.weighParams.IsFirstWeight && this.weighParams.SaveFirstButtonSignal)
                     {
                         text = "未计重允许保存";
                         result = true;
@@ -499,24 +455,21 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     }
                     else
                     {
-                        bool flag3 = this.weighParams.IsFirstWeight && this.weighParams.SaveSecondButtonSignal;
-                        if (flag3)
+                        if (this.weighParams.IsFirstWeight && this.weighParams.SaveSecondButtonSignal)
                         {
                             text = "未计重允许毛计重";
                             result = false;
                         }
                         else
                         {
-                            bool flag4 = !this.weighParams.IsFirstWeight && !this.weighParams.SaveSecondButtonSignal;
-                            if (flag4)
+                            if (!this.weighParams.IsFirstWeight && !this.weighParams.SaveSecondButtonSignal)
                             {
                                 text = "已计重禁止计重";
                                 result = false;
                             }
                             else
                             {
-                                bool flag5 = !this.weighParams.IsFirstWeight && this.weighParams.SaveSecondButtonSignal;
-                                if (flag5)
+                                if (!this.weighParams.IsFirstWeight && this.weighParams.SaveSecondButtonSignal)
                                 {
                                     text = "已计重允许保存";
                                     result = true;
@@ -529,8 +482,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 DateTime now = DateTime.Now;
                 // The message is throttled to once every 10 seconds. The timestamp is shared with
                 // the infrared alarm, so either one can hold back the other.
-                bool flag6 = now.AddSeconds(-10.0) > this.lastAlarmTime;
-                if (flag6)
+                if (now.AddSeconds(-10.0) > this.lastAlarmTime)
                 {
                     this.messageQueue.Enqueue(this.FillTemplate(text));
                     this.lastAlarmTime = now;
@@ -689,19 +641,16 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             string carNumber = byNo.car_number;
             // Slot one gets a fresh CarInfo, marked by this Ip value, when no slot is active or
             // slot one has none.
-            bool flag2 = this.ActiveCarSlot <= 0 || this.CarContextOne.GetCarInfo() == null;
-            if (flag2)
+            if (this.ActiveCarSlot <= 0 || this.CarContextOne.GetCarInfo() == null)
             {
                 this.CarContextOne.SetCarInfo(new CarInfo());
                 this.CarContextOne.GetCarInfo().Ip = "WeightInfoDisplayUserControlQuery";
             }
             // The lookup does not search nested controls. The gate opens only when the car number
             // control is found, yet true is returned whenever the record exists.
-            bool flag3 = this.contentPanel2.Controls.Find("WeightInfoDisplayUserControl" + text, false).Length > 0;
-            if (flag3)
+            if (this.contentPanel2.Controls.Find("WeightInfoDisplayUserControl" + text, false).Length > 0)
             {
-                bool flag4 = text == "CarNumber" && !string.IsNullOrEmpty(carNumber);
-                if (flag4)
+                if (text == "CarNumber" && !string.IsNullOrEmpty(carNumber))
                 {
                     this.CarContextOne.GetCarInfo().CarNumber = carNumber;
                 }

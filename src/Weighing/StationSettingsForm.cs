@@ -320,8 +320,7 @@ namespace Weighing
                     DbPort = 1433
                 };
 
-                bool isOk = weight_informationBLL.Instance.Dapper.CheckConnection(connect);
-                if (isOk)
+                if (weight_informationBLL.Instance.Dapper.CheckConnection(connect))
                 {
                     MessageBox.Show(StringResources.gwx(1031559091));
                 }

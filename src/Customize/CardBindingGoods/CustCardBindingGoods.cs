@@ -47,8 +47,7 @@ namespace Customize.CardBindingGoods
                     {
                         // A non-blank sh_order field means an order is already open, which decides
                         // where the card's values go.
-                        bool orderIsOpen = !string.IsNullOrWhiteSpace(IMain.GetFieldText("sh_order"));
-                        if (orderIsOpen)
+                        if (!string.IsNullOrWhiteSpace(IMain.GetFieldText("sh_order")))
                         {
                             // Setting Cancel stops the usual handling once the values have been
                             // written into the open order's fields.

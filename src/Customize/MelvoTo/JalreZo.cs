@@ -210,8 +210,7 @@ namespace Customize.MelvoTo
             {
                 if (IsDeliveryRequired)
                 {
-                    bool weighCheck = args.IsManualWeigh == false || args.IsManualWeigh && !SkipDeliveryCheckInManualWeigh;
-                    if (weighCheck)
+                    if (args.IsManualWeigh == false || args.IsManualWeigh && !SkipDeliveryCheckInManualWeigh)
                     {
                         string orderSn = IMain.GetFieldText<string>(m => m.order_serial);
                         string memo11 = IMain.GetFieldText<string>(m => m.memo11);

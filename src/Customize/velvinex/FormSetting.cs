@@ -281,8 +281,7 @@ namespace Customize.velvinex
                 string insertPlate = targetPlateNo;
                 // The trimmed plate is passed as-is. A blank entry still reaches
                 // DownloadAppointments as an empty string.
-                bool isSuccess = _core.DownloadAppointments(insertPlate);
-                if (isSuccess)
+                if (_core.DownloadAppointments(insertPlate))
                 {
                     // True only means the request was queued for asynchronous execution, not that
                     // any records have arrived yet.
