@@ -507,30 +507,24 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
     /// </summary>
     public void ApplySocketConfig(DataRow[] rows)
     {
-        bool flag = rows.Length < 1;
-        if (!flag)
+        if (!(rows.Length < 1))
         {
-            bool flag2 = !bool.Parse(rows[0]["ISENABLE"].ToString());
-            if (!flag2)
+            if (bool.Parse(rows[0]["ISENABLE"].ToString()))
             {
-                bool flag3 = rows[0]["SERVERTYPE"].ToString() == "TCP--WeightServer";
-                if (flag3)
+                if (rows[0]["SERVERTYPE"].ToString() == "TCP--WeightServer")
                 {
                     // The existing socket is closed before the protocol is checked, so an unknown
                     // protocol leaves it closed and returns.
-                    bool flag4 = this.DeviceSocket != null;
-                    if (flag4)
+                    if (this.DeviceSocket != null)
                     {
                         this.DeviceSocket.Close();
                     }
                     string text = rows[0]["PROTOCOL"].ToString();
                     // The TCP_SERVER value connects outward and returns. The TCP_CLIENT value
                     // falls through to start a listening server.
-                    bool flag5 = !(text == "TCP_SERVER");
-                    if (flag5)
+                    if (!(text == "TCP_SERVER"))
                     {
-                        bool flag6 = !(text == "TCP_CLIENT");
-                        if (flag6)
+                        if (!(text == "TCP_CLIENT"))
                         {
                             return;
                         }
@@ -572,17 +566,14 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 }
                 else
                 {
-                    bool flag7 = this.PlcSocket != null;
-                    if (flag7)
+                    if (this.PlcSocket != null)
                     {
                         this.PlcSocket.Close();
                     }
                     string text = rows[0]["PROTOCOL"].ToString();
-                    bool flag8 = !(text == "TCP_SERVER");
-                    if (flag8)
+                    if (!(text == "TCP_SERVER"))
                     {
-                        bool flag9 = !(text == "TCP_CLIENT");
-                        if (flag9)
+                        if (!(text == "TCP_CLIENT"))
                         {
                             return;
                         }
@@ -593,8 +584,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                         {
                             // With no ping reply, no socket is created, yet the method still
                             // returns and the counter thread still starts.
-                            bool flag10 = LicenseManage.IsPing(rows[0]["IPADRESSS"].ToString());
-                            if (flag10)
+                            if (LicenseManage.IsPing(rows[0]["IPADRESSS"].ToString()))
                             {
                                 this.PlcSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                                 EndPoint endPoint = new IPEndPoint(IPAddress.Parse(rows[0]["IPADRESSS"].ToString()), Convert.ToInt32(rows[0]["PORT"]));
