@@ -918,8 +918,7 @@ public sealed partial class WeighingRecordForm : Form
         // Column 1 becomes offset 0 and column n becomes n - 1, so this equals index / w. Both
         // branches give the same result.
         width = width == 1 ? 0 : width - 1;
-        Point p = new Point(width * 90 + width * 230 + X, Height * 40 + Y);
-        return p;
+        return new Point(width * 90 + width * 230 + X, Height * 40 + Y);
     }
 
     public Label CreateLabel(int index)

@@ -98,8 +98,7 @@ namespace Weighing
         {
             get
             {
-                string apiUrl = ConfigHelper.GetAppConfig("ApiUrl");
-                return apiUrl;
+                return ConfigHelper.GetAppConfig("ApiUrl");
             }
 
         }

@@ -573,8 +573,7 @@ namespace Weighing
                 // The caller waits on EndInvoke until the UI thread has run the read, so this
                 // behaves like a blocking Invoke. The result is -1 when nothing is selected.
                 IAsyncResult asyncResult = cmb.BeginInvoke(handlecommond, cmb);
-                int num = (int)cmb.EndInvoke(asyncResult);
-                return num;
+                return (int)cmb.EndInvoke(asyncResult);
             }
             else
             {

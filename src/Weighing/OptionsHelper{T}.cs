@@ -170,8 +170,7 @@ namespace Weighing
                 return null;
 
             //加载属性值
-            object result = GetPropertyInfos().Where(b => b.Name.Equals(optName, StringComparison.OrdinalIgnoreCase)).FirstOrDefault()?.GetValue(instance.innerModel);
-            return result;
+            return GetPropertyInfos().Where(b => b.Name.Equals(optName, StringComparison.OrdinalIgnoreCase)).FirstOrDefault()?.GetValue(instance.innerModel);
         }
 
         /// <summary>

@@ -177,8 +177,7 @@ namespace Customize.Modbus取数据
             bytes[1] = (byte)(registers[startIndex + 3] >> 8);
             bytes[0] = (byte)(registers[startIndex + 3]);
 
-            long v = BitConverter.ToInt64(bytes, 0);
-            return v;
+            return BitConverter.ToInt64(bytes, 0);
         }
 
         /// <summary>

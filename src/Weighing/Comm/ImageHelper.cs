@@ -280,8 +280,7 @@ namespace Weighing.Comm
             try
             {
                 HttpWebResponse webResponse = (HttpWebResponse)webRequest.GetResponse();
-                Stream stream = webResponse.GetResponseStream();
-                return stream;
+                return webResponse.GetResponseStream();
             }
             catch
             {
