@@ -26,63 +26,63 @@ public sealed class ScaleProtocolParser : ScaleDevice
     public override void OnFrameReceived(byte[] buffer)
     {
         Logger logger = LogManager.GetLogger(StringResources.Get(1031702616));
-        List<byte> list = buffer.ToList<byte>();
-        while (list.Count > 0)
+        List<byte> pending = buffer.ToList<byte>();
+        while (pending.Count > 0)
         {
-            int index = list.IndexOf(255);
+            int index = pending.IndexOf(255);
             if (index < 0)
             {
-                list.Clear();
+                pending.Clear();
                 return;
             }
-            list.RemoveRange(0, index);
-            if (list.Count < 3 || list.Count < list[2])
-                list.RemoveAt(0);
+            pending.RemoveRange(0, index);
+            if (pending.Count < 3 || pending.Count < pending[2])
+                pending.RemoveAt(0);
             else
             {
-                int num2 = list[2];
-                if (list[1] == 1)
-                    ++num2;
-                byte[] array = list.Take<byte>(num2).ToArray<byte>();
-                short num3 = this.ComputeCrc(array, array.Length - 2);
-                if ((short)((array[array.Length - 2] << 8) | array[array.Length - 1]) != num3)
+                int frameLength = pending[2];
+                if (pending[1] == 1)
+                    ++frameLength;
+                byte[] frame = pending.Take<byte>(frameLength).ToArray<byte>();
+                short crc = this.ComputeCrc(frame, frame.Length - 2);
+                if ((short)((frame[frame.Length - 2] << 8) | frame[frame.Length - 1]) != crc)
                 {
                     logger.Trace(StringResources.Get(1031785293));
-                    list.RemoveAt(0);
+                    pending.RemoveAt(0);
                 }
                 else
                 {
-                    switch (array[1])
+                    switch (frame[1])
                     {
                         case 1:
-                            this.Version = (array[3] << 8) | array[4];
-                            for (int index1 = 0; index1 < array[5]; ++index1)
+                            this.Version = (frame[3] << 8) | frame[4];
+                            for (int index1 = 0; index1 < frame[5]; ++index1)
                             {
                                 currentState.Append(new byte[2]
                                 {
-                            array[7 + 2 * index1],
-                            array[8 + 2 * index1]
+                            frame[7 + 2 * index1],
+                            frame[8 + 2 * index1]
                                 });
-                                currentState.Indexes.Add((array[7 + 2 * index1] << 8) | array[8 + 2 * index1]);
+                                currentState.Indexes.Add((frame[7 + 2 * index1] << 8) | frame[8 + 2 * index1]);
                             }
                             this.ProcessStateChange();
                             this.Channels.Clear();
-                            for (int index1 = 0; index1 < array[6]; ++index1)
-                                this.Channels.Add(array[7 + 2 * array[5] + index1]);
+                            for (int index1 = 0; index1 < frame[6]; ++index1)
+                                this.Channels.Add(frame[7 + 2 * frame[5] + index1]);
                             break;
                         case 2:
-                            this.Range = (ushort)((array[3] << 8) | array[4]);
+                            this.Range = (ushort)((frame[3] << 8) | frame[4]);
                             break;
                         case 6:
-                            this.Mode = array[4];
+                            this.Mode = frame[4];
                             break;
                         case 7:
-                            this.Interval = (ushort)((array[3] << 8) | array[4]);
+                            this.Interval = (ushort)((frame[3] << 8) | frame[4]);
                             break;
                         case 0:
                             break;
                     }
-                    list.RemoveRange(0, num2);
+                    pending.RemoveRange(0, frameLength);
                 }
             }
         }
@@ -109,27 +109,27 @@ public sealed class ScaleProtocolParser : ScaleDevice
 
     private short ComputeCrc(byte[] data, int length)
     {
-        short num1;
+        short bit;
         short num2 = 0;
-        short num3 = 0;
+        short crc = 0;
         int index1 = 0;
         while (index1 != length)
         {
-            for (num1 = 128; num1 != 0; num1 >>= 1)
+            for (bit = 128; bit != 0; bit >>= 1)
             {
-                if ((num3 & 32768) != 0)
+                if ((crc & 32768) != 0)
                 {
-                    num3 <<= 1;
-                    num3 ^= 4129;
+                    crc <<= 1;
+                    crc ^= 4129;
                 }
                 else
-                    num3 <<= 1;
-                if ((data[index1] & num1) != 0)
-                    num3 ^= 4129;
+                    crc <<= 1;
+                if ((data[index1] & bit) != 0)
+                    crc ^= 4129;
             }
             ++index1;
         }
-        return num3;
+        return crc;
     }
 
     public void SendReset()
@@ -155,9 +155,9 @@ public sealed class ScaleProtocolParser : ScaleDevice
          0};
         data[3] = (byte)((deviceId & 65280) >> 8);
         data[4] = (byte)deviceId;
-        short num = this.ComputeCrc(data, data.Length - 2);
-        data[5] = (byte)((num & 65280) >> 8);
-        data[6] = (byte)num;
+        short crc = this.ComputeCrc(data, data.Length - 2);
+        data[5] = (byte)((crc & 65280) >> 8);
+        data[6] = (byte)crc;
         this.Send(data);
     }
 
@@ -183,9 +183,9 @@ public sealed class ScaleProtocolParser : ScaleDevice
          0,
          0};
         data[4] = color;
-        short num = this.ComputeCrc(data, data.Length - 2);
-        data[5] = (byte)((num & 65280) >> 8);
-        data[6] = (byte)num;
+        short crc = this.ComputeCrc(data, data.Length - 2);
+        data[5] = (byte)((crc & 65280) >> 8);
+        data[6] = (byte)crc;
         this.Send(data);
     }
 
@@ -242,15 +242,15 @@ public sealed class ScaleProtocolParser : ScaleDevice
         int index1 = Array.IndexOf<IntPtr>(form1.deviceHandles, contextHandle);
         if (index1 == -1)
             return;
-        string str1 = string.Empty;
+        string portType = string.Empty;
         string str2 = isAutoMode ? StringResources.Get(1031785266) : StringResources.Get(1031785255);
         if (form1.ChannelSettings[index1][StringResources.Get(1031675274)] == str2)
-            str1 = StringResources.Get(1031669467);
+            portType = StringResources.Get(1031669467);
         if (form1.ChannelSettings[index1][StringResources.Get(1031674990)] == str2)
-            str1 = StringResources.Get(1031669461);
-        if (str1 == string.Empty)
+            portType = StringResources.Get(1031669461);
+        if (portType == string.Empty)
             return;
-        if (str1 == StringResources.Get(1031669461))
+        if (portType == StringResources.Get(1031669461))
             ipcsdk.ICE_IPCSDK_TransSerialPort_RS232(contextHandle, buffer, (uint)buffer.Length);
         else
             ipcsdk.ICE_IPCSDK_TransSerialPort(contextHandle, buffer, (uint)buffer.Length);
