@@ -32,13 +32,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 }
                 else
                 {
-                    string text = RecordGrid.CurrentRow == null ? null : RecordGrid.Rows[RecordGrid.CurrentRow.Index].Cells["colNo"]?.Value?.ToString();
-                    if (text == null)
+                    string recordNo = RecordGrid.CurrentRow == null ? null : RecordGrid.Rows[RecordGrid.CurrentRow.Index].Cells["colNo"]?.Value?.ToString();
+                    if (recordNo == null)
                     {
                         MessageBox.Show(StringResources.gwx(1031742473));
                         break;
                     }
-                    Form form = new WeighingRecordForm(text);
+                    Form form = new WeighingRecordForm(recordNo);
                     HookFormClosed(form);
                     form.Show();
                 }
@@ -286,11 +286,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                         break;
                     }
 
-                    string text3 = StringResources.gwx(1031716736) + RecordGrid.Rows[RecordGrid.CurrentRow.Index].Cells["colNo"].Value?.ToString() + StringResources.gwx(1031701449);
-                    DataTable dataTable = weight_informationBLL.Instance.GetDataTable(text3);
+                    string sql = StringResources.gwx(1031716736) + RecordGrid.Rows[RecordGrid.CurrentRow.Index].Cells["colNo"].Value?.ToString() + StringResources.gwx(1031701449);
+                    DataTable dataTable = weight_informationBLL.Instance.GetDataTable(sql);
                     if (dataTable.Rows.Count < 1)
                     {
-                        LogHelper.Error(StringResources.gwx(1031713468) + text3);
+                        LogHelper.Error(StringResources.gwx(1031713468) + sql);
                         break;
                     }
 
@@ -361,11 +361,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                         break;
                     }
 
-                    string text3;
+                    string sql;
                     if (!UserPrivilegesHelper.CurrentUserPrivileges.DiscardData && UserPrivilegesHelper.CurrentUserPrivileges.VoidUnDone)
                     {
-                        text3 = string.Format(StringResources.gwx(1031742267), value);
-                        DataTable dataTable2 = weight_informationBLL.Instance.GetDataTable(text3);
+                        sql = string.Format(StringResources.gwx(1031742267), value);
+                        DataTable dataTable2 = weight_informationBLL.Instance.GetDataTable(sql);
                         if (dataTable2.Rows.Count > 0 && dataTable2.Rows[0]["status"].ToString() != StringResources.gwx(1031713630))
                         {
                             MessageBox.Show(MultiLanguage.Translate("没有进行该操作的权限"));
@@ -373,9 +373,9 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                         }
                     }
 
-                    string text4 = string.Format(StringResources.gwx(1031742437), value);
-                    LogHelper.Track(text4);
-                    text3 = StringResources.gwx(1031716177) + DateTime.Now.ToString(StringResources.gwx(1031703269)) + StringResources.gwx(1031716331) + value + StringResources.gwx(1031701449);
+                    string logText = string.Format(StringResources.gwx(1031742437), value);
+                    LogHelper.Track(logText);
+                    sql = StringResources.gwx(1031716177) + DateTime.Now.ToString(StringResources.gwx(1031703269)) + StringResources.gwx(1031716331) + value + StringResources.gwx(1031701449);
                     weight_informationEntity modelByNo2 = weight_informationBLL.Instance.GetModelByNo(value?.ToString());
                     if (modelByNo2 == null)
                     {
@@ -398,7 +398,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                         ActionResult<T_ConsigneeDeductionRecordEntity> actionResult = T_ConsigneeDeductionRecordBLL.Instance.UpdateDeductionTrans(customerInfo);
                         if (actionResult.Code == ResultCode.success)
                         {
-                            T_ConsigneeDeductionRecordBLL.Instance.Execute(text3);
+                            T_ConsigneeDeductionRecordBLL.Instance.Execute(sql);
                             MessageBox.Show(MultiLanguage.Translate("作废记录成功！"));
                         }
                         else
@@ -407,9 +407,9 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                             break;
                         }
                     }
-                    else if (weight_informationBLL.Instance.Execute(text3) > 0)
+                    else if (weight_informationBLL.Instance.Execute(sql) > 0)
                     {
-                        DayLogBLL.Instance.WriteLog(text4);
+                        DayLogBLL.Instance.WriteLog(logText);
                         MessageBox.Show(MultiLanguage.Translate("作废记录成功！"));
                     }
 
@@ -442,11 +442,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
                         BackgroundJob printJob = new BackgroundJob();
                         printJob.Owner = this;
-                        string text3 = StringResources.gwx(1031716736) + RecordGrid.Rows[i].Cells["colNo"].Value.ToString() + StringResources.gwx(1031701449);
-                        printJob.Table = weight_informationBLL.Instance.GetDataTable(text3);
+                        string sql = StringResources.gwx(1031716736) + RecordGrid.Rows[i].Cells["colNo"].Value.ToString() + StringResources.gwx(1031701449);
+                        printJob.Table = weight_informationBLL.Instance.GetDataTable(sql);
                         if (printJob.Table.Rows.Count < 1)
                         {
-                            LogHelper.Error(StringResources.gwx(1031713468) + text3);
+                            LogHelper.Error(StringResources.gwx(1031713468) + sql);
                             return;
                         }
 
