@@ -255,7 +255,7 @@ namespace NavigationBar
             Point point10 = new Point(this.Width * 266 / 288, this.Height * 1045 / 1080);
             Point point11 = new Point(this.Width * 3 / 288, this.Height * 1045 / 1080);
             Point point12 = new Point(0, this.Height * 1032 / 1080);
-            Point[] array = new Point[]
+            Point[] polygon = new Point[]
             {
                 point,
                 point2,
@@ -271,24 +271,24 @@ namespace NavigationBar
                 point12
             };
             Pen pen = new Pen(this._skinColor["NavigationBar_lineColor"], 1f);
-            graphics.DrawPolygon(pen, array);
-            Drawing2D.PathGradientBrush pathGradientBrush = new Drawing2D.PathGradientBrush(array);
+            graphics.DrawPolygon(pen, polygon);
+            Drawing2D.PathGradientBrush pathGradientBrush = new Drawing2D.PathGradientBrush(polygon);
             pathGradientBrush.CenterColor = this._skinColor["NavigationBar_brushCenterColor"];
             pathGradientBrush.SurroundColors = new Color[] { this._skinColor["NavigationBar_brushSurroundColors"] };
             // The blend keeps the surround colour only in the outer 10% of the path and ramps to
             // the centre colour quickly inside it.
-            float[] array2 = new float[] { 0f, 0.02f, 0.04f, 0.06f, 0.08f, 0.1f, 1f };
-            float[] array3 = new float[] { 0f, 0.2f, 0.4f, 0.6f, 0.8f, 1f, 1f };
+            float[] blendPositions = new float[] { 0f, 0.02f, 0.04f, 0.06f, 0.08f, 0.1f, 1f };
+            float[] blendFactors = new float[] { 0f, 0.2f, 0.4f, 0.6f, 0.8f, 1f, 1f };
             Drawing2D.Blend blend = new Drawing2D.Blend();
-            blend.Factors = array3;
-            blend.Positions = array2;
+            blend.Factors = blendFactors;
+            blend.Positions = blendPositions;
             pathGradientBrush.Blend = blend;
-            graphics.FillPolygon(pathGradientBrush, array);
+            graphics.FillPolygon(pathGradientBrush, polygon);
             // point11 and point12 are reused to close the top band along y 140, so the second fill
             // covers only the header above the title box.
             point11 = new Point(0, this.Height * 140 / 1080);
             point12 = new Point(this.Width * 269 / 288, this.Height * 140 / 1080);
-            array = new Point[]
+            polygon = new Point[]
             {
                 point11,
                 point,
@@ -301,17 +301,17 @@ namespace NavigationBar
                 point8,
                 point12
             };
-            pathGradientBrush = new Drawing2D.PathGradientBrush(array);
+            pathGradientBrush = new Drawing2D.PathGradientBrush(polygon);
             pathGradientBrush.CenterColor = this._skinColor["NavigationBar_brushCenterColor2"];
             pathGradientBrush.SurroundColors = new Color[] { this._skinColor["NavigationBar_brushSurroundColors2"] };
             pathGradientBrush.CenterPoint = new Point(point12.X / 2, this.Height * 140 / 1080);
-            array2 = new float[] { 0f, 0.1f, 0.2f, 0.3f, 0.4f, 1f };
-            array3 = new float[] { 0f, 0.2f, 0.4f, 0.6f, 0.8f, 1f };
+            blendPositions = new float[] { 0f, 0.1f, 0.2f, 0.3f, 0.4f, 1f };
+            blendFactors = new float[] { 0f, 0.2f, 0.4f, 0.6f, 0.8f, 1f };
             blend = new Drawing2D.Blend();
-            blend.Factors = array3;
-            blend.Positions = array2;
+            blend.Factors = blendFactors;
+            blend.Positions = blendPositions;
             pathGradientBrush.Blend = blend;
-            graphics.FillPolygon(pathGradientBrush, array);
+            graphics.FillPolygon(pathGradientBrush, polygon);
             // The outer frame points are rebuilt because point11 and point12 were overwritten for
             // the header band. The frame is then stroked again over the fills.
             point = new Point(0, this.Height * 68 / 1080);
@@ -326,7 +326,7 @@ namespace NavigationBar
             point10 = new Point(this.Width * 266 / 288, this.Height * 1045 / 1080);
             point11 = new Point(this.Width * 3 / 288, this.Height * 1045 / 1080);
             point12 = new Point(0, this.Height * 1032 / 1080);
-            array = new Point[]
+            polygon = new Point[]
             {
                 point,
                 point2,
@@ -345,7 +345,7 @@ namespace NavigationBar
             graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
             graphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
-            graphics.DrawPolygon(pen, array);
+            graphics.DrawPolygon(pen, polygon);
             pen = new Pen(this._skinColor["NavigationBar_lineColor2"], 2f);
             // Four 2 px lines outline the title box from y 141 to 209. The gradient fill below
             // sits 2 px inside these lines.
@@ -357,20 +357,20 @@ namespace NavigationBar
             point2 = new Point(this.Width * 267 / 288, this.Height * 143 / 1080);
             point3 = new Point(this.Width * 267 / 288, this.Height * 207 / 1080);
             point4 = new Point(this.Width * 2 / 288, this.Height * 207 / 1080);
-            array = new Point[] { point, point2, point3, point4 };
-            pathGradientBrush = new Drawing2D.PathGradientBrush(array);
+            polygon = new Point[] { point, point2, point3, point4 };
+            pathGradientBrush = new Drawing2D.PathGradientBrush(polygon);
             pathGradientBrush.CenterColor = this._skinColor["NavigationBar_brushCenterColor3"];
             pathGradientBrush.SurroundColors = new Color[] { this._skinColor["NavigationBar_brushSurroundColors3"] };
             pathGradientBrush.CenterPoint = new Point((point3.X + point.X) / 2, (point3.Y + point.Y) / 2);
-            array2 = new float[] { 0f, 0.2f, 0.4f, 0.6f, 0.8f, 1f };
+            blendPositions = new float[] { 0f, 0.2f, 0.4f, 0.6f, 0.8f, 1f };
             // All factors are 0 until position 1, so the title box is nearly flat surround colour
             // with the centre colour only at its very middle.
-            array3 = new float[] { 0f, 0f, 0f, 0f, 0f, 1f };
+            blendFactors = new float[] { 0f, 0f, 0f, 0f, 0f, 1f };
             blend = new Drawing2D.Blend();
-            blend.Factors = array3;
-            blend.Positions = array2;
+            blend.Factors = blendFactors;
+            blend.Positions = blendPositions;
             pathGradientBrush.Blend = blend;
-            graphics.FillPolygon(pathGradientBrush, array);
+            graphics.FillPolygon(pathGradientBrush, polygon);
             string corporateName = this._CorporateName;
             Font font = new Font("微软雅黑", 100f, FontStyle.Bold);
             SizeF sizeF = graphics.MeasureString(corporateName, font);
@@ -391,14 +391,14 @@ namespace NavigationBar
             // at 229, so at 1080 high row 12 spans 949 to 986, which still sits inside the frame's
             // bottom edge at 1032; a fourteenth row would start at 1009 and cross that edge at
             // 1046.
-            int num = this._DisplayOptions.Length;
+            int rowCount = this._DisplayOptions.Length;
             if (this._DisplayOptions.Length > 13)
             {
-                num = 13;
+                rowCount = 13;
             }
             for (int j = 0; j < 100; j++)
             {
-                bool flag = true;
+                bool allFit = true;
                 font = new Font("微软雅黑", 100 - j, FontStyle.Bold);
                 // One font size is chosen for all labels: it is the largest size, stepping down
                 // one point from 100, at which every entry of DisplayOptionsName fits in 75% of a
@@ -409,11 +409,11 @@ namespace NavigationBar
                     sizeF = graphics.MeasureString(this._DisplayOptionsName[k], font);
                     if ((double)sizeF.Width > this.Width * 186 / 288 * 0.75 || (double)sizeF.Height > this.Height * 37 / 1080 * 0.75)
                     {
-                        flag = false;
+                        allFit = false;
                         break;
                     }
                 }
-                if (flag)
+                if (allFit)
                 {
                     break;
                 }
@@ -422,7 +422,7 @@ namespace NavigationBar
             // its Name ("Btn_" + option) and its visible Text. Removing or inserting an entry in
             // only one array shifts every later pairing. DisplayOptionsName must hold at least as
             // many entries as the number of rows drawn, or indexing throws.
-            for (int k = 0; k < num; k++)
+            for (int k = 0; k < rowCount; k++)
             {
                 // Each row is an octagon 37/1080 high with 7 to 9/288 wide cut corners. Its inner
                 // rectangle from point2 to point6 becomes the button bounds, so the button does
@@ -435,7 +435,7 @@ namespace NavigationBar
                 point6 = new Point(this.Width * 228 / 288, this.Height * (266 + 60 * k) / 1080);
                 point7 = new Point(this.Width * 42 / 288, this.Height * (266 + 60 * k) / 1080);
                 point8 = new Point(this.Width * 33 / 288, this.Height * (262 + 60 * k) / 1080);
-                array = new Point[]
+                polygon = new Point[]
                 {
                     point,
                     point2,
@@ -446,17 +446,17 @@ namespace NavigationBar
                     point7,
                     point8
                 };
-                pathGradientBrush = new Drawing2D.PathGradientBrush(array);
+                pathGradientBrush = new Drawing2D.PathGradientBrush(polygon);
                 pathGradientBrush.CenterColor = this._skinColor["NavigationBar_brushCenterColor4"];
                 pathGradientBrush.SurroundColors = new Color[] { this._skinColor["NavigationBar_brushSurroundColors4"] };
                 pathGradientBrush.CenterPoint = new Point((point4.X + point.X) / 2, (point7.Y + point2.Y) / 2);
-                array2 = new float[] { 0f, 0.2f, 0.3f, 0.4f, 0.5f, 1f };
-                array3 = new float[] { 0f, 0.2f, 0.4f, 0.6f, 0.8f, 1f };
+                blendPositions = new float[] { 0f, 0.2f, 0.3f, 0.4f, 0.5f, 1f };
+                blendFactors = new float[] { 0f, 0.2f, 0.4f, 0.6f, 0.8f, 1f };
                 blend = new Drawing2D.Blend();
-                blend.Factors = array3;
-                blend.Positions = array2;
+                blend.Factors = blendFactors;
+                blend.Positions = blendPositions;
                 pathGradientBrush.Blend = blend;
-                graphics.FillPolygon(pathGradientBrush, array);
+                graphics.FillPolygon(pathGradientBrush, polygon);
                 pen = new Pen(this._skinColor["NavigationBar_lineColor3"], 2f);
                 graphics.DrawLine(pen, point, point2);
                 graphics.DrawLine(pen, point2, point3);
@@ -498,14 +498,14 @@ namespace NavigationBar
             point2 = new Point(this.Width * 281 / 288, this.Height * 494 / 1080);
             point3 = new Point(this.Width * 281 / 288, this.Height * 530 / 1080);
             point4 = new Point(this.Width * 271 / 288, this.Height * 543 / 1080);
-            array = new Point[]
+            polygon = new Point[]
             {
                 point,
                 point2,
                 point3,
                 point4
             };
-            graphics.FillPolygon(new SolidBrush(this._skinColor["NavigationBar_lineColor"]), array);
+            graphics.FillPolygon(new SolidBrush(this._skinColor["NavigationBar_lineColor"]), polygon);
             point = new Point(this.Width * 271 / 288, this.Height * 473 / 1080);
             point2 = new Point(this.Width * 286 / 288, this.Height * 493 / 1080);
             point3 = new Point(this.Width * 286 / 288, this.Height * 532 / 1080);
@@ -536,12 +536,12 @@ namespace NavigationBar
             // and then loaded through ImageLocation rather than assigned directly. The copy is
             // saved because the original bitmap is disposed in the finally block. A failed save is
             // swallowed, and the picture box then shows whatever that path already holds.
-            string text = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "Shading.bmp";
+            string imagePath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "Shading.bmp";
             try
             {
                 using (Bitmap bitmap2 = new Bitmap(bitmap))
                 {
-                    bitmap2.Save(text);
+                    bitmap2.Save(imagePath);
                 }
             }
             catch (Exception)
@@ -557,7 +557,7 @@ namespace NavigationBar
             // pictureBox1 carries both the drawn background and every button, so it must match the
             // control size. Moving it left is what hides the panel.
             this.pictureBox1.Size = base.Size;
-            this.pictureBox1.ImageLocation = text;
+            this.pictureBox1.ImageLocation = imagePath;
             this.pictureBox1.SendToBack();
         }
 
@@ -605,12 +605,12 @@ namespace NavigationBar
             pictureBox.Size = new Size(point4.X - point.X + 11, point7.Y - point2.Y + 11);
             // Every hover overwrites the same SelectBorder.bmp before it is loaded. A save failure
             // is ignored, like the background save.
-            string text = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "SelectBorder.bmp";
+            string imagePath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "SelectBorder.bmp";
             try
             {
                 using (Bitmap bitmap2 = new Bitmap(bitmap))
                 {
-                    bitmap2.Save(text);
+                    bitmap2.Save(imagePath);
                 }
             }
             catch (Exception)
@@ -623,7 +623,7 @@ namespace NavigationBar
                     bitmap.Dispose();
                 }
             }
-            pictureBox.ImageLocation = text;
+            pictureBox.ImageLocation = imagePath;
             // Outline first, then the button, so the button stays above the outline box and keeps
             // receiving clicks and MouseLeave.
             pictureBox.BringToFront();
