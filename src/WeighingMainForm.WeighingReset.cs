@@ -21,13 +21,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
     public void LoadColumnSettings(string settingId, Dictionary<string, bool> columnFlags, ref string[] filters)
     {
         // The setting id is concatenated straight into the query text.
-        string text = "select * from *** where ***=" + settingId;
-        DataTable dataTable = SystemSettingsBLL.Instance.GetDataTable(text, new object[0]);
+        string sql = "select * from *** where ***=" + settingId;
+        DataTable dataTable = SystemSettingsBLL.Instance.GetDataTable(sql, new object[0]);
         // On an empty result the error is logged and RecordTable, columnFlags and filters keep
         // their previous values.
         if (dataTable.Rows.Count < 1)
         {
-            LogHelper.Error("Read failed: " + text);
+            LogHelper.Error("Read failed: " + sql);
         }
         else
         {
@@ -39,35 +39,35 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 {
                     columnFlags.Add(this.RecordTable.Columns[i].ColumnName, false);
                 }
-                int num = this.RecordTable.Rows[0][i].ToString().IndexOf("ITEM1");
-                if (num > -1)
+                int tagIndex = this.RecordTable.Rows[0][i].ToString().IndexOf("ITEM1");
+                if (tagIndex > -1)
                 {
-                    string text2 = this.RecordTable.Rows[0][i].ToString().Substring(num, 3);
-                    filters[0] = this.BuildColumnFilter(text2, ref filters[0]);
+                    string tag = this.RecordTable.Rows[0][i].ToString().Substring(tagIndex, 3);
+                    filters[0] = this.BuildColumnFilter(tag, ref filters[0]);
                 }
-                num = this.RecordTable.Rows[0][i].ToString().IndexOf("ITEM2");
-                if (num > -1)
+                tagIndex = this.RecordTable.Rows[0][i].ToString().IndexOf("ITEM2");
+                if (tagIndex > -1)
                 {
-                    string text3 = this.RecordTable.Rows[0][i].ToString().Substring(num, 3);
-                    filters[1] = this.BuildColumnFilter(text3, ref filters[1]);
+                    string tag = this.RecordTable.Rows[0][i].ToString().Substring(tagIndex, 3);
+                    filters[1] = this.BuildColumnFilter(tag, ref filters[1]);
                 }
-                num = this.RecordTable.Rows[0][i].ToString().IndexOf("ITEM3");
-                if (num > -1)
+                tagIndex = this.RecordTable.Rows[0][i].ToString().IndexOf("ITEM3");
+                if (tagIndex > -1)
                 {
-                    string text4 = this.RecordTable.Rows[0][i].ToString().Substring(num, 3);
-                    filters[2] = this.BuildColumnFilter(text4, ref filters[2]);
+                    string tag = this.RecordTable.Rows[0][i].ToString().Substring(tagIndex, 3);
+                    filters[2] = this.BuildColumnFilter(tag, ref filters[2]);
                 }
-                num = this.RecordTable.Rows[0][i].ToString().IndexOf("ITEM4");
-                if (num > -1)
+                tagIndex = this.RecordTable.Rows[0][i].ToString().IndexOf("ITEM4");
+                if (tagIndex > -1)
                 {
-                    string text5 = this.RecordTable.Rows[0][i].ToString().Substring(num, 3);
-                    filters[3] = this.BuildColumnFilter(text5, ref filters[3]);
+                    string tag = this.RecordTable.Rows[0][i].ToString().Substring(tagIndex, 3);
+                    filters[3] = this.BuildColumnFilter(tag, ref filters[3]);
                 }
-                num = this.RecordTable.Rows[0][i].ToString().IndexOf("ITEM5");
-                if (num > -1)
+                tagIndex = this.RecordTable.Rows[0][i].ToString().IndexOf("ITEM5");
+                if (tagIndex > -1)
                 {
-                    string text6 = this.RecordTable.Rows[0][i].ToString().Substring(num, 3);
-                    filters[4] = this.BuildColumnFilter(text6, ref filters[4]);
+                    string tag = this.RecordTable.Rows[0][i].ToString().Substring(tagIndex, 3);
+                    filters[4] = this.BuildColumnFilter(tag, ref filters[4]);
                 }
             }
         }
@@ -80,7 +80,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
     /// </summary>
     public string BuildColumnFilter(string tag, ref string filter)
     {
-        List<string> list = new List<string>();
+        List<string> columnNames = new List<string>();
         for (int i = 0; i < this.RecordTable.Columns.Count; i++)
         {
             if (this.RecordTable.Rows[0][i].ToString().IndexOf(tag) > -1)
@@ -91,10 +91,10 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 {
                     break;
                 }
-                list.Add(this.RecordTable.Columns[i].ColumnName);
+                columnNames.Add(this.RecordTable.Columns[i].ColumnName);
             }
         }
-        if (list.Count > 0)
+        if (columnNames.Count > 0)
         {
             if (filter == string.Empty)
             {
@@ -104,15 +104,15 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             {
                 filter += " AND ";
             }
-            for (int j = 0; j < list.Count; j++)
+            for (int j = 0; j < columnNames.Count; j++)
             {
                 if (j == 0)
                 {
-                    filter += list[j];
+                    filter += columnNames[j];
                 }
                 else
                 {
-                    filter = filter + "='1' OR " + list[j];
+                    filter = filter + "='1' OR " + columnNames[j];
                 }
             }
             filter += "='1'";
@@ -222,12 +222,12 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     this.ApplyFlagsAsync(flags, "ITeM8", "0X0F");
                     this.ApplyFlagsAsync(flags, "ITEM16", "0X0F");
                 }
-                string text = this.ChannelOneTags[4];
-                if (text.IndexOf("ITEM14") > -1)
+                string channelTags = this.ChannelOneTags[4];
+                if (channelTags.IndexOf("ITEM14") > -1)
                 {
                     this.ApplyFlagsAsync(flags, "ITEM14", "0X05");
                 }
-                if (text.IndexOf("ITEM9") > -1)
+                if (channelTags.IndexOf("ITEM9") > -1)
                 {
                     this.ApplyFlagsAsync(flags, "ITEM9", "0X05");
                 }
@@ -309,9 +309,9 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         this.isAlarmRaised = false;
         // The keys are copied first because assigning through the indexer while enumerating the
         // live key collection throws.
-        foreach (string text2 in new List<string>(flags.Keys))
+        foreach (string key in new List<string>(flags.Keys))
         {
-            flags[text2] = false;
+            flags[key] = false;
         }
         // Each bridge block runs when the session is that bridge's car context or when that bridge
         // was clicked, so a null session can still reset the clicked bridge. A session matching
@@ -400,10 +400,10 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     {
                         if (this.sysOptions.IRAlarmVoice)
                         {
-                            string text = MultiLanguage.Translate("MSG1134", "MSG1129");
-                            this.messageQueue.Enqueue(this.FillTemplate(text));
-                            this.LedSpeak(text);
-                            this.LedDisplay(ledKey, text, string.Empty, string.Empty);
+                            string alarmMessage = MultiLanguage.Translate("MSG1134", "MSG1129");
+                            this.messageQueue.Enqueue(this.FillTemplate(alarmMessage));
+                            this.LedSpeak(alarmMessage);
+                            this.LedDisplay(ledKey, alarmMessage, string.Empty, string.Empty);
                         }
                         this.lastAlarmTime = now;
                     }
@@ -436,20 +436,20 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             if (this.sysOptions.IsSaveByExternalSignal)
             {
                 LogHelper.Trace("进入到外设保存流程 ");
-                string text = string.Empty;
+                string saveMessage = string.Empty;
                 // With no first weight taken, only the first-save signal allows a save. After the
                 // first weight, only the second-save signal allows it, and that case alone sets
                 // isFirstSave to false.
                 if (this.weighParams.IsFirstWeight && !this.weighParams.SaveFirstButtonSignal)
                 {
-                    text = "未计重不允许保存";
+                    saveMessage = "未计重不允许保存";
                     result = false;
                 }
                 else
                 {
                     if (this.weighParams.IsFirstWeight && this.weighParams.SaveFirstButtonSignal)
                     {
-                        text = "未计重允许保存";
+                        saveMessage = "未计重允许保存";
                         result = true;
                         isFirstSave = true;
                     }
@@ -457,21 +457,21 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     {
                         if (this.weighParams.IsFirstWeight && this.weighParams.SaveSecondButtonSignal)
                         {
-                            text = "未计重允许毛计重";
+                            saveMessage = "未计重允许毛计重";
                             result = false;
                         }
                         else
                         {
                             if (!this.weighParams.IsFirstWeight && !this.weighParams.SaveSecondButtonSignal)
                             {
-                                text = "已计重禁止计重";
+                                saveMessage = "已计重禁止计重";
                                 result = false;
                             }
                             else
                             {
                                 if (!this.weighParams.IsFirstWeight && this.weighParams.SaveSecondButtonSignal)
                                 {
-                                    text = "已计重允许保存";
+                                    saveMessage = "已计重允许保存";
                                     result = true;
                                     isFirstSave = false;
                                 }
@@ -484,10 +484,10 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 // the infrared alarm, so either one can hold back the other.
                 if (now.AddSeconds(-10.0) > this.lastAlarmTime)
                 {
-                    this.messageQueue.Enqueue(this.FillTemplate(text));
+                    this.messageQueue.Enqueue(this.FillTemplate(saveMessage));
                     this.lastAlarmTime = now;
-                    LogHelper.Trace(text);
-                    this.ShowMsg(text);
+                    LogHelper.Trace(saveMessage);
+                    this.ShowMsg(saveMessage);
                 }
             }
         }
@@ -497,8 +497,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
     private void OnSocketDataReceived(object sender, AsyncSocketEventArgs e)
     {
         // Data from ControllerServer is tagged 1, and data from any other server is tagged 2.
-        int num = (sender as AsyncSocketTCPServer).Equals(this.ControllerServer) ? 1 : 2;
-        this.ProcessReceivedData(e._state.RecvDataBuffer, e.Recv, num);
+        int meterAddr = (sender as AsyncSocketTCPServer).Equals(this.ControllerServer) ? 1 : 2;
+        this.ProcessReceivedData(e._state.RecvDataBuffer, e.Recv, meterAddr);
     }
 
     /// <summary>
@@ -519,12 +519,12 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     {
                         this.DeviceSocket.Close();
                     }
-                    string text = rows[0]["PROTOCOL"].ToString();
+                    string protocol = rows[0]["PROTOCOL"].ToString();
                     // The TCP_SERVER value connects outward and returns. The TCP_CLIENT value
                     // falls through to start a listening server.
-                    if (!(text == "TCP_SERVER"))
+                    if (!(protocol == "TCP_SERVER"))
                     {
-                        if (!(text == "TCP_CLIENT"))
+                        if (!(protocol == "TCP_CLIENT"))
                         {
                             return;
                         }
@@ -570,10 +570,10 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     {
                         this.PlcSocket.Close();
                     }
-                    string text = rows[0]["PROTOCOL"].ToString();
-                    if (!(text == "TCP_SERVER"))
+                    string protocol = rows[0]["PROTOCOL"].ToString();
+                    if (!(protocol == "TCP_SERVER"))
                     {
-                        if (!(text == "TCP_CLIENT"))
+                        if (!(protocol == "TCP_CLIENT"))
                         {
                             return;
                         }
@@ -623,11 +623,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         // The display prefix is stripped, and the remainder is used as the number looked up.
         string vehicleNumber = query.Replace("WeightInfoDisplayUserControlQuery：", string.Empty);
         weight_informationEntity byNo = weight_informationBLL.Instance.GetModelByNo(vehicleNumber);
-        bool flag = byNo != null;
+        bool recordFound = byNo != null;
         bool result;
-        if (flag)
+        if (recordFound)
         {
-            string text = "CarNumber";
+            string fieldName = "CarNumber";
             string carNumber = byNo.car_number;
             // Slot one gets a fresh CarInfo, marked by this Ip value, when no slot is active or
             // slot one has none.
@@ -638,13 +638,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             }
             // The lookup does not search nested controls. The gate opens only when the car number
             // control is found, yet true is returned whenever the record exists.
-            if (this.contentPanel2.Controls.Find("WeightInfoDisplayUserControl" + text, false).Length > 0)
+            if (this.contentPanel2.Controls.Find("WeightInfoDisplayUserControl" + fieldName, false).Length > 0)
             {
-                if (text == "CarNumber" && !string.IsNullOrEmpty(carNumber))
+                if (fieldName == "CarNumber" && !string.IsNullOrEmpty(carNumber))
                 {
                     this.CarContextOne.GetCarInfo().CarNumber = carNumber;
                 }
-                this.SetControlProperty(this.contentPanel2.Controls.Find("WeightInfoDisplayUserControl" + text, false)[0], "Text", carNumber);
+                this.SetControlProperty(this.contentPanel2.Controls.Find("WeightInfoDisplayUserControl" + fieldName, false)[0], "Text", carNumber);
                 this.RequestGateOpen();
             }
             result = true;
