@@ -193,10 +193,10 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             int[] dateColumnIndexs = new int[6];
             int GrossImgColumnIndex = -1;
             string strDir;
-            int num9;
+            int pictureNumber;
             IWorkbook workbook;
             ISheet sheet;
-            int num3;
+            int columnIndex;
             IFont font;
             FileStream fileStream;
             string fileName = Path.GetFileNameWithoutExtension(saveFileDialog.FileName);
@@ -333,7 +333,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                                     return;
                                 }
                             }
-                            num9 = 1;
+                            pictureNumber = 1;
                             foreach (string path in imgList)
                             {
                                 string iex;
@@ -341,7 +341,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                                 string destFile;
                                 // At most 12 picture links are written per row, matching the 12
                                 // header cells.
-                                if (num9 > 12)
+                                if (pictureNumber > 12)
                                 {
                                     break;
                                 }
@@ -349,8 +349,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                                 fileTitle = Path.GetFileNameWithoutExtension(path);
                                 destFile = (strDir + @"\" + fileTitle) + ".jpg";
                                 KDImage.Decode(path, destFile, null);
-                                cell = row2.CreateCell((dgv.ColumnCount - 2) + num9);
-                                cell.SetCellValue(string.Format("图片{0}", num9));
+                                cell = row2.CreateCell((dgv.ColumnCount - 2) + pictureNumber);
+                                cell.SetCellValue(string.Format("图片{0}", pictureNumber));
                                 newDir = fileName;
                                 newImgName = ((newDir + @"\") + fileTitle) + ".jpg";
                                 formula = new XSSFHyperlink(HyperlinkType.File)
@@ -364,20 +364,20 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                                 headStyle = workbook.CreateCellStyle();
                                 headStyle.SetFont(font);
                                 cell.CellStyle = headStyle;
-                                num9++;
+                                pictureNumber++;
                             }
                         }
                     }
                 }
             }
-            for (num3 = 0; num3 < (dgv.ColumnCount - 1); num3++)
+            for (columnIndex = 0; columnIndex < (dgv.ColumnCount - 1); columnIndex++)
             {
-                sheet.AutoSizeColumn(num3);
+                sheet.AutoSizeColumn(columnIndex);
                 // Widths are in 1/256 of a character. Autosized columns wider than 100 characters
                 // are capped at 0x6400, which is 100 characters.
-                if ((sheet.GetColumnWidth(num3) / 0x100L) > 100L)
+                if ((sheet.GetColumnWidth(columnIndex) / 0x100L) > 100L)
                 {
-                    sheet.SetColumnWidth(num3, 0x6400);
+                    sheet.SetColumnWidth(columnIndex, 0x6400);
                 }
             }
             // The workbook is written fully into memory first, so a file that fails to open for
