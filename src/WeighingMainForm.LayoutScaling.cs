@@ -20,25 +20,25 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		a.SaveText = StringResources.gwx(1031705540);
 		// Strips every non-digit from the count label, so text such as "共45条" yields 45; the label
 		// must hold exactly one number.
-		int num = System.Convert.ToInt32(Regex.Replace(this.amountLabel.Text, "\\D+", string.Empty));
-		double num2 = num;
+		int recordCount = System.Convert.ToInt32(Regex.Replace(this.amountLabel.Text, "\\D+", string.Empty));
+		double num2 = recordCount;
 		int dataNum = Convert.ToInt32(pageSizeBox.Text);
 
 		// Ceiling division for the page count: 45 records at 10 per page gives 4, and the
 		// remainder raises it to 5. The page size box must hold a non-zero integer.
-		int num3 = (int)(num2) / dataNum;
-		if (num % dataNum != 0)
+		int pageCount = (int)(num2) / dataNum;
+		if (recordCount % dataNum != 0)
 		{
-			num3++;
+			pageCount++;
 		}
-		int num4 = num3;
-		if (Convert.ToInt32(pageNumberBox.Text) > num4)
+		int lastPage = pageCount;
+		if (Convert.ToInt32(pageNumberBox.Text) > lastPage)
 		{
 			// The value sent is the zero-based page index, so clamping to the last page of 5 sends
 			// "4" and shows 5.
-			string text = (num4 - 1).ToString();
-			textBox.Text = num4.ToString();
-			a.SaveText = text;
+			string pageIndexText = (lastPage - 1).ToString();
+			textBox.Text = lastPage.ToString();
+			a.SaveText = pageIndexText;
 		}
 		else if (Convert.ToInt32(pageNumberBox.Text) < 1)
 		{
@@ -61,9 +61,9 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 	private void FitPanelLabels(object b, PaintEventArgs c)
 	{
 		Panel panel = (Panel)b;
-		Control[] array = new Control[panel.Controls.Count];
-		panel.Controls.CopyTo(array, 0);
-		Control[] array2 = array;
+		Control[] panelControls = new Control[panel.Controls.Count];
+		panel.Controls.CopyTo(panelControls, 0);
+		Control[] array2 = panelControls;
 		foreach (Control control in array2)
 		{
 			string name = "Label";
@@ -137,13 +137,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			// Weighbridge displays are sized from the whole frame rather than scaled by the ratio.
 			if (control is Weighbridge.Weighbridge)
 			{
-				int num = 0;
+				int logBoxWidth = 0;
 				if (sysOptions.ShowLogTextBox)
 				{
 					// Leaves 300 pixels for the log text box when it is shown.
-					num = 300;
+					logBoxWidth = 300;
 				}
-				Size size = new Size(mainFrame.Width - num, mainFrame.Height);
+				Size size = new Size(mainFrame.Width - logBoxWidth, mainFrame.Height);
 				switch (control.Name)
 				{
 					case "weighbridge1":
@@ -224,9 +224,9 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 	{
 		// Skips relayout while the resize was raised from inside data binding, detected by walking
 		// the current stack trace.
-		string text = new StackTrace().ToString();
+		string stackTrace = new StackTrace().ToString();
 		string name = "DoDataBinding";
-		if (text.IndexOf(name) == -1 && WindowState != FormWindowState.Minimized)
+		if (stackTrace.IndexOf(name) == -1 && WindowState != FormWindowState.Minimized)
 		{
 			UpdateLayout();
 		}
@@ -241,21 +241,21 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		LoadSettingsAndDevices(Size.Width, Size.Height, false);
 		// Widths are laid out against a 1920x1080 design. 1632 is the width used beside the left
 		// menu, and 1898 is used when only a 23-pixel bar is shown.
-		int num = 1632;
+		int designWidth = 1632;
 		if (!sysOptions.IsLeftMenuDispaly)
 		{
 			NavigationBar.NavigationBar obj = navigationBar;
 			obj.Size = new Size((Size.Width * 23) / 1920, Height);
-			num = 1898;
+			designWidth = 1898;
 		}
 		// The old frame size is captured before resizing, so the ratios below convert old sizes to
 		// new ones.
 		float width = mainFrame.Width;
 		float height = mainFrame.Height;
-		menuStrip.Size = new Size(Width * num / 1920, Height * 142 / 1080);
+		menuStrip.Size = new Size(Width * designWidth / 1920, Height * 142 / 1080);
 		menuStrip.SoftSize = Size;
 		menuStrip.Location = new Point(navigationBar.Right, menuStrip.Location.Y);
-		mainFrame.Size = new Size(Width * num / 1920, Height * 938 / 1080);
+		mainFrame.Size = new Size(Width * designWidth / 1920, Height * 938 / 1080);
 		mainFrame.SoftSize = Size;
 		mainFrame.Location = new Point(navigationBar.Right, mainFrame.Location.Y);
 		float width2 = mainFrame.Width / width;
