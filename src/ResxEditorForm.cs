@@ -105,10 +105,10 @@ public sealed class ResxEditorForm : Form
     {
         ComboBox.ObjectCollection items = cbLanguageFile.Items;
         items.AddRange(GetLanguageFiles());
-        int num = cbLanguageFile.Items.IndexOf(StringResources.gwx(1031721902));
+        int preferredIndex = cbLanguageFile.Items.IndexOf(StringResources.gwx(1031721902));
         // Falls back to the first file when the preferred file is not in the list; with no files
         // at all, index 0 throws.
-        cbLanguageFile.SelectedIndex = ((num >= 0) ? num : 0);
+        cbLanguageFile.SelectedIndex = ((preferredIndex >= 0) ? preferredIndex : 0);
         cbSearchMode.SelectedIndex = 0;
     }
 
@@ -135,13 +135,13 @@ public sealed class ResxEditorForm : Form
         // Layout is suspended while rows are added one by one so the grid does not lay out again
         // for each row.
         dgLanguage.SuspendLayout();
-        int num = 0;
+        int rowNumber = 0;
         foreach (KeyValuePair<string, string> item in dictionary)
         {
-            num++;
+            rowNumber++;
             dgLanguage.Rows.Add(new object[]
             {
-                num,
+                rowNumber,
                 item.Key,
                 item.Value
             });
@@ -277,11 +277,11 @@ public sealed class ResxEditorForm : Form
         // Column 0 of the result grid holds the key, which is looked up in column 1 of the
         // language grid, its key column.
         string value = (sender as DataGridView).Rows[e.RowIndex].Cells[0].Value.ToString();
-        int num = FindRowIndex(dgLanguage, value, 1);
-        if (num >= 0)
+        int rowIndex = FindRowIndex(dgLanguage, value, 1);
+        if (rowIndex >= 0)
         {
-            dgLanguage.Rows[num].Selected = true;
-            dgLanguage.FirstDisplayedScrollingRowIndex = num;
+            dgLanguage.Rows[rowIndex].Selected = true;
+            dgLanguage.FirstDisplayedScrollingRowIndex = rowIndex;
         }
     }
 
@@ -328,39 +328,39 @@ public sealed class ResxEditorForm : Form
         Dictionary<string, string> resx = ResxHelper.ResxToDic(formResxPath);
         // Tab controls are left out of the control rows, and tool strips are added a second time
         // below through their menu items.
-        Control[] array = (from x in form.SubControls(false)
+        Control[] childControls = (from x in form.SubControls(false)
                            where !(x is TabControl)
                            select x).ToArray();
-        if (array.Length >= 1)
+        if (childControls.Length >= 1)
         {
             dgForm.Rows.Clear();
             // Setting RowCount creates every row at once before the cells are filled, instead of
             // adding them one by one.
-            dgForm.RowCount = array.Length;
-            for (int i = 0; i < array.Length; i++)
+            dgForm.RowCount = childControls.Length;
+            for (int i = 0; i < childControls.Length; i++)
             {
-                Control child = array[i];
+                Control child = childControls[i];
                 // Each key is the form's type name, a separator and the control name; it must
                 // match the key form of the file that OnSaveSelectedRowsClick writes.
-                string text = formTypeName + StringResources.gwx(1031712566) + child.Name;
-                string text2 = child.Text;
-                dgForm.Rows[i].Cells[0].Value = text;
-                dgForm.Rows[i].Cells[1].Value = text2;
+                string resxKey = formTypeName + StringResources.gwx(1031712566) + child.Name;
+                string controlText = child.Text;
+                dgForm.Rows[i].Cells[0].Value = resxKey;
+                dgForm.Rows[i].Cells[1].Value = controlText;
             }
         }
-        Control[] array2 = (from x in form.SubControls(false)
+        Control[] toolStrips = (from x in form.SubControls(false)
                             where x is ToolStrip
                             select x).ToArray();
-        Control[] array3 = array2;
+        Control[] array3 = toolStrips;
         foreach (Control control in array3)
         {
             foreach (ToolStripDropDownItem item in ((ToolStrip)control).SubMenuItems())
             {
-                string text3 = formTypeName + StringResources.gwx(1031712566) + item.Name;
-                string text4 = item.Text;
+                string resxKey = formTypeName + StringResources.gwx(1031712566) + item.Name;
+                string itemText = item.Text;
                 int index = dgForm.Rows.Add();
-                dgForm.Rows[index].Cells[0].Value = text3;
-                dgForm.Rows[index].Cells[1].Value = text4;
+                dgForm.Rows[index].Cells[0].Value = resxKey;
+                dgForm.Rows[index].Cells[1].Value = itemText;
             }
         }
     }
@@ -467,14 +467,14 @@ public sealed class ResxEditorForm : Form
         Form form = Application.OpenForms[key];
         // Empty and null tags are left out and each remaining tag appears only once; the export
         // window opens only when at least one is left.
-        string[] array = (from x in form.SubControls(false).Select((Control x) => Convert.ToString(x.Tag)).Distinct()
+        string[] tags = (from x in form.SubControls(false).Select((Control x) => Convert.ToString(x.Tag)).Distinct()
                           where !string.IsNullOrEmpty(x)
                           select x).ToArray();
-        if (array.Length >= 1)
+        if (tags.Length >= 1)
         {
             ExportForm exportForm = new ExportForm();
             form.Text += StringResources.gwx(1031721543);
-            exportForm.SetContent(array);
+            exportForm.SetContent(tags);
             exportForm.Show();
         }
     }
