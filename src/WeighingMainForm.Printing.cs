@@ -649,30 +649,30 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 // overwrites the earlier one in the same slot.
                 for (i = 1; i <= 8; i++)
                 {
-                    string str25 = string.Format("{0}{1}_{2}", picturePath, partPath, i);
-                    if (fileNames.Contains(str25))
+                    string photoFile = string.Format("{0}{1}_{2}", picturePath, partPath, i);
+                    if (fileNames.Contains(photoFile))
                     {
                         if (i <= 4)
                         {
-                            ds.Tables[0].Rows[0]["BitmapIndex" + i.ToString()] = KDImage.DecodeToBytes(str25);
+                            ds.Tables[0].Rows[0]["BitmapIndex" + i.ToString()] = KDImage.DecodeToBytes(photoFile);
                         }
                         else
                         {
-                            ds.Tables[0].Rows[0]["BitmapIndex" + (i - 4).ToString()] = KDImage.DecodeToBytes(str25);
+                            ds.Tables[0].Rows[0]["BitmapIndex" + (i - 4).ToString()] = KDImage.DecodeToBytes(photoFile);
                         }
                     }
                     // Signature images use the same 1–8 to 1–4 folding, but fill the String1 to
                     // String4 columns.
-                    string str26 = string.Format("{0}" + ReportSignPrefix + "{1}_{2}", picturePath, partPath, i);
-                    if (fileNames.Contains(str26))
+                    string signFile = string.Format("{0}" + ReportSignPrefix + "{1}_{2}", picturePath, partPath, i);
+                    if (fileNames.Contains(signFile))
                     {
                         if (i <= 4)
                         {
-                            ds.Tables[0].Rows[0]["String" + i.ToString()] = KDImage.DecodeToBytes(str26);
+                            ds.Tables[0].Rows[0]["String" + i.ToString()] = KDImage.DecodeToBytes(signFile);
                         }
                         else
                         {
-                            ds.Tables[0].Rows[0]["String" + (i - 4).ToString()] = KDImage.DecodeToBytes(str26);
+                            ds.Tables[0].Rows[0]["String" + (i - 4).ToString()] = KDImage.DecodeToBytes(signFile);
                         }
                     }
                 }
