@@ -106,8 +106,8 @@ public sealed class GoodsSplitForm : Form
 		}
 		else
 		{
-			List<string> list = Utils.SplitToList(goodsNames, StringResources.gwx(1031703283));
-			foreach (string name in list)
+			List<string> goodsNameList = Utils.SplitToList(goodsNames, StringResources.gwx(1031703283));
+			foreach (string name in goodsNameList)
 			{
 				GoodsModel model = new GoodsModel();
 				model.GoodsName = name;
@@ -194,11 +194,11 @@ public sealed class GoodsSplitForm : Form
 		{
 			// The list is replaced only when at least one match exists; with no match the previous
 			// items stay.
-			List<PresetInfoEntity> list = goodsList.Where(n => n.Field1.Contains(searchText)).ToList();
-			if (list.Count > 0)
+			List<PresetInfoEntity> matches = goodsList.Where(n => n.Field1.Contains(searchText)).ToList();
+			if (matches.Count > 0)
 			{
 				combo.Items.Clear();
-				foreach (PresetInfoEntity item in list)
+				foreach (PresetInfoEntity item in matches)
 				{
 					combo.Items.Add(item.Field1);
 				}
@@ -245,7 +245,7 @@ public sealed class GoodsSplitForm : Form
 	{
 		Button button = (Button)sender;
 		GoodsModel goodsModel = button.Tag as GoodsModel;
-		List<Control> list = new List<Control>();
+		List<Control> rowControls = new List<Control>();
 		// Every control in the panel is assumed to carry a GoodsModel tag; a control without one
 		// would throw here.
 		foreach (Control control in goodsDetailPanel.Controls)
@@ -254,10 +254,10 @@ public sealed class GoodsSplitForm : Form
 			// Contains on a full GUID string matches only the same row's identifier.
 			if (goodsModel2.sn.Contains(goodsModel.sn))
 			{
-				list.Add(control);
+				rowControls.Add(control);
 			}
 		}
-		foreach (Control item in list)
+		foreach (Control item in rowControls)
 		{
 			goodsDetailPanel.Controls.Remove(item);
 			item.Dispose();
@@ -272,18 +272,18 @@ public sealed class GoodsSplitForm : Form
 
 	public void UpdateTotal()
 	{
-		double num = 0.0;
+		double total = 0.0;
 		// Only the weight boxes are TextBoxes in the panel, so every TextBox counts toward the
 		// split total.
 		foreach (Control control in goodsDetailPanel.Controls)
 		{
 			if (control is TextBox)
 			{
-				double num2 = Utils.StrToDouble((control as TextBox).Text.Trim(), 0.0);
-				num += num2;
+				double weight = Utils.StrToDouble((control as TextBox).Text.Trim(), 0.0);
+				total += weight;
 			}
 		}
-		splitTotalLabel.Text = string.Format(StringResources.gwx(1031718653), num);
+		splitTotalLabel.Text = string.Format(StringResources.gwx(1031718653), total);
 	}
 
 	private void WeightText_KeyPress(object sender, KeyPressEventArgs e)
@@ -301,13 +301,13 @@ public sealed class GoodsSplitForm : Form
 	{
 		// Both totals are read back from their labels, so the label format must remain parseable
 		// by StrToDouble.
-		double num = Utils.StrToDouble(netTotalLabel.Text.Trim(), 0.0);
-		double num2 = Utils.StrToDouble(splitTotalLabel.Text.Trim(), 0.0);
+		double netTotal = Utils.StrToDouble(netTotalLabel.Text.Trim(), 0.0);
+		double splitTotal = Utils.StrToDouble(splitTotalLabel.Text.Trim(), 0.0);
 		// Exact double equality is required; with the limit switched off any totals pass,
 		// including zero.
-		if (num == num2 && num2 > 0.0 || options.IsCancelSplitLimit)
+		if (netTotal == splitTotal && splitTotal > 0.0 || options.IsCancelSplitLimit)
 		{
-			List<GroupModel> list = new List<GroupModel>();
+			List<GroupModel> groupModels = new List<GroupModel>();
 			// Each control yields one entry keyed by its row identifier; grouping by that key then
 			// rebuilds one line per row from its combos and weight box.
 			foreach (Control control in goodsDetailPanel.Controls)
@@ -348,11 +348,11 @@ public sealed class GoodsSplitForm : Form
 				}
 				if (!groupModel.Id.IsEmpty())
 				{
-					list.Add(groupModel);
+					groupModels.Add(groupModel);
 				}
 			}
-			IEnumerable<IGrouping<string, GroupModel>> enumerable = list.GroupBy(n => n.Id);
-			List<GoodsModel> list2 = new List<GoodsModel>();
+			IEnumerable<IGrouping<string, GroupModel>> enumerable = groupModels.GroupBy(n => n.Id);
+			List<GoodsModel> splitGoods = new List<GoodsModel>();
 			foreach (IGrouping<string, GroupModel> item in enumerable)
 			{
 				GoodsModel goods = new GoodsModel();
@@ -390,15 +390,15 @@ public sealed class GoodsSplitForm : Form
 					// All returned lines carry the weighing record number instead of their row
 					// GUIDs.
 					goods.sn = recordSn;
-					list2.Add(goods);
+					splitGoods.Add(goods);
 				}
 			}
 			// When no line survives the filter the dialog closes without notifying anyone.
-			if (list2.Count > 0)
+			if (splitGoods.Count > 0)
 			{
 				if (messageHandler != null)
 				{
-					messageHandler(this, new MessageArgs(list2));
+					messageHandler(this, new MessageArgs(splitGoods));
 				}
 				else
 				{
