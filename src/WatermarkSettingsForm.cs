@@ -179,17 +179,17 @@ public sealed partial class WatermarkSettingsForm : Form
 
 	private void lvWord_DoubleClick(object sender, EventArgs e)
 	{
-		int num = txtOverlay.SelectionStart;
-		bool atLineEnd = num == txtOverlay.TextLength || (txtOverlay.TextLength > num + 2 && txtOverlay.Text[num + 1] == '\n');
+		int caret = txtOverlay.SelectionStart;
+		bool atLineEnd = caret == txtOverlay.TextLength || (txtOverlay.TextLength > caret + 2 && txtOverlay.Text[caret + 1] == '\n');
 		string insertion;
-		string text;
+		string overlayText;
 		int selectionLength;
-		bool afterLineBreak = num > 2 && txtOverlay.Text[num - 1] == '\n';
+		bool afterLineBreak = caret > 2 && txtOverlay.Text[caret - 1] == '\n';
 		selectionLength = txtOverlay.SelectionLength;
-		text = txtOverlay.Text;
+		overlayText = txtOverlay.Text;
 		if (selectionLength > 0)
 		{
-			text = text.Remove(num, selectionLength);
+			overlayText = overlayText.Remove(caret, selectionLength);
 		}
 		// Combines the word and key columns of the selected row.
 		insertion = lvWord.SelectedItems[0].SubItems[1].Text + " [" + lvWord.SelectedItems[0].SubItems[2].Text + "]";
@@ -201,9 +201,9 @@ public sealed partial class WatermarkSettingsForm : Form
 		{
 			insertion += "\r\n";
 		}
-		txtOverlay.Text = text.Insert(num, insertion);
+		txtOverlay.Text = overlayText.Insert(caret, insertion);
 		// The caret is placed after the inserted keyword so further insertions follow it.
-		txtOverlay.SelectionStart = num + insertion.Length;
+		txtOverlay.SelectionStart = caret + insertion.Length;
 	}
 
 	private void previewBox_Click(object sender, EventArgs e)
@@ -233,8 +233,8 @@ public sealed partial class WatermarkSettingsForm : Form
 		DataTable dataTable = Weighing.BLL.FieldDefinitionBLL.Instance.GetDataTable(query, Array.Empty<object>());
 		for (i = 0; i < dataTable.Rows.Count; i++)
 		{
-			string text2 = dataTable.Rows[i]["TextContent"].ToString();
-			dictionary[text2] = MultiLanguage.Translate(text2, string.Empty);
+			string textContent = dataTable.Rows[i]["TextContent"].ToString();
+			dictionary[textContent] = MultiLanguage.Translate(textContent, string.Empty);
 		}
 		dictionary["Common.Post"] = MultiLanguage.Translate("Common.Post", string.Empty);
 		if (tabOverlay.SelectedTab.Name == "tabVideoOverlay")
@@ -248,13 +248,13 @@ public sealed partial class WatermarkSettingsForm : Form
 			ImageSize = new Size(1, 20)
 		};
 		lvWord.SmallImageList = imageList;
-		int num = 0;
+		int rowNumber = 0;
 		lvWord.BeginUpdate();
 		foreach (KeyValuePair<string, string> item in dictionary)
 		{
 			ListViewItem value = new ListViewItem(new string[3]
 			{
-				$"[{++num}]",
+				$"[{++rowNumber}]",
 				item.Value,
 				item.Key
 			});
@@ -265,17 +265,17 @@ public sealed partial class WatermarkSettingsForm : Form
 
 	private void ShowPreview(int index)
 	{
-		string text = txtOverlay.Text;
+		string overlayText = txtOverlay.Text;
 		// Bracketed keywords are removed for the preview, so only the literal template text is
 		// drawn.
-		string[] array = text.ExtractPairSignWords('[', ']');
-		foreach (string text2 in array)
+		string[] keywords = overlayText.ExtractPairSignWords('[', ']');
+		foreach (string keyword in keywords)
 		{
-			text = text.Replace("[" + text2 + "]", string.Empty);
+			overlayText = overlayText.Replace("[" + keyword + "]", string.Empty);
 		}
 		// Draws on a copy so the captured images stay unchanged while stepping through previews.
 		Image image = KDImage.CopyImage(images[index]);
-		KDImage.DrawOverlayText(image, text, btnFontShow.Font.Name, btnFontShow.Tag.ToSingle(), btnFontColor.BackColor, new Point(0, 0));
+		KDImage.DrawOverlayText(image, overlayText, btnFontShow.Font.Name, btnFontShow.Tag.ToSingle(), btnFontColor.BackColor, new Point(0, 0));
 		previewBox.Dock = DockStyle.Fill;
 		previewBox.BackgroundImage = image;
 		previewBox.BackgroundImageLayout = ImageLayout.Zoom;
@@ -311,12 +311,12 @@ public sealed partial class WatermarkSettingsForm : Form
 
 	private void AddVideoTab()
 	{
-		string text = "抓拍叠加";
-		string text2 = "tabVideoOverlay";
+		string tabText = "抓拍叠加";
+		string tabName = "tabVideoOverlay";
 		// Prevents a second video tab if the method runs again.
-		if (Controls.Find(text2, searchAllChildren: true).Length < 1)
+		if (Controls.Find(tabName, searchAllChildren: true).Length < 1)
 		{
-			tabOverlay.TabPages.Add(text2, text);
+			tabOverlay.TabPages.Add(tabName, tabText);
 		}
 		tabOverlay.SelectedIndex = 0;
 	}
