@@ -84,26 +84,26 @@ public sealed class MergeWeighingForm : Form
     {
         try
         {
-            string text = string.Empty;
-            string text2 = string.Empty;
+            string targetSerialNumber = string.Empty;
+            string sourceSerialNumber = string.Empty;
             if (firstCheckBox.Checked)
             {
-                text = firstSerialNumber;
-                text2 = secondSerialNumber;
+                targetSerialNumber = firstSerialNumber;
+                sourceSerialNumber = secondSerialNumber;
             }
             else if (secondCheckBox.Checked)
             {
-                text = secondSerialNumber;
-                text2 = firstSerialNumber;
+                targetSerialNumber = secondSerialNumber;
+                sourceSerialNumber = firstSerialNumber;
             }
-            if (string.IsNullOrWhiteSpace(text))
+            if (string.IsNullOrWhiteSpace(targetSerialNumber))
             {
                 MessageBox.Show(StringResources.gwx(1031637114));
             }
             else
             {
-                weight_informationEntity modelByNo = weight_informationBLL.Instance.GetModelByNo(text);
-                weight_informationEntity model = weight_informationBLL.Instance.GetModelByNo(text2);
+                weight_informationEntity modelByNo = weight_informationBLL.Instance.GetModelByNo(targetSerialNumber);
+                weight_informationEntity model = weight_informationBLL.Instance.GetModelByNo(sourceSerialNumber);
                 if (modelByNo == null || model == null)
                 {
                     MessageBox.Show(StringResources.gwx(1031637081));
@@ -180,11 +180,11 @@ public sealed class MergeWeighingForm : Form
     {
         try
         {
-            string text = options.PicturePath + source.serial_number.Substring(0, 4) + StringResources.gwx(1031712368) + source.serial_number.Substring(0, 6) + StringResources.gwx(1031712368) + source.serial_number.Substring(0, 8) + StringResources.gwx(1031712368);
+            string pictureDir = options.PicturePath + source.serial_number.Substring(0, 4) + StringResources.gwx(1031712368) + source.serial_number.Substring(0, 6) + StringResources.gwx(1031712368) + source.serial_number.Substring(0, 8) + StringResources.gwx(1031712368);
             foreach (string item in FileHelper.GetFiles(options.PicturePath + source.serial_number.Substring(0, 4) + StringResources.gwx(1031712368) + source.serial_number.Substring(0, 6) + StringResources.gwx(1031712368) + source.serial_number.Substring(0, 8) + StringResources.gwx(1031712368), source.serial_number + StringResources.gwx(1031749371), SearchOption.TopDirectoryOnly))
             {
-                string text2 = Path.GetFileName(item).Replace(source.serial_number, target.serial_number + StringResources.gwx(1031637143));
-                string destFileName = text + text2;
+                string newFileName = Path.GetFileName(item).Replace(source.serial_number, target.serial_number + StringResources.gwx(1031637143));
+                string destFileName = pictureDir + newFileName;
                 File.Copy(item, destFileName);
             }
         }
@@ -229,10 +229,10 @@ public sealed class MergeWeighingForm : Form
     }
     private Image LoadPicture(weight_informationEntity record)
     {
-        string text = FileHelper.GetFiles(options.PicturePath + record.serial_number.Substring(0, 4) + StringResources.gwx(1031712368) + record.serial_number.Substring(0, 6) + StringResources.gwx(1031712368) + record.serial_number.Substring(0, 8) + StringResources.gwx(1031712368), record.serial_number + StringResources.gwx(1031703982), SearchOption.TopDirectoryOnly).FirstOrDefault((string file) => !file.Contains(StringResources.gwx(1031703971)));
-        if (!string.IsNullOrEmpty(text))
+        string picturePath = FileHelper.GetFiles(options.PicturePath + record.serial_number.Substring(0, 4) + StringResources.gwx(1031712368) + record.serial_number.Substring(0, 6) + StringResources.gwx(1031712368) + record.serial_number.Substring(0, 8) + StringResources.gwx(1031712368), record.serial_number + StringResources.gwx(1031703982), SearchOption.TopDirectoryOnly).FirstOrDefault((string file) => !file.Contains(StringResources.gwx(1031703971)));
+        if (!string.IsNullOrEmpty(picturePath))
         {
-            return StaticClass.Base64ToImage(text);
+            return StaticClass.Base64ToImage(picturePath);
         }
         return null;
     }
