@@ -106,21 +106,21 @@ public sealed class ImageViewerForm : Form
 		{
 			// The first 13 characters of a photo name are its record key, so several photos of one
 			// record collapse to one entry; names shorter than 13 throw.
-			string text = Path.GetFileName(files[i]).Substring(0, 13);
-			if (!this.fileListBox.Items.Contains(text))
+			string entryName = Path.GetFileName(files[i]).Substring(0, 13);
+			if (!this.fileListBox.Items.Contains(entryName))
 			{
-				this.fileListBox.Items.Add(text);
+				this.fileListBox.Items.Add(entryName);
 			}
 		}
 		files = FileHelper.GetFiles(this.paths[1], StringResources.gwx(1031749364), SearchOption.TopDirectoryOnly);
 		string[] array = files;
 		for (int i = 0; i < array.Length; i++)
 		{
-			string text2 = array[i];
-			string text = Path.GetFileName(text2);
-			if (!this.fileListBox.Items.Contains(text))
+			string filePath = array[i];
+			string entryName = Path.GetFileName(filePath);
+			if (!this.fileListBox.Items.Contains(entryName))
 			{
-				this.fileListBox.Items.Add(text);
+				this.fileListBox.Items.Add(entryName);
 			}
 		}
 		if (this.fileListBox.Items.Count > 0)
@@ -135,20 +135,20 @@ public sealed class ImageViewerForm : Form
 		this.fileListBox.Items.Clear();
 		for (int i = 0; i < files.Length; i++)
 		{
-			string text = Path.GetFileName(files[i]).Substring(0, 13);
-			if (!this.fileListBox.Items.Contains(text))
+			string entryName = Path.GetFileName(files[i]).Substring(0, 13);
+			if (!this.fileListBox.Items.Contains(entryName))
 			{
-				this.fileListBox.Items.Add(text);
+				this.fileListBox.Items.Add(entryName);
 			}
 		}
 		string[] array = FileHelper.GetFiles(this.paths[1], StringResources.gwx(1031703982) + this.searchBox.Text + StringResources.gwx(1031749364), SearchOption.TopDirectoryOnly);
 		for (int i = 0; i < array.Length; i++)
 		{
-			string text2 = array[i];
-			string text = Path.GetFileName(text2);
-			if (!this.fileListBox.Items.Contains(text))
+			string filePath = array[i];
+			string entryName = Path.GetFileName(filePath);
+			if (!this.fileListBox.Items.Contains(entryName))
 			{
-				this.fileListBox.Items.Add(text);
+				this.fileListBox.Items.Add(entryName);
 			}
 		}
 		if (this.fileListBox.Items.Count > 0)
@@ -191,22 +191,22 @@ public sealed class ImageViewerForm : Form
 		{
 			return;
 		}
-		string text = this.fileListBox.SelectedItem.ToString();
+		string selectedName = this.fileListBox.SelectedItem.ToString();
 		// Entries with this extension come from the paths[1] folder and show no pictures.
-		if (Path.GetExtension(text) != StringResources.gwx(1031694623))
+		if (Path.GetExtension(selectedName) != StringResources.gwx(1031694623))
 		{
-			string[] files = FileHelper.GetFiles(this.paths[0], text + StringResources.gwx(1031749371), SearchOption.TopDirectoryOnly);
-			int num = files.Length;
-			string[] array = new string[num];
-			for (int i = 0; i < num; i++)
+			string[] files = FileHelper.GetFiles(this.paths[0], selectedName + StringResources.gwx(1031749371), SearchOption.TopDirectoryOnly);
+			int fileCount = files.Length;
+			string[] nameSuffixes = new string[fileCount];
+			for (int i = 0; i < fileCount; i++)
 			{
-				string text2 = files[i];
-				string fileName = Path.GetFileName(text2);
+				string filePath = files[i];
+				string fileName = Path.GetFileName(filePath);
 				// Keeps the part after the 13-character key so the full path can be rebuilt as
 				// folder + key + suffix.
-				array[i] = fileName.Substring(13, fileName.Length - 13);
+				nameSuffixes[i] = fileName.Substring(13, fileName.Length - 13);
 			}
-			for (int i = 1; i <= num; i++)
+			for (int i = 1; i <= fileCount; i++)
 			{
 				PictureBox pictureBox = new PictureBox();
 				pictureBox.Parent = this.picturePanel;
@@ -227,8 +227,8 @@ public sealed class ImageViewerForm : Form
 				pictureBox.Location = new Point(x, y);
 				pictureBox.BorderStyle = BorderStyle.FixedSingle;
 				// The path is concatenated directly, so paths[0] must end with a separator.
-				pictureBox.Image = StaticClass.Base64ToImage(this.paths[0] + text + array[i - 1]);
-				this.toolTip.SetToolTip(pictureBox, this.paths[0] + text + array[i - 1]);
+				pictureBox.Image = StaticClass.Base64ToImage(this.paths[0] + selectedName + nameSuffixes[i - 1]);
+				this.toolTip.SetToolTip(pictureBox, this.paths[0] + selectedName + nameSuffixes[i - 1]);
 				pictureBox.SizeMode = PictureBoxSizeMode.StretchImage;
 				pictureBox.Visible = true;
 				pictureBox.DoubleClick += new EventHandler(this.Picture_DoubleClick);
