@@ -350,10 +350,10 @@ namespace Customize.melmelio
                     resultMsg = "安检口刷卡失败";
                 }
                 string voiceContent = DigitalConversion(photoPath);
-                string text = resultMsg.Replace(photoPath, voiceContent);
+                string voiceMessage = resultMsg.Replace(photoPath, voiceContent);
 
                 response.LEDMessage = resultMsg ?? string.Empty;
-                response.VoiceMessage = text ?? string.Empty;
+                response.VoiceMessage = voiceMessage ?? string.Empty;
                 response.NotifyMessage = resultMsg ?? string.Empty;
                 isTheCardNumberBrushFinished = false;
                 MyCardNo = string.Empty;
@@ -400,10 +400,10 @@ namespace Customize.melmelio
                     resultMsg = "请重新刷司机ID卡";
                 }
                 string voiceContent = DigitalConversion(photoPath);
-                string text = resultMsg.Replace(photoPath, voiceContent);
+                string voiceMessage = resultMsg.Replace(photoPath, voiceContent);
 
                 response.LEDMessage = resultMsg ?? string.Empty;
-                response.VoiceMessage = text ?? string.Empty;
+                response.VoiceMessage = voiceMessage ?? string.Empty;
                 response.NotifyMessage = resultMsg ?? string.Empty;
                 response.LedDelaySeconds = 2;
                 if (res?.data?.openFlag == "Y")
@@ -428,10 +428,10 @@ namespace Customize.melmelio
                 {
                     Weighing.LogHelper.Trace("司机刷卡成功,返回重新刷IC卡提示");
                     string voiceContent = DigitalConversion(photoPath);
-                    string text = resultMsg.Replace(photoPath, voiceContent);
+                    string voiceMessage = resultMsg.Replace(photoPath, voiceContent);
 
                     response.LEDMessage = resultMsg ?? string.Empty;
-                    response.VoiceMessage = text ?? string.Empty;
+                    response.VoiceMessage = voiceMessage ?? string.Empty;
                     response.NotifyMessage = resultMsg ?? string.Empty;
                     response.LedDelaySeconds = 0;
                 }
@@ -557,19 +557,19 @@ namespace Customize.melmelio
                         {
                             response.Cancel = true;
 
-                            string text2 = response.LEDMessage;
-                            if (string.IsNullOrEmpty(text2))
+                            string ledMessage = response.LEDMessage;
+                            if (string.IsNullOrEmpty(ledMessage))
                             {
-                                text2 = "安检口刷卡失败";
+                                ledMessage = "安检口刷卡失败";
                             }
 
                             string voiceContent = DigitalConversion(photoPath);
-                            string text = text2.Replace(photoPath, voiceContent);
+                            string voiceMessage = ledMessage.Replace(photoPath, voiceContent);
 
-                            string result = text2 ?? string.Empty;
+                            string result = ledMessage ?? string.Empty;
                             response.LEDMessage = string.Empty;
-                            response.VoiceMessage = text ?? string.Empty;
-                            response.NotifyMessage = text2 ?? string.Empty;
+                            response.VoiceMessage = voiceMessage ?? string.Empty;
+                            response.NotifyMessage = ledMessage ?? string.Empty;
                             IMain.LedDisplayLines2(result.Split(new[] { " " }, StringSplitOptions.None), LEDColor.Red, LedShowColorType.绿黄模式);
                             IMain.Itrafficlightopen1 = true;
                             myCardNo = string.Empty;
@@ -592,26 +592,26 @@ namespace Customize.melmelio
                         if (!isTheDriverSwiped)
                         {
                             response.Cancel = true;
-                            string text2 = response.LEDMessage;
-                            if (string.IsNullOrEmpty(text2))
+                            string ledMessage = response.LEDMessage;
+                            if (string.IsNullOrEmpty(ledMessage))
                             {
-                                text2 = "请重新刷司机ID卡";
+                                ledMessage = "请重新刷司机ID卡";
                             }
                             string voiceContent = DigitalConversion(photoPath);
-                            string text = text2.Replace(photoPath, voiceContent);
+                            string voiceMessage = ledMessage.Replace(photoPath, voiceContent);
 
-                            string result = text2 ?? string.Empty;
+                            string result = ledMessage ?? string.Empty;
 
-                            if (text2.Contains("请重新刷IC卡"))
+                            if (ledMessage.Contains("请重新刷IC卡"))
                             {
                                 response.LEDMessage = result;
                             }
-                            response.VoiceMessage = text ?? string.Empty;
-                            response.NotifyMessage = text2 ?? string.Empty;
+                            response.VoiceMessage = voiceMessage ?? string.Empty;
+                            response.NotifyMessage = ledMessage ?? string.Empty;
                             IMain.LedDisplayLines2(result.Split(new[] { " " }, StringSplitOptions.None), LEDColor.Red, LedShowColorType.绿黄模式);
                             IMain.Itrafficlightopen1 = true;
                             MyCardNo = string.Empty;
-                            IMain.SetFieldText("安检卡Id", text2);
+                            IMain.SetFieldText("安检卡Id", ledMessage);
                         }
                     }
                     else if (isTheDriverSwiped == false)
@@ -650,40 +650,40 @@ namespace Customize.melmelio
                     {
                         if (!string.IsNullOrEmpty(response.LEDMessage))
                         {
-                            string str = response.LEDMessage;
+                            string ledMessage = response.LEDMessage;
                             response.LEDMessage = string.Empty;
-                            IMain.LedDisplayLines2(str.Split(new[] { " " }, StringSplitOptions.None), LEDColor.Green, LedShowColorType.绿黄模式);
+                            IMain.LedDisplayLines2(ledMessage.Split(new[] { " " }, StringSplitOptions.None), LEDColor.Green, LedShowColorType.绿黄模式);
                         }
                     }
                     else
                     {
                         response.Cancel = true;
 
-                        string text2 = response.LEDMessage;
+                        string ledMessage = response.LEDMessage;
                         Weighing.LogHelper.Trace("安检口刷卡前LEDMessage" + response.LEDMessage);
-                        if (string.IsNullOrEmpty(text2))
+                        if (string.IsNullOrEmpty(ledMessage))
                         {
-                            text2 = "请重新刷司机ID卡";
+                            ledMessage = "请重新刷司机ID卡";
                         }
 
                         string voiceContent = DigitalConversion(photoPath);
-                        string text = text2.Replace(photoPath, voiceContent);
+                        string voiceMessage = ledMessage.Replace(photoPath, voiceContent);
 
-                        string result = text2 ?? string.Empty;
+                        string result = ledMessage ?? string.Empty;
 
-                        if (text2.Contains("请重新刷IC卡"))
+                        if (ledMessage.Contains("请重新刷IC卡"))
                         {
                             response.LEDMessage = result;
                         }
-                        response.VoiceMessage = text ?? string.Empty;
-                        response.NotifyMessage = text2 ?? string.Empty;
+                        response.VoiceMessage = voiceMessage ?? string.Empty;
+                        response.NotifyMessage = ledMessage ?? string.Empty;
                         LEDTipMessage = "司机刷卡未通过";
 
                         bool isOne = result.Contains("IC卡未读取");
                         IMain.LedDisplayLines2(result.Split(new[] { " " }, StringSplitOptions.None), isOne ? LEDColor.Red : LEDColor.Green, LedShowColorType.绿黄模式);
                         isDriverSwipeFailed = true;
                         MyCardNo = string.Empty;
-                        IMain.SetFieldText("安检卡Id", text2);
+                        IMain.SetFieldText("安检卡Id", ledMessage);
                     }
                 }
             }
@@ -815,11 +815,11 @@ namespace Customize.melmelio
                         }
                         Weighing.LogHelper.Trace(photoPath + "抓拍未通过" + resultMsg);
                         string voiceContent = DigitalConversion(photoPath);
-                        string text = resultMsg.Replace(photoPath, voiceContent);
+                        string voiceMessage = resultMsg.Replace(photoPath, voiceContent);
                         response.Cancel = true;
                         string result = resultMsg ?? string.Empty;
                         response.LEDMessage = string.Empty;
-                        response.VoiceMessage = text ?? string.Empty;
+                        response.VoiceMessage = voiceMessage ?? string.Empty;
                         response.NotifyMessage = resultMsg ?? string.Empty;
                         response.LedDelaySeconds = 10;
                         IMain.LedDisplayLines2(result.Split(new[] { " " }, StringSplitOptions.None), LEDColor.Red, LedShowColorType.绿黄模式);
@@ -848,12 +848,12 @@ namespace Customize.melmelio
                         }
 
                         string voiceContent = DigitalConversion(photoPath);
-                        string text = resultMsg.Replace(photoPath, voiceContent);
+                        string voiceMessage = resultMsg.Replace(photoPath, voiceContent);
 
                         response.Cancel = true;
 
                         string result = resultMsg ?? string.Empty;
-                        response.VoiceMessage = text ?? string.Empty;
+                        response.VoiceMessage = voiceMessage ?? string.Empty;
                         response.NotifyMessage = resultMsg ?? string.Empty;
                         response.LedDelaySeconds = 2;
                         IMain.LedDisplayLines2(result.Split(new[] { " " }, StringSplitOptions.None), LEDColor.Red, LedShowColorType.绿黄模式);
