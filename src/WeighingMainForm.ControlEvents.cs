@@ -680,8 +680,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			}
 			// Marking the plate as new before ShowCarInfo makes the selected scale's car details
 			// display again.
-			bool noCar = this.CarContextOne == null || this.CarContextOne.GetCarInfo() == null;
-			if (noCar)
+			if (this.CarContextOne == null || this.CarContextOne.GetCarInfo() == null)
 			{
 				LogHelper.Trace("皮1全局磅控件为空");
 			}
@@ -692,14 +691,12 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			}
 			// Peek leaves the packet queued, so the barcode label shows the oldest pending packet
 			// without consuming it. Invoke is used when the caller is off the UI thread.
-			bool showBarcode = this.contentPanel2.Controls.Find("lblBarcode", false).Length != 0 && this.ErrorPackets.Count > 0;
-			if (showBarcode)
+			if (this.contentPanel2.Controls.Find("lblBarcode", false).Length != 0 && this.ErrorPackets.Count > 0)
 			{
 				WeighingMainForm.FirstSlotContext slotContext = new WeighingMainForm.FirstSlotContext();
 				string[] packet = this.ErrorPackets.Peek();
 				slotContext.Target = this.contentPanel2.Controls.Find("lblBarcode", false)[0];
-				bool invokeRequired = slotContext.Target.InvokeRequired;
-				if (invokeRequired)
+				if (slotContext.Target.InvokeRequired)
 				{
 					Action<string> action = new Action<string>(slotContext.SetText);
 					slotContext.Target.Invoke(action, new object[]
@@ -733,8 +730,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			{
 				this.weighbridgeFour.SetBackColor = Color.FromArgb(5, 42, 106);
 			}
-			bool noCar = this.CarContextTwo == null || this.CarContextTwo.GetCarInfo() == null;
-			if (noCar)
+			if (this.CarContextTwo == null || this.CarContextTwo.GetCarInfo() == null)
 			{
 				LogHelper.Trace("皮2全局磅控件为空");
 			}
@@ -743,14 +739,12 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				this.CarContextTwo.GetCarInfo().IsNewPlate = true;
 				this.ShowCarInfo(this.CarContextTwo.GetCarInfo());
 			}
-			bool showBarcode = this.contentPanel2.Controls.Find("lblBarcode", false).Length != 0 && this.AckPackets.Count > 0;
-			if (showBarcode)
+			if (this.contentPanel2.Controls.Find("lblBarcode", false).Length != 0 && this.AckPackets.Count > 0)
 			{
 				WeighingMainForm.ControlTextSetter textSetter = new WeighingMainForm.ControlTextSetter();
 				string[] packet = this.AckPackets.Peek();
 				textSetter.TargetControl = this.contentPanel2.Controls.Find("lblBarcode", false)[0];
-				bool invokeRequired = textSetter.TargetControl.InvokeRequired;
-				if (invokeRequired)
+				if (textSetter.TargetControl.InvokeRequired)
 				{
 					Action<string> action = new Action<string>(textSetter.SetControlText);
 					textSetter.TargetControl.Invoke(action, new object[]
@@ -784,8 +778,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			{
 				this.weighbridgeFour.SetBackColor = Color.FromArgb(5, 42, 106);
 			}
-			bool noCar = this.CarContextThree == null || this.CarContextThree.GetCarInfo() == null;
-			if (noCar)
+			if (this.CarContextThree == null || this.CarContextThree.GetCarInfo() == null)
 			{
 				LogHelper.Trace("皮3全局磅控件为空");
 			}
@@ -794,14 +787,12 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				this.CarContextThree.GetCarInfo().IsNewPlate = true;
 				this.ShowCarInfo(this.CarContextThree.GetCarInfo());
 			}
-			bool showBarcode = this.contentPanel2.Controls.Find("lblBarcode", false).Length != 0 && this.CommandPackets.Count > 0;
-			if (showBarcode)
+			if (this.contentPanel2.Controls.Find("lblBarcode", false).Length != 0 && this.CommandPackets.Count > 0)
 			{
 				WeighingMainForm.ControlTextSetter slotContext = new WeighingMainForm.ControlTextSetter();
 				string[] packet = this.CommandPackets.Peek();
 				slotContext.TargetControl = this.contentPanel2.Controls.Find("lblBarcode", false)[0];
-				bool invokeRequired = slotContext.TargetControl.InvokeRequired;
-				if (invokeRequired)
+				if (slotContext.TargetControl.InvokeRequired)
 				{
 					Action<string> action = new Action<string>(slotContext.SetControlText);
 					slotContext.TargetControl.Invoke(action, new object[]
@@ -835,8 +826,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			{
 				this.weighbridgeFour.SetBackColor = Color.Black;
 			}
-			bool noCar = this.CarContextFour == null || this.CarContextFour.GetCarInfo() == null;
-			if (noCar)
+			if (this.CarContextFour == null || this.CarContextFour.GetCarInfo() == null)
 			{
 				LogHelper.Trace("皮4全局磅控件为空");
 			}
@@ -845,14 +835,12 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				this.CarContextFour.GetCarInfo().IsNewPlate = true;
 				this.ShowCarInfo(this.CarContextFour.GetCarInfo());
 			}
-			bool showBarcode = this.contentPanel2.Controls.Find("lblBarcode", false).Length != 0 && this.GateFourQueue.Count > 0;
-			if (showBarcode)
+			if (this.contentPanel2.Controls.Find("lblBarcode", false).Length != 0 && this.GateFourQueue.Count > 0)
 			{
 				WeighingMainForm.ControlTextSetter textSetter = new WeighingMainForm.ControlTextSetter();
 				string[] packet = this.GateFourQueue.Peek();
 				textSetter.TargetControl = this.contentPanel2.Controls.Find("lblBarcode", false)[0];
-				bool invokeRequired = textSetter.TargetControl.InvokeRequired;
-				if (invokeRequired)
+				if (textSetter.TargetControl.InvokeRequired)
 				{
 					Action<string> action = new Action<string>(textSetter.SetControlText);
 					textSetter.TargetControl.Invoke(action, new object[]
