@@ -73,7 +73,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			}
 			context.IsForced = model.IsTaoyi;
 		}
-		bool flag = false;
+		bool shouldPrint = false;
 		context.IsAutoSave = true;
 		context.IsManual = true;
 		context.ItemControlNames = new List<string>();
@@ -92,17 +92,17 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		}
 		// If there is no TxtCarNo combo, IndexOf returns -1 and the next line throws. The plate
 		// field is therefore required.
-		int num2 = context.ItemControlNames.IndexOf("TxtCarNo");
-		context.Remark = context.ItemNames[num2];
+		int carNoIndex = context.ItemControlNames.IndexOf("TxtCarNo");
+		context.Remark = context.ItemNames[carNoIndex];
 		// isAlarmRaised turns off the blacklist check. Apostrophes in the plate are doubled before
 		// the plate goes into the SQL text.
 		if (this.sysOptions.BlacklistEnable && !this.isAlarmRaised)
 		{
-			string str = StringResources.GetString(1031790499) + this.sysOptions.BlacklistTable + StringResources.GetString(1031573953) + EscapeSqlValue(context.ItemNames[num2]) + StringResources.GetString(1031701449);
-			dataTable = weight_informationBLL.Instance.GetDataTable(str, Array.Empty<object>());
+			string blacklistSql = StringResources.GetString(1031790499) + this.sysOptions.BlacklistTable + StringResources.GetString(1031573953) + EscapeSqlValue(context.ItemNames[carNoIndex]) + StringResources.GetString(1031701449);
+			dataTable = weight_informationBLL.Instance.GetDataTable(blacklistSql, Array.Empty<object>());
 			if (dataTable.Rows.Count > 0)
 			{
-				ShowMsg(context.ItemNames[num2] + "在进出厂黑名单里面，请管理员到地磅模块黑名单里面删除再称重");
+				ShowMsg(context.ItemNames[carNoIndex] + "在进出厂黑名单里面，请管理员到地磅模块黑名单里面删除再称重");
 				return false;
 			}
 		}
@@ -134,16 +134,16 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		}
 		// An empty plate is refused only after the blacklist query and the overload check have
 		// already run on it.
-		if (context.ItemNames[num2] == string.Empty)
+		if (context.ItemNames[carNoIndex] == string.Empty)
 		{
-			ShowMsg(context.ItemControlNames[num2] + StringResources.GetString(1031573513));
+			ShowMsg(context.ItemControlNames[carNoIndex] + StringResources.GetString(1031573513));
 			return false;
 		}
 		// Repeat-weighing guard: the same plate is refused within WeightShortTime minutes of its
 		// last save_time. Forced weighings skip this check.
 		if (this.sysOptions.IsWeightShortTime && !context.IsForced)
 		{
-			string sql = StringResources.GetString(1031573752) + EscapeSqlValue(context.ItemNames[num2]) + StringResources.GetString(1031573659);
+			string sql = StringResources.GetString(1031573752) + EscapeSqlValue(context.ItemNames[carNoIndex]) + StringResources.GetString(1031573659);
 			dataTable = weight_informationBLL.Instance.GetDataTable(sql, Array.Empty<object>());
 			if (dataTable.Rows.Count >= 1 && !string.IsNullOrEmpty(dataTable.Rows[0]["save_time"].ToString()))
 			{
@@ -151,17 +151,17 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				TimeSpan value = DateTime.Now - d;
 				// When StandardMergeWPC is set, one specific plate value is exempt from the time
 				// window.
-				if (value.TotalMinutes <= this.sysOptions.WeightShortTime && (!this.sysOptions.StandardMergeWPC || context.ItemNames[num2] != StringResources.GetString(1031786894)))
+				if (value.TotalMinutes <= this.sysOptions.WeightShortTime && (!this.sysOptions.StandardMergeWPC || context.ItemNames[carNoIndex] != StringResources.GetString(1031786894)))
 				{
 					// The alarm and voice message are throttled to one every 10 seconds. The
 					// weighing is still refused on every call inside the window.
 					if (this.lastAlarm.AddSeconds(10.0) < DateTime.Now)
 					{
 						this.lastAlarm = DateTime.Now;
-						string str2 = StringResources.GetString(1031577471);
-						LogHelper.Trace(str2);
-						this.FillTemplate(str2);
-						this.FillTemplateValues(str2);
+						string repeatAlarmText = StringResources.GetString(1031577471);
+						LogHelper.Trace(repeatAlarmText);
+						this.FillTemplate(repeatAlarmText);
+						this.FillTemplateValues(repeatAlarmText);
 						ShowMsg(MultiLanguage.Translate("ProceedingSpeechMsg_01", string.Empty));
 						this.NotifyException(MultiLanguage.Translate("ProceedingSpeechMsg_01", string.Empty));
 					}
@@ -179,25 +179,25 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		int matchedCount;
 		// The matched rows decide everything below. At least one row means an open ticket is
 		// completed by update. No rows means a new ticket is created by insert.
-		dataTable = car_planBLL.Instance.MathWeighingCarNo(context.ItemNames[num2], weighingEnum, out matchedCount);
-		decimal num10 = 0m;
-		string text3 = string.Empty;
-		string text4 = string.Empty;
+		dataTable = car_planBLL.Instance.MathWeighingCarNo(context.ItemNames[carNoIndex], weighingEnum, out matchedCount);
+		decimal netFieldWeight = 0m;
+		string deductCustName = string.Empty;
+		string deductGoodsName = string.Empty;
 		string payment_sound = "before";
 		decimal amount = 0m;
 		decimal oldAmount = 0m;
-		string text6 = string.Empty;
+		string orderNoText = string.Empty;
 		// In pound type 5 with no open ticket, a recorded tare must not give a negative net
 		// weight. When there is no tare, the net field is cleared so that no stale value is saved.
 		if (this.IsPoundType5Selected() && dataTable.Rows.Count <= 0 && !context.IsForced)
 		{
 			if (this.contentPanel2.Controls.Find("txtJingZhong", false).Length != 0)
 			{
-				float num3;
-				float.TryParse(this.GetControlProperty(this.contentPanel2.Controls.Find("txtPiZhong", false)[0], "Text"), out num3);
-				if (num3 > 0f)
+				float fieldWeight;
+				float.TryParse(this.GetControlProperty(this.contentPanel2.Controls.Find("txtPiZhong", false)[0], "Text"), out fieldWeight);
+				if (fieldWeight > 0f)
 				{
-					if (float.TryParse(this.GetControlProperty(this.contentPanel2.Controls.Find("txtJingZhong", false)[0], "Text"), out num3) && num3 < 0f)
+					if (float.TryParse(this.GetControlProperty(this.contentPanel2.Controls.Find("txtJingZhong", false)[0], "Text"), out fieldWeight) && fieldWeight < 0f)
 					{
 						ShowMsg(StringResources.GetString(1031794231));
 						this.NotifyException(StringResources.GetString(1031577388));
@@ -475,28 +475,28 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				{
 					if (string.Compare(context.ItemControlNames[i].Trim(), "cust_name") == 0)
 					{
-						text3 = context.ItemNames[i];
+						deductCustName = context.ItemNames[i];
 					}
 					if (string.Compare(context.ItemControlNames[i].Trim(), "sp21") == 0)
 					{
-						text4 = context.ItemNames[i];
+						deductGoodsName = context.ItemNames[i];
 					}
-					// num10 holds the net weight and is used by the deduction checks and the order
+					// netFieldWeight holds the net weight and is used by the deduction checks and the order
 					// checks. When both options are on, the value parsed last is the one used.
 					if (string.Compare(context.ItemControlNames[i].Trim(), "txtJingZhong") == 0)
 					{
-						decimal.TryParse(context.ItemNames[i], out num10);
+						decimal.TryParse(context.ItemNames[i], out netFieldWeight);
 					}
 				}
 				if (this.sysOptions.IsOrderMaintain)
 				{
 					if (string.Compare(context.ItemControlNames[i].Trim().ToLower(), "orderno") == 0)
 					{
-						text6 = context.ItemNames[i];
+						orderNoText = context.ItemNames[i];
 					}
 					if (string.Compare(context.ItemControlNames[i].Trim(), "txtJingZhong") == 0)
 					{
-						decimal.TryParse(context.ItemNames[i], out num10);
+						decimal.TryParse(context.ItemNames[i], out netFieldWeight);
 					}
 				}
 				if (this.sysOptions.IsOrderOverload)
@@ -506,11 +506,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 						// Order overload moves the net weight between two columns. The first
 						// column is lowered, but never below 0, and the second is raised. For
 						// example, 50 minus 35.2 gives 14.8, and 20 plus 35.2 gives 55.2.
-						dictionary[key] = ((itemValue.ToDecimal() - num10 >= 0m) ? (itemValue.ToDecimal() - num10) : 0m);
+						dictionary[key] = ((itemValue.ToDecimal() - netFieldWeight >= 0m) ? (itemValue.ToDecimal() - netFieldWeight) : 0m);
 					}
 					else if (key == StringResources.GetString(1031674577))
 					{
-						dictionary[key] = itemValue.ToDecimal() + num10;
+						dictionary[key] = itemValue.ToDecimal() + netFieldWeight;
 					}
 				}
 			}
@@ -518,7 +518,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			// the ticket from being saved.
 			if (this.sysOptions.IsRechangeDeduct)
 			{
-				if (!this.CheckPresetDeduction(text3, text4, num10, ref amount, ref oldAmount))
+				if (!this.CheckPresetDeduction(deductCustName, deductGoodsName, netFieldWeight, ref amount, ref oldAmount))
 				{
 					return false;
 				}
@@ -526,7 +526,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				dictionary["sp28"] = oldAmount;
 			}
 			// The finished-order prompt only warns. It does not stop the save.
-			if (this.sysOptions.IsOrderPrompt && !string.IsNullOrEmpty(text6) && !this.CheckOrderSurplus(text6, num10) && this.IsRecording)
+			if (this.sysOptions.IsOrderPrompt && !string.IsNullOrEmpty(orderNoText) && !this.CheckOrderSurplus(orderNoText, netFieldWeight) && this.IsRecording)
 			{
 				string text8 = MultiLanguage.Translate("ReceiptPrint", string.Empty);
 				if (string.Compare(text8.Trim(), "ReceiptPrint") == 0)
@@ -665,7 +665,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			}
 			// An order overload stops the update and re-arms the confirm button, and the call
 			// still returns true.
-			if (this.CheckOrderOverload(context.Remark, num10))
+			if (this.CheckOrderOverload(context.Remark, netFieldWeight))
 			{
 				this.isAutoConfirmPending = true;
 				this.SetControlProperty(this.ConfirmButton, StringResources.GetString(1031705560), StringResources.GetString(1031680269));
@@ -712,7 +712,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				string text19 = this.GetFieldText("cust_name");
 				string text18 = this.GetFieldText("sp21");
 				string text20 = this.GetFieldText(StringResources.GetString(1031674526));
-				string text5 = context.ItemNames[num2];
+				string text5 = context.ItemNames[carNoIndex];
 				// Car plan update: in mixed cargo it goes by pending count. Otherwise it runs
 				// unless the reweighing amount is locked.
 				if (this.sysOptions.IsMixedCargo)
@@ -732,7 +732,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				}
 				if (this.sysOptions.IsOrificeLoading)
 				{
-					new PresetInfoBLL(PresetType.孔板漏粮).UpdatePresetInfo(1, context.ItemNames[num2], StringResources.GetString(1031700075));
+					new PresetInfoBLL(PresetType.孔板漏粮).UpdatePresetInfo(1, context.ItemNames[carNoIndex], StringResources.GetString(1031700075));
 				}
 				if (this.sysOptions.IsWeightShortTime)
 				{
@@ -768,13 +768,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					this.paymentProcess.BeginPayment(order);
 					return true;
 				}
-				if (this.sysOptions.IsRechangeDeduct && !Weighing.Comm.Extensions.IsEmpty(text3))
+				if (this.sysOptions.IsRechangeDeduct && !Weighing.Comm.Extensions.IsEmpty(deductCustName))
 				{
 					CustDeductionModel deduct = new CustDeductionModel
 					{
 						SerialNumber = context.Content,
-						CustName = text3,
-						OldCustName = text3,
+						CustName = deductCustName,
+						OldCustName = deductCustName,
 						Amount = oldAmount,
 						OldAmount = 0m,
 						Description = "称重消费",
@@ -827,7 +827,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				}
 				// When the order progress update fails, the method returns true before printing,
 				// the uploads and the background save threads.
-				if (this.sysOptions.IsOrderMaintain && !Weighing.Comm.Extensions.IsEmpty(text6) && !this.UpdateOrderProgress(text6, num10, context.Content))
+				if (this.sysOptions.IsOrderMaintain && !Weighing.Comm.Extensions.IsEmpty(orderNoText) && !this.UpdateOrderProgress(orderNoText, netFieldWeight, context.Content))
 				{
 					return true;
 				}
@@ -837,7 +837,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					{
 						if (weight_informationBLL.Instance.Execute("DELETE  FROM car_temp_card WHERE car_number=@car_number", new object[]
 						{
-							context.ItemNames[num2]
+							context.ItemNames[carNoIndex]
 						}) > 0)
 						{
 							LogHelper.Debug("IsDeleteTempCard 删除临时卡成功", Array.Empty<object>());
@@ -857,16 +857,16 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				}
 				if (this.sysOptions.IsMixedCargo)
 				{
-					flag = car_planBLL.Instance.IsNeedPrint(this.pendingCount.ToString(), context.Content);
+					shouldPrint = car_planBLL.Instance.IsNeedPrint(this.pendingCount.ToString(), context.Content);
 				}
 				else
 				{
-					flag = true;
+					shouldPrint = true;
 				}
 				// A ticket that is locked for reweighing is never printed.
 				if (this.isAmountLocked && this.sysOptions.IsOverloadReweighing)
 				{
-					flag = false;
+					shouldPrint = false;
 				}
 			}
 		}
@@ -978,7 +978,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			string tmodel3 = string.Empty;
 			if (this.sysOptions.HasEntranceGuard)
 			{
-				context.Remark = context.ItemNames[num2];
+				context.Remark = context.ItemNames[carNoIndex];
 				string deletedStatus = StringResources.GetString(1031716297);
 				EntranceGuardInfoEntity lastModel = EntranceGuardInfoBLL.Instance.GetLastModel((EntranceGuardInfoEntity q) => q.data_status != deletedStatus && q.in_carnumber == context.Remark);
 				if (lastModel != null)
@@ -1032,30 +1032,30 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				{
 					if (string.Compare(context.ItemControlNames[j].Trim(), "cust_name") == 0)
 					{
-						text3 = context.ItemNames[j];
+						deductCustName = context.ItemNames[j];
 					}
 					if (string.Compare(context.ItemControlNames[j].Trim(), "sp21") == 0)
 					{
-						text4 = context.ItemNames[j];
+						deductGoodsName = context.ItemNames[j];
 					}
 					if (string.Compare(context.ItemControlNames[j].Trim(), "txtJingZhong") == 0)
 					{
-						decimal.TryParse(context.ItemNames[j], out num10);
+						decimal.TryParse(context.ItemNames[j], out netFieldWeight);
 					}
 				}
 				if (this.sysOptions.IsOrderMaintain)
 				{
 					if (string.Compare(context.ItemControlNames[j].Trim().ToLower(), "orderno") == 0)
 					{
-						text6 = context.ItemNames[j];
+						orderNoText = context.ItemNames[j];
 					}
 					if (string.Compare(context.ItemControlNames[j].Trim(), "txtJingZhong") == 0)
 					{
-						decimal.TryParse(context.ItemNames[j], out num10);
+						decimal.TryParse(context.ItemNames[j], out netFieldWeight);
 					}
 				}
 			}
-			if (this.sysOptions.IsOrderPrompt && this.IsWeighingModeOneSelected() && !string.IsNullOrEmpty(text6) && !this.CheckOrderSurplus(text6, num10) && this.IsRecording)
+			if (this.sysOptions.IsOrderPrompt && this.IsWeighingModeOneSelected() && !string.IsNullOrEmpty(orderNoText) && !this.CheckOrderSurplus(orderNoText, netFieldWeight) && this.IsRecording)
 			{
 				string text22 = MultiLanguage.Translate("ReceiptPrint", string.Empty);
 				if (string.Compare(text22.Trim(), "ReceiptPrint") == 0)
@@ -1254,7 +1254,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					this.GateLocked = false;
 					string str6 = string.Format("当前总重超出地磅上限值!当前称重{0}", modelZhongChe);
 					LogHelper.Track(str6);
-					LedDisplay(context.ItemNames[num2], modelZhongChe.ToString(), StringResources.GetString(1031794584), "车辆超重,请下磅");
+					LedDisplay(context.ItemNames[carNoIndex], modelZhongChe.ToString(), StringResources.GetString(1031794584), "车辆超重,请下磅");
 					this.messageQueue.Enqueue(StringResources.GetString(1031794584));
 					ShowMsg(str6);
 				}
@@ -1300,12 +1300,12 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			{
 				if (this.IsWeighingModeOneSelected() || payment_sound == StringResources.GetString(1031716297))
 				{
-					if (!this.CheckPresetDeduction(text3, text4, num10, ref amount, ref oldAmount))
+					if (!this.CheckPresetDeduction(deductCustName, deductGoodsName, netFieldWeight, ref amount, ref oldAmount))
 					{
 						return false;
 					}
 					dictionary["sp30"] = amount;
-					if (!string.IsNullOrEmpty(text3))
+					if (!string.IsNullOrEmpty(deductCustName))
 					{
 						dictionary["sp28"] = oldAmount;
 					}
@@ -1406,14 +1406,14 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			this.NotifyBeforeSaving(dictionary);
 			int num32 = 0;
 			// The deduction runs only after SaveDict, and its result is not checked.
-			if (this.sysOptions.IsRechangeDeduct && !Weighing.Comm.Extensions.IsEmpty(text3) && payment_sound == StringResources.GetString(1031716297))
+			if (this.sysOptions.IsRechangeDeduct && !Weighing.Comm.Extensions.IsEmpty(deductCustName) && payment_sound == StringResources.GetString(1031716297))
 			{
 				num32 = weight_informationBLL.Instance.SaveDict(dictionary);
 				CustDeductionModel deduct2 = new CustDeductionModel
 				{
 					SerialNumber = context.Content,
-					CustName = text3,
-					OldCustName = text3,
+					CustName = deductCustName,
+					OldCustName = deductCustName,
 					Amount = oldAmount,
 					OldAmount = 0m,
 					Description = "称重消费",
@@ -1470,7 +1470,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					this.paymentProcess.BeginPayment(order2);
 					return true;
 				}
-				string text5 = context.ItemNames[num2];
+				string text5 = context.ItemNames[carNoIndex];
 				if (this.sysOptions.IsMixedCargo)
 				{
 					car_planBLL.Instance.UpdateCarPlanById(text5, this.pendingCount.ToString());
@@ -1494,7 +1494,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					{
 						this.HandleGateSignalAsync(context.Content, this.isPriceEditable);
 					}
-					if (this.sysOptions.IsOrderMaintain && this.IsWeighingModeOneSelected() && !Weighing.Comm.Extensions.IsEmpty(text6) && !this.UpdateOrderProgress(text6, num10, context.Content))
+					if (this.sysOptions.IsOrderMaintain && this.IsWeighingModeOneSelected() && !Weighing.Comm.Extensions.IsEmpty(orderNoText) && !this.UpdateOrderProgress(orderNoText, netFieldWeight, context.Content))
 					{
 						return true;
 					}
@@ -1546,7 +1546,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				}
 				if (this.IsWeighingModeOneSelected() || this.IsWeighingModeTwoSelected() || this.sysOptions.IsPrintFirstWeighing)
 				{
-					flag = true;
+					shouldPrint = true;
 				}
 				this.SetControlProperty(this.ConfirmButton, StringResources.GetString(1031705560), StringResources.GetString(1031680269));
 			}
@@ -1564,7 +1564,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		{
 			this.ClearAutoClearCombos();
 		}
-		context.CarNumber = context.ItemNames[num2];
+		context.CarNumber = context.ItemNames[carNoIndex];
 		// The flag is reset under syncLock because other threads read it.
 		lock (this.syncLock)
 		{
@@ -1584,19 +1584,19 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		this.DefaultPlate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss:fff");
 		if (this.sysOptions.CarPlanPrint)
 		{
-			flag = car_planBLL.Instance.IsNeedPrint(this.pendingCount.ToString(), context.Content);
+			shouldPrint = car_planBLL.Instance.IsNeedPrint(this.pendingCount.ToString(), context.Content);
 		}
-		else if (flag)
+		else if (shouldPrint)
 		{
 			// Printing also needs the resource string at an index above 0 in the channel tags. A
 			// match at index 0 does not count.
-			flag = this.ChannelOneTags[2].IndexOf(StringResources.GetString(1031716842)) > 0;
+			shouldPrint = this.ChannelOneTags[2].IndexOf(StringResources.GetString(1031716842)) > 0;
 		}
 		if (this.isAmountLocked && this.sysOptions.IsOverloadReweighing)
 		{
-			flag = false;
+			shouldPrint = false;
 		}
-		if (flag)
+		if (shouldPrint)
 		{
 			DataSetRefresher refresher = new DataSetRefresher();
 			refresher.Context = context;
