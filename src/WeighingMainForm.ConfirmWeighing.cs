@@ -306,20 +306,20 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			}
 			// Displayed weights can carry a unit after a space, for example "35200 kg". Only the
 			// text before the first space is parsed.
-			int num5 = value2.IndexOf(" ");
-			if (num5 > 0)
+			int spaceIndex = value2.IndexOf(" ");
+			if (spaceIndex > 0)
 			{
-				value2 = value2.Substring(0, num5);
+				value2 = value2.Substring(0, spaceIndex);
 			}
-			num5 = value3.IndexOf(" ");
-			if (num5 > 0)
+			spaceIndex = value3.IndexOf(" ");
+			if (spaceIndex > 0)
 			{
-				value3 = value3.Substring(0, num5);
+				value3 = value3.Substring(0, spaceIndex);
 			}
-			num5 = value4.IndexOf(" ");
-			if (num5 > 0)
+			spaceIndex = value4.IndexOf(" ");
+			if (spaceIndex > 0)
 			{
-				value4 = value4.Substring(0, num5);
+				value4 = value4.Substring(0, spaceIndex);
 			}
 			decimal value5;
 			decimal.TryParse(value2, out value5);
@@ -334,35 +334,35 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				this.NotifyException(MultiLanguage.Translate("ManualBalanceClosedZero", string.Empty));
 				return false;
 			}
-			decimal num6 = Utils.ObjToDecimal(dataTable.Rows[0][StringResources.GetString(1031708800)], 0m);
-			decimal num7 = 0m;
-			decimal num8 = modelZhongChe.ToDecimal();
+			decimal lastWeight = Utils.ObjToDecimal(dataTable.Rows[0][StringResources.GetString(1031708800)], 0m);
+			decimal compareWeight = 0m;
+			decimal currentReading = modelZhongChe.ToDecimal();
 			// The current reading is compared with the tare when it is below the stored value, and
 			// with the gross otherwise. For example, a stored value of 30000, a reading of 12050
 			// and a tare of 12000 compare 12050 with 12000, which gives a difference of 50.
-			if (num8 < num6)
+			if (currentReading < lastWeight)
 			{
-				num7 = value;
+				compareWeight = value;
 			}
 			else
 			{
-				num7 = value5;
+				compareWeight = value5;
 			}
-			decimal diff = Math.Abs(num8 - num7);
+			decimal diff = Math.Abs(currentReading - compareWeight);
 			LogHelper.Trace(string.Format("本次重量{0}kg，上次重量{1}, 毛重重量{2}kg皮重重量{3}kg比较值{4}, 比较差值{5}", new object[]
 			{
-				num8,
-				num6,
+				currentReading,
+				lastWeight,
 				value5,
 				value,
-				num7,
+				compareWeight,
 				diff
 			}));
 			// A difference at or above OutRangeValue only triggers a snapshot. The weighing itself
 			// continues.
 			if (this.sysOptions.OutRangeReWeighing && diff >= (decimal)this.sysOptions.OutRangeValue)
 			{
-				LogHelper.Trace(string.Format("与过称时头车重量偏差超过设置范围重，使用磅单皮重{0}覆盖当前流程皮重{1}", num7, modelZhongChe));
+				LogHelper.Trace(string.Format("与过称时头车重量偏差超过设置范围重，使用磅单皮重{0}覆盖当前流程皮重{1}", compareWeight, modelZhongChe));
 				this.ExecuteSnapshotAsync(null, false);
 			}
 			// isAmountLocked is cleared here and then set again only by the two reweighing range
@@ -375,12 +375,12 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				// off that side of the check.
 				if ((d2 > this.overloadTareWeight && this.overloadTareWeight > 0m) || (d2 < this.netAmount && this.netAmount > 0m))
 				{
-					string text = string.Empty;
+					string weightAlarmText = string.Empty;
 					this.isAmountLocked = true;
 					if (d2 > this.overloadTareWeight)
 					{
 						message2 += string.Format("中车重量超出预设值!当前称重{0}超出值{1}\r\n", d2, d2 - this.overloadTareWeight);
-						text = string.Format("中车重量超出预设值!当前称重{0}kg", d2);
+						weightAlarmText = string.Format("中车重量超出预设值!当前称重{0}kg", d2);
 						LedDisplay(string.Format("当前毛重 : {0}", d2), string.Format("预设范围 : {0}~{1}", this.netAmount, this.overloadTareWeight), string.Format("超重 : {0}kg", d2 - this.overloadTareWeight), "重量超出范围，请检查秤上车辆！");
 						this.messageQueue.Enqueue(this.FillTemplate("中车超极限"));
 						this.lastAlarmTime = DateTime.Now;
@@ -388,13 +388,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					else if (d2 < this.netAmount)
 					{
 						message2 += string.Format("中车重量不足!当前称重{0}不足值{1}\r\n", d2, this.netAmount - d2);
-						text = string.Format("中车重量不足!当前称重{0}kg", d2);
+						weightAlarmText = string.Format("中车重量不足!当前称重{0}kg", d2);
 						LedDisplay(string.Format("当前毛重 : {0}", d2), string.Format("预设范围 : {0}~{1}", this.netAmount, this.overloadTareWeight), string.Format("不足 : {0}kg", this.netAmount - d2), "重量超出范围，请检查秤上车辆！");
 						this.messageQueue.Enqueue(this.FillTemplate(StringResources.GetString(1031577073)));
 						this.lastAlarmTime = DateTime.Now;
 					}
-					LogHelper.Track(text);
-					ShowMsg(text);
+					LogHelper.Track(weightAlarmText);
+					ShowMsg(weightAlarmText);
 					// This pause keeps the LED and voice alarm on screen before the save
 					// continues, and it blocks the calling thread for 2 seconds.
 					Thread.Sleep(2000);
@@ -407,12 +407,12 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				value6 = value5 - value;
 				if ((value6 > this.overloadAllowance && this.overloadAllowance > 0m) || (value6 < this.maxWeight && this.maxWeight > 0m))
 				{
-					string text2 = string.Empty;
+					string netAlarmText = string.Empty;
 					this.isAmountLocked = true;
 					if (value6 > this.overloadAllowance)
 					{
 						message2 += string.Format("净重重量超出预设值!当前称重{0}超出值{1}\r\n", value6, value6 - this.overloadAllowance);
-						text2 = string.Format("净重重量超出预设值!当前称重{0}kg", value6);
+						netAlarmText = string.Format("净重重量超出预设值!当前称重{0}kg", value6);
 						LedDisplay(string.Format("当前净重 : {0}", value6), string.Format("预设范围 : {0}~{1}", this.maxWeight, this.overloadAllowance), string.Format(StringResources.GetString(1031576673), value6 - this.overloadAllowance), "重量超出范围，请检查秤上车辆！");
 						this.messageQueue.Enqueue(this.FillTemplate("净重超极限"));
 						this.lastAlarmTime = DateTime.Now;
@@ -420,13 +420,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					else if (value6 < this.maxWeight)
 					{
 						message2 += string.Format("净重重量不足!当前称重{0}不足值{1}\r\n", value6, this.maxWeight - value6);
-						text2 = string.Format("净重重量不足!当前称重{0}kg", value6);
+						netAlarmText = string.Format("净重重量不足!当前称重{0}kg", value6);
 						LedDisplay(string.Format("当前净重 : {0}", value6), string.Format("预设范围 : {0}~{1}", this.maxWeight, this.overloadAllowance), string.Format(StringResources.GetString(1031576787), this.maxWeight - value6), "重量超出范围，请检查秤上车辆！");
 						this.messageQueue.Enqueue(this.FillTemplate(StringResources.GetString(1031576762)));
 						this.lastAlarmTime = DateTime.Now;
 					}
-					LogHelper.Track(text2);
-					ShowMsg(text2);
+					LogHelper.Track(netAlarmText);
+					ShowMsg(netAlarmText);
 					Thread.Sleep(2000);
 				}
 			}
@@ -528,13 +528,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			// The finished-order prompt only warns. It does not stop the save.
 			if (this.sysOptions.IsOrderPrompt && !string.IsNullOrEmpty(orderNoText) && !this.CheckOrderSurplus(orderNoText, netFieldWeight) && this.IsRecording)
 			{
-				string text8 = MultiLanguage.Translate("ReceiptPrint", string.Empty);
-				if (string.Compare(text8.Trim(), "ReceiptPrint") == 0)
+				string finishedOrderText = MultiLanguage.Translate("ReceiptPrint", string.Empty);
+				if (string.Compare(finishedOrderText.Trim(), "ReceiptPrint") == 0)
 				{
-					text8 = "此单已完结，不允许再次入场";
+					finishedOrderText = "此单已完结，不允许再次入场";
 				}
-				ShowMsg(text8);
-				this.messageQueue.Enqueue(text8.Trim());
+				ShowMsg(finishedOrderText);
+				this.messageQueue.Enqueue(finishedOrderText.Trim());
 			}
 			if (this.sysOptions.PaymentEnabled && this.isFirstRun)
 			{
@@ -546,18 +546,18 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			}
 			if (this.contentPanel2.Controls.Find("TxtMaoZhong", false).Length != 0)
 			{
-				string str3 = dataTable.Rows[0][StringResources.GetString(1031708800)].ToString();
-				string text10 = this.GetControlProperty(this.contentPanel2.Controls.Find("TxtMaoZhong", false)[0], "Text");
-				float num11;
-				float.TryParse(str3, out num11);
-				float num12;
-				float.TryParse(text10, out num12);
+				string storedWeightText = dataTable.Rows[0][StringResources.GetString(1031708800)].ToString();
+				string screenGrossText = this.GetControlProperty(this.contentPanel2.Controls.Find("TxtMaoZhong", false)[0], "Text");
+				float storedWeight;
+				float.TryParse(storedWeightText, out storedWeight);
+				float screenGross;
+				float.TryParse(screenGrossText, out screenGross);
 				dictionary[StringResources.GetString(1031677106)] = UserLoginManager.UserName;
 				dictionary[StringResources.GetString(1031576334)] = weighbridge.WeighbridgeName;
 				// When the stored value equals the gross on screen, the gross time is set to now
 				// and auto-save is off. Otherwise the stored save_time and user are moved to the
 				// other columns, and the current time and user become the new save values.
-				if (num11 == num12)
+				if (storedWeight == screenGross)
 				{
 					dictionary[StringResources.GetString(1031714197)] = now.ToString("yyyy-MM-dd HH:mm:ss");
 					context.IsAutoSave = false;
@@ -590,40 +590,40 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				dictionary[key2] = 0;
 			}
 			dictionary[StringResources.GetString(1031576725)] = StringResources.GetString(1031684004);
-			string str4 = string.Empty;
+			string clRule = string.Empty;
 			if (this.IsPoundType1Selected())
 			{
-				str4 = StringResources.GetString(1031716732);
+				clRule = StringResources.GetString(1031716732);
 			}
 			else if (this.IsPoundType2Selected())
 			{
-				str4 = StringResources.GetString(1031708138);
+				clRule = StringResources.GetString(1031708138);
 			}
 			else if (this.IsPoundType3Selected())
 			{
-				str4 = StringResources.GetString(1031716717);
+				clRule = StringResources.GetString(1031716717);
 			}
 			else if (this.IsPoundType4Selected())
 			{
-				str4 = StringResources.GetString(1031716698);
+				clRule = StringResources.GetString(1031716698);
 			}
-			dictionary["clrule"] = str4;
+			dictionary["clrule"] = clRule;
 			dictionary["sp22"] = now.ToString("yyyy-MM-dd HH:mm:ss");
 			dictionary[StringResources.GetString(1031705036)] = now.ToString("yyyy-MM-dd HH:mm:ss");
 			dictionary[StringResources.GetString(1031677094)] = UserLoginManager.UserName;
 			dictionary[StringResources.GetString(1031713857)] = now.ToString("yyyy-MM-dd HH:mm:ss");
 			// The latest matching record for this plate and station within MatchingLastRecordTime
 			// hours is copied in. Only SqlServer, OleDb and SQLite queries are built. For any
-			// other database type, text11 stays empty.
+			// other database type, lastRecordSql stays empty.
 			if (this.sysOptions.IsMatchingLastRecord)
 			{
-				string text11 = string.Empty;
+				string lastRecordSql = string.Empty;
 				DateTime now2 = DateTime.Now;
 				switch (DatabaseHelper.DbType)
 				{
 				case DatabaseType.SqlServer:
 				case DatabaseType.OleDb:
-					text11 = string.Concat(new string[]
+					lastRecordSql = string.Concat(new string[]
 					{
 						StringResources.GetString(1031576519),
 						EscapeSqlValue(dataTable.Rows[0]["car_number"].ToString()),
@@ -635,7 +635,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					});
 					break;
 				case DatabaseType.SQLiteSugar:
-					text11 = string.Concat(new string[]
+					lastRecordSql = string.Concat(new string[]
 					{
 						StringResources.GetString(1031576308),
 						EscapeSqlValue(dataTable.Rows[0]["car_number"].ToString()),
@@ -647,7 +647,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					});
 					break;
 				}
-				DataTable dataTable2 = weight_informationBLL.Instance.GetDataTable(text11, Array.Empty<object>());
+				DataTable dataTable2 = weight_informationBLL.Instance.GetDataTable(lastRecordSql, Array.Empty<object>());
 				if (dataTable2.Rows.Count > 0)
 				{
 					DataRow dataRow2 = dataTable2.Rows[0];
@@ -672,7 +672,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				return true;
 			}
 			this.NotifyBeforeSaving(dictionary);
-			int num13 = 0;
+			int updatedRows = 0;
 			// When reweighing is on and the amount is locked, the dictionary is cleared. Only the
 			// alarm text and the incremented count are written, and every collected field is
 			// thrown away.
@@ -682,7 +682,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				dictionary["gravityLogText"] = message2;
 				dictionary["reweighing_count"] = this.priceDigits + 1;
 				this.isPriceEditable = false;
-				num13 = weight_informationBLL.Instance.Update(dictionary, (weight_informationEntity T) => T.serial_number == context.Content, string.Empty);
+				updatedRows = weight_informationBLL.Instance.Update(dictionary, (weight_informationEntity T) => T.serial_number == context.Content, string.Empty);
 			}
 			else
 			{
@@ -695,11 +695,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				{
 					dictionary["reweighing_count"] = this.priceDigits + 1;
 				}
-				num13 = weight_informationBLL.Instance.Update(dictionary, (weight_informationEntity T) => T.serial_number == context.Content, string.Empty);
+				updatedRows = weight_informationBLL.Instance.Update(dictionary, (weight_informationEntity T) => T.serial_number == context.Content, string.Empty);
 			}
 			// Everything from here to the end of this block runs only when the update changed at
 			// least one row.
-			if (num13 > 0)
+			if (updatedRows > 0)
 			{
 				this.AppendLog(context.Remark + "已保存，单号为:" + context.Content);
 				this.axleAnalyzer1.Reset();
@@ -707,28 +707,28 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				decimal d3 = Utils.StrToDecimal(this.GetFieldText("TxtMaoZhong"), 0m);
 				decimal d4 = Utils.StrToDecimal(this.GetFieldText("txtPiZhong"), 0m);
 				context.Remark = this.GetFieldText("TxtCarNo");
-				string text12 = this.GetFieldText(StringResources.GetString(1031792127));
-				string text17 = this.GetFieldText(StringResources.GetString(1031677810));
-				string text19 = this.GetFieldText("cust_name");
-				string text18 = this.GetFieldText("sp21");
-				string text20 = this.GetFieldText(StringResources.GetString(1031674526));
-				string text5 = context.ItemNames[carNoIndex];
+				string axleWeights = this.GetFieldText(StringResources.GetString(1031792127));
+				string consigner = this.GetFieldText(StringResources.GetString(1031677810));
+				string consignee = this.GetFieldText("cust_name");
+				string variety = this.GetFieldText("sp21");
+				string specification = this.GetFieldText(StringResources.GetString(1031674526));
+				string savedCarNo = context.ItemNames[carNoIndex];
 				// Car plan update: in mixed cargo it goes by pending count. Otherwise it runs
 				// unless the reweighing amount is locked.
 				if (this.sysOptions.IsMixedCargo)
 				{
 					LogHelper.Trace(string.Format("当前流程为混装流程，已完成混装车辆数：{0}", this.pendingCount));
-					car_planBLL.Instance.UpdateCarPlanById(text5, this.pendingCount.ToString());
+					car_planBLL.Instance.UpdateCarPlanById(savedCarNo, this.pendingCount.ToString());
 				}
 				else if (!this.sysOptions.IsOverloadReweighing)
 				{
-					LogHelper.Trace("配矿流程，完成车辆:" + text5 + "，需要进行装货,暂时不能进行状态流程完结");
-					car_planBLL.Instance.UpdateCarPlanStatus(text5);
+					LogHelper.Trace("配矿流程，完成车辆:" + savedCarNo + "，需要进行装货,暂时不能进行状态流程完结");
+					car_planBLL.Instance.UpdateCarPlanStatus(savedCarNo);
 				}
 				else if (!this.isAmountLocked)
 				{
-					LogHelper.Trace(StringResources.GetString(1031575657) + text5 + "，需要进行装货,暂时不能进行状态流程完结");
-					car_planBLL.Instance.UpdateCarPlanStatus(text5);
+					LogHelper.Trace(StringResources.GetString(1031575657) + savedCarNo + "，需要进行装货,暂时不能进行状态流程完结");
+					car_planBLL.Instance.UpdateCarPlanStatus(savedCarNo);
 				}
 				if (this.sysOptions.IsOrificeLoading)
 				{
@@ -747,17 +747,17 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				decimal d5 = d3 - d4;
 				// The fee is net weight times PaymentPrice, with MinPaymentAmount as the floor.
 				// For example, 30 × 5 = 150, which is raised to 200 when the minimum is 200.
-				decimal num14 = d5 * this.sysOptions.PaymentPrice;
-				if (num14 < this.sysOptions.MinPaymentAmount)
+				decimal fee = d5 * this.sysOptions.PaymentPrice;
+				if (fee < this.sysOptions.MinPaymentAmount)
 				{
-					num14 = this.sysOptions.MinPaymentAmount;
+					fee = this.sysOptions.MinPaymentAmount;
 				}
 				WeightPaymentModel order = new WeightPaymentModel
 				{
 					serial_number = context.Content,
 					price = this.sysOptions.PaymentPrice,
 					weight = d5,
-					amount = num14,
+					amount = fee,
 					car_number = context.Remark
 				};
 				// When payment is started, the method returns here. Car file sync, order progress,
@@ -801,23 +801,23 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 						LogHelper.Error(string.Format("[{0}]的皮重{1}同步到车辆附件失败,详细原因:{2}", context.Remark, d4, ex.Message));
 					}
 				}
-				if (this.sysOptions.SaveAxleToCarFile && !Weighing.Comm.Extensions.IsEmpty(text12))
+				if (this.sysOptions.SaveAxleToCarFile && !Weighing.Comm.Extensions.IsEmpty(axleWeights))
 				{
 					try
 					{
-						this.archPresets.ResetAxleWeight(context.Remark, text12);
-						LogHelper.Trace(context.Remark + "将刚保存的轴重同步到车辆附件中" + text12);
+						this.archPresets.ResetAxleWeight(context.Remark, axleWeights);
+						LogHelper.Trace(context.Remark + "将刚保存的轴重同步到车辆附件中" + axleWeights);
 					}
 					catch (Exception ex2)
 					{
-						LogHelper.Error(context.Remark + "称重记录的轴重信息同步到车辆附件失败, 数据:" + text12 + "异常信息：" + ex2.Message);
+						LogHelper.Error(context.Remark + "称重记录的轴重信息同步到车辆附件失败, 数据:" + axleWeights + "异常信息：" + ex2.Message);
 					}
 				}
 				if (this.sysOptions.SaveToCarFile)
 				{
 					try
 					{
-						this.archPresets.SaveToCarFile(context.Remark, text17, text19, text18, text20, (float)d4, text12);
+						this.archPresets.SaveToCarFile(context.Remark, consigner, consignee, variety, specification, (float)d4, axleWeights);
 						LogHelper.Trace(context.Remark + "将刚保存的称重信息更新到车辆附件中");
 					}
 					catch (Exception ex3)
