@@ -872,12 +872,12 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		}
 		else
 		{
-			string str5 = string.Empty;
+			string grossText = string.Empty;
 			string value7 = string.Empty;
 			string value6 = string.Empty;
 			if (this.contentPanel2.Controls.Find("TxtMaoZhong", false).Length != 0)
 			{
-				str5 = context.ItemNames[context.ItemControlNames.IndexOf("TxtMaoZhong")];
+				grossText = context.ItemNames[context.ItemControlNames.IndexOf("TxtMaoZhong")];
 			}
 			if (this.contentPanel2.Controls.Find("txtPiZhong", false).Length != 0)
 			{
@@ -887,37 +887,37 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			{
 				value6 = context.ItemNames[context.ItemControlNames.IndexOf("txtJingZhong")];
 			}
-			int num15 = str5.IndexOf(" ");
-			if (num15 > 0)
+			int spaceIndex = grossText.IndexOf(" ");
+			if (spaceIndex > 0)
 			{
-				str5 = str5.Substring(0, num15);
+				grossText = grossText.Substring(0, spaceIndex);
 			}
-			num15 = value7.IndexOf(" ");
-			if (num15 > 0)
+			spaceIndex = value7.IndexOf(" ");
+			if (spaceIndex > 0)
 			{
-				value7 = value7.Substring(0, num15);
+				value7 = value7.Substring(0, spaceIndex);
 			}
-			num15 = value6.IndexOf(" ");
-			if (num15 > 0)
+			spaceIndex = value6.IndexOf(" ");
+			if (spaceIndex > 0)
 			{
-				value6 = value6.Substring(0, num15);
+				value6 = value6.Substring(0, spaceIndex);
 			}
 			decimal value8;
-			decimal.TryParse(str5, out value8);
-			decimal num16;
-			decimal.TryParse(value7, out num16);
-			decimal num17;
-			decimal.TryParse(value6, out num17);
+			decimal.TryParse(grossText, out value8);
+			decimal parsedTare;
+			decimal.TryParse(value7, out parsedTare);
+			decimal parsedNet;
+			decimal.TryParse(value6, out parsedNet);
 			// A new ticket needs a non-zero gross. With GetTareToStandard it also needs a non-zero
 			// tare and a non-zero net.
-			if (value8 == 0m || (this.sysOptions.GetTareToStandard && (num16 == 0m || num17 == 0m)))
+			if (value8 == 0m || (this.sysOptions.GetTareToStandard && (parsedTare == 0m || parsedNet == 0m)))
 			{
 				ShowMsg(MultiLanguage.Translate("ManualBalanceClosedZero", string.Empty));
 				this.NotifyException(MultiLanguage.Translate("ManualBalanceClosedZero", string.Empty));
 				return false;
 			}
-			decimal num18 = Math.Abs(modelZhongChe.ToDecimal() - value8);
-			if (this.sysOptions.OutRangeReWeighing && num18 >= (decimal)this.sysOptions.OutRangeValue)
+			decimal grossDiff = Math.Abs(modelZhongChe.ToDecimal() - value8);
+			if (this.sysOptions.OutRangeReWeighing && grossDiff >= (decimal)this.sysOptions.OutRangeValue)
 			{
 				LogHelper.Trace(string.Format("与过称时头车重量偏差超过设置范围重，使用磅单皮重{0}覆盖当前流程皮重{1}", value8, modelZhongChe));
 				this.ExecuteSnapshotAsync(null, false);
@@ -927,7 +927,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			{
 				return false;
 			}
-			if (this.CheckTareRange(num16))
+			if (this.CheckTareRange(parsedTare))
 			{
 				return false;
 			}
@@ -938,9 +938,9 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			this.ApplyFormulaFields(string.Empty, context.IsManual);
 			if (this.IsPoundType5Selected() && this.contentPanel2.Controls.Find("txtJingZhong", false).Length != 0)
 			{
-				float num19;
-				float.TryParse(this.GetControlProperty(this.contentPanel2.Controls.Find("txtPiZhong", false)[0], "Text"), out num19);
-				if (num19 == 0f)
+				float screenTare;
+				float.TryParse(this.GetControlProperty(this.contentPanel2.Controls.Find("txtPiZhong", false)[0], "Text"), out screenTare);
+				if (screenTare == 0f)
 				{
 					this.SetControlProperty(this.contentPanel2.Controls.Find("txtJingZhong", false)[0], "Text", string.Empty);
 				}
@@ -965,16 +965,16 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					}
 				}
 			}
-			if (!this.CheckTareError(context.Remark, num16))
+			if (!this.CheckTareError(context.Remark, parsedTare))
 			{
 				return false;
 			}
 			// The serial number is taken only after every validation has passed, so a refused
 			// weighing does not use up a number.
 			context.Content = this.NextWeightNumber();
-			decimal num20 = 0m;
-			decimal num21 = 0m;
-			decimal num22 = 0m;
+			decimal grossTons = 0m;
+			decimal tareTons = 0m;
+			decimal netTons = 0m;
 			string tmodel3 = string.Empty;
 			if (this.sysOptions.HasEntranceGuard)
 			{
@@ -1007,25 +1007,25 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					{
 						if (this.sysOptions.SaveInTons && this.weighParams.WeightUnit1.ToLower() == "kg")
 						{
-							decimal.TryParse(context.ItemNames[j], out num20);
-							num20 /= 1000m;
-							dictionary[key3] = num20;
+							decimal.TryParse(context.ItemNames[j], out grossTons);
+							grossTons /= 1000m;
+							dictionary[key3] = grossTons;
 						}
 					}
 					else if (string.Compare(context.ItemControlNames[j].Trim(), "txtPiZhong") == 0)
 					{
 						if (this.sysOptions.SaveInTons && this.weighParams.WeightUnit1.ToLower() == "kg")
 						{
-							decimal.TryParse(context.ItemNames[j], out num21);
-							num21 /= 1000m;
-							dictionary[key3] = num21;
+							decimal.TryParse(context.ItemNames[j], out tareTons);
+							tareTons /= 1000m;
+							dictionary[key3] = tareTons;
 						}
 					}
 					else if (string.Compare(context.ItemControlNames[j].Trim(), "txtJingZhong") == 0 && this.sysOptions.SaveInTons && this.weighParams.WeightUnit1.ToLower() == "kg")
 					{
-						decimal.TryParse(context.ItemNames[j], out num22);
-						num22 /= 1000m;
-						dictionary[key3] = num22;
+						decimal.TryParse(context.ItemNames[j], out netTons);
+						netTons /= 1000m;
+						dictionary[key3] = netTons;
 					}
 				}
 				if (this.sysOptions.IsRechangeDeduct)
@@ -1057,13 +1057,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			}
 			if (this.sysOptions.IsOrderPrompt && this.IsWeighingModeOneSelected() && !string.IsNullOrEmpty(orderNoText) && !this.CheckOrderSurplus(orderNoText, netFieldWeight) && this.IsRecording)
 			{
-				string text22 = MultiLanguage.Translate("ReceiptPrint", string.Empty);
-				if (string.Compare(text22.Trim(), "ReceiptPrint") == 0)
+				string finishedOrderText = MultiLanguage.Translate("ReceiptPrint", string.Empty);
+				if (string.Compare(finishedOrderText.Trim(), "ReceiptPrint") == 0)
 				{
-					text22 = "此单已完结，不允许再次入场";
+					finishedOrderText = "此单已完结，不允许再次入场";
 				}
-				ShowMsg(text22);
-				this.messageQueue.Enqueue(text22.Trim());
+				ShowMsg(finishedOrderText);
+				this.messageQueue.Enqueue(finishedOrderText.Trim());
 			}
 			string text23 = string.Empty;
 			if (this.IsPoundType1Selected())
@@ -1125,11 +1125,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				{
 					if (this.contentPanel2.Controls.Find("TxtMaoZhong1", false).Length != 0 && context.ItemControlNames.IndexOf("TxtMaoZhong1") > -1 && this.contentPanel2.Controls.Find("txtPiZhong1", false).Length != 0 && context.ItemControlNames.IndexOf("txtPiZhong1") > -1)
 					{
-						float num23;
-						float.TryParse(context.ItemNames[context.ItemControlNames.IndexOf("TxtMaoZhong1")], out num23);
-						float num24;
-						float.TryParse(context.ItemNames[context.ItemControlNames.IndexOf("txtPiZhong1")], out num24);
-						if (num23 > num24)
+						float gross1;
+						float.TryParse(context.ItemNames[context.ItemControlNames.IndexOf("TxtMaoZhong1")], out gross1);
+						float tare1;
+						float.TryParse(context.ItemNames[context.ItemControlNames.IndexOf("txtPiZhong1")], out tare1);
+						if (gross1 > tare1)
 						{
 							this.GateLocked = false;
 							LogHelper.Trace("你好 非常抱歉 无法安排你通行。请尽快和管理员反映！");
@@ -1145,20 +1145,20 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 										{
 											if (f_Model == "XK")
 											{
-												byte[] array = LedDll.XKUpdateIOStatus(this.IsAxleReady, this.IsAxleFault);
-												this.EighthSerialPort.Write(array, 0, array.Length);
+												byte[] ioPacket = LedDll.XKUpdateIOStatus(this.IsAxleReady, this.IsAxleFault);
+												this.EighthSerialPort.Write(ioPacket, 0, ioPacket.Length);
 											}
 										}
 										else
 										{
-											byte[] array = LedDll.SSUpdateIOStatus(this.IsAxleReady, this.IsAxleFault);
-											this.EighthSerialPort.Write(array, 0, array.Length);
+											byte[] ioPacket = LedDll.SSUpdateIOStatus(this.IsAxleReady, this.IsAxleFault);
+											this.EighthSerialPort.Write(ioPacket, 0, ioPacket.Length);
 										}
 									}
 									else
 									{
-										byte[] array = LedDll.UpdateIOStatus(this.IsAxleReady, this.IsAxleFault);
-										this.EighthSerialPort.Write(array, 0, array.Length);
+										byte[] ioPacket = LedDll.UpdateIOStatus(this.IsAxleReady, this.IsAxleFault);
+										this.EighthSerialPort.Write(ioPacket, 0, ioPacket.Length);
 									}
 								}
 							}
@@ -1182,43 +1182,43 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					}
 					// Placeholders of the form <column> in the template are replaced with the
 					// field values.
-					string text24 = this.RecentPlates[2];
+					string speechText = this.RecentPlates[2];
 					for (int k = 0; k < context.ItemControlNames.Count; k++)
 					{
-						if (text24.IndexOf(context.ItemControlNames[k].Replace("1", string.Empty)) > -1)
+						if (speechText.IndexOf(context.ItemControlNames[k].Replace("1", string.Empty)) > -1)
 						{
-							text24 = text24.Replace("<" + context.ItemControlNames[k].Replace("1", string.Empty) + ">", context.ItemNames[k]);
+							speechText = speechText.Replace("<" + context.ItemControlNames[k].Replace("1", string.Empty) + ">", context.ItemNames[k]);
 						}
 					}
 					if (!this.GateLocked)
 					{
-						text24 += "号超出可称重范围,请升级地磅。";
+						speechText += "号超出可称重范围,请升级地磅。";
 					}
-					this.messageQueue.Enqueue(text24);
+					this.messageQueue.Enqueue(speechText);
 					if (this.sysOptions.LEDSpeakEnable)
 					{
 						foreach (Device_LedEntity device_LedEntity2 in this.ledDevices)
 						{
 							string f_Model = this.sysOptions.LEDSpeakModel;
-							byte[] array;
+							byte[] voicePacket;
 							if (!(f_Model == StringResources.GetString(1031675271)))
 							{
 								if (!(f_Model == StringResources.GetString(1031674971)))
 								{
-									array = LedDll.GetvoiceStr(this.FillTemplateValues(this.RecentCodes[2]));
+									voicePacket = LedDll.GetvoiceStr(this.FillTemplateValues(this.RecentCodes[2]));
 								}
 								else
 								{
-									array = LedDll.GetvoiceStr_KD8000(this.FillTemplateValues(this.RecentCodes[2]), device_LedEntity2.IsCustomized);
+									voicePacket = LedDll.GetvoiceStr_KD8000(this.FillTemplateValues(this.RecentCodes[2]), device_LedEntity2.IsCustomized);
 								}
 							}
 							else
 							{
-								array = LedDll.GetvoiceStr(this.FillTemplateValues(this.RecentCodes[2]));
+								voicePacket = LedDll.GetvoiceStr(this.FillTemplateValues(this.RecentCodes[2]));
 							}
-							if (array != null)
+							if (voicePacket != null)
 							{
-								this.PendingPackets.Enqueue(array);
+								this.PendingPackets.Enqueue(voicePacket);
 							}
 						}
 					}
@@ -1252,20 +1252,20 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				if (this.sysOptions.IsLoadingAreaWeight && modelZhongChe > this.sysOptions.LoadingOverLoadWeight)
 				{
 					this.GateLocked = false;
-					string str6 = string.Format("当前总重超出地磅上限值!当前称重{0}", modelZhongChe);
-					LogHelper.Track(str6);
+					string overweightText = string.Format("当前总重超出地磅上限值!当前称重{0}", modelZhongChe);
+					LogHelper.Track(overweightText);
 					LedDisplay(context.ItemNames[carNoIndex], modelZhongChe.ToString(), StringResources.GetString(1031794584), "车辆超重,请下磅");
 					this.messageQueue.Enqueue(StringResources.GetString(1031794584));
-					ShowMsg(str6);
+					ShowMsg(overweightText);
 				}
-				float num25 = 0f;
+				float screenTare = 0f;
 				if (this.contentPanel2.Controls.Find("txtPiZhong", false).Length != 0)
 				{
-					float.TryParse(this.GetControlProperty(this.contentPanel2.Controls.Find("txtPiZhong", false)[0], "Text"), out num25);
+					float.TryParse(this.GetControlProperty(this.contentPanel2.Controls.Find("txtPiZhong", false)[0], "Text"), out screenTare);
 				}
 				// With no tare, the ticket waits for payment or is marked as before. With a tare,
 				// the gross time, gross user and bridge are also filled in.
-				if (num25 == 0f)
+				if (screenTare == 0f)
 				{
 					if (this.sysOptions.PaymentEnabled && this.isFirstRun)
 					{
@@ -1330,15 +1330,15 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			if (this.sysOptions.AppointmentIsMonthPayment)
 			{
 				dictionary["sp30"] = this.sysOptions.PaymentPrice;
-				decimal num26 = value8 * this.sysOptions.PaymentPrice;
-				if (num26 < this.sysOptions.MinPaymentAmount)
+				decimal monthFee = value8 * this.sysOptions.PaymentPrice;
+				if (monthFee < this.sysOptions.MinPaymentAmount)
 				{
-					num26 = this.sysOptions.MinPaymentAmount;
+					monthFee = this.sysOptions.MinPaymentAmount;
 				}
-				dictionary["sp28"] = num26;
+				dictionary["sp28"] = monthFee;
 				if (!this.isConnected && this.cardRadio.Checked)
 				{
-					dictionary["PaymentAmount"] = num26;
+					dictionary["PaymentAmount"] = monthFee;
 					dictionary["only_make_card_card"] = "本次月结车辆禁止扣钱";
 				}
 				else
@@ -1354,16 +1354,16 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			{
 				// The serial number must be at least 5 characters long, or Substring throws. For
 				// example, with a count of 8, the tail 00012 becomes 00000012.
-				string text28 = context.Content.Substring(0, context.Content.Length - 5);
-				int num27;
-				int.TryParse(context.Content.Substring(context.Content.Length - 5), out num27);
-				string text29 = num27.ToString().PadLeft(this.sysOptions.SerialNumberCnt, '0');
-				string text30 = string.Empty;
+				string serialHead = context.Content.Substring(0, context.Content.Length - 5);
+				int serialTail;
+				int.TryParse(context.Content.Substring(context.Content.Length - 5), out serialTail);
+				string paddedTail = serialTail.ToString().PadLeft(this.sysOptions.SerialNumberCnt, '0');
+				string serialPrefix = string.Empty;
 				if (!string.IsNullOrEmpty(this.sysOptions.SerialNoPrefix))
 				{
-					text30 = SerialNumHelper.GenExtSerialNum(dictionary, this.sysOptions.SerialNoPrefix);
+					serialPrefix = SerialNumHelper.GenExtSerialNum(dictionary, this.sysOptions.SerialNoPrefix);
 				}
-				dictionary[StringResources.GetString(1031727365)] = text30 + text28 + text29;
+				dictionary[StringResources.GetString(1031727365)] = serialPrefix + serialHead + paddedTail;
 			}
 			if (this.weighParams.sp1_DataParam != null && this.weighParams.sp1_DataParam[4] == "3" && this.contentPanel2.Controls.Find("TxtMaoZhong1", false).Length != 0 && context.ItemControlNames.IndexOf("TxtMaoZhong1") > -1 && this.contentPanel2.Controls.Find(StringResources.GetString(1031737571), false).Length != 0 && context.ItemControlNames.IndexOf(StringResources.GetString(1031737571)) > -1 && this.contentPanel2.Controls.Find("zhaingpizhong", false).Length != 0 && context.ItemControlNames.IndexOf("zhaingpizhong") > -1 && this.contentPanel2.Controls.Find("YPizhong", false).Length != 0 && context.ItemControlNames.IndexOf("YPizhong") > -1)
 			{
@@ -1404,11 +1404,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				dictionary["reweighing_count"] = StringResources.GetString(1031705540);
 			}
 			this.NotifyBeforeSaving(dictionary);
-			int num32 = 0;
+			int savedRows = 0;
 			// The deduction runs only after SaveDict, and its result is not checked.
 			if (this.sysOptions.IsRechangeDeduct && !Weighing.Comm.Extensions.IsEmpty(deductCustName) && payment_sound == StringResources.GetString(1031716297))
 			{
-				num32 = weight_informationBLL.Instance.SaveDict(dictionary);
+				savedRows = weight_informationBLL.Instance.SaveDict(dictionary);
 				CustDeductionModel deduct2 = new CustDeductionModel
 				{
 					SerialNumber = context.Content,
@@ -1423,16 +1423,16 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			}
 			else
 			{
-				num32 = weight_informationBLL.Instance.SaveDict(dictionary);
+				savedRows = weight_informationBLL.Instance.SaveDict(dictionary);
 			}
-			if (num32 > 0)
+			if (savedRows > 0)
 			{
 				this.axleAnalyzer1.Reset();
 				this.axleAnalyzer2.Reset();
 				decimal d6 = Utils.StrToDecimal(this.GetFieldText("txtPiZhong"), 0m);
 				decimal d7 = Utils.StrToDecimal(this.GetFieldText("TxtMaoZhong"), 0m);
 				context.Remark = this.GetFieldText("TxtCarNo");
-				string text32 = this.GetFieldText(StringResources.GetString(1031792127));
+				string axleWeights = this.GetFieldText(StringResources.GetString(1031792127));
 				this.AppendLog(context.Remark + "已保存，单号为:" + context.Content);
 				if (this.sysOptions.IsWeightShortTime)
 				{
@@ -1454,31 +1454,31 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					{
 						d8 = d7;
 					}
-					decimal num33 = d8 * this.sysOptions.PaymentPrice;
-					if (num33 < this.sysOptions.MinPaymentAmount)
+					decimal fee = d8 * this.sysOptions.PaymentPrice;
+					if (fee < this.sysOptions.MinPaymentAmount)
 					{
-						num33 = this.sysOptions.MinPaymentAmount;
+						fee = this.sysOptions.MinPaymentAmount;
 					}
 					WeightPaymentModel order2 = new WeightPaymentModel
 					{
 						serial_number = context.Content,
 						price = this.sysOptions.PaymentPrice,
 						weight = d8,
-						amount = num33,
+						amount = fee,
 						car_number = context.Remark
 					};
 					this.paymentProcess.BeginPayment(order2);
 					return true;
 				}
-				string text5 = context.ItemNames[carNoIndex];
+				string savedCarNo = context.ItemNames[carNoIndex];
 				if (this.sysOptions.IsMixedCargo)
 				{
-					car_planBLL.Instance.UpdateCarPlanById(text5, this.pendingCount.ToString());
+					car_planBLL.Instance.UpdateCarPlanById(savedCarNo, this.pendingCount.ToString());
 				}
 				else if (this.IsWeighingModeOneSelected())
 				{
-					LogHelper.Trace("首重步骤，完成车辆:" + text5);
-					car_planBLL.Instance.UpdateCarPlanStatus(text5);
+					LogHelper.Trace("首重步骤，完成车辆:" + savedCarNo);
+					car_planBLL.Instance.UpdateCarPlanStatus(savedCarNo);
 				}
 				if (this.sysOptions.PaymentEnabled && this.sysOptions.AppointmentIsMonthPayment)
 				{
@@ -1519,8 +1519,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				}
 				if (this.sysOptions.SaveAxleToCarFile && this.IsWeighingModeTwoSelected())
 				{
-					this.archPresets.ResetAxleWeight(context.Remark, text32);
-					LogHelper.Trace(context.Remark + StringResources.GetString(1031579121) + text32);
+					this.archPresets.ResetAxleWeight(context.Remark, axleWeights);
+					LogHelper.Trace(context.Remark + StringResources.GetString(1031579121) + axleWeights);
 				}
 				this.CurrentStatus = context.Content;
 				this.LoadMainGridAsync(StringResources.GetString(1031705540));
