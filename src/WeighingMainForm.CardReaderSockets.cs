@@ -49,10 +49,10 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		{
 			return;
 		}
-		string text = b[0]["PORT_COM"].ToString();
-		if (!(text == "COM6") && !(text == "COM5"))
+		string portCom = b[0]["PORT_COM"].ToString();
+		if (!(portCom == "COM6") && !(portCom == "COM5"))
 		{
-			if (!(text == "COM3"))
+			if (!(portCom == "COM3"))
 			{
 				return;
 			}
@@ -111,26 +111,26 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		while (true)
 		{
 			byte[] recvDataBuffer = new byte[b.ReceiveBufferSize];
-			int num = 0;
+			int receivedCount = 0;
 			try
 			{
-				num = b.Receive(recvDataBuffer);
+				receivedCount = b.Receive(recvDataBuffer);
 				string value = DateTime.Now.ToString("HH:mm:ss ");
 				BitConverter.ToString(recvDataBuffer).Replace('-', ' ');
-				if (num == 0)
+				if (receivedCount == 0)
 				{
-					DataRow[] array;
+					DataRow[] reconnectRows;
 					if (b.Equals(PrinterSocket))
 					{
-						array = NetPortBLL.Instance.GetDataTable("NET_PORT=0", new object[0])
+						reconnectRows = NetPortBLL.Instance.GetDataTable("NET_PORT=0", new object[0])
 							.Select("TEL='启用' AND M_TYPE='客户端' AND (NAV_ID=0 OR PORT_COM='COM3')");
 					}
 					else
 					{
-						array = NetPortBLL.Instance.GetDataTable("NET_PORT=0", new object[0])
+						reconnectRows = NetPortBLL.Instance.GetDataTable("NET_PORT=0", new object[0])
 							.Select("TEL='启用' AND M_TYPE='客户端' AND (NAV_ID=0 OR PORT_COM='COM3')");
 					}
-					ConfigureConnections(array);
+					ConfigureConnections(reconnectRows);
 					break;
 				}
 			}
@@ -142,41 +142,41 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					ex,
 					"输入重试"
 				}));
-				DataRow[] array2;
+				DataRow[] retryRows;
 				if (b.Equals(PrinterSocket))
 				{
-					array2 = weight_informationBLL.Instance.GetDataTable("NET_PORT=0", new object[0])
+					retryRows = weight_informationBLL.Instance.GetDataTable("NET_PORT=0", new object[0])
 						.Select("TEL='启用' AND M_TYPE='客户端' AND (NAV_ID=0 OR PORT_COM='COM3')");
 				}
 				else
 				{
-					array2 = weight_informationBLL.Instance.GetDataTable("NET_PORT=0", new object[0])
+					retryRows = weight_informationBLL.Instance.GetDataTable("NET_PORT=0", new object[0])
 						.Select("TEL='启用' AND M_TYPE='客户端' AND (NAV_ID=0 OR PORT_COM='COM3')");
 				}
-				ConfigureConnections(array2);
+				ConfigureConnections(retryRows);
 				break;
 			}
-			byte[] array3 = recvDataBuffer.Take(num).ToArray<byte>();
-			if (array3.Length >= 5)
+			byte[] frame = recvDataBuffer.Take(receivedCount).ToArray<byte>();
+			if (frame.Length >= 5)
 			{
 				if (b.Equals(PrinterSocket))
 				{
-					string text = ServerAddress;
-					if (text == ("COM6"))
+					string readerModel = ServerAddress;
+					if (readerModel == ("COM6"))
 					{
-						if (Information.uiCrc16Cal(array3.Take(array3.Length - 2).ToArray<byte>()) == (array3[array3.Length - 1] << 8) + array3[array3.Length - 2])
+						if (Information.uiCrc16Cal(frame.Take(frame.Length - 2).ToArray<byte>()) == (frame[frame.Length - 1] << 8) + frame[frame.Length - 2])
 						{
-							switch (array3[2])
+							switch (frame[2])
 							{
 							case 238:
 								this.IsCaptured = true;
-								byte[] array4 = array3.Skip(4).Take(array3.Length - 6).ToArray<byte>();
-								string text2 = string.Empty;
-								int cardSuffix = Information.IsKDCard(array4);
-								text2 = BitConverter.ToString(array4.Take(array4.Length - cardSuffix).ToArray<byte>()).Replace("-", string.Empty);
-								this.HandleCarArrival(1, ref this.CarContextOne, text2, ("Info_WeightCard"));
-								logger.Trace("[绑定射频模块数据]" + BitConverter.ToString(array4.ToArray<byte>()).Replace("-", string.Empty));
-								logger.Trace("[得到的卡号码]" + text2);
+								byte[] cardBytes = frame.Skip(4).Take(frame.Length - 6).ToArray<byte>();
+								string cardNo = string.Empty;
+								int cardSuffix = Information.IsKDCard(cardBytes);
+								cardNo = BitConverter.ToString(cardBytes.Take(cardBytes.Length - cardSuffix).ToArray<byte>()).Replace("-", string.Empty);
+								this.HandleCarArrival(1, ref this.CarContextOne, cardNo, ("Info_WeightCard"));
+								logger.Trace("[绑定射频模块数据]" + BitConverter.ToString(cardBytes.ToArray<byte>()).Replace("-", string.Empty));
+								logger.Trace("[得到的卡号码]" + cardNo);
 								this.IsCaptured = false;
 								break;
 							case 33:
@@ -185,7 +185,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 									DeviceSettingsForm settingsForm = FormHelper.FindOpenedForm<DeviceSettingsForm>();
 									if (settingsForm != null)
 									{
-										this.SetControlProperty(settingsForm.Reader1AddressBox, "Text", string.Format("{0}", array3[1]));
+										this.SetControlProperty(settingsForm.Reader1AddressBox, "Text", string.Format("{0}", frame[1]));
 									}
 								}
 								catch
@@ -193,7 +193,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 								}
 								break;
 							case 54:
-								if (array3.Length < 18)
+								if (frame.Length < 18)
 								{
 									continue;
 								}
@@ -204,8 +204,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 										if (form.Name == ("ea"))
 										{
 											DeviceSettingsForm settingsForm = (DeviceSettingsForm)form;
-											this.SetControlProperty(settingsForm.Reader1ModeCombo, "Text", array3[8].ToString());
-											if ((array3[9] & 1) == 0)
+											this.SetControlProperty(settingsForm.Reader1ModeCombo, "Text", frame[8].ToString());
+											if ((frame[9] & 1) == 0)
 											{
 												this.SetControlProperty(settingsForm.Reader1ExtraRadio, "BackColor", ("WhiteSmoke"));
 											}
@@ -213,7 +213,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 											{
 												this.SetControlProperty(settingsForm.Reader1BitOneRadio, "BackColor", ("WhiteSmoke"));
 											}
-											if ((array3[9] & 4) == 0)
+											if ((frame[9] & 4) == 0)
 											{
 												this.SetControlProperty(settingsForm.Reader1BitOtherRadio, "BackColor", ("WhiteSmoke"));
 											}
@@ -221,7 +221,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 											{
 												this.SetControlProperty(settingsForm.Reader1BitFourRadio, "BackColor", ("WhiteSmoke"));
 											}
-											switch (array3[10])
+											switch (frame[10])
 											{
 											case 0:
 												this.SetControlProperty(settingsForm.Reader1Level0Radio, "BackColor", ("WhiteSmoke"));
@@ -245,9 +245,9 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 												this.SetControlProperty(settingsForm.Reader1Level6Radio, "BackColor", ("WhiteSmoke"));
 												break;
 											}
-											if (array3[13] < 10)
+											if (frame[13] < 10)
 											{
-												this.SetControlProperty(settingsForm.Reader1OutputCombo, "Text", array3[13].ToString());
+												this.SetControlProperty(settingsForm.Reader1OutputCombo, "Text", frame[13].ToString());
 											}
 										}
 									}
@@ -259,52 +259,52 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 							}
 						}
 					}
-					else if (text == ("COM5"))
+					else if (readerModel == ("COM5"))
 					{
-						if (Information.CheckSum(array3.Take(array3.Length - 2).ToArray<byte>()) != array3[array3.Length - 2])
+						if (Information.CheckSum(frame.Take(frame.Length - 2).ToArray<byte>()) != frame[frame.Length - 2])
 						{
 							continue;
 						}
-						if (array3[0] != 0)
+						if (frame[0] != 0)
 						{
 							continue;
 						}
-						if (array3[1] != 0)
+						if (frame[1] != 0)
 						{
 							continue;
 						}
-						byte[] array5 = new byte[array3.Length - 5];
-						for (int i = 0; i < array5.Length; i++)
+						byte[] cardBytes = new byte[frame.Length - 5];
+						for (int i = 0; i < cardBytes.Length; i++)
 						{
-							array5[i] = array3[2 + i];
+							cardBytes[i] = frame[2 + i];
 						}
 						this.IsCaptured = true;
-						string text3 = string.Empty;
-						int num2 = Information.IsKDCard(array5);
-						text3 = BitConverter.ToString(array5.Take(array5.Length - num2).ToArray<byte>()).Replace("-", string.Empty);
-						logger.Trace("[得到的卡号码]" + text3);
-						this.HandleCarArrival(1, ref this.CarContextOne, text3, ("Info_WeightCard"));
-						logger.Trace("[CRC通过，绑定射频模块数据]" + BitConverter.ToString(array5.ToArray<byte>()).Replace("-", string.Empty));
+						string cardNo = string.Empty;
+						int cardSuffix = Information.IsKDCard(cardBytes);
+						cardNo = BitConverter.ToString(cardBytes.Take(cardBytes.Length - cardSuffix).ToArray<byte>()).Replace("-", string.Empty);
+						logger.Trace("[得到的卡号码]" + cardNo);
+						this.HandleCarArrival(1, ref this.CarContextOne, cardNo, ("Info_WeightCard"));
+						logger.Trace("[CRC通过，绑定射频模块数据]" + BitConverter.ToString(cardBytes.ToArray<byte>()).Replace("-", string.Empty));
 						this.IsCaptured = false;
 					}
 				}
 				if (b.Equals(PlcSocket2))
 				{
-					string text = LocalAddress;
-					if (text == ("COM6"))
+					string readerModel = LocalAddress;
+					if (readerModel == ("COM6"))
 					{
-						if (Information.uiCrc16Cal(array3.Take(array3.Length - 2).ToArray<byte>()) == (array3[array3.Length - 1] << 8) + array3[array3.Length - 2])
+						if (Information.uiCrc16Cal(frame.Take(frame.Length - 2).ToArray<byte>()) == (frame[frame.Length - 1] << 8) + frame[frame.Length - 2])
 						{
-							switch (array3[2])
+							switch (frame[2])
 							{
 							case 238:
 								this.IsCaptured = true;
-								byte[] array6 = array3.Skip(4).Take(array3.Length - 6).ToArray<byte>();
-								string text4 = string.Empty;
-								int cardSuffix2 = Information.IsKDCard(array6);
-								text4 = BitConverter.ToString(array6.Take(array6.Length - cardSuffix2).ToArray<byte>()).Replace("-", string.Empty);
-								logger.Trace("[得到的卡号码]" + text4);
-								this.HandleCarArrival(1, ref this.CarContextOne, text4, ("Info_WeightCard"));
+								byte[] cardBytes = frame.Skip(4).Take(frame.Length - 6).ToArray<byte>();
+								string cardNo = string.Empty;
+								int cardSuffix2 = Information.IsKDCard(cardBytes);
+								cardNo = BitConverter.ToString(cardBytes.Take(cardBytes.Length - cardSuffix2).ToArray<byte>()).Replace("-", string.Empty);
+								logger.Trace("[得到的卡号码]" + cardNo);
+								this.HandleCarArrival(1, ref this.CarContextOne, cardNo, ("Info_WeightCard"));
 								this.IsCaptured = false;
 								break;
 							case 33:
@@ -315,7 +315,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 										if (form2.Name == "ea")
 										{
 											DeviceSettingsForm settingsForm2 = (DeviceSettingsForm)form2;
-											this.SetControlProperty(settingsForm2.Reader2AddressBox, "Text", string.Format("{0}", array3[1]));
+											this.SetControlProperty(settingsForm2.Reader2AddressBox, "Text", string.Format("{0}", frame[1]));
 										}
 									}
 								}
@@ -324,7 +324,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 								}
 								break;
 							case 54:
-								if (array3.Length < 18)
+								if (frame.Length < 18)
 								{
 									continue;
 								}
@@ -335,8 +335,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 										if (form.Name == "ea")
 										{
 											DeviceSettingsForm settingsForm = (DeviceSettingsForm)form;
-											this.SetControlProperty(settingsForm.Reader2ModeCombo, "Text", array3[8].ToString());
-											if ((array3[9] & 1) == 0)
+											this.SetControlProperty(settingsForm.Reader2ModeCombo, "Text", frame[8].ToString());
+											if ((frame[9] & 1) == 0)
 											{
 												this.SetControlProperty(settingsForm.Reader2ExtraRadio, "BackColor", "WhiteSmoke");
 											}
@@ -344,7 +344,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 											{
 												this.SetControlProperty(settingsForm.Reader2BitOneRadio, "BackColor", "WhiteSmoke");
 											}
-											if ((array3[9] & 4) == 0)
+											if ((frame[9] & 4) == 0)
 											{
 												this.SetControlProperty(settingsForm.Reader2BitOtherRadio, "BackColor", "WhiteSmoke");
 											}
@@ -352,7 +352,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 											{
 												this.SetControlProperty(settingsForm.Reader2BitFourRadio, "BackColor", "WhiteSmoke");
 											}
-											switch (array3[10])
+											switch (frame[10])
 											{
 											case 0:
 												this.SetControlProperty(settingsForm.Reader2Level0Radio, "BackColor", "WhiteSmoke");
@@ -376,9 +376,9 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 												this.SetControlProperty(settingsForm.Reader2Level6Radio, "BackColor", "WhiteSmoke");
 												break;
 											}
-											if (array3[13] < 10)
+											if (frame[13] < 10)
 											{
-												this.SetControlProperty(settingsForm.Reader2OutputCombo, "Text", array3[13].ToString());
+												this.SetControlProperty(settingsForm.Reader2OutputCombo, "Text", frame[13].ToString());
 											}
 										}
 									}
@@ -390,31 +390,31 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 							}
 						}
 					}
-					else if (text == ("COM5"))
+					else if (readerModel == ("COM5"))
 					{
-						if (Information.CheckSum(array3.Take(array3.Length - 2).ToArray<byte>()) != array3[array3.Length - 2])
+						if (Information.CheckSum(frame.Take(frame.Length - 2).ToArray<byte>()) != frame[frame.Length - 2])
 						{
 							continue;
 						}
-						if (array3[0] != 0)
+						if (frame[0] != 0)
 						{
 							continue;
 						}
-						if (array3[1] != 0)
+						if (frame[1] != 0)
 						{
 							continue;
 						}
-						byte[] array7 = new byte[array3.Length - 5];
-						for (int j = 0; j < array7.Length; j++)
+						byte[] cardBytes = new byte[frame.Length - 5];
+						for (int j = 0; j < cardBytes.Length; j++)
 						{
-							array7[j] = array3[2 + j];
+							cardBytes[j] = frame[2 + j];
 						}
 						this.IsCaptured = true;
-						string text5 = string.Empty;
-						int num3 = Information.IsKDCard(array7);
-						text5 = BitConverter.ToString(array7.Take(array7.Length - num3).ToArray<byte>()).Replace("-", string.Empty);
-						this.HandleCarArrival(1, ref this.CarContextOne, text5, ("Info_WeightCard"));
-						logger.Trace("[得到的卡号码]" + text5);
+						string cardNo = string.Empty;
+						int cardSuffix = Information.IsKDCard(cardBytes);
+						cardNo = BitConverter.ToString(cardBytes.Take(cardBytes.Length - cardSuffix).ToArray<byte>()).Replace("-", string.Empty);
+						this.HandleCarArrival(1, ref this.CarContextOne, cardNo, ("Info_WeightCard"));
+						logger.Trace("[得到的卡号码]" + cardNo);
 						this.IsCaptured = false;
 					}
 				}
@@ -429,9 +429,9 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			DeviceSettingsForm.ShowStatusOnOpenForm((b == CameraServer) ? 1 : 2, BitConverter.ToString(c._state.RecvDataBuffer, 0, c.Recv).Replace('-', ' '));
 			ProcessFrame(b, c._state.RecvDataBuffer, c.Recv);
 		}
-		catch (Exception obj)
+		catch (Exception ex)
 		{
-			LogHelper.Error("[不能处理的错误]" + obj.ToString());
+			LogHelper.Error("[不能处理的错误]" + ex.ToString());
 			ShowMsg("启备模式中");
 			LedSpeak("启备模式中");
 			LedDisplay("智慧地磅", "系统启备", "", "");
@@ -596,9 +596,9 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 	public void TurnGreenLight(bool b, bool c)
 	{
 		IOmodule.IOmodule iomodule = new IOmodule.IOmodule();
-		List<Weighing.Entity.Device_LedEntity> list = DeviceLedCache.GetInstance().GetCachedList();
-		string text = string.Empty;
-		int num = -1;
+		List<Weighing.Entity.Device_LedEntity> cachedLeds = DeviceLedCache.GetInstance().GetCachedList();
+		string serialType = string.Empty;
+		int channelIndex = -1;
 		if (b)
 		{
 			switch (this.MaxRetries)
@@ -620,43 +620,43 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					this.IsAlarm = true;
 					break;
 			}
-			foreach (Weighing.Entity.Device_LedEntity device_LedEntity in list)
+			foreach (Weighing.Entity.Device_LedEntity device_LedEntity in cachedLeds)
 			{
 				if (this.ChannelSettings[0]["COMPORT"] == "COM6")
 				{
-					text = "网络[是否执行的TurnGreenLight,true]";
-					num = 0;
+					serialType = "网络[是否执行的TurnGreenLight,true]";
+					channelIndex = 0;
 				}
 				if (this.ChannelSettings[0]["COMPORT"] == "COM6")
 				{
-					text = "继电器[是否执行的TurnGreenLight,true]";
-					num = 0;
+					serialType = "继电器[是否执行的TurnGreenLight,true]";
+					channelIndex = 0;
 				}
-				if (device_LedEntity.F_Model == "COM6" && num > -1 && this.deviceHandles[num] != IntPtr.Zero)
+				if (device_LedEntity.F_Model == "COM6" && channelIndex > -1 && this.deviceHandles[channelIndex] != IntPtr.Zero)
 				{
-					byte[] array = LedDll.TrafficLightOpen(false);
-					if (text == "继电器[是否执行的TurnGreenLight,true]")
+					byte[] lightCommand = LedDll.TrafficLightOpen(false);
+					if (serialType == "继电器[是否执行的TurnGreenLight,true]")
 					{
-						ipcsdk.ICE_IPCSDK_TransSerialPort_RS232(this.deviceHandles[num], array, (uint)array.Length);
+						ipcsdk.ICE_IPCSDK_TransSerialPort_RS232(this.deviceHandles[channelIndex], lightCommand, (uint)lightCommand.Length);
 					}
 					else
 					{
-						ipcsdk.ICE_IPCSDK_TransSerialPort(this.deviceHandles[num], array, (uint)array.Length);
+						ipcsdk.ICE_IPCSDK_TransSerialPort(this.deviceHandles[channelIndex], lightCommand, (uint)lightCommand.Length);
 					}
 				}
 				if (this.ChannelSettings[0]["COMPORT"] == "红灯")
 				{
-					text = "网络[是否执行的TurnGreenLight,true]";
-					num = 0;
+					serialType = "网络[是否执行的TurnGreenLight,true]";
+					channelIndex = 0;
 				}
 				if (this.ChannelSettings[0]["COMPORT"] == "红灯")
 				{
-					text = "继电器[是否执行的TurnGreenLight,true]";
-					num = 0;
+					serialType = "继电器[是否执行的TurnGreenLight,true]";
+					channelIndex = 0;
 				}
-				if (device_LedEntity.F_Model == "红灯" && num > -1 && this.deviceHandles[num] != IntPtr.Zero)
+				if (device_LedEntity.F_Model == "红灯" && channelIndex > -1 && this.deviceHandles[channelIndex] != IntPtr.Zero)
 				{
-					this.OpenTrafficLight(0, 255, text, num);
+					this.OpenTrafficLight(0, 255, serialType, channelIndex);
 				}
 			}
 		}
@@ -681,138 +681,138 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					this.IsUnderload = true;
 					break;
 			}
-			foreach (Weighing.Entity.Device_LedEntity device_LedEntity2 in list)
+			foreach (Weighing.Entity.Device_LedEntity device_LedEntity2 in cachedLeds)
 			{
 				if (this.ChannelSettings[1]["COMPORT"] == "COM6")
 				{
-					text = "网络[是否执行的TurnGreenLight,true]";
-					num = 1;
+					serialType = "网络[是否执行的TurnGreenLight,true]";
+					channelIndex = 1;
 				}
 				if (this.ChannelSettings[1]["COMPORT"] == "COM6")
 				{
-					text = "继电器[是否执行的TurnGreenLight,true]";
-					num = 1;
+					serialType = "继电器[是否执行的TurnGreenLight,true]";
+					channelIndex = 1;
 				}
-				if (device_LedEntity2.F_Model == "COM6" && num > -1 && this.deviceHandles[num] != IntPtr.Zero)
+				if (device_LedEntity2.F_Model == "COM6" && channelIndex > -1 && this.deviceHandles[channelIndex] != IntPtr.Zero)
 				{
-					byte[] array2 = LedDll.TrafficLightOpen(false);
-					if (text == "继电器[是否执行的TurnGreenLight,true]")
+					byte[] lightCommand = LedDll.TrafficLightOpen(false);
+					if (serialType == "继电器[是否执行的TurnGreenLight,true]")
 					{
-						ipcsdk.ICE_IPCSDK_TransSerialPort_RS232(this.deviceHandles[num], array2, (uint)array2.Length);
+						ipcsdk.ICE_IPCSDK_TransSerialPort_RS232(this.deviceHandles[channelIndex], lightCommand, (uint)lightCommand.Length);
 					}
 					else
 					{
-						ipcsdk.ICE_IPCSDK_TransSerialPort(this.deviceHandles[num], array2, (uint)array2.Length);
+						ipcsdk.ICE_IPCSDK_TransSerialPort(this.deviceHandles[channelIndex], lightCommand, (uint)lightCommand.Length);
 					}
 				}
 				if (this.ChannelSettings[1]["COMPORT"] == "红灯")
 				{
-					text = "网络[是否执行的TurnGreenLight,true]";
-					num = 1;
+					serialType = "网络[是否执行的TurnGreenLight,true]";
+					channelIndex = 1;
 				}
 				if (this.ChannelSettings[1]["COMPORT"] == "红灯")
 				{
-					text = "继电器[是否执行的TurnGreenLight,true]";
-					num = 1;
+					serialType = "继电器[是否执行的TurnGreenLight,true]";
+					channelIndex = 1;
 				}
-				if (device_LedEntity2.F_Model == "红灯" && num > -1 && this.deviceHandles[num] != IntPtr.Zero)
+				if (device_LedEntity2.F_Model == "红灯" && channelIndex > -1 && this.deviceHandles[channelIndex] != IntPtr.Zero)
 				{
-					this.OpenTrafficLight(0, 255, text, num);
+					this.OpenTrafficLight(0, 255, serialType, channelIndex);
 				}
 			}
 		}
 	}
 	public void ControlAlarm(string b)
 	{
-		IntPtr intPtr = IntPtr.Zero;
-		int num = -1;
-		uint num2 = 99u;
-		int num3 = 99;
-		string b2 = DeviceKit.Device.WeighParams.MainParams.CaptureCamera.Select("=1")[0]["E_TYPE"].ToString();
-		IntPtr intPtr2 = IntPtr.Zero;
-		int num4 = 0;
-		if (b2 == "C1")
+		IntPtr iceHandle = IntPtr.Zero;
+		int vzHandle = -1;
+		uint iceOutput = 99u;
+		int vzOutput = 99;
+		string firstType = DeviceKit.Device.WeighParams.MainParams.CaptureCamera.Select("=1")[0]["E_TYPE"].ToString();
+		IntPtr firstHandle = IntPtr.Zero;
+		int firstIndex = 0;
+		if (firstType == "C1")
 		{
-			intPtr2 = this.deviceHandles[0];
+			firstHandle = this.deviceHandles[0];
 		}
 		else
 		{
-			num4 = this.deviceIndexes[0];
+			firstIndex = this.deviceIndexes[0];
 		}
-		string b3 = DeviceKit.Device.WeighParams.MainParams.CaptureCamera.Select("=2")[0]["E_TYPE"].ToString();
-		IntPtr intPtr3 = IntPtr.Zero;
-		int num5 = 0;
-		if (b3 == "C1")
+		string secondType = DeviceKit.Device.WeighParams.MainParams.CaptureCamera.Select("=2")[0]["E_TYPE"].ToString();
+		IntPtr secondHandle = IntPtr.Zero;
+		int secondIndex = 0;
+		if (secondType == "C1")
 		{
-			intPtr3 = this.deviceHandles[1];
-		}
-		else
-		{
-			num5 = this.deviceIndexes[1];
-		}
-		intPtr = IntPtr.Zero;
-		num = -1;
-		num2 = 99u;
-		num3 = 99;
-		if (b2 == "C1")
-		{
-			if (this.ChannelSettings[Array.IndexOf<IntPtr>(this.deviceHandles, intPtr2)]["GREEN_LIGHT_STATE"] == b)
-			{
-				intPtr = intPtr2;
-				num2 = 0u;
-			}
-			if (this.ChannelSettings[Array.IndexOf<IntPtr>(this.deviceHandles, intPtr2)]["RED_LIGHT_STATE"] == b)
-			{
-				intPtr = intPtr2;
-				num2 = 1u;
-			}
+			secondHandle = this.deviceHandles[1];
 		}
 		else
 		{
-			if (this.ChannelSettings[Array.IndexOf<int>(this.deviceIndexes, num4)]["GREEN_LIGHT_STATE"] == b)
-			{
-				num = num4;
-				num3 = 0;
-			}
-			if (this.ChannelSettings[Array.IndexOf<int>(this.deviceIndexes, num4)]["RED_LIGHT_STATE"] == b)
-			{
-				num = num4;
-				num3 = 1;
-			}
+			secondIndex = this.deviceIndexes[1];
 		}
-		if (b3 == "C1")
+		iceHandle = IntPtr.Zero;
+		vzHandle = -1;
+		iceOutput = 99u;
+		vzOutput = 99;
+		if (firstType == "C1")
 		{
-			if (this.ChannelSettings[Array.IndexOf<IntPtr>(this.deviceHandles, intPtr3)]["GREEN_LIGHT_STATE"] == b)
+			if (this.ChannelSettings[Array.IndexOf<IntPtr>(this.deviceHandles, firstHandle)]["GREEN_LIGHT_STATE"] == b)
 			{
-				intPtr = intPtr3;
-				num2 = 0u;
+				iceHandle = firstHandle;
+				iceOutput = 0u;
 			}
-			if (this.ChannelSettings[Array.IndexOf<IntPtr>(this.deviceHandles, intPtr3)]["RED_LIGHT_STATE"] == b)
+			if (this.ChannelSettings[Array.IndexOf<IntPtr>(this.deviceHandles, firstHandle)]["RED_LIGHT_STATE"] == b)
 			{
-				intPtr = intPtr3;
-				num2 = 1u;
+				iceHandle = firstHandle;
+				iceOutput = 1u;
 			}
 		}
 		else
 		{
-			if (this.ChannelSettings[Array.IndexOf<int>(this.deviceIndexes, num5)]["GREEN_LIGHT_STATE"] == b)
+			if (this.ChannelSettings[Array.IndexOf<int>(this.deviceIndexes, firstIndex)]["GREEN_LIGHT_STATE"] == b)
 			{
-				num = num5;
-				num3 = 0;
+				vzHandle = firstIndex;
+				vzOutput = 0;
 			}
-			if (this.ChannelSettings[Array.IndexOf<int>(this.deviceIndexes, num5)]["RED_LIGHT_STATE"] == b)
+			if (this.ChannelSettings[Array.IndexOf<int>(this.deviceIndexes, firstIndex)]["RED_LIGHT_STATE"] == b)
 			{
-				num = num5;
-				num3 = 1;
+				vzHandle = firstIndex;
+				vzOutput = 1;
 			}
 		}
-		if (intPtr != IntPtr.Zero && num2 != 99u)
+		if (secondType == "C1")
 		{
-			ipcsdk.ICE_IPCSDK_ControlAlarmOut(intPtr, num2);
+			if (this.ChannelSettings[Array.IndexOf<IntPtr>(this.deviceHandles, secondHandle)]["GREEN_LIGHT_STATE"] == b)
+			{
+				iceHandle = secondHandle;
+				iceOutput = 0u;
+			}
+			if (this.ChannelSettings[Array.IndexOf<IntPtr>(this.deviceHandles, secondHandle)]["RED_LIGHT_STATE"] == b)
+			{
+				iceHandle = secondHandle;
+				iceOutput = 1u;
+			}
 		}
-		if (num != 0 && num3 != 99)
+		else
 		{
-			VzClientSDK.VzLPRClient_SetIOOutputAuto(num, num3, 1000);
+			if (this.ChannelSettings[Array.IndexOf<int>(this.deviceIndexes, secondIndex)]["GREEN_LIGHT_STATE"] == b)
+			{
+				vzHandle = secondIndex;
+				vzOutput = 0;
+			}
+			if (this.ChannelSettings[Array.IndexOf<int>(this.deviceIndexes, secondIndex)]["RED_LIGHT_STATE"] == b)
+			{
+				vzHandle = secondIndex;
+				vzOutput = 1;
+			}
+		}
+		if (iceHandle != IntPtr.Zero && iceOutput != 99u)
+		{
+			ipcsdk.ICE_IPCSDK_ControlAlarmOut(iceHandle, iceOutput);
+		}
+		if (vzHandle != 0 && vzOutput != 99)
+		{
+			VzClientSDK.VzLPRClient_SetIOOutputAuto(vzHandle, vzOutput, 1000);
 		}
 	}
 	public void SaveShot(Image b, string c)
