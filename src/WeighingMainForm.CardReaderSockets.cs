@@ -475,40 +475,40 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		{
 			return;
 		}
-		byte b2 = 0;
+		byte checksum = 0;
 		for (int i = 0; i < c[1] - 1; i++)
 		{
-			b2 ^= c[i];
+			checksum ^= c[i];
 		}
-		b2 = (byte)~b2;
-		if (b2 != c[c[1] - 1])
+		checksum = (byte)~checksum;
+		if (checksum != c[c[1] - 1])
 		{
 			return;
 		}
-		string text;
+		string cardNo;
 		if (this.sysOptions.ReverseCardNumber)
 		{
-			text = BitConverter.ToString(c.Skip(7).Take(4).Reverse<byte>().ToArray<byte>()).Replace("-", string.Empty);
+			cardNo = BitConverter.ToString(c.Skip(7).Take(4).Reverse<byte>().ToArray<byte>()).Replace("-", string.Empty);
 		}
 		else
 		{
-			text = BitConverter.ToString(c.Skip(7).Take(4).ToArray<byte>()).Replace("-", string.Empty);
+			cardNo = BitConverter.ToString(c.Skip(7).Take(4).ToArray<byte>()).Replace("-", string.Empty);
 		}
 		if (this.messageHandlers != null)
 		{
-			this.messageHandlers(text);
+			this.messageHandlers(cardNo);
 		}
 		AsyncSocketTCPServer server = (AsyncSocketTCPServer)b;
 		Logger logger = LogManager.GetLogger("Info_NetPortCommunicationRecv");
 		if (server.Equals(this.CameraServer))
 		{
-			this.HandleCarArrival(1, ref this.CarContextOne, text, ("Info_WeightCard"));
-			logger.Trace("[得到的卡号码]" + text);
+			this.HandleCarArrival(1, ref this.CarContextOne, cardNo, ("Info_WeightCard"));
+			logger.Trace("[得到的卡号码]" + cardNo);
 		}
 		else
 		{
-			this.HandleCarArrival(1, ref this.CarContextOne, text, ("Info_WeightCard"));
-			logger.Trace("[CRC通过，绑定射频模块数据]" + text);
+			this.HandleCarArrival(1, ref this.CarContextOne, cardNo, ("Info_WeightCard"));
+			logger.Trace("[CRC通过，绑定射频模块数据]" + cardNo);
 		}
 		if (!this.IsPoundType6Selected() && this.sysOptions.MustSelectGoods && this.sysOptions.IsInOut && !this.goodsSelector.GoodsSelected)
 		{
