@@ -28,62 +28,62 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			return;
 		}
 		PoundTypes arg = EnumHelper.GetEnumModel<PoundTypes>(poundTypeName);
-		List<FieldDefinitionEntity> list = FieldDefinitionBLL.Instance.GetList(arg, showAll: true);
-		if (list.Count == 0)
+		List<FieldDefinitionEntity> fieldDefinitions = FieldDefinitionBLL.Instance.GetList(arg, showAll: true);
+		if (fieldDefinitions.Count == 0)
 		{
 			return;
 		}
 		Dictionary<string, string> dictionary = ControlExt.SubControls(contentPanel2, false).Where((Control c) => !c.Name.StartsWith("txt") || c.Text != string.Empty).ToDictionary((Control c) => c.Name, (Control c) => c.Text, StringComparer.OrdinalIgnoreCase);
 		contentPanel2.Controls.Clear();
-		bool[] array = new bool[list.Count];
-		bool[] array2 = new bool[list.Count];
-		string[] array3 = new string[list.Count];
-		string[] array4 = new string[list.Count];
-		int num = 0;
-		foreach (FieldDefinitionEntity item in list)
+		bool[] displayFlags = new bool[fieldDefinitions.Count];
+		bool[] hiddenFlags = new bool[fieldDefinitions.Count];
+		string[] captions = new string[fieldDefinitions.Count];
+		string[] fieldNames = new string[fieldDefinitions.Count];
+		int fieldIndex = 0;
+		foreach (FieldDefinitionEntity item in fieldDefinitions)
 		{
-			array[num] = item.is_dispaly;
-			array2[num] = item.IsHidden;
-			array3[num] = MultiLanguage.Translate(item.FieldName);
-			array4[num] = item.FieldName;
-			num++;
+			displayFlags[fieldIndex] = item.is_dispaly;
+			hiddenFlags[fieldIndex] = item.IsHidden;
+			captions[fieldIndex] = MultiLanguage.Translate(item.FieldName);
+			fieldNames[fieldIndex] = item.FieldName;
+			fieldIndex++;
 		}
-		int num2 = list.Count((FieldDefinitionEntity d) => d.is_dispaly);
-		int num3 = contentPanel2.Height / 32;
-		int num4 = num2 / num3;
-		if (num2 % num3 != 0)
+		int shownCount = fieldDefinitions.Count((FieldDefinitionEntity d) => d.is_dispaly);
+		int rowsPerColumn = contentPanel2.Height / 32;
+		int columnCount = shownCount / rowsPerColumn;
+		if (shownCount % rowsPerColumn != 0)
 		{
-			num4++;
+			columnCount++;
 		}
 		Font font = new Font("微软雅黑", 100f);
-		for (int i = 0; i < array.Length; i++)
+		for (int i = 0; i < displayFlags.Length; i++)
 		{
 			for (int j = 0; j < 100; j++)
 			{
-				bool flag = true;
+				bool fits = true;
 				if (100 - j <= heartbeatSeconds)
 				{
 					break;
 				}
 				font = new Font("微软雅黑", 100 - j);
-				for (int k = 0; k < array3.Length; k++)
+				for (int k = 0; k < captions.Length; k++)
 				{
-					Size size = TextRenderer.MeasureText(array3[k], font);
-					if (size.Width > contentPanel2.Width / 8 || size.Height > contentPanel2.Height / num3 * 0.8)
+					Size size = TextRenderer.MeasureText(captions[k], font);
+					if (size.Width > contentPanel2.Width / 8 || size.Height > contentPanel2.Height / rowsPerColumn * 0.8)
 					{
-						flag = false;
+						fits = false;
 						break;
 					}
 				}
-				if (flag)
+				if (fits)
 				{
 					break;
 				}
 			}
 		}
-		num2 = 0;
-		Size size2 = new Size(contentPanel2.Width / num4 - contentPanel2.Width / 8, contentPanel2.Height / num3);
-		foreach (FieldDefinitionEntity item2 in list)
+		shownCount = 0;
+		Size comboSize = new Size(contentPanel2.Width / columnCount - contentPanel2.Width / 8, contentPanel2.Height / rowsPerColumn);
+		foreach (FieldDefinitionEntity item2 in fieldDefinitions)
 		{
 			EventForwarder context = new EventForwarder
 			{
@@ -101,14 +101,14 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			bool isHidden = item2.IsHidden;
 			if (!isHidden)
 			{
-				num2++;
+				shownCount++;
 			}
-			int num5 = num2 / num3 - 1;
-			int num6 = num3;
-			if (num2 % num3 != 0)
+			int column = shownCount / rowsPerColumn - 1;
+			int row = rowsPerColumn;
+			if (shownCount % rowsPerColumn != 0)
 			{
-				num6 = num2 % num3;
-				num5 = num2 / num3;
+				row = shownCount % rowsPerColumn;
+				column = shownCount / rowsPerColumn;
 			}
 			Label label = new Label
 			{
@@ -120,12 +120,12 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				Visible = !isHidden
 			};
 			label.Name = "Lbl" + context.Key;
-			label.Location = new Point(contentPanel2.Width / 8 + num5 * contentPanel2.Width / num4 - label.Width, (num6 - 1) * contentPanel2.Height / num3);
+			label.Location = new Point(contentPanel2.Width / 8 + column * contentPanel2.Width / columnCount - label.Width, (row - 1) * contentPanel2.Height / rowsPerColumn);
 			contentPanel2.Controls.Add(label);
 			string[] fields = weight_informationBLL.Instance.GetFields("1=2");
-			foreach (string text in fields)
+			foreach (string fieldName in fields)
 			{
-				if (context.Key != text)
+				if (context.Key != fieldName)
 				{
 					continue;
 				}
@@ -138,7 +138,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				bool isShowMore = item2.IsShowMore;
 				binding.Combo = new ComboBox
 				{
-					Size = size2,
+					Size = comboSize,
 					BackColor = SkinManager.GetColorMap()["BackColor_1"],
 					FlatStyle = FlatStyle.Flat,
 					ForeColor = SkinManager.GetColorMap()["Txt_2"],
@@ -162,12 +162,12 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					binding.Combo.Text = dictionary[binding.Combo.Name];
 				}
 				binding.Combo.TextChanged += RaiseRelay;
-				string text2 = string.Empty;
+				string associatedField = string.Empty;
 				fieldDefinitionModel.AssociatedField = item2.AssociatedField;
 				fieldDefinitionModel.is_required = item2.is_required;
 				fieldDefinitionModel.IsDropdown = item2.IsDropdown;
 				fieldDefinitionModel.is_autoclear = item2.is_autoclear;
-				text2 = fieldDefinitionModel.AssociatedField;
+				associatedField = fieldDefinitionModel.AssociatedField;
 				if (!item2.AssociatedField.IsEmpty())
 				{
 					binding.Combo.TextChanged += OnFieldChanged;
@@ -192,24 +192,24 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					}
 					else
 					{
-						DataTable data = new PresetInfoBLL().GetDataTable(text2);
+						DataTable data = new PresetInfoBLL().GetDataTable(associatedField);
 						if (data?.Rows.Count > 0)
 						{
 							fieldDefinitionModel.DropDownList = new List<DropDownListModel>();
-							string[] array5 = new string[data.Rows.Count];
+							string[] presetNames = new string[data.Rows.Count];
 							for (int m = 0; m < data.Rows.Count; m++)
 							{
-								array5[m] = data.Rows[m][0].ToString();
+								presetNames[m] = data.Rows[m][0].ToString();
 								string fieldCode = data.Rows[m]["FieldCode"].ToString();
 								string parentName = data.Rows[m]["ParentName"].ToString();
 								fieldDefinitionModel.DropDownList.Add(new DropDownListModel
 								{
 									FieldCode = fieldCode,
-									FieldName = array5[m],
+									FieldName = presetNames[m],
 									ParentName = parentName
 								});
 							}
-							binding.Combo.Items.AddRange(array5);
+							binding.Combo.Items.AddRange(presetNames);
 						}
 						binding.Combo.Click += RefreshComboItems;
 					}
@@ -245,27 +245,27 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					}
 					binding.Combo.KeyUp += binding.RestoreTagText;
 				}
-				binding.Combo.Location = new Point(contentPanel2.Width / 8 + num5 * contentPanel2.Width / num4, (num6 - 1) * contentPanel2.Height / num3);
-				label.Location = new Point(contentPanel2.Width / 8 + num5 * contentPanel2.Width / num4 - label.Width, binding.Combo.Top + (binding.Combo.Height - label.Height) / 2);
+				binding.Combo.Location = new Point(contentPanel2.Width / 8 + column * contentPanel2.Width / columnCount, (row - 1) * contentPanel2.Height / rowsPerColumn);
+				label.Location = new Point(contentPanel2.Width / 8 + column * contentPanel2.Width / columnCount - label.Width, binding.Combo.Top + (binding.Combo.Height - label.Height) / 2);
 				contentPanel2.Controls.Add(binding.Combo);
 				if (binding.Context.Key == "Field4")
 				{
 					if (binding.Combo.Items.Count == 0 && sysOptions.IsAddHistoryCarNumber)
 					{
-						string text3 = "select CarNumber from weight_information group by CarNumber order by CarNumber desc LIMIT 0,100";
-						DataTable dataTable = weight_informationBLL.Instance.GetDataTable(text3, Array.Empty<object>());
+						string carNumberSql = "select CarNumber from weight_information group by CarNumber order by CarNumber desc LIMIT 0,100";
+						DataTable dataTable = weight_informationBLL.Instance.GetDataTable(carNumberSql, Array.Empty<object>());
 						fieldDefinitionModel.DropDownList = new List<DropDownListModel>();
-						string[] array6 = new string[dataTable.Rows.Count];
+						string[] carNumbers = new string[dataTable.Rows.Count];
 						for (int n = 0; n < dataTable.Rows.Count; n++)
 						{
-							array6[n] = dataTable.Rows[n][0].ToString();
+							carNumbers[n] = dataTable.Rows[n][0].ToString();
 							fieldDefinitionModel.DropDownList.Add(new DropDownListModel
 							{
 								FieldCode = string.Empty,
-								FieldName = array6[n]
+								FieldName = carNumbers[n]
 							});
 						}
-						binding.Combo.Items.AddRange(array6);
+						binding.Combo.Items.AddRange(carNumbers);
 					}
 					binding.Combo.SelectedValueChanged += binding.CommitSelection;
 					binding.Combo.KeyUp += binding.CommitSelection;
@@ -432,11 +432,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		{
 			state.Combo.Tag = null;
 		}
-		string[] array = dropDownList.Where(state.MatchesAnyText).Select((DropDownListModel m) => m.FieldName).ToArray();
-		if (array.Length != 0)
+		string[] matchingNames = dropDownList.Where(state.MatchesAnyText).Select((DropDownListModel m) => m.FieldName).ToArray();
+		if (matchingNames.Length != 0)
 		{
 			state.Combo.Items.Clear();
-			state.Combo.Items.AddRange(array);
+			state.Combo.Items.AddRange(matchingNames);
 			Cursor = Cursors.Default;
 			state.Combo.DroppedDown = true;
 			state.Combo.Text = state.Code;
@@ -496,10 +496,10 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			{
 				if (control is ComboBox && !control.Name.Contains("Field4") && !control.Name.Contains("Field9") && !control.Name.Contains("Field10") && !control.Name.Contains("Field11"))
 				{
-					string text = dataTable.Rows[0][control.Name.Replace("txt", string.Empty)].ToString();
+					string historyValue = dataTable.Rows[0][control.Name.Replace("txt", string.Empty)].ToString();
 					if (GetControlProperty(control, "Field1") == string.Empty)
 					{
-						SetControlProperty(control, "Field1", text);
+						SetControlProperty(control, "Field1", historyValue);
 					}
 				}
 			}
@@ -515,10 +515,10 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		}
 		if (truckNumber.IsEmpty() && contentPanel2 != null && contentPanel2.Controls.Find("txtField1", searchAllChildren: false).Length != 0)
 		{
-			string text = GetControlProperty(contentPanel2.Controls.Find("txtField1", searchAllChildren: false)[0], "Field1");
-			if (!text.IsEmpty())
+			string enteredValue = GetControlProperty(contentPanel2.Controls.Find("txtField1", searchAllChildren: false)[0], "Field1");
+			if (!enteredValue.IsEmpty())
 			{
-				truckNumber = text;
+				truckNumber = enteredValue;
 			}
 		}
 		if (truckNumber.IsEmpty())
@@ -532,16 +532,16 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			{
 				return;
 			}
-			string text2 = truckNumber + "，该车牌号不在档案中。";
+			string notOnFileMessage = truckNumber + "，该车牌号不在档案中。";
 			if (cardRadio.Checked)
 			{
-				ShowMsg(text2);
-				LogHelper.Trace("称重页面获取车牌号档案信息." + text2);
+				ShowMsg(notOnFileMessage);
+				LogHelper.Trace("称重页面获取车牌号档案信息." + notOnFileMessage);
 			}
 			else
 			{
-				TimeoutMessageBox.Show(text2, "提示", MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, 5000);
-				LogHelper.Trace("称重页面获取车牌号档案信息." + text2);
+				TimeoutMessageBox.Show(notOnFileMessage, "提示", MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, 5000);
+				LogHelper.Trace("称重页面获取车牌号档案信息." + notOnFileMessage);
 			}
 			return;
 		}
@@ -551,38 +551,38 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			{
 				continue;
 			}
-			string text3 = string.Empty;
+			string presetValue = string.Empty;
 			if (control.Name.Contains("Field2"))
 			{
-				text3 = model.Field4;
+				presetValue = model.Field4;
 			}
 			else if (control.Name.Contains("Field3"))
 			{
-				text3 = model.Field5;
+				presetValue = model.Field5;
 			}
 			else if (control.Name.Contains("Field4"))
 			{
-				text3 = model.Field6;
+				presetValue = model.Field6;
 			}
 			else if (control.Name.Contains("Field7"))
 			{
-				text3 = model.Field7;
+				presetValue = model.Field7;
 			}
 			else if (control.Name.Contains("Field9"))
 			{
 				if (IsWeighingModeOneSelected() || sysOptions.GetTareToStandard)
 				{
 					LogHelper.Track($"CarFileEnable={sysOptions.GetTareToStandard} ModifyTareWeight={IsWeighingModeOneSelected()}");
-					text3 = model.Field9;
+					presetValue = model.Field9;
 				}
 			}
 			else if (control.Name == "txtField10")
 			{
-				text3 = model.Field10;
+				presetValue = model.Field10;
 			}
-			if (!text3.IsEmpty())
+			if (!presetValue.IsEmpty())
 			{
-				SetControlProperty(control, "Field1", text3);
+				SetControlProperty(control, "Field1", presetValue);
 			}
 		}
 	}
@@ -613,10 +613,10 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		}
 		if (truckNumber.IsEmpty() && contentPanel2 != null && contentPanel2.Controls.Find("txtField12", searchAllChildren: false).Length != 0)
 		{
-			string text = GetControlProperty(contentPanel2.Controls.Find("txtField12", searchAllChildren: false)[0], "Field1");
-			if (!text.IsEmpty())
+			string enteredValue = GetControlProperty(contentPanel2.Controls.Find("txtField12", searchAllChildren: false)[0], "Field1");
+			if (!enteredValue.IsEmpty())
 			{
-				truckNumber = text;
+				truckNumber = enteredValue;
 			}
 		}
 		if (truckNumber.IsEmpty())
@@ -634,38 +634,38 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			{
 				continue;
 			}
-			string text2 = string.Empty;
+			string presetValue = string.Empty;
 			if (control.Name.Contains("Field2"))
 			{
-				text2 = model.Field2;
+				presetValue = model.Field2;
 			}
 			else if (control.Name.Contains("Field3"))
 			{
-				text2 = model.Field3;
+				presetValue = model.Field3;
 			}
 			else if (control.Name.Contains("Field4"))
 			{
-				text2 = model.Field4;
+				presetValue = model.Field4;
 			}
 			else if (control.Name.Contains("Field7"))
 			{
-				text2 = model.Field5;
+				presetValue = model.Field5;
 			}
 			else if (control.Name.Contains("Field8"))
 			{
-				text2 = model.Field6;
+				presetValue = model.Field6;
 			}
 			else if (control.Name.Contains("Field9"))
 			{
-				text2 = model.Field7;
+				presetValue = model.Field7;
 			}
 			else if (control.Name.Contains("Field12"))
 			{
-				text2 = model.Field10;
+				presetValue = model.Field10;
 			}
-			if (!text2.IsEmpty())
+			if (!presetValue.IsEmpty())
 			{
-				SetControlProperty(control, "Field1", text2);
+				SetControlProperty(control, "Field1", presetValue);
 			}
 		}
 	}
