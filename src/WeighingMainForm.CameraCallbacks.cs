@@ -18,11 +18,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 {
     private void SendOutputFrame(int CommPort, byte[] Comm, string _CommunicateType)
     {
-        byte[] array;
+        byte[] frame;
         Queue<byte[]> queue;
-        int num;
-        string str = BitConverter.ToString(Comm).Replace('-', ' ');
-        string data = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + str;
+        int sendCount;
+        string hexText = BitConverter.ToString(Comm).Replace('-', ' ');
+        string data = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + hexText;
         SendToCommPort(CommPortDeviceID.JComSign, data);
         queue = new Queue<byte[]>();
         // Only a 10-byte frame that starts with 0x02 and ends with 0x03 is handled; anything else
@@ -40,20 +40,20 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         // The queue never holds more than one frame, so this loop runs once at most.
         while (queue.Count > 0)
         {
-            array = queue.Dequeue();
+            frame = queue.Dequeue();
             // The CRC covers bytes 1 to 6, and the frame carries it low byte first at index 7 and
             // high byte at index 8. A frame whose CRC does not match is dropped silently.
-            uint num2 = iOmodule.Crc16Bit(array.Skip(1).Take(6).ToArray());
-            byte b = Convert.ToByte(num2 & 0xFFu);
-            byte b2 = Convert.ToByte((num2 & 0xFF00u) >> 8);
-            if (b == array[7] && b2 == array[8])
+            uint crc = iOmodule.Crc16Bit(frame.Skip(1).Take(6).ToArray());
+            byte crcLow = Convert.ToByte(crc & 0xFFu);
+            byte crcHigh = Convert.ToByte((crc & 0xFF00u) >> 8);
+            if (crcLow == frame[7] && crcHigh == frame[8])
             {
                 // Each field is two ASCII hex characters. For example, "0A" becomes 10. A non-hex
                 // character makes Convert.ToInt16 throw FormatException, and nothing in this
                 // method catches it.
-                ApplyInputState(Convert.ToInt16(Encoding.Default.GetString(array.Skip(1).Take(2).ToArray()), 16));
-                ApplyStatusState(Convert.ToInt16(Encoding.Default.GetString(array.Skip(3).Take(2).ToArray()), 16));
-                ApplyModeState(Convert.ToInt16(Encoding.Default.GetString(array.Skip(5).Take(2).ToArray()), 16));
+                ApplyInputState(Convert.ToInt16(Encoding.Default.GetString(frame.Skip(1).Take(2).ToArray()), 16));
+                ApplyStatusState(Convert.ToInt16(Encoding.Default.GetString(frame.Skip(3).Take(2).ToArray()), 16));
+                ApplyModeState(Convert.ToInt16(Encoding.Default.GetString(frame.Skip(5).Take(2).ToArray()), 16));
             }
         }
 
@@ -61,10 +61,10 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         // pair of flags only the first set flag is sent.
         if (IsDebug)
         {
-            num = 0;
+            sendCount = 0;
             // The command is sent three times, 100 ms apart, so this blocks the calling thread for
             // about 300 ms.
-            while (num < 3)
+            while (sendCount < 3)
             {
                 if (_CommunicateType == "232")
                 {
@@ -84,7 +84,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 }
 
                 LogHelper.Trace("发送原地待命指令");
-                num++;
+                sendCount++;
                 Thread.Sleep(100);
             }
         }
@@ -112,8 +112,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
         if (IsAutoWeigh)
         {
-            num = 0;
-            while (num < 3)
+            sendCount = 0;
+            while (sendCount < 3)
             {
                 if (_CommunicateType == "232")
                 {
@@ -133,7 +133,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 }
 
                 LogHelper.Trace("发送可以通行指令");
-                num++;
+                sendCount++;
                 Thread.Sleep(100);
             }
         }
@@ -256,8 +256,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
     /// </summary>
     private void PollRelayStatus(byte[] Comm)
     {
-        byte[] array;
-        byte[] array2;
+        byte[] frame;
+        byte[] statusBytes;
         Queue<byte[]> queue;
 
         queue = new Queue<byte[]>();
@@ -273,19 +273,19 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         IOmodule.IOmodule iOmodule = new IOmodule.IOmodule();
         while (queue.Count > 0)
         {
-            array = queue.Dequeue();
-            uint num2 = iOmodule.Crc16Bit(array.Skip(1).Take(6).ToArray());
-            byte b = Convert.ToByte(num2 & 0xFFu);
-            byte b2 = Convert.ToByte((num2 & 0xFF00u) >> 8);
-            if (b == array[7] && b2 == array[8])
+            frame = queue.Dequeue();
+            uint crc = iOmodule.Crc16Bit(frame.Skip(1).Take(6).ToArray());
+            byte crcLow = Convert.ToByte(crc & 0xFFu);
+            byte crcHigh = Convert.ToByte((crc & 0xFF00u) >> 8);
+            if (crcLow == frame[7] && crcHigh == frame[8])
             {
-                ApplyInputState(Convert.ToInt16(Encoding.Default.GetString(array.Skip(1).Take(2).ToArray()), 16));
-                ApplyStatusState(Convert.ToInt16(Encoding.Default.GetString(array.Skip(3).Take(2).ToArray()), 16));
-                ApplyModeState(Convert.ToInt16(Encoding.Default.GetString(array.Skip(5).Take(2).ToArray()), 16));
+                ApplyInputState(Convert.ToInt16(Encoding.Default.GetString(frame.Skip(1).Take(2).ToArray()), 16));
+                ApplyStatusState(Convert.ToInt16(Encoding.Default.GetString(frame.Skip(3).Take(2).ToArray()), 16));
+                ApplyModeState(Convert.ToInt16(Encoding.Default.GetString(frame.Skip(5).Take(2).ToArray()), 16));
             }
         }
 
-        array2 = new byte[2];
+        statusBytes = new byte[2];
         // Slots 0, 1 and 2 all map to code 2. Slot 3 maps to 1, slot 4 to 3, and any other value,
         // including negatives, maps to 0.
         switch (ActiveCarSlot)
@@ -293,60 +293,60 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             case 0:
             case 1:
             case 2:
-                array2[0] = 2;
+                statusBytes[0] = 2;
                 break;
             case 3:
-                array2[0] = 1;
+                statusBytes[0] = 1;
                 break;
             case 4:
-                array2[0] = 3;
+                statusBytes[0] = 3;
                 break;
             default:
-                array2[0] = 0;
+                statusBytes[0] = 0;
                 break;
         }
 
         // The bits follow the same order as the command values in SendOutputFrame. For example,
         // IsDebug together with IsAutoWeigh gives 0x05.
-        array2[1] = 0;
+        statusBytes[1] = 0;
         if (IsDebug)
         {
-            array2[1] = (byte)(array2[1] | 1u);
+            statusBytes[1] = (byte)(statusBytes[1] | 1u);
         }
 
         if (IsManualMode)
         {
-            array2[1] = (byte)(array2[1] | 2u);
+            statusBytes[1] = (byte)(statusBytes[1] | 2u);
         }
 
         if (IsAutoWeigh)
         {
-            array2[1] = (byte)(array2[1] | 4u);
+            statusBytes[1] = (byte)(statusBytes[1] | 4u);
         }
 
         if (IsLocked)
         {
-            array2[1] = (byte)(array2[1] | 8u);
+            statusBytes[1] = (byte)(statusBytes[1] | 8u);
         }
 
         if (IsPrinting)
         {
-            array2[1] = (byte)(array2[1] | 0x10u);
+            statusBytes[1] = (byte)(statusBytes[1] | 0x10u);
         }
 
         if (IsAlarm)
         {
-            array2[1] = (byte)(array2[1] | 0x20u);
+            statusBytes[1] = (byte)(statusBytes[1] | 0x20u);
         }
 
         if (IsOverload)
         {
-            array2[1] = (byte)(array2[1] | 0x40u);
+            statusBytes[1] = (byte)(statusBytes[1] | 0x40u);
         }
 
         if (IsUnderload)
         {
-            array2[1] = (byte)(array2[1] | 0x80u);
+            statusBytes[1] = (byte)(statusBytes[1] | 0x80u);
         }
 
         // Nothing is written while the port is closed. When it is open the status is written three
@@ -355,7 +355,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         {
             for (int i = 0; i < 3; i++)
             {
-                CardPort.Write(array2, 0, array2.Length);
+                CardPort.Write(statusBytes, 0, statusBytes.Length);
                 Thread.Sleep(100);
             }
         }
@@ -366,8 +366,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
     /// </summary>
     private void LogAndSendFrame(int CommPort, byte[] Comm, string _CommunicateType)
     {
-        string str = BitConverter.ToString(Comm);
-        string data = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + str.Replace('-', ' ');
+        string hexText = BitConverter.ToString(Comm);
+        string data = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + hexText.Replace('-', ' ');
         SendToCommPort(CommPortDeviceID.JComSign, data);
         HandleRecvFrame(Comm);
     }
@@ -408,29 +408,29 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         if (type != Weighing.VzClientSDK.VZ_LPRC_RESULT_TYPE.VZ_LPRC_RESULT_REALTIME)
         {
             Weighing.VzClientSDK.TH_PlateResult tH_PlateResult = (Weighing.VzClientSDK.TH_PlateResult)Marshal.PtrToStructure(pResult, typeof(Weighing.VzClientSDK.TH_PlateResult));
-            string text = new string(tH_PlateResult.license);
+            string plate = new string(tH_PlateResult.license);
             // The license field is a fixed-size char array padded with NULs, which are trimmed
             // before any comparison.
-            while (text.IndexOf('\0') > -1)
+            while (plate.IndexOf('\0') > -1)
             {
-                text = text.Substring(0, text.IndexOf('\0'));
+                plate = plate.Substring(0, plate.IndexOf('\0'));
             }
 
             // The file index is 1 for userId 0 and 2 for every other camera.
-            int num = 1;
+            int fileIndex = 1;
             if (userId != new IntPtr(0))
             {
-                num = 2;
+                fileIndex = 2;
             }
 
             // An empty plate is replaced by DefaultPlate before the path is built, so the snapshot
             // always gets a file name.
-            if (string.IsNullOrWhiteSpace(text))
+            if (string.IsNullOrWhiteSpace(plate))
             {
-                text = DefaultPlate;
+                plate = DefaultPlate;
             }
 
-            string fullPath = FileNaming.BuildRecordPath(CaptureKind.Plate, num, ShotKind.Panoramic, EntryDirection.Unknown, text, false);
+            string fullPath = FileNaming.BuildRecordPath(CaptureKind.Plate, fileIndex, ShotKind.Panoramic, EntryDirection.Unknown, plate, false);
             if (Weighing.VzClientSDK.VzLPRClient_ImageSaveToJpeg(pImgFull, fullPath, 100) == 0)
             {
                 LogHelper.Trace(fullPath + "已保存！");
@@ -440,91 +440,91 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 LogHelper.Trace(fullPath + "保存失败！");
             }
 
-            bool flag = PlateUtils.IsPlateMatch(text, sysOptions.AreaCode, sysOptions.FilterCarNumber ? string.Empty : "^(?!.*[IO]).*$");
+            bool matched = PlateUtils.IsPlateMatch(plate, sysOptions.AreaCode, sysOptions.FilterCarNumber ? string.Empty : "^(?!.*[IO]).*$");
             // IsCaptured stays true only while the plate is dispatched to the lanes below.
             IsCaptured = true;
-            if (!flag)
+            if (!matched)
             {
-                text = "无车牌";
+                plate = "无车牌";
             }
 
             // userId values come in pairs per lane: 0/1 for lane one, 2/3 for lane two, 4/5 for
             // lane three and 6/7 for lane four. The even value is camera A.
             if (userId == new IntPtr(0) || userId == new IntPtr(1))
             {
-                string plateNumber3;
+                string cameraIp;
                 if (userId == new IntPtr(0))
                 {
-                    plateNumber3 = Lane1CameraIpA;
+                    cameraIp = Lane1CameraIpA;
                 }
                 else
                 {
-                    plateNumber3 = Lane1CameraIpB;
+                    cameraIp = Lane1CameraIpB;
                 }
 
-                // The text is either a match or "无车牌" at this point, so every recognised result
+                // The plate is either a match or "无车牌" at this point, so every recognised result
                 // reaches its lane.
-                if (flag || text == "无车牌")
+                if (matched || plate == "无车牌")
                 {
-                    LogHelper.Trace("通道一" + plateNumber3 + "传入车牌信息:" + text);
-                    SendToLaneAsync(1, CarContextOne, text, plateNumber3, tH_PlateResult.color.ToString(), 0u, 0u, 0u, string.Empty, string.Empty);
+                    LogHelper.Trace("通道一" + cameraIp + "传入车牌信息:" + plate);
+                    SendToLaneAsync(1, CarContextOne, plate, cameraIp, tH_PlateResult.color.ToString(), 0u, 0u, 0u, string.Empty, string.Empty);
                 }
             }
 
             if (userId == new IntPtr(2) || userId == new IntPtr(3))
             {
-                string plateNumber2;
+                string cameraIp;
                 if (userId == new IntPtr(2))
                 {
-                    plateNumber2 = Lane2CameraIpA;
+                    cameraIp = Lane2CameraIpA;
                 }
                 else
                 {
-                    plateNumber2 = Lane2CameraIpB;
+                    cameraIp = Lane2CameraIpB;
                 }
 
-                if (flag || text == "无车牌")
+                if (matched || plate == "无车牌")
                 {
-                    LogHelper.Trace("通道二" + plateNumber2 + "传入车牌信息:" + text);
-                    SendToLaneAsync(1, CarContextTwo, text, plateNumber2, tH_PlateResult.color.ToString(), 0u, 0u, 0u, string.Empty, string.Empty);
+                    LogHelper.Trace("通道二" + cameraIp + "传入车牌信息:" + plate);
+                    SendToLaneAsync(1, CarContextTwo, plate, cameraIp, tH_PlateResult.color.ToString(), 0u, 0u, 0u, string.Empty, string.Empty);
                 }
             }
 
             if (userId == new IntPtr(4) || userId == new IntPtr(5))
             {
-                string plateNumber;
+                string cameraIp;
                 if (userId == new IntPtr(4))
                 {
-                    plateNumber = Lane3CameraIpA;
+                    cameraIp = Lane3CameraIpA;
                 }
                 else
                 {
-                    plateNumber = Lane3CameraIpB;
+                    cameraIp = Lane3CameraIpB;
                 }
 
-                if (flag || text == "无车牌")
+                if (matched || plate == "无车牌")
                 {
-                    LogHelper.Trace("通道三" + plateNumber + "传入车牌信息:" + text);
-                    SendToLaneAsync(1, CarContextThree, text, plateNumber, tH_PlateResult.color.ToString(), 0u, 0u, 0u, string.Empty, string.Empty);
+                    LogHelper.Trace("通道三" + cameraIp + "传入车牌信息:" + plate);
+                    SendToLaneAsync(1, CarContextThree, plate, cameraIp, tH_PlateResult.color.ToString(), 0u, 0u, 0u, string.Empty, string.Empty);
                 }
             }
 
             if (userId == new IntPtr(6) || userId == new IntPtr(7))
             {
-                string text2;
+                string cameraIp;
                 if (userId == new IntPtr(6))
                 {
-                    text2 = Lane4CameraIpA;
+                    cameraIp = Lane4CameraIpA;
                 }
                 else
                 {
-                    text2 = Lane4CameraIpB;
+                    cameraIp = Lane4CameraIpB;
                 }
 
-                if (flag || text == "无车牌")
+                if (matched || plate == "无车牌")
                 {
-                    LogHelper.Trace("通道四" + text2 + "传入车牌信息:" + text);
-                    SendToLaneAsync(1, CarContextFour, text, text2, tH_PlateResult.color.ToString(), 0u, 0u, 0u, string.Empty, string.Empty);
+                    LogHelper.Trace("通道四" + cameraIp + "传入车牌信息:" + plate);
+                    SendToLaneAsync(1, CarContextFour, plate, cameraIp, tH_PlateResult.color.ToString(), 0u, 0u, 0u, string.Empty, string.Empty);
                 }
             }
 
@@ -767,9 +767,9 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         return 0;
     }
 
-    private int LogStatusByte(int handle, byte flag, IntPtr userId, IntPtr pInfo)
+    private int LogStatusByte(int handle, byte status, IntPtr userId, IntPtr pInfo)
     {
-        string.Format("连接状态 = {0} \r\n", flag);
+        string.Format("连接状态 = {0} \r\n", status);
         return 0;
     }
 
@@ -777,13 +777,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
     {
         // An unknown handle falls back to index 0. Its snapshot is then named as camera 1 and its
         // busy flag is the one cleared.
-        int num = 0;
-        int[] array = CameraIds;
-        for (int i = 0; i < array.Length; i++)
+        int cameraIndex = 0;
+        int[] clientHandles = CameraIds;
+        for (int i = 0; i < clientHandles.Length; i++)
         {
-            if (array[i] == iCltHandle)
+            if (clientHandles[i] == iCltHandle)
             {
-                num = i;
+                cameraIndex = i;
                 break;
             }
         }
@@ -792,23 +792,23 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         {
             if (pPicInfo.ptPanoramaPicBuff != IntPtr.Zero && pPicInfo.uiPanoramaPicLen != 0)
             {
-                byte[] array2 = new byte[pPicInfo.uiPanoramaPicLen];
-                Marshal.Copy(pPicInfo.ptPanoramaPicBuff, array2, 0, (int)pPicInfo.uiPanoramaPicLen);
-                var plateNumber3 = FileNaming.BuildRecordPath(CaptureKind.Capture, num + 1, ShotKind.Panoramic, EntryDirection.Unknown, DefaultPlate, false);
-                FileStream fileStream2 = new FileStream(plateNumber3, FileMode.Create, FileAccess.ReadWrite, FileShare.None);
-                fileStream2.Write(array2, 0, (int)pPicInfo.uiPanoramaPicLen);
+                byte[] panorama = new byte[pPicInfo.uiPanoramaPicLen];
+                Marshal.Copy(pPicInfo.ptPanoramaPicBuff, panorama, 0, (int)pPicInfo.uiPanoramaPicLen);
+                var panoramaPath = FileNaming.BuildRecordPath(CaptureKind.Capture, cameraIndex + 1, ShotKind.Panoramic, EntryDirection.Unknown, DefaultPlate, false);
+                FileStream fileStream2 = new FileStream(panoramaPath, FileMode.Create, FileAccess.ReadWrite, FileShare.None);
+                fileStream2.Write(panorama, 0, (int)pPicInfo.uiPanoramaPicLen);
                 fileStream2.Close();
                 fileStream2.Dispose();
-                StaticClass.ImageToBase64(plateNumber3, true);
+                StaticClass.ImageToBase64(panoramaPath, true);
             }
         }
-        catch (Exception arg)
+        catch (Exception ex)
         {
-            LogHelper.Error("自动抓拍保存图片出错:" + arg);
+            LogHelper.Error("自动抓拍保存图片出错:" + ex);
         }
         finally
         {
-            CaptureBusy[num] = false;
+            CaptureBusy[cameraIndex] = false;
         }
 
         return 0;
@@ -844,12 +844,12 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         Logger logger = LogManager.GetLogger("interface");
         if ((uint)message.Device2() != 0)
         {
-            string text = message.Code2();
-            string text2 = message.Unit2();
-            string text3 = message.Name2();
-            uint num = 0u;
+            string plate = message.Code2();
+            string cameraIp = message.Unit2();
+            string plateColor = message.Name2();
+            uint carWidth = 0u;
             // Hidden plates are neither logged as a pass nor saved.
-            if (text == "Unrecognition")
+            if (plate == "Unrecognition")
             {
                 logger.Trace("车牌隐藏不上传");
                 return;
@@ -858,16 +858,16 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             // Barcode2 holds one "key:value" pair per line. Each line is split at the first colon,
             // so a value may contain more colons. Lines without a colon are skipped. A repeated
             // key makes Dictionary.Add throw.
-            string[] array = message.Barcode2().Split('\n');
+            string[] barcodeLines = message.Barcode2().Split('\n');
             Dictionary<string, string> dictionary = new Dictionary<string, string>();
-            for (int i = 0; i <= array.Length - 1; i++)
+            for (int i = 0; i <= barcodeLines.Length - 1; i++)
             {
-                string text4 = array[i];
-                int num2 = text4.IndexOf(":");
-                if (num2 != -1)
+                string line = barcodeLines[i];
+                int colonIndex = line.IndexOf(":");
+                if (colonIndex != -1)
                 {
-                    string key = text4.Substring(0, num2);
-                    string value = text4.Substring(num2 + 1, text4.Length - num2 - 1);
+                    string key = line.Substring(0, colonIndex);
+                    string value = line.Substring(colonIndex + 1, line.Length - colonIndex - 1);
                     dictionary.Add(key, value);
                 }
             }
@@ -887,11 +887,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 carModel = dictionary["specific_model_no"];
             }
 
-            uint num3 = 0u;
+            uint actualWidth = 0u;
             if (dictionary.ContainsKey("actual_width"))
             {
                 float.TryParse(dictionary["actual_width"], out var result2);
-                num3 = (uint)(result2 * 100f);
+                actualWidth = (uint)(result2 * 100f);
             }
 
             int plateCount = 0;
@@ -900,131 +900,131 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 int.TryParse(dictionary["plate_count"], out plateCount);
             }
 
-            decimal d = default;
+            decimal highestAxleWeight = default;
             if (dictionary.ContainsKey("highest_aix_weight"))
             {
                 decimal.TryParse(dictionary["highest_aix_weight"], out var result4);
                 // The axle weight is scaled by 100. For example, "3.2" becomes 320.
-                d = result4 * 100m;
+                highestAxleWeight = result4 * 100m;
             }
 
-            logger.Trace(string.Format("本车辆过车数据为--车牌号:{0},车长:{1},车高:{2},超限状态:{3},车辆类型:{4},Ip:{5}", text, carLength.ToString(), num3.ToString(), plateCount.ToString(), carModel, text2));
+            logger.Trace(string.Format("本车辆过车数据为--车牌号:{0},车长:{1},车高:{2},超限状态:{3},车辆类型:{4},Ip:{5}", plate, carLength.ToString(), actualWidth.ToString(), plateCount.ToString(), carModel, cameraIp));
             string pattern = "^[京津沪渝冀豫云辽黑湘皖鲁新苏浙赣鄂桂甘晋蒙陕吉闽贵粤青藏川宁琼使领][A-Z][A-HJ-NP-Za-z0-9]{5}[A-HJ-NP-Za-z0-9挂学警港澳]$";
             // Each lane applies a plate only when it comes from that lane's camera IP.
-            if ((Lane1CameraIpA == text2 || Lane1CameraIpB == text2) && Regex.IsMatch(text, pattern))
+            if ((Lane1CameraIpA == cameraIp || Lane1CameraIpB == cameraIp) && Regex.IsMatch(plate, pattern))
             {
                 CarWeightInfo vehicleInformation = new CarWeightInfo
                 {
-                    CarNumber = text,
-                    Ip = text2,
-                    PlateColor = text3,
+                    CarNumber = plate,
+                    Ip = cameraIp,
+                    PlateColor = plateColor,
                     CarLength = carLength,
-                    CarWidth = num,
-                    CarHeight = num3,
+                    CarWidth = carWidth,
+                    CarHeight = actualWidth,
                     CarModel = carModel
                 };
-                vehicleInformation.SetWeight(d);
+                vehicleInformation.SetWeight(highestAxleWeight);
                 CarWeightInfo model = vehicleInformation;
                 SendCarRecord(1, ref CarContextOne, model);
                 new WeighingDataService().SaveRobotCarInfo(model, sysOptions.LaneNum);
                 // The stored record is updated only when lane one already holds a plate number.
                 if (CarContextOne != null && !string.IsNullOrEmpty(CarContextOne.GetPlateNumber()))
                 {
-                    new WeighingDataService().UpdateWeightRecordByKey(CarContextOne.GetPlateNumber(), text, carModel);
+                    new WeighingDataService().UpdateWeightRecordByKey(CarContextOne.GetPlateNumber(), plate, carModel);
                 }
             }
 
-            if (Lane2CameraIpA == text2 || Lane2CameraIpB == text2)
+            if (Lane2CameraIpA == cameraIp || Lane2CameraIpB == cameraIp)
             {
-                if (Regex.IsMatch(text, pattern) || text == "Unrecognition")
+                if (Regex.IsMatch(plate, pattern) || plate == "Unrecognition")
                 {
                     CarWeightInfo vehicleInformation2 = new CarWeightInfo
                     {
-                        CarNumber = text,
-                        Ip = text2,
-                        PlateColor = text3,
+                        CarNumber = plate,
+                        Ip = cameraIp,
+                        PlateColor = plateColor,
                         CarLength = carLength,
-                        CarWidth = num,
-                        CarHeight = num3,
+                        CarWidth = carWidth,
+                        CarHeight = actualWidth,
                         CarModel = carModel
                     };
-                    vehicleInformation2.SetWeight(d);
+                    vehicleInformation2.SetWeight(highestAxleWeight);
                     CarWeightInfo model2 = vehicleInformation2;
                     SendCarRecord(2, ref CarContextTwo, model2);
-                    new WeighingDataService().UpdateWeightRecordByKey(CarContextTwo.GetPlateNumber(), text, carModel);
+                    new WeighingDataService().UpdateWeightRecordByKey(CarContextTwo.GetPlateNumber(), plate, carModel);
                 }
             }
 
-            if (Lane3CameraIpA == text2 || Lane3CameraIpB == text2)
+            if (Lane3CameraIpA == cameraIp || Lane3CameraIpB == cameraIp)
             {
-                if (Regex.IsMatch(text, pattern) || text == "Unrecognition")
+                if (Regex.IsMatch(plate, pattern) || plate == "Unrecognition")
                 {
                     CarWeightInfo vehicleInformation3 = new CarWeightInfo
                     {
-                        CarNumber = text,
-                        Ip = text2,
-                        PlateColor = text3,
+                        CarNumber = plate,
+                        Ip = cameraIp,
+                        PlateColor = plateColor,
                         CarLength = carLength,
-                        CarWidth = num,
-                        CarHeight = num3,
+                        CarWidth = carWidth,
+                        CarHeight = actualWidth,
                         CarModel = carModel
                     };
-                    vehicleInformation3.SetWeight(d);
+                    vehicleInformation3.SetWeight(highestAxleWeight);
                     CarWeightInfo model3 = vehicleInformation3;
                     SendCarRecord(3, ref CarContextThree, model3);
-                    new WeighingDataService().UpdateWeightRecordByKey(CarContextThree.GetPlateNumber(), text, carModel);
+                    new WeighingDataService().UpdateWeightRecordByKey(CarContextThree.GetPlateNumber(), plate, carModel);
                 }
             }
 
-            if (Lane4CameraIpA == text2 || Lane4CameraIpB == text2)
+            if (Lane4CameraIpA == cameraIp || Lane4CameraIpB == cameraIp)
             {
-                if (Regex.IsMatch(text, pattern) || text == "Unrecognition")
+                if (Regex.IsMatch(plate, pattern) || plate == "Unrecognition")
                 {
                     CarWeightInfo vehicleInformation4 = new CarWeightInfo
                     {
-                        CarNumber = text,
-                        Ip = text2,
-                        PlateColor = text3,
+                        CarNumber = plate,
+                        Ip = cameraIp,
+                        PlateColor = plateColor,
                         CarLength = carLength,
-                        CarWidth = num,
-                        CarHeight = num3,
+                        CarWidth = carWidth,
+                        CarHeight = actualWidth,
                         CarModel = carModel
                     };
-                    vehicleInformation4.SetWeight(d);
+                    vehicleInformation4.SetWeight(highestAxleWeight);
                     CarWeightInfo model4 = vehicleInformation4;
                     SendCarRecord(4, ref CarContextFour, model4);
-                    new WeighingDataService().UpdateWeightRecordByKey(CarContextFour.GetPlateNumber(), text, carModel);
+                    new WeighingDataService().UpdateWeightRecordByKey(CarContextFour.GetPlateNumber(), plate, carModel);
                 }
             }
         }
     }
 
     /// <summary>
-    /// flag 2 to 4 picks that lane's weighbridge and its Morethan threshold. Any other value uses
+    /// lane 2 to 4 picks that lane's weighbridge and its Morethan threshold. Any other value uses
     /// lane one.
     /// </summary>
-    private void SendCarRecord(int flag, ref WeighingSession flight, CarWeightInfo model)
+    private void SendCarRecord(int lane, ref WeighingSession flight, CarWeightInfo model)
     {
         LogManager.GetLogger("interface").Trace("设置道闸数据,车牌=" + model.CarNumber);
-        float num = 0f;
+        float threshold = 0f;
         Weighbridge.Weighbridge weighbridge;
-        switch (flag)
+        switch (lane)
         {
             case 2:
                 weighbridge = weighbridgeTwo;
-                num = weighParams.Morethan2;
+                threshold = weighParams.Morethan2;
                 break;
             case 3:
                 weighbridge = weighbridgeThree;
-                num = weighParams.Morethan3;
+                threshold = weighParams.Morethan3;
                 break;
             case 4:
                 weighbridge = weighbridgeFour;
-                num = weighParams.Morethan4;
+                threshold = weighParams.Morethan4;
                 break;
             default:
                 weighbridge = weighbridgeOne;
-                num = weighParams.Morethan1;
+                threshold = weighParams.Morethan1;
                 break;
         }
 
@@ -1042,7 +1042,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         flight.ApplyCarInfo(m);
         // The vehicle model is shown only when the scale reads at or above the lane threshold and
         // the LED control exists.
-        if (result >= num && contentPanel2.Controls.Find("LEDControl", false).Length != 0)
+        if (result >= threshold && contentPanel2.Controls.Find("LEDControl", false).Length != 0)
         {
             SetControlProperty(contentPanel2.Controls.Find("LEDControl", false)[0], "LedDisplay", model.CarModel);
         }
