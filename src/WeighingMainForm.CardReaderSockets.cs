@@ -18,13 +18,13 @@ using Weighing.SocketUtil;
 
 public sealed partial class WeighingMainForm : Form, IProcessMessage
 {
-	private void CacheRows(DataRow[] b)
+	private void CacheRows(DataRow[] rows)
 	{
-		if (string.IsNullOrEmpty(b[0]["HOST"].ToString()) || string.IsNullOrEmpty(b[0]["M_TYPE"].ToString()))
+		if (string.IsNullOrEmpty(rows[0]["HOST"].ToString()) || string.IsNullOrEmpty(rows[0]["M_TYPE"].ToString()))
 		{
 			return;
 		}
-		cachedRows[b[0]["M_TYPE"].ToString()] = b;
+		cachedRows[rows[0]["M_TYPE"].ToString()] = rows;
 	}
 	public void ConfigureConnections(DataRow[] b)
 	{
@@ -105,22 +105,22 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		{
 		}
 	}
-	private void ReceiveLoop(ref Socket b)
+	private void ReceiveLoop(ref Socket socket)
 	{
 		Logger logger = LogManager.GetLogger("Info_NetPortCommunicationRecv");
 		while (true)
 		{
-			byte[] recvDataBuffer = new byte[b.ReceiveBufferSize];
+			byte[] recvDataBuffer = new byte[socket.ReceiveBufferSize];
 			int receivedCount = 0;
 			try
 			{
-				receivedCount = b.Receive(recvDataBuffer);
+				receivedCount = socket.Receive(recvDataBuffer);
 				string value = DateTime.Now.ToString("HH:mm:ss ");
 				BitConverter.ToString(recvDataBuffer).Replace('-', ' ');
 				if (receivedCount == 0)
 				{
 					DataRow[] reconnectRows;
-					if (b.Equals(PrinterSocket))
+					if (socket.Equals(PrinterSocket))
 					{
 						reconnectRows = NetPortBLL.Instance.GetDataTable("NET_PORT=0", new object[0])
 							.Select("TEL='启用' AND M_TYPE='客户端' AND (NAV_ID=0 OR PORT_COM='COM3')");
@@ -143,7 +143,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					"输入重试"
 				}));
 				DataRow[] retryRows;
-				if (b.Equals(PrinterSocket))
+				if (socket.Equals(PrinterSocket))
 				{
 					retryRows = weight_informationBLL.Instance.GetDataTable("NET_PORT=0", new object[0])
 						.Select("TEL='启用' AND M_TYPE='客户端' AND (NAV_ID=0 OR PORT_COM='COM3')");
@@ -159,7 +159,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			byte[] frame = recvDataBuffer.Take(receivedCount).ToArray<byte>();
 			if (frame.Length >= 5)
 			{
-				if (b.Equals(PrinterSocket))
+				if (socket.Equals(PrinterSocket))
 				{
 					string readerModel = ServerAddress;
 					if (readerModel == ("COM6"))
@@ -288,7 +288,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 						this.IsCaptured = false;
 					}
 				}
-				if (b.Equals(PlcSocket2))
+				if (socket.Equals(PlcSocket2))
 				{
 					string readerModel = LocalAddress;
 					if (readerModel == ("COM6"))
@@ -422,12 +422,12 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			}
 		}
 	}
-	private void OnServerDataReceived(object b, AsyncSocketEventArgs c)
+	private void OnServerDataReceived(object sender, AsyncSocketEventArgs e)
 	{
 		try
 		{
-			DeviceSettingsForm.ShowStatusOnOpenForm((b == CameraServer) ? 1 : 2, BitConverter.ToString(c._state.RecvDataBuffer, 0, c.Recv).Replace('-', ' '));
-			ProcessFrame(b, c._state.RecvDataBuffer, c.Recv);
+			DeviceSettingsForm.ShowStatusOnOpenForm((sender == CameraServer) ? 1 : 2, BitConverter.ToString(e._state.RecvDataBuffer, 0, e.Recv).Replace('-', ' '));
+			ProcessFrame(sender, e._state.RecvDataBuffer, e.Recv);
 		}
 		catch (Exception ex)
 		{
@@ -461,44 +461,44 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		}
 		while (handler != (object)handler2);
 	}
-	private void ProcessFrame(object b, byte[] c, int d)
+	private void ProcessFrame(object sender, byte[] buffer, int length)
 	{
-		if (d < 2)
+		if (length < 2)
 		{
 			return;
 		}
-		if (d < c[1])
+		if (length < buffer[1])
 		{
 			return;
 		}
-		if (!BitConverter.ToString(c.Take(5).ToArray<byte>()).Replace("-", " ").Equals("FF AA BB 01 00"))
+		if (!BitConverter.ToString(buffer.Take(5).ToArray<byte>()).Replace("-", " ").Equals("FF AA BB 01 00"))
 		{
 			return;
 		}
 		byte checksum = 0;
-		for (int i = 0; i < c[1] - 1; i++)
+		for (int i = 0; i < buffer[1] - 1; i++)
 		{
-			checksum ^= c[i];
+			checksum ^= buffer[i];
 		}
 		checksum = (byte)~checksum;
-		if (checksum != c[c[1] - 1])
+		if (checksum != buffer[buffer[1] - 1])
 		{
 			return;
 		}
 		string cardNo;
 		if (this.sysOptions.ReverseCardNumber)
 		{
-			cardNo = BitConverter.ToString(c.Skip(7).Take(4).Reverse<byte>().ToArray<byte>()).Replace("-", string.Empty);
+			cardNo = BitConverter.ToString(buffer.Skip(7).Take(4).Reverse<byte>().ToArray<byte>()).Replace("-", string.Empty);
 		}
 		else
 		{
-			cardNo = BitConverter.ToString(c.Skip(7).Take(4).ToArray<byte>()).Replace("-", string.Empty);
+			cardNo = BitConverter.ToString(buffer.Skip(7).Take(4).ToArray<byte>()).Replace("-", string.Empty);
 		}
 		if (this.messageHandlers != null)
 		{
 			this.messageHandlers(cardNo);
 		}
-		AsyncSocketTCPServer server = (AsyncSocketTCPServer)b;
+		AsyncSocketTCPServer server = (AsyncSocketTCPServer)sender;
 		Logger logger = LogManager.GetLogger("Info_NetPortCommunicationRecv");
 		if (server.Equals(this.CameraServer))
 		{
@@ -574,12 +574,12 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			LogHelper.Error("业务模块执行DataProcessBeforSaving异常:" + ex.Message);
 		}
 	}
-	private void ShowAndDisplay(string b, string c, string d)
+	private void ShowAndDisplay(string message, string ledLines, string speech)
 	{
 		LedTextContext context = new LedTextContext();
-		context.Lines = c;
+		context.Lines = ledLines;
 		context.Owner = this;
-		context.Speech = d;
+		context.Speech = speech;
 		if (!string.IsNullOrWhiteSpace(context.Lines))
 		{
 			Task.Run(new Action(context.ShowLedLines));
@@ -588,9 +588,9 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		{
 			Task.Run(new Action(context.Speak2));
 		}
-		if (!string.IsNullOrWhiteSpace(b))
+		if (!string.IsNullOrWhiteSpace(message))
 		{
-			this.ShowMsg(b);
+			this.ShowMsg(message);
 		}
 	}
 	public void TurnGreenLight(bool b, bool c)
