@@ -27,9 +27,9 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 		{
 			try
 			{
-				byte[] array = new byte[serialPort.BytesToRead];
-				serialPort.Read(array, 0, serialPort.BytesToRead);
-				byte[] param = array;
+				byte[] receivedBytes = new byte[serialPort.BytesToRead];
+				serialPort.Read(receivedBytes, 0, serialPort.BytesToRead);
+				byte[] param = receivedBytes;
 				if (sysOptions.RemoteControlMonitor && sender.Equals(RelayPort))
 				{
 					var bytes = param;
@@ -458,8 +458,8 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 		if (this.sysOptions.IsWriteComLog)
 		{
 			LogHelper.Com(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff") + System.BitConverter.ToString(data).Replace('-', ' '));
-			string text = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff") + System.BitConverter.ToString(buffer.ToArray()).Replace('-', ' ');
-			LogHelper.Com(string.Format("Sp1待解析数据：{0} 头字节：{1} 尾字节：{2}", text, headIndex, tailIndex));
+			string pendingHex = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff") + System.BitConverter.ToString(buffer.ToArray()).Replace('-', ' ');
+			LogHelper.Com(string.Format("Sp1待解析数据：{0} 头字节：{1} 尾字节：{2}", pendingHex, headIndex, tailIndex));
 			LogHelper.Com(string.Format("称灵敏度：{0} 头字节：{1} 尾字节：{2} 发送 {3} 接收", new object[]
 			{
 				dataParam[0],
@@ -470,11 +470,11 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 		}
 		if (buffer.Count >= minLength && headIndex >= 0 && tailIndex >= 0)
 		{
-			byte[] array = buffer.ToArray();
-			result = weightDataHelper.ParseWeight(array, dataParam).ToString();
+			byte[] bufferBytes = buffer.ToArray();
+			result = weightDataHelper.ParseWeight(bufferBytes, dataParam).ToString();
 			if (this.sysOptions.IsWriteComLog)
 			{
-				LogHelper.Com(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff") + System.BitConverter.ToString(array).Replace('-', ' ') + "解析的数据为：" + result);
+				LogHelper.Com(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff") + System.BitConverter.ToString(bufferBytes).Replace('-', ' ') + "解析的数据为：" + result);
 			}
 		}
 		// Deletes everything up to and including each tail byte, last one included. Only bytes
@@ -489,9 +489,9 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 		}
 		if (this.sysOptions.IsWriteComLog && buffer.Count > 0)
 		{
-			byte[] array2 = buffer.ToArray();
-			string text2 = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff") + System.BitConverter.ToString(array2).Replace('-', ' ');
-			LogHelper.Com("该接收数据丢弃：" + text2);
+			byte[] discardedBytes = buffer.ToArray();
+			string discardedHex = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff") + System.BitConverter.ToString(discardedBytes).Replace('-', ' ');
+			LogHelper.Com("该接收数据丢弃：" + discardedHex);
 		}
 		return result;
 	}
@@ -503,11 +503,11 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 	/// </summary>
 	private byte[] BuildResponseFrame(byte[] frame)
 	{
-		byte[] array = new byte[1];
+		byte[] replyFrame = new byte[1];
 		if (frame.Length < 6)
 		{
-			array = new byte[1];
-			return array;
+			replyFrame = new byte[1];
+			return replyFrame;
 		}
 		// The CRC covers every byte except the last two.
 		int crc = ComputeCrc16(frame.Take(frame.Length - 2).ToArray<byte>());
@@ -515,8 +515,8 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 		// frames.
 		if ((frame[frame.Length - 2] << 8) + frame[frame.Length - 1] != crc)
 		{
-			array = new byte[1];
-			return array;
+			replyFrame = new byte[1];
+			return replyFrame;
 		}
 		Logger logger = NLog.LogManager.GetLogger("Logistics");
 		switch (frame[2])
@@ -573,7 +573,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 				this.StatusFlags["称量数据正确"] = true;
 				// The acknowledgement echoes the address and command with a zero byte, then
 				// carries a CRC over its first 4 bytes in big-endian order.
-				array = new byte[]
+				replyFrame = new byte[]
 				{
 					255,
 					frame[1],
@@ -582,9 +582,9 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 					0,
 					0
 				};
-				crc = ComputeCrc16(array.Take(array.Length - 2).ToArray<byte>());
-				array[4] = (byte)((65280 & crc) >> 8);
-				array[5] = (byte)crc;
+				crc = ComputeCrc16(replyFrame.Take(replyFrame.Length - 2).ToArray<byte>());
+				replyFrame[4] = (byte)((65280 & crc) >> 8);
+				replyFrame[5] = (byte)crc;
 				break;
 			}
 		// This layout matches command 2 but is shifted one byte later.
@@ -633,7 +633,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 				{
 					this.StatusFlags["称量数据正确"] = true;
 				}
-				array = new byte[]
+				replyFrame = new byte[]
 				{
 					255,
 					frame[1],
@@ -642,14 +642,14 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 					0,
 					0
 				};
-				crc = ComputeCrc16(array.Take(array.Length - 2).ToArray<byte>());
-				array[4] = (byte)((65280 & crc) >> 8);
-				array[5] = (byte)crc;
+				crc = ComputeCrc16(replyFrame.Take(replyFrame.Length - 2).ToArray<byte>());
+				replyFrame[4] = (byte)((65280 & crc) >> 8);
+				replyFrame[5] = (byte)crc;
 				break;
 			}
 		case 1:
 			{
-				string text = string.Concat(new object[]
+				string frameDetails = string.Concat(new object[]
 				{
                     (frame[4] << 8) + frame[5],
 					"  总重量: ",
@@ -664,8 +664,8 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 					frame[10],
 					" (大数据)下线小数点前数据: "
 				});
-				logger.Trace(text + " 炉端反馈数据，返回具体数据");
-				array = new byte[]
+				logger.Trace(frameDetails + " 炉端反馈数据，返回具体数据");
+				replyFrame = new byte[]
 				{
 					255,
 					frame[1],
@@ -674,9 +674,9 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 					0,
 					0
 				};
-				crc = ComputeCrc16(array.Take(array.Length - 2).ToArray<byte>());
-				array[4] = (byte)((65280 & crc) >> 8);
-				array[5] = (byte)crc;
+				crc = ComputeCrc16(replyFrame.Take(replyFrame.Length - 2).ToArray<byte>());
+				replyFrame[4] = (byte)((65280 & crc) >> 8);
+				replyFrame[5] = (byte)crc;
 				break;
 			}
 		case 5:
@@ -685,7 +685,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 				// holding the command.
 				byte alarmFlags = frame[3];
 				this.ReportAlarmFlags(alarmFlags);
-				array = new byte[]
+				replyFrame = new byte[]
 				{
 					frame[2]
 				};
@@ -693,7 +693,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 			}
 		case 4:
 			{
-				string text = string.Concat(new object[]
+				string frameDetails = string.Concat(new object[]
 				{
                     (frame[4] << 8) + frame[5],
 					"  总重量: ",
@@ -708,8 +708,8 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 					frame[10],
 					" (大数据)下线小数点前数据: "
 				});
-				logger.Trace(text + " ------主机发送数据，炉端发送线上数据 0X06");
-				array = new byte[]
+				logger.Trace(frameDetails + " ------主机发送数据，炉端发送线上数据 0X06");
+				replyFrame = new byte[]
 				{
 					255,
 					frame[1],
@@ -718,14 +718,14 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 					0,
 					0
 				};
-				crc = ComputeCrc16(array.Take(array.Length - 2).ToArray<byte>());
-				array[4] = (byte)((65280 & crc) >> 8);
-				array[5] = (byte)crc;
+				crc = ComputeCrc16(replyFrame.Take(replyFrame.Length - 2).ToArray<byte>());
+				replyFrame[4] = (byte)((65280 & crc) >> 8);
+				replyFrame[5] = (byte)crc;
 				break;
 			}
 		case 7:
 			{
-				string text = string.Concat(new object[]
+				string frameDetails = string.Concat(new object[]
 				{
                     (frame[4] << 8) + frame[5],
 					"  总重量: ",
@@ -740,8 +740,8 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 					frame[10],
 					" (大数据)下线小数点前数据: "
 				});
-				logger.Trace(text + " ------主机发送数据，炉端发送线上数据 0X06");
-				array = new byte[]
+				logger.Trace(frameDetails + " ------主机发送数据，炉端发送线上数据 0X06");
+				replyFrame = new byte[]
 				{
 					255,
 					frame[1],
@@ -750,20 +750,20 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 					0,
 					0
 				};
-				crc = ComputeCrc16(array.Take(array.Length - 2).ToArray<byte>());
-				array[4] = (byte)((65280 & crc) >> 8);
-				array[5] = (byte)crc;
+				crc = ComputeCrc16(replyFrame.Take(replyFrame.Length - 2).ToArray<byte>());
+				replyFrame[4] = (byte)((65280 & crc) >> 8);
+				replyFrame[5] = (byte)crc;
 				break;
 			}
 		case 9:
 			logger.Trace("主机发送数据，炉端返回主机应答数据 0X09");
-			array = new byte[]
+			replyFrame = new byte[]
 			{
 				frame[2]
 			};
 			break;
 		}
-		return array;
+		return replyFrame;
 	}
 
 	/// <summary>
@@ -780,7 +780,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 		{
 			// The frame is FF, address 0, command 0x0C, followed by a big-endian CRC over the
 			// first three bytes.
-			byte[] array = new byte[]
+			byte[] heartbeatFrame = new byte[]
 			{
 				255,
 				0,
@@ -788,10 +788,10 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 				0,
 				0
 			};
-			int crc = ComputeCrc16(array.Take(array.Length - 2).ToArray<byte>());
-			array[3] = (byte)((65280 & crc) >> 8);
-			array[4] = (byte)crc;
-			this.Port1.Write(array, 0, array.Length);
+			int crc = ComputeCrc16(heartbeatFrame.Take(heartbeatFrame.Length - 2).ToArray<byte>());
+			heartbeatFrame[3] = (byte)((65280 & crc) >> 8);
+			heartbeatFrame[4] = (byte)crc;
+			this.Port1.Write(heartbeatFrame, 0, heartbeatFrame.Length);
 			result = true;
 		}
 		return result;
