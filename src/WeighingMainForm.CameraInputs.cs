@@ -244,13 +244,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			inputs[3] = false;
 		}
 		Logger logger = LogManager.GetLogger("Supplier.abi.cameraTrigerHandler");
-		string text = "java_cameraTrigerHandler: handle=";
+		string tracePrefix = "java_cameraTrigerHandler: handle=";
 		int index = (int)handle;
-		logger.Trace(text + index.ToString());
-		int num = (int)handle;
+		logger.Trace(tracePrefix + index.ToString());
+		int handleNumber = (int)handle;
 		// Handles 0/1, 2/3, 4/5 and 6/7 share one state collection and one flag dictionary per
 		// lane. Any other handle is ignored.
-		switch (num)
+		switch (handleNumber)
 		{
 			case 0:
 				ApplyInputStates(ref InputStates, ref StatusFlags, ChannelSettings[0], inputs);
@@ -285,11 +285,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 	{
 		Logger logger = LogManager.GetLogger("Supplier.abi.cameraTrigerHandler");
 		bool signal = inputs[0];
-		DataRow[] array;
+		DataRow[] cameraRows;
 		// Two switches run in sequence. "handle" reads mostly inputs[0], and "handle2" reads
 		// mostly inputs[1]. The first switch uses break, so both are applied on every call.
-		string text = settings["handle"];
-		switch (text)
+		string handleSetting = settings["handle"];
+		switch (handleSetting)
 		{
 			case "HANDLE_SIGLAMP_ST_DRV_LF":
 				flags["CURRENT_SIGNAL"] = inputs[0];
@@ -298,20 +298,20 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				if (states[0] != inputs[0])
 				{
 					logger.Trace("红绿灯信号变化：到位信号：" + inputs[0].ToString() + " " + DateTime.Now.ToString("HH:mm:ss.fff"));
-					array = weighParams.CaptureCamera.Select("PhotoSource=" + weighParams.Weighbridge_Clicked + " AND PhotoSign='上磅'");
+					cameraRows = weighParams.CaptureCamera.Select("PhotoSource=" + weighParams.Weighbridge_Clicked + " AND PhotoSign='上磅'");
 					// A rising signal starts live video for the matching cameras. A falling signal
 					// marks those cameras for capture.
 					if (inputs[0])
 					{
-						ProcessRealPlayRecords(array, "车辆到位", false);
+						ProcessRealPlayRecords(cameraRows, "车辆到位", false);
 					}
 					else
 					{
-						for (int i = 0; i < array.Length; i++)
+						for (int i = 0; i < cameraRows.Length; i++)
 						{
 							// LogicChannel values look like "C3". Removing "C" and subtracting 1
 							// gives the zero-based index 2.
-							int index = Convert.ToInt32(array[i]["LogicChannel"].ToString().Replace("C", string.Empty)) - 1;
+							int index = Convert.ToInt32(cameraRows[i]["LogicChannel"].ToString().Replace("C", string.Empty)) - 1;
 							captureRequested[index] = true;
 						}
 					}
@@ -331,16 +331,16 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				if (states[1] != inputs[0])
 				{
 					logger.Trace("红绿灯信号变化：到位信号：" + inputs[0].ToString() + " " + DateTime.Now.ToString("HH:mm:ss.fff"));
-					array = weighParams.CaptureCamera.Select("PhotoSource=" + weighParams.Weighbridge_Clicked + " AND PhotoSign='下磅'");
+					cameraRows = weighParams.CaptureCamera.Select("PhotoSource=" + weighParams.Weighbridge_Clicked + " AND PhotoSign='下磅'");
 					if (inputs[0])
 					{
-						ProcessRealPlayRecords(array, "车辆到位", false);
+						ProcessRealPlayRecords(cameraRows, "车辆到位", false);
 					}
 					else
 					{
-						for (int i = 0; i < array.Length; i++)
+						for (int i = 0; i < cameraRows.Length; i++)
 						{
-							int index = Convert.ToInt32(array[i]["LogicChannel"].ToString().Replace("C", string.Empty)) - 1;
+							int index = Convert.ToInt32(cameraRows[i]["LogicChannel"].ToString().Replace("C", string.Empty)) - 1;
 							captureRequested[index] = true;
 						}
 					}
@@ -389,16 +389,16 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				if (states[6] == signal)
 				{
 					logger.Trace("红绿灯信号变化：到位信号：" + signal.ToString() + " " + DateTime.Now.ToString("HH:mm:ss.fff"));
-					array = weighParams.CaptureCamera.Select("PhotoSource=" + weighParams.Weighbridge_Clicked + " AND PhotoSign='倒车'");
+					cameraRows = weighParams.CaptureCamera.Select("PhotoSource=" + weighParams.Weighbridge_Clicked + " AND PhotoSign='倒车'");
 					if (signal)
 					{
-						ProcessRealPlayRecords(array, "车辆到位", false);
+						ProcessRealPlayRecords(cameraRows, "车辆到位", false);
 					}
 					else
 					{
-						for (int i = 0; i < array.Length; i++)
+						for (int i = 0; i < cameraRows.Length; i++)
 						{
-							int index = Convert.ToInt32(array[i]["LogicChannel"].ToString().Replace("C", string.Empty)) - 1;
+							int index = Convert.ToInt32(cameraRows[i]["LogicChannel"].ToString().Replace("C", string.Empty)) - 1;
 							captureRequested[index] = true;
 						}
 					}
@@ -431,16 +431,16 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				if (states[7] == signal)
 				{
 					logger.Trace("红绿灯信号变化：到位信号：" + signal.ToString() + " " + DateTime.Now.ToString("HH:mm:ss.fff"));
-					array = weighParams.CaptureCamera.Select("PhotoSource=" + weighParams.Weighbridge_Clicked + " AND PhotoSign='到位'");
+					cameraRows = weighParams.CaptureCamera.Select("PhotoSource=" + weighParams.Weighbridge_Clicked + " AND PhotoSign='到位'");
 					if (signal)
 					{
-						ProcessRealPlayRecords(array, "车辆到位", false);
+						ProcessRealPlayRecords(cameraRows, "车辆到位", false);
 					}
 					else
 					{
-						for (int i = 0; i < array.Length; i++)
+						for (int i = 0; i < cameraRows.Length; i++)
 						{
-							int index = Convert.ToInt32(array[i]["LogicChannel"].ToString().Replace("C", string.Empty)) - 1;
+							int index = Convert.ToInt32(cameraRows[i]["LogicChannel"].ToString().Replace("C", string.Empty)) - 1;
 							captureRequested[index] = true;
 						}
 					}
@@ -497,24 +497,24 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				break;
 		}
 		// Each case of the second switch returns, so nothing after it runs.
-		text = settings["handle2"];
-		switch (text)
+		handleSetting = settings["handle2"];
+		switch (handleSetting)
 		{
 			case "HANDLE_SIGLAMP_ST_DRV_LF":
 				flags["CURRENT_SIGNAL"] = inputs[1];
 				if (states[0] != inputs[1])
 				{
 					logger.Trace("红绿灯信号变化：到位信号：" + inputs[1].ToString() + " " + DateTime.Now.ToString("HH:mm:ss.fff"));
-					array = weighParams.CaptureCamera.Select("PhotoSource=" + weighParams.Weighbridge_Clicked + " AND PhotoSign='上磅'");
+					cameraRows = weighParams.CaptureCamera.Select("PhotoSource=" + weighParams.Weighbridge_Clicked + " AND PhotoSign='上磅'");
 					if (inputs[1])
 					{
-						ProcessRealPlayRecords(array, "车辆到位", false);
+						ProcessRealPlayRecords(cameraRows, "车辆到位", false);
 					}
 					else
 					{
-						for (int i = 0; i < array.Length; i++)
+						for (int i = 0; i < cameraRows.Length; i++)
 						{
-							int index = Convert.ToInt32(array[i]["LogicChannel"].ToString().Replace("C", string.Empty)) - 1;
+							int index = Convert.ToInt32(cameraRows[i]["LogicChannel"].ToString().Replace("C", string.Empty)) - 1;
 							captureRequested[index] = true;
 						}
 					}
@@ -534,16 +534,16 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				if (states[1] != inputs[1])
 				{
 					logger.Trace("红绿灯信号变化：到位信号：" + inputs[1].ToString() + " " + DateTime.Now.ToString("HH:mm:ss.fff"));
-					array = weighParams.CaptureCamera.Select("PhotoSource=" + weighParams.Weighbridge_Clicked + " AND PhotoSign='下磅'");
+					cameraRows = weighParams.CaptureCamera.Select("PhotoSource=" + weighParams.Weighbridge_Clicked + " AND PhotoSign='下磅'");
 					if (inputs[1])
 					{
-						ProcessRealPlayRecords(array, "车辆到位", false);
+						ProcessRealPlayRecords(cameraRows, "车辆到位", false);
 					}
 					else
 					{
-						for (int i = 0; i < array.Length; i++)
+						for (int i = 0; i < cameraRows.Length; i++)
 						{
-							int index = Convert.ToInt32(array[i]["LogicChannel"].ToString().Replace("C", string.Empty)) - 1;
+							int index = Convert.ToInt32(cameraRows[i]["LogicChannel"].ToString().Replace("C", string.Empty)) - 1;
 							captureRequested[index] = true;
 						}
 					}
@@ -587,16 +587,16 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				if (states[6] == signal)
 				{
 					logger.Trace("红绿灯信号变化：到位信号：" + signal.ToString() + " " + DateTime.Now.ToString("HH:mm:ss.fff"));
-					array = weighParams.CaptureCamera.Select("PhotoSource=" + weighParams.Weighbridge_Clicked + " AND PhotoSign='倒车'");
+					cameraRows = weighParams.CaptureCamera.Select("PhotoSource=" + weighParams.Weighbridge_Clicked + " AND PhotoSign='倒车'");
 					if (signal)
 					{
-						ProcessRealPlayRecords(array, "车辆到位", false);
+						ProcessRealPlayRecords(cameraRows, "车辆到位", false);
 					}
 					else
 					{
-						for (int i = 0; i < array.Length; i++)
+						for (int i = 0; i < cameraRows.Length; i++)
 						{
-							int index = Convert.ToInt32(array[i]["LogicChannel"].ToString().Replace("C", string.Empty)) - 1;
+							int index = Convert.ToInt32(cameraRows[i]["LogicChannel"].ToString().Replace("C", string.Empty)) - 1;
 							captureRequested[index] = true;
 						}
 					}
@@ -625,16 +625,16 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				if (states[7] == signal)
 				{
 					logger.Trace("红绿灯信号变化：到位信号：" + signal.ToString() + " " + DateTime.Now.ToString("HH:mm:ss.fff"));
-					array = weighParams.CaptureCamera.Select("PhotoSource=" + weighParams.Weighbridge_Clicked + " AND PhotoSign='到位'");
+					cameraRows = weighParams.CaptureCamera.Select("PhotoSource=" + weighParams.Weighbridge_Clicked + " AND PhotoSign='到位'");
 					if (signal)
 					{
-						ProcessRealPlayRecords(array, "车辆到位", false);
+						ProcessRealPlayRecords(cameraRows, "车辆到位", false);
 					}
 					else
 					{
-						for (int i = 0; i < array.Length; i++)
+						for (int i = 0; i < cameraRows.Length; i++)
 						{
-							int index = Convert.ToInt32(array[i]["LogicChannel"].ToString().Replace("C", string.Empty)) - 1;
+							int index = Convert.ToInt32(cameraRows[i]["LogicChannel"].ToString().Replace("C", string.Empty)) - 1;
 							captureRequested[index] = true;
 						}
 					}
