@@ -635,21 +635,21 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         // The first character is dropped only when AreaCode equals the configured value. Otherwise
         // the plate is kept whole, unlike the other two handlers.
         bool skipFirstChar = sysOptions.AreaCode == StringResources.gwx(1031761639);
-        string text = System.Text.Encoding.GetEncoding((Weighing.Comm.EncodingUtils.IsUTF8Bytes(plateResult.struPlateInfo.sLicense) ? StringResources.gwx(1031761630) : "GB2312")).GetString(plateResult.struPlateInfo.sLicense).TrimEnd('\0')
+        string licensePlate = System.Text.Encoding.GetEncoding((Weighing.Comm.EncodingUtils.IsUTF8Bytes(plateResult.struPlateInfo.sLicense) ? StringResources.gwx(1031761630) : "GB2312")).GetString(plateResult.struPlateInfo.sLicense).TrimEnd('\0')
             .Substring(skipFirstChar ? 1 : 0);
         string pr = CHCNetSDK.GetPlateColor(plateResult.struPlateInfo.byColor);
         byte byCountry = struPlateInfo.byCountry;
         // The province code is taken from the first byte of byCustomInfo.
         int byProvince = plateResult.struVehicleInfo.byCustomInfo[0];
-        string @string = Weighing.HIKHelper.GetProvinceName(byCountry, byProvince);
+        string provinceName = Weighing.HIKHelper.GetProvinceName(byCountry, byProvince);
         CHCNetSDK.NET_DVR_VEHICLE_INFO car = plateResult.struVehicleInfo;
         string cx = CHCNetSDK.GetVehicleColor(car.byColor);
         string vehicleType = CHCNetSDK.GetVehicleType(car.byVehicleType);
         // PlateFormat is a template: its two placeholders are replaced with the plate and the
         // province name, and it applies only when both are non-blank.
-        if (!string.IsNullOrWhiteSpace(sysOptions.PlateFormat) && !string.IsNullOrWhiteSpace(@string))
+        if (!string.IsNullOrWhiteSpace(sysOptions.PlateFormat) && !string.IsNullOrWhiteSpace(provinceName))
         {
-            text = sysOptions.PlateFormat.Replace(StringResources.gwx(1031761610), text).Replace(StringResources.gwx(1031761596), @string);
+            licensePlate = sysOptions.PlateFormat.Replace(StringResources.gwx(1031761610), licensePlate).Replace(StringResources.gwx(1031761596), provinceName);
         }
         // The loop is bounded by dwPicNum, so a reported count larger than the struPicInfo array
         // would index past its end.
@@ -670,7 +670,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             {
                 // Every picture uses the Panoramic kind, so several pictures from one alarm
                 // overwrite the same file.
-                string path = FileNaming.BuildRecordPath(picType, cameraOrder, ShotKind.Panoramic, EntryDirection.HK, text, false);
+                string path = FileNaming.BuildRecordPath(picType, cameraOrder, ShotKind.Panoramic, EntryDirection.HK, licensePlate, false);
 
                 FileStream FS = new FileStream(path, FileMode.Create);
                 int iLen = (int)plateResult.struPicInfo[i].dwDataLen;
@@ -683,15 +683,15 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             }
         }
 
-        bool plateMatch = Weighing.Comm.PlateUtils.IsPlateMatch(text, sysOptions.AreaCode, sysOptions.FilterCarNumber ? string.Empty : "-");
+        bool plateMatch = Weighing.Comm.PlateUtils.IsPlateMatch(licensePlate, sysOptions.AreaCode, sysOptions.FilterCarNumber ? string.Empty : "-");
         if (Lane1CameraIpA == ipa || Lane1CameraIpB == ipa)
         {
             if (plateMatch)
             {
-                LogHelper.Trace("插入1号摄像头识别数据，IP=" + ipa + ",车牌号码：" + text + "，车牌颜色" + pr + ",车辆类型" + vehicleType + "，车辆颜色:" + cx);
+                LogHelper.Trace("插入1号摄像头识别数据，IP=" + ipa + ",车牌号码：" + licensePlate + "，车牌颜色" + pr + ",车辆类型" + vehicleType + "，车辆颜色:" + cx);
                 // The vehicle colour (cx) and type go in the slots that the other handlers fill
                 // with pp and cx.
-                SendToLaneAsync(1, CarContextOne, text, ipa, pr, 0, 0, 0, cx, vehicleType);
+                SendToLaneAsync(1, CarContextOne, licensePlate, ipa, pr, 0, 0, 0, cx, vehicleType);
             }
         }
 
@@ -699,8 +699,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         {
             if (plateMatch)
             {
-                LogHelper.Trace("插入2号摄像头识别数据，IP=" + ipa + ",车牌号码：" + text + "，车牌颜色" + pr + ",车辆类型" + vehicleType + "，车辆颜色:" + cx);
-                SendToLaneAsync(2, CarContextTwo, text, ipa, pr, 0, 0, 0, cx, vehicleType);
+                LogHelper.Trace("插入2号摄像头识别数据，IP=" + ipa + ",车牌号码：" + licensePlate + "，车牌颜色" + pr + ",车辆类型" + vehicleType + "，车辆颜色:" + cx);
+                SendToLaneAsync(2, CarContextTwo, licensePlate, ipa, pr, 0, 0, 0, cx, vehicleType);
             }
         }
 
@@ -708,8 +708,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         {
             if (plateMatch)
             {
-                LogHelper.Trace("插入3号摄像头识别数据，IP=" + ipa + ",车牌号码：" + text + "，车牌颜色" + pr + ",车辆类型" + vehicleType + "，车辆颜色:" + cx);
-                SendToLaneAsync(3, CarContextThree, text, ipa, pr, 0, 0, 0, cx, vehicleType);
+                LogHelper.Trace("插入3号摄像头识别数据，IP=" + ipa + ",车牌号码：" + licensePlate + "，车牌颜色" + pr + ",车辆类型" + vehicleType + "，车辆颜色:" + cx);
+                SendToLaneAsync(3, CarContextThree, licensePlate, ipa, pr, 0, 0, 0, cx, vehicleType);
             }
         }
 
@@ -717,38 +717,38 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         {
             if (plateMatch)
             {
-                LogHelper.Trace("插入4号摄像头识别数据，IP=" + ipa + ",车牌号码：" + text + "，车牌颜色" + pr + ",车辆类型" + vehicleType + "，车辆颜色:" + cx);
-                SendToLaneAsync(4, CarContextFour, text, ipa, pr, 0, 0, 0, cx, vehicleType);
+                LogHelper.Trace("插入4号摄像头识别数据，IP=" + ipa + ",车牌号码：" + licensePlate + "，车牌颜色" + pr + ",车辆类型" + vehicleType + "，车辆颜色:" + cx);
+                SendToLaneAsync(4, CarContextFour, licensePlate, ipa, pr, 0, 0, 0, cx, vehicleType);
             }
         }
 
         if (CurrentOperator == ipa || CurrentGoods == ipa)
         {
             if (ErrorPackets.Count <= 5 & plateMatch)
-                ErrorPackets.Enqueue(new string[] { text, ipa, pr, DateTime.Now.ToString("yyyyMMddHHmmss") });
+                ErrorPackets.Enqueue(new string[] { licensePlate, ipa, pr, DateTime.Now.ToString("yyyyMMddHHmmss") });
             // This trace is logged even when nothing was enqueued.
-            LogHelper.Trace(StringResources.gwx(1031761384) + ipa + StringResources.gwx(1031761359) + text);
+            LogHelper.Trace(StringResources.gwx(1031761384) + ipa + StringResources.gwx(1031761359) + licensePlate);
         }
 
         if (CurrentVehicle == ipa || CurrentDriver == ipa)
         {
             if (AckPackets.Count <= 5 & plateMatch)
-                AckPackets.Enqueue(new string[] { text, ipa, pr, DateTime.Now.ToString("yyyyMMddHHmmss") });
-            LogHelper.Trace(StringResources.gwx(1031761384) + ipa + StringResources.gwx(1031761359) + text);
+                AckPackets.Enqueue(new string[] { licensePlate, ipa, pr, DateTime.Now.ToString("yyyyMMddHHmmss") });
+            LogHelper.Trace(StringResources.gwx(1031761384) + ipa + StringResources.gwx(1031761359) + licensePlate);
         }
 
         if (CurrentCustomer == ipa || CurrentTicket == ipa)
         {
             if (CommandPackets.Count <= 5 & plateMatch)
-                CommandPackets.Enqueue(new string[] { text, ipa, pr, DateTime.Now.ToString("yyyyMMddHHmmss") });
-            LogHelper.Trace(StringResources.gwx(1031761384) + ipa + StringResources.gwx(1031761359) + text);
+                CommandPackets.Enqueue(new string[] { licensePlate, ipa, pr, DateTime.Now.ToString("yyyyMMddHHmmss") });
+            LogHelper.Trace(StringResources.gwx(1031761384) + ipa + StringResources.gwx(1031761359) + licensePlate);
         }
 
         if (CurrentRecord == ipa || CurrentNote == ipa)
         {
             if (GateFourQueue.Count <= 5 & plateMatch)
-                GateFourQueue.Enqueue(new string[] { text, ipa, pr, DateTime.Now.ToString("yyyyMMddHHmmss") });
-            LogHelper.Trace(StringResources.gwx(1031761384) + ipa + StringResources.gwx(1031761359) + text);
+                GateFourQueue.Enqueue(new string[] { licensePlate, ipa, pr, DateTime.Now.ToString("yyyyMMddHHmmss") });
+            LogHelper.Trace(StringResources.gwx(1031761384) + ipa + StringResources.gwx(1031761359) + licensePlate);
         }
     }
 
