@@ -469,11 +469,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         }
     }
 
-    private void SendToMainForm(string text)
+    private void SendToMainForm(string progressText)
     {
         if (GetController() != null)
         {
-            GetController().AdvanceProgress(text);
+            GetController().AdvanceProgress(progressText);
         }
     }
 
