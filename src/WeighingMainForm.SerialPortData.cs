@@ -136,11 +136,11 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 						case 33:
 							try
 							{
-								foreach (Form form2 in Application.OpenForms)
+								foreach (Form openForm in Application.OpenForms)
 								{
-									if (form2.Name == "UHF")
+									if (openForm.Name == "UHF")
 									{
-										PortSettingsForm serialHelperForm = (PortSettingsForm)form2;
+										PortSettingsForm serialHelperForm = (PortSettingsForm)openForm;
 										SetControlProperty(serialHelperForm.ReaderAddressBox, "textBox_UHF_HexCmd", string.Format("FE 01 21 01 20 {0:X2} ", param[1]));
 									}
 								}
@@ -254,11 +254,11 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 						case 33:
 							try
 							{
-								foreach (Form form4 in Application.OpenForms)
+								foreach (Form openForm in Application.OpenForms)
 								{
-									if (form4.Name == "UHF")
+									if (openForm.Name == "UHF")
 									{
-										PortSettingsForm serialHelperForm = (PortSettingsForm)form4;
+										PortSettingsForm serialHelperForm = (PortSettingsForm)openForm;
 										// Unlike the host reader branch, this one fills the
 										// address box only when the open form belongs to the
 										// external reader.
