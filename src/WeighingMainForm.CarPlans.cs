@@ -180,19 +180,19 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             return;
         ComboBox seatCmb = contentPanel2.Controls["seatnumber"] as ComboBox;
         string model = GetControlProperty(contentPanel2.Controls["carno"], "CarNo");
-        string str = string.Empty;
+        string seatNumber = string.Empty;
         if (model != string.Empty)
         {
             PresetInfoEntity preModel = archPresets.GetModel("CarNo", model);
             if (preModel != null)
             {
-                str = preModel.Field10;
+                seatNumber = preModel.Field10;
             }
         }
 
-        if (!string.IsNullOrEmpty(str))
+        if (!string.IsNullOrEmpty(seatNumber))
         {
-            ControlExt.SetText(seatCmb, str);
+            ControlExt.SetText(seatCmb, seatNumber);
         }
     }
 
@@ -271,38 +271,38 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
     private bool CheckWhitelist(string plateNumber)
     {
-        bool flag = true;
+        bool onWhitelist = true;
         if (sysOptions.WhitelistEnable && !string.IsNullOrEmpty(plateNumber))
         {
             string safePlate = plateNumber.Replace("\\", "\\\\").Replace("'", "''");
             string strSql = "select 1 from weight_information where car_number ='" + safePlate + "' or car_number_inside='" + safePlate + "' limit 1;";
-            flag = weight_informationBLL.Instance.GetDataTable(strSql).Rows.Count > 0;
+            onWhitelist = weight_informationBLL.Instance.GetDataTable(strSql).Rows.Count > 0;
         }
-        if (!flag)
+        if (!onWhitelist)
         {
             string checkedResult = MultiLanguage.Translate(plateNumber, string.Empty) + "," + MultiLanguage.Translate("车牌不在白名单", string.Empty);
             ShowMsg(checkedResult);
             NotifyException(checkedResult);
         }
-        return flag;
+        return onWhitelist;
     }
 
     private bool CheckBlacklist(string plateNumber)
     {
-        bool flag = false;
+        bool onBlacklist = false;
         if (sysOptions.BlacklistEnable && !string.IsNullOrEmpty(plateNumber))
         {
             string safePlate = plateNumber.Replace("\\", "\\\\").Replace("'", "''");
             string strSql = "select 1 from " + sysOptions.BlacklistTable + " where SMConnames='" + safePlate + "' or car_number_inside='" + safePlate + "' limit 1;";
-            flag = weight_informationBLL.Instance.GetDataTable(strSql).Rows.Count > 0;
+            onBlacklist = weight_informationBLL.Instance.GetDataTable(strSql).Rows.Count > 0;
         }
-        if (flag)
+        if (onBlacklist)
         {
             string checkedResult = MultiLanguage.Translate(plateNumber, string.Empty) + "," + MultiLanguage.Translate("车牌存在黑名单", string.Empty);
             ShowMsg(checkedResult);
             NotifyException(checkedResult);
         }
-        return flag;
+        return onBlacklist;
     }
 
     private bool ApplyPresetFields(string plateNumber)
@@ -382,7 +382,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                             isCalibrating = true;
                             return true;
                         }
-                        string text2 = "未下榜计划预警";
+                        string noPlanWarning = "未下榜计划预警";
                         if (sysOptions.CarNumberModify)
                         {
                             ModifyCarNumberModel modifyCarNumberModel = new ModifyCarNumberModel();
@@ -418,11 +418,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                                 lastAlarmTime = dt2;
                                 LedDisplay("欢迎光临", "网络异常", "网络", string.Empty);
                             }
-                            LogHelper.Trace(text2);
+                            LogHelper.Trace(noPlanWarning);
                             messageQueue.Enqueue(FillTemplate("未匹配任何计划"));
                             lastAlarmTime = dt2;
                             LedDisplay(inRecogsNumber, "未匹配任何计划", "网络异常", "请复核车辆");
-                            ShowMsg(text2);
+                            ShowMsg(noPlanWarning);
                         }
                         return false;
                     }
@@ -571,62 +571,62 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                             }
                             else if (sysOptions.CzUploadPlatform.Contains("客户定制化"))
                             {
-                                string text = string.Empty;
+                                string mappedValue = string.Empty;
                                 nochg = true;
                                 switch (item)
                                 {
                                     case "CarNa":
-                                        text = dt.Rows[0]["CarNa"]?.ToString();
+                                        mappedValue = dt.Rows[0]["CarNa"]?.ToString();
                                         break;
                                     case "ShipperAddress":
-                                        text = dt.Rows[0]["ShipperAddress"]?.ToString();
+                                        mappedValue = dt.Rows[0]["ShipperAddress"]?.ToString();
                                         break;
                                     case "ShipperUnit":
-                                        text = dt.Rows[0]["contractNo"]?.ToString();
+                                        mappedValue = dt.Rows[0]["contractNo"]?.ToString();
                                         break;
                                     case "GoodsSource":
-                                        text = dt.Rows[0]["GoodsSource"]?.ToString();
+                                        mappedValue = dt.Rows[0]["GoodsSource"]?.ToString();
                                         break;
                                     case "Field1":
-                                        text = dt.Rows[0]["Field2"]?.ToString();
+                                        mappedValue = dt.Rows[0]["Field2"]?.ToString();
                                         break;
                                     case "receivingUnit":
-                                        text = dt.Rows[0]["carno"]?.ToString();
+                                        mappedValue = dt.Rows[0]["carno"]?.ToString();
                                         break;
                                     case "UnloadingAreaName":
-                                        text = dt.Rows[0]["carrying"]?.ToString();
+                                        mappedValue = dt.Rows[0]["carrying"]?.ToString();
                                         break;
                                     case "SupplierCode":
-                                        text = dt.Rows[0]["SupplierCode"]?.ToString();
+                                        mappedValue = dt.Rows[0]["SupplierCode"]?.ToString();
                                         break;
                                     case "secondarytransportation":
-                                        text = dt.Rows[0]["secondarytransportation"]?.ToString();
+                                        mappedValue = dt.Rows[0]["secondarytransportation"]?.ToString();
                                         break;
                                     case "pname_good":
-                                        text = dt.Rows[0]["pnamer"]?.ToString();
+                                        mappedValue = dt.Rows[0]["pnamer"]?.ToString();
                                         break;
                                     case "deliveryUnit":
-                                        text = dt.Rows[0]["Field5"]?.ToString();
+                                        mappedValue = dt.Rows[0]["Field5"]?.ToString();
                                         break;
                                     case "empcName":
-                                        text = dt.Rows[0]["ShipperUnit"]?.ToString();
+                                        mappedValue = dt.Rows[0]["ShipperUnit"]?.ToString();
                                         break;
                                     case "siteNo":
-                                        text = dt.Rows[0]["serial"]?.ToString();
+                                        mappedValue = dt.Rows[0]["serial"]?.ToString();
                                         break;
                                     case "LaneNumber":
-                                        text = dt.Rows[0]["receivingUnit"]?.ToString();
+                                        mappedValue = dt.Rows[0]["receivingUnit"]?.ToString();
                                         break;
                                     case "contractNo":
                                         {
-                                            text = "-1";
+                                            mappedValue = "-1";
                                             string carNoOrCardNo = dt.Rows[0]["contractNo"]?.ToString();
                                             if (carNoOrCardNo.IndexOf(",") == -1)
                                             {
                                                 PresetInfoEntity presetInfo = billPresetService.GetModel("Field1", carNoOrCardNo);
                                                 if (presetInfo != null)
                                                 {
-                                                    text = Utils.StrToDecimal(presetInfo.Field7, 1m).ToString();
+                                                    mappedValue = Utils.StrToDecimal(presetInfo.Field7, 1m).ToString();
                                                 }
                                             }
                                             break;
@@ -639,7 +639,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                                 {
                                     if (IsPoundType6Selected() || GetControlProperty(control, "CarNo") == string.Empty)
                                     {
-                                        SetControlProperty(control, "CarNo", text);
+                                        SetControlProperty(control, "CarNo", mappedValue);
                                     }
                                 }
                             }
@@ -664,20 +664,20 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
                             if (dt.Columns.Contains(item) && !nochg)
                             {
-                                string str = dt.Rows[0][control.Name.Replace("cmb", string.Empty)].ToString().Replace("01", string.Empty);
+                                string columnValue = dt.Rows[0][control.Name.Replace("cmb", string.Empty)].ToString().Replace("01", string.Empty);
 
                                 if (hopperNo > 0 && item.Contains("package_goods") && session.GetCarInfo() != null)
                                 {
-                                    string diaoTxt = $"{session.GetCarInfo().CarNumber}调度去皮，切换为[{str}]货物,切换通知计量值{hopperNo}";
-                                    session.GetCarInfo().CarNumber = str;
-                                    SetControlProperty(control, "CarNo", str);
+                                    string diaoTxt = $"{session.GetCarInfo().CarNumber}调度去皮，切换为[{columnValue}]货物,切换通知计量值{hopperNo}";
+                                    session.GetCarInfo().CarNumber = columnValue;
+                                    SetControlProperty(control, "CarNo", columnValue);
                                     LogHelper.Trace(diaoTxt);
                                     ShowMsg(diaoTxt);
                                 }
 
                                 if (IsPoundType6Selected() || GetControlProperty(control, "CarNo") == string.Empty)
                                 {
-                                    SetControlProperty(control, "CarNo", str);
+                                    SetControlProperty(control, "CarNo", columnValue);
                                 }
                             }
                         }
