@@ -257,7 +257,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
     /// A placeholder car is created only when the plate box is empty. The check runs on the UI
     /// thread so it sees the current text.
     /// </summary>
-    private void FillEmptyCarNumber(WeighingSession num)
+    private void FillEmptyCarNumber(WeighingSession weighingSession)
     {
 
         if (contentPanel2.Controls.Find("txtPlateNumber", false).Length != 0)
@@ -272,13 +272,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                         CreateNewCar(model);
                     }
                 };
-                plateNumber.Invoke(actionDelegate, num);
+                plateNumber.Invoke(actionDelegate, weighingSession);
             }
             else
             {
                 if (string.IsNullOrEmpty(plateNumber.Text))
                 {
-                    CreateNewCar(num);
+                    CreateNewCar(weighingSession);
                 }
             }
         }
@@ -689,18 +689,18 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             //判断strValue中是否含有>、<、=、<>、==、!=、and  、or  
             Microsoft.JScript.Vsa.VsaEngine ve = Microsoft.JScript.Vsa.VsaEngine.CreateEngine();
             //创建JScript编译器实例ve  
-            bool flag = false;
+            bool conditionMet = false;
             try
             {
                 // Any evaluation error is logged and gives false, so a bad formula never throws to
                 // the caller.
-                flag = Convert.ToBoolean(Microsoft.JScript.Eval.JScriptEvaluate(strValue, false, ve));
+                conditionMet = Convert.ToBoolean(Microsoft.JScript.Eval.JScriptEvaluate(strValue, false, ve));
             }
             catch (Exception ex)
             {
                 LogHelper.Error("逻辑判断错误：" + ex.Message.ToString());
             }
-            return flag;
+            return conditionMet;
         }
         else
         {
