@@ -476,7 +476,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                         }
                         if (EighthSerialPort.IsOpen)
                         {
-                            string text = string.Empty;
+                            string commandText = string.Empty;
                             // The packet is always encoded with size 16, whatever the area font
                             // sizes are.
                             int ledFontSize = 16;
@@ -484,27 +484,27 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                             {
                                 if (i == 0)
                                 {
-                                    text = $"{LedDll.SSLED_FRONT}{messageItems[i][0].ToString("X2")}{messageItems[i][1].ToString("X2")}";
+                                    commandText = $"{LedDll.SSLED_FRONT}{messageItems[i][0].ToString("X2")}{messageItems[i][1].ToString("X2")}";
                                     if (messageItems[i][2] <= 16)
                                     {
-                                        text += LedDll.SSLED_ASCII8;
+                                        commandText += LedDll.SSLED_ASCII8;
                                     }
                                     else if (messageItems[i][2] <= 24)
                                     {
-                                        text += LedDll.SSLED_ASCII15;
+                                        commandText += LedDll.SSLED_ASCII15;
                                     }
                                     else
                                     {
-                                        text += LedDll.SSLED_ASCII40;
+                                        commandText += LedDll.SSLED_ASCII40;
                                     }
-                                    text += textList[i];
+                                    commandText += textList[i];
                                 }
                                 else
                                 {
-                                    text += $"{LedDll.SSLED_HUANHANG}{textList[i]}";
+                                    commandText += $"{LedDll.SSLED_HUANHANG}{textList[i]}";
                                 }
                             }
-                            var bytes = LedDll.SSGetBytes(text, ledEntity.F_Width, ledEntity.F_Height, ledFontSize);
+                            var bytes = LedDll.SSGetBytes(commandText, ledEntity.F_Width, ledEntity.F_Height, ledFontSize);
                             EighthSerialPort.Write(bytes, 0, bytes.Length);
                         }
                         else
