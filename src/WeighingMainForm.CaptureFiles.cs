@@ -18,20 +18,20 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
     /// Takes the camera snapshots of the vehicle on the bridge on a worker thread, as
     /// StartBackgroundWork does for the current plate.
     /// </summary>
-    private void ExecuteSnapshotAsync(ActivityTracker tracker, bool flag)
+    private void ExecuteSnapshotAsync(ActivityTracker tracker, bool toAltDirectory)
     {
-        StartBackgroundWork(tracker, DefaultPlate, flag);
+        StartBackgroundWork(tracker, DefaultPlate, toAltDirectory);
     }
 
     /// <summary>
     /// Starts the background snapshot capture only when the tracker is not already busy. With no
     /// tracker the work always starts.
     /// </summary>
-    private void StartBackgroundWork(ActivityTracker tracker, string source, bool flag)
+    private void StartBackgroundWork(ActivityTracker tracker, string source, bool toAltDirectory)
     {
         BackgroundContext xcontext = new BackgroundContext();
         xcontext.Owner = this;
-        xcontext.Flag = flag;
+        xcontext.Flag = toAltDirectory;
         // A null tracker counts as not busy, so the capture still runs.
         bool xbusy = false;
         if (tracker != null)
