@@ -720,13 +720,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
             // For example, {"A","B"} becomes "A","B","","", and six items keep only the first
             // four. value is enumerated several times here (Any, Count, Take), so a lazy sequence
             // is re-run each time.
-            List<string> list = value.Take(Math.Min(4, value.Count())).ToList();
-            while (list.Count() < 4)
+            List<string> paddedLines = value.Take(Math.Min(4, value.Count())).ToList();
+            while (paddedLines.Count() < 4)
             {
-                list.Add(string.Empty);
+                paddedLines.Add(string.Empty);
             }
 
-            LedDisplay(list[0], list[1], list[2], list[3]);
+            LedDisplay(paddedLines[0], paddedLines[1], paddedLines[2], paddedLines[3]);
         }
     }
 
