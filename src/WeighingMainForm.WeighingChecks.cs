@@ -496,14 +496,14 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, Weighi
 		}
 	}
 
-	private void QueueCaptureForPlate(string plate, bool flag) {
+	private void QueueCaptureForPlate(string plate, bool toAltDirectory) {
 		if(this.sysOptions.IsTaoyiEnabled) {
 			CameraController.GetInstance().ReleaseUnlockedSessions();
 		}
 
 		// Limits the cameras to those for the bridge currently selected in the UI.
 		System.Data.DataRow[] cameras = this.weighParams.CaptureCamera.Select(StringResources.gwx(1031797850) + this.weighParams.Weighbridge_Clicked.ToString() + StringResources.gwx(1031734438));
-		this.ProcessRealPlayRecords(cameras,plate + StringResources.gwx(1031694623),flag);
+		this.ProcessRealPlayRecords(cameras,plate + StringResources.gwx(1031694623),toAltDirectory);
 	}
 
 	public void LoadNetPorts(string fileName, bool flag) {
