@@ -14,15 +14,15 @@ using Weighing.Entity;
 public sealed partial class WeighingMainForm : Form, IProcessMessage
 {
     #region 称重显示及发送方法
-    private void SendWeightToDevice(Weighbridge.Weighbridge weighbridge, byte[] dz, decimal num)
+    private void SendWeightToDevice(Weighbridge.Weighbridge weighbridge, byte[] dz, decimal meterWeight)
     {
         var index = weighbridge.Tag.ToInt32();
         var windowInfo = WeighbridgeService.GetInstance().BuildWriteInfo(index);
 
-        windowInfo.InstrumentSignal = num.ToString();
+        windowInfo.InstrumentSignal = meterWeight.ToString();
         WeighbridgeService.GetInstance().ApplyDisplaySettings(weighbridge, windowInfo, paymentProcess.HideWeight);
 
-        WeighbridgeMonitor.Instance().RecordWeight(num);
+        WeighbridgeMonitor.Instance().RecordWeight(meterWeight);
         // Raw bytes go to the socket peer only while a save is pending; the display boards always
         // get the weight.
         if (isSocketEnabled && isPendingSave && socketClient != null)
