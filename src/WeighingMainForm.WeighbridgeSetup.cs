@@ -194,9 +194,9 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 		}
 	}
 
-	private void ShowNoticeWindow(string text)
+	private void ShowNoticeWindow(string popupText)
 	{
-		new NotificationPopup(text).Show();
+		new NotificationPopup(popupText).Show();
 	}
 
 	/// <summary>
