@@ -144,11 +144,11 @@ namespace Weighing
                             // Stores the server's sync version so CustGoodsForQuery can send the
                             // latest one back.
                             customInfo.SyncVersion = info.syncVersion;
-                            var flag = CustGoodsInfoBLL.Instance.Save(customInfo, customInfo.ID);
+                            var saved = CustGoodsInfoBLL.Instance.Save(customInfo, customInfo.ID);
                             // Only items that Save reports as stored are acknowledged. For
                             // example, 5 received, 1 unknown customer and 4 saved gives 4 ids in
                             // downSign.
-                            if (flag > 0)
+                            if (saved > 0)
                             {
                                 down.downSign.Add(new StationDownSignItem() { id = info.id.ToInt32(), isDownload = 1 });
                             }
@@ -365,9 +365,9 @@ namespace Weighing
                     return;
                 }
 
-                var obj = Newtonsoft.Json.JsonConvert.DeserializeObject<ConsigneeTransRecordDownLoad>(ret);
+                var recordReply = Newtonsoft.Json.JsonConvert.DeserializeObject<ConsigneeTransRecordDownLoad>(ret);
                 // Any non-zero code triggers a token refresh, and processing stops for this call.
-                if (obj.code != 0)
+                if (recordReply.code != 0)
                 {
                     RefreshTokenV1();
                     errorLogger.Trace("请求单据接口结果:" + ret);
@@ -376,11 +376,11 @@ namespace Weighing
 
                 // Only a non-empty document list is logged to the download log and passed on for
                 // processing.
-                if (obj.data.Count > 0)
+                if (recordReply.data.Count > 0)
                 {
                     LogHelper.Download("下载单据，类型:" + opType + "，工位:" + platformStationId + "，结果:" + ret);
-                    LogHelper.Trace($"收到包件:{obj.data.Count}");
-                    ConsigneeTransRecord(obj);
+                    LogHelper.Trace($"收到包件:{recordReply.data.Count}");
+                    ConsigneeTransRecord(recordReply);
                 }
             }
             catch (Exception ex)
@@ -438,23 +438,23 @@ namespace Weighing
                 LogHelper.Trace($"获取token返回：{getTokenUrl}");
                 if (!ret.IsEmpty())
                 {
-                    var obj = Json.ToJObject(ret);
-                    LogHelper.Trace(string.Format("请求{0}返回值：response{1}", getTokenUrl, obj["code"]));
+                    var tokenReply = Json.ToJObject(ret);
+                    LogHelper.Trace(string.Format("请求{0}返回值：response{1}", getTokenUrl, tokenReply["code"]));
 
-                    var code = obj["code"].ToString();
+                    var code = tokenReply["code"].ToString();
 
-                    var msg = obj["msg"].ToString();
+                    var msg = tokenReply["msg"].ToString();
 
                     if (code == "0")
                     {
                         // A token field holding null is reported the same way as the server's "no
                         // token" message.
-                        if (obj["data"]["token"].ToString() == "null")
+                        if (tokenReply["data"]["token"].ToString() == "null")
                         {
                             return "此账号没有token";
                         }
 
-                        return obj["data"]["token"].ToString();
+                        return tokenReply["data"]["token"].ToString();
                     }
 
                     // Error 100001 with this message means the account has no token. It is
@@ -511,10 +511,10 @@ namespace Weighing
 
                 if (!string.IsNullOrWhiteSpace(response))
                 {
-                    var obj = JsonExt.DeserializeObject<KdResponse<CloudWeighInfo>>(response, false);
-                    if (obj.code == 0 && obj.data != null)
+                    var weighReply = JsonExt.DeserializeObject<KdResponse<CloudWeighInfo>>(response, false);
+                    if (weighReply.code == 0 && weighReply.data != null)
                     {
-                        containerInfo = obj.data;
+                        containerInfo = weighReply.data;
                         LogHelper.Download("云秤请求检车返回值" + response);
                     }
                 }
@@ -546,13 +546,13 @@ namespace Weighing
                 LogHelper.Debug("请求单据检查接口URL：" + (dictionary != null ? JsonExt.SerializeObject(dictionary, false, "yyyy-MM-dd HH:mm:ss") : null) + " 结果：" + response);
                 if (!string.IsNullOrEmpty(response))
                 {
-                    JObject obj = (JObject)JsonConvert.DeserializeObject(response);
-                    var code = obj["code"].ToString();
+                    JObject reply = (JObject)JsonConvert.DeserializeObject(response);
+                    var code = reply["code"].ToString();
                     // An incorrect-token reply clears Token, so the next call that checks for an
                     // empty token fetches a new one.
                     if (code == "100001")
                     {
-                        if (obj["msg"].ToString() == "token不正确")
+                        if (reply["msg"].ToString() == "token不正确")
                         {
                             this.Token = string.Empty;
                         }
@@ -583,12 +583,12 @@ namespace Weighing
 
                 if (!Weighing.Comm.Extensions.IsEmpty(sCheck))
                 {
-                    JObject obj = Json.ToJObject(sCheck);
-                    if (obj["code"].ToString() == "0")
+                    JObject reply = Json.ToJObject(sCheck);
+                    if (reply["code"].ToString() == "0")
                     {
                         // Takes the first entry only. An empty rebootCodes array throws, which is
                         // caught below and reported as no restart.
-                        string sRebootCode = obj["data"]["rebootCodes"][0]?["rebootCode"]?.ToString();
+                        string sRebootCode = reply["data"]["rebootCodes"][0]?["rebootCode"]?.ToString();
                         // Remembers the last code so the trace is written only when the code
                         // changes, not on every poll.
                         if (sRebootCode != lastRebootCode)
@@ -632,11 +632,11 @@ namespace Weighing
                     return;
                 }
 
-                var obj = JsonConvert.DeserializeObject<IsOverloadDownLoad>(ret);
+                var overloadReply = JsonConvert.DeserializeObject<IsOverloadDownLoad>(ret);
 
-                if (obj.code == 0)
+                if (overloadReply.code == 0)
                 {
-                    if (obj.data == null)
+                    if (overloadReply.data == null)
                     {
                         errorLogger.Trace($"请求下载是否超载检测出错：未收到服务器数据");
                         return;
@@ -644,7 +644,7 @@ namespace Weighing
 
                     // Only isOverload equal to 1 enables standard-and-overload checking. Any other
                     // value turns it off.
-                    Options.IsStandardAndOverload = obj.data.isOverload == 1 ? true : false;
+                    Options.IsStandardAndOverload = overloadReply.data.isOverload == 1 ? true : false;
                     weightModeBusy = false;
                 }
                 else
@@ -652,7 +652,7 @@ namespace Weighing
                     // As with the other downloads, a non-zero code is handled as a token problem
                     // and a new token is requested.
                     RefreshTokenV1();
-                    errorLogger.Trace($"请求下载是否超载检测异常:{obj.msg}");
+                    errorLogger.Trace($"请求下载是否超载检测异常:{overloadReply.msg}");
                 }
             }
             catch (Exception ex)
