@@ -59,10 +59,10 @@ namespace Weighing.BLL
             var fields = car_planBLL.Instance.GetFields(table);
 
             //在本地数据库表中检索该表格的所有字段数据
-            var list = GetList().Where(b => b.TableName == table);
+            var tableOptions = GetList().Where(b => b.TableName == table);
             //如果两个字段数量相当，则说明该表已经初始化过不需要再初始化了
 
-            if (fields.Length == list.Count())
+            if (fields.Length == tableOptions.Count())
             {
                 // Zero real columns with zero option rows also counts as initialized.
                 return true;
@@ -212,13 +212,13 @@ namespace Weighing.BLL
         /// <param name="field">数据表中的字段</param>
         public FieldOptionEntity GetOption(string table, string field)
         {
-            var list = GetOptions(table);
+            var options = GetOptions(table);
             // This check guards against a null result from GetOptions.
-            if (list == null)
+            if (options == null)
             {
                 return null;
             }
-            return list.FirstOrDefault(p => p.FieldName == field);
+            return options.FirstOrDefault(p => p.FieldName == field);
         }
 
         /// <summary>
@@ -580,7 +580,7 @@ namespace Weighing.BLL
                 //把所有显示项都开启
                 SetVisibleInQuery(table, fields, true);
 
-                var list = new List<FieldOptionEntity>();
+                var presets = new List<FieldOptionEntity>();
 
                 FieldOptionEntity tmp;
 
@@ -594,147 +594,147 @@ namespace Weighing.BLL
                         // A preset OrderInList other than 0 is kept. The loop below assigns orders
                         // only to entries left at 0.
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "发车顺序", FieldText = "发车顺序", OrderInList = 500 };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "序列", FieldText = "顺序" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "isvalid", FieldText = "是否已录入" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "CarInfoId", FieldText = "车辆编号", DropDownList = "1|2|3" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "OrderCode", FieldText = "订单编号", DropDownList = "1|2|3" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "Driver", FieldText = "司机", DropDownList = "1|2|3" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "CarColor", FieldText = "车辆颜色", DropDownList = "1|2|3" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "sendcarisvalid", FieldText = "发车状态" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "printstatus", FieldText = "打印状态" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "Field01", FieldText = "字段01", DropDownList = "1|2|3" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "GoodsCode", FieldText = "产品名称", DropDownList = "1|2|3" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "ID", FieldText = "计划编号", FieldType = FieldDataType.Int.ToString() };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "ReceiverUnit", FieldText = "收货单位", DropDownList = "1|2|3|4|5" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "Field02", FieldText = "字段02", DropDownList = "1|2|3" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         #endregion
                         break;
                     case "weight_information":
                         #region 磅站数据流水 
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "int1", FieldText = "倒排序次" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "int2", FieldText = "倒排皮重" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         #endregion
                         break;
                     case "preset_table_01":
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "int1", FieldText = "倒排序次" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "int2", FieldText = "字段03" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         // The drop-down choices here are translated through MultiLanguage, unlike
                         // the literal choices in the other cases.
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "Field03", Remark = "说明01", DropDownList = new string[] { multiLanguage.Trans("preset_option_1", "选项22"), multiLanguage.Trans("preset_option_2", "选项23") }.Join("|") };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         break;
                     case "preset_table_02":
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "int1", FieldText = "倒排序次" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "int2", FieldText = "司机" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "Field04", FieldText = "字段04", DropDownList = new string[] { "选项01", "选项02" }.Join("|") };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "Field05", FieldText = "字段05", DropDownList = new string[] { "选项03", "选项04" }.Join("|") };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "Field06", FieldText = "字段06", DropDownList = new string[] { "选项05", "选项06" }.Join("|") };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         break;
                     case "preset_table_03":
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "int1", FieldText = "倒排序次" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "int2", FieldText = "字段07" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         break;
                     case "preset_table_04":
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "int1", FieldText = "字段08", DropDownList = new string[] { "选项07", "选项08", "选项09", "选项10", "选项11" }.Join("|") };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "int2", FieldText = "字段09", DropDownList = new string[] { "选项12", "选项13", "选项14", "选项15", "选项16" }.Join("|") };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         break;
                     case "preset_table_05":
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "int1", FieldText = "是否已录入" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         break;
                     case "preset_table_06":
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "int1", FieldText = "是否已录入" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         break;
                     case "preset_table_07":
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "int1", FieldText = "字段10" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "int2", FieldText = "是否已录入" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "Field04", FieldText = "字段11", DropDownList = new string[] { "选项17", "选项18" }.Join("|") };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "Field07", FieldText = "倒排皮重", DropDownList = "1|2|3" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "Field03", FieldText = "字段03", DropDownList = "1|2|3" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "Field08", FieldText = "司机", DropDownList = "1|2|3" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "Field09", FieldText = "车辆颜色", DropDownList = "1|2|3" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "Field10", FieldText = "字段12", FieldType = FieldDataType.Int.ToString(), DropDownList = String.Empty };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "Field05", FieldText = "字段08", DropDownList = "1|2|3" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "Field06", FieldText = "字段13", DropDownList = new string[] { "选项04", "选项19" }.Join("|") };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         break;
                     case "preset_table_08":
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "int1", FieldText = "倒排序次" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "int2", FieldText = "字段14" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         break;
                     case "preset_table_09":
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "int1", FieldText = "字段15", DropDownList = new string[] { "选项20", "选项21" }.Join("|") };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "int2", FieldText = "字段16" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "Field04", FieldText = "字段17" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "Field07", FieldText = "字段18" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         break;
                     case "car_plan":
                         #region 预设的配送计划
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "Idx", FieldText = "序号" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "OrderCode", FieldText = "订单编号", DropDownList = "1|2|3" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "CarInfoId", FieldText = "车辆编号", DropDownList = "1|2|3" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "Driver", FieldText = "司机", DropDownList = "1|2|3" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "CarColor", FieldText = "车辆颜色", DropDownList = "1|2|3" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "GoodsCode", FieldText = "产品名称", DropDownList = "1|2|3" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "ID", FieldText = "计划编号", FieldType = FieldDataType.Int.ToString() };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "ReceiverUnit", FieldText = "收货单位", DropDownList = "1|2|3|4|5" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "GoBackStatus", FieldText = "回皮状态" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "SendCarCount", FieldText = "发车计数" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         tmp = new FieldOptionEntity() { TableName = table, FieldName = "CarRecognition", FieldText = "车辆识别" };
-                        list.Add(tmp);
+                        presets.Add(tmp);
                         #endregion
                         break;
                 }
@@ -743,7 +743,7 @@ namespace Weighing.BLL
 
                 //列表的顺序从字段顺序的第6个开始
                 int order = 6;
-                foreach (var p in list)
+                foreach (var p in presets)
                 {
                     if (p.OrderInList == 0)
                     {
@@ -755,20 +755,20 @@ namespace Weighing.BLL
                 {
                     // Preset names that are not real columns match no rows in these UPDATEs and
                     // are silently skipped.
-                    var fieldNames = list.Select(b => b.FieldName);
+                    var fieldNames = presets.Select(b => b.FieldName);
                     //设置指定字段参与查询
                     result = SetVisibleInListAndEditor(table, fieldNames, true);
 
                     //设定初始化的字段顺序
-                    result = SetOrderInList(list);
+                    result = SetOrderInList(presets);
                     //设定编辑界面的字段顺序
-                    result = SetOrderInEditor(list);
+                    result = SetOrderInEditor(presets);
 
                     //设置字段是从下拉选项中选择的
                     {
                         // Blank drop-down values are not written, so an existing drop-down on that
                         // field is kept.
-                        var ll = list.Where(p => !string.IsNullOrWhiteSpace(p.DropDownList));
+                        var ll = presets.Where(p => !string.IsNullOrWhiteSpace(p.DropDownList));
                         result = UpdateDropDrownList(ll);
                     }
 
@@ -776,16 +776,16 @@ namespace Weighing.BLL
                     {
                         // Only types differing from the String name are written, so an option
                         // keeps its stored type unless a preset sets another.
-                        var ll = list.Where(p => p.FieldType != FieldDataType.StringType.ToString());
+                        var ll = presets.Where(p => p.FieldType != FieldDataType.StringType.ToString());
                         result = SetFieldType(ll);
                     }
 
                     {
                         // The display texts are stored as labels for this table. The field name is
                         // the key.
-                        var ll = list.ToKeyValuePairs(b => b.FieldName, b => b.FieldText);
+                        var ll = presets.ToKeyValuePairs(b => b.FieldName, b => b.FieldText);
                         MultiLanguage.Instance.UpdateCustLang(ll, table);
-                        result = list.Count;
+                        result = presets.Count;
                     }
                 }
             }
@@ -822,10 +822,10 @@ namespace Weighing.BLL
                             // This pre-filter uses a substring test on the whole saved string. The
                             // loop below still matches each name exactly, and names with no option
                             // row are skipped.
-                            var list = GetOptions(table).Where(b => flds.Contains(b.FieldName));
+                            var savedOptions = GetOptions(table).Where(b => flds.Contains(b.FieldName));
                             for (int i = 0; i < tmp.Length; i++)
                             {
-                                var op = list.FirstOrDefault(b => b.FieldName == tmp[i]);
+                                var op = savedOptions.FirstOrDefault(b => b.FieldName == tmp[i]);
                                 if (op != null)
                                 {
                                     op.IsShowInList = true;
@@ -833,9 +833,9 @@ namespace Weighing.BLL
                                 }
                             }
                             // Only the IsShowInList flag is written by this call.
-                            var result = SetVisibleInQuery(list);
+                            var result = SetVisibleInQuery(savedOptions);
                             //保存计算出的列表顺序
-                            SetOrderInList(list);
+                            SetOrderInList(savedOptions);
                             // The saved column list is cleared only when at least one row was
                             // updated, so a failed or empty apply is retried on the next start.
                             if (result > 0)
@@ -871,17 +871,17 @@ namespace Weighing.BLL
             int result = 0;
             if (!string.IsNullOrWhiteSpace(table) && fields != null && fields.Count() > 0)
             {
-                var list = new List<FieldOptionEntity>();
+                var newOptions = new List<FieldOptionEntity>();
                 int i = 1;
                 foreach (var field in fields)
                 {
                     // New options are numbered from 1 in input order for both list and editor,
                     // independent of any existing orders.
                     FieldOptionEntity entity = new FieldOptionEntity() { TableName = table, FieldName = field, OrderInList = i, OrderInEditor = i };
-                    list.Add(entity);
+                    newOptions.Add(entity);
                     i++;
                 }
-                result = this.InsertByList(list);
+                result = this.InsertByList(newOptions);
             }
             return result;
         }
