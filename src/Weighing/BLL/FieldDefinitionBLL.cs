@@ -533,9 +533,9 @@ namespace Weighing.BLL
                     // The ext_id value is quoted inline with single quotes doubled. A null ext_id
                     // is matched as an empty string.
                     table = db.GetDataTable("select field_name from " + extTable + " where ext_id=N'" + (extId ?? string.Empty).Replace("'", "''") + "'");
-                    string[] list = table.AsEnumerable().Select(p => p.Field<string>("field_name")).ToArray();
+                    string[] extFields = table.AsEnumerable().Select(p => p.Field<string>("field_name")).ToArray();
                     //处理扩展中缺少的字段
-                    foreach (string field in currentFields.Except(list, StringComparer.OrdinalIgnoreCase).ToArray())
+                    foreach (string field in currentFields.Except(extFields, StringComparer.OrdinalIgnoreCase).ToArray())
                     {
                         // New rows get only field_name and ext_id; every other column keeps its
                         // database default.
@@ -543,7 +543,7 @@ namespace Weighing.BLL
                         db.Execute(sql, field, extId);
                     }
                     //处理扩展中多余的字段
-                    foreach (string field in list.Except(currentFields, StringComparer.OrdinalIgnoreCase).ToArray())
+                    foreach (string field in extFields.Except(currentFields, StringComparer.OrdinalIgnoreCase).ToArray())
                     {
                         string sql = "delete from " + extTable + " where field_name=@0 and ext_id=@1";
                         db.Execute(sql, field, extId);
@@ -750,18 +750,18 @@ namespace Weighing.BLL
             {
                 // This array sets both which fields are shown and their order: the display order
                 // is the position in the array, so id gets 0 and coarse_weight gets 7.
-                string[] list = { "id", "computer_ip", "department_receive", "department_send", "weighing_order", "car_no", "被压磅单位", "coarse_weight" };
+                string[] defaultFields = { "id", "computer_ip", "department_receive", "department_send", "weighing_order", "car_no", "被压磅单位", "coarse_weight" };
                 // Hiding every field first means only the listed fields stay visible. result ends
                 // up as the ShowFields count.
                 result = HideAllFields();
-                result = ShowFields(list);
-                SetVisible(list, true);
-                FieldDefinitionEntity[] array = list.Select(t => new FieldDefinitionEntity { FieldName = t }).ToArray();
-                for (int j = 0; j < array.Length; j++)
+                result = ShowFields(defaultFields);
+                SetVisible(defaultFields, true);
+                FieldDefinitionEntity[] orderedFields = defaultFields.Select(t => new FieldDefinitionEntity { FieldName = t }).ToArray();
+                for (int j = 0; j < orderedFields.Length; j++)
                 {
-                    array[j].forderid = new int?(j);
+                    orderedFields[j].forderid = new int?(j);
                 }
-                SetDisplayOrder(array);
+                SetDisplayOrder(orderedFields);
             }
             catch (Exception ex)
             {
