@@ -96,7 +96,7 @@ namespace Weighing
                     // Times are parsed with the current culture, so the stored gross_weight_time
                     // text must match the machine's date format.
                     DateTime dateTime = Convert.ToDateTime(dataSet.Tables[0].Rows[0]["gross_weight_time"].ToString());
-                    string text;
+                    string serviceReply;
                     try
                     {
                         VehicleInfo vehicleInfo = new VehicleInfo
@@ -148,25 +148,25 @@ namespace Weighing
                         {
                             vehicleInfo.dd_PlateColor = 0;
                         }
-                        string text2 = dataSet.Tables[0].Rows[0]["memo7"].ToString();
+                        string recheckSerial = dataSet.Tables[0].Rows[0]["memo7"].ToString();
                         // The recheck fields are filled only when memo7 holds a recheck serial.
                         // memo10 must then parse as a date and memo9 as a number, or the whole
                         // record fails.
-                        if (text2 != "")
+                        if (recheckSerial != "")
                         {
                             DateTime dateTime2 = Convert.ToDateTime(dataSet.Tables[0].Rows[0]["memo10"].ToString());
                             // This takes four characters ending one before the last, not the last
                             // four as the detection id does. For example, a memo7 ending
                             // "...12345" contributes "1234".
-                            vehicleInfo.dd_RecheckId = stationid + LaneNum + dateTime2.ToString("yyMMddHHmmss") + text2.Substring(text2.Length - 5, 4);
+                            vehicleInfo.dd_RecheckId = stationid + LaneNum + dateTime2.ToString("yyMMddHHmmss") + recheckSerial.Substring(recheckSerial.Length - 5, 4);
                             vehicleInfo.dd_Outturn = (int)Convert.ToDouble(dataSet.Tables[0].Rows[0]["memo9"].ToString());
-                            vehicleInfo.dd_ExhortImage = text2 + "_Front.jpg";
-                            vehicleInfo.dd_ExhorPlateImage = text2 + "_Plate.jpg";
+                            vehicleInfo.dd_ExhortImage = recheckSerial + "_Front.jpg";
+                            vehicleInfo.dd_ExhorPlateImage = recheckSerial + "_Plate.jpg";
                             vehicleInfo.dd_ExhorPlateName = dataSet.Tables[0].Rows[0]["car_number"].ToString();
                             vehicleInfo.dd_ExhorPlatecolour = Convert.ToByte(vehicleInfo.dd_PlateColor);
                             vehicleInfo.dd_ExhorTime = dateTime2.ToString("yyyy-MM-dd HH:mm:ss");
                         }
-                        text = GDYT.ReceiveVehicleData(vehicleInfo);
+                        serviceReply = GDYT.ReceiveVehicleData(vehicleInfo);
                     }
                     catch (Exception ex)
                     {
@@ -177,18 +177,18 @@ namespace Weighing
                         // is_upload 0 for ReUpload.
                         return result;
                     }
-                    string text3 = "0";
-                    if (text.IndexOf("status:") > -1)
+                    string replyStatus = "0";
+                    if (serviceReply.IndexOf("status:") > -1)
                     {
                         // The reply counts as success only when it starts with "status:", whose 7
                         // characters put the status digit at index 7. For example, "status:1,..."
                         // gives "1". A reply with "status:" later in the text still takes the
                         // character at index 7.
-                        text3 = text.Substring(7, 1);
+                        replyStatus = serviceReply.Substring(7, 1);
                     }
                     // is_upload is set only after the service accepted the record. If the flag
                     // update fails, the record is retried later and sent again.
-                    if (text3 == "1")
+                    if (replyStatus == "1")
                     {
                         cmdstr = "UPDATE weight_information SET is_upload = 1 WHERE serial_number ='" + EscapeSqlValue(SN) + "'";
                         DataSet dataSet2 = DatabaseCmd(cmdstr, DatabasePath, true);
@@ -214,7 +214,7 @@ namespace Weighing
                     else
                     {
                         NLog.Logger logger7 = NLog.LogManager.GetLogger("Error_Nlog");
-                        logger7.Error("源头治超数据上传失败，流水单号=" + SN + " 错误信息：" + text);
+                        logger7.Error("源头治超数据上传失败，流水单号=" + SN + " 错误信息：" + serviceReply);
                         result = false;
                     }
                 }
@@ -274,13 +274,13 @@ namespace Weighing
                                     vehicleImage.dd_LaneImage = SN + "_Lane.jpg";
                                 }
                             }
-                            string text = GDYT.ReceiveImage(vehicleImage);
-                            string text2 = "0";
-                            if (text.IndexOf("status:") > -1)
+                            string serviceReply = GDYT.ReceiveImage(vehicleImage);
+                            string replyStatus = "0";
+                            if (serviceReply.IndexOf("status:") > -1)
                             {
-                                text2 = text.Substring(7, 1);
+                                replyStatus = serviceReply.Substring(7, 1);
                             }
-                            if (text2 == "1")
+                            if (replyStatus == "1")
                             {
                                 cmdstr = "UPDATE weight_information SET is_upload2 = 1 WHERE serial_number ='" + EscapeSqlValue(SN) + "'";
                                 DataSet dataSet2 = DatabaseCmd(cmdstr, DatabasePath, true);
@@ -307,7 +307,7 @@ namespace Weighing
                             else
                             {
                                 NLog.Logger logger6 = NLog.LogManager.GetLogger("Error_Nlog");
-                                logger6.Error("源头治超图片上传失败，流水单号=" + SN + " 错误信息：" + text);
+                                logger6.Error("源头治超图片上传失败，流水单号=" + SN + " 错误信息：" + serviceReply);
                                 result = false;
                             }
                         }
@@ -380,9 +380,9 @@ namespace Weighing
                                 {
                                     // The whole file is held in memory for the request. The int
                                     // cast limits it to files under 2 GB.
-                                    byte[] array = new byte[fileStream.Length];
-                                    fileStream.Read(array, 0, (int)fileStream.Length);
-                                    vehicleVideo.videoDataBuf = array;
+                                    byte[] videoBytes = new byte[fileStream.Length];
+                                    fileStream.Read(videoBytes, 0, (int)fileStream.Length);
+                                    vehicleVideo.videoDataBuf = videoBytes;
                                 }
                                 catch (Exception ex)
                                 {
@@ -392,13 +392,13 @@ namespace Weighing
                                     return result;
                                 }
                             }
-                            string text = GDYT.ReceiveVideo(vehicleVideo);
-                            string text2 = "0";
-                            if (text.IndexOf("status:") > -1)
+                            string serviceReply = GDYT.ReceiveVideo(vehicleVideo);
+                            string replyStatus = "0";
+                            if (serviceReply.IndexOf("status:") > -1)
                             {
-                                text2 = text.Substring(7, 1);
+                                replyStatus = serviceReply.Substring(7, 1);
                             }
-                            if (text2 == "1")
+                            if (replyStatus == "1")
                             {
                                 cmdstr = "UPDATE weight_information SET is_upload3 = 1 WHERE serial_number ='" + EscapeSqlValue(SN) + "'";
                                 DataSet dataSet2 = DatabaseCmd(cmdstr, DatabasePath, true);
@@ -425,7 +425,7 @@ namespace Weighing
                             else
                             {
                                 NLog.Logger logger8 = NLog.LogManager.GetLogger("Error_Nlog");
-                                logger8.Error("源头治超视频上传失败，流水单号=" + SN + " 错误信息：" + text);
+                                logger8.Error("源头治超视频上传失败，流水单号=" + SN + " 错误信息：" + serviceReply);
                                 result = false;
                             }
                         }
@@ -580,13 +580,13 @@ namespace Weighing
                 dictionary.Add("memo17", dataSet.Tables[0].Rows[0]["memo17"].ToString());
                 dictionary.Add("memo18", dataSet.Tables[0].Rows[0]["memo18"].ToString());
                 JalleLix.JalleLix jalleLix = new JalleLix.JalleLix();
-                string[] array = new string[]
+                string[] credentials = new string[]
                 {
                     DordadorUserName,
                     DordadorPasswords,
                     Kedatoken
                 };
-                DataSet dataSet2 = jalleLix.UploadData(DordadorURL, dictionary, array);
+                DataSet dataSet2 = jalleLix.UploadData(DordadorURL, dictionary, credentials);
                 if (dataSet2.Tables.Contains("ReturnMsg"))
                 {
                     NLog.Logger logger3 = NLog.LogManager.GetLogger("Error_Nlog");
@@ -612,43 +612,43 @@ namespace Weighing
         {
             Dictionary<string, string> dictionary = new Dictionary<string, string>();
             dictionary.Add("imagePath", DordadorStationid + "/" + SN + "/");
-            int num = 0;
+            int imageCount = 0;
             string[] files = Directory.GetFiles(PictruePath, "*" + SN + "_gross*");
             // At most 8 gross and 8 tare images are sent, as keys grossImg1 to grossImg8 and
             // tareImg1 to tareImg8, in the order GetFiles returns them.
             if (files.Length > 8)
             {
-                num = 8;
+                imageCount = 8;
             }
             else
             {
-                num = files.Length;
+                imageCount = files.Length;
             }
-            for (int i = 0; i < num; i++)
+            for (int i = 0; i < imageCount; i++)
             {
                 dictionary.Add("grossImg" + (i + 1).ToString(), KDToString(files[i]));
             }
             files = Directory.GetFiles(PictruePath, "*" + SN + "_tare*");
             if (files.Length > 8)
             {
-                num = 8;
+                imageCount = 8;
             }
             else
             {
-                num = files.Length;
+                imageCount = files.Length;
             }
-            for (int i = 0; i < num; i++)
+            for (int i = 0; i < imageCount; i++)
             {
                 dictionary.Add("tareImg" + (i + 1).ToString(), KDToString(files[i]));
             }
             JalleLix.JalleLix jalleLix = new JalleLix.JalleLix();
-            string[] array = new string[]
+            string[] credentials = new string[]
             {
                 DordadorUserName,
                 DordadorPasswords,
                 Kedatoken
             };
-            DataSet dataSet = jalleLix.UploadImage(DordadorURL, dictionary, array);
+            DataSet dataSet = jalleLix.UploadImage(DordadorURL, dictionary, credentials);
             bool result;
             if (dataSet.Tables.Contains("ReturnMsg"))
             {
@@ -669,7 +669,7 @@ namespace Weighing
 
         public long GetHardDiskFreeSpace(string HardDiskName)
         {
-            long num = 0L;
+            long freeMegabytes = 0L;
             DriveInfo[] drives = DriveInfo.GetDrives();
             foreach (DriveInfo driveInfo in drives)
             {
@@ -677,10 +677,10 @@ namespace Weighing
                 {
                     // Free space is in whole megabytes, rounded down. The name must match
                     // DriveInfo.Name exactly, e.g. "C:\\". An unmatched name returns 0.
-                    num = driveInfo.TotalFreeSpace / 1048576L;
+                    freeMegabytes = driveInfo.TotalFreeSpace / 1048576L;
                 }
             }
-            return num;
+            return freeMegabytes;
         }
 
         public void DeleteOldFiles(string path)
@@ -721,7 +721,7 @@ namespace Weighing
             }
         }
 
-        public void Speak(string str)
+        public void Speak(string speechText)
         {
             // Speaking is cleared on every path, so callers waiting on it are released even when
             // speech is off or fails.
@@ -740,7 +740,7 @@ namespace Weighing
                     speech.Volume = 100;
 
                     // SVSFDefault speaks synchronously, so this blocks until the sentence ends.
-                    speech.Speak(str, SpeechVoiceSpeakFlags.SVSFDefault);
+                    speech.Speak(speechText, SpeechVoiceSpeakFlags.SVSFDefault);
                 }
                 catch (Exception ex)
                 {
@@ -774,11 +774,11 @@ namespace Weighing
 
         public string SpeakStrConversion(string[] car_number, string SpeakStr)
         {
-            string text = SpeakStr;
-            if (text.IndexOf("[car_number]") > -1)
+            string speechText = SpeakStr;
+            if (speechText.IndexOf("[car_number]") > -1)
             {
                 // Only the first plate number in the array is spoken.
-                text = text.Replace("[car_number]", DigitalConversion(car_number[0]));
+                speechText = speechText.Replace("[car_number]", DigitalConversion(car_number[0]));
             }
             foreach (Control control in Pnl_FieldBox.Controls)
             {
@@ -788,43 +788,43 @@ namespace Weighing
                 {
                     // A placeholder is the control name without "Cmb_". For example, Cmb_variety
                     // fills [variety].
-                    string str = control.Name.Replace("Cmb_", "");
-                    if (text.IndexOf("[" + str + "]") > -1)
+                    string placeholderName = control.Name.Replace("Cmb_", "");
+                    if (speechText.IndexOf("[" + placeholderName + "]") > -1)
                     {
-                        text = text.Replace("[" + str + "]", ReadControlText(control, "Text"));
+                        speechText = speechText.Replace("[" + placeholderName + "]", ReadControlText(control, "Text"));
                     }
                 }
             }
-            return text;
+            return speechText;
         }
 
         public string SpeakStrConversion(string SpeakStr)
         {
-            string text = SpeakStr;
+            string speechText = SpeakStr;
             foreach (Control control in Pnl_FieldBox.Controls)
             {
                 if (!(control.Name == "Cmb_car_number"))
                 {
-                    string str = control.Name.Replace("Cmb_", "");
-                    if (text.IndexOf("[" + str + "]") > -1)
+                    string placeholderName = control.Name.Replace("Cmb_", "");
+                    if (speechText.IndexOf("[" + placeholderName + "]") > -1)
                     {
-                        text = text.Replace("[" + str + "]", ReadControlText(control, "Text"));
+                        speechText = speechText.Replace("[" + placeholderName + "]", ReadControlText(control, "Text"));
                     }
                 }
             }
-            return text;
+            return speechText;
         }
 
         public static string StrMD5(string source)
         {
             byte[] bytes = Encoding.UTF8.GetBytes(source);
             MD5 md = MD5.Create();
-            byte[] array = md.ComputeHash(bytes);
+            byte[] hashBytes = md.ComputeHash(bytes);
             StringBuilder stringBuilder = new StringBuilder(40);
-            for (int i = 0; i < array.Length; i++)
+            for (int i = 0; i < hashBytes.Length; i++)
             {
                 // The result is 32 lowercase hex characters, two per hash byte.
-                stringBuilder.Append(array[i].ToString("x2"));
+                stringBuilder.Append(hashBytes[i].ToString("x2"));
             }
             md.Dispose();
             return stringBuilder.ToString();
@@ -916,39 +916,39 @@ namespace Weighing
         {
             // Slots are: 0 database name, 1 user, 2 password, 3 host, 4 port, 5 JSON body, 6 sign
             // method.
-            string[] array = new string[7];
-            array[0] = DatabaseName;
-            array[1] = DatabaseUser;
-            array[2] = DatabasePassword;
+            string[] requestSlots = new string[7];
+            requestSlots[0] = DatabaseName;
+            requestSlots[1] = DatabaseUser;
+            requestSlots[2] = DatabasePassword;
             if (IsInformation)
             {
-                array[3] = DatabaseURL;
+                requestSlots[3] = DatabaseURL;
             }
             else
             {
                 // When IsInformation is false, the middleware on this machine is used instead of
                 // DatabaseURL.
-                array[3] = "127.0.0.1";
+                requestSlots[3] = "127.0.0.1";
             }
 
             // The JSON body is built by hand, so both values go through EscapeJsonValue. Without
             // that, quotes or newlines in the SQL would break the body.
-            array[5] = "{ \"db_name\": \"" + EscapeJsonValue(DatabaseName) + "\", \"sql\": \"" + EscapeJsonValue(cmdstr) + "\"}";
+            requestSlots[5] = "{ \"db_name\": \"" + EscapeJsonValue(DatabaseName) + "\", \"sql\": \"" + EscapeJsonValue(cmdstr) + "\"}";
 
-            array[6] = sign_method;
+            requestSlots[6] = sign_method;
 
-            array[4] = DatabasePort;
+            requestSlots[4] = DatabasePort;
             http_rtcMW.Http_rtcMW rtcMW = new http_rtcMW.Http_rtcMW();
             DataSet result;
             // The same six-character test picks Select or Execute on the middleware. Here a short
             // command throws to the caller instead of yielding an Error table.
             if (cmdstr.Substring(0, 6).ToUpper() == "SELECT")
             {
-                result = rtcMW.Select(array);
+                result = rtcMW.Select(requestSlots);
             }
             else
             {
-                result = rtcMW.Execute(array);
+                result = rtcMW.Execute(requestSlots);
             }
             return result;
         }
