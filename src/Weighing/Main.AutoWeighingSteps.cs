@@ -25,18 +25,18 @@ namespace Weighing
         public void ProcessControl(int IOaddress, ref int ProcessTimes, ref Queue<string[]> car_number, ref Stack<List<byte[]>> AxleStack, ref int Step, ref Dictionary<string, bool> ProcessStatus, string WeighbridgeName, string StartCondition1, string StartCondition2, ref string[] StepStatus, ref string[] StepStatusLogic, ref string Message, string RecognitionCameraIP1, string RecognitionCameraIP2)
         {
             Logger trace = LogManager.GetLogger("Trace_Nlog");
-            // A plate is only tied to a recognition camera while idle. num[1] holds the IP of the
+            // A plate is only tied to a recognition camera while idle. plateEntry[1] holds the IP of the
             // camera that read the plate at the head of the queue, which decides which entry flag
             // becomes true.
             if (car_number.Count > 0 && Step == -1)
             {
-                string[] num = car_number.Peek();
+                string[] plateEntry = car_number.Peek();
 
-                if (num[1] == RecognitionCameraIP1)
+                if (plateEntry[1] == RecognitionCameraIP1)
                 {
                     ProcessStatus["car_numberRecognition1"] = true;
                 }
-                else if (num[1] == RecognitionCameraIP2)
+                else if (plateEntry[1] == RecognitionCameraIP2)
                 {
                     ProcessStatus["car_numberRecognition2"] = true;
                 }
@@ -46,19 +46,19 @@ namespace Weighing
             // Start conditions are expressions over ProcessStatus keys. Each key is replaced by
             // its True/False text, so "(car_numberRecognition1)&&(GoUp)" can become
             // "(True)&&(False)" before it is evaluated.
-            string str = StartCondition1;
-            string str2 = StartCondition2;
+            string startExpression1 = StartCondition1;
+            string startExpression2 = StartCondition2;
             for (int i = 0; i < ProcessStatus.Count; i++)
             {
                 if (ProcessStatus != null)
                 {
-                    str = str.Replace(ProcessStatus.ToList()[i].Key, ProcessStatus.ToList()[i].Value.ToString());
-                    str2 = str2.Replace(ProcessStatus.ToList()[i].Key, ProcessStatus.ToList()[i].Value.ToString());
+                    startExpression1 = startExpression1.Replace(ProcessStatus.ToList()[i].Key, ProcessStatus.ToList()[i].Value.ToString());
+                    startExpression2 = startExpression2.Replace(ProcessStatus.ToList()[i].Key, ProcessStatus.ToList()[i].Value.ToString());
                 }
             }
             // The expression is lowercased and stripped of spaces before LogicalExpression sees
             // it, so "True" and "False" arrive as "true" and "false".
-            if (Step == -1 && LogicalExpression(str.ToLower().Replace(" ", "")))
+            if (Step == -1 && LogicalExpression(startExpression1.ToLower().Replace(" ", "")))
             {
                 //开始该称台的称重流程
                 StepStatus = new string[] { "", "", "", "", "" };
@@ -80,7 +80,7 @@ namespace Weighing
             }
             // Entrance B is checked only if entrance A did not start this tick, because the A
             // branch has already set Step to 0.
-            if (Step == -1 && LogicalExpression(str2.ToLower().Replace(" ", "")))
+            if (Step == -1 && LogicalExpression(startExpression2.ToLower().Replace(" ", "")))
             {
                 //开始该称台的称重流程
                 StepStatus = new string[] { "", "", "", "", "" };
@@ -159,7 +159,7 @@ namespace Weighing
                     {
                         //过磅：关闸、采集数据、播放
                         trace.Trace(WeighbridgeName + "  过磅");
-                        string[] num = car_number.Peek();
+                        string[] plateEntry = car_number.Peek();
                         string Status = StepStatus[2];
                         // The form control may be touched from a non-UI thread, so the text is
                         // marshalled through Invoke when required.
@@ -169,10 +169,10 @@ namespace Weighing
                             if (control.InvokeRequired)
                             {
                                 Action<string> action = new Action<string>((x) => { control.Text = x; });
-                                control.Invoke(action, num[0]);
+                                control.Invoke(action, plateEntry[0]);
                             }
                             else
-                                control.Text = num[0];
+                                control.Text = plateEntry[0];
                         }
                         if (Rdo_OverloadRecheck.Checked)
                         {
@@ -220,8 +220,8 @@ namespace Weighing
                             if (Pnl_FieldBox.Controls.Find("Cmb_memo1", false).Length > 0)
                             {
                                 Control control = Pnl_FieldBox.Controls.Find("Cmb_memo1", false)[0];
-                                // num[2] is the vehicle type from recognition.
-                                string MemoText = num[2];//识别内容为车辆类型(客车、货车)
+                                // plateEntry[2] is the vehicle type from recognition.
+                                string MemoText = plateEntry[2];//识别内容为车辆类型(客车、货车)
                                 if (control.InvokeRequired)
                                 {
                                     Action<string> action = new Action<string>((x) => { control.Text = x; });
@@ -259,7 +259,7 @@ namespace Weighing
                             // Saving only happens if weighing left the save button enabled.
                             if (Btn_Save.Enabled)
                             {
-                                DataSave(num);
+                                DataSave(plateEntry);
                             }
                         }
 
@@ -457,8 +457,8 @@ namespace Weighing
                 {
                     // The PortName suffix is 1-based. For example, "Capture3" stops slot 2 of
                     // m_StopRecord.
-                    int num = System.Convert.ToInt32(datas[i]["PortName"].ToString().Replace("Capture", "")) - 1;
-                    m_StopRecord[num] = true;
+                    int captureIndex = System.Convert.ToInt32(datas[i]["PortName"].ToString().Replace("Capture", "")) - 1;
+                    m_StopRecord[captureIndex] = true;
                 }
                 ProcessStatus["StopRecord"] = true;//伪有源条件设置为true
             }
@@ -750,14 +750,14 @@ namespace Weighing
             // Each column of ControlProcess is a condition name and each cell holds codes like
             // "2_x". The digit selects the step and the three-character code groups columns into
             // one OR group.
-            string str = "SELECT * FROM ControlProcess where ProcessName='" + ProcessName + "'";
-            DataSet sdata = DatabaseCmd(str, DatabasePath, false);
+            string processQuery = "SELECT * FROM ControlProcess where ProcessName='" + ProcessName + "'";
+            DataSet sdata = DatabaseCmd(processQuery, DatabasePath, false);
             if (sdata.Tables.Contains("Error"))
             { Logger Error_Nlog = LogManager.GetLogger("Error_Nlog"); Error_Nlog.Error(sdata.Tables["Error"].Rows[0][0].ToString() + sdata.Tables["Error"].Rows[0][1].ToString() + sdata.Tables["Error"].Rows[0][2].ToString()); return; }
             if (sdata.Tables["data"].Rows.Count < 1)
             {
                 Logger Error_Nlog = LogManager.GetLogger("Error_Nlog");
-                Error_Nlog.Error("未查询到相关数据|" + str);
+                Error_Nlog.Error("未查询到相关数据|" + processQuery);
                 return;
             };
             Process = sdata.Tables["data"];
@@ -806,14 +806,14 @@ namespace Weighing
         /// <summary>
         /// 由判定条件配置的轮询编号，取该编号对应的变量名称，拼接成判断逻辑
         /// </summary>
-        /// <param name="str">轮询编号</param>
-        public string StepStatusSplice(string str, ref string StepStatus)
+        /// <param name="conditionCode">轮询编号</param>
+        public string StepStatusSplice(string conditionCode, ref string StepStatus)
         {
 
-            List<string> list = new List<string>();//拼接
+            List<string> columnNames = new List<string>();//拼接
             for (int i = 0; i < Process.Columns.Count; i++)
             {
-                if (Process.Rows[0][i].ToString().IndexOf(str) > -1)
+                if (Process.Rows[0][i].ToString().IndexOf(conditionCode) > -1)
                 {
                     if (StepStatus.IndexOf(Process.Columns[i].ColumnName) > -1)
                     {
@@ -821,25 +821,25 @@ namespace Weighing
                         // it are not added for this code.
                         break;//相同判定条件无需拼接；
                     }
-                    list.Add(Process.Columns[i].ColumnName);//成功获取该文本框的变量名
+                    columnNames.Add(Process.Columns[i].ColumnName);//成功获取该文本框的变量名
                 }
             }
-            if (list.Count > 0)
+            if (columnNames.Count > 0)
             {
                 if (StepStatus == "")
                 {
                     StepStatus = "(";
                 }
                 else { StepStatus = StepStatus + "&&("; }
-                for (int i = 0; i < list.Count; i++)
+                for (int i = 0; i < columnNames.Count; i++)
                 {
                     if (i == 0)
                     {
-                        StepStatus = StepStatus + list[i];
+                        StepStatus = StepStatus + columnNames[i];
                     }
                     else
                     {
-                        StepStatus = StepStatus + " || " + list[i];
+                        StepStatus = StepStatus + " || " + columnNames[i];
                     }
                 }
                 StepStatus = StepStatus + ")";
