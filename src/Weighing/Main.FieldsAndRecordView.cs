@@ -45,17 +45,17 @@ namespace Weighing
                 {
                     display[j] = System.Convert.ToBoolean(ds.Tables[0].Rows[j]["is_dispaly"]);
                 }
-                int num = 0;
+                int displayedCount = 0;
                 for (int j = 0; j < display.Length; j++)
                 {
                     if (display[j])
                     {
-                        num++;
+                        displayedCount++;
                     }
                 }
-                // This is ceiling(num / 9). For example, 20 displayed fields give 3 columns.
-                int ColumnCount = num / 9;
-                if ((num % 9) != 0)
+                // This is ceiling(displayedCount / 9). For example, 20 displayed fields give 3 columns.
+                int ColumnCount = displayedCount / 9;
+                if ((displayedCount % 9) != 0)
                 {
                     ColumnCount++;
                 }
@@ -101,21 +101,21 @@ namespace Weighing
 
 
                 }
-                num = 0;
+                displayedCount = 0;
                 for (int i = 0; i < display.Length; i++)
                 {
                     if (display[i])
                     {
-                        num++;
-                        // num counts displayed fields from 1, and each column holds 9 rows. A
-                        // multiple of 9 is the last row of the previous column: num 9 gives column
-                        // 0, row 9, and num 10 gives column 1, row 1.
-                        int ColumnPos = num / 9 - 1;
+                        displayedCount++;
+                        // displayedCount counts displayed fields from 1, and each column holds 9 rows. A
+                        // multiple of 9 is the last row of the previous column: displayedCount 9 gives column
+                        // 0, row 9, and displayedCount 10 gives column 1, row 1.
+                        int ColumnPos = displayedCount / 9 - 1;
                         int RowPos = 9;
-                        if ((num % 9) != 0)
+                        if ((displayedCount % 9) != 0)
                         {
-                            RowPos = num % 9;
-                            ColumnPos = num / 9;
+                            RowPos = displayedCount % 9;
+                            ColumnPos = displayedCount / 9;
                         }
                         //Label
                         Label lbl = new Label() { Text = DisplayMinStr[i], AutoSize = true, ForeColor = System.Drawing.Color.FromArgb(0, 255, 255), BackColor = System.Drawing.Color.Transparent, Font = font };
@@ -246,22 +246,22 @@ namespace Weighing
                 comb.Text += this.softkey.Txt;
         }
 
-        public string Translation(string str, string LanguageCode)
+        public string Translation(string sourceText, string LanguageCode)
         {
             string Content;
             try
             {
-                //根据str及LanguageCode查询多语言
+                //根据sourceText及LanguageCode查询多语言
                 XmlDocument Xml = new XmlDocument();
                 // language.xml is read from disk on every call, so Dataview's per-row translation
                 // reads it once per row.
                 Xml.Load(this.ProgramPath + "language.xml");
                 // This first checks that the Text entry exists. A missing language child makes
                 // SelectSingleNode return null, which ends in the catch and an empty result.
-                string nodestr = "/ root / Text[@str = '" + str + "']";
+                string nodestr = "/ root / Text[@str = '" + sourceText + "']";
                 if (Xml.SelectSingleNode(nodestr) != null)
                 {
-                    nodestr = "/root/Text[@str = '" + str + "']/" + LanguageCode;
+                    nodestr = "/root/Text[@str = '" + sourceText + "']/" + LanguageCode;
                     Content = Xml.SelectSingleNode(nodestr).InnerText;
                 }
                 else
@@ -277,7 +277,7 @@ namespace Weighing
             }
         }//多语音翻译
 
-        public bool UpDateXml(string name, string LanguageCode, string str)//更新多语言文件
+        public bool UpDateXml(string name, string LanguageCode, string translatedText)//更新多语言文件
         {
             try
             {
@@ -290,7 +290,7 @@ namespace Weighing
                 if (Xml.SelectSingleNode(nodestr) != null)
                 {
                     nodestr = "/root/Text[@str = '" + name + "']/" + LanguageCode;
-                    Xml.SelectSingleNode(nodestr).InnerText = str;
+                    Xml.SelectSingleNode(nodestr).InnerText = translatedText;
                     Xml.Save(this.ProgramPath + "language.xml");
                     return true;
                 }
@@ -535,21 +535,21 @@ namespace Weighing
                     }
                 default:
                     {
-                        float num = 0;
+                        float columnTotal = 0;
                         for (int i = 0; i < (ds.Tables[0].Rows.Count); i++)
                         {
                             float val;
                             // Values that do not parse as float are left out of the sum.
                             if (float.TryParse(ds.Tables[0].Rows[i][FilterType].ToString(), out val))
                             {
-                                num += val;
+                                columnTotal += val;
                             }
                         }
                         foreach (Control con in panel.Controls)
                         {
                             if (con.Name.IndexOf("Num") > 0)
                             {
-                                con.Text = num.ToString();
+                                con.Text = columnTotal.ToString();
                             }
                             if (con.Name.IndexOf("Text") > 0)
                             {
@@ -590,15 +590,15 @@ namespace Weighing
             }
             else
             {
-                string str = "";
+                string attributeValue = "";
                 switch (Attributes)
                 {
-                    case "Text": str = control.Text; break;
-                    case "Name": str = control.Name; break;
+                    case "Text": attributeValue = control.Text; break;
+                    case "Name": attributeValue = control.Name; break;
                     // Any unknown attribute name reads Text.
-                    default: str = control.Text; break;
+                    default: attributeValue = control.Text; break;
                 }
-                return str;
+                return attributeValue;
             }
         }
         public delegate void WriteControlHandle(Control control, string Attributes, string value);
@@ -836,11 +836,11 @@ namespace Weighing
             FileStream fs = File.OpenRead(pash);
             GZipStream gs = new GZipStream(fs, CompressionMode.Decompress);
             StreamReader srd = new StreamReader(gs);
-            string str = srd.ReadToEnd();
+            string base64Text = srd.ReadToEnd();
             srd.Close();
             gs.Close();
             fs.Close();
-            byte[] imgdate = System.Convert.FromBase64String(str);
+            byte[] imgdate = System.Convert.FromBase64String(base64Text);
             MemoryStream memstream = new MemoryStream(imgdate);
             memstream.Seek(0, SeekOrigin.Begin);
             memstream.Position = 0;
@@ -862,11 +862,11 @@ namespace Weighing
             FileStream fs = File.OpenRead(pash);
             GZipStream gs = new GZipStream(fs, CompressionMode.Decompress);
             StreamReader srd = new StreamReader(gs);
-            string str = srd.ReadToEnd();
+            string base64Text = srd.ReadToEnd();
             srd.Close();
             gs.Close();
             fs.Close();
-            return str;
+            return base64Text;
         }
     }
 }
