@@ -438,10 +438,10 @@ namespace Weighing
 			foreach (Control item in Pnl_FieldBox.Controls)
 			{
 				string Search_Key = item.Name.Replace("Cmb_", "");
-				int num = Array.IndexOf(Keys, Search_Key);
-				if (num > -1)
+				int keyIndex = Array.IndexOf(Keys, Search_Key);
+				if (keyIndex > -1)
 				{
-					item.Text = Dr[0][Values[num]].ToString();
+					item.Text = Dr[0][Values[keyIndex]].ToString();
 				}
 			}
 		}
@@ -693,15 +693,15 @@ namespace Weighing
 						string[] files;
 						if (Directory.Exists(PicturePath + "picture_temp"))
 						{
-							bool flag = false;
+							bool anySnapshotting = false;
 							for (int m = 0; m < m_bSnapshot.Length; m++)
 							{
-								flag |= m_bSnapshot[m];
+								anySnapshotting |= m_bSnapshot[m];
 							}
 							// Temporary pictures are left alone while any camera is still taking a
 							// snapshot, and temporary videos while any camera is still recording,
 							// so no file in use is deleted.
-							if (!flag)
+							if (!anySnapshotting)
 							{
 								files = (from filename in Directory.GetFiles(PicturePath + "picture_temp")
 										 where File.Exists(filename)
@@ -714,12 +714,12 @@ namespace Weighing
 						}
 						if (Directory.Exists(VideoPath + "Video_temp"))
 						{
-							bool flag2 = false;
+							bool anyRecording = false;
 							for (int i = 0; i < m_bRecord.Length; i++)
 							{
-								flag2 |= m_bRecord[i];
+								anyRecording |= m_bRecord[i];
 							}
-							if (!flag2)
+							if (!anyRecording)
 							{
 								files = (from filename in Directory.GetFiles(VideoPath + "Video_temp")
 										 where File.Exists(filename)
