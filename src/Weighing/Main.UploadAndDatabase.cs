@@ -154,17 +154,17 @@ namespace Weighing
                         // record fails.
                         if (recheckSerial != "")
                         {
-                            DateTime dateTime2 = Convert.ToDateTime(dataSet.Tables[0].Rows[0]["memo10"].ToString());
+                            DateTime recheckTime = Convert.ToDateTime(dataSet.Tables[0].Rows[0]["memo10"].ToString());
                             // This takes four characters ending one before the last, not the last
                             // four as the detection id does. For example, a memo7 ending
                             // "...12345" contributes "1234".
-                            vehicleInfo.dd_RecheckId = stationid + LaneNum + dateTime2.ToString("yyMMddHHmmss") + recheckSerial.Substring(recheckSerial.Length - 5, 4);
+                            vehicleInfo.dd_RecheckId = stationid + LaneNum + recheckTime.ToString("yyMMddHHmmss") + recheckSerial.Substring(recheckSerial.Length - 5, 4);
                             vehicleInfo.dd_Outturn = (int)Convert.ToDouble(dataSet.Tables[0].Rows[0]["memo9"].ToString());
                             vehicleInfo.dd_ExhortImage = recheckSerial + "_Front.jpg";
                             vehicleInfo.dd_ExhorPlateImage = recheckSerial + "_Plate.jpg";
                             vehicleInfo.dd_ExhorPlateName = dataSet.Tables[0].Rows[0]["car_number"].ToString();
                             vehicleInfo.dd_ExhorPlatecolour = Convert.ToByte(vehicleInfo.dd_PlateColor);
-                            vehicleInfo.dd_ExhorTime = dateTime2.ToString("yyyy-MM-dd HH:mm:ss");
+                            vehicleInfo.dd_ExhorTime = recheckTime.ToString("yyyy-MM-dd HH:mm:ss");
                         }
                         serviceReply = GDYT.ReceiveVehicleData(vehicleInfo);
                     }
@@ -191,14 +191,14 @@ namespace Weighing
                     if (replyStatus == "1")
                     {
                         cmdstr = "UPDATE weight_information SET is_upload = 1 WHERE serial_number ='" + EscapeSqlValue(SN) + "'";
-                        DataSet dataSet2 = DatabaseCmd(cmdstr, DatabasePath, true);
-                        if (dataSet2.Tables.Contains("Error"))
+                        DataSet updateResult = DatabaseCmd(cmdstr, DatabasePath, true);
+                        if (updateResult.Tables.Contains("Error"))
                         {
                             NLog.Logger logger4 = NLog.LogManager.GetLogger("Error_Nlog");
-                            logger4.Error(dataSet2.Tables["Error"].Rows[0][0].ToString() + dataSet2.Tables["Error"].Rows[0][1].ToString() + dataSet2.Tables["Error"].Rows[0][2].ToString());
+                            logger4.Error(updateResult.Tables["Error"].Rows[0][0].ToString() + updateResult.Tables["Error"].Rows[0][1].ToString() + updateResult.Tables["Error"].Rows[0][2].ToString());
                             result = false;
                         }
-                        else if (Convert.ToInt32(dataSet2.Tables["data"].Rows[0][0]) > 0)
+                        else if (Convert.ToInt32(updateResult.Tables["data"].Rows[0][0]) > 0)
                         {
                             NLog.Logger logger5 = NLog.LogManager.GetLogger("Trace_Nlog");
                             logger5.Trace("源头治超数据上传成功，流水单号=" + SN + ",平台单号=" + stationid + LaneNum + dateTime.ToString("yyMMddHHmmss") + SN.Substring(SN.Length - 4, 4));
@@ -283,15 +283,15 @@ namespace Weighing
                             if (replyStatus == "1")
                             {
                                 cmdstr = "UPDATE weight_information SET is_upload2 = 1 WHERE serial_number ='" + EscapeSqlValue(SN) + "'";
-                                DataSet dataSet2 = DatabaseCmd(cmdstr, DatabasePath, true);
-                                if (dataSet2.Tables.Contains("Error"))
+                                DataSet updateResult = DatabaseCmd(cmdstr, DatabasePath, true);
+                                if (updateResult.Tables.Contains("Error"))
                                 {
                                     NLog.Logger logger3 = NLog.LogManager.GetLogger("Error_Nlog");
-                                    logger3.Error(dataSet2.Tables["Error"].Rows[0][0].ToString() + dataSet2.Tables["Error"].Rows[0][1].ToString() + dataSet2.Tables["Error"].Rows[0][2].ToString());
+                                    logger3.Error(updateResult.Tables["Error"].Rows[0][0].ToString() + updateResult.Tables["Error"].Rows[0][1].ToString() + updateResult.Tables["Error"].Rows[0][2].ToString());
                                     result = false;
                                     return result;
                                 }
-                                if (Convert.ToInt32(dataSet2.Tables["data"].Rows[0][0]) > 0)
+                                if (Convert.ToInt32(updateResult.Tables["data"].Rows[0][0]) > 0)
                                 {
                                     NLog.Logger logger4 = NLog.LogManager.GetLogger("Trace_Nlog");
                                     logger4.Trace("源头治超图片上传成功，流水单号=" + SN + ",平台车号图片名称=" + vehicleImage.dd_PlateNameImg + ",平台抓拍图片名称=" + vehicleImage.dd_LaneImage);
@@ -401,15 +401,15 @@ namespace Weighing
                             if (replyStatus == "1")
                             {
                                 cmdstr = "UPDATE weight_information SET is_upload3 = 1 WHERE serial_number ='" + EscapeSqlValue(SN) + "'";
-                                DataSet dataSet2 = DatabaseCmd(cmdstr, DatabasePath, true);
-                                if (dataSet2.Tables.Contains("Error"))
+                                DataSet updateResult = DatabaseCmd(cmdstr, DatabasePath, true);
+                                if (updateResult.Tables.Contains("Error"))
                                 {
                                     NLog.Logger logger5 = NLog.LogManager.GetLogger("Error_Nlog");
-                                    logger5.Error(dataSet2.Tables["Error"].Rows[0][0].ToString() + dataSet2.Tables["Error"].Rows[0][1].ToString() + dataSet2.Tables["Error"].Rows[0][2].ToString());
+                                    logger5.Error(updateResult.Tables["Error"].Rows[0][0].ToString() + updateResult.Tables["Error"].Rows[0][1].ToString() + updateResult.Tables["Error"].Rows[0][2].ToString());
                                     result = false;
                                     return result;
                                 }
-                                if (Convert.ToInt32(dataSet2.Tables["data"].Rows[0][0]) > 0)
+                                if (Convert.ToInt32(updateResult.Tables["data"].Rows[0][0]) > 0)
                                 {
                                     NLog.Logger logger6 = NLog.LogManager.GetLogger("Trace_Nlog");
                                     logger6.Trace("源头治超视频上传成功，流水单号=" + SN + ",平台视频文件名称=" + vehicleVideo.fileName);
@@ -586,18 +586,18 @@ namespace Weighing
                     DordadorPasswords,
                     Kedatoken
                 };
-                DataSet dataSet2 = jalleLix.UploadData(DordadorURL, dictionary, credentials);
-                if (dataSet2.Tables.Contains("ReturnMsg"))
+                DataSet uploadResult = jalleLix.UploadData(DordadorURL, dictionary, credentials);
+                if (uploadResult.Tables.Contains("ReturnMsg"))
                 {
                     NLog.Logger logger3 = NLog.LogManager.GetLogger("Error_Nlog");
-                    logger3.Error(dataSet2.Tables["ReturnMsg"].Rows[0][0].ToString() + dataSet2.Tables["ReturnMsg"].Rows[0][1].ToString() + dataSet2.Tables["ReturnMsg"].Rows[0][2].ToString());
+                    logger3.Error(uploadResult.Tables["ReturnMsg"].Rows[0][0].ToString() + uploadResult.Tables["ReturnMsg"].Rows[0][1].ToString() + uploadResult.Tables["ReturnMsg"].Rows[0][2].ToString());
                     result = false;
                 }
                 else
                 {
                     // The cloud returns a fresh token on each call. It is stored so the next
                     // upload sends it in the third credential slot.
-                    Kedatoken = dataSet2.Tables[0].Rows[0]["Ticket"].ToString();
+                    Kedatoken = uploadResult.Tables[0].Rows[0]["Ticket"].ToString();
                     NLog.Logger logger4 = NLog.LogManager.GetLogger("Trace_Nlog");
                     logger4.Trace("科达云数据上传完成，SN=" + SN);
                     cmdstr = "UPDATE weight_information SET is_upload_cloud='1' WHERE serial_number='" + EscapeSqlValue(SN) + "'";
@@ -704,13 +704,13 @@ namespace Weighing
                 // example, if the oldest file was made at 08:00, all files from that day go and
                 // later days stay.
                 t = t.Date.Add(new TimeSpan(0, 23, 59, 59, 999));
-                foreach (string filename2 in from filename in Directory.GetFiles(path)
+                foreach (string filePath in from filename in Directory.GetFiles(path)
                                              where File.Exists(filename)
                                              select filename)
                 {
-                    if (DateTime.Compare(t, File.GetCreationTime(filename2)) > 0)
+                    if (DateTime.Compare(t, File.GetCreationTime(filePath)) > 0)
                     {
-                        File.Delete(filename2);
+                        File.Delete(filePath);
                     }
                 }
             }
