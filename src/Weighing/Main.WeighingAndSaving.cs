@@ -711,26 +711,26 @@ namespace Weighing
                     // bracket still left in the formula.
                     for (int j = 0; j < ischaracter; j++)
                     {
-                        int k1 = sFormula.IndexOf("[");
-                        // k2 is the length of the name between the brackets, not the index of ']'.
-                        int k2 = sFormula.IndexOf("]") - k1 - 1;
-                        string strField = sFormula.Substring(k1 + 1, k2);
+                        int openBracketIndex = sFormula.IndexOf("[");
+                        // fieldNameLength is the length of the name between the brackets, not the index of ']'.
+                        int fieldNameLength = sFormula.IndexOf("]") - openBracketIndex - 1;
+                        string strField = sFormula.Substring(openBracketIndex + 1, fieldNameLength);
                         foreach (Control item in Pnl_FieldBox.Controls)
                         {
                             if (ReadControlText(item, "Name") == "Cmb_" + strField)
                             {
                                 if (ReadControlText(item, "Text") != "")
                                 {
-                                    // Remove(k1, k2 + 2) drops the field name plus both brackets,
+                                    // Remove(openBracketIndex, fieldNameLength + 2) drops the field name plus both brackets,
                                     // and the field's text is inserted in its place. For example,
                                     // "[gross_weight]-[tare_weight]" becomes "35000-[tare_weight]"
                                     // on the first pass. An empty field is replaced by "A" rather
                                     // than left blank.
-                                    sFormula = sFormula.Remove(k1, (k2 + 2)).Insert(k1, ReadControlText(item, "Text"));
+                                    sFormula = sFormula.Remove(openBracketIndex, (fieldNameLength + 2)).Insert(openBracketIndex, ReadControlText(item, "Text"));
                                 }
                                 else
                                 {
-                                    sFormula = sFormula.Remove(k1, (k2 + 2)).Insert(k1, "A");
+                                    sFormula = sFormula.Remove(openBracketIndex, (fieldNameLength + 2)).Insert(openBracketIndex, "A");
                                 }
                             }
                         }
