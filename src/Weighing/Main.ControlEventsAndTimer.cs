@@ -482,20 +482,20 @@ namespace Weighing
 					{
 						continue;
 					}
-					foreach (Control item2 in panel.Controls)
+					foreach (Control childControl in panel.Controls)
 					{
-						if (item2 is Label)
+						if (childControl is Label)
 						{
-							item2.Size = new Size(Convert.ToInt32(item2.Width * WidthScale), Convert.ToInt32(item2.Height * HeightScale));
+							childControl.Size = new Size(Convert.ToInt32(childControl.Width * WidthScale), Convert.ToInt32(childControl.Height * HeightScale));
 							// Labels are scaled around their right edge, so right-aligned captions
 							// stay lined up with the field next to them; note the subtraction uses
 							// the already scaled width.
-							item2.Location = new Point(Convert.ToInt32(((item2.Location.X + item2.Width) * WidthScale) - item2.Width), Convert.ToInt32(item2.Location.Y * HeightScale));
+							childControl.Location = new Point(Convert.ToInt32(((childControl.Location.X + childControl.Width) * WidthScale) - childControl.Width), Convert.ToInt32(childControl.Location.Y * HeightScale));
 						}
 						else
 						{
-							item2.Size = new Size(Convert.ToInt32(item2.Width * WidthScale), Convert.ToInt32(item2.Height * HeightScale));
-							item2.Location = new Point(Convert.ToInt32(item2.Location.X * WidthScale), Convert.ToInt32(item2.Location.Y * HeightScale));
+							childControl.Size = new Size(Convert.ToInt32(childControl.Width * WidthScale), Convert.ToInt32(childControl.Height * HeightScale));
+							childControl.Location = new Point(Convert.ToInt32(childControl.Location.X * WidthScale), Convert.ToInt32(childControl.Location.Y * HeightScale));
 						}
 					}
 				}
