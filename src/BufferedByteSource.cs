@@ -368,7 +368,8 @@ internal sealed class BufferedByteSource : StreamBase, IDisposable
             bool mustZero = _position > _length;
             if (i > _capacity)
             {
-                if (EnsureCapacity(i))
+                bool allocatedNewArray = EnsureCapacity(i);
+                if (allocatedNewArray)
                     mustZero = false;
             }
             if (mustZero)
@@ -400,7 +401,8 @@ internal sealed class BufferedByteSource : StreamBase, IDisposable
             bool mustZero = _position > _length;
             if (newLength >= _capacity)
             {
-                if (EnsureCapacity(newLength))
+                bool allocatedNewArray = EnsureCapacity(newLength);
+                if (allocatedNewArray)
                     mustZero = false;
             }
             if (mustZero)

@@ -913,7 +913,8 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
                     // The customizer is skipped when there is none, when the plate is blank, or
                     // when in/out mode is off and the plate already has an incomplete order. In
                     // each of these cases the plate is accepted.
-                    if (!(state != 0 && (owner.GetCustomizer() == null || String.IsNullOrWhiteSpace(PlateNumber) || (!owner.sysOptions.IsInOut && weight_informationBLL.Instance.ExistsIncompletedOrder(PlateNumber)))))
+                    bool skip = state != 0 && (owner.GetCustomizer() == null || String.IsNullOrWhiteSpace(PlateNumber) || (!owner.sysOptions.IsInOut && weight_informationBLL.Instance.ExistsIncompletedOrder(PlateNumber)));
+                    if (!skip)
                     {
                         TaskAwaiter<CustomizePlateResponse> currentAwaiter;
                         if (state != 0)

@@ -270,11 +270,13 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 	{
 		try
 		{
-			if (!FormHelper.ActivateForm<ImageViewerForm>())
+			bool alreadyOpen = FormHelper.ActivateForm<ImageViewerForm>();
+			if (!alreadyOpen)
 			{
 				// With an empty grid, the gallery opens with all three paths left null.
 				string[] paths = new string[3];
-				if (this.RecordGrid.Rows.Count > 0)
+				bool hasRows = this.RecordGrid.Rows.Count > 0;
+				if (hasRows)
 				{
 					paths[0] = this.sysOptions.PicturePath;
 					paths[1] = this.sysOptions.VideoPath;
@@ -285,12 +287,14 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					// to "P:\ABCD\ABCDEF\ABCDEFGH\". An ID shorter than 8 characters makes
 					// Substring throw, and the catch below reports it.
 					paths[0] = string.Concat(paths[0], value.Substring(0, 4), "\\", value.Substring(0, 6), "\\", value.Substring(0, 8), "\\");
-					if (!Directory.Exists(paths[0]))
+					bool pictureDirMissing = !Directory.Exists(paths[0]);
+					if (pictureDirMissing)
 					{
 						Directory.CreateDirectory(paths[0]);
 					}
 					paths[1] = string.Concat(paths[1], value.Substring(0, 4), "\\", value.Substring(0, 6), "\\", value.Substring(0, 8), "\\");
-					if (!Directory.Exists(paths[1]))
+					bool videoDirMissing = !Directory.Exists(paths[1]);
+					if (videoDirMissing)
 					{
 						Directory.CreateDirectory(paths[1]);
 					}
@@ -311,7 +315,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 	{
 		try
 		{
-			if (this.RecordGrid.Rows.Count > 0)
+			bool hasRows = this.RecordGrid.Rows.Count > 0;
+			if (hasRows)
 			{
 				string[] paths = new string[3];
 				paths[0] = this.sysOptions.PicturePath;
@@ -319,17 +324,20 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				string value = this.RecordGrid.Rows[this.RecordGrid.CurrentRow.Index].Cells["WeightID"].Value.ToString();
 				paths[2] = value;
 				paths[0] = string.Concat(paths[0], value.Substring(0, 4), "\\", value.Substring(0, 6), "\\", value.Substring(0, 8), "\\");
-				if (!Directory.Exists(paths[0]))
+				bool pictureDirMissing = !Directory.Exists(paths[0]);
+				if (pictureDirMissing)
 				{
 					Directory.CreateDirectory(paths[0]);
 				}
 				paths[1] = string.Concat(paths[1], value.Substring(0, 4), "\\", value.Substring(0, 6), "\\", value.Substring(0, 8), "\\");
-				if (!Directory.Exists(paths[1]))
+				bool videoDirMissing = !Directory.Exists(paths[1]);
+				if (videoDirMissing)
 				{
 					Directory.CreateDirectory(paths[1]);
 				}
 				FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
-				if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
+				bool confirmed = folderBrowserDialog.ShowDialog() == DialogResult.OK;
+				if (confirmed)
 				{
 					// Stored photos and videos are text files of base64 named with the WeightID
 					// prefix. They are written to the chosen folder under the same base name as
@@ -355,13 +363,15 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
 	private void OnManualReplenishClick(object sender, EventArgs e)
 	{
-		if (!UserPrivilegesHelper.CurrentUserPrivileges.ManualReplenishment)
+		bool notAllowed = !UserPrivilegesHelper.CurrentUserPrivileges.ManualReplenishment;
+		if (notAllowed)
 		{
 			MessageBox.Show(MultiLanguage.Translate("当前用户组没有这个功能权限", string.Empty));
 		}
 		else
 		{
-			if (!FormHelper.ActivateForm<WeighingRecordForm>())
+			bool alreadyOpen = FormHelper.ActivateForm<WeighingRecordForm>();
+			if (!alreadyOpen)
 			{
 				WeighingRecordForm recordForm = new WeighingRecordForm(string.Empty);
 				this.HookFormClosed(recordForm);
@@ -372,7 +382,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
 	private void OnReportClick(object sender, EventArgs e)
 	{
-		if (!FormHelper.ActivateForm<ReportViewerForm>())
+		bool alreadyOpen = FormHelper.ActivateForm<ReportViewerForm>();
+		if (!alreadyOpen)
 		{
 			ReportViewerForm reportForm = new ReportViewerForm(this.weighParams.ReportCmdstr);
 			reportForm.Show(this);
@@ -381,7 +392,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
 	private void ShowGridPopup(object sender, EventArgs e)
 	{
-		if (!(this.RecordGrid.Rows.Count <= 0))
+		bool noRows = this.RecordGrid.Rows.Count <= 0;
+		if (!noRows)
 		{
 			try
 			{
@@ -396,20 +408,23 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
 	private void OnEditRecordClick(object sender, EventArgs e)
 	{
-		if (!UserPrivilegesHelper.CurrentUserPrivileges.EditRecord)
+		bool notAllowed = !UserPrivilegesHelper.CurrentUserPrivileges.EditRecord;
+		if (notAllowed)
 		{
 			MessageBox.Show(MultiLanguage.Translate("当前用户组没有这个功能权限", string.Empty));
 		}
 		else
 		{
-			if (!FormHelper.ActivateForm<DeductionForm>())
+			bool alreadyOpen = FormHelper.ActivateForm<DeductionForm>();
+			if (!alreadyOpen)
 			{
 				List<string> list = new List<string>();
 				for (int i = 0; i < this.RecordGrid.Rows.Count; i++)
 				{
 					// Rows are selected when the first column's formatted value is the tick mark
 					// "√". The chosen WeightIDs are passed in grid order.
-					if (this.RecordGrid.Rows[i].Cells[0].FormattedValue.ToString() == "√")
+					bool isChecked = this.RecordGrid.Rows[i].Cells[0].FormattedValue.ToString() == "√";
+					if (isChecked)
 					{
 						list.Add(this.RecordGrid.Rows[i].Cells["WeightID"].Value.ToString());
 					}
@@ -423,7 +438,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 
 	private void OnSettingsClick(object sender, EventArgs e)
 	{
-		if (!FormHelper.ActivateForm<ShowFieldsForm>())
+		bool alreadyOpen = FormHelper.ActivateForm<ShowFieldsForm>();
+		if (!alreadyOpen)
 		{
 			ShowFieldsForm fieldsForm = new ShowFieldsForm();
 			fieldsForm.ShowDialog(this);
@@ -444,7 +460,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		int pageCount;
 		// This is ceiling division: 25 records at page size 10 give 3 pages. pageSizeBox must hold
 		// a nonzero integer, or the division throws.
-		if (recordCount % Convert.ToInt32(this.pageSizeBox.Text) != 0)
+		bool hasRemainder = recordCount % Convert.ToInt32(this.pageSizeBox.Text) != 0;
+		if (hasRemainder)
 		{
 			pageCount = recordCount / Convert.ToInt32(this.pageSizeBox.Text) + 1;
 		}
@@ -454,7 +471,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		}
 		// An empty result still counts as one page, so the last-page branches never produce page
 		// 0.
-		if (pageCount < 1)
+		bool noPages = pageCount < 1;
+		if (noPages)
 		{
 			pageCount = 1;
 		}
@@ -477,7 +495,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		{
 			// Back ten from page 15 gives Key "4" and box "5". From page 11 or lower it clamps to
 			// Key "0" and box "1".
-			if (Convert.ToInt32(this.pageNumberBox.Text) - 11 > 0)
+			bool canGoBackTen = Convert.ToInt32(this.pageNumberBox.Text) - 11 > 0;
+			if (canGoBackTen)
 			{
 				forwarder.Key = (Convert.ToInt32(this.pageNumberBox.Text) - 11).ToString();
 				this.pageNumberBox.Text = (Convert.ToInt32(this.pageNumberBox.Text) - 10).ToString();
@@ -494,7 +513,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		}
 		else if (text == "btnbtnPreBottom")
 		{
-			if (Convert.ToInt32(this.pageNumberBox.Text) - 2 > 0)
+			bool canGoBack = Convert.ToInt32(this.pageNumberBox.Text) - 2 > 0;
+			if (canGoBack)
 			{
 				forwarder.Key = (Convert.ToInt32(this.pageNumberBox.Text) - 2).ToString();
 				this.pageNumberBox.Text = (Convert.ToInt32(this.pageNumberBox.Text) - 1).ToString();
@@ -513,7 +533,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		{
 			// Forward is clamped to the last page. With 3 pages, any page from 2 upward ends at
 			// Key "2" and box "3".
-			if (Convert.ToInt32(this.pageNumberBox.Text) + 1 < pageCount)
+			bool canGoForward = Convert.ToInt32(this.pageNumberBox.Text) + 1 < pageCount;
+			if (canGoForward)
 			{
 				forwarder.Key = Convert.ToInt32(this.pageNumberBox.Text).ToString();
 				this.pageNumberBox.Text = (Convert.ToInt32(this.pageNumberBox.Text) + 1).ToString();
@@ -532,7 +553,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		{
 			// Forward ten from page 4 with 20 pages gives Key "13" and box "14". Otherwise it
 			// clamps to the last page.
-			if (Convert.ToInt32(this.pageNumberBox.Text) + 9 < pageCount)
+			bool canGoForwardTen = Convert.ToInt32(this.pageNumberBox.Text) + 9 < pageCount;
+			if (canGoForwardTen)
 			{
 				forwarder.Key = (Convert.ToInt32(this.pageNumberBox.Text) + 9).ToString();
 				this.pageNumberBox.Text = (Convert.ToInt32(this.pageNumberBox.Text) + 10).ToString();
@@ -563,9 +585,11 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		try
 		{
 			WeighingMainForm.FormCloser closer = new WeighingMainForm.FormCloser();
-			if (!UserPrivilegesHelper.CurrentUserPrivileges.Monitor)
+			bool notAllowed = !UserPrivilegesHelper.CurrentUserPrivileges.Monitor;
+			if (notAllowed)
 			{
-				if (sender != null)
+				bool fromButton = sender != null;
+				if (fromButton)
 				{
 					MessageBox.Show(MultiLanguage.Translate("当前用户组没有这个功能权限", string.Empty));
 				}
@@ -577,7 +601,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				this.Location = new Point(0, 0);
 				Rectangle workingArea = Screen.GetWorkingArea(this);
 				closer.Form = FormHelper.FindOpenedForm<CameraPreviewForm>();
-				if (closer.Form != null)
+				bool previewOpen = closer.Form != null;
+				if (previewOpen)
 				{
 					// The preview form is closed through BeginInvoke, so it closes asynchronously
 					// on its own thread while this form maximises.
@@ -586,7 +611,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				}
 				else
 				{
-					if (this.WindowState == FormWindowState.Maximized)
+					bool maximized = this.WindowState == FormWindowState.Maximized;
+					if (maximized)
 					{
 						this.WindowState = FormWindowState.Normal;
 					}
@@ -609,7 +635,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 	{
 		Button button = (Button)sender;
 		LogHelper.Trace("执行" + button.Text + "按钮操作");
-		if (!UserPrivilegesHelper.CurrentUserPrivileges.Control)
+		bool notAllowed = !UserPrivilegesHelper.CurrentUserPrivileges.Control;
+		if (notAllowed)
 		{
 			MessageBox.Show(MultiLanguage.Translate("当前用户组没有这个功能权限", string.Empty));
 		}
@@ -623,7 +650,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 	{
 		Button button = (Button)sender;
 		LogHelper.Trace("执行" + button.Text + "按钮操作");
-		if (!UserPrivilegesHelper.CurrentUserPrivileges.Control)
+		bool notAllowed = !UserPrivilegesHelper.CurrentUserPrivileges.Control;
+		if (notAllowed)
 		{
 			MessageBox.Show(MultiLanguage.Translate("当前用户组没有这个功能权限", string.Empty));
 		}
@@ -636,13 +664,15 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 	private void OnDetailClick(object sender, EventArgs e)
 	{
 		Button button = (Button)sender;
-		if (!UserPrivilegesHelper.CurrentUserPrivileges.Control)
+		bool notAllowed = !UserPrivilegesHelper.CurrentUserPrivileges.Control;
+		if (notAllowed)
 		{
 			MessageBox.Show(MultiLanguage.Translate("当前用户组没有这个功能权限", string.Empty));
 		}
 		else
 		{
-			if (!FormHelper.ActivateForm<WeighbridgeForm>())
+			bool alreadyOpen = FormHelper.ActivateForm<WeighbridgeForm>();
+			if (!alreadyOpen)
 			{
 				using (WeighbridgeForm weighbridgeForm = new WeighbridgeForm())
 				{
@@ -680,7 +710,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			}
 			// Marking the plate as new before ShowCarInfo makes the selected scale's car details
 			// display again.
-			if (this.CarContextOne == null || this.CarContextOne.GetCarInfo() == null)
+			bool noCar = this.CarContextOne == null || this.CarContextOne.GetCarInfo() == null;
+			if (noCar)
 			{
 				LogHelper.Trace("皮1全局磅控件为空");
 			}
@@ -691,7 +722,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			}
 			// Peek leaves the packet queued, so the barcode label shows the oldest pending packet
 			// without consuming it. Invoke is used when the caller is off the UI thread.
-			if (this.contentPanel2.Controls.Find("lblBarcode", false).Length != 0 && this.ErrorPackets.Count > 0)
+			bool showBarcode = this.contentPanel2.Controls.Find("lblBarcode", false).Length != 0 && this.ErrorPackets.Count > 0;
+			if (showBarcode)
 			{
 				WeighingMainForm.FirstSlotContext slotContext = new WeighingMainForm.FirstSlotContext();
 				string[] packet = this.ErrorPackets.Peek();
@@ -730,7 +762,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			{
 				this.weighbridgeFour.SetBackColor = Color.FromArgb(5, 42, 106);
 			}
-			if (this.CarContextTwo == null || this.CarContextTwo.GetCarInfo() == null)
+			bool noCar = this.CarContextTwo == null || this.CarContextTwo.GetCarInfo() == null;
+			if (noCar)
 			{
 				LogHelper.Trace("皮2全局磅控件为空");
 			}
@@ -739,7 +772,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				this.CarContextTwo.GetCarInfo().IsNewPlate = true;
 				this.ShowCarInfo(this.CarContextTwo.GetCarInfo());
 			}
-			if (this.contentPanel2.Controls.Find("lblBarcode", false).Length != 0 && this.AckPackets.Count > 0)
+			bool showBarcode = this.contentPanel2.Controls.Find("lblBarcode", false).Length != 0 && this.AckPackets.Count > 0;
+			if (showBarcode)
 			{
 				WeighingMainForm.ControlTextSetter textSetter = new WeighingMainForm.ControlTextSetter();
 				string[] packet = this.AckPackets.Peek();
@@ -778,7 +812,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			{
 				this.weighbridgeFour.SetBackColor = Color.FromArgb(5, 42, 106);
 			}
-			if (this.CarContextThree == null || this.CarContextThree.GetCarInfo() == null)
+			bool noCar = this.CarContextThree == null || this.CarContextThree.GetCarInfo() == null;
+			if (noCar)
 			{
 				LogHelper.Trace("皮3全局磅控件为空");
 			}
@@ -787,7 +822,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				this.CarContextThree.GetCarInfo().IsNewPlate = true;
 				this.ShowCarInfo(this.CarContextThree.GetCarInfo());
 			}
-			if (this.contentPanel2.Controls.Find("lblBarcode", false).Length != 0 && this.CommandPackets.Count > 0)
+			bool showBarcode = this.contentPanel2.Controls.Find("lblBarcode", false).Length != 0 && this.CommandPackets.Count > 0;
+			if (showBarcode)
 			{
 				WeighingMainForm.ControlTextSetter slotContext = new WeighingMainForm.ControlTextSetter();
 				string[] packet = this.CommandPackets.Peek();
@@ -826,7 +862,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 			{
 				this.weighbridgeFour.SetBackColor = Color.Black;
 			}
-			if (this.CarContextFour == null || this.CarContextFour.GetCarInfo() == null)
+			bool noCar = this.CarContextFour == null || this.CarContextFour.GetCarInfo() == null;
+			if (noCar)
 			{
 				LogHelper.Trace("皮4全局磅控件为空");
 			}
@@ -835,7 +872,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				this.CarContextFour.GetCarInfo().IsNewPlate = true;
 				this.ShowCarInfo(this.CarContextFour.GetCarInfo());
 			}
-			if (this.contentPanel2.Controls.Find("lblBarcode", false).Length != 0 && this.GateFourQueue.Count > 0)
+			bool showBarcode = this.contentPanel2.Controls.Find("lblBarcode", false).Length != 0 && this.GateFourQueue.Count > 0;
+			if (showBarcode)
 			{
 				WeighingMainForm.ControlTextSetter textSetter = new WeighingMainForm.ControlTextSetter();
 				string[] packet = this.GateFourQueue.Peek();
@@ -865,13 +903,15 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 	private void OnClearClick(object sender, EventArgs e)
 	{
 		// Once payment is finished, a reset is refused before the privilege check runs.
-		if (this.paymentProcess.PaymentStatus == PaymentStatusEnum.Successed)
+		bool finished = this.paymentProcess.PaymentStatus == PaymentStatusEnum.Successed;
+		if (finished)
 		{
 			this.ShowMsg("密度测量完成。");
 		}
 		else
 		{
-			if (!UserPrivilegesHelper.CurrentUserPrivileges.Clear)
+			bool notAllowed = !UserPrivilegesHelper.CurrentUserPrivileges.Clear;
+			if (notAllowed)
 			{
 				MessageBox.Show(MultiLanguage.Translate("当前用户组没有这个功能权限", string.Empty));
 			}
@@ -887,7 +927,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 					float.TryParse(this.weighbridgeOne.InstrumentSignal[0], out weight);
 					// A weight that fails to parse is read as 0, so it counts as an empty scale
 					// and clears the gate model.
-					if (weight <= this.weighParams.Lessthan1 && this.CarContextOne != null && this.CarContextOne.GetGateController() != null)
+					bool clearGate = weight <= this.weighParams.Lessthan1 && this.CarContextOne != null && this.CarContextOne.GetGateController() != null;
+					if (clearGate)
 					{
 						this.CarContextOne.GetGateController().GateModel = null;
 						logger.Trace("重置清除门禁组合控件");

@@ -385,7 +385,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
     /// </summary>
     public bool CheckInfraredAlarm(Weighbridge.Weighbridge bridge, ref SyncStatus status, int lane, string ledKey)
     {
-        if (WeighbridgeSignalGate.CheckWeighbridgeSignal(ref status, bridge, 300))
+        bool signalReady = WeighbridgeSignalGate.CheckWeighbridgeSignal(ref status, bridge, 300);
+        if (signalReady)
         {
             // Inputs 7 and 8 are indices 6 and 7, and each one counts only when the matching
             // configuration entry is enabled.
@@ -507,7 +508,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
     /// </summary>
     public void ApplySocketConfig(DataRow[] rows)
     {
-        if (!(rows.Length < 1))
+        if (rows.Length >= 1)
         {
             if (bool.Parse(rows[0]["ISENABLE"].ToString()))
             {

@@ -299,7 +299,8 @@ namespace Weighing
                 KLBorder KLBorder = new KLBorder(relay, true, TrafficLight1, TrafficLight2);
 
                 // 直接通过设备发送写命令
-                if (_device.SendWriteCommand(KLBorder))
+                bool success = _device.SendWriteCommand(KLBorder);
+                if (success)
                 {
                     this.DebugLog($"控制继电器: {relay}");
                     if (relay == OutRelay.GateOpen_1 || relay == OutRelay.GateClose_1 || relay == OutRelay.GateOpen_2 || relay == OutRelay.GateClose_2)

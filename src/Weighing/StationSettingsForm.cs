@@ -320,7 +320,8 @@ namespace Weighing
                     DbPort = 1433
                 };
 
-                if (weight_informationBLL.Instance.Dapper.CheckConnection(connect))
+                bool isOk = weight_informationBLL.Instance.Dapper.CheckConnection(connect);
+                if (isOk)
                 {
                     MessageBox.Show(StringResources.gwx(1031559091));
                 }

@@ -47,7 +47,8 @@ namespace Customize.CardBindingGoods
                     {
                         // A non-blank sh_order field means an order is already open, which decides
                         // where the card's values go.
-                        if (!string.IsNullOrWhiteSpace(IMain.GetFieldText("sh_order")))
+                        bool orderIsOpen = !string.IsNullOrWhiteSpace(IMain.GetFieldText("sh_order"));
+                        if (orderIsOpen)
                         {
                             // Setting Cancel stops the usual handling once the values have been
                             // written into the open order's fields.

@@ -210,7 +210,8 @@ namespace Customize.MelvoTo
             {
                 if (IsDeliveryRequired)
                 {
-                    if (args.IsManualWeigh == false || args.IsManualWeigh && !SkipDeliveryCheckInManualWeigh)
+                    bool weighCheck = args.IsManualWeigh == false || args.IsManualWeigh && !SkipDeliveryCheckInManualWeigh;
+                    if (weighCheck)
                     {
                         string orderSn = IMain.GetFieldText<string>(m => m.order_serial);
                         string memo11 = IMain.GetFieldText<string>(m => m.memo11);

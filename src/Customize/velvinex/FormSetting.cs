@@ -281,7 +281,8 @@ namespace Customize.velvinex
                 string insertPlate = targetPlateNo;
                 // The trimmed plate is passed as-is. A blank entry still reaches
                 // DownloadAppointments as an empty string.
-                if (_core.DownloadAppointments(insertPlate))
+                bool isSuccess = _core.DownloadAppointments(insertPlate);
+                if (isSuccess)
                 {
                     // True only means the request was queued for asynchronous execution, not that
                     // any records have arrived yet.

@@ -168,7 +168,8 @@ namespace Weighing.Comm
                 int getVideoFilePos = 0;
                 var getFileBackValue = 0U;
                 // Download does not progress until playback control starts it.
-                if (!CHCNetSDK.NET_DVR_PlayBackControl_V40(getVideoFileRetId, CHCNetSDK.NET_DVR_PLAYSTART, IntPtr.Zero, 0, IntPtr.Zero, ref getFileBackValue))
+                bool tempResult = CHCNetSDK.NET_DVR_PlayBackControl_V40(getVideoFileRetId, CHCNetSDK.NET_DVR_PLAYSTART, IntPtr.Zero, 0, IntPtr.Zero, ref getFileBackValue);
+                if (!tempResult)
                 {
                     uint iLastErr = CHCNetSDK.NET_DVR_GetLastError();
                     LogHelper.Trace("NET_DVR_PlayBackControl_V40 调用出错，错误号：" + iLastErr.ToString());
