@@ -71,9 +71,10 @@ namespace Customize.GarmeRenAIShiBieHuoWu
 
         private void txt_delPassWord_TextChanged(object sender, EventArgs e)
         {
-            // Runs on every keystroke, so the delete fires the moment the text equals this string
-            // and again if it is retyped.
-            if (txt_delPassWord.Text == "Weight1234")
+            // Runs on every keystroke: when the text equals this string, the delete runs once the
+            // user confirms it, and again if it is retyped.
+            if (txt_delPassWord.Text == "Weight1234"
+                && MessageBox.Show("确定要删除全部系统参数预置数据吗？", "删除确认", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // PresetInfoSQL.Delete runs with no parameters against system-parameter presets;
                 // the count of removed rows is shown.
