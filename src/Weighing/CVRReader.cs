@@ -198,11 +198,11 @@ namespace Weighing
                 return;
             }
             int generation = ++readGeneration;
+            IsReading = true;
             new System.Threading.Thread(() =>
             {
                 try
                 {
-                    IsReading = true;
                     while (true)
                     {
                         if (!IsReading || generation != readGeneration)

@@ -139,11 +139,11 @@ namespace Weighing
                 return;
             }
             int generation = ++readGeneration;
+            IsReading = true;
             var thread = new Thread(() =>
             {
                 // The loop runs Read, then waits 1000 ms, until Stop clears IsReading. Being a
                 // background thread, it does not keep the process alive.
-                IsReading = true;
                 while (IsReading && generation == readGeneration)
                 {
                     Read();
