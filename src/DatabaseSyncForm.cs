@@ -119,9 +119,9 @@ public sealed partial class DatabaseSyncForm : Form
         var dbType = DbType.MySql;
         if (configInfo.TargetDatabaeTypeKey != null)
         {
-            if (configInfo.TargetDatabaeTypeKey.ToLower().Contains(DbType.SqlServer.ToString().ToLower())) { dbType = DbType.MySql; cmbTarget.Text = "SQL Server"; }
-            else if (configInfo.TargetDatabaeTypeKey.ToLower().Contains(DbType.Sqlite.ToString().ToLower())) { dbType = DbType.SqlServer; cmbTarget.Text = "SQLite"; }
-            else if (configInfo.TargetDatabaeTypeKey.ToLower().Contains(DbType.MySql.ToString().ToLower())) { cmbTarget.Text = "MySQL"; dbType = DbType.Sqlite; }
+            if (configInfo.TargetDatabaeTypeKey.ToLower().Contains(DbType.SqlServer.ToString().ToLower())) { dbType = DbType.SqlServer; cmbTarget.Text = "SQL Server"; }
+            else if (configInfo.TargetDatabaeTypeKey.ToLower().Contains(DbType.Sqlite.ToString().ToLower())) { dbType = DbType.Sqlite; cmbTarget.Text = "SQLite"; }
+            else if (configInfo.TargetDatabaeTypeKey.ToLower().Contains(DbType.MySql.ToString().ToLower())) { cmbTarget.Text = "MySQL"; dbType = DbType.MySql; }
         }
 
         SetConnectionInfo("Target", dbType);
