@@ -293,8 +293,8 @@ public sealed partial class DatabaseSyncForm : Form
         switch (combo.SelectedItem as string)
         {
             case "SQL Server": { break; }
-            case "SQLite": { break; }
-            case "MySQL": { isShow = false; }; break;
+            case "SQLite": { isShow = false; }; break;
+            case "MySQL": { break; }
         }
         local.Visible = isShow;
         db.Visible = !isShow;
