@@ -509,9 +509,7 @@ public sealed partial class DeviceSettingsForm : Form
 			base.BeginInvoke(new MethodInvoker(state.Run));
 			return;
 		}
-		// Already on the UI thread, this calls itself again with the same values and takes the
-		// same branch each time, so nothing bounds the recursion.
-		this.LogReaderMessage(state.Index, state.Text);
+		state.Run();
 	}
 
 	public static void LogToOpenForm(int index, string text)
@@ -542,9 +540,7 @@ public sealed partial class DeviceSettingsForm : Form
 			base.BeginInvoke(new MethodInvoker(context.Run));
 			return;
 		}
-		// Already on the UI thread, this calls itself again with the same values and takes the
-		// same branch each time, so nothing bounds the recursion.
-		this.ShowReaderStatus(context.Offset, context.Name);
+		context.Run();
 	}
 
 	public static void ShowStatusOnOpenForm(int offset, string name)
