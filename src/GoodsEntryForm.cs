@@ -303,8 +303,8 @@ public sealed class GoodsEntryForm : Form
         // Single quotes are doubled so the text stays inside the SQL string literal.
         string sqlValue = typed.Replace("'", "''");
         string sqlGoodsName =
-        "select ID, Field1, Field1 + '-' + Field3 as Field3 from  weight_information where   Field2 LIKE '%" + sqlValue + "%';";
-        DataTable dtGoodsInfo = weight_informationBLL.Instance.GetDataTable(sqlGoodsName);
+        "select ID, Field1, Field1 + '-' + Field3 as Field3 from  PresetInfo where FromType=3 and Field2 LIKE '%" + sqlValue + "%';";
+        DataTable dtGoodsInfo = bll1.GetDataTable(sqlGoodsName);
         cbGoodsName.DataSource = dtGoodsInfo;
         cbGoodsName.DisplayMember = "Field3";
         cbGoodsName.ValueMember = "ID";
