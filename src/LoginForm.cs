@@ -48,7 +48,7 @@ public LoginForm()
     FormExt.EscapeToQuit(this);
     this.userConfig = new IniFile("Config\\User.Config", 10240);
     MultiLanguage.Translate(base.Name, this, true);
-    SkinManager.ApplySkin(Enumerable.Where<Control>(ControlExt.SubControls(this, true), (Control control) => control == null));
+    SkinManager.ApplySkin(Enumerable.Where<Control>(ControlExt.SubControls(this, true), (Control control) => control != null));
     base.Icon = GlobalVars.AppIcon;
     string text = MultiLanguage.Translate("计量系统", string.Empty);
     this.titleLabel.Text = ((text.Length >= 10) ? text : string.Join("", text.ToArray<char>()));
