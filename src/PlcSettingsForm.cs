@@ -100,12 +100,15 @@ public sealed partial class PlcSettingsForm : Form
         switch (portComboBox.SelectedIndex + 1)
         {
             case 1:
+                options.PLCSerialParam_COM1 = 参数.ToJson();
                 OptionsHelper.SaveOption(nameof(options.PLCSerialParam_COM1));
                 break;
             case 2:
+                options.PLCSerialParam_COM2 = 参数.ToJson();
                 OptionsHelper.SaveOption(nameof(options.PLCSerialParam_COM2));
                 break;
             case 3:
+                options.PLCSerialParam_COM3 = 参数.ToJson();
                 OptionsHelper.SaveOption(nameof(options.PLCSerialParam_COM3));
                 break;
             default:
