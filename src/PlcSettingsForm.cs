@@ -13,10 +13,10 @@ public sealed partial class PlcSettingsForm : Form
     private readonly int SlotCount = 12;
 
     /// <summary>
-    /// This is null when no form named "WeighingMainForm" is open, and the button handlers use it
-    /// without a check.
+    /// This is null when no form named "F_Main" (the name WeighingMainForm gives itself) is open,
+    /// and the button handlers use it without a check.
     /// </summary>
-    private readonly WeighingMainForm mainForm = Application.OpenForms["WeighingMainForm"] as WeighingMainForm;
+    private readonly WeighingMainForm mainForm = Application.OpenForms["F_Main"] as WeighingMainForm;
 
     private readonly SysOptions options = OptionsHelper.Options;
 
