@@ -50,7 +50,7 @@ namespace Customize.TorsaFen
 
             private string _wh;
 
-            private int? _did;
+            private long? _did;
 
             public string id { get => _id; set => _id = value; }
             public long t { get => _t; set => _t = value; }
@@ -61,7 +61,7 @@ namespace Customize.TorsaFen
             public int? gn { get => _gn; set => _gn = value; }
             public List<TW> tw { get => _tw; set => _tw = value; }
             public string wh { get => _wh; set => _wh = value; }
-            public int? did { get => _did; set => _did = value; }
+            public long? did { get => _did; set => _did = value; }
         }
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace Customize.TorsaFen
         private string ApiPicUpload_Field = "app/api/v1/cars/savePicture";
         private string ApiVideoUpload_Field = "app/api/v1/cars/saveVideo";
         /// <summary>
-        /// Sent as did after ToInt32, so it must be a value that method accepts.
+        /// Sent as did after ToInt64, so it must be a value that method accepts.
         /// </summary>
         private string ZcStationId_Field = "31010105401320001";
 
@@ -356,7 +356,7 @@ namespace Customize.TorsaFen
                 // Joins three stored fields with slashes. For example, "a", "b", "c" become
                 // "a/b/c".
                 obj.wh = wi.memo8 + "/" + wi.memo9 + "/" + wi.memo10;
-                obj.did = ZcStationId.ToInt32();
+                obj.did = ZcStationId.ToInt64();
 
                 string payload = obj.SerializeObject();
                 // The whole JSON record goes as one form field named "info", not as a JSON body.

@@ -164,7 +164,7 @@ namespace Customize.misatec
                 // The meter fields are joined with "$" in a fixed order (memo8, memo9, memo10); an
                 // empty memo still leaves its separator in place.
                 weigthinfo.wh = wi.memo8 + "$" + wi.memo9 + "$" + wi.memo10;
-                weigthinfo.did = ZcStationId.ToInt32();
+                weigthinfo.did = ZcStationId.ToInt64();
                 string json = JsonExt.SerializeObject(weigthinfo);
                 form["gcdata"] = json;
                 var ret = HttpHelper.PostFormData(url, form, null, null, null, 100000);
@@ -459,7 +459,7 @@ namespace Customize.misatec
             public int? gn { get; set; }
             public List<TW> tw { get; set; }
             public string wh { get; set; }
-            public int? did { get; set; }
+            public long? did { get; set; }
         }
 
         public class Response
