@@ -106,13 +106,13 @@ namespace Customize.alnefen
         /// <summary>
         /// 计划到货日期
         /// </summary>
-        [ColumnInfo(ColumnType = ColumnType.String)]
+        [ColumnInfo(ColumnType = ColumnType.DateTime)]
         public DateTime? orderDate { get; set; }
 
         /// <summary>
         /// 送货日期
         /// </summary>
-        [ColumnInfo(ColumnType = ColumnType.String)]
+        [ColumnInfo(ColumnType = ColumnType.DateTime)]
         public DateTime? deliveryDate { get; set; } 
 
         #endregion
