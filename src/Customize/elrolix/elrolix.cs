@@ -265,7 +265,7 @@ HAVING
                     if (!string.IsNullOrWhiteSpace(respJson))
                     {
                         var result = JsonExt.DeserializeObject<Response>(respJson);
-                        if (result?.code == 200)
+                        if (result?.code == 1)
                         {
                             state = 1;
                         }
