@@ -29,7 +29,7 @@ namespace Customize.jaldaro
         }
 
         /// <summary>
-        /// Matches on memo10, not car_number, and stores sn in memo22. A blank code changes nothing
+        /// Matches on car_number, not memo10, and stores sn in memo22. A blank code changes nothing
         /// and returns 0.
         /// </summary>
         public int SetQRCodeUsed(string codeStr, string user, string sn)
@@ -37,8 +37,8 @@ namespace Customize.jaldaro
             int num = 0;
             if (!string.IsNullOrWhiteSpace(codeStr))
             {
-                string sql = $"update {this.TableName} set is_used=1,update_person=@update_person,update_time=@update_time,memo22=@memo22 where memo10=@car_number";
-                num = db.Execute(sql, codeStr, user, DateTime.Now.ToString(Weighing.Comm.DateTimeHelper.FullDateTimeFormatString), sn);
+                string sql = $"update {this.TableName} set is_used=1,update_person=@update_person,update_time=@update_time,memo22=@memo22 where car_number=@car_number";
+                num = db.Execute(sql, user, DateTime.Now.ToString(Weighing.Comm.DateTimeHelper.FullDateTimeFormatString), sn, codeStr);
             }
             return num;
         }
