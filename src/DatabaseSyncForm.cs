@@ -113,8 +113,8 @@ public sealed partial class DatabaseSyncForm : Form
         // Zero, the default of an unsaved config, is shown as 5 minutes.
         txtIntervalMin.Text = configInfo.SyncIntervalMinutes == 0 ? "5" : configInfo.SyncIntervalMinutes.ToString();
 
-        cmbSource.SelectedItem = DbType.MySql.ToString();
-        cmbTarget.SelectedItem = DbType.MySql.ToString();
+        cmbSource.SelectedItem = "MySQL";
+        cmbTarget.SelectedItem = "MySQL";
         SetConnectionInfo("Source", DbType.MySql);
         var dbType = DbType.MySql;
         if (configInfo.TargetDatabaeTypeKey != null)
@@ -137,13 +137,13 @@ public sealed partial class DatabaseSyncForm : Form
         switch (DatabaseHelper.DbType)
         {
             case DatabaseType.Sqlite:
-                cmbSource.SelectedItem = DbType.Sqlite.ToString();
+                cmbSource.SelectedItem = "SQLite";
                 break;
             case DatabaseType.SqlServer:
-                cmbSource.SelectedItem = DbType.SqlServer.ToString();
+                cmbSource.SelectedItem = "SQL Server";
                 break;
             case DatabaseType.MySql:
-                cmbSource.SelectedItem = DbType.MySql.ToString();
+                cmbSource.SelectedItem = "MySQL";
                 break;
         }
         txtSergerConnect.Text = DatabaseHelper.DatabaseURL;
@@ -175,14 +175,14 @@ public sealed partial class DatabaseSyncForm : Form
     }
     private void btnCheckConnect_Click(object sender, EventArgs e)
     {
-        DbType type = EnumHelper.GetEnumModel<DbType>(cmbSource.SelectedItem.ToString());
+        DbType type = EnumHelper.GetEnumModel<DbType>(cmbSource.SelectedItem.ToString().Replace(" ", ""));
         SaveConnectionInfo("Source", type);
         MessageBox.Show("数据库连接成功");
     }
 
     private void btnCheckConnect2_Click(object sender, EventArgs e)
     {
-        DbType type = EnumHelper.GetEnumModel<DbType>(cmbTarget.SelectedItem.ToString());
+        DbType type = EnumHelper.GetEnumModel<DbType>(cmbTarget.SelectedItem.ToString().Replace(" ", ""));
         SaveConnectionInfo("Target", type);
         MessageBox.Show("数据库连接成功");
     }
@@ -278,13 +278,13 @@ public sealed partial class DatabaseSyncForm : Form
     {
         ComboBox combo = sender as ComboBox;
         IsShowItem(combo, pnlLoacl, pnlDb);
-        SetConnectionInfo("Source", EnumHelper.GetEnumModel<DbType>(combo.SelectedItem.ToString()));
+        SetConnectionInfo("Source", EnumHelper.GetEnumModel<DbType>(combo.SelectedItem.ToString().Replace(" ", "")));
     }
     private void cmbOldDbType2_SelectedIndexChanged2(object sender, EventArgs e)
     {
         ComboBox combo = sender as ComboBox;
         IsShowItem(combo, pnlLoacl1, pnlDb1);
-        SetConnectionInfo("Target", EnumHelper.GetEnumModel<DbType>(combo.SelectedItem.ToString()));
+        SetConnectionInfo("Target", EnumHelper.GetEnumModel<DbType>(combo.SelectedItem.ToString().Replace(" ", "")));
     }
 
     private void IsShowItem(ComboBox combo, Control local, Control db)
@@ -356,7 +356,7 @@ public sealed partial class DatabaseSyncForm : Form
 
     private void btnConnect_Click(object sender, EventArgs e)
     {
-        string type = cmbSource.SelectedItem.ToString();
+        string type = cmbSource.SelectedItem.ToString().Replace(" ", "");
         SugarHelper sugarHelper = DbSyncManager.GetInstance().CreateHelperFromParts(type, txtSergerConnect.Text, txtDbConnect.Text, txtUserIDConnect.Text, txtPassConnect.Text, txtDbPath.Text);
         if (!sugarHelper.ConnectStatus)
         {
@@ -378,7 +378,7 @@ public sealed partial class DatabaseSyncForm : Form
     /// </summary>
     private void btnConnect2_Click(object sender, EventArgs e)
     {
-        string type = cmbTarget.SelectedItem.ToString();
+        string type = cmbTarget.SelectedItem.ToString().Replace(" ", "");
         SugarHelper sugarHelper = DbSyncManager.GetInstance().CreateHelperFromParts(type, txtUserIDConnect2.Text, txtPassConnect2.Text, txtUserId2.Text, txtPassword2.Text, txtDbPath2.Text);
 
         if (!sugarHelper.ConnectStatus)
@@ -1295,8 +1295,7 @@ public sealed partial class DatabaseSyncForm : Form
             password = txtPassword2.Text;
             dbPath = txtDbPath2.Text;
         }
-        // This key is also stored as TargetDatabaeTypeKey, even when a Source entry is being
-        // saved.
+        // Only a Target entry's key is stored as TargetDatabaeTypeKey.
         string key = type + ":" + dbType.ToString();
         DbSyncConnectionConfig connection = new DbSyncConnectionConfig { Client = key, ServerIP = serverIP, DbName = dbName, UserId = userId, Password = password, DbPath = dbPath };
         // Saving replaces any existing entry for the same side and type, so there is never more
@@ -1315,7 +1314,7 @@ public sealed partial class DatabaseSyncForm : Form
             connectionList.Add(item.Value);
         }
         configInfo.UseDataSync = cbxUseDataSync.Checked;
-        configInfo.TargetDatabaeTypeKey = key;
+        configInfo.TargetDatabaeTypeKey = type == "Target" ? key : configInfo.TargetDatabaeTypeKey;
         configInfo.IsBackgroundSync = cbxIsBackgroundSync.Checked;
         configInfo.BackgroundSyncDate = cbxIsBackgroundSync.Checked ? dtpOpertionDate.Value : configInfo.BackgroundSyncDate;
         // The interval is stored as typed here, without the 1-minute floor that btnSycn_Click
