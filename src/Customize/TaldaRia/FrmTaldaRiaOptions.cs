@@ -21,7 +21,8 @@ namespace Customize.TaldaRia
         }
         void ButtonSave_Click(object sender, EventArgs e)
         {
-            customer.ApiGetTruckStatus = tbApiGetTruckStatus.Text.Split('?')[0]; //保留问号前面的部分
+            // The query part ('?' and TOKEN) is kept: CheckGateOpenPermition appends its parameters with '&'.
+            customer.ApiGetTruckStatus = tbApiGetTruckStatus.Text;
             var ret = customer.SaveDBOptions() > 0 ? "成功" : "失败";
 
             MessageBox.Show("保存" + ret);
