@@ -35,15 +35,14 @@ namespace Customize.TaltaRio
 
         /// <summary>
         /// Relative API paths. They are appended directly after ApiDomain with its slashes trimmed,
-        /// so each must carry no leading slash and the domain must end with the separator the
-        /// service expects.
+        /// so each begins with the '/' that separates it from the domain.
         /// </summary>
-        public string ApiCreateToken { get; } = @"systemApi/user/createUser";
-        public string ApiAddWeighInfo { get; } = @"systemApi/weighInfoData/add";
-        public string ApiUpdateWeighInfo { get; } = @"systemApi/weighInfoData/update";
-        public string ApiCancelWeighInfo { get; } = @"systemApi/weighInfoData/invalidWeighinfo";
-        public string ApiDeleteWeighInfo { get; } = @"systemApi/weighInfoData/deleteWeighinfo";
-        public string ApiUploadWeighPic { get; } = @"systemApi/weighInfoData/addnotesPhotos";
+        public string ApiCreateToken { get; } = @"/systemApi/user/createUser";
+        public string ApiAddWeighInfo { get; } = @"/systemApi/weighInfoData/add";
+        public string ApiUpdateWeighInfo { get; } = @"/systemApi/weighInfoData/update";
+        public string ApiCancelWeighInfo { get; } = @"/systemApi/weighInfoData/invalidWeighinfo";
+        public string ApiDeleteWeighInfo { get; } = @"/systemApi/weighInfoData/deleteWeighinfo";
+        public string ApiUploadWeighPic { get; } = @"/systemApi/weighInfoData/addnotesPhotos";
 
         /// <summary>
         /// Read at call time, so cancel and delete requests carry whoever is logged in when the
@@ -394,8 +393,8 @@ namespace Customize.TaltaRio
             {
                 if (!string.IsNullOrWhiteSpace(ApiDomain) && !string.IsNullOrWhiteSpace(AppKey) && !string.IsNullOrWhiteSpace(AppSecret))
                 {
-                    // Only slashes at the ends of ApiDomain are trimmed, and the path is appended
-                    // with none added.
+                    // Only slashes at the ends of ApiDomain are trimmed; the path brings its own
+                    // leading '/'.
                     var url = ApiDomain.Trim('/') + ApiCreateToken;
                     var data = new Dictionary<string, object>()
                         {
