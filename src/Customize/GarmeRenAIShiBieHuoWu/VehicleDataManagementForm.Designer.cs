@@ -294,8 +294,8 @@ namespace Customize.GarmeRenAIShiBieHuoWu
                         return;
                     }
 
-                    btn_Save.Enabled = false;
-                    btn_Save.Text = "正在导入数据...";
+                    btn_Import.Enabled = false;
+                    btn_Import.Text = "正在导入数据...";
 
                     // 1. 异步读取Excel数据  
                     DataTable dt = await ImportExceldt(fileName, true);
@@ -311,7 +311,7 @@ namespace Customize.GarmeRenAIShiBieHuoWu
                         return;
                     }
 
-                    btn_Save.Text = "正在导入数据库...";
+                    btn_Import.Text = "正在导入数据库...";
 
                     // 2. 异步批量写入数据库  
                     int importCount = await ImpoetAsync(dt);
@@ -333,8 +333,8 @@ namespace Customize.GarmeRenAIShiBieHuoWu
             }
             finally
             {
-                btn_Save.Enabled = true;
-                btn_Save.Text = "数据导入";
+                btn_Import.Enabled = true;
+                btn_Import.Text = "数据导入";
             }
         }
 

@@ -106,7 +106,7 @@ namespace Customize.GarmeRenAIShiBieHuoWu
             this.btn_Save.TabIndex = 2;
             this.btn_Save.Text = "修改";
             this.btn_Save.UseVisualStyleBackColor = true;
-            this.btn_Save.Click += new System.EventHandler(this.btn_Import_Click); ;
+            this.btn_Save.Click += new System.EventHandler(this.Mi_edit_Click); ;
             // 
             // btn_Del
             // 
@@ -128,7 +128,7 @@ namespace Customize.GarmeRenAIShiBieHuoWu
             this.btn_Import.TabIndex = 0;
             this.btn_Import.Text = "数据导入";
             this.btn_Import.UseVisualStyleBackColor = true;
-            this.btn_Import.Click += new System.EventHandler(this.Mi_add_Click); ;
+            this.btn_Import.Click += new System.EventHandler(this.btn_Import_Click); ;
             // 
             // tlp_Search
             // 
@@ -249,12 +249,12 @@ namespace Customize.GarmeRenAIShiBieHuoWu
 
         private System.Windows.Forms.TableLayoutPanel tlp_Main;
         private System.Windows.Forms.TableLayoutPanel tlp_Button;
+        private System.Windows.Forms.Button btn_Save;
+        private System.Windows.Forms.Button btn_Del;
         /// <summary>
         /// Its Click runs btn_Import_Click, which disables it and changes its text while importing,
         /// then restores both in the finally block.
         /// </summary>
-        private System.Windows.Forms.Button btn_Save;
-        private System.Windows.Forms.Button btn_Del;
         private System.Windows.Forms.Button btn_Import;
         private System.Windows.Forms.DataGridView dgv_Vehicle;
         private System.Windows.Forms.TableLayoutPanel tlp_Search;
