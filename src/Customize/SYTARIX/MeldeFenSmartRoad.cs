@@ -299,7 +299,7 @@ namespace Customize.SYTARIX
                                 else
                                 {
                                     TraceLog(sn + /*图片同步上传失败：*/ global::az.sf(333113462) + rp?.msg, false);
-                                    SetZcUploadState(sn, ThirdUploadState.Rejected);
+                                    SetPictureUploadState(sn, ThirdUploadState.Rejected);
                                     return;
                                 }
                             }
