@@ -525,7 +525,7 @@ namespace Customize.renmerix
                         else
                         {
                             TraceLog($"{sn}【图片上传】失败原因：" + rm?.msg);
-                            this.SetZcUploadState(sn, ThirdUploadState.Rejected);
+                            SetPictureUploadState(sn, ThirdUploadState.Rejected.ToInt32());
                         }
                     }
                     else
