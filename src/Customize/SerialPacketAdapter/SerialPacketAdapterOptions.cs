@@ -93,7 +93,7 @@ namespace Customize.SerialPacketAdapter
 
 
         /// <summary>
-        /// Handler wired to the button labelled "测试发送", which opens the packet editor dialog.
+        /// Handler wired to the button labelled "测试发送", which opens the test-send dialog.
         /// </summary>
         void buttonSave_Click(object q, EventArgs n)
         {
@@ -103,7 +103,7 @@ namespace Customize.SerialPacketAdapter
         }
 
         /// <summary>
-        /// Handler wired to the button labelled "编辑重量协议报文", which saves the settings.
+        /// Handler wired to the button labelled "保存", which saves the settings.
         /// </summary>
         void buttonCancel_Click(object q, EventArgs n)
         {
@@ -410,7 +410,7 @@ namespace Customize.SerialPacketAdapter
             buttonCancel.Name = "buttonCancel";
             buttonCancel.Size = new System.Drawing.Size(116, 37);
             buttonCancel.TabIndex = 2;
-            buttonCancel.Text = "编辑重量协议报文";
+            buttonCancel.Text = "保存";
             buttonCancel.UseVisualStyleBackColor = true;
             buttonCancel.Click += buttonCancel_Click;
             buttonSave.Anchor = AnchorStyles.None;
