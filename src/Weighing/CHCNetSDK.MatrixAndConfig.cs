@@ -684,7 +684,7 @@ namespace Weighing
             }
         }
 
-        public static bool NET_DVR_GetConfigFile_V30(int lUserID, string sOutBuffer, UInt32 dwOutSize, ref UInt32 pReturnSize)
+        public static bool NET_DVR_GetConfigFile_V30(int lUserID, byte[] sOutBuffer, UInt32 dwOutSize, ref UInt32 pReturnSize)
         {
             if (Environment.Is64BitProcess)
             {
@@ -696,7 +696,7 @@ namespace Weighing
             }
         }
 
-        public static bool NET_DVR_GetConfigFile_EX(int lUserID, string sOutBuffer, UInt32 dwOutSize)
+        public static bool NET_DVR_GetConfigFile_EX(int lUserID, byte[] sOutBuffer, UInt32 dwOutSize)
         {
             if (Environment.Is64BitProcess)
             {

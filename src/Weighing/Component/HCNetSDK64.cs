@@ -574,10 +574,10 @@ namespace Weighing.Component
         public static extern bool NET_DVR_SetConfigFile(int lUserID, string sFileName);
 
         [DllImport("HCNetSDK.dll")]
-        public static extern bool NET_DVR_GetConfigFile_V30(int lUserID, string sOutBuffer, UInt32 dwOutSize, ref UInt32 pReturnSize);
+        public static extern bool NET_DVR_GetConfigFile_V30(int lUserID, byte[] sOutBuffer, UInt32 dwOutSize, ref UInt32 pReturnSize);
 
         [DllImport("HCNetSDK.dll")]
-        public static extern bool NET_DVR_GetConfigFile_EX(int lUserID, string sOutBuffer, UInt32 dwOutSize);
+        public static extern bool NET_DVR_GetConfigFile_EX(int lUserID, byte[] sOutBuffer, UInt32 dwOutSize);
 
         [DllImport("HCNetSDK.dll")]
         public static extern bool NET_DVR_SetConfigFile_EX(int lUserID, string sInBuffer, UInt32 dwInSize);
