@@ -7,10 +7,10 @@ namespace Weighing.Comm.YangBangLED
     public static class YBLED
     {
         /// <summary>
-        /// Last step and board address sent. These are shared by all callers, so a screen is resent
-        /// only when either one changes.
+        /// Last step, board address and texts sent. These are shared by all callers, so a screen is
+        /// resent only when one of them changes.
         /// </summary>
-        static string PreSteps = string.Empty, PreIp = string.Empty;
+        static string PreSteps = string.Empty, PreIp = string.Empty, PreText = string.Empty;
         static int Preid = 1;
         /// <summary>
         /// 字符串模式(静态）
@@ -159,15 +159,16 @@ namespace Weighing.Comm.YangBangLED
         /// <summary>
         /// Builds a screen of up to eight 16-pixel rows, 8 × 16 = 128, on a 192-wide board from
         /// lqList. List position picks the row, and steps picks the fonts, colours and extra side
-        /// boxes. Nothing is sent when steps and ip match the last successful call.
+        /// boxes. Nothing is sent when steps, ip and the texts match the last successful call.
         /// </summary>
         public static void YBSend(YBLedConfig ybLedConfig, List<string> lqList, string steps,string ip,List<string> weighList=null,List<string> carList=null)
         {
             try
             {
                 // The clock row shows the time of the last resend and does not advance while the
-                // step and board stay the same.
-                if (PreSteps != steps || ip!=PreIp)
+                // step, board and texts stay the same.
+                string texts = string.Join("\n", lqList) + "\t" + string.Join("\n", weighList ?? new List<string>()) + "\t" + string.Join("\n", carList ?? new List<string>());
+                if (PreSteps != steps || ip!=PreIp || texts != PreText)
                 {
                     int max = 1;
                     //文字模块模式
@@ -650,11 +651,12 @@ namespace Weighing.Comm.YangBangLED
                     }
                     {
                          // The cache is updated whatever the send returned, so a failed send is
-                         // not retried until the step or board changes. An exception before this
+                         // not retried until the step, board or texts change. An exception before this
                          // line leaves the cache as it was, so the next call tries again.
                          var res = Program_dynamictest(ledlstconfigs);
                         PreSteps = steps;
                         PreIp = ip;
+                        PreText = texts;
                         LogHelper.Trace("LED发送成功！！" + res);
                     }
 
