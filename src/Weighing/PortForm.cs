@@ -187,7 +187,6 @@ namespace Weighing
             {
                 LogHelper.Error(ex);
                 MessageHelper.MsgError("保存失败");
-                throw;
             }
         }
 
