@@ -286,7 +286,7 @@ namespace Weighing
                             var data =$"{BitConverter.ToString(ClientCommand.OpenScreenCommand.Bytes)}";
                             data = data.Replace("-", " ");
                             var cardLength = card.CardLength * 2;
-                            card.SendData(string.Empty, string.Empty, data.Replace("OO", $"{string.Format("{0:X" + cardLength + "}", Convert.ToInt32(ClientData.WeightInfo.first_weight_value))}"));
+                            card.SendData(string.Empty, string.Empty, data.Replace("4F 4F", $"{string.Format("{0:X" + cardLength + "}", Convert.ToInt32(ClientData.WeightInfo.first_weight_value))}"));
                         });
                     }
                 });
