@@ -1300,7 +1300,7 @@ namespace Weighing
             this.btnActivate.TabIndex = 177;
             this.btnActivate.Text = "激活";
             this.btnActivate.UseVisualStyleBackColor = true;
-            this.btnActivate.Click += new System.EventHandler(this.CheckInTerminal);
+            this.btnActivate.Click += new System.EventHandler(this.ActivateTerminal);
             // 
             // txtDeviceId
             // 
@@ -1453,7 +1453,7 @@ namespace Weighing
             this.btnCheckIn.TabIndex = 176;
             this.btnCheckIn.Text = "签到";
             this.btnCheckIn.UseVisualStyleBackColor = true;
-            this.btnCheckIn.Click += new System.EventHandler(this.ActivateTerminal);
+            this.btnCheckIn.Click += new System.EventHandler(this.CheckInTerminal);
             // 
             // lblMinPaymentAmount
             // 
