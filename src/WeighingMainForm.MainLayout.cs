@@ -42,7 +42,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                 // window handle to exist, otherwise it throws.
                 Invoke(new Action(delegate
                 {
-                    control.Controls.Remove(mainFrame);
+                    Controls.Remove(mainFrame);
                 }));
             }
         }
