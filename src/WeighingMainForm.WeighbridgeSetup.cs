@@ -612,9 +612,7 @@ public sealed partial class WeighingMainForm : Form, Weighing.BLL.Process.IProce
 			var receiveEndPoint = new IPEndPoint(IPAddress.Parse(receiveIp), receivePort);
 
 			//人脸识别初始化
-			var faceModel = sysOptions.FaceR_MiddlewareIP;
-			// The face model is read from FaceR_MiddlewareIP, the same setting parsed above as an
-			// IP address.
+			var faceModel = sysOptions.FaceR_Model;
 			if (faceModel == StringResources.gwx(1031726579))
 			{
 				FaceRecognizer = new Weighing.FaceRecognition_ZK(middlewareEndPoint, receiveEndPoint)
