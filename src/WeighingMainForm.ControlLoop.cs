@@ -306,9 +306,9 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     LogHelper.Error(StringResources.Get(1031574951), ex);
                 }
             }
-            // Index 0 of the instrument signal must parse as a double. A non-numeric value such as
-            // the fault text throws here and ends the pass.
-            weighParams.DataAnalysisParameter1 = ClassifyWeightSeries(ref weighParams.ContinuousValue1, Convert.ToDouble(weighbridgeOne.InstrumentSignal[0]), weighParams.Morethan1, weighParams.Lessthan1, weighParams.Oscillation1);
+            // Index 0 of the instrument signal is read through ActualWeight. A non-numeric value
+            // such as the fault text reads as 0.
+            weighParams.DataAnalysisParameter1 = ClassifyWeightSeries(ref weighParams.ContinuousValue1, weighbridgeOne.ActualWeight, weighParams.Morethan1, weighParams.Lessthan1, weighParams.Oscillation1);
             SetState1((int)weighParams.DataAnalysisParameter1[0]);
             int analysis = GetDataAnalysisResult();
             // Bridge 1 counts as stable only after the analysis reports 0, 3 or 4 for more than
@@ -377,7 +377,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     LogManager.GetLogger(StringResources.Get(1031709473)).Error(StringResources.Get(1031574598) + ex.Message);
                 }
             }
-            weighParams.DataAnalysisParameter2 = ClassifyWeightSeries(ref weighParams.ContinuousValue2, Convert.ToDouble(weighbridgeTwo.InstrumentSignal[0]), weighParams.Morethan2, weighParams.Lessthan2, weighParams.Oscillation2);
+            weighParams.DataAnalysisParameter2 = ClassifyWeightSeries(ref weighParams.ContinuousValue2, weighbridgeTwo.ActualWeight, weighParams.Morethan2, weighParams.Lessthan2, weighParams.Oscillation2);
             SetState2((int)weighParams.DataAnalysisParameter2[0]);
             // Stability for bridge 2 is judged from GetState1, which returns the state SetState2
             // has just stored.
@@ -442,7 +442,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     LogManager.GetLogger(StringResources.Get(1031709473)).Error(StringResources.Get(1031574598) + ex.Message);
                 }
             }
-            weighParams.DataAnalysisParameter3 = ClassifyWeightSeries(ref weighParams.ContinuousValue3, Convert.ToDouble(weighbridgeThree.InstrumentSignal[0]), weighParams.Morethan3, weighParams.Lessthan3, weighParams.Oscillation3);
+            weighParams.DataAnalysisParameter3 = ClassifyWeightSeries(ref weighParams.ContinuousValue3, weighbridgeThree.ActualWeight, weighParams.Morethan3, weighParams.Lessthan3, weighParams.Oscillation3);
             SetState3((int)weighParams.DataAnalysisParameter3[0]);
             int analysis = GetState2();
             if (analysis == 3 || analysis == 4 || analysis == 0)
@@ -505,7 +505,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                     LogManager.GetLogger(StringResources.Get(1031709473)).Error(StringResources.Get(1031574598) + ex.Message);
                 }
             }
-            weighParams.DataAnalysisParameter4 = ClassifyWeightSeries(ref weighParams.ContinuousValue4, Convert.ToDouble(weighbridgeFour.InstrumentSignal[0]), weighParams.Morethan4, weighParams.Lessthan4, weighParams.Oscillation4);
+            weighParams.DataAnalysisParameter4 = ClassifyWeightSeries(ref weighParams.ContinuousValue4, weighbridgeFour.ActualWeight, weighParams.Morethan4, weighParams.Lessthan4, weighParams.Oscillation4);
             SetState4((int)weighParams.DataAnalysisParameter4[0]);
             int analysis = GetState3();
             if (analysis == 3 || analysis == 4 || analysis == 0)
