@@ -242,9 +242,9 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 		if (this.isAmountLocked)
 		{
 			string message = string.Empty;
-			// When CheckOverload fails, the two status flags of the active bridge are set and true
-			// is returned without saving. Both gate settings return true here. They differ only in
-			// whether the confirm button is re-armed.
+			// When CheckOverload fails, the two status flags of the active bridge are set and nothing
+			// is saved. Without the overload gate option false is returned; with it, the confirm
+			// button is re-armed and true is returned.
 			if (!this.CheckOverload(weighbridge, context.ItemControlNames, context.ItemNames, out message, this.isAmountLocked))
 			{
 				switch (this.weighParams.Weighbridge_Clicked)
@@ -268,8 +268,8 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
 				}
 				if (!this.sysOptions.IsOverloadGateOpen)
 				{
-					this.isAutoConfirmPending = true;
-					return true;
+					this.isAutoConfirmPending = false;
+					return false;
 				}
 				this.isAutoConfirmPending = true;
 				this.SetControlProperty(this.ConfirmButton, StringResources.GetString(1031705560), StringResources.GetString(1031680269));
