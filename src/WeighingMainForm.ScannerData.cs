@@ -55,9 +55,9 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
         // This flag is set on every call, before any of the parsing below can return early.
         MultipliDictionary[StringResources.gwx(1031738498)] = true;
 
-        // Only data starting with "S" or "02" is tried as a QR payment; TryHandleQrPayment parses
-        // it as JSON, so text here that is not a JSON object throws out of this method.
-        if (data.Trim().StartsWith("S") || data.Trim().StartsWith("02"))
+        // Only data that opens a JSON object is tried as a QR payment, since TryHandleQrPayment
+        // parses it as JSON.
+        if (data.Trim().StartsWith("{"))
         {
             if (TryHandleQrPayment(data))
             {
