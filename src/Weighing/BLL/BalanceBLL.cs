@@ -141,7 +141,7 @@ namespace Weighing.BLL
                     trans.Insert(data);
                     //更新客户信息
                     //余额
-                    trans.Execute("UPDATE t_cust SET account=account+@2 - @3 WHERE balance_time = @0 AND cust_name = @1", timestamp, item.custName, time1, time2);
+                    trans.Execute("UPDATE t_cust SET account=account+@2 - @3 WHERE balance_time = @0 AND cust_name = @1", timestamp, item.custName, item.rechange, item.sale);
                 }
 
                 trans.Commit();
