@@ -278,15 +278,15 @@ namespace Weighing.BLL
             string strSql1 = string.Empty;
             if (!custName.IsEmpty())
             {
-                strSql1 = " WHERE custName = @2";
+                strSql1 = " AND custName = @2";
             }
 
             string strSql = $@"SELECT recordtime AS sale_time, salenumber AS number, custName,goodsName AS name,'销售' AS type,(sellweight-sellTare) AS weight,sumPrice AS amount FROM v_sellform
-WHERE outDate > @0 AND outDate <= @0 UNION ALL
+WHERE outDate > @0 AND outDate <= @1 {strSql1} UNION ALL
 SELECT recordtime AS sale_time,receiptbillnumber AS number,custName,goodsname AS name,'退货' AS type,(-retuweight) AS weight,-retusumPrice AS amount FROM v_returnform
-WHERE RECORDTIME > @0 AND recordtime <= @1 UNION ALL
+WHERE RECORDTIME > @0 AND recordtime <= @1 {strSql1} UNION ALL
 SELECT recordtime AS sale_time,storenumber AS number,custName,goodsName AS name,'充值' AS type,'' AS weight,(sumPrice-storetare - weightWater) AS amount FROM v_buyform
-WHERE outDate > @0 AND outDate <= @0 UNION ALL
+WHERE outDate > @0 AND outDate <= @1 {strSql1} UNION ALL
 SELECT recordtime AS sale_time,storenumber AS number,custName,goodsname AS name,'扣款' AS type,(-retuweight) AS weight,-retusumPrice AS amount FROM v_todrawform
 WHERE RECORDTIME > @0 AND recordtime <= @1 {strSql1} ORDER BY custName,sale_time";
 
