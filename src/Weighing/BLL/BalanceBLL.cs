@@ -78,6 +78,7 @@ namespace Weighing.BLL
                 var balanceCnt = db.Fetch<BalanceEntity>("WHERE lock_flag = @0", timestamp).Count;
                 if (balanceCnt > 0)
                 {
+                    trans.Rollback();
                     return Error("存在未完成的结账！");
                 }
 
@@ -171,11 +172,13 @@ namespace Weighing.BLL
                 var lockData = db.FirstOrDefault<BalanceEntity>("WHERE timestamp = @0", timestamp);
                 if (lockData == null)
                 {
+                    trans.Rollback();
                     return Error("记录不存在！");
                 }
 
                 if (lockData.lock_flag == 1)
                 {
+                    trans.Rollback();
                     return Error("当前历史账目禁止撤销！");
                 }
 
@@ -183,6 +186,7 @@ namespace Weighing.BLL
 
                 if (balanceCnt > 0)
                 {
+                    trans.Rollback();
                     return Error("当前历史账目禁止撤销！");
                 }
 
@@ -216,6 +220,7 @@ namespace Weighing.BLL
                 var lockData = db.FirstOrDefault<BalanceEntity>("WHERE timestamp = @0", timestamp);
                 if (lockData == null)
                 {
+                    trans.Rollback();
                     return Error("记录不存在！");
                 }
 
@@ -231,9 +236,9 @@ namespace Weighing.BLL
 
                     //回调账户截止日期
                     trans.Execute("UPDATE t_account SET account_end_date = @0 WHERE account_timestamp = @1", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), timestamp);
-
-                    trans.Commit();
                 }
+
+                trans.Commit();
 
                 return Success("成功！");
             }
