@@ -176,8 +176,8 @@ namespace Weighing.BLL.UpDownLoad
                     // The exact text "-32767.999" is removed, so that value is sent as an empty
                     // string. Any other text, including other numbers, passes through unchanged.
                     post_paras["height"] = drWeight["height"].ToString().Replace("-32767.999", string.Empty);
-                    post_paras["width"] = drWeight["length"].ToString().Replace("-32767.999", string.Empty);
-                    post_paras["length"] = drWeight["width"].ToString().Replace("-32767.999", string.Empty);
+                    post_paras["width"] = drWeight["width"].ToString().Replace("-32767.999", string.Empty);
+                    post_paras["length"] = drWeight["length"].ToString().Replace("-32767.999", string.Empty);
                     post_paras["volume"] = drWeight["volume"].ToString().Replace("-32767.999", string.Empty);
                     var carType = dtUpWeight.Rows[0]["truck_type"].ToString();
                     post_paras["truckType"] = carType;
