@@ -41,9 +41,8 @@ namespace Weighing.BLL
 
 
         /// <summary>
-        /// Runs the deduction and then the given SQL. The commit or rollback of cm depends on the
-        /// calls inside. Success needs both the deduction and at least one affected row from
-        /// sqlStr.
+        /// Runs the deduction and then the given SQL in cm, which is committed only on Success.
+        /// Success needs both the deduction and at least one affected row from sqlStr.
         /// </summary>
         public ActionResult UpdateDeductionTransWithSql(CustDeductionModel data, string sqlStr )
         {
@@ -51,18 +50,23 @@ namespace Weighing.BLL
             ActionResult result = new ActionResult() { Code = ResultCode.error };
             try
             {
-                var res = UpdateDeductionTrans(data);
+                var res = UpdateDeductionTrans(data, cm);
                 if (res.Code == ResultCode.success)
                 { 
                     // sqlStr runs only after the deduction has succeeded.
                     result.Code = Execute(sqlStr)>0? ResultCode.success : ResultCode.error;
                 }
+                if (result.Code == ResultCode.success)
+                    cm.Commit();
+                else
+                    cm.Rollback();
             }
             catch (Exception ex)
             {
                 // Only the exception message is logged, not the stack trace.
                 LogHelper.Error("更新记录事物管理", ex.Message);
                 cm.Rollback();
+                result.Code = ResultCode.error;
             }
             return result;
         }
@@ -79,19 +83,24 @@ namespace Weighing.BLL
             ActionResult result = new ActionResult() { Code = ResultCode.error };
             try
             {
-                var res = Instance.UpdateDeductionTrans(data);
+                var res = Instance.UpdateDeductionTrans(data, cm);
                 if (res.Code == ResultCode.success)
                 {
                     // The weighing record is saved only after the deduction has succeeded; a save
-                    // affecting 0 rows reports Failed.
+                    // affecting 0 rows reports Failed and rolls the deduction back.
                     int meetingMode_out_update = weight_informationBLL.Instance.Save(model, modelId);
                     result.Code = meetingMode_out_update > 0 ? ResultCode.success : ResultCode.error;
                 }
+                if (result.Code == ResultCode.success)
+                    cm.Commit();
+                else
+                    cm.Rollback();
             }
             catch (Exception ex)
             {
                 LogHelper.Error("更新记录事物管理", ex.Message);
                 cm.Rollback();
+                result.Code = ResultCode.error;
             }
             return result;
         }
@@ -107,17 +116,22 @@ namespace Weighing.BLL
             ActionResult result = new ActionResult() { Code = ResultCode.error };
             try
             {
-                var res = UpdateDeductionTrans(data);
+                var res = UpdateDeductionTrans(data, cm);
                 if (res.Code == ResultCode.success)
                 {
                     int meetingMode_out_update = weight_informationBLL.Instance.SaveDict(valDic);
                     result.Code = meetingMode_out_update > 0 ? ResultCode.success : ResultCode.error;
                 }
+                if (result.Code == ResultCode.success)
+                    cm.Commit();
+                else
+                    cm.Rollback();
             }
             catch (Exception ex)
             {
                 LogHelper.Error("更新记录事物管理", ex.Message);
                 cm.Rollback();
+                result.Code = ResultCode.error;
             }
             return result;
         }
@@ -148,7 +162,7 @@ namespace Weighing.BLL
         /// 多个事物提交(修改记录)
         /// </summary>
         /// <returns></returns>
-        public ActionResult<T_ConsigneeDeductionRecordEntity> UpdateDeductionTrans(CustDeductionModel data)
+        public ActionResult<T_ConsigneeDeductionRecordEntity> UpdateDeductionTrans(CustDeductionModel data, IDbContext outerTrans = null)
         {
             ActionResult<T_ConsigneeDeductionRecordEntity> actionResult = new ActionResult<T_ConsigneeDeductionRecordEntity>();
             #region 检查是否开启预付款
@@ -221,8 +235,8 @@ namespace Weighing.BLL
                 }
 
                 // Everything up to here only reads data; every ledger row below is written through
-                // this transaction.
-                var trans = db.BeginTrans();
+                // this transaction, the caller's when one is given (the caller then commits it).
+                var trans = outerTrans ?? db.BeginTrans();
                 try
                 {
                     //变更客户
@@ -279,7 +293,8 @@ namespace Weighing.BLL
 
                     actionResult.Code = ResultCode.success;
                     actionResult.Msg = "预付款操作完成!";
-                    trans.Commit();
+                    if (outerTrans == null)
+                        trans.Commit();
 
                 }
                 catch (Exception ex)
