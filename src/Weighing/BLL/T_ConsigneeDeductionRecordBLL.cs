@@ -308,9 +308,9 @@ namespace Weighing.BLL
             catch (Exception ex)
             {
                 LogHelper.Error("修改预付款记录", ex);
-                // Reached when a lookup before the inner transaction throws. The returned Code
-                // stays at its default value.
+                // Reached when a lookup before the inner transaction throws.
                 db.Rollback();
+                actionResult.Code = ResultCode.error;
             }
             return actionResult;
         }
