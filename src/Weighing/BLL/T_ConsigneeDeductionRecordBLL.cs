@@ -137,7 +137,7 @@ namespace Weighing.BLL
         }
         /// <summary>
         /// Both statements are bound with custName and each must affect at least one row for
-        /// Success. A zero count alone does not roll anything back.
+        /// Success; cm is committed only then and rolled back otherwise.
         /// </summary>
         public ActionResult UpdateDeductionTransWith2Sql(string custName,string updateDeductionSql, string updateRechangeInfoHisSql)
         {
@@ -148,11 +148,16 @@ namespace Weighing.BLL
                 var res = Instance.Execute(updateDeductionSql, custName);
                 var res1 = RechangeInfoHisBLL.Instance.Execute(updateRechangeInfoHisSql, custName);
                 result.Code = (res > 0 && res1 > 0) ? ResultCode.success : ResultCode.error;
+                if (result.Code == ResultCode.success)
+                    cm.Commit();
+                else
+                    cm.Rollback();
             }
             catch (Exception ex)
             {
                 LogHelper.Error("更新记录事物管理", ex.Message);
                 cm.Rollback();
+                result.Code = ResultCode.error;
             }
             return result;
         }
