@@ -199,6 +199,7 @@ public sealed partial class ReportViewerForm : Form
         string tableName = string.Empty;
         string orderBy = "ID";
         string filter = string.Empty;
+        List<string> countFilters = new List<string>();
         string whereFilter = string.Empty;
 
         if (!_filter.IsNullOrEmpty())
@@ -236,8 +237,8 @@ public sealed partial class ReportViewerForm : Form
                     filter = "select *, row_number() over(order by " + orderBy + ") as RowNo from weight_informationview" + whereFilter + " " + condition + " " + tableName;  //过滤条件
                     if (comName.Contains("汇总"))
                     {
-                        filter = filter + ";select count(*) from weight_informationview" + (whereFilter.IsNullOrEmpty() ? " where" : whereFilter + " and") + " InOut = 1";
-                        filter = filter + ";select count(*) from weight_informationview" + (whereFilter.IsNullOrEmpty() ? " where" : whereFilter.Replace("InTime", "OutTime") + " and") + " InOut = 2";
+                        countFilters.Add("select count(*) from weight_informationview" + (whereFilter.IsNullOrEmpty() ? " where" : whereFilter + " and") + " InOut = 1");
+                        countFilters.Add("select count(*) from weight_informationview" + (whereFilter.IsNullOrEmpty() ? " where" : whereFilter.Replace("InTime", "OutTime") + " and") + " InOut = 2");
                     }
                     break;
                 default:
@@ -253,6 +254,12 @@ public sealed partial class ReportViewerForm : Form
 
             _reportDataSet.Tables.Clear();
             _reportDataSet.Tables.Add(dataSource);
+            foreach (string countFilter in countFilters)
+            {
+                DataTable countTable = weight_informationBLL.Instance.GetDataTable(countFilter);
+                countTable.TableName = "Count" + _reportDataSet.Tables.Count;
+                _reportDataSet.Tables.Add(countTable);
+            }
 
             if (dataSource.Columns.Contains("MEMO1"))
             {
