@@ -1,3 +1,4 @@
+using FreeSql.Internal.Model;
 using SydaDor.BLL;
 using SydaDor.Common;
 using SydaDor.Entity;
@@ -94,6 +95,18 @@ namespace Weighing.Backend
         private void loadData(Pagination pagination)
         {
             var word = txtKeyword.Text.Trim();
+            if (!string.IsNullOrEmpty(word))
+            {
+                pagination.filterInfo = new DynamicFilterInfo
+                {
+                    Logic = DynamicFilterLogic.Or,
+                    Filters = new List<DynamicFilterInfo>
+                    {
+                        new DynamicFilterInfo { Field = nameof(Bus_Vip.F_Name), Operator = DynamicFilterOperator.Contains, Value = word },
+                        new DynamicFilterInfo { Field = nameof(Bus_Vip.F_CarNumber), Operator = DynamicFilterOperator.Contains, Value = word }
+                    }
+                };
+            }
             var list = (List<Bus_Vip>)Bus_VipBLL.Instance.GetPageList(pagination);
             DataTable dt = ToTable(list);
             rowData = dt.Copy();
