@@ -34,9 +34,11 @@ namespace Weighing
         {
             FastReport.Report Report = new FastReport.Report();
             // Both paths resolve against the working directory, and the shared data dictionary is
-            // loaded before the template.
-            Report.Dictionary.Load(@"..\..\report\Dictionary.frd");
+            // merged into the template's after the template loads (loading a template resets it).
             Report.Load(this.reportName);
+            FastReport.Data.Dictionary dictionary = new FastReport.Data.Dictionary();
+            dictionary.Load(@"..\..\report\Dictionary.frd");
+            Report.Dictionary.Merge(dictionary);
             designerControl1.Report = Report;
             designerControl1.RefreshLayout();
 

@@ -119,6 +119,7 @@ namespace FastReport.Data
     {
         public string FileName { get; private set; }
         public void Load(string fileName) { FileName = fileName; }
+        public void Merge(Dictionary source) { }
     }
 }
 
