@@ -427,8 +427,7 @@ namespace Weighing
             {
 
                 // These map control-level colour keys to theme properties. Several keys share one
-                // property, and when a key is assigned twice the later assignment is the value
-                // returned.
+                // property.
                 colorDic["Skin_BackColor"] = skin.BackColor;
                 colorDic["pnl_nav_Boarder"] = skin.NavBoarderColor;
                 colorDic["pnl_nav_top_Boarder"] = skin.NavBoarderColor;
@@ -465,7 +464,7 @@ namespace Weighing
                 colorDic["btn_main_header_ForeColor"] = skin.ButtonForeColor;
                 colorDic["btn_main_header_BackgroundColor"] = skin.ButtonBackColor;
                 colorDic["cms_bak"] = skin.MenuItemBackColor;
-                colorDic["dataGridView_ForeColor"] = skin.BackColor;
+                colorDic["dataGridView_BackgroundColor"] = skin.BackColor;
                 colorDic["dataGridView_BackColor"] = skin.WeighbridgeBackColor;
                 colorDic["pnl_Weighbridge_ForeColor"] = skin.WeighbridgeForeColor;
                 colorDic["pnl_Weighbridge_BackColor"] = skin.ForeColor;
