@@ -55,6 +55,7 @@ namespace Weighing
                 fileName = DateTime.Now.ToString("yyyy-MM-dd");
             }
             var fullName = FilePath + fileName+".txt";
+            Directory.CreateDirectory(FilePath);
 
             FileStream fs;
             if (File.Exists(fullName) && !overWrite)

@@ -14,6 +14,7 @@ namespace SydaDor.Common
         public static void Write(string message)
         {
             var txtPath = path + DateTime.Now.ToString("yyyy-MM-dd") + ".txt";
+            Directory.CreateDirectory(path);
             FileStream fs;
             if (File.Exists(txtPath))
             {
