@@ -347,19 +347,19 @@ namespace Weighing
                 }
                 if (ClockFormat.IndexOf("时") > -1)
                 {
-                    digitalClockInfo.IsMutleLineShow = 1;
+                    digitalClockInfo.IsShowHour = 1;
                 }
                 if (ClockFormat.IndexOf("分") > -1)
                 {
-                    digitalClockInfo.IsShowHour = 1;
+                    digitalClockInfo.IsShowMinute = 1;
                 }
                 if (ClockFormat.IndexOf("秒") > -1)
                 {
-                    digitalClockInfo.IsShowMinute = 1;
+                    digitalClockInfo.IsShowSecond = 1;
                 }
                 if (ClockFormat.IndexOf("多行") > -1)
                 {
-                    digitalClockInfo.IsShowSecond = 1;
+                    digitalClockInfo.IsMutleLineShow = 1;
                 }
 
 

@@ -57,6 +57,22 @@ namespace Weighing.Tests
         }
 
         [Fact]
+        public void Save_WithTheLedClockOn_ShowsTheHoursAndMinutesOfItsFormat()
+        {
+            using (var screen = new DeviceServer.LedScreen())
+            using (var harness = new MainHarness(false))
+            {
+                harness.Sql("UPDATE SystemSettings SET bool='True' WHERE Options='LEDScreen'");
+                harness.Sql("UPDATE LED_Program SET ScreenIP=@ip, ClockEnble='True', ClockFormat='时|分', ClockSize='64*16', ClockLocation='0,16', ClockFontSize='12' WHERE ID=1", "@ip", screen.Address);
+                harness.Start();
+                harness.Main.Rdo_ManualWighing.Checked = true;
+                WeighingTests.WeighAndSave(harness, "京A12345", 12340);
+                // Flags in the order year, month, day, multi-line, hour, minute, second.
+                Assert.Equal("0000110", screen.Programs[0].First(line => line[0] == "CLOCK").Last());
+            }
+        }
+
+        [Fact]
         public void PlateFromAHikvisionCamera_FillsThePlateField_InTheAutomaticProcess()
         {
             int port = FreeCameraPort();
