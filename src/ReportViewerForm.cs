@@ -280,12 +280,12 @@ public sealed partial class ReportViewerForm : Form
             int outCount = 0;
             if (_reportDataSet.Tables.Count > 1)
             {
-                inCount = (int)_reportDataSet.Tables[1].Rows[0][0];
+                inCount = Convert.ToInt32(_reportDataSet.Tables[1].Rows[0][0]);
             }
 
             if (_reportDataSet.Tables.Count > 2)
             {
-                outCount = (int)_reportDataSet.Tables[2].Rows[0][0];
+                outCount = Convert.ToInt32(_reportDataSet.Tables[2].Rows[0][0]);
             }
             report.SetParameterValue("InCount", inCount);
             report.SetParameterValue("OutCount", outCount);
