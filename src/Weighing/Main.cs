@@ -46,9 +46,10 @@ namespace Weighing
                             // resized. Otherwise the menu would be placed against the old bar
                             // edge.
                             MenuStrip.Location = new Point(NavigationBar.Right, MenuStrip.Location.Y);
-                            // When the bar is narrow, the frame takes 1632/1920 of the width. For
-                            // example, 1366*1632/1920 = 1161. The height share 938/1080 plus the
-                            // menu's 142/1080 fills the full 1080.
+                            // The frame first gets back the width it had beside the wide bar
+                            // (1632/1920; e.g. 1366*1632/1920 = 1161). Setting LeftMenuDispaly
+                            // then widens it to 1898/1920 and scales its contents. The height
+                            // share 938/1080 plus the menu's 142/1080 fills the full 1080.
                             MainFrame.Size = new Size(Width * 1632 / 1920, Height * 938 / 1080);
                             MainFrame.SoftSize = Size;
                             MainFrame.LeftMenuDispaly = NavigationBar.LeftMenuDispaly;
@@ -62,8 +63,9 @@ namespace Weighing
                         }
                         else
                         {
-                            // When the bar is wide (288/1920), the menu and frame get 1898/1920 of
-                            // the width.
+                            // The bar is wide (288/1920). The menu and frame first get back the
+                            // width they had beside the narrow bar (1898/1920); setting
+                            // LeftMenuDispaly then narrows them to 1632/1920.
                             NavigationBar.Size = new Size(Size.Width * 288 / 1920, Height);
                             MenuStrip.Size = new Size(Width * 1898 / 1920, Height * 142 / 1080);
                             MenuStrip.SoftSize = Size;
