@@ -32,11 +32,13 @@ namespace DeviceServer
             if (operation == null || operation.Name.Namespace != Tempuri || !Operations.Contains(operation.Name.LocalName))
                 return (500, "text/xml; charset=utf-8", Fault("Unknown operation"));
             string name = operation.Name.LocalName;
-            lock (Requests) Requests.Add(new KeyValuePair<string, XElement>(name, operation));
             var envelope = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap),
                 new XElement(Soap + "Body",
                     new XElement(Tempuri + (name + "Response"),
                         new XElement(Tempuri + (name + "Result"), Result))));
+            // Counted once its answer is fixed, so a test that changes Result after seeing the
+            // request does not change that request's answer.
+            lock (Requests) Requests.Add(new KeyValuePair<string, XElement>(name, operation));
             return (200, "text/xml; charset=utf-8", envelope.ToString(SaveOptions.DisableFormatting));
         }
 

@@ -102,7 +102,9 @@ namespace Weighing.Tests
                 governance.Result = "status:1,msg:success";
                 Assert.True(harness.Main.ReUpload());
                 Assert.Equal(2, governance.Requests.Count);
-                Assert.Equal(1L, harness.Sql("SELECT is_upload FROM weight_information"));
+                // The save's own upload can still be in flight when the resend returns; it may
+                // then be the one that marks the record, a moment later.
+                Assert.True(harness.Until(() => Convert.ToInt64(harness.Sql("SELECT is_upload FROM weight_information")) == 1));
             }
         }
     }
