@@ -10,7 +10,7 @@ namespace Weighing
     [Aop()]
     public class UpLoadZZData : UpLoadRalvolinData
     {
-        private static object checkZzObj;
+        private static object checkZzObj = new object();
         private static int checkZzCount;
         private SysOptions _sys = SysOptions.Instance;
 
