@@ -379,17 +379,17 @@ namespace Weighing.Pribera
             switch (DatabaseHelper.DbType)
             {
                 case DatabaseType.Access:
-                    returnstr = "update weight_information set CarRecord = 0, UpLoadTime = '" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "' where CarRecord = 0 and UsefulState = 1 and FinishTime >= " + soldalix_startTime + " and FinishTime <= Now()";
+                    returnstr = "select Serial from weight_information where CarRecord = 0 and UsefulState = 1 and FinishTime >= " + soldalix_startTime + " and FinishTime <= Now()";
                     break;
                 case DatabaseType.SqlServer:
-                    returnstr = "UPDATE weight_information SET CarRecord = 0 WHERE CarRecord = 0 AND UsefulState = 1 AND FinishTime >= '" + soldalix_startTime + "' AND FinishTime <= CURRENT_TIMESTAMP";
+                    returnstr = "SELECT Serial FROM weight_information WHERE CarRecord = 0 AND UsefulState = 1 AND FinishTime >= '" + soldalix_startTime + "' AND FinishTime <= CURRENT_TIMESTAMP";
 
                     break;
                 case DatabaseType.Oracle:
-                    returnstr = "UPDATE weight_information SET CarRecord = 0 WHERE CarRecord = 0 AND UsefulState = 1 AND FinishTime >= TIMESTAMP '" + soldalix_startTime + "' AND FinishTime <= CURRENT_TIMESTAMP";
+                    returnstr = "SELECT Serial FROM weight_information WHERE CarRecord = 0 AND UsefulState = 1 AND FinishTime >= TIMESTAMP '" + soldalix_startTime + "' AND FinishTime <= CURRENT_TIMESTAMP";
                     break;
                 default:
-                    returnstr = "update weight_information set CarRecord = 0, UpLoadTime = '" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "' where CarRecord = 0 and UsefulState = 1 and FinishTime >= " + soldalix_startTime + " and FinishTime <= Now()";
+                    returnstr = "select Serial from weight_information where CarRecord = 0 and UsefulState = 1 and FinishTime >= " + soldalix_startTime + " and FinishTime <= Now()";
                     break;
             }
             DataTable source = weight_informationBLL.Instance.GetDataTable(returnstr);
