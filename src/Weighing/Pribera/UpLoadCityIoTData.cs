@@ -401,7 +401,7 @@ namespace Weighing.Pribera
                         try
                         {
                             //默认为上传数据成功后开始抬杆
-                            MessageBox.Show(new Form { TopMost = true }, $"{SysOptions.Instance.WebApiBaseUrl}/lifter/stableUp?mode=getin");
+                            HttpHelper.HttpGet($"{SysOptions.Instance.WebApiBaseUrl}/lifter/stableUp?mode=getin");
                         }
                         catch (Exception ex)
                         {
