@@ -17,6 +17,7 @@ namespace Weighing.Pribera
     {
         public UpLoadDGCTData()
         {
+            url = Options.UploadDGCTUrl;
         }
 
         /// <summary>
