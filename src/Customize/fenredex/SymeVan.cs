@@ -349,7 +349,7 @@ namespace Customize.fenredex
         private ZENDANEXOrderResponse RequestOrderInfo(string plateNo)
         {
             ZENDANEXOrderResponse response = null;
-            var url = ApiDomain + ApiGetInfo;
+            var url = ApiGetInfo?.StartsWith("http", StringComparison.OrdinalIgnoreCase) == true ? ApiGetInfo : ApiDomain + ApiGetInfo;
             var info = new ZENDANEXRequest {carNumber = plateNo};
             // No request is sent, and null is returned, unless both the domain and the path are
             // configured.
@@ -381,7 +381,7 @@ namespace Customize.fenredex
 
             try
             {
-                var url = ApiDomain + ApiFirstWeigh;
+                var url = ApiFirstWeigh?.StartsWith("http", StringComparison.OrdinalIgnoreCase) == true ? ApiFirstWeigh : ApiDomain + ApiFirstWeigh;
 
                 var info = new ZENDANEXFirstWeighInfo
                 {
@@ -430,7 +430,7 @@ namespace Customize.fenredex
 
             try
             {
-                var url = ApiDomain + ApiWeightResult;
+                var url = ApiWeightResult?.StartsWith("http", StringComparison.OrdinalIgnoreCase) == true ? ApiWeightResult : ApiDomain + ApiWeightResult;
 
                 var info = new ZENDANEXSecondWeightInfo
                 {
@@ -494,7 +494,7 @@ namespace Customize.fenredex
                     if (response != null)
                         return response;
 
-                    var url = ApiDomain + ApiIsCompliant;
+                    var url = ApiIsCompliant?.StartsWith("http", StringComparison.OrdinalIgnoreCase) == true ? ApiIsCompliant : ApiDomain + ApiIsCompliant;
                     var info = new ZENDANEXIsCompliantRequest {carNumber = plateNo, poundNumber = orderNo};
                     info.GenerateSecret();
                     var postData = info.ToStringDictionary();
