@@ -159,7 +159,7 @@ namespace Customize.TaltaRio
         }
 
         /// <summary>
-        /// Strips is_upload and memo20 from the save dictionary, so a normal save cannot overwrite
+        /// Strips memo19 and memo20 from the save dictionary, so a normal save cannot overwrite
         /// the update flag or the uploaded-picture count written by this class.
         /// </summary>
         public override CustomizeResponse BeforeSavingInProcess(WeighDataSaveEventArgs args)
@@ -169,7 +169,7 @@ namespace Customize.TaltaRio
             {
                 if (dict.Count() > 0)
                 {
-                    foreach (var key in new[] { nameof(weight_informationEntity.is_upload), nameof(weight_informationEntity.memo20) })
+                    foreach (var key in new[] { nameof(weight_informationEntity.memo19), nameof(weight_informationEntity.memo20) })
                     {
                         if (dict.ContainsKey(key))
                         {
@@ -460,7 +460,7 @@ namespace Customize.TaltaRio
                                 success = true;
                                 TraceLog("上传单号" + sn + "称重数据成功");
                                 SetWeighInfoRkUploadStateBySn(sn, ThirdUploadState.Success);
-                                // is_upload is set to true on success and also on a rejected add.
+                                // memo19 is set to true on success and also on a rejected add.
                                 SetWeighInfoUpdateFlagBySn(sn, true);
                             }
                             else
@@ -850,7 +850,7 @@ namespace Customize.TaltaRio
         /// </summary>
         private int SetWeighInfoUpdateFlagBySn(string sn, bool updated)
         {
-            return _wd.UpdateField(sn, nameof(weight_informationEntity.is_upload), updated.ToString());
+            return _wd.UpdateField(sn, nameof(weight_informationEntity.memo19), updated.ToString());
         }
 
         private int SetWeighInfoRkPicUploadStateBySn(string sn, ThirdUploadState stateCode)
