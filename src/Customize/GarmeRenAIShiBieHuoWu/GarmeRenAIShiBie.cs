@@ -74,12 +74,12 @@ namespace Customize.GarmeRenAIShiBieHuoWu
                 if (!EnableAIDetection)
                     return;
 
-                // A category already on screen wins over recognition; the field in OrderInfo is
-                // blanked and pushed back before returning.
+                // A category already on screen wins over recognition; it is kept in OrderInfo and
+                // pushed back unchanged before returning.
                 if (!string.IsNullOrEmpty(IMain.GetFieldText("CargoCategory")))
                 {
                     TraceLog("货物识别-已有货物类型，跳过识别");
-                    OrderInfo["CargoCategory"] = string.Empty;
+                    OrderInfo["CargoCategory"] = IMain.GetFieldText("CargoCategory");
                     IMain.SetFieldText(OrderInfo, true);
                     return;
                 }
