@@ -614,7 +614,7 @@ namespace Customize.lanlarel
                       JsonConvert.SerializeObject(new Dictionary<string, object>
                       {
                                  {"dataDate",ZCStaionId},
-                                {"dataTime", DateTime.Now.ToString("yyyyMMdd hh:mm:ss")}
+                                {"dataTime", DateTime.Now.ToString("yyyyMMdd HH:mm:ss")}
                       });
                 var formdic = new Dictionary<string, object>
                 {
