@@ -151,10 +151,13 @@ public sealed partial class DeviceSettingsForm : Form
             if (index < 33)
             {
                 #region 初始化
-                // Hik handles start at -1 and IPC handles at IntPtr.Zero. These are the "not open"
-                // values tested by RemoveChannelPanel and OnFormClosing.
+                // Hik, Model5 and Model6 handles start at -1 and IPC handles at IntPtr.Zero. These
+                // are the "not open" values tested by RemoveChannelPanel and (Hik and IPC only)
+                // OnFormClosing.
                 realPlayHandles[index - 1] = -1;
                 netLoginIds[index - 1] = -1;
+                secondaryPlayHandles[index - 1] = -1;
+                tertiaryPlayHandles[index - 1] = -1;
                 ipcHandles[index - 1] = IntPtr.Zero;
                 Controls.Find("Userername" + index.ToString(), true)[0].Text = item.UserName;
                 Controls.Find("Password" + index.ToString(), true)[0].Text = item.UserPassWord;
@@ -600,6 +603,24 @@ public sealed partial class DeviceSettingsForm : Form
                         NETClient.Logout(netClientLoginHandles[index]);
                         netClientLoginHandles[index] = IntPtr.Zero;
                     }
+                }
+                break;
+            case "Model5":
+                if (secondaryPlayHandles[index] != -1)
+                {
+                    VehicleDev.Net_StopVideo(secondaryPlayHandles[index]);
+                    VehicleDev.Net_DisConnCamera(secondaryPlayHandles[index]);
+                    VehicleDev.Net_DelCamera(secondaryPlayHandles[index]);
+                    secondaryPlayHandles[index] = -1;
+                }
+                break;
+            case "Model6":
+                if (tertiaryPlayHandles[index] != -1)
+                {
+                    QYFaceSDK.Qfn_StopVideo(tertiaryPlayHandles[index]);
+                    QYFaceSDK.Qfn_DisConnCamera(tertiaryPlayHandles[index]);
+                    QYFaceSDK.Qfn_DelCamera(tertiaryPlayHandles[index]);
+                    tertiaryPlayHandles[index] = -1;
                 }
                 break;
             default:
