@@ -34,6 +34,7 @@ public sealed class EncryptionPasswordForm : Form
         string oldPassword = tbxpassword.Text.Trim();
         string newPassword = textBox1.Text.Trim();
         string confirmPassword = tbxSamilitude.Text.Trim();
+        IntPtr device = IntPtr.Zero;
         try
         {
             Ping ping = new Ping();
@@ -60,7 +61,7 @@ public sealed class EncryptionPasswordForm : Form
             }
 
             // A zero handle means the camera could not be opened.
-            IntPtr device = ipcsdk.ICE_IPCSDK_OpenDevice(address);
+            device = ipcsdk.ICE_IPCSDK_OpenDevice(address);
             if (device == IntPtr.Zero)
             {
                 MessageBox.Show(StringResources.gwx(1031785530));
@@ -96,6 +97,14 @@ public sealed class EncryptionPasswordForm : Form
         catch (Exception ex)
         {
             LogManager.GetLogger(StringResources.gwx(1031709473)).Error(address + StringResources.gwx(1031785700) + ex.Message);
+        }
+        finally
+        {
+            // The opened camera is closed whether the change succeeded, failed or threw.
+            if (device != IntPtr.Zero)
+            {
+                ipcsdk.ICE_IPCSDK_Close(device);
+            }
         }
     }
 
