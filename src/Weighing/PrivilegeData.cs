@@ -44,16 +44,16 @@ namespace Weighing
                 // UPDATE statements rename any row saved under the other language first, so the
                 // lookup in AddRole finds it and does not add a second row.
                 names = "admin,manager,默认,访客";
-                RoleBLL.Instance.Execute("UPDATE tb_Role SET RoleName = @EnglishName WHERE RoleName = @ChineseName", new { EnglishName = "default", ChineseName = "默认" });
-                RoleBLL.Instance.Execute("UPDATE tb_Role SET RoleName = @EnglishName WHERE RoleName = @ChineseName", new { EnglishName = "guest", ChineseName = "访客" });
+                RoleBLL.Instance.Execute("UPDATE tb_Role SET RoleName = @ChineseName WHERE RoleName = @EnglishName", new { EnglishName = "default", ChineseName = "默认" });
+                RoleBLL.Instance.Execute("UPDATE tb_Role SET RoleName = @ChineseName WHERE RoleName = @EnglishName", new { EnglishName = "guest", ChineseName = "访客" });
             }
             else
             {
                 // This is the reverse rename for non-CN installs: Chinese role names are turned
                 // back into English before seeding.
                 names = "admin,manager,default,guest";
-                RoleBLL.Instance.Execute("UPDATE tb_Role SET RoleName = @ChineseName WHERE RoleName = @EnglishName", new { EnglishName = "default", ChineseName = "默认" });
-                RoleBLL.Instance.Execute("UPDATE tb_Role SET RoleName = @ChineseName WHERE RoleName = @EnglishName", new { EnglishName = "guest", ChineseName = "访客" });
+                RoleBLL.Instance.Execute("UPDATE tb_Role SET RoleName = @EnglishName WHERE RoleName = @ChineseName", new { EnglishName = "default", ChineseName = "默认" });
+                RoleBLL.Instance.Execute("UPDATE tb_Role SET RoleName = @EnglishName WHERE RoleName = @ChineseName", new { EnglishName = "guest", ChineseName = "访客" });
             }
 
 
