@@ -26,10 +26,9 @@ namespace SydaDor.BLL
         /// </summary>
         public void Init()
         {
-            // The system id embeds a hash of the current time, so each run gets a different id.
-            // The delete before the insert therefore matches only rows carrying this run's id, and
-            // menus seeded by earlier runs stay in the table.
-            string __f_SystemId = $"1cbf6050-{DateTime.Now.HashCode()}-4a15-ab95-936313d67511";
+            // The system id is the same on every run, so the delete before the insert removes the
+            // menus seeded by an earlier run and the tree is not duplicated.
+            string __f_SystemId = "1cbf6050-0000-4a15-ab95-936313d67511";
             List<Sys_MenuEntity> menuList = new List<Sys_MenuEntity>();
             #region 主目录
             // The root entry has parent "0" and no sort code. Every entry below points at its
