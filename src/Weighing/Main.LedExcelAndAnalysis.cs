@@ -581,7 +581,7 @@ namespace Weighing
                 }
                 else
                 {
-                    if (a <= 300)//下坡
+                    if (a <= -300)//下坡
                     {
                         return new double[] { 5, X_Average, Y_Average, variance, Standard_deviation, a, b, Correlation_sum };//下坡
                     }

@@ -109,6 +109,17 @@ namespace Weighing.Tests
         }
 
         [Fact]
+        public void AReadingFallingSlowly_WithMoreThanTheOscillation_IsAFallingTrend()
+        {
+            using (var harness = new MainHarness())
+            {
+                // About 15 less at each 100 ms analysis: unstable, but far below the 30 a reading of a truck going off.
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                Assert.True(harness.Feed(() => 10000 - watch.ElapsedMilliseconds * 15 / 100, () => harness.Main.DataAnalysisResults1 == 1, 10000));
+            }
+        }
+
+        [Fact]
         public void EachWeighbridge_TakesItsOwnOscillation()
         {
             using (var harness = new MainHarness(false))
