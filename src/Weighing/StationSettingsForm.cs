@@ -605,10 +605,13 @@ namespace Weighing
             }
 
             // Setting Text raises TextChanged again. This equality guard ends that second pass,
-            // because already normalized text is left unchanged.
+            // because already normalized text is left unchanged. Setting Text puts the caret at the
+            // start, so it is put back where the user was typing.
             if (!text.Equals(textBox.Text))
             {
+                int caret = textBox.SelectionStart;
                 textBox.Text = text;
+                textBox.SelectionStart = Math.Min(caret, text.Length);
             }
         }
         /// <summary>
