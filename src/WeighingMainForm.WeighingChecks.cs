@@ -529,7 +529,7 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, Weighi
 	private bool CheckTareError(string carNumber, decimal weight) {
 		bool passed = true;
 		// The check passes when it is disabled, when the percent is zero or less, when there is no
-		// plate, when the weight is not positive, or when there is no earlier tare.
+		// plate, when the weight is not positive, or when there is no earlier tare above zero.
 		if(!this.sysOptions.TareErrorPercentEnable || this.sysOptions.TareErrorPercent <= 0) {
 			return passed;
 		}
@@ -540,12 +540,12 @@ public sealed partial class WeighingMainForm : System.Windows.Forms.Form, Weighi
 
 		Weighing.Entity.weight_informationEntity lastRecord = Weighing.BLL.weight_informationBLL.Instance.GetLastCompletedWeightInfo(carNumber);
 		if(lastRecord != null) {
-			if(lastRecord.tare_weight.HasValue) {
+			if(lastRecord.tare_weight.HasValue && lastRecord.tare_weight.Value > 0m) {
 				decimal lastTare = lastRecord.tare_weight.Value;
-				// This compares the absolute difference times 100 against the percent setting. For
-				// example, with weight 15.2 and last tare 15.0, 0.2 × 100 = 20, which fails at a
-				// setting of 10. The check applies only when cardRadio is checked.
-				if(this.cardRadio.Checked && this.sysOptions.TareErrorPercentEnable && this.sysOptions.TareErrorPercent > 0 && Math.Abs(weight - lastTare) * 100m > this.sysOptions.TareErrorPercent) {
+				// This compares the absolute difference as a percent of the last tare against the
+				// percent setting. For example, with weight 16.5 and last tare 15.0, 1.5 / 15.0 × 100
+				// = 10, which fails at a setting of 5. The check applies only when cardRadio is checked.
+				if(this.cardRadio.Checked && this.sysOptions.TareErrorPercentEnable && this.sysOptions.TareErrorPercent > 0 && Math.Abs(weight - lastTare) / lastTare * 100m > this.sysOptions.TareErrorPercent) {
 					passed = false;
 					ShowMsg(string.Format(StringResources.gwx(1031571389),this.sysOptions.TareErrorPercent));
 				}
