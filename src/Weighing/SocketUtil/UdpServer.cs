@@ -309,12 +309,13 @@ namespace Weighing.SocketUtil
                 // A new socket is used for each send. SendTo binds it to an ephemeral port, so the
                 // reply comes back here and not to the listener.
                 Socket socket_ret = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+                socket_ret.ReceiveTimeout = 3000;
                 EndPoint remote = new IPEndPoint(IPAddress.Parse(ip), port);
                 if (socket_ret != null) socket_ret.SendTo(bytes, remote);
                 EndPoint endPoint = new IPEndPoint(IPAddress.Any, 0);
                 byte[] replyBuffer = new byte[1024];
-                // ReceiveTimeout is left at its default, so this blocks until a reply arrives. A
-                // reply longer than 1024 bytes throws and is only logged.
+                // This waits up to 3 s for a reply; no reply, or a reply longer than 1024 bytes,
+                // throws and is only logged.
                 int replyLength = socket_ret.ReceiveFrom(replyBuffer, SocketFlags.None, ref endPoint);
                 string reply = Encoding.UTF8.GetString(replyBuffer, 0, replyLength);
                 // The reply is decoded as UTF-8, not GB2312, and raised whole, without splitting
