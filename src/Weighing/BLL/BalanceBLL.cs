@@ -100,7 +100,7 @@ namespace Weighing.BLL
                 string time2 = endTime.ToString("yyyy-MM-dd HH:mm:ss");
 
                 //获取上次结账信息
-                var lastBalance = trans.FirstOrDefault<BalanceEntity>("WHERE balance_time <= @0 ORDER BY balance_time DESC", timestamp);
+                var lastBalance = trans.FirstOrDefault<BalanceEntity>("WHERE timestamp < @0 ORDER BY timestamp DESC", timestamp);
 
                 //根据上次结账时间计算销售与充值
                 if (lastBalance != null)
