@@ -30,7 +30,7 @@ namespace Weighing.BLL
 
             long longTime = date.GetTimestamp();
 
-            var balanceEntity = db.FirstOrDefault<BalanceEntity>("WHERE balance_time <= @0 ORDER BY balance_time DESC", longTime);
+            var balanceEntity = db.FirstOrDefault<BalanceEntity>("WHERE timestamp <= @0 ORDER BY timestamp DESC", longTime);
             if (balanceEntity != null)
             {
                 DateTime endTime = balanceEntity.balance_time.AddDays(1);
@@ -51,7 +51,7 @@ namespace Weighing.BLL
 
             long longTime = DateTime.Now.GetTimestamp();
 
-            var balanceEntity = db.FirstOrDefault<BalanceEntity>("WHERE balance_time < @0 ORDER BY balance_time DESC", longTime);
+            var balanceEntity = db.FirstOrDefault<BalanceEntity>("WHERE timestamp < @0 ORDER BY timestamp DESC", longTime);
             if (balanceEntity != null)
             {
                 chkTime = balanceEntity.balance_time;
