@@ -113,7 +113,7 @@ namespace Weighing.Tests
         {
             using (var harness = new MainHarness())
             {
-                // About 15 less at each 100 ms analysis: unstable, but far below the 30 a reading of a truck going off.
+                // About 15 less a reading (one each 100 ms): unstable, but short of the 30 a reading that marks a truck going off.
                 var watch = System.Diagnostics.Stopwatch.StartNew();
                 Assert.True(harness.Feed(() => 10000 - watch.ElapsedMilliseconds * 15 / 100, () => harness.Main.DataAnalysisResults1 == 1, 10000));
             }
