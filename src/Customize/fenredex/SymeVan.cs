@@ -342,6 +342,12 @@ namespace Customize.fenredex
         }
 
         /// <summary>
+        /// An endpoint that is already a full http(s) address is used as it is; a relative one
+        /// follows the domain.
+        /// </summary>
+        private string ApiUrl(string endpoint) => endpoint?.StartsWith("http", StringComparison.OrdinalIgnoreCase) == true ? endpoint : ApiDomain + endpoint;
+
+        /// <summary>
         ///     获取订单编号
         /// </summary>
         /// <param name="plateNo"></param>
@@ -349,7 +355,7 @@ namespace Customize.fenredex
         private ZENDANEXOrderResponse RequestOrderInfo(string plateNo)
         {
             ZENDANEXOrderResponse response = null;
-            var url = ApiGetInfo?.StartsWith("http", StringComparison.OrdinalIgnoreCase) == true ? ApiGetInfo : ApiDomain + ApiGetInfo;
+            var url = ApiUrl(ApiGetInfo);
             var info = new ZENDANEXRequest {carNumber = plateNo};
             // No request is sent, and null is returned, unless both the domain and the path are
             // configured.
@@ -381,7 +387,7 @@ namespace Customize.fenredex
 
             try
             {
-                var url = ApiFirstWeigh?.StartsWith("http", StringComparison.OrdinalIgnoreCase) == true ? ApiFirstWeigh : ApiDomain + ApiFirstWeigh;
+                var url = ApiUrl(ApiFirstWeigh);
 
                 var info = new ZENDANEXFirstWeighInfo
                 {
@@ -430,7 +436,7 @@ namespace Customize.fenredex
 
             try
             {
-                var url = ApiWeightResult?.StartsWith("http", StringComparison.OrdinalIgnoreCase) == true ? ApiWeightResult : ApiDomain + ApiWeightResult;
+                var url = ApiUrl(ApiWeightResult);
 
                 var info = new ZENDANEXSecondWeightInfo
                 {
@@ -494,7 +500,7 @@ namespace Customize.fenredex
                     if (response != null)
                         return response;
 
-                    var url = ApiIsCompliant?.StartsWith("http", StringComparison.OrdinalIgnoreCase) == true ? ApiIsCompliant : ApiDomain + ApiIsCompliant;
+                    var url = ApiUrl(ApiIsCompliant);
                     var info = new ZENDANEXIsCompliantRequest {carNumber = plateNo, poundNumber = orderNo};
                     info.GenerateSecret();
                     var postData = info.ToStringDictionary();
