@@ -124,21 +124,20 @@ namespace Weighing.BLL
         {
             bool result = false;
             // repeatNum 0 announces every call; otherwise only when the counter is a multiple,
-            // e.g. repeatNum 3 announces at counts 0, 3, 6. The counter only advances when
-            // announcing, so with repeatNum above 1 it stays at 0 and every call announces until
-            // Reset.
+            // e.g. repeatNum 3 announces at counts 0, 3, 6. The counter advances on every call
+            // until Reset.
             if (repeatNum == 0 || notifyNo % repeatNum == 0)
             {
                 message.ShowMsg("请上磅选货");
                 message.LedSpeak("请上磅选货");
                 message.LedDisplay("识别失败", "", "", "", 0);
 
-                lock (this)
-                {
-                    notifyNo++;
-                }
-
                 result = true;
+            }
+
+            lock (this)
+            {
+                notifyNo++;
             }
 
             return result;
