@@ -41,9 +41,8 @@ namespace Weighing.BLL
         /// <returns></returns>
         public int SaveTrans(List<CarPlanModel> list)
         {
-            // Each plan is committed as soon as it is written, and the callback fires only after
-            // that commit. If a later plan throws, the returned count is 0 even though earlier
-            // plans may already be stored.
+            // All plans are written in one transaction, committed after the last plan. If a plan
+            // throws, every plan of the list is rolled back and the returned count is 0.
             int result = 0;
             var rt = db.BeginTrans();
             try
@@ -105,7 +104,6 @@ namespace Weighing.BLL
                             entity.expire_time = DateTime.Today.AddDays(3).ToString("yyyy-MM-dd HH:mm:ss");
                         recflag = rt.Insert("car_plan", "id", entity);
                     }
-                    rt.Commit();
                     // Only rows actually written count toward the result and trigger the callback.
                     if (recflag > 0)
                     {
@@ -113,6 +111,7 @@ namespace Weighing.BLL
                         CarPlanCallback(keyId);
                     }
                 }
+                rt.Commit();
             }
             catch (Exception ex)
             {
