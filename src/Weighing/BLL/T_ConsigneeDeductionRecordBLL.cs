@@ -79,7 +79,8 @@ namespace Weighing.BLL
         /// <returns></returns>
         public ActionResult UpdateDeductionTransWithModel(CustDeductionModel data , weight_informationEntity model,string modelId)
         {
-            var cm = db.BeginTrans();
+            // Opened on the weighing record's context, so the record is saved in this transaction.
+            var cm = weight_informationBLL.Instance.Dapper.BeginTrans();
             ActionResult result = new ActionResult() { Code = ResultCode.error };
             try
             {
@@ -112,7 +113,8 @@ namespace Weighing.BLL
         /// <returns></returns>
         public ActionResult UpdateDeductionTransWithDic(CustDeductionModel data, Dictionary<string,object> valDic)
         {
-            var cm = db.BeginTrans();
+            // Opened on the weighing record's context, so the record is saved in this transaction.
+            var cm = weight_informationBLL.Instance.Dapper.BeginTrans();
             ActionResult result = new ActionResult() { Code = ResultCode.error };
             try
             {
