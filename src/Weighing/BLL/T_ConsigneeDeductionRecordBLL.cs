@@ -138,8 +138,8 @@ namespace Weighing.BLL
             return result;
         }
         /// <summary>
-        /// Both statements are bound with custName and each must affect at least one row for
-        /// Success; cm is committed only then and rolled back otherwise.
+        /// Both statements run in cm, are bound with custName and each must affect at least one
+        /// row for Success; cm is committed only then and rolled back otherwise.
         /// </summary>
         public ActionResult UpdateDeductionTransWith2Sql(string custName,string updateDeductionSql, string updateRechangeInfoHisSql)
         {
@@ -148,7 +148,7 @@ namespace Weighing.BLL
             try
             {
                 var res = Instance.Execute(updateDeductionSql, custName);
-                var res1 = RechangeInfoHisBLL.Instance.Execute(updateRechangeInfoHisSql, custName);
+                var res1 = cm.Execute(updateRechangeInfoHisSql, custName);
                 result.Code = (res > 0 && res1 > 0) ? ResultCode.success : ResultCode.error;
                 if (result.Code == ResultCode.success)
                     cm.Commit();
