@@ -264,8 +264,8 @@ namespace Weighing
 
                     string t2 = dr["tareWeightWSTime"].ToString();
 
-                    json.Entity.wt1time = t2;
-                    json.Entity.wt2time = t1;
+                    json.Entity.wt1time = t1;
+                    json.Entity.wt2time = t2;
 
                     json.Entity.wt1 = Convert.ToDouble(tempcargoWeight);//毛重
                     json.Entity.wt2 = Convert.ToDouble(tempcargotareWeight);//皮重

@@ -300,11 +300,10 @@ namespace Weighing.Pribera
                 {
                     var gwtime = dr["Gtime"].ToString();
                     var tatime = dr["Ttime"].ToString();
-                    // The first weighing time is taken from Ttime and the second from Gtime, while
-                    // wt1 and wt2 below are taken from Gross and Tare. Changing either pairing
-                    // changes what the platform receives.
-                    saveItem.Entity.wt1time = tatime;//第一次称重时间
-                    saveItem.Entity.wt2time = gwtime;  //地二次称重时间
+                    // Each weight goes with its own time: wt1 is Gross with Gtime, wt2 is Tare
+                    // with Ttime.
+                    saveItem.Entity.wt1time = gwtime;//第一次称重时间
+                    saveItem.Entity.wt2time = tatime;  //地二次称重时间
                     saveItem.Entity.wt1 = Convert.ToDouble(Gross);//第一次称重值
                     saveItem.Entity.wt2 = Convert.ToDouble(Tare);//第二次称重值
                     saveItem.Entity.Net = Convert.ToDouble(Suttle);//净重
