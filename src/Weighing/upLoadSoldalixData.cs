@@ -12,7 +12,7 @@ namespace Weighing
     /// <summary>
     /// Timer-driven uploader. Every record it picks up is sent as JSON, and the result is written
     /// back to weight_information as UploadStatus: 1 for success, 2 for a failed login or data
-    /// upload, 3 for a failed picture upload.
+    /// upload; a picture upload writes UploadFileStatus: 1 for success, 3 for failure.
     /// </summary>
     [Aop]
     public class UpLoadSoldalixData : PostBase
@@ -407,8 +407,8 @@ namespace Weighing
                 ret.Code = 3;
                 ret.msg = string.Format("流水号为{0}的数据不存在。", SN);
             }
-            // A picture success sets UploadFileStatus. Any picture failure overwrites UploadStatus
-            // with 3, even when the data upload had set it to 1.
+            // A picture success sets UploadFileStatus to 1 and a picture failure to 3; UploadStatus
+            // is left to the data upload.
             if (ret.Code == 0)
             {
                 string Sql = string.Format("update weight_information set UploadFileStatus=1,UploadFileTime='{0}' where Serial='{1}';", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), SN.Replace("'", "''"));
@@ -416,7 +416,7 @@ namespace Weighing
             }
             else
             {
-                string Sql = string.Format("update weight_information set UploadStatus={0},UploadTime='{1}' where Serial='{2}';", "3", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), SN.Replace("'", "''"));
+                string Sql = string.Format("update weight_information set UploadFileStatus={0},UploadFileTime='{1}' where Serial='{2}';", "3", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), SN.Replace("'", "''"));
                 weight_informationBLL.Instance.Execute(Sql);
             }
             return ret.Code == 0;

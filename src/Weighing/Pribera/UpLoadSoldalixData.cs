@@ -252,7 +252,7 @@ namespace Weighing.Pribera
             }
             else
             {
-                string sql = string.Format("update weight_information set CarRecord={0}, UpLoadTime='{1}' where Serial='{2}'", "-1", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), SN);
+                string sql = string.Format("update weight_information set CarPicture={0}, UpLoadTime='{1}' where Serial='{2}'", "-1", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), SN);
                 weight_informationBLL.Instance.Execute(sql);
             }
             return obj.Code==0;
