@@ -343,15 +343,15 @@ namespace Weighing
                             model.materialspec = item["materialspec"].ToString();
                             model.unitname = item["unitname"].ToString();
                             model.nnum = Utils.ObjToInt(item["nnum"],0);
-                            // Prices, tax rate and amounts are converted with ObjToInt, so the
-                            // stored value depends on how that helper handles fractional input.
-                            model.price = Utils.ObjToInt(item["price"],0);
-                            model.taxprice = Utils.ObjToInt(item["taxprice"],0);
-                            model.ntaxrate = Utils.ObjToInt(item["ntaxrate"],0);
-                            model.norigmny = Utils.ObjToInt(item["norigmny"],0);
-                            model.norigtaxmny = Utils.ObjToInt(item["norigtaxmny"],0);
+                            // Prices, tax rates and amounts are read as decimals, so their fractions
+                            // are kept.
+                            model.price = Utils.ObjToDecimal(item["price"],0);
+                            model.taxprice = Utils.ObjToDecimal(item["taxprice"],0);
+                            model.ntaxrate = Utils.ObjToDecimal(item["ntaxrate"],0);
+                            model.norigmny = Utils.ObjToDecimal(item["norigmny"],0);
+                            model.norigtaxmny = Utils.ObjToDecimal(item["norigtaxmny"],0);
                             model.ts = item["ts"].ToString();
-                            model.ntax = Utils.ObjToInt(item["ntax"],0);
+                            model.ntax = Utils.ObjToDecimal(item["ntax"],0);
                             model.used = item["used"].ToString().ToLower() == "false" ? 0 : 1;//使用状态;0-数据有效，未使用。1-数据无效，已经失效或者已使用
 
                             InTaskBLL.Instance.Save(model);

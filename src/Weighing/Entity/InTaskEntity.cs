@@ -59,19 +59,19 @@ namespace Weighing.Entity
 
         public int nnum { get; set; }
 
-        public int price { get; set; }
+        public decimal price { get; set; }
 
-        public int taxprice { get; set; }
+        public decimal taxprice { get; set; }
 
-        public int ntaxrate { get; set; }
+        public decimal ntaxrate { get; set; }
 
-        public int norigmny { get; set; }
+        public decimal norigmny { get; set; }
 
-        public int norigtaxmny { get; set; }
+        public decimal norigtaxmny { get; set; }
 
         public string ts { get; set; }
 
-        public int ntax { get; set; }
+        public decimal ntax { get; set; }
 
         /// <summary>
         /// 使用状态;0-数据有效，未使用。1-数据无效，已经失效或者已使用

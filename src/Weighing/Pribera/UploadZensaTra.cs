@@ -425,15 +425,15 @@ namespace Weighing.Pribera
                             entity.materialspec = item["materialspec"].ToString();
                             entity.unitname = item["unitname"].ToString();
                             entity.nnum = Utils.ObjToInt(item["nnum"], 0);
-                            // Prices, tax rates and amounts are stored through ObjToInt, so they
-                            // are turned into whole numbers.
-                            entity.price = Utils.ObjToInt(item["price"], 0);
-                            entity.taxprice = Utils.ObjToInt(item["taxprice"], 0);
-                            entity.ntaxrate = Utils.ObjToInt(item["ntaxrate"], 0);
-                            entity.norigmny = Utils.ObjToInt(item["norigmny"], 0);
-                            entity.norigtaxmny = Utils.ObjToInt(item["norigtaxmny"], 0);
+                            // Prices, tax rates and amounts are read as decimals, so their fractions
+                            // are kept.
+                            entity.price = Utils.ObjToDecimal(item["price"], 0);
+                            entity.taxprice = Utils.ObjToDecimal(item["taxprice"], 0);
+                            entity.ntaxrate = Utils.ObjToDecimal(item["ntaxrate"], 0);
+                            entity.norigmny = Utils.ObjToDecimal(item["norigmny"], 0);
+                            entity.norigtaxmny = Utils.ObjToDecimal(item["norigtaxmny"], 0);
                             entity.ts = item["ts"].ToString();
-                            entity.ntax = Utils.ObjToInt(item["ntax"], 0);
+                            entity.ntax = Utils.ObjToDecimal(item["ntax"], 0);
                             entity.used = item["used"].ToString().ToLower() == "false" ? 0 : 1;
                             InTaskBLL.Instance.Save(entity);
                         }
