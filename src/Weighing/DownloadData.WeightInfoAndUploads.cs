@@ -380,11 +380,11 @@ namespace Weighing
 					if (entity != null)
 					{
 						//更新保存,此处weight_id为下发的数据中的id,设置主键不在自动生成,降低通信内容
-						v = weight_informationBLL.Instance.Save(entity, w.id);
+						v = weight_informationBLL.Instance.Save(CopyDownloaded(w, entity), w.id);
 					}
 					else
 					{
-						v = weight_informationBLL.Instance.Save(entity, w.id);
+						v = weight_informationBLL.Instance.Save(CopyDownloaded(w, new Entity.weight_informationEntity()), w.id);
 					}
 					if (v > 0)
 					{
@@ -408,6 +408,26 @@ namespace Weighing
 				RefreshTokenV1();
 				errorLogger.Trace(SALEWEIGHERROR + ex.Message);
 			}
+		}
+		/// <summary>
+		/// 按列名把下发的过磅信息写入实体:值按实体字段的类型转换,没有下发或转换不了的字段保持原值
+		/// </summary>
+		private static Entity.weight_informationEntity CopyDownloaded(WeightInfoModel w, Entity.weight_informationEntity entity)
+		{
+			var columns = PocoData.ForType(typeof(Entity.weight_informationEntity)).Columns;
+			foreach (ColumnInfo column in PocoData.ForType(typeof(WeightInfoModel)).Columns.Values)
+			{
+				if (columns.TryGetValue(column.ColumnName, out ColumnInfo target))
+				{
+					Type type = Nullable.GetUnderlyingType(target.PropertyInfo.PropertyType) ?? target.PropertyInfo.PropertyType;
+					object value = ConvertHelper.ConvertType(Type.GetTypeCode(type), column.PropertyInfo.GetValue(w));
+					if (value != null)
+					{
+						target.PropertyInfo.SetValue(entity, value);
+					}
+				}
+			}
+			return entity;
 		}
 		public void downloadUploadMsg(string jsonStr)
 		{
