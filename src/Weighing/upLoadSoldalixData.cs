@@ -35,7 +35,7 @@ namespace Weighing
         private string token;
         private int TimeInterval;
         private System.Windows.Forms.Timer tmJob;
-        private NLog.Logger log;
+        private NLog.Logger log = NLog.LogManager.GetCurrentClassLogger();
 
         public UpLoadSoldalixData()
         {
