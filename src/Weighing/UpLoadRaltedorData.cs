@@ -44,7 +44,7 @@ namespace Weighing
 
         int DelaySeconds;
 
-        NLog.Logger log;
+        NLog.Logger log = NLog.LogManager.GetCurrentClassLogger();
 
         int DelayCount;
 
