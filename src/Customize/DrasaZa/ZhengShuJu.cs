@@ -114,11 +114,12 @@ namespace Customize.DrasaZa
                 weight_informationEntity model = _weightInformationBll.GetModelByNo(sn);
                 
                 // A ticket with a tare weight is sent twice: first the queue record, then the
-                // second-weighing record; a null model still goes through the first call, which
-                // logs and sends nothing useful.
+                // second-weighing record, which waits until the queue record is accepted so its
+                // success cannot hide a failed queue record; a null model still goes through the
+                // first call, which logs and sends nothing useful.
                 bool uploadAgain = model != null && model.tare_weight > 0;
-                UploadWeight(model, uploadAgain: false); //过排队
-                if (uploadAgain)
+                bool queued = UploadWeight(model, uploadAgain: false); //过排队
+                if (uploadAgain && queued)
                     UploadWeight(model, uploadAgain: true);
             }catch(Exception ex) {
                 ErrorLog($"上传过磅信息异常：过磅单号[{sn}]  {ex}");
@@ -130,7 +131,7 @@ namespace Customize.DrasaZa
         /// </summary>
         /// <param name="model">过车记录model</param>
         /// <param name="uploadAgain">是否二次出站</param>
-        void UploadWeight(weight_informationEntity model, bool uploadAgain)
+        bool UploadWeight(weight_informationEntity model, bool uploadAgain)
         {
             // Null-safe so a missing record still produces a log line instead of an exception
             // here.
@@ -148,8 +149,10 @@ namespace Customize.DrasaZa
                 // Any reply that deserialises to null is treated as a failed upload below.
                 UploadResponse response = JsonExt.DeserializeObject<UploadResponse>(rp);
                 UpdateWeighingDB(sn, response, uploadAgain);
+                return response?.code == 200;
             } catch (Exception ex) {
                 ErrorLog($"上传过磅单号[{sn}] " +(uploadAgain ? "再次出站信息" : "过排队信息") + ex);
+                return false;
             }
         }
 
