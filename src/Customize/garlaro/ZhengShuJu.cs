@@ -142,13 +142,14 @@ namespace Customize.garlaro
                 bool isTwoWeighing = model?.tare_weight > 0;
 
                 //第一次推送
-                UploadSingleData(model, false);
+                bool firstSent = UploadSingleData(model, false);
 
                 //第二次推送
-                if (isTwoWeighing)
+                if (isTwoWeighing && firstSent)
                 {
                     // A ticket with a tare weight is sent a second time, this time with the full
-                    // gross, tare and net weights.
+                    // gross, tare and net weights, once the first send is accepted, so its success
+                    // cannot hide a failed first send.
                     UploadSingleData(model, true);
                 }
             }
@@ -162,7 +163,7 @@ namespace Customize.garlaro
         /// 上传单条数据
         /// </summary>
         ///<param name="second">是否是二次推送</param>
-        private void UploadSingleData(weight_informationEntity model, bool second)
+        private bool UploadSingleData(weight_informationEntity model, bool second)
         {
             string serialNumber = model?.serial_number;
             try
@@ -177,13 +178,15 @@ namespace Customize.garlaro
 
                 TraceLog($"{uploadUrl}\r\n{jsonBody}\r\n{actualResult}");
                 var result = actualResult.DeserializeObject<UploadResponse>();
-                // Both the first and the second send write the same ticket's state, so the second
-                // send's result is the one that remains.
+                // Both the first and the second send write the same ticket's state; the second is
+                // sent only after the first succeeded, so its result is the one that remains.
                 SetZcUploadState(serialNumber, result, second);
+                return result?.code == 200;
             }
             catch (Exception ex)
             {
                 ErrorLog($"上传[{serialNumber}]数据失败:{ex}");
+                return false;
             }
         }
 
