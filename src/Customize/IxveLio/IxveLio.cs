@@ -325,11 +325,12 @@ namespace Customize.IxveLio
                 {
                     var entity = _bllWgh.GetModelByNo(sn);
                     // Only records whose memo21 is "固废" and whose net weight is positive are
-                    // uploaded. Other records keep their upload state untouched.
+                    // uploaded. Other records get ThirdVersion 6 (不需要上传), so ReUpload stops
+                    // selecting them; a later save that uploads sets it again.
                     if (entity?.memo21 == "固废" && entity != null && entity.net_weight > 0)
                     {
-                        // A non-zero memo20 marks the record as uploaded without calling the
-                        // service.
+                        // A non-zero memo20 marks the record as uploaded (ThirdVersion 1) without
+                        // calling the service.
                         if (entity.memo20.ToInt32() == 0)
                         {
 
@@ -392,8 +393,9 @@ namespace Customize.IxveLio
                             }
                             else
                             {
-                                // An empty reply leaves ThirdVersion unchanged, so the record is
-                                // selected again on the next ReUpload.
+                                // An empty reply sets ThirdVersion back to 0 (an earlier save may
+                                // have set 6), so the record is selected again on the next ReUpload.
+                                UpdateVersion(sn, 0);
                                 SetZcUploadState(sn, ThirdUploadState.NoAnswer);
                             }
                             string str = state ? "上传成功" : "上传失败";
@@ -401,8 +403,13 @@ namespace Customize.IxveLio
                         }
                         else
                         {
+                            UpdateVersion(sn, 1);
                             SetZcUploadState(sn, ThirdUploadState.Success);
                         }
+                    }
+                    else
+                    {
+                        UpdateVersion(sn, (int)ThirdUploadState.不需要上传);
                     }
                 }
             }
