@@ -338,9 +338,9 @@ namespace Customize.SerialPacketAdapter
                 SerialPort.DataBits = int.Parse(SPApt_DataBits);
                 // The saved strings are "1", "1.5" or "2" and parity is text from the form.
                 // Enum.TryParse accepts a numeric string, so "1" and "2" map to those enum values;
-                // the form's "奇校验" and "偶校验位" map to Odd and Even.
-                // When a value does not parse, the fallback is One or None.
-                SerialPort.StopBits = Enum.TryParse(SPApt_StopBits, out StopBits k) ? k : StopBits.One;
+                // "1.5" maps to OnePointFive, and the form's "奇校验" and "偶校验位" map to Odd and
+                // Even. When a value does not parse, the fallback is One or None.
+                SerialPort.StopBits = SPApt_StopBits == "1.5" ? StopBits.OnePointFive : Enum.TryParse(SPApt_StopBits, out StopBits k) ? k : StopBits.One;
                 SerialPort.Parity = SPApt_Parity == "奇校验" ? Parity.Odd : SPApt_Parity == "偶校验位" ? Parity.Even : Enum.TryParse(SPApt_Parity, out Parity m) ? m : Parity.None;
                 // Settings are applied only while the port is closed, because SerialPort rejects a
                 // PortName change on an open port.
