@@ -661,9 +661,9 @@ namespace Customize.TaltaRio
 
                 if (uploadedPicCount > 0)
                 {
-                    // On later passes only non-blank entries containing "http" are kept. The log
-                    // prints this filtered count twice.
-                    urls = urls.Where(m => !string.IsNullOrWhiteSpace(m) && m.Contains("http")).ToArray();
+                    // On later passes the names already accepted are skipped and only non-blank
+                    // entries containing "http" are kept. The log prints this filtered count twice.
+                    urls = urls.Skip(uploadedPicCount).Where(m => !string.IsNullOrWhiteSpace(m) && m.Contains("http")).ToArray();
                     TraceLog(string.Format("serialNumbers:{0},拼接图片数量为{1}，有效地址数量{2}", serialNumbers,
                         urls?.ToList()?.Count, urls?.ToList()?.Count));
                 }
