@@ -453,7 +453,7 @@ namespace Customize.synenia
 					{
 						if (count > 0)//去掉已经上传成功的
 						{
-							picPaths = picPaths.Where(p => !_pictureSet.GetValue(p).ToInt32().ToBoolean()).ToArray();
+							picPaths = picPaths.Skip(count).Where(p => !_pictureSet.GetValue(p).ToInt32().ToBoolean()).ToArray();
 							TraceLog($"去掉已上传成功的图片：共取消上传{picPaths?.Count()}张，剩余{picPaths?.Count()}张待上传");
 						}
 						int num = picPaths.Count();
