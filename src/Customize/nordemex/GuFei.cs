@@ -75,6 +75,12 @@ namespace Customize.nordemex
                 // Kept in a static field so AfterCardReceived can map it to memo20 for the next
                 // card read.
                 _cartype = dic["type"].ToString();
+                // The card read ran before this save and filled memo20 from the previous
+                // vehicle's type, so memo20 takes the code of this vehicle's own type here.
+                if (dic.ContainsKey("memo20"))
+                {
+                    dic["memo20"] = _cartype == "12" ? "02" : _cartype == "105" ? "04" : _cartype == "106" ? "05" : "99";
+                }
                 //车辆入厂
                 if (dic["type"].ToString() == "12")
                 {
@@ -201,7 +207,7 @@ namespace Customize.nordemex
                     // Only records with memo21 "1" and a positive net weight are reported.
                     if (weightInfo?.memo21 == "1" && weightInfo != null && weightInfo.net_weight > 0)//不存入平台，需要自己存入系统数据
                     {
-                        // memo20 holds either the vehicle-type code set at card read or the print
+                        // memo20 holds either the vehicle-type code set at save or the print
                         // count. A record that has already been printed is marked as uploaded and is not sent again.
                         if (weightInfo.memo20.ToInt32() == 0 || new[] { "02", "04", "05", "99" }.Contains(weightInfo.memo20))
                         {
@@ -344,7 +350,8 @@ namespace Customize.nordemex
                 var number = presetInfo10Entity.Field2;
                 var tip = "请过磅";
                 // Maps the vehicle type kept from the last BeforeSaving call: 12→02, 105→04,
-                // 106→05, anything else→99.
+                // 106→05, anything else→99. That call was the previous vehicle's, so
+                // BeforeSavingInProcess sets memo20 again from this vehicle's own type.
                 OrderInfo["memo20"] = _cartype == "12" ? "02" : _cartype == "105" ? "04" : _cartype == "106" ? "05" : "99";
                 OrderInfo["memo21"] = presetInfo10Entity.Field16;
                 OrderInfo["memo22"] = presetInfo10Entity.Field17;
