@@ -253,7 +253,7 @@ namespace Customize.nordemex
                                         _ = SetSnUploadState(sn, 1);
                                         // State 1 means accepted, 3 means rejected by the
                                         // platform, and 2 means no reply at all (only
-                                        // zc_upload_state is set for that case).
+                                        // uploadzcState is set for that case).
                                         SetZcUploadState(sn, (ThirdUploadState)1);
                                     }
                                     else
@@ -333,9 +333,10 @@ namespace Customize.nordemex
         IEnumerable<string> GetCanReUploadSerialNumbers()
         {
             int top = 100;
-            // Picks the 100 newest records with neither upload state set. The TOP and LIMIT
-            // helpers cover the SQL dialects.
-            var sql = $"{_weightInformationBLL.TOP(top)} serial_number FROM {_weightInformationBLL.TableName} WHERE upload_state={_weightInformationBLL.IsNull} and zc_upload_state = {_weightInformationBLL.IsNull} ORDER BY serial_number DESC{_weightInformationBLL.LIMIT(top)}";
+            // Picks the 100 newest records with neither upload state set (null or 0); a record
+            // with no reply is picked again once its uploadzcState 2 is reset to 0. The TOP and
+            // LIMIT helpers cover the SQL dialects.
+            var sql = $"SELECT {_weightInformationBLL.TOP(top)} serial_number FROM {_weightInformationBLL.TableName} WHERE {_weightInformationBLL.IsNull}(upload_state,0)=0 and {_weightInformationBLL.IsNull}(uploadzcState,0)=0 ORDER BY serial_number DESC {_weightInformationBLL.LIMIT(top)}";
             return _weightInformationBLL.Dapper.Query<string>(sql);
         }
 
