@@ -204,7 +204,8 @@ namespace Customize.nordemex
                 if (!string.IsNullOrWhiteSpace(sn))
                 {
                     weightInfo = _weightInformationBLL.GetModelByNo(sn);
-                    // Only records with memo21 "1" and a positive net weight are reported.
+                    // Only records with memo21 "1" and a positive net weight are reported; others
+                    // get 不需要上传, so the re-upload query stops picking them up.
                     if (weightInfo?.memo21 == "1" && weightInfo != null && weightInfo.net_weight > 0)//不存入平台，需要自己存入系统数据
                     {
                         // memo20 holds either the vehicle-type code set at save or the print
@@ -276,6 +277,10 @@ namespace Customize.nordemex
                             //二次打印就上传成功过了！
                             SetZcUploadState(sn, (ThirdUploadState)1);//二次打印上传成功！
                         }
+                    }
+                    else
+                    {
+                        SetZcUploadState(sn, ThirdUploadState.不需要上传);
                     }
                 }
             }
