@@ -172,8 +172,8 @@ namespace Weighing
                 if (oldDict.Keys.Contains(key))
                 {
                     oldDict.Remove(key);
-                    refresh = true;
                 }
+                refresh = true;
             }
             else
             {
