@@ -50,9 +50,10 @@ public sealed partial class DeviceSettingsForm : Form
 			// groupBox6, so antenna 6.
 			for (i = 0; i < 8; i++)
 			{
-				Control.ControlCollection groupControls = this.MainTabControl.Controls["tabPage" + (i / 4 + 1).ToString()].Controls["groupBox" + (i + 1).ToString()].Controls;
-				Control warehouseBox = groupControls["textBox_WhNo" + (i + 1).ToString()];
-				if (((CheckBox)groupControls["checkBox" + (i + 1).ToString()]).Checked && warehouseBox.Text == warehouseNo.ToString())
+				Control.ControlCollection pageControls = this.MainTabControl.Controls["tabPage" + (i / 4 + 1).ToString()].Controls;
+				Control.ControlCollection groupControls = pageControls["groupBox" + (i + 1).ToString()].Controls;
+				Control warehouseBox = pageControls["textBox_WhNo" + (i + 1).ToString()];
+				if (((CheckBox)pageControls["checkBox" + (i + 1).ToString()]).Checked && warehouseBox.Text == warehouseNo.ToString())
 				{
 					list.Add(groupControls["cmb_Filter" + (i + 1).ToString()]);
 				}
