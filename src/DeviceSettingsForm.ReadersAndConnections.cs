@@ -60,11 +60,11 @@ public sealed partial class DeviceSettingsForm : Form
 			}
 			break;
 		}
-		// Each list entry is a cmb_Filter control, and its child controls are what get compared.
-		// The combo itself is skipped, so it never matches itself.
+		// Each list entry is a cmb_Filter control, and it is what gets compared. The combo itself
+		// is skipped, so it never matches itself.
 		for (i = 0; i < list.Count; i++)
 		{
-			foreach (Control control in list[i].Controls)
+			foreach (Control control in new Control[] { list[i] })
 			{
 				if (!control.Equals(comboBox) && control.Text == comboBox.Text && comboBox.Text != "其他" && comboBox.Text != "TID")
 				{
