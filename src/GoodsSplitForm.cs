@@ -338,7 +338,7 @@ public sealed class GoodsSplitForm : Form
 					else if (comboBox.Name.Contains(StringResources.gwx(1031639842)))
 					{
 						groupModel.Type = StringResources.gwx(1031640027);
-						groupModel.GoodsName = comboBox.SelectedItem?.ToString();
+						groupModel.GoodsName = comboBox.Text;
 					}
 					else
 					{
