@@ -215,6 +215,7 @@ namespace Weighing
             txtDbName.Text = options.OverloadLimitDbName;
             txtDbUser.Text = options.OverloadLimitDbUserId;
             txtDbPassword.Text = options.OverloadLimitDbPwd;
+            cmbDbType.Text = options.OverloadLimitDbType;
             // 收费相关
             chkPaymentEnabled.Checked = options.PaymentEnabled;
             txtPaymentPrice.Text = options.PaymentPrice.ToString();
