@@ -529,7 +529,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                                     if (goodsNames.IndexOf(",") > -1)
                                     {
                                         string[] arr = Utils.SplitString(goodsNames + ",", ",");
-                                        if (arr.Length >= mixedCargoCount)
+                                        if (arr.Length > scanCount)
                                         {
                                             value = arr[scanCount];
                                         }
