@@ -545,7 +545,7 @@ public sealed partial class WeighingMainForm : Form, IProcessMessage
                                     if (address.IndexOf(",") > -1)
                                     {
                                         string[] arr = Utils.SplitString(address + ",", ",");
-                                        if (arr.Length >= mixedCargoCount)
+                                        if (arr.Length > scanCount)
                                         {
                                             value = arr[scanCount];
                                         }
