@@ -39,6 +39,8 @@ namespace Customize.nordemex
         }
         //定义静态变量证件类型
         static string _cartype;
+        // The memo20 code of the kept vehicle type: 12→02, 105→04, 106→05, anything else→99.
+        static string CarTypeCode => _cartype == "12" ? "02" : _cartype == "105" ? "04" : _cartype == "106" ? "05" : "99";
         PresetInfo<PresetInfo10Entity> presetInfo10 = new PresetInfo<PresetInfo10Entity>();
 
         /// <summary>
@@ -79,7 +81,7 @@ namespace Customize.nordemex
                 // vehicle's type, so memo20 takes the code of this vehicle's own type here.
                 if (dic.ContainsKey("memo20"))
                 {
-                    dic["memo20"] = _cartype == "12" ? "02" : _cartype == "105" ? "04" : _cartype == "106" ? "05" : "99";
+                    dic["memo20"] = CarTypeCode;
                 }
                 //车辆入厂
                 if (dic["type"].ToString() == "12")
@@ -355,10 +357,10 @@ namespace Customize.nordemex
                 CurrentCarInfo.CardId = cardId;
                 var number = presetInfo10Entity.Field2;
                 var tip = "请过磅";
-                // Maps the vehicle type kept from the last BeforeSaving call: 12→02, 105→04,
-                // 106→05, anything else→99. That call was the previous vehicle's, so
-                // BeforeSavingInProcess sets memo20 again from this vehicle's own type.
-                OrderInfo["memo20"] = _cartype == "12" ? "02" : _cartype == "105" ? "04" : _cartype == "106" ? "05" : "99";
+                // Maps the vehicle type kept from the last BeforeSaving call. That call was the
+                // previous vehicle's, so BeforeSavingInProcess sets memo20 again from this
+                // vehicle's own type.
+                OrderInfo["memo20"] = CarTypeCode;
                 OrderInfo["memo21"] = presetInfo10Entity.Field16;
                 OrderInfo["memo22"] = presetInfo10Entity.Field17;
                 result.Cancel = false;
