@@ -64,16 +64,14 @@ public sealed partial class DeviceSettingsForm : Form
 		// is skipped, so it never matches itself.
 		for (i = 0; i < list.Count; i++)
 		{
-			foreach (Control control in new Control[] { list[i] })
+			Control control = list[i];
+			if (!control.Equals(comboBox) && control.Text == comboBox.Text && comboBox.Text != "其他" && comboBox.Text != "TID")
 			{
-				if (!control.Equals(comboBox) && control.Text == comboBox.Text && comboBox.Text != "其他" && comboBox.Text != "TID")
-				{
-					MessageBox.Show(MultiLanguage.Translate("与其他EPC头文件相同", string.Empty));
-					// Resetting to index 0 raises SelectedIndexChanged again. That second pass
-					// returns early only if index 0 shows empty text.
-					comboBox.SelectedIndex = 0;
-					return;
-				}
+				MessageBox.Show(MultiLanguage.Translate("与其他EPC头文件相同", string.Empty));
+				// Resetting to index 0 raises SelectedIndexChanged again. That second pass
+				// returns early only if index 0 shows empty text.
+				comboBox.SelectedIndex = 0;
+				return;
 			}
 		}
 	}
